@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using Galvefen.Foundation.Message;
+using Galvefen.Foundation.Model.Pricer;
+using Galvefen.Foundation.Utils;
+using Galvefen.Model.SSystemSetting;
+using Galvefen.Model.CurrPair;
+using Galvefen.Model.Limit;
+using Galvefen.Model.Pricing;
+using Galvefen.Foundation.Common.FxMarketDataSource;
+using Brivalin.Common.Core;
+using Galvefen.Foundation.Const;
+using Brivalin.Common.Calender;
+using Brivalin.Common.Price;
+using Brivalin.Common.Data;
+using Brivalin.DalreTor.Plugin.Trading.FXOption.Model;
+using Galvefen.Foundation.Common.FxOptionPricing.Model;
+using Brivalin.DX.Common.Option;
+using FxGreeks = Galvefen.Foundation.Common.FxOptionPricing.Model.FxGreeks;
+using Galvefen.Foundation.Common.FxOptionPricing;
+
+
+namespace Brivalin.DalreTor.Plugin.Trading.FXOption
+{
+    public interface IOptionBLLService : IBaseBLLService
+    {
+
+    }
+    public class OptionBLLService : BaseBLLService, IOptionBLLService
+    {
+        public ICalender ICalender { get; set; }
+        public IPrice IPrice { get; set; }
+        public IAdbChoices IAdbChoices { get; set; }
+
+        public Brivalin.DX.Common.Option.IFxoPair IFxoPair { get; set; }
+
+        public Brivalin.DX.Common.Option.IFxOptionPricing FxOptionPricing { get; set; }
+
+        /// <summary>
+        /// Gives a random price from 6.0001 to 6.9999; for example, a factor of 2500 gives 6.2500.
+        /// Random's upper bound is exclusive, so 10000 itself never comes up.
+        /// </summary>
+        public decimal SimulatePrice()
+        {
+            // A new Random on each call is seeded from the clock, so calls made very close
+            // together can return the same value.
+            System.Random ran = new System.Random();
+            int factor = ran.Next(1, 10000);
+            decimal ofr = factor * 0.0001M + 6;
+            return ofr;
+        }
+        /// <summary>
+        /// Gives a random point from 13.01 to 13.99; for example, a factor of 50 gives 13.50.
+        /// </summary>
+        public decimal SimulatePoint()
+        {
+            System.Random ran = new System.Random();
+            int factor = ran.Next(1, 100);
+            decimal ofr = factor * 0.01M + 13;
+            return ofr;
+        }
+        /// <summary>
+        /// The tenors come back in the order of this string, shortest first.
+        /// </summary>
+        public string[] GetPeriods()
+        {
+            string ps = "1D;1W;2W;1M;2M;3M;1Y";
+            return ps.Split(';');
+        }
+        public DateTime AdvanceDate(string ccy, int startdate, string period)
+        {
+            return ICalender.AdvanceDate(ccy, startdate, period);
+        }
+        public string[] GetPairs()
+        {
+            string[] array = { "USD/CNY", "AMT/JPY" };
+            return array;
+        }
+
+        /// <summary>
+        /// The map is rebuilt on every call, so callers may change the copy they get.
+        /// </summary>
+        public BidirectionalMapping<string, string> getYKFXOQuantoCCY()
+        {
+            BidirectionalMapping<string, string> ccys = new BidirectionalMapping<string, string>();
+            ccys.Add("C", "CNY");
+            return ccys;
+        }
+
+        public BidirectionalMapping<string, string> getYKFXOExcercieseType()
+        {
+            BidirectionalMapping<string, string> bms = new BidirectionalMapping<string, string>();
+            bms.Clear();
+            bms.Add("E", "European");
+            bms.Add("A", "American");
+            return bms;
+        }
+
+        public BidirectionalMapping<string, string> getYKFXOWindowsType()
+        {
+            BidirectionalMapping<string, string> bms = new BidirectionalMapping<string, string>();
+            bms.Clear();
+            bms.Add("F", "Fwd Start");
+            bms.Add("E", "Early End");
+            return bms;
+        }
+
+        /// <summary>
+        /// Every pair other than "USD/CNY" gets the second entry. ReferenceMkt holds the literal
+        /// text "Null" or "IsNull", not a null reference.
+        /// </summary>
+        public List<PairMark> getPairMark(string pair)
+        {
+            List<PairMark> l = new List<PairMark>();
+            PairMark m = new PairMark();
+            if (pair == "USD/CNY")
+            {
+                m.Address = "Beijing";
+                m.Time = "15:00";
+                m.ReferenceMkt = "Null";
+                l.Add(m);
+            }
+            else
+            {
+                m.Address = "Shanghai";
+                m.Time = "16:00";
+                m.ReferenceMkt = "IsNull";
+                l.Add(m);
+            }
+            return l;
+        }
+
+        /// <summary>
+        /// The inputs are not read; the figures returned are fixed.
+        /// </summary>
+        public List<CCYMkrt> getCCYMark(FxArguments po, FxGreeks greek)
+        {
+            List<CCYMkrt> l = new List<CCYMkrt>();
+            CCYMkrt m = new CCYMkrt();
+
+            m.Ask = 0.0123M;
+            m.Bid = 0.0099M;
+            m.Spot = 6.6666M;
+            m.Volatility = 1.48M;
+            l.Add(m);
+
+            return l;
+        }
+        /// <summary>
+        /// A NaN Greek from the pricing engine is shown as 0, so a zero here may mean the engine
+        /// could not compute the value. The list always holds exactly one entry.
+        /// </summary>
+        public List<CCYMkrt> getGreeks(FxArguments po)
+        {
+            List<CCYMkrt> l = new List<CCYMkrt>();
+            CCYMkrt m = new CCYMkrt();
+            FxGreeks greek = FxOptionPricing.CalAll(po);
+
+            if(double.IsNaN(greek.Delta))
+            {
+                m.Delta = 0;
+            }
+            else
+            {
+                m.Delta = greek.Delta;
+            }
+            if (double.IsNaN(greek.Gamma))
+            {
+                m.Gamma = 0;
+            }
+            else
+            {
+                m.Gamma = greek.Gamma;
+            }
+            if (double.IsNaN(greek.Rho_d))
+            {
+                m.Rho_d = 0;
+            }
+            else
+            {
+                m.Rho_d = greek.Rho_d;
+            }
+            if (double.IsNaN(greek.Rho_f))
+            {
+                m.Rho_f = 0;
+            }
+            else
+            {
+                m.Rho_f = greek.Rho_f;
+            }
+            if (double.IsNaN(greek.Theta))
+            {
+                m.Theta = 0;
+            }
+            else
+            {
+                m.Theta = greek.Theta;
+            }
+            if (double.IsNaN(greek.Vega))
+            {
+                m.Vega = 0;
+            }
+            else
+            {
+                m.Vega = greek.Vega;
+            }
+            l.Add(m);
+
+            return l;
+        }
+
+        public OfrRate GetNewPrice(PriceParas paras)
+        {
+            return this.IPrice.GetNewPrice(paras);
+        }
+
+
+    }
+}

@@ -1,0 +1,28 @@
+using Brivalin.DX.Common.Option;
+using Galvefen.Model.DalreTor;
+
+namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Interface
+{
+    /// <summary>
+    /// Actions a pricing tool view runs when inputs change or a price goes out.
+    /// </summary>
+    public interface IPriceToolOperation
+    {
+        /// <summary>
+        /// StrikePrice和Premium改变
+        /// </summary>
+        void AssertChange();
+        /// <summary>
+        /// 自定义类型改变
+        /// </summary>
+        void CustomTypeChange();
+        /// <summary>
+        /// 发送Pingo
+        /// </summary>
+        void SendToPingo();
+        /// <summary>
+        /// 发送报价工具
+        /// </summary>
+        void SendToFXOT();
+    }
+}

@@ -1,0 +1,25 @@
+using System.Windows.Forms;
+using Brivalin.Common.Utilities;
+using Brivalin.DalreTor.Plugin.Trading.Setting;
+using Galvefen.Foundation.Common;
+using Galvefen.Foundation.Common.FxOptionPricing.Model;
+using Galvefen.Model.DalreTor;
+using Brivalin.DalreTor.Plugin.Trading.AccountConfig;
+using Galvefen.Foundation.Common.UserAttribute.Port;
+using Brivalin.DX.Common.Option;
+using Brivalin.DalreTor.Plugin.Trading.Order;
+using Galvefen.ComInterface.Plugin.Price;
+using Brivalin.Common.Disruptor;
+using Brivalin.Common.Service;
+using Brivalin.DalreTor.Plugin.Trading.Order.Config;
+using Brivalin.Frame.Services;
+using Galvefen.Model;
+using Galvefen.Foundation.Common.Util;
+
+namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
+{
+    /// <summary>
+    /// Carries a payoff object from the pricing UI to whoever listens.
+    /// </summary>
+    public delegate void PricingUIValue(PayoffPo po);
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using Brivalin.Common.Core;
+using Galvefen.Model.DataManager.StaticData;
+
+namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
+{
+    /// <summary>
+    /// Maker-side data access for accounts.
+    /// </summary>
+    public interface IMakerBLLService : IBaseBLLService
+    {
+        List<Galvefen.Model.YG.YgAccount> SelectAccount();
+    }
+}

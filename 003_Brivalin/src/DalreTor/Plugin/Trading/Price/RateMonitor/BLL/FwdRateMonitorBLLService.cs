@@ -1,0 +1,297 @@
+namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
+{
+    using System;
+    using System.Collections.Generic;
+
+    using Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager;
+    using Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.Helper;
+    using Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.Models;
+    using Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.Models;
+
+    /// <summary>
+    /// 远期价格监控服务。
+    /// </summary>
+    public class FwdRateMonitorBLLService : IFwdRateMonitorBLLService
+    {
+        /// <summary>
+        /// 获取所有价格类别。
+        /// </summary>
+        /// <returns>价格类别。</returns>
+        public IList<PriceCategroy> GetAllPriceCategroy()
+        {
+
+            // An exception is only written to the console, and the empty list is still returned.
+            IList<PriceCategroy> lt = new List<PriceCategroy>();
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+
+            // Callers always get a list back, never null, even after an exception.
+            if (lt == null)
+            {
+                lt = new List<PriceCategroy>();
+            }
+
+            return lt;
+        }
+
+        /// <summary>
+        /// 获取所有交易产品。
+        /// </summary>
+        /// <returns>交易产品。</returns>
+        public IList<PriceCategroy> GetAllInstrument()
+        {
+            IList<PriceCategroy> lt = new List<PriceCategroy>();
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+
+            if (lt == null)
+            {
+                lt = new List<PriceCategroy>();
+            }
+
+            return lt;
+        }
+
+        /// <summary>
+        /// 获取已经选择展示币对。
+        /// </summary>
+        /// <param name="pricecategroyName">类别</param>
+        /// <returns>已经选择展示币对。</returns>
+        public List<Pair> GetUsedPairs(string pricecategroyName)
+        {
+            List<Pair> lt = new List<Pair>();
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+
+            if (lt == null)
+            {
+                lt = new List<Pair>();
+            }
+
+            // Sort first so the numbering below follows Pair's own comparison rather than load
+            // order.
+            lt.Sort();
+            this.RefreshShowPairsOrder(pricecategroyName, lt);
+            return lt;
+        }
+
+        /// <summary>
+        /// pricecategroyName is not read here; the numbering depends only on the list.
+        /// </summary>
+        private void RefreshShowPairsOrder(string pricecategroyName, List<Pair> lt)
+        {
+            int i = 0;
+            // Pair.MaxOrder is static, so this reset affects every Pair list, not only lt.
+            Pair.MaxOrder = 0;
+            foreach (Pair p in lt)
+            {
+                // Orders are dense and zero-based in list order; three pairs get 0, 1 and 2.
+                p.Order = i;
+                i++;
+            }
+        }
+
+        /// <summary>
+        /// 刷新当前展示列表的币对的排序。
+        /// </summary>
+        /// <param name="lt">币对集合。</param>
+        public void RefreshShowPairsOrder(List<Pair> lt)
+        {
+            // An empty category name is enough, since the private overload ignores the name.
+            this.RefreshShowPairsOrder(string.Empty, lt);
+        }
+
+        /// <summary>
+        /// 获取已经选择展示的币对名称列表。
+        /// </summary>
+        /// <param name="pricecategroyName">价格名称</param>
+        /// <returns>已经选择展示的币对名称列表。</returns>
+        public string[] GetShowPairs(string pricecategroyName)
+        {
+            string[] showPairList = new string[0];
+            // GetUsedPairs also renumbers Order and resets Pair.MaxOrder as a side effect.
+            List<Pair> showPair = this.GetUsedPairs(pricecategroyName);
+            if (showPair != null)
+            {
+                // The array has the same length and order as the sorted pair list, so index i
+                // matches Order i.
+                showPairList = new string[showPair.Count];
+                for (int i = 0; i < showPairList.Length; i++)
+                {
+                    showPairList[i] = showPair[i].PairName;
+                }
+            }
+
+            return showPairList;
+        }
+
+        /// <summary>
+        /// 获取展示的远期价格和掉期价格。
+        /// </summary>
+        /// <param name="pricecategroyId">pricecategroyId</param>
+        /// <param name="pricecategroyName">price categroy name</param>
+        /// <param name="showPairs">展示币对名称</param>
+        /// <returns>远期价格和掉期价格。</returns>
+        public IList<MQMessageBo> GetShowFwdAndSwapSpread2(string pricecategroyId, string pricecategroyName, string[] showPairs)
+        {
+            List<string> needLoadPair = new List<string>();
+            foreach (string p in showPairs)
+            {
+                // showPairs must not be null; the foreach would throw before anything is loaded.
+                bool isLoadFwd = YukonDataCache.IsLoadDB(pricecategroyName, p, SpreadType.FWD);
+                bool isLoadSwap = YukonDataCache.IsLoadDB(pricecategroyName, p, SpreadType.SWAP);
+                // A pair is reloaded when either its FWD or its SWAP side is not yet marked as
+                // loaded, so a pair never ends up half loaded from this method.
+                if ((!isLoadFwd) || (!isLoadSwap))
+                {
+                    needLoadPair.Add(p);
+                }
+            }
+
+            if (needLoadPair.Count > 0)
+            {
+                IList<ForwardSpread> lt = this.GetShowFwdSpread(pricecategroyId, pricecategroyName, needLoadPair.ToArray());
+                // Quotes go into the shared cache before the pairs are marked as loaded below.
+                // Reversing the two steps would let another reader see a pair as loaded while its
+                // quotes are still missing.
+                this.fwdAndSwapSpreadCache(lt);
+                // Every pair in needLoadPair is marked loaded for both spread types, including
+                // pairs for which no quote came back, so they are not queried again on the next
+                // call.
+                YukonDataCache.LoadDB(pricecategroyName, needLoadPair.ToArray(), new string[2] { SpreadType.FWD, SpreadType.SWAP });
+            }
+
+            // Reads all requested pairs from the cache, both the ones just loaded and the ones
+            // that were already cached.
+            IList<MQMessageBo> cacheNewData = YukonDataCache.Get(pricecategroyName, showPairs, new string[2] { SpreadType.FWD, SpreadType.SWAP });
+
+            return cacheNewData;
+        }
+
+        private void fwdAndSwapSpreadCache(IList<ForwardSpread> lt)
+        {
+            foreach (ForwardSpread f in lt)
+            {      
+                // Each ForwardSpread becomes one cache entry. The category name goes into Type and
+                // SymbolType into SpreadType, which are the keys the cache lookups above use.
+                MQMessageBo m = new MQMessageBo();
+                m.Ask = f.Ask;
+                m.Bid = f.Bid;
+                m.Bid2 = f.Bid2;
+                m.Ask2 = f.Ask2;
+                m.Tenor = f.Tenor; 
+                m.Pair = f.PairName;
+                m.Type = f.PriceCategroyName;
+                m.SpreadType = f.SymbolType;
+                m.Time = f.Time;
+                m.Status = f.Status; 
+                m.UserName = f.UserName;
+                m.Dps_1 = f.Dps_1;
+                YukonDataCache.Set(m);
+            }
+        }
+
+        /// <summary>
+        /// 获取展示的远期价差集合。
+        /// </summary>
+        /// <param name="pricecategroyId">pricecategroyId</param>
+        /// <param name="pricecategroyName">price categroy name</param>
+        /// <param name="showPairs">展示币对名称</param>
+        /// <returns>远期价格集合。</returns>
+        public IList<ForwardSpread> GetShowFwdSpread(string pricecategroyId, string pricecategroyName, string[] showPairs)
+        {
+            IList<ForwardSpread> lt = new List<ForwardSpread>();
+
+            Dictionary<string, ForwardSpread> dict = new Dictionary<string, ForwardSpread>();
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+
+            if (lt == null)
+            {
+                lt = new List<ForwardSpread>();
+            }
+
+            return lt;
+        }
+
+
+        /// <summary>
+        /// get all Tenors.
+        /// </summary>
+        /// <returns>Tenors.</returns>
+        public IList<Tenors> GetAllTenors()
+        {
+
+            IList<Tenors> lt = new List<Tenors>();
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+
+            return lt;
+        }
+
+        /// <summary>
+        /// 修改关联远期价差。
+        /// </summary>
+        /// <param name="o">关联远期价差。</param>
+        /// <returns>是否修改成功。</returns>
+        public bool DirectionFwdSpreadModify(DirectionSpotSpread o)
+        {
+            // Stays false unless the update succeeds; an exception also yields false.
+            bool isSuccess = false;
+            try
+            { 
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+
+            return isSuccess;
+        }
+
+        /// <summary>
+        /// 修改整个品种的关联远期价差。
+        /// </summary>
+        /// <param name="o">关联远期价差。</param>
+        /// <returns>是否修改成功。</returns>
+        public bool DirectionFwdSpreadAllModify(DirectionSpotSpread o)
+        {
+            // Stays false unless the update succeeds; an exception also yields false.
+            bool isSuccess = false;
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+
+            return isSuccess;
+        }
+    }
+}
