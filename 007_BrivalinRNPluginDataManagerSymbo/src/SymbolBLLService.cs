@@ -17,20 +17,20 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
     /// </summary>
     public class SymbolBLLService : BaseBLLService, ISymbolBLLService
     {
-        #region SyvalixKeyvalue 服务接口
+        #region RonaKeyvalue 服务接口
 
-        private ISyvalixKeyvalueDALServer iSyvalixKeyvalueDALServer;
-        public ISyvalixKeyvalueDALServer ISyvalixKeyvalueDALServer
+        private IRonaKeyvalueDALServer iRonaKeyvalueDALServer;
+        public IRonaKeyvalueDALServer IRonaKeyvalueDALServer
         {
-            get { return iSyvalixKeyvalueDALServer; }
-            set { iSyvalixKeyvalueDALServer = value; }
+            get { return iRonaKeyvalueDALServer; }
+            set { iRonaKeyvalueDALServer = value; }
         }
 
         #endregion
-        #region SyvalixSymbol 服务接口
+        #region RonaSymbol 服务接口
 
-        private ISyvalixSymbolDALServer ironaSymbolDALServer;
-        public ISyvalixSymbolDALServer ISyvalixSymbolDALServer 
+        private IRonaSymbolDALServer ironaSymbolDALServer;
+        public IRonaSymbolDALServer IRonaSymbolDALServer 
         {
             get { return ironaSymbolDALServer; }
             set { ironaSymbolDALServer = value; }
@@ -41,12 +41,12 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// Exceptions are logged and reported as false, so a caller cannot tell a failed call from
         /// a rejected insert.
         /// </summary>
-        public bool Insert_SyvalixSymbol(SyvalixSymbol po)
+        public bool Insert_RonaSymbol(RonaSymbol po)
         {
             bool success = false;
             try
             {
-                AtsMsg<SyvalixSymbol> aatsMsg = this.ironaSymbolDALServer.Insert(po);
+                AtsMsg<RonaSymbol> aatsMsg = this.ironaSymbolDALServer.Insert(po);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -63,15 +63,15 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// Deletes by ShortName alone, so every instrument row with that short name is removed. po
         /// must not be null: reading ShortName would throw, and the result would then be false.
         /// </summary>
-        public bool Delete_SyvalixSymbol(SyvalixSymbol po)
+        public bool Delete_RonaSymbol(RonaSymbol po)
         {
             bool success = false;
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixSymbol";
+                condition.TableName = "RonaSymbol";
                 condition.AndCondition("ShortName", po.ShortName);
-                AtsMsg<SyvalixSymbol> aatsMsg = this.ironaSymbolDALServer.Delete(condition);
+                AtsMsg<RonaSymbol> aatsMsg = this.ironaSymbolDALServer.Delete(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -88,15 +88,15 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// Overwrites the row or rows whose ShortName equals po.ShortName with the values in po.
         /// ShortName is the match key, so changing it in po cannot rename a row.
         /// </summary>
-        public bool Update_SyvalixSymbol(SyvalixSymbol po)
+        public bool Update_RonaSymbol(RonaSymbol po)
         {
             bool success = false;
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixSymbol";
+                condition.TableName = "RonaSymbol";
                 condition.AndCondition("ShortName", po.ShortName);
-                AtsMsg<SyvalixSymbol> aatsMsg = this.ironaSymbolDALServer.Update(po, condition);
+                AtsMsg<RonaSymbol> aatsMsg = this.ironaSymbolDALServer.Update(po, condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -113,15 +113,15 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// Returns every instrument. The condition names only the table, with no filter. Errors are
         /// written to the console rather than to the log, and an empty list is returned.
         /// </summary>
-        public List<SyvalixSymbol> SelectSyvalixSymbol()
+        public List<RonaSymbol> SelectRonaSymbol()
         {
-            List<SyvalixSymbol> rtnEty = new List<SyvalixSymbol>();
+            List<RonaSymbol> rtnEty = new List<RonaSymbol>();
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixSymbol";
+                condition.TableName = "RonaSymbol";
 
-                AtsMsg<List<SyvalixSymbol>> aatsMsg = this.ironaSymbolDALServer.Select(condition);
+                AtsMsg<List<RonaSymbol>> aatsMsg = this.ironaSymbolDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -135,7 +135,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             // non-null list.
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixSymbol>();
+                rtnEty = new List<RonaSymbol>();
             }
             return rtnEty;
         }
@@ -144,7 +144,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// Returns the number of rows matching co, or 0 on failure. A result header that fails the
         /// check also gives 0, so 0 does not always mean that no rows matched.
         /// </summary>
-        public int SelectSyvalixSymbolCount(Condition co)
+        public int SelectRonaSymbolCount(Condition co)
         {
             int counts = 0;
             try
@@ -168,12 +168,12 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// Returns one page of instruments for co. Paging values and filters come from the caller's
         /// condition. A failure or a null body gives an empty list.
         /// </summary>
-        public List<SyvalixSymbol> SelectSyvalixSymbolPage(Condition co)
+        public List<RonaSymbol> SelectRonaSymbolPage(Condition co)
         {
-            List<SyvalixSymbol> rtnEty = new List<SyvalixSymbol>();
+            List<RonaSymbol> rtnEty = new List<RonaSymbol>();
             try
             {
-                AtsMsg<List<SyvalixSymbol>> aatsMsg = this.ironaSymbolDALServer.SelectPage(co);
+                AtsMsg<List<RonaSymbol>> aatsMsg = this.ironaSymbolDALServer.SelectPage(co);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -185,7 +185,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixSymbol>();
+                rtnEty = new List<RonaSymbol>();
             }
             return rtnEty;
         }
@@ -194,19 +194,19 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// Returns the first instrument whose ShortName matches, or null for a null or empty name,
         /// no match or a failed call.
         /// </summary>
-        public SyvalixSymbol SelectSyvalixSymbolByShortName(string shortName)
+        public RonaSymbol SelectRonaSymbolByShortName(string shortName)
         {
-            SyvalixSymbol rtnEty = null;
-            List<SyvalixSymbol> rtnEtyList = new List<SyvalixSymbol>();
+            RonaSymbol rtnEty = null;
+            List<RonaSymbol> rtnEtyList = new List<RonaSymbol>();
             if (!string.IsNullOrEmpty(shortName))
             {
                 try
                 {
                     Condition condition = new Condition();
-                    condition.TableName = "SyvalixSymbol";
+                    condition.TableName = "RonaSymbol";
                     condition.AndCondition("ShortName", shortName);
 
-                    AtsMsg<List<SyvalixSymbol>> aatsMsg = this.ironaSymbolDALServer.Select(condition);
+                    AtsMsg<List<RonaSymbol>> aatsMsg = this.ironaSymbolDALServer.Select(condition);
                     if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                     {
                         rtnEtyList = aatsMsg.Body;
@@ -227,21 +227,21 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         }
 
         #endregion
-        #region SyvalixTargetDestination 服务接口
+        #region RonaTargetDestination 服务接口
 
-        private ISyvalixTargetDestinationDALServer ironaTargetDestinationDALServer;
-        public ISyvalixTargetDestinationDALServer ISyvalixTargetDestinationDALServer
+        private IRonaTargetDestinationDALServer ironaTargetDestinationDALServer;
+        public IRonaTargetDestinationDALServer IRonaTargetDestinationDALServer
         {
             get { return ironaTargetDestinationDALServer; }
             set { ironaTargetDestinationDALServer = value; }
         }
 
-        public bool Insert_SyvalixTargetDestination(SyvalixTargetDestination po)
+        public bool Insert_RonaTargetDestination(RonaTargetDestination po)
         {
             bool success = false;
             try
             {
-                AtsMsg<SyvalixTargetDestination> aatsMsg = this.ironaTargetDestinationDALServer.Insert(po);
+                AtsMsg<RonaTargetDestination> aatsMsg = this.ironaTargetDestinationDALServer.Insert(po);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -258,15 +258,15 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// Deletes destinations by ShortName. Venue, account, algorithm, time-in-force and symbol
         /// rows that refer to the destination are not touched here.
         /// </summary>
-        public bool Delete_SyvalixTargetDestination(SyvalixTargetDestination po)
+        public bool Delete_RonaTargetDestination(RonaTargetDestination po)
         {
             bool success = false;
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetDestination";
+                condition.TableName = "RonaTargetDestination";
                 condition.AndCondition("ShortName", po.ShortName);
-                AtsMsg<SyvalixTargetDestination> aatsMsg = this.ironaTargetDestinationDALServer.Delete(condition);
+                AtsMsg<RonaTargetDestination> aatsMsg = this.ironaTargetDestinationDALServer.Delete(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -282,15 +282,15 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// <summary>
         /// Updates the destination whose ShortName equals po.ShortName.
         /// </summary>
-        public bool Update_SyvalixTargetDestination(SyvalixTargetDestination po)
+        public bool Update_RonaTargetDestination(RonaTargetDestination po)
         {
             bool success = false;
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetDestination";
+                condition.TableName = "RonaTargetDestination";
                 condition.AndCondition("ShortName", po.ShortName);
-                AtsMsg<SyvalixTargetDestination> aatsMsg = this.ironaTargetDestinationDALServer.Update(po, condition);
+                AtsMsg<RonaTargetDestination> aatsMsg = this.ironaTargetDestinationDALServer.Update(po, condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -303,15 +303,15 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return success;
         }
 
-        public List<SyvalixTargetDestination> SelectSyvalixTargetDestination()
+        public List<RonaTargetDestination> SelectRonaTargetDestination()
         {
-            List<SyvalixTargetDestination> rtnEty = new List<SyvalixTargetDestination>();
+            List<RonaTargetDestination> rtnEty = new List<RonaTargetDestination>();
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetDestination";
+                condition.TableName = "RonaTargetDestination";
 
-                AtsMsg<List<SyvalixTargetDestination>> aatsMsg = this.ironaTargetDestinationDALServer.Select(condition);
+                AtsMsg<List<RonaTargetDestination>> aatsMsg = this.ironaTargetDestinationDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -323,12 +323,12 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixTargetDestination>();
+                rtnEty = new List<RonaTargetDestination>();
             }
             return rtnEty;
         }
 
-        public int SelectSyvalixTargetDestinationCount(Condition co)
+        public int SelectRonaTargetDestinationCount(Condition co)
         {
             int counts = 0;
             try
@@ -346,12 +346,12 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return counts;
         }
 
-        public List<SyvalixTargetDestination> SelectSyvalixTargetDestinationPage(Condition co)
+        public List<RonaTargetDestination> SelectRonaTargetDestinationPage(Condition co)
         {
-            List<SyvalixTargetDestination> rtnEty = new List<SyvalixTargetDestination>();
+            List<RonaTargetDestination> rtnEty = new List<RonaTargetDestination>();
             try
             {
-                AtsMsg<List<SyvalixTargetDestination>> aatsMsg = this.ironaTargetDestinationDALServer.SelectPage(co);
+                AtsMsg<List<RonaTargetDestination>> aatsMsg = this.ironaTargetDestinationDALServer.SelectPage(co);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -363,23 +363,23 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixTargetDestination>();
+                rtnEty = new List<RonaTargetDestination>();
             }
             return rtnEty;
         }
 
-        public SyvalixTargetDestination SelectSyvalixTargetDestinationByShortName(string shortName)
+        public RonaTargetDestination SelectRonaTargetDestinationByShortName(string shortName)
         {
-            SyvalixTargetDestination rtnEty = null;
-            List<SyvalixTargetDestination> rtnEtyList = new List<SyvalixTargetDestination>();
+            RonaTargetDestination rtnEty = null;
+            List<RonaTargetDestination> rtnEtyList = new List<RonaTargetDestination>();
             if (!string.IsNullOrEmpty(shortName))
             {
                 try
                 {
                     Condition condition = new Condition();
-                    condition.TableName = "SyvalixTargetDestination";
+                    condition.TableName = "RonaTargetDestination";
                     condition.AndCondition("ShortName", shortName);
-                    AtsMsg<List<SyvalixTargetDestination>> aatsMsg = this.ironaTargetDestinationDALServer.Select(condition);
+                    AtsMsg<List<RonaTargetDestination>> aatsMsg = this.ironaTargetDestinationDALServer.Select(condition);
                     if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                     {
                         rtnEtyList = aatsMsg.Body;
@@ -398,21 +398,21 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         }
 
         #endregion
-        #region SyvalixTargetdestVenue 服务接口
+        #region RonaTargetdestVenue 服务接口
 
-        private ISyvalixTargetdestVenueDALServer ironaTargetdestVenueDALServer;
-        public ISyvalixTargetdestVenueDALServer ISyvalixTargetdestVenueDALServer
+        private IRonaTargetdestVenueDALServer ironaTargetdestVenueDALServer;
+        public IRonaTargetdestVenueDALServer IRonaTargetdestVenueDALServer
         {
             get { return ironaTargetdestVenueDALServer; }
             set { ironaTargetdestVenueDALServer = value; }
         }
 
-        public bool Insert_SyvalixTargetdestVenue(SyvalixTargetdestVenue po)
+        public bool Insert_RonaTargetdestVenue(RonaTargetdestVenue po)
         {
             bool success = false;
             try
             {
-                AtsMsg<SyvalixTargetdestVenue> aatsMsg = this.ironaTargetdestVenueDALServer.Insert(po);
+                AtsMsg<RonaTargetdestVenue> aatsMsg = this.ironaTargetdestVenueDALServer.Insert(po);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -429,16 +429,16 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// The venue is keyed by both its own ShortName and its destination, so only the link to
         /// this one destination is removed.
         /// </summary>
-        public bool Delete_SyvalixTargetdestVenue(SyvalixTargetdestVenue po)
+        public bool Delete_RonaTargetdestVenue(RonaTargetdestVenue po)
         {
             bool success = false;
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestVenue";
+                condition.TableName = "RonaTargetdestVenue";
                 condition.AndCondition("ShortName", po.ShortName);
                 condition.AndCondition("TargetdestShortName", po.TargetdestShortName);
-                AtsMsg<SyvalixTargetdestVenue> aatsMsg = this.ironaTargetdestVenueDALServer.Delete(condition);
+                AtsMsg<RonaTargetdestVenue> aatsMsg = this.ironaTargetdestVenueDALServer.Delete(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -455,17 +455,17 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// Matches on the same two-column key as delete, so only the link between this venue and
         /// this destination is updated.
         /// </summary>
-        public bool Update_SyvalixTargetdestVenue(SyvalixTargetdestVenue po)
+        public bool Update_RonaTargetdestVenue(RonaTargetdestVenue po)
         {
             bool success = false;
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestVenue";
+                condition.TableName = "RonaTargetdestVenue";
                 condition.AndCondition("ShortName", po.ShortName);
                 condition.AndCondition("TargetdestShortName", po.TargetdestShortName);
 
-                AtsMsg<SyvalixTargetdestVenue> aatsMsg = this.ironaTargetdestVenueDALServer.Update(po, condition);
+                AtsMsg<RonaTargetdestVenue> aatsMsg = this.ironaTargetdestVenueDALServer.Update(po, condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -478,15 +478,15 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return success;
         }
 
-        public List<SyvalixTargetdestVenue> SelectSyvalixTargetdestVenue()
+        public List<RonaTargetdestVenue> SelectRonaTargetdestVenue()
         {
-            List<SyvalixTargetdestVenue> rtnEty = new List<SyvalixTargetdestVenue>();
+            List<RonaTargetdestVenue> rtnEty = new List<RonaTargetdestVenue>();
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestVenue";
+                condition.TableName = "RonaTargetdestVenue";
 
-                AtsMsg<List<SyvalixTargetdestVenue>> aatsMsg = this.ironaTargetdestVenueDALServer.Select(condition);
+                AtsMsg<List<RonaTargetdestVenue>> aatsMsg = this.ironaTargetdestVenueDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -498,12 +498,12 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixTargetdestVenue>();
+                rtnEty = new List<RonaTargetdestVenue>();
             }
             return rtnEty;
         }
 
-        public int SelectSyvalixTargetdestVenueCount(Condition co)
+        public int SelectRonaTargetdestVenueCount(Condition co)
         {
             int counts = 0;
             try
@@ -521,12 +521,12 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return counts;
         }
 
-        public List<SyvalixTargetdestVenue> SelectSyvalixTargetdestVenuePage(Condition co)
+        public List<RonaTargetdestVenue> SelectRonaTargetdestVenuePage(Condition co)
         {
-            List<SyvalixTargetdestVenue> rtnEty = new List<SyvalixTargetdestVenue>();
+            List<RonaTargetdestVenue> rtnEty = new List<RonaTargetdestVenue>();
             try
             {
-                AtsMsg<List<SyvalixTargetdestVenue>> aatsMsg = this.ironaTargetdestVenueDALServer.SelectPage(co);
+                AtsMsg<List<RonaTargetdestVenue>> aatsMsg = this.ironaTargetdestVenueDALServer.SelectPage(co);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -538,7 +538,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixTargetdestVenue>();
+                rtnEty = new List<RonaTargetdestVenue>();
             }
             return rtnEty;
         }
@@ -547,18 +547,18 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// Matches on ShortName only. When the same venue is linked to several destinations, only
         /// the first row returned is kept.
         /// </summary>
-        public SyvalixTargetdestVenue SelectSyvalixTargetdestVenueByShortName(string shortName)
+        public RonaTargetdestVenue SelectRonaTargetdestVenueByShortName(string shortName)
         {
-            SyvalixTargetdestVenue rtnEty = null;
-            List<SyvalixTargetdestVenue> rtnEtyList = new List<SyvalixTargetdestVenue>();
+            RonaTargetdestVenue rtnEty = null;
+            List<RonaTargetdestVenue> rtnEtyList = new List<RonaTargetdestVenue>();
             if (!string.IsNullOrEmpty(shortName))
             {
                 try
                 {
                     Condition condition = new Condition();
-                    condition.TableName = "SyvalixTargetdestVenue";
+                    condition.TableName = "RonaTargetdestVenue";
                     condition.AndCondition("ShortName", shortName);
-                    AtsMsg<List<SyvalixTargetdestVenue>> aatsMsg = this.ironaTargetdestVenueDALServer.Select(condition);
+                    AtsMsg<List<RonaTargetdestVenue>> aatsMsg = this.ironaTargetdestVenueDALServer.Select(condition);
                     if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                     {
                         rtnEtyList = aatsMsg.Body;
@@ -581,20 +581,20 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// see whether the pair already exists before inserting it. Returns null when either
         /// argument is null or empty, when nothing matches or when the call fails.
         /// </summary>
-        public SyvalixTargetdestVenue CheckSyvalixTargetdestVenue(string shortName,string destName)
+        public RonaTargetdestVenue CheckRonaTargetdestVenue(string shortName,string destName)
         {
-            SyvalixTargetdestVenue rtnEty = null;
-            List<SyvalixTargetdestVenue> rtnEtyList = new List<SyvalixTargetdestVenue>();
+            RonaTargetdestVenue rtnEty = null;
+            List<RonaTargetdestVenue> rtnEtyList = new List<RonaTargetdestVenue>();
             if (!string.IsNullOrEmpty(shortName) && !string.IsNullOrEmpty(destName))
             {
                 try
                 {
                     Condition condition = new Condition();
-                    condition.TableName = "SyvalixTargetdestVenue";
+                    condition.TableName = "RonaTargetdestVenue";
                     condition.AndCondition("ShortName", shortName);
                     condition.AndCondition("TargetdestShortName", destName);
 
-                    AtsMsg<List<SyvalixTargetdestVenue>> aatsMsg = this.ironaTargetdestVenueDALServer.Select(condition);
+                    AtsMsg<List<RonaTargetdestVenue>> aatsMsg = this.ironaTargetdestVenueDALServer.Select(condition);
                     if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                     {
                         rtnEtyList = aatsMsg.Body;
@@ -616,16 +616,16 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// Returns all venues allowed for one destination, or an empty list when the lookup fails
         /// or returns no body.
         /// </summary>
-        public List<SyvalixTargetdestVenue> SelectSyvalixTargetdestVenueByTargetDest(string targetDest)
+        public List<RonaTargetdestVenue> SelectRonaTargetdestVenueByTargetDest(string targetDest)
         {
-            List<SyvalixTargetdestVenue> rtnEty = new List<SyvalixTargetdestVenue>();
+            List<RonaTargetdestVenue> rtnEty = new List<RonaTargetdestVenue>();
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestVenue";
+                condition.TableName = "RonaTargetdestVenue";
                 condition.AndCondition("TargetdestShortName", targetDest);
 
-                AtsMsg<List<SyvalixTargetdestVenue>> aatsMsg = this.ironaTargetdestVenueDALServer.Select(condition);
+                AtsMsg<List<RonaTargetdestVenue>> aatsMsg = this.ironaTargetdestVenueDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -637,27 +637,27 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixTargetdestVenue>();
+                rtnEty = new List<RonaTargetdestVenue>();
             }
             return rtnEty;
         }
 
         #endregion
-        #region SyvalixTargetdestAccout 服务接口
+        #region RonaTargetdestAccout 服务接口
 
-        private ISyvalixTargetdestAccoutDALServer ironaTargetdestAccoutDALServer;
-        public ISyvalixTargetdestAccoutDALServer ISyvalixTargetdestAccoutDALServer
+        private IRonaTargetdestAccoutDALServer ironaTargetdestAccoutDALServer;
+        public IRonaTargetdestAccoutDALServer IRonaTargetdestAccoutDALServer
         {
             get { return ironaTargetdestAccoutDALServer; }
             set { ironaTargetdestAccoutDALServer = value; }
         }
 
-        public bool Insert_SyvalixTargetdestAccout(SyvalixTargetdestAccout po)
+        public bool Insert_RonaTargetdestAccout(RonaTargetdestAccout po)
         {
             bool success = false;
             try
             {
-                AtsMsg<SyvalixTargetdestAccout> aatsMsg = this.ironaTargetdestAccoutDALServer.Insert(po);
+                AtsMsg<RonaTargetdestAccout> aatsMsg = this.ironaTargetdestAccoutDALServer.Insert(po);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -673,16 +673,16 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// <summary>
         /// Removes one account from one destination, matching on Accout plus TargetdestShortName.
         /// </summary>
-        public bool Delete_SyvalixTargetdestAccout(SyvalixTargetdestAccout po)
+        public bool Delete_RonaTargetdestAccout(RonaTargetdestAccout po)
         {
             bool success = false;
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestAccout";
+                condition.TableName = "RonaTargetdestAccout";
                 condition.AndCondition("Accout", po.Accout);
                 condition.AndCondition("TargetdestShortName", po.TargetdestShortName);
-                AtsMsg<SyvalixTargetdestAccout> aatsMsg = this.ironaTargetdestAccoutDALServer.Delete(condition);
+                AtsMsg<RonaTargetdestAccout> aatsMsg = this.ironaTargetdestAccoutDALServer.Delete(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -698,17 +698,17 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// <summary>
         /// Updates the row keyed by Accout plus TargetdestShortName.
         /// </summary>
-        public bool Update_SyvalixTargetdestAccout(SyvalixTargetdestAccout po)
+        public bool Update_RonaTargetdestAccout(RonaTargetdestAccout po)
         {
             bool success = false;
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestAccout";
+                condition.TableName = "RonaTargetdestAccout";
                 condition.AndCondition("Accout", po.Accout);
                 condition.AndCondition("TargetdestShortName", po.TargetdestShortName);
 
-                AtsMsg<SyvalixTargetdestAccout> aatsMsg = this.ironaTargetdestAccoutDALServer.Update(po, condition);
+                AtsMsg<RonaTargetdestAccout> aatsMsg = this.ironaTargetdestAccoutDALServer.Update(po, condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -721,15 +721,15 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return success;
         }
 
-        public List<SyvalixTargetdestAccout> SelectSyvalixTargetdestAccout()
+        public List<RonaTargetdestAccout> SelectRonaTargetdestAccout()
         {
-            List<SyvalixTargetdestAccout> rtnEty = new List<SyvalixTargetdestAccout>();
+            List<RonaTargetdestAccout> rtnEty = new List<RonaTargetdestAccout>();
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestAccout";
+                condition.TableName = "RonaTargetdestAccout";
 
-                AtsMsg<List<SyvalixTargetdestAccout>> aatsMsg = this.ironaTargetdestAccoutDALServer.Select(condition);
+                AtsMsg<List<RonaTargetdestAccout>> aatsMsg = this.ironaTargetdestAccoutDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -741,12 +741,12 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixTargetdestAccout>();
+                rtnEty = new List<RonaTargetdestAccout>();
             }
             return rtnEty;
         }
 
-        public int SelectSyvalixTargetdestAccoutCount(Condition co)
+        public int SelectRonaTargetdestAccoutCount(Condition co)
         {
             int counts = 0;
             try
@@ -764,12 +764,12 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return counts;
         }
 
-        public List<SyvalixTargetdestAccout> SelectSyvalixTargetdestAccoutPage(Condition co)
+        public List<RonaTargetdestAccout> SelectRonaTargetdestAccoutPage(Condition co)
         {
-            List<SyvalixTargetdestAccout> rtnEty = new List<SyvalixTargetdestAccout>();
+            List<RonaTargetdestAccout> rtnEty = new List<RonaTargetdestAccout>();
             try
             {
-                AtsMsg<List<SyvalixTargetdestAccout>> aatsMsg = this.ironaTargetdestAccoutDALServer.SelectPage(co);
+                AtsMsg<List<RonaTargetdestAccout>> aatsMsg = this.ironaTargetdestAccoutDALServer.SelectPage(co);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -781,7 +781,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixTargetdestAccout>();
+                rtnEty = new List<RonaTargetdestAccout>();
             }
             return rtnEty;
         }
@@ -790,18 +790,18 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// Despite the parameter name, the value is matched against the Accout column. Only the
         /// first matching row is returned, whichever destination it belongs to.
         /// </summary>
-        public SyvalixTargetdestAccout SelectSyvalixTargetdestAccoutByShortName(string shortName)
+        public RonaTargetdestAccout SelectRonaTargetdestAccoutByShortName(string shortName)
         {
-            SyvalixTargetdestAccout rtnEty = null;
-            List<SyvalixTargetdestAccout> rtnEtyList = new List<SyvalixTargetdestAccout>();
+            RonaTargetdestAccout rtnEty = null;
+            List<RonaTargetdestAccout> rtnEtyList = new List<RonaTargetdestAccout>();
             if (!string.IsNullOrEmpty(shortName))
             {
                 try
                 {
                     Condition condition = new Condition();
-                    condition.TableName = "SyvalixTargetdestAccout";
+                    condition.TableName = "RonaTargetdestAccout";
                     condition.AndCondition("Accout", shortName);
-                    AtsMsg<List<SyvalixTargetdestAccout>> aatsMsg = this.ironaTargetdestAccoutDALServer.Select(condition);
+                    AtsMsg<List<RonaTargetdestAccout>> aatsMsg = this.ironaTargetdestAccoutDALServer.Select(condition);
                     if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                     {
                         rtnEtyList = aatsMsg.Body;
@@ -823,20 +823,20 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// Looks up one account row by the pair Accout plus TargetdestShortName. Returns null when
         /// either argument is null or empty, when no row matches or when the call fails.
         /// </summary>
-        public SyvalixTargetdestAccout CheckSyvalixTargetdestAccout(string shortName, string destName)
+        public RonaTargetdestAccout CheckRonaTargetdestAccout(string shortName, string destName)
         {
-            SyvalixTargetdestAccout rtnEty = null;
-            List<SyvalixTargetdestAccout> rtnEtyList = new List<SyvalixTargetdestAccout>();
+            RonaTargetdestAccout rtnEty = null;
+            List<RonaTargetdestAccout> rtnEtyList = new List<RonaTargetdestAccout>();
             if (!string.IsNullOrEmpty(shortName) && !string.IsNullOrEmpty(destName))
             {
                 try
                 {
                     Condition condition = new Condition();
-                    condition.TableName = "SyvalixTargetdestAccout";
+                    condition.TableName = "RonaTargetdestAccout";
                     condition.AndCondition("Accout", shortName);
                     condition.AndCondition("TargetdestShortName", destName);
 
-                    AtsMsg<List<SyvalixTargetdestAccout>> aatsMsg = this.ironaTargetdestAccoutDALServer.Select(condition);
+                    AtsMsg<List<RonaTargetdestAccout>> aatsMsg = this.ironaTargetdestAccoutDALServer.Select(condition);
                     if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                     {
                         rtnEtyList = aatsMsg.Body;
@@ -854,16 +854,16 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return rtnEty;
         }
 
-        public List<SyvalixTargetdestAccout> SelectSyvalixTargetdestAccoutByTargetDest(string targetDest)
+        public List<RonaTargetdestAccout> SelectRonaTargetdestAccoutByTargetDest(string targetDest)
         {
-            List<SyvalixTargetdestAccout> rtnEty = new List<SyvalixTargetdestAccout>();
+            List<RonaTargetdestAccout> rtnEty = new List<RonaTargetdestAccout>();
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestAccout";
+                condition.TableName = "RonaTargetdestAccout";
                 condition.AndCondition("TargetdestShortName", targetDest);
 
-                AtsMsg<List<SyvalixTargetdestAccout>> aatsMsg = this.ironaTargetdestAccoutDALServer.Select(condition);
+                AtsMsg<List<RonaTargetdestAccout>> aatsMsg = this.ironaTargetdestAccoutDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -875,27 +875,27 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixTargetdestAccout>();
+                rtnEty = new List<RonaTargetdestAccout>();
             }
             return rtnEty;
         }
 
         #endregion
-        #region SyvalixTargetdestAlgo 服务接口
+        #region RonaTargetdestAlgo 服务接口
 
-        private ISyvalixTargetdestAlgoDALServer ironaTargetdestAlgoDALServer;
-        public ISyvalixTargetdestAlgoDALServer ISyvalixTargetdestAlgoDALServer
+        private IRonaTargetdestAlgoDALServer ironaTargetdestAlgoDALServer;
+        public IRonaTargetdestAlgoDALServer IRonaTargetdestAlgoDALServer
         {
             get { return ironaTargetdestAlgoDALServer; }
             set { ironaTargetdestAlgoDALServer = value; }
         }
 
-        public bool Insert_SyvalixTargetdestAlgo(SyvalixTargetdestAlgo po)
+        public bool Insert_RonaTargetdestAlgo(RonaTargetdestAlgo po)
         {
             bool success = false;
             try
             {
-                AtsMsg<SyvalixTargetdestAlgo> aatsMsg = this.ironaTargetdestAlgoDALServer.Insert(po);
+                AtsMsg<RonaTargetdestAlgo> aatsMsg = this.ironaTargetdestAlgoDALServer.Insert(po);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -912,16 +912,16 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// Removes one algorithm from one destination, matching on Algorithms plus
         /// TargetdestShortName.
         /// </summary>
-        public bool Delete_SyvalixTargetdestAlgo(SyvalixTargetdestAlgo po)
+        public bool Delete_RonaTargetdestAlgo(RonaTargetdestAlgo po)
         {
             bool success = false;
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestAlgo";
+                condition.TableName = "RonaTargetdestAlgo";
                 condition.AndCondition("Algorithms", po.Algorithms);
                 condition.AndCondition("TargetdestShortName", po.TargetdestShortName);
-                AtsMsg<SyvalixTargetdestAlgo> aatsMsg = this.ironaTargetdestAlgoDALServer.Delete(condition);
+                AtsMsg<RonaTargetdestAlgo> aatsMsg = this.ironaTargetdestAlgoDALServer.Delete(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -937,15 +937,15 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// <summary>
         /// The match uses the Algorithms column only.
         /// </summary>
-        public bool Update_SyvalixTargetdestAlgo(SyvalixTargetdestAlgo po)
+        public bool Update_RonaTargetdestAlgo(RonaTargetdestAlgo po)
         {
             bool success = false;
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestAlgo";
+                condition.TableName = "RonaTargetdestAlgo";
                 condition.AndCondition("Algorithms", po.Algorithms);
-                AtsMsg<SyvalixTargetdestAlgo> aatsMsg = this.ironaTargetdestAlgoDALServer.Update(po, condition);
+                AtsMsg<RonaTargetdestAlgo> aatsMsg = this.ironaTargetdestAlgoDALServer.Update(po, condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -958,15 +958,15 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return success;
         }
 
-        public List<SyvalixTargetdestAlgo> SelectSyvalixTargetdestAlgo()
+        public List<RonaTargetdestAlgo> SelectRonaTargetdestAlgo()
         {
-            List<SyvalixTargetdestAlgo> rtnEty = new List<SyvalixTargetdestAlgo>();
+            List<RonaTargetdestAlgo> rtnEty = new List<RonaTargetdestAlgo>();
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestAlgo";
+                condition.TableName = "RonaTargetdestAlgo";
 
-                AtsMsg<List<SyvalixTargetdestAlgo>> aatsMsg = this.ironaTargetdestAlgoDALServer.Select(condition);
+                AtsMsg<List<RonaTargetdestAlgo>> aatsMsg = this.ironaTargetdestAlgoDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -978,12 +978,12 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixTargetdestAlgo>();
+                rtnEty = new List<RonaTargetdestAlgo>();
             }
             return rtnEty;
         }
 
-        public int SelectSyvalixTargetdestAlgoCount(Condition co)
+        public int SelectRonaTargetdestAlgoCount(Condition co)
         {
             int counts = 0;
             try
@@ -1001,12 +1001,12 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return counts;
         }
 
-        public List<SyvalixTargetdestAlgo> SelectSyvalixTargetdestAlgoPage(Condition co)
+        public List<RonaTargetdestAlgo> SelectRonaTargetdestAlgoPage(Condition co)
         {
-            List<SyvalixTargetdestAlgo> rtnEty = new List<SyvalixTargetdestAlgo>();
+            List<RonaTargetdestAlgo> rtnEty = new List<RonaTargetdestAlgo>();
             try
             {
-                AtsMsg<List<SyvalixTargetdestAlgo>> aatsMsg = this.ironaTargetdestAlgoDALServer.SelectPage(co);
+                AtsMsg<List<RonaTargetdestAlgo>> aatsMsg = this.ironaTargetdestAlgoDALServer.SelectPage(co);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -1018,7 +1018,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixTargetdestAlgo>();
+                rtnEty = new List<RonaTargetdestAlgo>();
             }
             return rtnEty;
         }
@@ -1027,18 +1027,18 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// The argument is matched against the Algorithms column. Only the first matching row is
         /// returned.
         /// </summary>
-        public SyvalixTargetdestAlgo SelectSyvalixTargetdestAlgoByShortName(string shortName)
+        public RonaTargetdestAlgo SelectRonaTargetdestAlgoByShortName(string shortName)
         {
-            SyvalixTargetdestAlgo rtnEty = null;
-            List<SyvalixTargetdestAlgo> rtnEtyList = new List<SyvalixTargetdestAlgo>();
+            RonaTargetdestAlgo rtnEty = null;
+            List<RonaTargetdestAlgo> rtnEtyList = new List<RonaTargetdestAlgo>();
             if (!string.IsNullOrEmpty(shortName))
             {
                 try
                 {
                     Condition condition = new Condition();
-                    condition.TableName = "SyvalixTargetdestAlgo";
+                    condition.TableName = "RonaTargetdestAlgo";
                     condition.AndCondition("Algorithms", shortName);
-                    AtsMsg<List<SyvalixTargetdestAlgo>> aatsMsg = this.ironaTargetdestAlgoDALServer.Select(condition);
+                    AtsMsg<List<RonaTargetdestAlgo>> aatsMsg = this.ironaTargetdestAlgoDALServer.Select(condition);
                     if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                     {
                         rtnEtyList = aatsMsg.Body;
@@ -1056,16 +1056,16 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return rtnEty;
         }
 
-        public List<SyvalixTargetdestAlgo> SelectSyvalixTargetdestAlgoByTargetDest(string targetDest)
+        public List<RonaTargetdestAlgo> SelectRonaTargetdestAlgoByTargetDest(string targetDest)
         {
-            List<SyvalixTargetdestAlgo> rtnEty = new List<SyvalixTargetdestAlgo>();
+            List<RonaTargetdestAlgo> rtnEty = new List<RonaTargetdestAlgo>();
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestAlgo";
+                condition.TableName = "RonaTargetdestAlgo";
                 condition.AndCondition("TargetdestShortName", targetDest);
 
-                AtsMsg<List<SyvalixTargetdestAlgo>> aatsMsg = this.ironaTargetdestAlgoDALServer.Select(condition);
+                AtsMsg<List<RonaTargetdestAlgo>> aatsMsg = this.ironaTargetdestAlgoDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -1077,27 +1077,27 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixTargetdestAlgo>();
+                rtnEty = new List<RonaTargetdestAlgo>();
             }
             return rtnEty;
         }
 
         #endregion
-        #region SyvalixTargetdestTifs 服务接口
+        #region RonaTargetdestTifs 服务接口
 
-        private ISyvalixTargetdestTifsDALServer ironaTargetdestTifsDALServer;
-        public ISyvalixTargetdestTifsDALServer ISyvalixTargetdestTifsDALServer
+        private IRonaTargetdestTifsDALServer ironaTargetdestTifsDALServer;
+        public IRonaTargetdestTifsDALServer IRonaTargetdestTifsDALServer
         {
             get { return ironaTargetdestTifsDALServer; }
             set { ironaTargetdestTifsDALServer = value; }
         }
 
-        public bool Insert_SyvalixTargetdestTifs(SyvalixTargetdestTifs po)
+        public bool Insert_RonaTargetdestTifs(RonaTargetdestTifs po)
         {
             bool success = false;
             try
             {
-                AtsMsg<SyvalixTargetdestTifs> aatsMsg = this.ironaTargetdestTifsDALServer.Insert(po);
+                AtsMsg<RonaTargetdestTifs> aatsMsg = this.ironaTargetdestTifsDALServer.Insert(po);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -1114,16 +1114,16 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// Removes one time-in-force value from one destination, matching on Timeinforce plus
         /// TargetdestShortName.
         /// </summary>
-        public bool Delete_SyvalixTargetdestTifs(SyvalixTargetdestTifs po)
+        public bool Delete_RonaTargetdestTifs(RonaTargetdestTifs po)
         {
             bool success = false;
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestTifs";
+                condition.TableName = "RonaTargetdestTifs";
                 condition.AndCondition("Timeinforce", po.Timeinforce);
                 condition.AndCondition("TargetdestShortName", po.TargetdestShortName);
-                AtsMsg<SyvalixTargetdestTifs> aatsMsg = this.ironaTargetdestTifsDALServer.Delete(condition);
+                AtsMsg<RonaTargetdestTifs> aatsMsg = this.ironaTargetdestTifsDALServer.Delete(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -1139,15 +1139,15 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// <summary>
         /// The match uses the Timeinforce column only.
         /// </summary>
-        public bool Update_SyvalixTargetdestTifs(SyvalixTargetdestTifs po)
+        public bool Update_RonaTargetdestTifs(RonaTargetdestTifs po)
         {
             bool success = false;
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestTifs";
+                condition.TableName = "RonaTargetdestTifs";
                 condition.AndCondition("Timeinforce", po.Timeinforce);
-                AtsMsg<SyvalixTargetdestTifs> aatsMsg = this.ironaTargetdestTifsDALServer.Update(po, condition);
+                AtsMsg<RonaTargetdestTifs> aatsMsg = this.ironaTargetdestTifsDALServer.Update(po, condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -1160,15 +1160,15 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return success;
         }
 
-        public List<SyvalixTargetdestTifs> SelectSyvalixTargetdestTifs()
+        public List<RonaTargetdestTifs> SelectRonaTargetdestTifs()
         {
-            List<SyvalixTargetdestTifs> rtnEty = new List<SyvalixTargetdestTifs>();
+            List<RonaTargetdestTifs> rtnEty = new List<RonaTargetdestTifs>();
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestTifs";
+                condition.TableName = "RonaTargetdestTifs";
 
-                AtsMsg<List<SyvalixTargetdestTifs>> aatsMsg = this.ironaTargetdestTifsDALServer.Select(condition);
+                AtsMsg<List<RonaTargetdestTifs>> aatsMsg = this.ironaTargetdestTifsDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -1180,12 +1180,12 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixTargetdestTifs>();
+                rtnEty = new List<RonaTargetdestTifs>();
             }
             return rtnEty;
         }
 
-        public int SelectSyvalixTargetdestTifsCount(Condition co)
+        public int SelectRonaTargetdestTifsCount(Condition co)
         {
             int counts = 0;
             try
@@ -1203,12 +1203,12 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return counts;
         }
 
-        public List<SyvalixTargetdestTifs> SelectSyvalixTargetdestTifsPage(Condition co)
+        public List<RonaTargetdestTifs> SelectRonaTargetdestTifsPage(Condition co)
         {
-            List<SyvalixTargetdestTifs> rtnEty = new List<SyvalixTargetdestTifs>();
+            List<RonaTargetdestTifs> rtnEty = new List<RonaTargetdestTifs>();
             try
             {
-                AtsMsg<List<SyvalixTargetdestTifs>> aatsMsg = this.ironaTargetdestTifsDALServer.SelectPage(co);
+                AtsMsg<List<RonaTargetdestTifs>> aatsMsg = this.ironaTargetdestTifsDALServer.SelectPage(co);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -1220,7 +1220,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixTargetdestTifs>();
+                rtnEty = new List<RonaTargetdestTifs>();
             }
             return rtnEty;
         }
@@ -1229,18 +1229,18 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// The argument is matched against the Timeinforce column. Only the first matching row is
         /// returned.
         /// </summary>
-        public SyvalixTargetdestTifs SelectSyvalixTargetdestTifsByShortName(string shortName)
+        public RonaTargetdestTifs SelectRonaTargetdestTifsByShortName(string shortName)
         {
-            SyvalixTargetdestTifs rtnEty = null;
-            List<SyvalixTargetdestTifs> rtnEtyList = new List<SyvalixTargetdestTifs>();
+            RonaTargetdestTifs rtnEty = null;
+            List<RonaTargetdestTifs> rtnEtyList = new List<RonaTargetdestTifs>();
             if (!string.IsNullOrEmpty(shortName))
             {
                 try
                 {
                     Condition condition = new Condition();
-                    condition.TableName = "SyvalixTargetdestTifs";
+                    condition.TableName = "RonaTargetdestTifs";
                     condition.AndCondition("Timeinforce", shortName);
-                    AtsMsg<List<SyvalixTargetdestTifs>> aatsMsg = this.ironaTargetdestTifsDALServer.Select(condition);
+                    AtsMsg<List<RonaTargetdestTifs>> aatsMsg = this.ironaTargetdestTifsDALServer.Select(condition);
                     if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                     {
                         rtnEtyList = aatsMsg.Body;
@@ -1258,16 +1258,16 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return rtnEty;
         }
 
-        public List<SyvalixTargetdestTifs> SelectSyvalixTargetdestTifsByTargetDest(string targetDest)
+        public List<RonaTargetdestTifs> SelectRonaTargetdestTifsByTargetDest(string targetDest)
         {
-            List<SyvalixTargetdestTifs> rtnEty = new List<SyvalixTargetdestTifs>();
+            List<RonaTargetdestTifs> rtnEty = new List<RonaTargetdestTifs>();
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestTifs";
+                condition.TableName = "RonaTargetdestTifs";
                 condition.AndCondition("TargetdestShortName", targetDest);
 
-                AtsMsg<List<SyvalixTargetdestTifs>> aatsMsg = this.ironaTargetdestTifsDALServer.Select(condition);
+                AtsMsg<List<RonaTargetdestTifs>> aatsMsg = this.ironaTargetdestTifsDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -1279,27 +1279,27 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixTargetdestTifs>();
+                rtnEty = new List<RonaTargetdestTifs>();
             }
             return rtnEty;
         }
 
         #endregion
-        #region SyvalixTargetdestSymbol 服务接口
+        #region RonaTargetdestSymbol 服务接口
 
-        private ISyvalixTargetdestSymbolDALServer ironaTargetdestSymbolDALServer;
-        public ISyvalixTargetdestSymbolDALServer ISyvalixTargetdestSymbolDALServer
+        private IRonaTargetdestSymbolDALServer ironaTargetdestSymbolDALServer;
+        public IRonaTargetdestSymbolDALServer IRonaTargetdestSymbolDALServer
         {
             get { return ironaTargetdestSymbolDALServer; }
             set { ironaTargetdestSymbolDALServer = value; }
         }
 
-        public bool Insert_SyvalixTargetdestSymbol(SyvalixTargetdestSymbol po)
+        public bool Insert_RonaTargetdestSymbol(RonaTargetdestSymbol po)
         {
             bool success = false;
             try
             {
-                AtsMsg<SyvalixTargetdestSymbol> aatsMsg = this.ironaTargetdestSymbolDALServer.Insert(po);
+                AtsMsg<RonaTargetdestSymbol> aatsMsg = this.ironaTargetdestSymbolDALServer.Insert(po);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -1315,15 +1315,15 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// <summary>
         /// The match uses SymbolShortName only.
         /// </summary>
-        public bool Delete_SyvalixTargetdestSymbol(SyvalixTargetdestSymbol po)
+        public bool Delete_RonaTargetdestSymbol(RonaTargetdestSymbol po)
         {
             bool success = false;
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestSymbol";
+                condition.TableName = "RonaTargetdestSymbol";
                 condition.AndCondition("SymbolShortName", po.SymbolShortName);
-                AtsMsg<SyvalixTargetdestSymbol> aatsMsg = this.ironaTargetdestSymbolDALServer.Delete(condition);
+                AtsMsg<RonaTargetdestSymbol> aatsMsg = this.ironaTargetdestSymbolDALServer.Delete(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -1339,15 +1339,15 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// <summary>
         /// Updates mapping rows matched by SymbolShortName.
         /// </summary>
-        public bool Update_SyvalixTargetdestSymbol(SyvalixTargetdestSymbol po)
+        public bool Update_RonaTargetdestSymbol(RonaTargetdestSymbol po)
         {
             bool success = false;
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestSymbol";
+                condition.TableName = "RonaTargetdestSymbol";
                 condition.AndCondition("SymbolShortName", po.SymbolShortName);
-                AtsMsg<SyvalixTargetdestSymbol> aatsMsg = this.ironaTargetdestSymbolDALServer.Update(po, condition);
+                AtsMsg<RonaTargetdestSymbol> aatsMsg = this.ironaTargetdestSymbolDALServer.Update(po, condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -1360,15 +1360,15 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return success;
         }
 
-        public List<SyvalixTargetdestSymbol> SelectSyvalixTargetdestSymbol()
+        public List<RonaTargetdestSymbol> SelectRonaTargetdestSymbol()
         {
-            List<SyvalixTargetdestSymbol> rtnEty = new List<SyvalixTargetdestSymbol>();
+            List<RonaTargetdestSymbol> rtnEty = new List<RonaTargetdestSymbol>();
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestSymbol";
+                condition.TableName = "RonaTargetdestSymbol";
 
-                AtsMsg<List<SyvalixTargetdestSymbol>> aatsMsg = this.ironaTargetdestSymbolDALServer.Select(condition);
+                AtsMsg<List<RonaTargetdestSymbol>> aatsMsg = this.ironaTargetdestSymbolDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -1380,12 +1380,12 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixTargetdestSymbol>();
+                rtnEty = new List<RonaTargetdestSymbol>();
             }
             return rtnEty;
         }
 
-        public int SelectSyvalixTargetdestSymbolCount(Condition co)
+        public int SelectRonaTargetdestSymbolCount(Condition co)
         {
             int counts = 0;
             try
@@ -1403,12 +1403,12 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return counts;
         }
 
-        public List<SyvalixTargetdestSymbol> SelectSyvalixTargetdestSymbolPage(Condition co)
+        public List<RonaTargetdestSymbol> SelectRonaTargetdestSymbolPage(Condition co)
         {
-            List<SyvalixTargetdestSymbol> rtnEty = new List<SyvalixTargetdestSymbol>();
+            List<RonaTargetdestSymbol> rtnEty = new List<RonaTargetdestSymbol>();
             try
             {
-                AtsMsg<List<SyvalixTargetdestSymbol>> aatsMsg = this.ironaTargetdestSymbolDALServer.SelectPage(co);
+                AtsMsg<List<RonaTargetdestSymbol>> aatsMsg = this.ironaTargetdestSymbolDALServer.SelectPage(co);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -1420,7 +1420,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixTargetdestSymbol>();
+                rtnEty = new List<RonaTargetdestSymbol>();
             }
             return rtnEty;
         }
@@ -1429,18 +1429,18 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// or empty, when nothing matches or when the call fails. Any further matching rows are
         /// dropped, so use the list variant when a symbol maps to several destinations.
         /// </summary>
-        public SyvalixTargetdestSymbol SelectSyvalixTargetdestSymbolByShortName(string shortName)
+        public RonaTargetdestSymbol SelectRonaTargetdestSymbolByShortName(string shortName)
         {
-            SyvalixTargetdestSymbol rtnEty = null;
-            List<SyvalixTargetdestSymbol> rtnEtyList = new List<SyvalixTargetdestSymbol>();
+            RonaTargetdestSymbol rtnEty = null;
+            List<RonaTargetdestSymbol> rtnEtyList = new List<RonaTargetdestSymbol>();
             if (!string.IsNullOrEmpty(shortName))
             {
                 try
                 {
                     Condition condition = new Condition();
-                    condition.TableName = "SyvalixTargetdestSymbol";
+                    condition.TableName = "RonaTargetdestSymbol";
                     condition.AndCondition("SymbolShortName", shortName);
-                    AtsMsg<List<SyvalixTargetdestSymbol>> aatsMsg = this.ironaTargetdestSymbolDALServer.Select(condition);
+                    AtsMsg<List<RonaTargetdestSymbol>> aatsMsg = this.ironaTargetdestSymbolDALServer.Select(condition);
                     if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                     {
                         rtnEtyList = aatsMsg.Body;
@@ -1462,17 +1462,17 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// Returns every mapping row for one symbol short name, across all destinations. A null or
         /// empty name, a failed call or a null body all give an empty list, never null.
         /// </summary>
-        public List<SyvalixTargetdestSymbol> SelectSyvalixTargetdestSymbolListByShortName(string shortName)
+        public List<RonaTargetdestSymbol> SelectRonaTargetdestSymbolListByShortName(string shortName)
         {
-            List<SyvalixTargetdestSymbol> rtnEtyList = null;
+            List<RonaTargetdestSymbol> rtnEtyList = null;
             if (!string.IsNullOrEmpty(shortName))
             {
                 try
                 {
                     Condition condition = new Condition();
-                    condition.TableName = "SyvalixTargetdestSymbol";
+                    condition.TableName = "RonaTargetdestSymbol";
                     condition.AndCondition("SymbolShortName", shortName);
-                    AtsMsg<List<SyvalixTargetdestSymbol>> aatsMsg = this.ironaTargetdestSymbolDALServer.Select(condition);
+                    AtsMsg<List<RonaTargetdestSymbol>> aatsMsg = this.ironaTargetdestSymbolDALServer.Select(condition);
                     if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                     {
                         rtnEtyList = aatsMsg.Body;
@@ -1485,7 +1485,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEtyList == null)
             {
-                rtnEtyList = new List<SyvalixTargetdestSymbol>();
+                rtnEtyList = new List<RonaTargetdestSymbol>();
             }
             return rtnEtyList;
         }
@@ -1494,16 +1494,16 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// Returns all symbol mappings for one destination. A null or failed result becomes an
         /// empty list. targetDest is passed to the condition without an emptiness check.
         /// </summary>
-        public List<SyvalixTargetdestSymbol> SelectSyvalixTargetdestSymbolByTargetDest(string targetDest)
+        public List<RonaTargetdestSymbol> SelectRonaTargetdestSymbolByTargetDest(string targetDest)
         {
-            List<SyvalixTargetdestSymbol> rtnEty = new List<SyvalixTargetdestSymbol>();
+            List<RonaTargetdestSymbol> rtnEty = new List<RonaTargetdestSymbol>();
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestSymbol";
+                condition.TableName = "RonaTargetdestSymbol";
                 condition.AndCondition("TargetdestShortName", targetDest);
 
-                AtsMsg<List<SyvalixTargetdestSymbol>> aatsMsg = this.ironaTargetdestSymbolDALServer.Select(condition);
+                AtsMsg<List<RonaTargetdestSymbol>> aatsMsg = this.ironaTargetdestSymbolDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -1515,7 +1515,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixTargetdestSymbol>();
+                rtnEty = new List<RonaTargetdestSymbol>();
             }
             return rtnEty;
         }
@@ -1525,17 +1525,17 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// whose TargetdestShortName equals destName is in scope, and list carries the rows to
         /// write for it. Returns true only when the result header passes the check.
         /// </summary>
-        public bool SaveBatch_SyvalixTargetdestSymbol(List<SyvalixTargetdestSymbol> list, string destName)
+        public bool SaveBatch_RonaTargetdestSymbol(List<RonaTargetdestSymbol> list, string destName)
         {
             bool success = false;
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "SyvalixTargetdestSymbol";
+                condition.TableName = "RonaTargetdestSymbol";
                 condition.AndCondition("TargetdestShortName", destName);
                 // The condition fixes the destination for the batch, so the rows in list are
                 // expected to belong to destName.
-                AtsMsg<List<SyvalixTargetdestSymbol>> aatsMsg = this.ironaTargetdestSymbolDALServer.UpdateBatch(list, condition);
+                AtsMsg<List<RonaTargetdestSymbol>> aatsMsg = this.ironaTargetdestSymbolDALServer.UpdateBatch(list, condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -1552,12 +1552,12 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// Deletes the given mapping rows in one call. The key columns used to match each row are
         /// decided by the data-access service, not here.
         /// </summary>
-        public bool DeleteBatchSyvalixTargetdestSymbol(List<SyvalixTargetdestSymbol> list)
+        public bool DeleteBatchRonaTargetdestSymbol(List<RonaTargetdestSymbol> list)
         {
             bool success = false;
             try
             {
-                AtsMsg<List<SyvalixTargetdestSymbol>> aatsMsg = this.ironaTargetdestSymbolDALServer.DeleteBatch(list);
+                AtsMsg<List<RonaTargetdestSymbol>> aatsMsg = this.ironaTargetdestSymbolDALServer.DeleteBatch(list);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     success = true;
@@ -1577,18 +1577,18 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         /// Returns all settings rows stored under keyName. A key can hold several rows, so the
         /// result is a list. A failed call or a null body gives an empty list.
         /// </summary>
-        public List<SyvalixKeyvalue> SelectSyvalixKeyvalue(string keyName)
+        public List<RonaKeyvalue> SelectRonaKeyvalue(string keyName)
         {
-            List<SyvalixKeyvalue> rtnEty = new List<SyvalixKeyvalue>();
+            List<RonaKeyvalue> rtnEty = new List<RonaKeyvalue>();
             try
             {
                 Condition con = new Condition();
-                con.TableName = "SyvalixKeyvalue";
+                con.TableName = "RonaKeyvalue";
                 con.AndCondition("KeyName", keyName);
 
-                // This reads the field iSyvalixKeyvalueDALServer, so the
-                // ISyvalixKeyvalueDALServer property must be set before this method is called.
-                AtsMsg<List<SyvalixKeyvalue>> aatsMsg = this.iSyvalixKeyvalueDALServer.Select(con);
+                // This reads the field iRonaKeyvalueDALServer, so the
+                // IRonaKeyvalueDALServer property must be set before this method is called.
+                AtsMsg<List<RonaKeyvalue>> aatsMsg = this.iRonaKeyvalueDALServer.Select(con);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
                     rtnEty = aatsMsg.Body;
@@ -1600,7 +1600,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             }
             if (rtnEty == null)
             {
-                rtnEty = new List<SyvalixKeyvalue>();
+                rtnEty = new List<RonaKeyvalue>();
             }
             return rtnEty;
         }

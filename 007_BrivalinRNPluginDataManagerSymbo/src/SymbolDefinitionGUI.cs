@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Brivalin.RN.Common;
-using Galvefen.Model.RN;
+using Ats.Model.RN;
 using DevExpress.XtraGrid.Columns;
 using Brivalin.UI.PTabControl;
 using DevExpress.XtraGrid.Views.Base;

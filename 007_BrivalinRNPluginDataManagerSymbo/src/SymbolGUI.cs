@@ -1,5 +1,5 @@
 using Brivalin.UI.PTabControl;
-using Galvefen.Model.RN;
+using Ats.Model.RN;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -50,13 +50,13 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             IList<PTabVo> PTabVoList = new List<PTabVo>();
 
             //调用业务层获取数据
-            IList<SyvalixSymbol> symbolList = iSymbolBLLService.SelectSyvalixSymbol();
+            IList<RonaSymbol> symbolList = iSymbolBLLService.SelectRonaSymbol();
             // The service must return a list rather than null; an empty list yields an empty
             // result.
             if (symbolList.Count > 0)
             {
                 //循环取值
-                foreach (SyvalixSymbol symbol in symbolList)
+                foreach (RonaSymbol symbol in symbolList)
                 {
                     PTabVo ptabVo = new PTabVo();
                     // The short name serves as both Id and ShortName, so it is the key GetPTabVo
@@ -82,7 +82,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             if (!string.IsNullOrEmpty(shortName))
             {
                 //调用业务层获取数据
-                SyvalixSymbol symbol = iSymbolBLLService.SelectSyvalixSymbolByShortName(shortName);
+                RonaSymbol symbol = iSymbolBLLService.SelectRonaSymbolByShortName(shortName);
                 if (symbol != null)
                 {
                     ptabVo.Id = symbol.ShortName;

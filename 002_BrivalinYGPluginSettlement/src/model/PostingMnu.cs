@@ -3,7 +3,7 @@ namespace Brivalin.YG.Plugin.Settlement.model
     /// <summary>
     /// Adds only a display name; all other members come from the base.
     /// </summary>
-    public class PostingMnu : Galvefen.Model.Settlement.YmPostingMnu
+    public class PostingMnu : Ats.Model.Settlement.YmPostingMnu
     {
         private string name;
 

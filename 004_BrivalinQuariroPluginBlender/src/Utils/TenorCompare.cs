@@ -1,4 +1,4 @@
-using Galvefen.Model.DataManager.StaticData;
+using Ats.Model.DataManager.StaticData;
 using System.Collections.Generic;
 
 namespace Brivalin.Quariro.Plugin.Blender.Utils

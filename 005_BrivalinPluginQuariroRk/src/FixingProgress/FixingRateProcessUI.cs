@@ -5,10 +5,10 @@ using Brivalin.Common;
 using Brivalin.Frame.Utils;
 using Brivalin.Plugin.Imp;
 using Brivalin.Quariro.Utils.Managers;
-using Galvefen.Quariro;
-using Galvefen.Quariro.Revaluation;
-using Galvefen.Foundation.Condition;
-using Galvefen.Model.DataManager.StaticData;
+using Ats.Pingo;
+using Ats.Pingo.Revaluation;
+using Ats.Foundation.Condition;
+using Ats.Model.DataManager.StaticData;
 using Brivalin.UI.Loading;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -22,7 +22,7 @@ using Brivalin.Plugin.Quariro.Pn.CMTMRevaluation.Utils;
 using Brivalin.Quariro.Utils.UI;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.Plugin.Quariro.Pn.CMTMRevaluation;
-using Galvefen.Message;
+using Ats.Message;
 using System.Threading;
 using System.Text.RegularExpressions;
 
@@ -96,7 +96,7 @@ namespace Brivalin.Plugin.Quariro.Rk.FixingProgress
             Params ret = new Params();
             if (!string.IsNullOrEmpty(value))
             {
-                GALVEFENFeedMessage msg = new GALVEFENFeedMessage();
+                ATSFeedMessage msg = new ATSFeedMessage();
                 string xml = msg.ToXML();
                 string[] validateString = { "<Body>", "</Body>" };
                 string[] reqStr = xml.Split(validateString, int.MaxValue, StringSplitOptions.RemoveEmptyEntries);
@@ -105,7 +105,7 @@ namespace Brivalin.Plugin.Quariro.Rk.FixingProgress
                 // emits exactly one "<Body>" and one "</Body>" pair.
                 xml = reqStr[0] + "<Body>" + value + "</Body>" + reqStr[1];
                 msg.FromXml(xml);
-                ret = DSKHelper.GALVEFENFeedMessageToObject2<Params>(msg);
+                ret = DSKHelper.ATSFeedMessageToObject2<Params>(msg);
                 return ret;
             }
             else
@@ -362,7 +362,7 @@ namespace Brivalin.Plugin.Quariro.Rk.FixingProgress
         {
             try
             {
-                GALVEFENFeedMessage msg = RevaluationServer.SelectRevaluationParams(new string[] { revalParams.RevalParams });
+                ATSFeedMessage msg = RevaluationServer.SelectRevaluationParams(new string[] { revalParams.RevalParams });
                 ParseMsg(msg);
             }
             catch (Exception e)
@@ -375,7 +375,7 @@ namespace Brivalin.Plugin.Quariro.Rk.FixingProgress
         {
             try
             {
-                GALVEFENFeedMessage msg = RevaluationServer.ExecuteFixRateRevaluation(null);
+                ATSFeedMessage msg = RevaluationServer.ExecuteFixRateRevaluation(null);
                 ParseMsg(msg);
             }
             catch (Exception e)
@@ -384,7 +384,7 @@ namespace Brivalin.Plugin.Quariro.Rk.FixingProgress
             }
         }
 
-        private void ParseMsg(GALVEFENFeedMessage msg)
+        private void ParseMsg(ATSFeedMessage msg)
         {
             if (msg == null)
                 return;
@@ -600,10 +600,10 @@ namespace Brivalin.Plugin.Quariro.Rk.FixingProgress
             List<string> s = new List<string>();
             try
             {
-                GALVEFENFeedMessage msg = new GALVEFENFeedMessage();
+                ATSFeedMessage msg = new ATSFeedMessage();
                 // The folder list comes from the local cache table rather than from a server
                 // query.
-                msg = (GALVEFENFeedMessage)DBCacheManager.Instance.GetCacheDate(CacheTables.Folder);
+                msg = (ATSFeedMessage)DBCacheManager.Instance.GetCacheDate(CacheTables.Folder);
                 xml = msg.ToXML();
                 while (msg.NextComponent() != null)
                 {

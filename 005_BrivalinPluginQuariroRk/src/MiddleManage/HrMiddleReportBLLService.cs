@@ -1,15 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Galvefen.Foundation.Condition;
-using Galvefen.Foundation.Condition.Filter;
-using Galvefen.Foundation.Condition.Sort;
-using Galvefen.Foundation.Message;
-using Galvefen.Model.RiskManager;
+using Ats.Foundation.Condition;
+using Ats.Foundation.Condition.Filter;
+using Ats.Foundation.Condition.Sort;
+using Ats.Foundation.Message;
+using Ats.Model.RiskManager;
 using Brivalin.Common;
 using Brivalin.Common.Core;
 using Brivalin.Common.FilterControl;
-using Galvefen.DAL.Interface.RiskManager;
+using Ats.DAL.Interface.RiskManager;
 namespace Brivalin.Plugin.Quariro.Rk.MiddleManage
 {
     /// <summary>
@@ -52,7 +52,7 @@ namespace Brivalin.Plugin.Quariro.Rk.MiddleManage
             {
                 // The call counts as a success only when CheckResult accepts the response header;
                 // a returned message alone is not enough.
-                GalvefenMsg<HrMiddleReport> am = ihrMiddleReportDALServer.Insert(po);
+                AtsMsg<HrMiddleReport> am = ihrMiddleReportDALServer.Insert(po);
                 if (WebServicesHelper.CheckResult(am.Header, true))
                 {
                     result = true;
@@ -79,7 +79,7 @@ namespace Brivalin.Plugin.Quariro.Rk.MiddleManage
             {
                 // The whole list goes in one DAL call, so the result is a single true or false for
                 // the batch, not one per item.
-                GalvefenMsg<HrMiddleParameter> am = ihrMiddleReportDALServer.InsertBatchHrMiddleParameter(list);
+                AtsMsg<HrMiddleParameter> am = ihrMiddleReportDALServer.InsertBatchHrMiddleParameter(list);
                 if (WebServicesHelper.CheckResult(am.Header, true))
                 {
                     result = true;
@@ -104,7 +104,7 @@ namespace Brivalin.Plugin.Quariro.Rk.MiddleManage
             {
                 Condition co = new Condition();
                 co.TableName = "HrMiddleReport";
-                GalvefenMsg<HrMiddleReport> am = ihrMiddleReportDALServer.Delete(co);
+                AtsMsg<HrMiddleReport> am = ihrMiddleReportDALServer.Delete(co);
                 if (WebServicesHelper.CheckResult(am.Header, true))
                 {
                     result = true;
@@ -130,7 +130,7 @@ namespace Brivalin.Plugin.Quariro.Rk.MiddleManage
             {
                 Condition co = new Condition();
                 co.TableName = "HrMiddleReport";
-                GalvefenMsg<HrMiddleReport> am = ihrMiddleReportDALServer.Update(po, co);
+                AtsMsg<HrMiddleReport> am = ihrMiddleReportDALServer.Update(po, co);
                 if (WebServicesHelper.CheckResult(am.Header, true))
                 {
                     result = true;
@@ -155,7 +155,7 @@ namespace Brivalin.Plugin.Quariro.Rk.MiddleManage
             {
                 Condition co = new Condition();
                 co.TableName = "HrMiddleReport";
-                GalvefenMsg<List<HrMiddleReport>> am = ihrMiddleReportDALServer.Select( co);
+                AtsMsg<List<HrMiddleReport>> am = ihrMiddleReportDALServer.Select( co);
                 if (WebServicesHelper.CheckResult(am.Header, true))
                 {
                     list = am.Body;
@@ -183,7 +183,7 @@ namespace Brivalin.Plugin.Quariro.Rk.MiddleManage
 
             try
             {
-                GalvefenMsg<List<HrCloseMaxRatio>> am = ihrMiddleReportDALServer.selectHrCloseMaxRatio();
+                AtsMsg<List<HrCloseMaxRatio>> am = ihrMiddleReportDALServer.selectHrCloseMaxRatio();
                 if (WebServicesHelper.CheckResult(am.Header, true))
                 {
                     list = am.Body;
@@ -208,7 +208,7 @@ namespace Brivalin.Plugin.Quariro.Rk.MiddleManage
 
             try
             {
-                GalvefenMsg<List<HrMiddleParameter>> am = ihrMiddleReportDALServer.selectHrMiddleParameter();
+                AtsMsg<List<HrMiddleParameter>> am = ihrMiddleReportDALServer.selectHrMiddleParameter();
                 if (WebServicesHelper.CheckResult(am.Header, true))
                 {
                     list = am.Body;
@@ -235,7 +235,7 @@ namespace Brivalin.Plugin.Quariro.Rk.MiddleManage
             try
             {
                 // SelectCount returns a dictionary; the count is read from its "Counts" entry.
-                GalvefenMsg<Dictionary<string, int>> dic = ihrMiddleReportDALServer.SelectCount(co);
+                AtsMsg<Dictionary<string, int>> dic = ihrMiddleReportDALServer.SelectCount(co);
                 if (WebServicesHelper.CheckResult(dic.Header, true))
                 {
                     // If "Counts" is missing, KeyNotFoundException is caught below and the method
@@ -264,7 +264,7 @@ namespace Brivalin.Plugin.Quariro.Rk.MiddleManage
             {
                 // Paging comes entirely from the caller's Condition; this method adds no table
                 // name or limits.
-                GalvefenMsg<List<HrMiddleReport>> dic = ihrMiddleReportDALServer.SelectPage(co);
+                AtsMsg<List<HrMiddleReport>> dic = ihrMiddleReportDALServer.SelectPage(co);
                 if (WebServicesHelper.CheckResult(dic.Header, true))
                 {
                     list = dic.Body;
@@ -294,7 +294,7 @@ namespace Brivalin.Plugin.Quariro.Rk.MiddleManage
                 {
                     Condition co = new Condition();
                     co.TableName = "HrMiddleReport";
-                    GalvefenMsg<List<HrMiddleReport>> temp = ihrMiddleReportDALServer.Select( co);
+                    AtsMsg<List<HrMiddleReport>> temp = ihrMiddleReportDALServer.Select( co);
                     if (WebServicesHelper.CheckResult(temp.Header, true))
                     {
                         listHrMiddleReport = temp.Body;

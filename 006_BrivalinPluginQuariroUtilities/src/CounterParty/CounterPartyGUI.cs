@@ -5,7 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Galvefen.Foundation.Utils;
+using Ats.Foundation.Utils;
 
 namespace Brivalin.Plugin.Quariro.Utilities.CounterParty
 {
@@ -22,8 +22,8 @@ namespace Brivalin.Plugin.Quariro.Utilities.CounterParty
         /// <summary>
         /// 服务端接口
         /// </summary>
-        public static Galvefen.DAL.Interface.StaticData.IATSGroupDALServer IATSGroupDALServer { get; set; }
-        public static Galvefen.DAL.Interface.DataManager.StaticData.ICustrolelinkDALServer ICustrolelinkDALServer { get; set; }
+        public static Ats.DAL.Interface.StaticData.IATSGroupDALServer IATSGroupDALServer { get; set; }
+        public static Ats.DAL.Interface.DataManager.StaticData.ICustrolelinkDALServer ICustrolelinkDALServer { get; set; }
 
         #endregion
 
@@ -70,8 +70,8 @@ namespace Brivalin.Plugin.Quariro.Utilities.CounterParty
         {
             // These are static, so every instance of this screen shares them, and each Load
             // resolves them again.
-            IATSGroupDALServer = Brivalin.Common.Core.SpringHelper.GetObject<Galvefen.DAL.Interface.StaticData.IATSGroupDALServer>("galvefenGroupDALServer");
-            ICustrolelinkDALServer = Brivalin.Common.Core.SpringHelper.GetObject<Galvefen.DAL.Interface.DataManager.StaticData.ICustrolelinkDALServer>("ICustrolelinkDALServer");
+            IATSGroupDALServer = Brivalin.Common.Core.SpringHelper.GetObject<Ats.DAL.Interface.StaticData.IATSGroupDALServer>("atsGroupDALServer");
+            ICustrolelinkDALServer = Brivalin.Common.Core.SpringHelper.GetObject<Ats.DAL.Interface.DataManager.StaticData.ICustrolelinkDALServer>("ICustrolelinkDALServer");
             // Loading runs on a pool thread so the form stays responsive. Role names are loaded
             // first because SelectP reads them when it sets each counterparty's role text.
             System.Threading.ThreadPool.QueueUserWorkItem(o =>
@@ -261,24 +261,24 @@ namespace Brivalin.Plugin.Quariro.Utilities.CounterParty
 
         private void SelectP()
         {
-            List<Galvefen.Model.GALVEFENGroup> galvefenGroupList = null;
+            List<Ats.Model.ATSGroup> atsGroupList = null;
             // CustRoleSelect appends into linkL, so this clear keeps links from piling up across
             // refreshes.
             this.linkL.Clear();
-            var condition = new Galvefen.Foundation.Condition.Condition { TableName = "Atsgroup" };
-            condition.AndCondition("Location", Brivalin.Quariro.Utils.Constants.LocalParams.LOCATION_PARAM, Galvefen.Foundation.Condition.ConditionOperator.Equals);
-            condition.AndCondition("Grouptype", CacheType.GROUPTYPE_P, Galvefen.Foundation.Condition.ConditionOperator.Equals);
+            var condition = new Ats.Foundation.Condition.Condition { TableName = "Atsgroup" };
+            condition.AndCondition("Location", Brivalin.Quariro.Utils.Constants.LocalParams.LOCATION_PARAM, Ats.Foundation.Condition.ConditionOperator.Equals);
+            condition.AndCondition("Grouptype", CacheType.GROUPTYPE_P, Ats.Foundation.Condition.ConditionOperator.Equals);
             var msg = IATSGroupDALServer.Select(condition);
             if (Brivalin.Common.WebServicesHelper.CheckResult(msg.Header))
             {
-                galvefenGroupList = msg.Body ?? new List<Galvefen.Model.GALVEFENGroup>();
+                atsGroupList = msg.Body ?? new List<Ats.Model.ATSGroup>();
             }
            
 
             // CustRoleSelect returns this same linkL list.
-            this.linkL = this.CustRoleSelect(galvefenGroupList);
+            this.linkL = this.CustRoleSelect(atsGroupList);
             string role = "";
-            foreach (var group in galvefenGroupList)
+            foreach (var group in atsGroupList)
             {
 
                 var tObject = new CacheObj
@@ -322,16 +322,16 @@ namespace Brivalin.Plugin.Quariro.Utilities.CounterParty
         /// </summary>
         private void SelectAll()
         {
-            List<Galvefen.Model.GALVEFENGroup> galvefenGroupList = null;
+            List<Ats.Model.ATSGroup> atsGroupList = null;
         
-            var condition = new Galvefen.Foundation.Condition.Condition { TableName = "Atsgroup" };
-            condition.AndCondition("Location", Brivalin.Quariro.Utils.Constants.LocalParams.LOCATION_PARAM, Galvefen.Foundation.Condition.ConditionOperator.Equals);
+            var condition = new Ats.Foundation.Condition.Condition { TableName = "Atsgroup" };
+            condition.AndCondition("Location", Brivalin.Quariro.Utils.Constants.LocalParams.LOCATION_PARAM, Ats.Foundation.Condition.ConditionOperator.Equals);
             var msg = IATSGroupDALServer.Select(condition);
             if (Brivalin.Common.WebServicesHelper.CheckResult(msg.Header))
             {
-                galvefenGroupList = msg.Body ?? new List<Galvefen.Model.GALVEFENGroup>();
+                atsGroupList = msg.Body ?? new List<Ats.Model.ATSGroup>();
             }
-            foreach (var group in galvefenGroupList)
+            foreach (var group in atsGroupList)
             {
                 var tObject = new CacheObj
                 {
@@ -367,14 +367,14 @@ namespace Brivalin.Plugin.Quariro.Utilities.CounterParty
         /// memory against the given groups. On any exception, the error is logged and whatever was
         /// gathered so far is returned.
         /// </summary>
-        private List<Custrolel> CustRoleSelect(List<Galvefen.Model.GALVEFENGroup> listCounter)
+        private List<Custrolel> CustRoleSelect(List<Ats.Model.ATSGroup> listCounter)
         {
-            List<Galvefen.Model.DataManager.StaticData.Custrolelink> linkList = null;
+            List<Ats.Model.DataManager.StaticData.Custrolelink> linkList = null;
             try
             {
                 // Resolves the server lazily in case Load has not set it.
-                if (ICustrolelinkDALServer == null) ICustrolelinkDALServer = Brivalin.Common.Core.SpringHelper.GetObject<Galvefen.DAL.Interface.DataManager.StaticData.ICustrolelinkDALServer>("ICustrolelinkDALServer");
-                var condition = new Galvefen.Foundation.Condition.Condition();
+                if (ICustrolelinkDALServer == null) ICustrolelinkDALServer = Brivalin.Common.Core.SpringHelper.GetObject<Ats.DAL.Interface.DataManager.StaticData.ICustrolelinkDALServer>("ICustrolelinkDALServer");
+                var condition = new Ats.Foundation.Condition.Condition();
                 condition.TableName = "CustRoleLink";
 
                 var msg = ICustrolelinkDALServer.Select(condition);
@@ -439,11 +439,11 @@ namespace Brivalin.Plugin.Quariro.Utilities.CounterParty
         /// </summary>
         private void selectCustRoleChinesename()
         {
-            Galvefen.Message.GALVEFENFeedMessage result = null;
+            Ats.Message.ATSFeedMessage result = null;
 
             try
             {
-                result = Galvefen.Quariro.DataManager.StaticData.Customer.CustomerServer.SelectCustrole();
+                result = Ats.Pingo.DataManager.StaticData.Customer.CustomerServer.SelectCustrole();
             }
             catch (Exception e)
             {
@@ -460,7 +460,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.CounterParty
                     string shortname = "";
                     string comments = "";
 
-                    Galvefen.Message.IField t;
+                    Ats.Message.IField t;
                     while ((t = result.Next()) != null)
                     {
                         if (t.GetFieldName() == "SHORTNAME")
@@ -524,7 +524,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.CounterParty
             // another export. The finally block re-enables them whether or not the export
             // succeeds.
             this.setBtable(false);
-            Galvefen.Foundation.Utils.ThreadPoolHelper.QueueUserWorkItem(o =>
+            Ats.Foundation.Utils.ThreadPoolHelper.QueueUserWorkItem(o =>
             {
                 setStatusBar(ExportMsg.PreMsg.DisplayCaption);
                 this.setUIStatus(false);

@@ -65,7 +65,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface
         {
             // Each component of the message becomes one Portfolios record; a field name that
             // matches none of the branches below leaves that property null.
-            ATSFeedMessage atsMsg = Ats.Quariro.DataManager.StaticData.BookStructure.PortfoliosServer.Select();
+            ATSFeedMessage atsMsg = Ats.Pingo.DataManager.StaticData.BookStructure.PortfoliosServer.Select();
             PortfoliosList = new List<Portfolios>();
             string ss = atsMsg.ToXML();
             IField tempField = null;

@@ -7,23 +7,23 @@ using System.Globalization;
 using System.Text.RegularExpressions;
 using Ats.DAL.Interface.DX;
 using Ats.DAL.Interface.Order;
-using Ats.DAL.Interface.YuKon.StaticData;
+using Ats.DAL.Interface.DalreTor.StaticData;
 using Ats.DAL.WebService.DataManager.StaticData;
-using Ats.DAL.WebService.YuKon.StaticData;
+using Ats.DAL.WebService.DalreTor.StaticData;
 using Ats.Foundation.Condition;
 using Ats.Foundation.Message;
 using Ats.Message;
 using Ats.Model.DataManager.StaticData;
 using Ats.Model.DX;
 using Ats.Model.Order;
-using Ats.Model.YuKon;
+using Ats.Model.DalreTor;
 using Brivalin.Common;
 using Brivalin.Common.Core;
 using Brivalin.Quariro.Utils.Managers;
 using Ats.Pingo.Common;
 using Ats.Pingo.DataManager.StaticData.Customer;
 using Ats.Pingo.DealManager.DealCapture;
-using YuKon = Ats.DAL.Interface.YuKon;
+using DalreTor = Ats.DAL.Interface.DalreTor;
 
 #endregion
 

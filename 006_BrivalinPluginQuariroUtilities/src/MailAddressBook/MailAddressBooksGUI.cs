@@ -9,7 +9,7 @@ using Brivalin.Plugin.Quariro.Utilities.MailAddressBook.Model;
 using Brivalin.Plugin.Quariro.Utilities.MailAddressBook.NewFrame;
 using Brivalin.Plugin.Quariro.Utilities.MailAddressBook.RecipientInfo;
 using Brivalin.UI.Loading;
-using Galvefen.Foundation.Utils;
+using Ats.Foundation.Utils;
 using DevExpress.XtraTab;
 using DevExpress.XtraTreeList.Nodes;
 using System;
@@ -55,8 +55,8 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook
         /// <summary>
         /// These caches are filled by select and read by getGroup and getpersion.
         /// </summary>
-        List<Galvefen.Model.XW.HrEmailPersion> Persion = new List<Galvefen.Model.XW.HrEmailPersion>();
-        List<Galvefen.Model.XW.HrEmailConfig> EmailConfig = new List<Galvefen.Model.XW.HrEmailConfig>();
+        List<Ats.Model.XW.HrEmailPersion> Persion = new List<Ats.Model.XW.HrEmailPersion>();
+        List<Ats.Model.XW.HrEmailConfig> EmailConfig = new List<Ats.Model.XW.HrEmailConfig>();
         List<RecipientGroups> reciGroups = new List<RecipientGroups>();
 
         Loading load = new Loading();
@@ -230,7 +230,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook
                     // name, and the service is asked only when the cache has no match.
                     if (NodeTag.Group.Equals(node.Tag))
                     {
-                        Galvefen.Model.XW.HrEmailConfig obg = getGroup(shortName, name);
+                        Ats.Model.XW.HrEmailConfig obg = getGroup(shortName, name);
 
                         xtraTabPage.Text = groupCaption.DisplayCaption;
                         if (obg == null)
@@ -248,7 +248,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook
                     {
                         xtraTabPage.Text = recipientCaption.DisplayCaption;
 
-                        Galvefen.Model.XW.HrEmailPersion obp = getpersion(shortName, name);
+                        Ats.Model.XW.HrEmailPersion obp = getpersion(shortName, name);
 
                         if (obp == null)
                         {
@@ -409,15 +409,15 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook
         {
             try
             {
-                Galvefen.Message.GALVEFENFeedMessage mes = Galvefen.Quariro.Utilites.UserManagement.ModulesServer.Select();
+                Ats.Message.ATSFeedMessage mes = Ats.Pingo.Utilites.UserManagement.ModulesServer.Select();
                 string str = mes.ToXML();
                 // Only a response header code of "0000" loads modules. Any other code leaves
                 // moduleVal as it was.
                 if (mes.GetHeaderField("Code").GetFieldValue() == "0000")
                 {
-                    IList<Galvefen.Model.XW.Modules> lst = DSKHelper.GALVEFENFeedMessageToObject<Galvefen.Model.XW.Modules>(mes);
+                    IList<Ats.Model.XW.Modules> lst = DSKHelper.ATSFeedMessageToObject<Ats.Model.XW.Modules>(mes);
 
-                    foreach (Galvefen.Model.XW.Modules result in lst)
+                    foreach (Ats.Model.XW.Modules result in lst)
                     {
 
                         // Module ids already present are skipped, so the first name loaded for an
@@ -479,7 +479,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook
                 Persion = iMailAddressBookBLLService.SelectHrEmailPersion();
                 EmailConfig = iMailAddressBookBLLService.SelectHrEmailConfig();
 
-                foreach (Galvefen.Model.XW.HrEmailConfig hcf in EmailConfig)
+                foreach (Ats.Model.XW.HrEmailConfig hcf in EmailConfig)
                 {
                     RecipientGroups hr = new RecipientGroups();
                     hr.Shortname = hcf.Shortname;
@@ -491,7 +491,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook
                     // Each group collects every person whose Groupshortname equals its Shortname.
                     // For groups A and B and persons in A, A and C, group A gets two recipients, B
                     // gets none, and the person in C is not shown.
-                    foreach (Galvefen.Model.XW.HrEmailPersion hrd in Persion)
+                    foreach (Ats.Model.XW.HrEmailPersion hrd in Persion)
                     {
                         if (hcf.Shortname.Equals(hrd.Groupshortname))
                         {
@@ -556,7 +556,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook
 
                         if (hr.Recipients.Count > 0)
                         {
-                            foreach (Galvefen.Model.XW.HrEmailPersion hrd in hr.Recipients)
+                            foreach (Ats.Model.XW.HrEmailPersion hrd in hr.Recipients)
                             {
                                 TreeListNode mNodeR = treeList1.AppendNode(new object[] { hrd.Recipient, hrd.Shortname, hrd.Groupshortname }, mGNode);
                                 mNodeR.Tag = NodeTag.Recipient;
@@ -587,12 +587,12 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook
         /// </summary>
         /// <param name="name"></param>
         /// <returns></returns>
-        private Galvefen.Model.XW.HrEmailConfig getGroup(string shortname, string name)
+        private Ats.Model.XW.HrEmailConfig getGroup(string shortname, string name)
         {
-            Galvefen.Model.XW.HrEmailConfig hrp = null;
+            Ats.Model.XW.HrEmailConfig hrp = null;
             try
             {
-                foreach (Galvefen.Model.XW.HrEmailConfig hr in EmailConfig)
+                foreach (Ats.Model.XW.HrEmailConfig hr in EmailConfig)
                 {
                     // Both shortname and name must match, and the first match wins. The method
                     // returns null if nothing matches.
@@ -619,12 +619,12 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook
         /// <param name="shortname"></param>
         /// <param name="name"></param>
         /// <returns></returns>
-        private Galvefen.Model.XW.HrEmailPersion getpersion(string shortname, string name)
+        private Ats.Model.XW.HrEmailPersion getpersion(string shortname, string name)
         {
-            Galvefen.Model.XW.HrEmailPersion hrp = null;
+            Ats.Model.XW.HrEmailPersion hrp = null;
             try
             {
-                foreach (Galvefen.Model.XW.HrEmailPersion hr in Persion)
+                foreach (Ats.Model.XW.HrEmailPersion hr in Persion)
                 {
                     // The first recipient whose shortname and Recipient both match is returned, or
                     // null if none does.
@@ -646,7 +646,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook
         /// 直接在界面上设置数据
         /// </summary>
         /// <param name="hrco"></param>
-        private void setGroupInfoData(Galvefen.Model.XW.HrEmailConfig hrco)
+        private void setGroupInfoData(Ats.Model.XW.HrEmailConfig hrco)
         {
             groupInfoUI.GroupBo = hrco;
             groupInfoUI.Dock = DockStyle.Fill;
@@ -656,7 +656,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook
         /// 直接在界面设置收件人数据
         /// </summary>
         /// <param name="per"></param>
-        private void setRecipientInfo(Galvefen.Model.XW.HrEmailPersion per)
+        private void setRecipientInfo(Ats.Model.XW.HrEmailPersion per)
         {
             reciInfoUI.User = per;
             reciInfoUI.Dock = DockStyle.Fill;
@@ -677,17 +677,17 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook
 
                 if (DialogResult.OK == frm.ShowDialog())
                 {
-                    Galvefen.Model.XW.HrEmailConfig hcong = frm.GroupBo;
-                    Galvefen.Foundation.Condition.Condition con = new Galvefen.Foundation.Condition.Condition();
+                    Ats.Model.XW.HrEmailConfig hcong = frm.GroupBo;
+                    Ats.Foundation.Condition.Condition con = new Ats.Foundation.Condition.Condition();
                     con.TableName = "HR_EMAIL_CONFIG";
                     // A new group must have both an unused Name, counted through this condition,
                     // and an unused Shortname, checked by the lookup below. Either clash stops the
                     // insert with an error message.
-                    con.AndCondition("Name", hcong.Name, Galvefen.Foundation.Condition.ConditionOperator.EQUAL, false);
+                    con.AndCondition("Name", hcong.Name, Ats.Foundation.Condition.ConditionOperator.EQUAL, false);
                     int count = iMailAddressBookBLLService.SelectHrEmailConfigCount(con);
                     if (count == 0)
                     {
-                        Galvefen.Model.XW.HrEmailConfig hrcheck = iMailAddressBookBLLService.SelectHrEmailConfigByShortName(hcong.Shortname);
+                        Ats.Model.XW.HrEmailConfig hrcheck = iMailAddressBookBLLService.SelectHrEmailConfigByShortName(hcong.Shortname);
                         if (hrcheck == null)
                         {
 
@@ -747,10 +747,10 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook
                 frm.GroupShortname = shortName;
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    Galvefen.Model.XW.HrEmailPersion uscs = frm.Persion;
+                    Ats.Model.XW.HrEmailPersion uscs = frm.Persion;
                     // A recipient is inserted only when this lookup returns null for the form's
                     // data.
-                    Galvefen.Model.XW.HrEmailPersion uscsCheck = iMailAddressBookBLLService.SelectHrEmailPersionByShortName(uscs);
+                    Ats.Model.XW.HrEmailPersion uscsCheck = iMailAddressBookBLLService.SelectHrEmailPersionByShortName(uscs);
 
                     if (uscsCheck == null)
                     {
@@ -793,7 +793,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook
         {
             try
             {
-                Galvefen.Model.XW.HrEmailConfig grconfig = new Galvefen.Model.XW.HrEmailConfig();
+                Ats.Model.XW.HrEmailConfig grconfig = new Ats.Model.XW.HrEmailConfig();
                 StringBuilder builder = new StringBuilder();
                 //获取界面输入值并传值到后台
                 bool flag = groupInfoUI.CheckUIValue();
@@ -832,7 +832,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook
         {
             try
             {
-                Galvefen.Model.XW.HrEmailPersion uscs = new Galvefen.Model.XW.HrEmailPersion();
+                Ats.Model.XW.HrEmailPersion uscs = new Ats.Model.XW.HrEmailPersion();
                 //获取界面输入值并传值到后台
                 bool flag = reciInfoUI.CheckUIValue();
                 if (!flag)
@@ -869,7 +869,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook
         {
             try
             {
-                Galvefen.Model.XW.HrEmailConfig grconfig = new Galvefen.Model.XW.HrEmailConfig();
+                Ats.Model.XW.HrEmailConfig grconfig = new Ats.Model.XW.HrEmailConfig();
                 // Only Shortname is filled. The delete uses nothing else from the node.
                 grconfig.Shortname = treeList1.FocusedNode.GetValue(treeList1.Columns[1]).ToString();
                 // The group row is deleted before its members, and members are deleted only when
@@ -905,7 +905,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook
         {
             try
             {
-                Galvefen.Model.XW.HrEmailPersion uscs = new Galvefen.Model.XW.HrEmailPersion();
+                Ats.Model.XW.HrEmailPersion uscs = new Ats.Model.XW.HrEmailPersion();
                 // A recipient is identified by its group shortname from column 2 and its own
                 // shortname from column 1.
                 uscs.Groupshortname = treeList1.FocusedNode.GetValue(treeList1.Columns[2]).ToString();

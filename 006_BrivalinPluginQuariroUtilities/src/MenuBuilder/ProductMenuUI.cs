@@ -76,7 +76,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MenuBuilder
 
         private void ProductMenuUI_Load(object sender, EventArgs e)
         {
-            Galvefen.Pingo.Utilites.MenuBuilder.MenuBuilderServer.PreCallWebservice();
+            Ats.Pingo.Utilites.MenuBuilder.MenuBuilderServer.PreCallWebservice();
         }
 
         private void btClear_Click(object sender, EventArgs e)
@@ -90,7 +90,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MenuBuilder
             EnableAll(false);
             try
             {
-                string xml = Galvefen.Pingo.Utilites.MenuBuilder.MenuBuilderServer.GetMenu(this.xtraEdtJoinCom1.ShortName);
+                string xml = Ats.Pingo.Utilites.MenuBuilder.MenuBuilderServer.GetMenu(this.xtraEdtJoinCom1.ShortName);
                 var obj = Brivalin.Frame.Utils.XmlUtil.Deserialize(typeof(ConfigObject), xml) as ConfigObject;
                 if (obj != null)
                 {
@@ -186,7 +186,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MenuBuilder
                 string shortName = this.teMenuShortName.Text;
                 if (!string.IsNullOrEmpty(shortName))
                 {
-                    Galvefen.Pingo.Utilites.MenuBuilder.MenuBuilderServer.DeleteMenu(shortName);
+                    Ats.Pingo.Utilites.MenuBuilder.MenuBuilderServer.DeleteMenu(shortName);
                     // Order matters: the form is cleared first, so SetBackMenu then copies the
                     // empty names into the picker.
                     SetConfigObject(new ConfigObject());
@@ -237,7 +237,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MenuBuilder
             {
                 string xml = obj as string;
                 // The same call serves both insert and update.
-                Galvefen.Pingo.Utilites.MenuBuilder.MenuBuilderServer.InsertMenu(xml);
+                Ats.Pingo.Utilites.MenuBuilder.MenuBuilderServer.InsertMenu(xml);
                 SetBackMenu();
             }
             catch { }
@@ -577,7 +577,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MenuBuilder
             try
             {
                 DataTable table = obj as DataTable;
-                string xml = Galvefen.Pingo.Utilites.MenuBuilder.MenuBuilderServer.AllProducts();
+                string xml = Ats.Pingo.Utilites.MenuBuilder.MenuBuilderServer.AllProducts();
                 System.Xml.XmlDocument document = new System.Xml.XmlDocument();
                 document.LoadXml(xml);
                 XmlNodeList nodes = document.SelectNodes("//Product");
@@ -605,7 +605,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MenuBuilder
             try
             {
                 DataTable table = obj as DataTable;
-                string xml = Galvefen.Pingo.Utilites.MenuBuilder.MenuBuilderServer.AllMenus();
+                string xml = Ats.Pingo.Utilites.MenuBuilder.MenuBuilderServer.AllMenus();
                 System.Xml.XmlDocument document = new System.Xml.XmlDocument();
                 document.LoadXml(xml);
                 XmlNodeList nodes = document.SelectNodes("//Menu");

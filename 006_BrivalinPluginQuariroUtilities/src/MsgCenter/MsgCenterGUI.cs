@@ -5,14 +5,14 @@ using Brivalin.Common;
 using Brivalin.Plugin.Imp;
 using Brivalin.FxcSetup;
 using Brivalin.Quariro.Utils.Alert;
-using Galvefen.Pingo.Utilites.MsgCenter;
+using Ats.Pingo.Utilites.MsgCenter;
 using Brivalin.Frame.Alert.Interface;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using Galvefen.Pingo;
+using Ats.Pingo;
 using System.Timers;
 using Brivalin.Quariro.Utils.Alert.MsgTip2;
-using Galvefen.Message;
+using Ats.Message;
 using com.adaptiveMQ2.message;
 
 namespace Brivalin.Plugin.Quariro.Utilities.MsgCenter
@@ -166,13 +166,13 @@ namespace Brivalin.Plugin.Quariro.Utilities.MsgCenter
                     // Field 3 of the body carries the serialized feed message that FromAniString
                     // parses.
                     string s = body.getString(3);
-                    GALVEFENFeedMessage galvefenFeedMsg = new GALVEFENFeedMessage();
-                    galvefenFeedMsg.FromAniString(s);
-                    SysMsgEntity o = DSKHelper.GALVEFENFeedMessageToObject2<SysMsgEntity>(galvefenFeedMsg);
+                    ATSFeedMessage atsFeedMsg = new ATSFeedMessage();
+                    atsFeedMsg.FromAniString(s);
+                    SysMsgEntity o = DSKHelper.ATSFeedMessageToObject2<SysMsgEntity>(atsFeedMsg);
 
                     //添加信息
-                    galvefenFeedMsg = SysMsgServer.SelectByID(o.SysmsgId.ToString());
-                    o = DSKHelper.GALVEFENFeedMessageToObject2<SysMsgEntity>(galvefenFeedMsg);
+                    atsFeedMsg = SysMsgServer.SelectByID(o.SysmsgId.ToString());
+                    o = DSKHelper.ATSFeedMessageToObject2<SysMsgEntity>(atsFeedMsg);
                     int index = 0;
                     // A known ID is replaced in place, keeping its position. A new one goes to
                     // index 0, though the grid still shows rows by publish date, newest first.

@@ -2,16 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Galvefen.DAL.Interface;
-using Galvefen.Model;
-using Galvefen.DAL.WebService;
-using Galvefen.Foundation.Message;
-using Galvefen.Foundation.Condition;
+using Ats.DAL.Interface;
+using Ats.Model;
+using Ats.DAL.WebService;
+using Ats.Foundation.Message;
+using Ats.Foundation.Condition;
 using Brivalin.Plugin.Quariro.Utilities;
 using Brivalin.Common;
 using Brivalin.Common.Core;
-using Galvefen.DAL.Interface.XW;
-using Galvefen.Model.XW;
+using Ats.DAL.Interface.XW;
+using Ats.Model.XW;
 
 namespace Brivalin.Plugin.Quariro.Utilities.XWManage
 {
@@ -46,7 +46,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
             bool bl = false;
             try
             {
-                GalvefenMsg<HrXwManage> msg = ihrXwManageDALServer.Insert(po);
+                AtsMsg<HrXwManage> msg = ihrXwManageDALServer.Insert(po);
                 // Success means the response header passes the check; the body of an insert reply
                 // is not read.
                 bool isAuthenticated = WebServicesHelper.CheckResult(msg.Header, true);
@@ -77,7 +77,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
                 // is deleted.
                 ct.AndCondition("Usershortname", po.Usershortname, ConditionOperator.Equal);
 
-                GalvefenMsg<HrXwManage> msg = ihrXwManageDALServer.Delete(ct);
+                AtsMsg<HrXwManage> msg = ihrXwManageDALServer.Delete(ct);
                 bool isAuthenticated = WebServicesHelper.CheckResult(msg.Header, true);
                 if (isAuthenticated)
                 {
@@ -106,7 +106,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
                 // carried in the record itself, so the short name cannot be changed through this
                 // method.
                 ct.AndCondition("Usershortname", po.Usershortname, ConditionOperator.Equal);
-                GalvefenMsg<HrXwManage> msg = ihrXwManageDALServer.Update(po, ct);
+                AtsMsg<HrXwManage> msg = ihrXwManageDALServer.Update(po, ct);
                 bool isAuthenticated = WebServicesHelper.CheckResult(msg.Header, true);
                 if (isAuthenticated)
                 {
@@ -132,7 +132,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
                 Condition ct = new Condition();
                 ct.TableName = "HrXwManage";
                 // The condition names only the table, so every row comes back in one call.
-                GalvefenMsg<List<HrXwManage>> msg = ihrXwManageDALServer.Select(ct);
+                AtsMsg<List<HrXwManage>> msg = ihrXwManageDALServer.Select(ct);
                 bool isAuthenticated = WebServicesHelper.CheckResult(msg.Header, true);
                 if (isAuthenticated)
                 {
@@ -159,13 +159,13 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
         /// <summary>
         /// 统计条数
         /// </summary>
-        public int SelectHrXwManageCount(Galvefen.Foundation.Condition.Condition co)
+        public int SelectHrXwManageCount(Ats.Foundation.Condition.Condition co)
         {
             int result = 0;
 
             try
             {
-                GalvefenMsg<Dictionary<string, int>> msg = ihrXwManageDALServer.SelectCount(co);
+                AtsMsg<Dictionary<string, int>> msg = ihrXwManageDALServer.SelectCount(co);
                 bool isAuthenticated = WebServicesHelper.CheckResult(msg.Header, true);
                 if (isAuthenticated)
                 {
@@ -187,7 +187,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
         /// <summary>
         /// 分页
         /// </summary>
-        public List<HrXwManage> SelectHrXwManagePage(Galvefen.Foundation.Condition.Condition co)
+        public List<HrXwManage> SelectHrXwManagePage(Ats.Foundation.Condition.Condition co)
         {
             List<HrXwManage> result = new List<HrXwManage>();
             try
@@ -195,7 +195,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
 
                 // Paging and filtering are whatever the caller put in the condition; nothing is
                 // added here.
-                GalvefenMsg<List<HrXwManage>> msg = ihrXwManageDALServer.SelectPage(co);
+                AtsMsg<List<HrXwManage>> msg = ihrXwManageDALServer.SelectPage(co);
                 bool isAuthenticated = WebServicesHelper.CheckResult(msg.Header, true);
                 if (isAuthenticated)
                 {
@@ -231,7 +231,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
                     Condition ct = new Condition();
                     ct.TableName = "HrXwManage";
                     ct.AndCondition("Usershortname", shortName, ConditionOperator.Equal);
-                    GalvefenMsg<List<HrXwManage>> msg = ihrXwManageDALServer.Select(ct);
+                    AtsMsg<List<HrXwManage>> msg = ihrXwManageDALServer.Select(ct);
                     bool isAuthenticated = WebServicesHelper.CheckResult(msg.Header, true);
                     if (isAuthenticated)
                     {

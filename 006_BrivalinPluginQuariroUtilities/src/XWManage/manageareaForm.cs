@@ -1,9 +1,9 @@
 namespace Brivalin.Plugin.Quariro.Utilities.XWManage
 {
-    using Galvefen.DAL.WebService.XW;
-    using Galvefen.Foundation.Condition;
-    using Galvefen.Foundation.Message;
-    using Galvefen.Model.XW;
+    using Ats.DAL.WebService.XW;
+    using Ats.Foundation.Condition;
+    using Ats.Foundation.Message;
+    using Ats.Model.XW;
     using Brivalin.Common;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
@@ -20,10 +20,10 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
     /// </summary>
     public class manageareaForm : XtraForm
     {
-        private Galvefen.Model.XW.CustomerExtend cust;
-        private Galvefen.Model.XW.Customer cu;
-        private List<Galvefen.Model.XW.Customer> list;
-        private Galvefen.Model.XW.Atsgroup ag;
+        private Ats.Model.XW.CustomerExtend cust;
+        private Ats.Model.XW.Customer cu;
+        private List<Ats.Model.XW.Customer> list;
+        private Ats.Model.XW.Atsgroup ag;
         private PanelControl panelControl1;
         private ComboBoxEdit manageBoxEdit;
         private LabelControl labelControl2;
@@ -70,7 +70,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
         {
             // If the header check fails the list keeps its earlier value and the loop below fails
             // on a null list.
-            GalvefenMsg<List<Galvefen.Model.XW.Customer>> msg = HrCustomerRelationshipDALServer.selectBelongManage(new string[] { "Area" });
+            AtsMsg<List<Ats.Model.XW.Customer>> msg = HrCustomerRelationshipDALServer.selectBelongManage(new string[] { "Area" });
             if (WebServicesHelper.CheckResult(msg.Header, true))
             {
                 this.list = msg.Body;
@@ -196,7 +196,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
         {
             string branchname = this.manageBoxEdit.Text.Trim();
             string username = LocalEnv.UserInfo.UserName;
-            GalvefenMsg<HrCustomerRelationship> msg;
+            AtsMsg<HrCustomerRelationship> msg;
             try
             {
                 // Choosing the branch the group already belongs to saves nothing.
@@ -269,7 +269,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
             }
         }
 
-        public Galvefen.Model.XW.CustomerExtend Cust
+        public Ats.Model.XW.CustomerExtend Cust
         {
             get
             {
@@ -281,7 +281,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
             }
         }
 
-        public Galvefen.Model.XW.Customer Cu
+        public Ats.Model.XW.Customer Cu
         {
             get
             {
@@ -293,7 +293,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
             }
         }
 
-        public Galvefen.Model.XW.Atsgroup Ag
+        public Ats.Model.XW.Atsgroup Ag
         {
             get
             {

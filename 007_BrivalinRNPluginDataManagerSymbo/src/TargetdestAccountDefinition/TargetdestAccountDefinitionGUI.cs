@@ -35,9 +35,9 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol.TargetdestAccountDefinition
         protected override IList<PTabVo> GetAllPTabVo()
         {
             IList<PTabVo> listPTabVo = new List<PTabVo>();
-            IList<Galvefen.Model.RN.SyvalixCustomer> list = iTargetdestAccountDefinitionBLLService.SelectSyvalixCustomer();
+            IList<Ats.Model.RN.RonaCustomer> list = iTargetdestAccountDefinitionBLLService.SelectRonaCustomer();
 
-            foreach (Galvefen.Model.RN.SyvalixCustomer p in list)
+            foreach (Ats.Model.RN.RonaCustomer p in list)
             {
                 PTabVo pTabVo = new PTabVo();
                 // The short name serves as both Id and ShortName, since GetPTabVo looks customers
@@ -59,13 +59,13 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol.TargetdestAccountDefinition
             PTabVo pTabVo = new PTabVo();
             if (!string.IsNullOrEmpty(shortName))
             {
-                Galvefen.Model.RN.SyvalixCustomer syvalixCustomer = iTargetdestAccountDefinitionBLLService.SelectSyvalixCustomerByShortName(shortName);
+                Ats.Model.RN.RonaCustomer ronaCustomer = iTargetdestAccountDefinitionBLLService.SelectRonaCustomerByShortName(shortName);
 
-                if (syvalixCustomer != null)
+                if (ronaCustomer != null)
                 {
-                    pTabVo.Id = syvalixCustomer.Shortname;
-                    pTabVo.ShortName = syvalixCustomer.Shortname;
-                    pTabVo.Name = syvalixCustomer.Description;
+                    pTabVo.Id = ronaCustomer.Shortname;
+                    pTabVo.ShortName = ronaCustomer.Shortname;
+                    pTabVo.Name = ronaCustomer.Description;
                 }
             }
 

@@ -54,9 +54,9 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Feed
             IList<PTabVo> list = new List<PTabVo>();
             
             //获取数据库所有类型的定义信息
-            IList<Galvefen.Model.Blender.DtsrDefTbl> infoLt = ifeeddefintionbllService.SelectDtsrDefTbls();
+            IList<Ats.Model.Blender.DtsrDefTbl> infoLt = ifeeddefintionbllService.SelectDtsrDefTbls();
             
-            foreach (Galvefen.Model.Blender.DtsrDefTbl infoBean in infoLt)   //转换为标签类型的数据集合
+            foreach (Ats.Model.Blender.DtsrDefTbl infoBean in infoLt)   //转换为标签类型的数据集合
             {
             	PTabVo ptvo = new PTabVo();
             	ptvo.Id = infoBean.DtsrSn.ToString();
@@ -79,7 +79,7 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Feed
             PTabVo vo = new PTabVo();
             
             if(!string.IsNullOrEmpty(shortName)){
-                Galvefen.Model.Blender.DtsrDefTbl infoBean = ifeeddefintionbllService.SelectDtsrDefTblByShortName(shortName);
+                Ats.Model.Blender.DtsrDefTbl infoBean = ifeeddefintionbllService.SelectDtsrDefTblByShortName(shortName);
                 vo.Id = infoBean.DtsrSn.ToString();
                 vo.ShortName = infoBean.DtsrNm;
                 vo.Name = infoBean.Dsc;

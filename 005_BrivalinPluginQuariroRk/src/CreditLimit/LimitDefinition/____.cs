@@ -1,10 +1,10 @@
 using System;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using Galvefen.AuthorityManagement;
-using Galvefen.DataModel;
+using Ats.AuthorityManagement;
+using Ats.DataModel;
 using Brivalin.Common;
-using Galvefen.DAL.Interface;
+using Ats.DAL.Interface;
 
 namespace Brivalin.Plugin.Quariro.Rk.CreditLimit.LimitDefinition
 {

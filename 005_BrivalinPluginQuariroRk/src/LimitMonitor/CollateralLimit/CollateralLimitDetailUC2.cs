@@ -424,7 +424,7 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
                 {
                     //请求数据 {{Header}} { { RequestType}  limit Query limit} {{Body} {limit}[rows]}
 
-                    ATSFeedMessage recMsg = Ats.Quariro.RiskManager.LimitMonitor.CollateralLimit.CollateralLimitMonitorServer.GetCollateralLimit();
+                    ATSFeedMessage recMsg = Ats.Pingo.RiskManager.LimitMonitor.CollateralLimit.CollateralLimitMonitorServer.GetCollateralLimit();
                     ProcessData(recMsg);
                 }
             }

@@ -858,7 +858,7 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
             return rowResult;
         }
 
-        #region Format Pingo界面相关状态显示
+        #region Format Quariro界面相关状态显示
         /// <summary>
         /// CEF Model to GUI
         /// </summary>

@@ -484,7 +484,7 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
             try 
             {
                 Ats.Message.ATSFeedMessage message;
-                message = Ats.Quariro.DataManager.StaticData.Customer.CustomerServer.SelectCustomer();
+                message = Ats.Pingo.DataManager.StaticData.Customer.CustomerServer.SelectCustomer();
                 //获取protocolcode判断是否成功
                 string protocolcode = message.GetHeaderField("Code").GetFieldValue();
                 if (protocolcode.Equals("0000"))
@@ -527,7 +527,7 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
             {
                 lock (m_thisLock)
                 {
-                    UpdateDataSource(Ats.Quariro.RiskManager.LimitMonitor.CollateralLimit.CollateralLimitMonitorServer.GetCollateralLimit());
+                    UpdateDataSource(Ats.Pingo.RiskManager.LimitMonitor.CollateralLimit.CollateralLimitMonitorServer.GetCollateralLimit());
                 }               
                 
             }
@@ -589,7 +589,7 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
                         string[] strWhereValues = new String[]{
                             i
                             };
-                        Ats.Message.ATSFeedMessage message = Ats.Quariro.RiskManager.LimitMonitor.CollateralLimit.CollateralLimitMonitorServer.GetCollateralLimitDetail(strWhereValues);
+                        Ats.Message.ATSFeedMessage message = Ats.Pingo.RiskManager.LimitMonitor.CollateralLimit.CollateralLimitMonitorServer.GetCollateralLimitDetail(strWhereValues);
                         //获取protocolcode判断是否成功
                         string protocolcode = message.GetHeaderField("Code").GetFieldValue();
                         // The first failed detail query shows its code and returns. The panel is

@@ -1,7 +1,7 @@
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.Quariro.Utils.UI.DSK;
 using DevExpress.LookAndFeel;
-using Ats.Quariro.RiskManager.LimitMonitor.SettlementLimit;
+using Ats.Pingo.RiskManager.LimitMonitor.SettlementLimit;
 using Brivalin.Plugin.Quariro.Rk.LimitMonitor.SettlementLimit.Objects;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;

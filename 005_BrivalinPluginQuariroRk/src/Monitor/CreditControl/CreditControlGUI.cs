@@ -528,7 +528,7 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditControl
             //GetCustomerList
             try
             {
-                ATSFeedMessage returnInfo1 = Ats.Quariro.DataManager.StaticData.Customer.CustomerServer.Select_Cache();
+                ATSFeedMessage returnInfo1 = Ats.Pingo.DataManager.StaticData.Customer.CustomerServer.Select_Cache();
                 string code = returnInfo1.GetHeaderField("Code").GetFieldValue();
 
                 if (code.Equals("0000"))
@@ -570,7 +570,7 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditControl
                 {
                     // The full snapshot is applied under mthisLock so that queue messages received
                     // meanwhile wait for it. They are then applied on top of it as row updates.
-                    UpdateDataSource(Ats.Quariro.RiskManager.LimitMonitor.CollateralLimit.CollateralLimitMonitorServer.GetCollateralLimit());
+                    UpdateDataSource(Ats.Pingo.RiskManager.LimitMonitor.CollateralLimit.CollateralLimitMonitorServer.GetCollateralLimit());
                 }
             }
             catch (Exception e)
@@ -1427,7 +1427,7 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditControl
                     {
                         // Details are requested by ID and user, and the same pair is passed to the
                         // detail window.
-                        ATSFeedMessage returnInfo1 = Ats.Quariro.RiskManager.LimitMonitor.CollateralLimit.CollateralLimitMonitorServer.GetCollateralLimitDetailByIdAndCpty1(new string[] { id, user});
+                        ATSFeedMessage returnInfo1 = Ats.Pingo.RiskManager.LimitMonitor.CollateralLimit.CollateralLimitMonitorServer.GetCollateralLimitDetailByIdAndCpty1(new string[] { id, user});
                         string xml = returnInfo1.ToXML();
                         string code = returnInfo1.GetHeaderField("Code").GetFieldValue();
                         

@@ -2,19 +2,19 @@
 using Brivalin.Plugin.Imp;
 using System.Windows.Forms;
 using Brivalin.Plugin.Quariro.Tm;
-using Galvefen.Model.RiskManager;
+using Ats.Model.RiskManager;
 using Brivalin.Plugin.Quariro.Rk.RiskManager.OverallPosition;
 using System.Collections.Generic;
 using System.Threading;
 using DevExpress.XtraBars;
 using System;
-using Galvefen.Model.Admin;
-using Galvefen.Foundation.Utils;
+using Ats.Model.Admin;
+using Ats.Foundation.Utils;
 
 using DevExpress.Utils;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
-using Galvefen.Foundation.Message;
+using Ats.Foundation.Message;
 using Brivalin.Common;
 using DevExpress.XtraScheduler;
 using Brivalin.Common.UI.ManualBatch.Utils;
@@ -30,10 +30,10 @@ using System.Xml.Serialization;
 using Brivalin.Common.Base.UI;
 using DevExpress.XtraGrid.Columns;
 using Brivalin.Common.Utils;
-using Galvefen.Foundation.Common;
+using Ats.Foundation.Common;
 using Brivalin.Quariro.Utils.Export;
-using Brivalin.Frame.Pingo;
-using Galvefen.Model.PsManager;
+using Brivalin.Frame.Quariro;
+using Ats.Model.PsManager;
 using DevExpress.XtraCharts.UI;
 using Brivalin.Plugin.Quariro.Pn.Tag.Chart;
 using Ceda.Clms.Sdk.Dal;
@@ -43,7 +43,7 @@ using BrivalinFrameUtils = Brivalin.Frame.Utils;
 using BrivalinUtils = Brivalin.Quariro.Utils;
 using DevExpress.XtraCharts.Native;
 using Brivalin.Frame.Model;
-using Galvefen.Foundation.Log;
+using Ats.Foundation.Log;
 using Brivalin.Common.Utils;
 #endregion
 
@@ -249,7 +249,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ScenarioAnalysis
             {
                 if (cmtmForm != null)
                 {
-                    List<Galvefen.Model.RiskManager.Multiposscenario> listcenario = iScenarioAnalysisBLLService.SelectMultiposscenario();
+                    List<Ats.Model.RiskManager.Multiposscenario> listcenario = iScenarioAnalysisBLLService.SelectMultiposscenario();
                     List<String> list = new List<String>();
                     foreach (var item in listcenario)
                     {
@@ -277,7 +277,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ScenarioAnalysis
                             // The update date uses local client time, not DateTimeEx.ServerTime as
                             // used for the grid.
                             batchRequest.UPDATEDATE = DateTime.Now.ToString("yyyy-MM-dd");
-                            GalvefenMsg<ManualServiceBatchRequest> result = iManualServiceBatchDALServer.ReqServiceBatch(batchRequest);
+                            AtsMsg<ManualServiceBatchRequest> result = iManualServiceBatchDALServer.ReqServiceBatch(batchRequest);
                             // Only header code "0000" counts as success. A null result, a null
                             // header or any other code is reported as failure.
                             if (result != null && result.Header != null && "0000".Equals(result.Header.Code))

@@ -1,8 +1,8 @@
-using Galvefen.Foundation.Utils;
-using Galvefen.Model;
-using Galvefen.Model.Common;
-using Galvefen.Model.DX;
-using Galvefen.Model.RiskManager;
+using Ats.Foundation.Utils;
+using Ats.Model;
+using Ats.Model.Common;
+using Ats.Model.DX;
+using Ats.Model.RiskManager;
 using Brivalin.Common;
 using Brivalin.Common.Data;
 using Brivalin.Frame.Language;

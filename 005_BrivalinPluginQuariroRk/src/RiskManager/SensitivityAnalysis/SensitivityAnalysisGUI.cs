@@ -218,7 +218,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.SensitivityAnalysis
 
             System.Threading.ThreadPool.QueueUserWorkItem(o =>
             {
-                string usd1 = Ats.Quariro.Common.CommonServer.GetLocalCurrency();
+                string usd1 = Ats.Pingo.Common.CommonServer.GetLocalCurrency();
 
                 // A null sender marks a reload from RefreshSearch_Tick, so the tree list source is
                 // loaded only on the first Load.
@@ -404,7 +404,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.SensitivityAnalysis
         {
             Ats.Message.ATSFeedMessage feedMsg = null;
             //获取地点信息 
-            feedMsg = Ats.Quariro.Utilites.UserManagement.LocationServer.SelectByShortName(new string[] { Brivalin.Quariro.Utils.Constants.LocalParams.LOCATION_PARAM });
+            feedMsg = Ats.Pingo.Utilites.UserManagement.LocationServer.SelectByShortName(new string[] { Brivalin.Quariro.Utils.Constants.LocalParams.LOCATION_PARAM });
             string deatlist = feedMsg.ToXML();
 
             //初始化币对
@@ -416,7 +416,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.SensitivityAnalysis
             }
             // Cleared so a reload from RefreshSearch_Tick does not repeat pairs.
             this.listPair.Clear();
-            feedMsg = Ats.Quariro.DataManager.StaticData.Pair.PairServer.Select();
+            feedMsg = Ats.Pingo.DataManager.StaticData.Pair.PairServer.Select();
             string pairlist = feedMsg.ToXML();
             // Each component is one pair. Its SHORTNAME is kept unless it is already listed, so an
             // empty item marks a duplicate and is skipped.

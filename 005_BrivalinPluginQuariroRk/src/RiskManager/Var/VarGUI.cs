@@ -3,22 +3,22 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Brivalin.Plugin.Imp;
-using Galvefen.DAL.Interface.DataManager.StaticData;
+using Ats.DAL.Interface.DataManager.StaticData;
 using System.Data;
-using Galvefen.Model.RiskManager;
+using Ats.Model.RiskManager;
 using DevExpress.XtraTab;
 using System.Threading;
-using Galvefen.Foundation.Utils;
+using Ats.Foundation.Utils;
 using DevExpress.XtraCharts;
 using DevExpress.XtraTab.ViewInfo;
 using Brivalin.Plugin.Quariro.Rk.RiskManager.utils;
 using DevExpress.XtraBars;
-using Galvefen.DAL.Interface.Admin;
-using Galvefen.Model.Admin;
-using Galvefen.Foundation.Message;
-using Galvefen.Foundation.Exceptions;
-using Galvefen.Foundation.Condition;
-using Galvefen.Model.DataManager.StaticData;
+using Ats.DAL.Interface.Admin;
+using Ats.Model.Admin;
+using Ats.Foundation.Message;
+using Ats.Foundation.Exceptions;
+using Ats.Foundation.Condition;
+using Ats.Model.DataManager.StaticData;
 using Brivalin.Common.UI.ManualBatch.MessageProcessor;
 using Brivalin.Common.UI.ManualBatch.Model;
 using Brivalin.Common.UI.ManualBatch.Utils;
@@ -136,7 +136,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
                 condition.AndCondition("Servicename", serverName);
                 condition.AndCondition("Processname", "MANUAL_BATCH");
                 condition.AndCondition("Location", Brivalin.Quariro.Utils.Constants.LocalParams.LOCATION_PARAM);
-                GalvefenMsg<List<Servicebatch>> msg = IServicebatchDALServer.Select(condition);
+                AtsMsg<List<Servicebatch>> msg = IServicebatchDALServer.Select(condition);
                 if (Brivalin.Common.WebServicesHelper.CheckResult(msg.Header, true))
                 {
                     if (msg.Body != null && msg.Body.Count > 0)

@@ -4,9 +4,9 @@ using Brivalin.Plugin.Imp;
 using Brivalin.Quariro.Utils.UI.Dailog;
 using Brivalin.Quariro.Utils.UI.Inputbox;
 using Brivalin.Quariro.Utils.UI.Inputbox.Impl;
-using Galvefen.Pingo.Utilites.Administrator.WorksapceTemplate;
+using Ats.Pingo.Utilites.Administrator.WorksapceTemplate;
 using System.Data;
-using Galvefen.Message;
+using Ats.Message;
 
 namespace Brivalin.Plugin.Quariro.Utilities.Administrator.WorkspaceTemplate
 {
@@ -269,7 +269,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Administrator.WorkspaceTemplate
             {
                 try
                 {
-                    GALVEFENFeedMessage message = AppTemplateServer.SelectShortNameList();
+                    ATSFeedMessage message = AppTemplateServer.SelectShortNameList();
                     string code = message.GetHeaderField("Code").GetFieldValue();
                     // Any header code other than "0000" is treated as a failure. The comment is
                     // logged and no rows are added.
@@ -285,7 +285,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Administrator.WorkspaceTemplate
                     while (message.NextComponent() != null)
                     {
                         DataRow row = table.NewRow();
-                        Galvefen.Message.IField field = null;
+                        Ats.Message.IField field = null;
 
                         while ((field = message.Next()) != null)
                         {

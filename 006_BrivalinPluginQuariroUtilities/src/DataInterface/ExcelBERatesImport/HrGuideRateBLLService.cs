@@ -1,13 +1,13 @@
-using Galvefen.Model.DataManager.MarketData;
+using Ats.Model.DataManager.MarketData;
 using Brivalin.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brivalin.Common.Core;
-using Galvefen.DAL.Interface.DataManager.MarketData;
-using Galvefen.Foundation.Condition;
-using Galvefen.DAL.Interface.Report;
-using Galvefen.Model;
+using Ats.DAL.Interface.DataManager.MarketData;
+using Ats.Foundation.Condition;
+using Ats.DAL.Interface.Report;
+using Ats.Model;
 
 namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelBERatesImport
 {
@@ -37,7 +37,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelBERatesImport
             bool result = false;
             try
             {
-                Galvefen.Foundation.Message.GalvefenMsg<HrGuideRate> resultMsg = ihrGuideRateDALServer.Insert(po);
+                Ats.Foundation.Message.AtsMsg<HrGuideRate> resultMsg = ihrGuideRateDALServer.Insert(po);
                 if (WebServicesHelper.CheckResult(resultMsg.Header))
                 {
                     result = true;
@@ -65,7 +65,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelBERatesImport
                 // Only the first item's Year goes into the batch condition, so every item in the
                 // list is expected to share one year; an empty list throws here and returns false.
                 condition.AndCondition("Year", list[0].Year, ConditionOperator.Equals, false);
-                Galvefen.Foundation.Message.GalvefenMsg<List<HrGuideRate>> resultMsg = ihrGuideRateDALServer.UpdateBatch(list, condition);
+                Ats.Foundation.Message.AtsMsg<List<HrGuideRate>> resultMsg = ihrGuideRateDALServer.UpdateBatch(list, condition);
                 if (WebServicesHelper.CheckResult(resultMsg.Header))
                 {
                     result = true;
@@ -84,12 +84,12 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelBERatesImport
             bool result = false;
             try
             {
-                Condition co = new Galvefen.Foundation.Condition.Condition();
+                Condition co = new Ats.Foundation.Condition.Condition();
                 co.TableName = "HrGuideRate";
                 // Matches on Pair alone, so rows for that pair in every year are removed, not only
                 // po's year.
-                co.AndCondition("Pair", po.Pair, Galvefen.Foundation.Condition.ConditionOperator.Equals);
-                Galvefen.Foundation.Message.GalvefenMsg<HrGuideRate> resultMsg = ihrGuideRateDALServer.Delete(co);
+                co.AndCondition("Pair", po.Pair, Ats.Foundation.Condition.ConditionOperator.Equals);
+                Ats.Foundation.Message.AtsMsg<HrGuideRate> resultMsg = ihrGuideRateDALServer.Delete(co);
                 if (WebServicesHelper.CheckResult(resultMsg.Header))
                 {
                     result = true;
@@ -113,7 +113,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelBERatesImport
                 // Like delete, matches on Pair only, so the update reaches rows for that pair in
                 // all years.
                 q.AndCondition("Pair", po.Pair, ConditionOperator.Equals);
-                Galvefen.Foundation.Message.GalvefenMsg<HrGuideRate> resultMsg = ihrGuideRateDALServer.Update(po,q);
+                Ats.Foundation.Message.AtsMsg<HrGuideRate> resultMsg = ihrGuideRateDALServer.Update(po,q);
                 if (WebServicesHelper.CheckResult(resultMsg.Header))
                 {
                     result = true;
@@ -144,7 +144,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelBERatesImport
                 {
                     cond.AndCondition("Pair", pairs, ConditionOperator.IN);
                 }
-                Galvefen.Foundation.Message.GalvefenMsg<List<HrGuideRate>> resultMsg = ihrGuideRateDALServer.Select(cond);
+                Ats.Foundation.Message.AtsMsg<List<HrGuideRate>> resultMsg = ihrGuideRateDALServer.Select(cond);
                 if (WebServicesHelper.CheckResult(resultMsg.Header))
                 {
                     list = resultMsg.Body;
@@ -169,7 +169,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelBERatesImport
             int count = 0;
             try
             {
-                Galvefen.Foundation.Message.GalvefenMsg<Dictionary<string, int>> resultMsg = ihrGuideRateDALServer.SelectCount(co);
+                Ats.Foundation.Message.AtsMsg<Dictionary<string, int>> resultMsg = ihrGuideRateDALServer.SelectCount(co);
                 if (WebServicesHelper.CheckResult(resultMsg.Header))
                 {
                     // Reading the "Counts" entry throws if the body lacks that key; the catch then
@@ -189,7 +189,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelBERatesImport
             List<HrGuideRate> list = new List<HrGuideRate>();
             try
             {
-                Galvefen.Foundation.Message.GalvefenMsg<List<HrGuideRate>> resultMsg = ihrGuideRateDALServer.SelectPage(co);
+                Ats.Foundation.Message.AtsMsg<List<HrGuideRate>> resultMsg = ihrGuideRateDALServer.SelectPage(co);
                 if (WebServicesHelper.CheckResult(resultMsg.Header))
                 {
                     list = resultMsg.Body;
@@ -218,7 +218,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelBERatesImport
                     Condition cond = new Condition();
                     cond.TableName = "HrGuideRate";
                     cond.AndCondition("Pair", shortName, ConditionOperator.Equals);
-                    Galvefen.Foundation.Message.GalvefenMsg<List<HrGuideRate>> resultMsg = ihrGuideRateDALServer.Select(cond);
+                    Ats.Foundation.Message.AtsMsg<List<HrGuideRate>> resultMsg = ihrGuideRateDALServer.Select(cond);
                     if (WebServicesHelper.CheckResult(resultMsg.Header))
                     {
                         list = resultMsg.Body;
@@ -242,7 +242,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelBERatesImport
             List<Pair> list = null;
             try
             {
-                Galvefen.Foundation.Message.GalvefenMsg<List<Pair>> resultMsg = ihrXwPositionDALServer.SelectCurrency();
+                Ats.Foundation.Message.AtsMsg<List<Pair>> resultMsg = ihrXwPositionDALServer.SelectCurrency();
                 if (WebServicesHelper.CheckResult(resultMsg.Header))
                 {
                     list = resultMsg.Body;

@@ -2,12 +2,12 @@ using System;
 using System.Data;
 using System.Globalization;
 using Brivalin.Quariro.Utils.UI.Dialog;
-using Galvefen.DAL.WebService;
-using Galvefen.Foundation.Message;
-using Galvefen.Model.DealCapture.FxOption;
-using Galvefen.Pingo.DealManager.DealCapture;
+using Ats.DAL.WebService;
+using Ats.Foundation.Message;
+using Ats.Model.DealCapture.FxOption;
+using Ats.Pingo.DealManager.DealCapture;
 using Brivalin.Common;
-using Galvefen.DAL.Interface;
+using Ats.DAL.Interface;
 using System.Collections.Generic;
 
 namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport
@@ -620,10 +620,10 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport
 
             List<Fxoptionsdeals> list = null;
 
-            GalvefenMsg<List<Fxoptionsdeals>> galvefenMsg = ImportHandlerService.BatchInsert_Fxoption(fxoptionsdealsList);
-            if (Brivalin.Common.WebServicesHelper.CheckResult(galvefenMsg.Header, true))
+            AtsMsg<List<Fxoptionsdeals>> atsMsg = ImportHandlerService.BatchInsert_Fxoption(fxoptionsdealsList);
+            if (Brivalin.Common.WebServicesHelper.CheckResult(atsMsg.Header, true))
             {
-                if (galvefenMsg.Body != null) list = galvefenMsg.Body;
+                if (atsMsg.Body != null) list = atsMsg.Body;
             }
             // A count mismatch or a null body counts as a failure of the whole batch.
             if (list != null && list.Count == fxoptionsdealsList.Count)
@@ -668,10 +668,10 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport
             List<Fxoptionsdeals> list = null;
             List<Fxoptionsdeals> uploadList = new List<Fxoptionsdeals>();
             uploadList = GetData(start, end);
-            GalvefenMsg<List<Fxoptionsdeals>> galvefenMsg = ImportHandlerService.BatchInsert_Fxoption(uploadList);
-            if (Brivalin.Common.WebServicesHelper.CheckResult(galvefenMsg.Header, true))
+            AtsMsg<List<Fxoptionsdeals>> atsMsg = ImportHandlerService.BatchInsert_Fxoption(uploadList);
+            if (Brivalin.Common.WebServicesHelper.CheckResult(atsMsg.Header, true))
             {
-                if (galvefenMsg.Body != null) list = galvefenMsg.Body;
+                if (atsMsg.Body != null) list = atsMsg.Body;
             }
             if (list != null && list.Count == uploadList.Count)
             {

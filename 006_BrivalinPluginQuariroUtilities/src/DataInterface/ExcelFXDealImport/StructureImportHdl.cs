@@ -1,6 +1,6 @@
-using Galvefen.DAL.Interface.Order;
-using Galvefen.Model.DealCapture;
-using Galvefen.Model.Order;
+using Ats.DAL.Interface.Order;
+using Ats.Model.DealCapture;
+using Ats.Model.Order;
 using Brivalin.Common;
 using Brivalin.Common.Core;
 using Brivalin.Common.Log.Interface;
@@ -17,10 +17,10 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using Brivalin.Common.Globals;
-using Galvefen.Pingo.Common;
-using Galvefen.Pingo.Common.ModelEngine;
-using Galvefen.Model;
-using Galvefen.Pingo.DealManager.TagManagement;
+using Ats.Pingo.Common;
+using Ats.Pingo.Common.ModelEngine;
+using Ats.Model;
+using Ats.Pingo.DealManager.TagManagement;
 using System.Globalization;
 
 namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport
@@ -139,9 +139,9 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport
             List<StructureprdUnderlying> list = new List<StructureprdUnderlying>();
             try
             {
-                Galvefen.Foundation.Condition.Condition condition = new Galvefen.Foundation.Condition.Condition();
+                Ats.Foundation.Condition.Condition condition = new Ats.Foundation.Condition.Condition();
                 condition.TableName = "StructureprdUnderlying";
-                Galvefen.Foundation.Message.GalvefenMsg<List<Galvefen.Model.Order.StructureprdUnderlying>> msg = this.istructureprdUnderlyingDALServer.Select(condition);
+                Ats.Foundation.Message.AtsMsg<List<Ats.Model.Order.StructureprdUnderlying>> msg = this.istructureprdUnderlyingDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(msg.Header, true))
                 {
                     list = msg.Body;
@@ -155,7 +155,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport
             {
                 list = new List<StructureprdUnderlying>();
             }
-            foreach (Galvefen.Model.Order.StructureprdUnderlying item in list)
+            foreach (Ats.Model.Order.StructureprdUnderlying item in list)
             {
                 // Add throws on a duplicate Underlying, and this loop is outside the try block.
                 dicUnderlying.Add(item.Underlying, item.Assetclass);
@@ -173,9 +173,9 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport
             try
             {
                 dicStruId.Clear();
-                Galvefen.Foundation.Condition.Condition condition = new Galvefen.Foundation.Condition.Condition();
+                Ats.Foundation.Condition.Condition condition = new Ats.Foundation.Condition.Condition();
                 condition.TableName = "StructureprdPackage";
-                Galvefen.Foundation.Message.GalvefenMsg<List<Galvefen.Model.Order.StructureprdPackage>> msg = this.istructureprdPackageDALServer.Select(condition);
+                Ats.Foundation.Message.AtsMsg<List<Ats.Model.Order.StructureprdPackage>> msg = this.istructureprdPackageDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(msg.Header, true))
                 {
                     list = msg.Body;
@@ -351,7 +351,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport
 
                 string strDeliveryDate = GetValue(data.Tables[0].Rows[rowIndex]["行权日期"]);
                 //计算交割日
-                string strPaymentDate = Galvefen.Pingo.Common.CommonServer.AdvanceDateSimple("USD/CNY", ParseHelper.timeToInt(strDeliveryDate), "SPOT", 1).ToString("yyyyMMdd");
+                string strPaymentDate = Ats.Pingo.Common.CommonServer.AdvanceDateSimple("USD/CNY", ParseHelper.timeToInt(strDeliveryDate), "SPOT", 1).ToString("yyyyMMdd");
 
                 StructureDataPo StructureDataPo = null;
                 // The product structure cell must match a template key exactly. Otherwise the row
@@ -644,7 +644,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport
             bool result = false;
             List<StructuredealsSimple> StructureList = null;
             //正常到这儿的都是checkdata成功的
-            Galvefen.Foundation.Message.GalvefenMsg<List<StructuredealsSimple>> msg = Galvefen.Pingo.DealManager.DealCapture.ImportHandlerService.BatchInsert_Structure(StructuredealsList);
+            Ats.Foundation.Message.AtsMsg<List<StructuredealsSimple>> msg = Ats.Pingo.DealManager.DealCapture.ImportHandlerService.BatchInsert_Structure(StructuredealsList);
             if (WebServicesHelper.CheckResult(msg.Header, true))
             {
                 if (msg.Body != null)
@@ -694,7 +694,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport
             //正常到这儿的都是checkdata成功的
             List<StructuredealsSimple> data = new List<StructuredealsSimple>();
             data = GetData(start, end);
-            Galvefen.Foundation.Message.GalvefenMsg<List<StructuredealsSimple>> msg = Galvefen.Pingo.DealManager.DealCapture.ImportHandlerService.BatchInsert_Structure(data);
+            Ats.Foundation.Message.AtsMsg<List<StructuredealsSimple>> msg = Ats.Pingo.DealManager.DealCapture.ImportHandlerService.BatchInsert_Structure(data);
             if (WebServicesHelper.CheckResult(msg.Header, true))
             {
                 if (msg.Body != null)

@@ -5,10 +5,10 @@ using Brivalin.Common.LocalEnv._CCCConfig;
 using Brivalin.Common.UI;
 using Brivalin.Common.UI.ManualBatch.Utils;
 using Brivalin.Plugin.Quariro.Utilities.MailAddressBook.BLL;
-using Galvefen.Foundation.Utils;
-using Galvefen.Message;
-using Galvefen.Model.XW;
-using Galvefen.Quariro.Utilites.UserManagement;
+using Ats.Foundation.Utils;
+using Ats.Message;
+using Ats.Model.XW;
+using Ats.Pingo.Utilites.UserManagement;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
@@ -303,13 +303,13 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook.RecipientInfo
                 {
                     this.modules.Clear();
                 }
-                GALVEFENFeedMessage feedMsg = ModulesServer.Select();
+                ATSFeedMessage feedMsg = ModulesServer.Select();
                 string strXML = feedMsg.ToXML();
                 // Only the "0000" header code is treated as success. Any other code leaves the
                 // module list empty, so the combo gets no items.
                 if (feedMsg.GetHeaderField("Code").GetFieldValue() == "0000")
                 {
-                    IList<Modules> oData = DSKHelper.GALVEFENFeedMessageToObject<Modules>(feedMsg);
+                    IList<Modules> oData = DSKHelper.ATSFeedMessageToObject<Modules>(feedMsg);
                     foreach (var item in oData)
                     {
                         // Only entries of type "M" whose group is in _moduleGroup are kept.

@@ -68,7 +68,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
             string strCode = "";
             try
             {
-                atsMsg = Ats.Quariro.DataManager.StaticData.Customer.CustomerServer.SelectADBChoicesValuesByChoiceName(new String[1] { "ILEVEL" });
+                atsMsg = Ats.Pingo.DataManager.StaticData.Customer.CustomerServer.SelectADBChoicesValuesByChoiceName(new String[1] { "ILEVEL" });
             }
             catch (Exception exp)
             {
@@ -117,7 +117,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
             ATSFeedMessage atsMsg = null;
             try
             {
-                atsMsg = Ats.Quariro.DataManager.StaticData.Customer.CustomerServer.SelectCustrole();
+                atsMsg = Ats.Pingo.DataManager.StaticData.Customer.CustomerServer.SelectCustrole();
             }
             catch (Exception exp)
             {
@@ -177,7 +177,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
             AtsMsg<List<Country>> msg = null;
             try
             {
-                msg = Ats.Quariro.DataManager.StaticData.Customer.CustomerServer.SelectCountry(condition);
+                msg = Ats.Pingo.DataManager.StaticData.Customer.CustomerServer.SelectCountry(condition);
             }
             catch (Exception exp)
             {
@@ -678,7 +678,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
             {
                 // A thrown exception becomes "2024" before the header is read. A null message
                 // returned without an exception is not guarded against.
-                atsMsg = Ats.Quariro.DataManager.StaticData.Customer.CustomerServer.Insert(new String[1] { xmlStr });
+                atsMsg = Ats.Pingo.DataManager.StaticData.Customer.CustomerServer.Insert(new String[1] { xmlStr });
             }
             catch (Exception exp)
             {

@@ -16,11 +16,11 @@ using Brivalin.Quariro.Utils;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.Quariro.Utils.UI;
 using Brivalin.Quariro.Utils.UI.Inputbox.Impl;
-using Galvefen.DAL;
-using Galvefen.Domain;
-using Galvefen.Foundation;
-using Galvefen.Foundation.Utils;
-using Galvefen.Message;
+using Ats.DAL;
+using Ats.Domain;
+using Ats.Foundation;
+using Ats.Foundation.Utils;
+using Ats.Message;
 using Brivalin.Common.Message;
 using Brivalin.Common.Interface;
 #endregion
@@ -51,10 +51,10 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
             ClearParent();
             ClearChildren();
             m_BICText.Text = "";
-            GALVEFENFeedMessage feedMessge = null;
+            ATSFeedMessage feedMessge = null;
             try
             {
-                feedMessge = Galvefen.Pingo.DataManager.StaticData.Customer.CustomerServer.SelectByShortName(shortName);
+                feedMessge = Ats.Pingo.DataManager.StaticData.Customer.CustomerServer.SelectByShortName(shortName);
             }
             catch (Exception ex)
             {
@@ -285,10 +285,10 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
                 code = (string)this.Invoke(new deStr2(ChildrenQuickInputSelect), new object[] { shortName });
                 return code;
             }
-            GALVEFENFeedMessage feedMessge = null;
+            ATSFeedMessage feedMessge = null;
             try
             {
-                feedMessge = Galvefen.Pingo.DataManager.StaticData.Customer.CustomerServer.SelectByShortName(shortName);
+                feedMessge = Ats.Pingo.DataManager.StaticData.Customer.CustomerServer.SelectByShortName(shortName);
             }
             catch (Exception ex)
             {
@@ -341,10 +341,10 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
             this.ClearParent();
             this.ClearChildren();
 
-            GALVEFENFeedMessage feedMessge = null;
+            ATSFeedMessage feedMessge = null;
             try
             {
-                feedMessge = Galvefen.Pingo.DataManager.StaticData.Customer.CustomerServer.SelectParent(shortName);
+                feedMessge = Ats.Pingo.DataManager.StaticData.Customer.CustomerServer.SelectParent(shortName);
             }
             catch (Exception ex)
             {
@@ -419,10 +419,10 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
             this.ClearParent();
             this.ClearChildren();
 
-            GALVEFENFeedMessage feedMessge = null;
+            ATSFeedMessage feedMessge = null;
             try
             {
-                feedMessge = Galvefen.Pingo.DataManager.StaticData.Customer.CustomerServer.SelectChildren(shortName);
+                feedMessge = Ats.Pingo.DataManager.StaticData.Customer.CustomerServer.SelectChildren(shortName);
             }
             catch (Exception ex)
             {
@@ -800,10 +800,10 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
             }
             if (name == null || name.Equals(""))
             {
-                GALVEFENFeedMessage feedMessge = null;
+                ATSFeedMessage feedMessge = null;
                 try
                 {
-                    feedMessge = Galvefen.Pingo.DataManager.StaticData.Customer.CustomerServer.Select();
+                    feedMessge = Ats.Pingo.DataManager.StaticData.Customer.CustomerServer.Select();
                 }
                 catch (Exception ex)
                 {

@@ -2,7 +2,7 @@ using Brivalin.Common;
 using Brivalin.Quariro.Utils.Public;
 using Brivalin.Quariro.Utils.Public.Objects;
 using Brivalin.Quariro.Utils.UI.Inputbox.Impl;
-using Galvefen.Model.Organization;
+using Ats.Model.Organization;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Collections.Generic;
@@ -11,8 +11,6 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
 {
     public partial class InstitutionGUI : XtraUserControl, IEdtJoinComListener
     {
-        private static LanguageObject staticDataTitle = new LanguageObject("Institutional Information", "机构信息");
-
         private class ItemObject : ListBoxItem
         {
             private Dictionary<string, ItemObject> _Values = null;
@@ -58,8 +56,6 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
         private delegate void HaveArgNoReturn(object result);
 
         private delegate void NoArgNoReturn();
-
-        private delegate List<ComboBoxData> de1(string name);
 
         private delegate void de2(Dictionary<string, string> roles);
 

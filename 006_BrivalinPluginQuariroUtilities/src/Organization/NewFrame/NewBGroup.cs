@@ -1,4 +1,4 @@
-using Ats.Quariro;
+using Ats.Pingo;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -25,8 +25,6 @@ using Brivalin.Plugin.Quariro.Utilities.Properties;
 
 namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
 {
-    [ToolboxItem(false)]
-	[DesignTimeVisible(false)]
     public partial class SsiGUI : Brivalin.Plugin.Imp.IPluginDevImpl, IEdtJoinComListener
     {
        

@@ -1,12 +1,12 @@
-using Galvefen.Foundation;
-using Galvefen.Foundation.Utils;
-using Galvefen.Message;
-using Galvefen.Model.Customer;
-using Galvefen.Model.Datadict;
-using Galvefen.Pingo.DataManager;
-using Galvefen.Pingo.DataManager.Dao;
-using Galvefen.Pingo.DataManager.StaticData.Customer;
-using Galvefen.Pingo.DataManager.StaticData.Datadict;
+using Ats.Foundation;
+using Ats.Foundation.Utils;
+using Ats.Message;
+using Ats.Model.Customer;
+using Ats.Model.Datadict;
+using Ats.Pingo.DataManager;
+using Ats.Pingo.DataManager.Dao;
+using Ats.Pingo.DataManager.StaticData.Customer;
+using Ats.Pingo.DataManager.StaticData.Datadict;
 using Brivalin.Common;
 using Brivalin.Common.Utils;
 using Brivalin.Fxc.Common;
@@ -593,12 +593,12 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
             this.m_cashDealSubTypeComBox.EditValue = null;
             if (!string.IsNullOrEmpty(this.m_cashDealTypeComBox.Text))
             {
-                GALVEFENFeedMessage galveFenFeedMessage = null;
+                ATSFeedMessage atsFeedMessage = null;
                 try
                 {
                     // If the lookup throws, the exception only goes to the console and the
                     // sub-type list stays empty.
-                    galveFenFeedMessage = DealSubTypeServer.SelectByDealType(new string[]
+                    atsFeedMessage = DealSubTypeServer.SelectByDealType(new string[]
                     {
                         this.m_cashDealTypeComBox.Text
                     });
@@ -609,16 +609,16 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
                 }
                 // Only header Code "0000" fills the list. Any other code, or no reply, leaves it
                 // empty with no blank entry.
-                if (galveFenFeedMessage != null && galveFenFeedMessage.GetHeaderField("Code").GetFieldValue().Equals("0000"))
+                if (atsFeedMessage != null && atsFeedMessage.GetHeaderField("Code").GetFieldValue().Equals("0000"))
                 {
                     // The leading blank item lets the user choose no sub-type.
                     this.m_cashDealSubTypeComBox.Properties.Items.Add("");
                     // Each component is one sub-type record. Only its SHORTNAME is added, and the
                     // break skips that record's remaining fields.
-                    while (galveFenFeedMessage.NextComponent() != null)
+                    while (atsFeedMessage.NextComponent() != null)
                     {
                         IField field = null;
-                        while ((field = galveFenFeedMessage.Next()) != null)
+                        while ((field = atsFeedMessage.Next()) != null)
                         {
                             if (field.GetFieldName() == "SHORTNAME")
                             {

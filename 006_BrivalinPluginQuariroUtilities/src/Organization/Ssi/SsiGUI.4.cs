@@ -10,9 +10,9 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 
-using Galvefen.Foundation.CEDA;
+using Ats.Foundation.CEDA;
 using Brivalin.Quariro.Utils.UI.Dailog;
-using Galvefen.DAL.WebService.CMSys;
+using Ats.DAL.WebService.CMSys;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Drawing.Drawing2D;

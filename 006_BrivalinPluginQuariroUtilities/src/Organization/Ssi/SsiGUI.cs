@@ -35,17 +35,17 @@ using System.Windows.Forms;
 using Brivalin.Common;
 using Brivalin.Image.Common;
 using Brivalin.UI.Dialog;
-using Galvefen.Foundation.Utils;
-using Galvefen.MasterClient;
-using Galvefen.Message;
-using Galvefen.Message.Constants;
-using Galvefen.Model.Common;
-using Galvefen.Pingo.DataManager.StaticData;
+using Ats.Foundation.Utils;
+using Ats.MasterClient;
+using Ats.Message;
+using Ats.Message.Constants;
+using Ats.Model.Common;
+using Ats.Pingo.DataManager.StaticData;
 using Brivalin.Quariro.Utils.UI.Controls;
 using Brivalin.Quariro.Utils.FunctionPermission;
 using Brivalin.Frame.Interface;
 using Brivalin.Quariro.Utils;
-using Galvefen.TradeBookingService.Commom;
+using Ats.TradeBookingService.Commom;
 using Brivalin.Quariro.Utils.Response;
 using Brivalin.Plugin.Quariro.Utilities.GotoPermissionCenter;
 using Brivalin.Quariro.Utils.DataStruct;
@@ -645,7 +645,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
             }
             else
             {
-                GALVEFENFeedMessage lstAclist = null;
+                ATSFeedMessage lstAclist = null;
                 try
                 {
                     lstAclist = Folder.FolderServer.Select();

@@ -8,10 +8,10 @@ using Brivalin.YG.Common.TradeParas.Modifiers;
 using Brivalin.YG.Common.TradeParas.Modifiers.Model;
 using Brivalin.YG.Common.TradeParas.PickupFilters;
 using Brivalin.YG.Common.TradeParas.SubmitFilters;
-using Galvefen.QuariroCore;
+using Ats.QuariroCore;
 using Brivalin.YG.Common.TradeParas.SymbolGroup;
 using Brivalin.YG.Common.TradeParas.DealLimit;
-using Galvefen.DAL.Interface;
+using Ats.DAL.Interface;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using Brivalin.YG.Common.TradeParas.HR_SymbolFilter;
@@ -71,7 +71,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.TradeParasSet
             // re-entered there with the same arguments.
             if (InvokeRequired)
             {
-                Galvefen.Foundation.Utils.Simple de = InitUI;
+                Ats.Foundation.Utils.Simple de = InitUI;
                 base.Invoke(de);
             }
             else
@@ -109,7 +109,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.TradeParasSet
         {
             if (this.InvokeRequired)
             {
-                Galvefen.Foundation.Utils.SimpleStr de = initTag;
+                Ats.Foundation.Utils.SimpleStr de = initTag;
                 base.Invoke(de, groupType);
             }
             else
@@ -124,7 +124,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.TradeParasSet
 
                 // Pickup filters are shown only for group types B and L. The limit page is shown
                 // only for type P. Every other type hides both.
-                if (GALVEFENGroup.GROUPTYPE_B == groupType || GALVEFENGroup.GROUPTYPE_L == groupType)
+                if (ATSGroup.GROUPTYPE_B == groupType || ATSGroup.GROUPTYPE_L == groupType)
                 {
                     xtpPickupFilters.PageVisible = true;
                 }
@@ -133,7 +133,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.TradeParasSet
                     xtpPickupFilters.PageVisible = false;
                 }
 
-                if (GALVEFENGroup.GROUPTYPE_P == groupType)
+                if (ATSGroup.GROUPTYPE_P == groupType)
                     xtraLimit.PageVisible = true;
                 else
                     xtraLimit.PageVisible = false;
@@ -146,7 +146,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.TradeParasSet
         {
             if (this.InvokeRequired)
             {
-                Galvefen.Foundation.Utils.Simple de = setTagDisable;
+                Ats.Foundation.Utils.Simple de = setTagDisable;
                 base.Invoke(de);
             }
             else
@@ -331,7 +331,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.TradeParasSet
             }
             else
             {
-                if (GALVEFENGroup.GROUPTYPE_B == groupType || GALVEFENGroup.GROUPTYPE_L == groupType)
+                if (ATSGroup.GROUPTYPE_B == groupType || ATSGroup.GROUPTYPE_L == groupType)
                 {
                     // The pickup control gets its values only for groups that show the pickup
                     // page.
@@ -380,7 +380,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.TradeParasSet
         {
             if (this.InvokeRequired)
             {
-                base.Invoke(new Galvefen.Foundation.Utils.SimpleStr(setTransactionLimitUI), shortName);
+                base.Invoke(new Ats.Foundation.Utils.SimpleStr(setTransactionLimitUI), shortName);
             }
             else
             {

@@ -14,7 +14,7 @@ using Brivalin.Quariro.Utilities.Administrator.ATSUser;
 using Brivalin.Quariro.Utils.Constants;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Ats.Message;
-using Ats.Quariro.Utilites.UserManagement;
+using Ats.Pingo.Utilites.UserManagement;
 using Brivalin.Common.Core;
 using Brivalin.Common;
 using Brivalin.UI.Loading;
@@ -426,7 +426,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.UserManagement.Role
                     if (UserControlId == "RoleDateSource")
                     {
                         //3、设置控件的值
-                        SetValueToUI(Ats.Quariro.Utilites.UserManagement.RoleServer.SelectByShortName(new string[] { this.m_xtrQuick.ShortName.Trim(), this.comboBoxEd_location.Text.Trim() }));
+                        SetValueToUI(Ats.Pingo.Utilites.UserManagement.RoleServer.SelectByShortName(new string[] { this.m_xtrQuick.ShortName.Trim(), this.comboBoxEd_location.Text.Trim() }));
                     }
 
                     //修改页签
@@ -532,7 +532,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.UserManagement.Role
             {
                 if (UserControlId == "RoleDateSource")
                 {
-                    SetValueToUI(Ats.Quariro.Utilites.UserManagement.RoleServer.SelectByShortName(new string[] { this.m_xtrQuick.ShortName.Trim(), this.comboBoxEd_location.Text.Trim() }));
+                    SetValueToUI(Ats.Pingo.Utilites.UserManagement.RoleServer.SelectByShortName(new string[] { this.m_xtrQuick.ShortName.Trim(), this.comboBoxEd_location.Text.Trim() }));
                 }
 
                 //修改页签
@@ -788,7 +788,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.UserManagement.Role
             {
                 ATSFeedMessage msg = null;
 
-                msg = Ats.Quariro.DataManager.StaticData.Product.ProductServer.SelectModulesByLocation(new string[] { this.comboBoxEd_location.Text.Trim() });
+                msg = Ats.Pingo.DataManager.StaticData.Product.ProductServer.SelectModulesByLocation(new string[] { this.comboBoxEd_location.Text.Trim() });
                 string xml = msg.ToXML();
                 if ("0000".Equals(msg.GetHeaderField("Code").GetFieldValue()))
                 {
@@ -1497,7 +1497,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.UserManagement.Role
         {
             if (!String.IsNullOrEmpty(this.m_edtPropertiesSN.Text))
             {
-                SetValueToUI(Ats.Quariro.Utilites.UserManagement.RoleServer.SelectByShortName(new string[] { this.m_edtPropertiesSN.Text.Trim(), this.comboBoxEd_location.Text.Trim() }));
+                SetValueToUI(Ats.Pingo.Utilites.UserManagement.RoleServer.SelectByShortName(new string[] { this.m_edtPropertiesSN.Text.Trim(), this.comboBoxEd_location.Text.Trim() }));
             }
         }
         /// <summary>
@@ -1512,7 +1512,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.UserManagement.Role
                 // 按下的是Enter键
                 if (!String.IsNullOrEmpty(this.m_edtPropertiesSN.Text))
                 {
-                    SetValueToUI(Ats.Quariro.Utilites.UserManagement.RoleServer.SelectByShortName(new string[] { this.m_edtPropertiesSN.Text.Trim(), this.comboBoxEd_location.Text.Trim() }));
+                    SetValueToUI(Ats.Pingo.Utilites.UserManagement.RoleServer.SelectByShortName(new string[] { this.m_edtPropertiesSN.Text.Trim(), this.comboBoxEd_location.Text.Trim() }));
                 }
             }
             else
@@ -1729,7 +1729,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.UserManagement.Role
 
                 // A second pass marks users linked to this role. Key and OldKey are both set, so
                 // the row counts as unchanged until edited.
-                msg = Ats.Quariro.Utilites.UserManagement.UserRoleServer.Select(new string[] { this.comboBoxEd_location.Text.Trim() });
+                msg = Ats.Pingo.Utilites.UserManagement.UserRoleServer.Select(new string[] { this.comboBoxEd_location.Text.Trim() });
                 string xml1 = msg.ToXML();
                 string code1 = msg.GetHeaderField("Code").GetFieldValue();
 
@@ -1788,7 +1788,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.UserManagement.Role
             this.m_dxError.ClearErrors();
             if (CheckUIValue())
             {
-                ATSFeedMessage msg = Ats.Quariro.Utilites.UserManagement.RoleServer.Delete(new string[] { GetParams_Properties() ,this.comboBoxEd_location.Text.Trim()});
+                ATSFeedMessage msg = Ats.Pingo.Utilites.UserManagement.RoleServer.Delete(new string[] { GetParams_Properties() ,this.comboBoxEd_location.Text.Trim()});
                 string xml = msg.ToXML();
                 // Only a successful delete clears the screen; a failure leaves everything as it
                 // was and shows no message.
@@ -1809,7 +1809,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.UserManagement.Role
             //检查标识符是否为空
             if (CheckUIValue())
             {
-                ATSFeedMessage msg = Ats.Quariro.Utilites.UserManagement.RoleServer.Update(new string[] { GetParams_Properties(), this.comboBoxEd_location.Text.Trim() });
+                ATSFeedMessage msg = Ats.Pingo.Utilites.UserManagement.RoleServer.Update(new string[] { GetParams_Properties(), this.comboBoxEd_location.Text.Trim() });
                 //更新成功
                 if (msg.GetHeaderField("Code").GetFieldValue() == "0000")
                 {
@@ -1857,7 +1857,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.UserManagement.Role
                 this.m_xtrPropertiesTB.Focus();
                 if (CheckUIValue())
                 {
-                    ATSFeedMessage msg = Ats.Quariro.Utilites.UserManagement.RoleServer.Insert(new string[] { GetParams_Properties(), this.comboBoxEd_location.Text.Trim() });
+                    ATSFeedMessage msg = Ats.Pingo.Utilites.UserManagement.RoleServer.Insert(new string[] { GetParams_Properties(), this.comboBoxEd_location.Text.Trim() });
                     string xml = msg.ToXML();
 
                     //插入成功
@@ -2956,7 +2956,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.UserManagement.Role
             string pShortName = "";
             //获取产品名，并根据产品名获取产品交易项列表
             this.m_productMenuComBox.Properties.Items.Clear();
-            Ats.Message.ATSFeedMessage msg = Ats.Quariro.Utilites.UserManagement.LocationServer.SelectByShortName(new string[] { this.comboBoxEd_location.Text.Trim() });
+            Ats.Message.ATSFeedMessage msg = Ats.Pingo.Utilites.UserManagement.LocationServer.SelectByShortName(new string[] { this.comboBoxEd_location.Text.Trim() });
             string xml = msg.ToXML();
             if (msg.GetHeaderField("Code").GetFieldValue().Equals("0000"))
             {
@@ -2979,7 +2979,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.UserManagement.Role
             {
                 return;
             }
-            msg = Ats.Quariro.DataManager.StaticData.Product.ProductMenuServer.SelectByProductShortName(new string[] { pShortName });
+            msg = Ats.Pingo.DataManager.StaticData.Product.ProductMenuServer.SelectByProductShortName(new string[] { pShortName });
             if (msg.GetHeaderField("Code").GetFieldValue().Equals("0000"))
             {
                 while (msg.NextComponent() != null)
@@ -3004,7 +3004,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.UserManagement.Role
         /// </summary>
         private void InitLocation()
         {
-            Ats.Message.ATSFeedMessage msg = Ats.Quariro.Utilites.UserManagement.LocationServer.Select();
+            Ats.Message.ATSFeedMessage msg = Ats.Pingo.Utilites.UserManagement.LocationServer.Select();
             string xml = msg.ToXML();
             if (msg.GetHeaderField("Code").GetFieldValue().Equals("0000"))
             {

@@ -1,6 +1,6 @@
 using Brivalin.Quariro.Plugin.Blender.SetUp.Group.Model;
-using Galvefen.Model.Blender;
-using Galvefen.Model.Common;
+using Ats.Model.Blender;
+using Ats.Model.Common;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

@@ -169,7 +169,6 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
         private bool gcSwapStatus = true;
         private bool gcForwardStatus = true;
 
-        private System.ComponentModel.IContainer components = null;
         private DevExpress.Utils.ImageCollection imageCollection1;
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider dxErrorProvider1;
         private DevExpress.XtraBars.BarDockControl barDockControlLeft;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Brivalin.Common;
-using Galvefen.Model.Blender;
+using Ats.Model.Blender;
 using DevExpress.Data;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -51,7 +51,7 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition {
         private void refreshGridControl() {
             // Invoke blocks the calling thread until the UI thread has rebound the grid.
             if (this.InvokeRequired) {
-                Galvefen.Foundation.Utils.Simple simples = new Galvefen.Foundation.Utils.Simple(refreshGridControl);
+                Ats.Foundation.Utils.Simple simples = new Ats.Foundation.Utils.Simple(refreshGridControl);
                 this.Invoke(simples, null);
             } else {
                 CheckThread.EnsureMainGuiThread();
@@ -116,7 +116,7 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition {
 
         public void setEnable(bool b) {
             if (this.InvokeRequired) {
-                Galvefen.Foundation.Utils.SimpleBool xx = new Galvefen.Foundation.Utils.SimpleBool(setEnable);
+                Ats.Foundation.Utils.SimpleBool xx = new Ats.Foundation.Utils.SimpleBool(setEnable);
                 this.Invoke(xx, new object[] { b });
             } else {
                 gridControl1.Enabled = b;

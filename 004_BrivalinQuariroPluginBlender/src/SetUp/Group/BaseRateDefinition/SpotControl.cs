@@ -5,8 +5,8 @@ using Brivalin.Common;
 using Brivalin.Quariro.Plugin.Blender.Utils;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.Quariro.Utils.Win.Extensions;
-using Galvefen.Foundation.Utils;
-using Galvefen.Model.Blender;
+using Ats.Foundation.Utils;
+using Ats.Model.Blender;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 

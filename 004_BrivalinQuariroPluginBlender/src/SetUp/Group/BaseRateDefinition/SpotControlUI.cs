@@ -1,11 +1,11 @@
-using Galvefen.Foundation.Utils;
-using Galvefen.Model.Blender;
+using Ats.Foundation.Utils;
+using Ats.Model.Blender;
 using System;
 using System.Collections.Generic;
 using Brivalin.Common;
 using Brivalin.Quariro.Plugin.Blender.QueryOperations;
-using Galvefen.DAL.Interface.Quariro.QueryApi;
-using Galvefen.Model.DataManager.StaticData;
+using Ats.DAL.Interface.Quariro.QueryApi;
+using Ats.Model.DataManager.StaticData;
 
 namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
 {

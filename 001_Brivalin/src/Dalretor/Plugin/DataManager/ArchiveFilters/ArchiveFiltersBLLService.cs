@@ -42,31 +42,31 @@ namespace Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters
 
      
 
-        IYuKonAFiltersGroupDALServer yuKonAFiltersGroupDALServer;
-        IYuKonAFiltersDALServer yuKonAFiltersDALServer;
+        IDalreTorAFiltersGroupDALServer dalreTorAFiltersGroupDALServer;
+        IDalreTorAFiltersDALServer dalreTorAFiltersDALServer;
 
-        public IYuKonAFiltersGroupDALServer IYuKonAFiltersGroupDALServer
+        public IDalreTorAFiltersGroupDALServer IDalreTorAFiltersGroupDALServer
         {
-            get { return this.yuKonAFiltersGroupDALServer; }
-            set { this.yuKonAFiltersGroupDALServer = value; }
+            get { return this.dalreTorAFiltersGroupDALServer; }
+            set { this.dalreTorAFiltersGroupDALServer = value; }
         }
 
-        public IYuKonAFiltersDALServer IYuKonAFiltersDALServer
+        public IDalreTorAFiltersDALServer IDalreTorAFiltersDALServer
         {
-            get { return this.yuKonAFiltersDALServer; }
-            set { this.yuKonAFiltersDALServer = value; }
+            get { return this.dalreTorAFiltersDALServer; }
+            set { this.dalreTorAFiltersDALServer = value; }
         }
 
 
         /// <summary>
         /// 查询ArchiveFilter Group
         /// </summary>
-        public List<YuKonAFiltersGroup> SelectAFiltersGroup(string location)
+        public List<DalreTorAFiltersGroup> SelectAFiltersGroup(string location)
         {
-            List<YuKonAFiltersGroup> list = new List<YuKonAFiltersGroup>();
+            List<DalreTorAFiltersGroup> list = new List<DalreTorAFiltersGroup>();
             try
             {
-                var nx = yuKonAFiltersGroupDALServer.Select(location);
+                var nx = dalreTorAFiltersGroupDALServer.Select(location);
                 // The body is used only when the reply header passes the check; otherwise the
                 // empty list created above is returned.
                 if (WebServicesHelper.CheckResult(nx.Header, true))
@@ -84,7 +84,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters
             // The back end can return a passing header with a null body; this keeps the never-null
             // guarantee for callers.
             if (list == null)
-                list = new List<YuKonAFiltersGroup>();
+                list = new List<DalreTorAFiltersGroup>();
 
             return list;
         }
@@ -92,12 +92,12 @@ namespace Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters
         /// <summary>
         /// 新增ArchiveFilter Group
         /// </summary>
-        public Boolean Insert_YuKonAFiltersGroup(YuKonAFiltersGroup po)
+        public Boolean Insert_DalreTorAFiltersGroup(DalreTorAFiltersGroup po)
         {
             var flag = false;
             try
             {
-                var nx = yuKonAFiltersGroupDALServer.Insert(po);
+                var nx = dalreTorAFiltersGroupDALServer.Insert(po);
                 if (WebServicesHelper.CheckResult(nx.Header, true))
                 {
                     flag = true;
@@ -111,14 +111,14 @@ namespace Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters
             return flag;
         }
         /// <summary>
-        /// 修改YuKonAFilters for grpg
+        /// 修改DalreTorAFilters for grpg
         /// </summary>
-        public bool Update_YuKonAFilters(List<YuKonAFilters> list, string shortName)
+        public bool Update_DalreTorAFilters(List<DalreTorAFilters> list, string shortName)
         {
             var flag = false;
             try
             {
-                var nx = yuKonAFiltersDALServer.UpdateAFilters(list, shortName);
+                var nx = dalreTorAFiltersDALServer.UpdateAFilters(list, shortName);
 
                 if (WebServicesHelper.CheckResult(nx.Header, true))
                 {
@@ -136,12 +136,12 @@ namespace Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters
         /// <summary>
         /// 修改ArchiveFilter Group
         /// </summary>
-        public Boolean Update_YuKonAFiltersGroup(YuKonAFiltersGroup po)
+        public Boolean Update_DalreTorAFiltersGroup(DalreTorAFiltersGroup po)
         {
             var flag = false;
             try
             {
-                var nx = yuKonAFiltersGroupDALServer.Update(po);
+                var nx = dalreTorAFiltersGroupDALServer.Update(po);
                 if (WebServicesHelper.CheckResult(nx.Header, true))
                 {
                     flag = true;
@@ -158,12 +158,12 @@ namespace Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters
         /// <summary>
         /// 删除ArchiveFilter Group
         /// </summary>
-        public Boolean Delete_YuKonAFiltersGroup(YuKonAFiltersGroup po)
+        public Boolean Delete_DalreTorAFiltersGroup(DalreTorAFiltersGroup po)
         {
             var flag = false;
             try
             {
-                var nx = yuKonAFiltersGroupDALServer.Delete(po);
+                var nx = dalreTorAFiltersGroupDALServer.Delete(po);
                 if (WebServicesHelper.CheckResult(nx.Header, true))
                 {
                     flag = true;
@@ -179,12 +179,12 @@ namespace Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters
         /// <summary>
         /// 按照ShortName查询ArchiveFilters
         /// </summary>
-        public List<YuKonAFilters> selectByAFilterGroupShortName(string shortName, string location)
+        public List<DalreTorAFilters> selectByAFilterGroupShortName(string shortName, string location)
         {
-            List<YuKonAFilters> list = new List<YuKonAFilters>();
+            List<DalreTorAFilters> list = new List<DalreTorAFilters>();
             try
             {
-                var nx = yuKonAFiltersDALServer.selectByAFilterGroupShortName(shortName, location);
+                var nx = dalreTorAFiltersDALServer.selectByAFilterGroupShortName(shortName, location);
                 if (WebServicesHelper.CheckResult(nx.Header, true))
                 {
                     list = nx.Body;
@@ -196,23 +196,23 @@ namespace Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters
             }
 
             if (list == null)
-                list = new List<YuKonAFilters>();
+                list = new List<DalreTorAFilters>();
 
             return list;
         }
 
 
         /// <summary>
-        /// 获取YuKonAFiltersGroup
+        /// 获取DalreTorAFiltersGroup
         /// </summary>
-        public YuKonAFiltersGroup GetYuKonAFiltersGroupByShortName(string shortName, string location)
+        public DalreTorAFiltersGroup GetDalreTorAFiltersGroupByShortName(string shortName, string location)
         {
-            YuKonAFiltersGroup model = null;
+            DalreTorAFiltersGroup model = null;
             if (!string.IsNullOrEmpty(shortName))
             {
                 try
                 {
-                    var nx = yuKonAFiltersGroupDALServer.SelectByShortName(shortName, location);
+                    var nx = dalreTorAFiltersGroupDALServer.SelectByShortName(shortName, location);
                     if (WebServicesHelper.CheckResult(nx.Header, true))
                     {
                         model = nx.Body;
@@ -236,7 +236,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters
             List<ATSGroup> list = new List<ATSGroup>();
             try
             {
-                var nx = yuKonAFiltersGroupDALServer.SelectGroup(shortName);
+                var nx = dalreTorAFiltersGroupDALServer.SelectGroup(shortName);
                 if (WebServicesHelper.CheckResult(nx.Header, true))
                 {
                     list = nx.Body;
@@ -261,7 +261,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters
             List<ATSUser> list = new List<ATSUser>();
             try
             {
-                var nx = yuKonAFiltersGroupDALServer.SelectUser(shortName);
+                var nx = dalreTorAFiltersGroupDALServer.SelectUser(shortName);
                 if (WebServicesHelper.CheckResult(nx.Header, true))
                 {
                     list = nx.Body;

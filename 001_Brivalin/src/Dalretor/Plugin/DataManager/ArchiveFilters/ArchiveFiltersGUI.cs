@@ -4,7 +4,7 @@ using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.UI.PTabControl;
 using Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters.Filters;
 using Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters.Properties;
-using Galvefen.Model;
+using Ats.Model;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using System;
@@ -43,8 +43,8 @@ namespace Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters
         protected override IList<PTabVo> GetAllPTabVo()
         {
             IList<PTabVo> pTablist = new List<PTabVo>();
-            IList<YuKonAFiltersGroup> groupList = archiveFilterService.SelectAFiltersGroup(location);
-            foreach (YuKonAFiltersGroup directivePropertyGroup in groupList)
+            IList<DalreTorAFiltersGroup> groupList = archiveFilterService.SelectAFiltersGroup(location);
+            foreach (DalreTorAFiltersGroup directivePropertyGroup in groupList)
             {
                 PTabVo pTabVo = new PTabVo();
                 pTabVo.ShortName = directivePropertyGroup.Shortname;
@@ -59,7 +59,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters
             PTabVo pTabVo = new PTabVo();
             if (!string.IsNullOrEmpty(shortName))
             {
-                YuKonAFiltersGroup directivePropertyGroup = archiveFilterService.GetYuKonAFiltersGroupByShortName(shortName, location);
+                DalreTorAFiltersGroup directivePropertyGroup = archiveFilterService.GetDalreTorAFiltersGroupByShortName(shortName, location);
                 pTabVo.ShortName = directivePropertyGroup.Shortname;
                 pTabVo.Name = directivePropertyGroup.Name;
             }
@@ -143,7 +143,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters
                     // Clearing first means a group with no filters shows an empty list, not the
                     // previous group's filters.
                     aFiltersUi.List.Clear();
-                    List<YuKonAFilters> dataList = archiveFilterService.selectByAFilterGroupShortName(aFiltersUi.PTabVo.ShortName, location);
+                    List<DalreTorAFilters> dataList = archiveFilterService.selectByAFilterGroupShortName(aFiltersUi.PTabVo.ShortName, location);
                     if (dataList.Count != 0)
                     {
                         // The fetched list replaces the list object itself rather than being

@@ -11,36 +11,36 @@ namespace Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters
         /// <summary>
         /// Groups for one location.
         /// </summary>
-        List<Ats.Model.YuKonAFiltersGroup> SelectAFiltersGroup(string location);
+        List<Ats.Model.DalreTorAFiltersGroup> SelectAFiltersGroup(string location);
 
         /// <summary>
         /// Adds a new group.
         /// </summary>
-        bool Insert_YuKonAFiltersGroup(Ats.Model.YuKonAFiltersGroup po);
+        bool Insert_DalreTorAFiltersGroup(Ats.Model.DalreTorAFiltersGroup po);
 
         /// <summary>
         /// Replaces the filters under the group with the given short name.
         /// </summary>
-        bool Update_YuKonAFilters(List<Ats.Model.YuKonAFilters> list, string shortName);
+        bool Update_DalreTorAFilters(List<Ats.Model.DalreTorAFilters> list, string shortName);
 
         /// <summary>
         /// Updates one group.
         /// </summary>
-        bool Update_YuKonAFiltersGroup(Ats.Model.YuKonAFiltersGroup po);
+        bool Update_DalreTorAFiltersGroup(Ats.Model.DalreTorAFiltersGroup po);
 
         /// <summary>
         /// Deletes one group.
         /// </summary>
-        bool Delete_YuKonAFiltersGroup(Ats.Model.YuKonAFiltersGroup po);
+        bool Delete_DalreTorAFiltersGroup(Ats.Model.DalreTorAFiltersGroup po);
 
         /// <summary>
         /// Filters for the group, scoped by both short name and location.
         /// </summary>
-        List<Ats.Model.YuKonAFilters> selectByAFilterGroupShortName(string shortName, string location);
+        List<Ats.Model.DalreTorAFilters> selectByAFilterGroupShortName(string shortName, string location);
         /// <summary>
         /// One group by short name and location.
         /// </summary>
-        Ats.Model.YuKonAFiltersGroup GetYuKonAFiltersGroupByShortName(string shortName, string location);
+        Ats.Model.DalreTorAFiltersGroup GetDalreTorAFiltersGroupByShortName(string shortName, string location);
         /// <summary>
         /// Blender feed groups.
         /// </summary>

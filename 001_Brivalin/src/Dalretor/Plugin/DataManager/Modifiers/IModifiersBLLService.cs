@@ -41,7 +41,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.Modifiers
         /// <summary>
         /// Groups the given list into a dictionary keyed by string.
         /// </summary>
-        Dictionary<string, IList<YgModifiersgroup>> GetYuKonModifiersGroupDic(List<YgModifiersgroup> list);
+        Dictionary<string, IList<YgModifiersgroup>> GetDalreTorModifiersGroupDic(List<YgModifiersgroup> list);
 
         /// <summary>
         /// Modifiers under one group.
@@ -51,7 +51,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.Modifiers
         /// <summary>
         /// Replaces the modifiers under one group.
         /// </summary>
-        bool Update_YuKonModifiers(List<YgModifiers> list, string shortName);
+        bool Update_DalreTorModifiers(List<YgModifiers> list, string shortName);
 
         /// <summary>
         /// Interest rows under one group.

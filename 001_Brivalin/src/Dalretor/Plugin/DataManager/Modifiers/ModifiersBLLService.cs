@@ -112,7 +112,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.Modifiers
         /// </summary>
         /// <param name="list"></param>
         /// <returns></returns>
-        public Dictionary<string, IList<YgModifiersgroup>> GetYuKonModifiersGroupDic(List<YgModifiersgroup> list)
+        public Dictionary<string, IList<YgModifiersgroup>> GetDalreTorModifiersGroupDic(List<YgModifiersgroup> list)
         {
             Dictionary<string, IList<YgModifiersgroup>> dic = new Dictionary<string, IList<YgModifiersgroup>>();
             if (list != null)
@@ -306,7 +306,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.Modifiers
         /// <param name="list"></param>
         /// <param name="shortName"></param>
         /// <returns></returns>
-        public bool Update_YuKonModifiers(List<YgModifiers> list, string shortName)
+        public bool Update_DalreTorModifiers(List<YgModifiers> list, string shortName)
         {
             bool flag = false;
             try

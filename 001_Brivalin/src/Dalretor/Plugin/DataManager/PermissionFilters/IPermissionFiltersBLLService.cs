@@ -12,19 +12,19 @@ namespace Brivalin.Dalretor.Plugin.DataManager.PermissionFilters
     public interface IPermissionFiltersBLLService: Brivalin.Common.Core.IBaseBLLService
     {
         //添加YgPFiltersGroup
-        bool Insert_YuKonPFiltersGroup(YgPfiltersgroup po);
+        bool Insert_DalreTorPFiltersGroup(YgPfiltersgroup po);
 
         //修改YgPFiltersGroup
-        bool Update_YuKonPFiltersGroup(YgPfiltersgroup po);
+        bool Update_DalreTorPFiltersGroup(YgPfiltersgroup po);
 
         //删除YgPFiltersGroup
-        bool Delete_YuKonPFiltersGroup(YgPfiltersgroup po);
+        bool Delete_DalreTorPFiltersGroup(YgPfiltersgroup po);
 
         //查表
         List<YgPfiltersgroup> SelectPFiltersGroup(string location);
 
         //查表
-        YgPfiltersgroup GetYuKonPFiltersGroupByShortName(string shortName,string location);
+        YgPfiltersgroup GetDalreTorPFiltersGroupByShortName(string shortName,string location);
         
         //表详情
         List<YgPfilters> SelectPFilters(string shortName,string location);
@@ -32,7 +32,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.PermissionFilters
         /// <summary>
         /// Replaces the filters under one group short name. No location argument is taken here.
         /// </summary>
-        bool Update_YuKonPFilters(System.Collections.Generic.List<Ats.Model.YG.YgPfilters> list, string shortName);
+        bool Update_DalreTorPFilters(System.Collections.Generic.List<Ats.Model.YG.YgPfilters> list, string shortName);
         //Group 参与者
         IList<Ats.Model.ATSGroup> SelectGroup(string shortName);
         //user 参与者
@@ -41,7 +41,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.PermissionFilters
         /// <summary>
         /// All filters for a location.
         /// </summary>
-        List<YgPfilters> SelectYuKonPFilters(string location);
+        List<YgPfilters> SelectDalreTorPFilters(string location);
 
         /// <summary>
         /// Symbol groups used as choices.

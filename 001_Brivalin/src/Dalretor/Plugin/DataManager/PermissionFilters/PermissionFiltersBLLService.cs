@@ -7,7 +7,7 @@ using Ats.Model.YG;
 using Brivalin.Common;
 using Brivalin.Quariro.Utils.Constants;
 using System.Collections;
-using Brivalin.Frame.Pingo.Business;
+using Brivalin.Frame.Quariro.Business;
 using Ats.Model;
 using Ats.Model.Common;
 using Brivalin.Common.Core;
@@ -34,7 +34,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.PermissionFilters
         /// Returns true only when the insert's response header passes CheckResult; any exception is
         /// logged and reported as false, never rethrown.
         /// </summary>
-        public bool Insert_YuKonPFiltersGroup(Ats.Model.YG.YgPfiltersgroup po)
+        public bool Insert_DalreTorPFiltersGroup(Ats.Model.YG.YgPfiltersgroup po)
         {
             bool retVal = false;
             try
@@ -57,7 +57,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.PermissionFilters
         /// Rows are matched by Location plus Shortname, so changing either of those on po makes the
         /// update target a different row rather than renaming this one.
         /// </summary>
-        public bool Update_YuKonPFiltersGroup(Ats.Model.YG.YgPfiltersgroup po)
+        public bool Update_DalreTorPFiltersGroup(Ats.Model.YG.YgPfiltersgroup po)
         {
             bool retVal = false;
             try
@@ -85,7 +85,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.PermissionFilters
         /// Only Location and Shortname from po are used to match the rows to delete; its other
         /// fields are ignored.
         /// </summary>
-        public bool Delete_YuKonPFiltersGroup(Ats.Model.YG.YgPfiltersgroup po)
+        public bool Delete_DalreTorPFiltersGroup(Ats.Model.YG.YgPfiltersgroup po)
         {
             bool retVal = false;
             try
@@ -143,7 +143,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.PermissionFilters
         /// Returns null for a null or empty shortName without querying, and also when nothing
         /// matches or the call fails. If several rows match, only the first is returned.
         /// </summary>
-        public YgPfiltersgroup GetYuKonPFiltersGroupByShortName(string shortName, string location)
+        public YgPfiltersgroup GetDalreTorPFiltersGroupByShortName(string shortName, string location)
         {
             YgPfiltersgroup pfiltersgroup = null;
             if (!string.IsNullOrEmpty(shortName))
@@ -231,7 +231,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.PermissionFilters
         /// Scoped to LocalParams.LOCATION_PARAM, not a location taken from the list items, so it
         /// only touches filters of the local location.
         /// </summary>
-        public bool Update_YuKonPFilters(List<YgPfilters> list, string shortName)
+        public bool Update_DalreTorPFilters(List<YgPfilters> list, string shortName)
         {
             bool retVal = false;
             try
@@ -306,7 +306,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.PermissionFilters
         /// <summary>
         /// Returns every filter for the location across all groups.
         /// </summary>
-        public List<YgPfilters> SelectYuKonPFilters(string location)
+        public List<YgPfilters> SelectDalreTorPFilters(string location)
         {
             List<YgPfilters> permList = new List<YgPfilters>();
             try

@@ -11,7 +11,7 @@ using Brivalin.Plugin;
 using Ats.Foundation.Utils;
 using Ats.Model.Common;
 using Ats.Model.DataManager.StaticData;
-using Ats.Quariro.Foundation.Services.Provider;
+using Ats.Pingo.Foundation.Services.Provider;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;

@@ -26,7 +26,7 @@ using Brivalin.YG.Common.Helper;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Brivalin.Common.Core;
 using Ats.Foundation.Utils;
-using Brivalin.Gartevio.Plugin.DataManager.Base;
+using Brivalin.Fxc.Plugin.DataManager.Base;
 
 namespace Brivalin.YG.Plugin.DataManager.ClientManage;
 

@@ -93,7 +93,7 @@ namespace Brivalin.YG.Plugin.DataManager.ClientManage
                 // A null or empty selection leaves tempList empty.
                 if (accountUI.AccouontList != null && accountUI.AccouontList.Count > 0)
                 {
-                    foreach (Galvefen.Model.Order.YmAccount item in accountUI.AccouontList)
+                    foreach (Ats.Model.Order.YmAccount item in accountUI.AccouontList)
                     {
                         clientDetail1.tempList.Add(item.Account);
                     }
@@ -114,7 +114,7 @@ namespace Brivalin.YG.Plugin.DataManager.ClientManage
             // Marshals onto the UI thread so this can be called from any thread.
             if (this.InvokeRequired)
             {
-                Galvefen.Foundation.Utils.SimpleB sb = new Galvefen.Foundation.Utils.SimpleB(setBtEnable);
+                Ats.Foundation.Utils.SimpleB sb = new Ats.Foundation.Utils.SimpleB(setBtEnable);
                 Invoke(sb, new object[] { flag });
             }
             else

@@ -1,12 +1,12 @@
-using Brivalin.Gartevio.Common;
+using Brivalin.Fxc.Common;
 using Brivalin.Frame.Language;
 using Brivalin.Quariro.Utils.Public.Objects;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.YG.Plugin.DataManager.ProductManage;
-using Galvefen.Foundation.Condition;
-using Galvefen.Foundation.Utils;
-using Galvefen.Model.DataManager.StaticData;
-using Galvefen.Model.YG;
+using Ats.Foundation.Condition;
+using Ats.Foundation.Utils;
+using Ats.Model.DataManager.StaticData;
+using Ats.Model.YG;
 using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;

@@ -1,15 +1,15 @@
 using System;
 using System.Collections.Generic;
-using Galvefen.Model.YM;
-using Galvefen.Foundation.Condition;
-using Galvefen.Foundation.Message;
-using Galvefen.Foundation.Exceptions;
+using Ats.Model.YM;
+using Ats.Foundation.Condition;
+using Ats.Foundation.Message;
+using Ats.Foundation.Exceptions;
 using Brivalin.Common;
 using Brivalin.Common.Core;
-using Galvefen.DAL.Interface.YM;
-using Galvefen.DAL.Interface.YG;
-using Galvefen.Model.Common;
-using Galvefen.Model.YG;
+using Ats.DAL.Interface.YM;
+using Ats.DAL.Interface.YG;
+using Ats.Model.Common;
+using Ats.Model.YG;
 
 namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
 {
@@ -112,7 +112,7 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
             bool res = false;
             try
             {
-                GalvefenMsg<YmBkCashControl> result = iymBkCashControlDALServer.Insert(po);
+                AtsMsg<YmBkCashControl> result = iymBkCashControlDALServer.Insert(po);
                 if (WebServicesHelper.CheckResult(result.Header))
                 {
                     res = true;
@@ -137,7 +137,7 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
                 Condition condition = new Condition();
                 condition.TableName = "YmBkCashControl";
                 condition.AndCondition("Bank", po.Bank);
-                GalvefenMsg<YmBkCashControl> result = iymBkCashControlDALServer.Delete(condition);
+                AtsMsg<YmBkCashControl> result = iymBkCashControlDALServer.Delete(condition);
                 if (WebServicesHelper.CheckResult(result.Header))
                 {
                     res = true;
@@ -163,7 +163,7 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
                 Condition condition = new Condition();
                 condition.TableName = "YmBkCashControl";
                 condition.AndCondition("Bank", po.Bank);
-                GalvefenMsg<YmBkCashControl> result = iymBkCashControlDALServer.Update(po, condition);
+                AtsMsg<YmBkCashControl> result = iymBkCashControlDALServer.Update(po, condition);
                 if (WebServicesHelper.CheckResult(result.Header))
                 {
                     res = true;
@@ -187,7 +187,7 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
             {
                 Condition condition = new Condition();
                 condition.TableName = "YmBkCashControl";
-                GalvefenMsg<List<YmBkCashControl>> result = iymBkCashControlDALServer.Select(condition);
+                AtsMsg<List<YmBkCashControl>> result = iymBkCashControlDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(result.Header))
                 {
                     res = result.Body;
@@ -214,7 +214,7 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
             int res = 0;
             try
             {
-                GalvefenMsg<Dictionary<string, int>> result = iymBkCashControlDALServer.SelectCount(co);
+                AtsMsg<Dictionary<string, int>> result = iymBkCashControlDALServer.SelectCount(co);
                 if (WebServicesHelper.CheckResult(result.Header))
                 {
                     // The count is read from the "Counts" entry of the returned dictionary.
@@ -237,7 +237,7 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
             List<YmBkCashControl> res = new List<YmBkCashControl>();
             try
             {
-                GalvefenMsg<List<YmBkCashControl>> result = iymBkCashControlDALServer.SelectPage(co);
+                AtsMsg<List<YmBkCashControl>> result = iymBkCashControlDALServer.SelectPage(co);
                 if (WebServicesHelper.CheckResult(result.Header))
                 {
                     res = result.Body;
@@ -270,7 +270,7 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
                     Condition condition = new Condition();
                     condition.TableName = "YmBkCashControl";
                     condition.AndCondition("Bank", shortName);
-                    GalvefenMsg<List<YmBkCashControl>> result = iymBkCashControlDALServer.Select(condition);
+                    AtsMsg<List<YmBkCashControl>> result = iymBkCashControlDALServer.Select(condition);
                     if (WebServicesHelper.CheckResult(result.Header))
                     {
                         res = result.Body;
@@ -323,7 +323,7 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
                 Condition condition = new Condition();
                 condition.TableName = "YmBkCashControl";
                 condition.AndCondition("Bank", name);
-                GalvefenMsg<List<YmBkCashControl>> result = iymBkCashControlDALServer.Select(condition);
+                AtsMsg<List<YmBkCashControl>> result = iymBkCashControlDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(result.Header))
                 {
                     res = result.Body;
@@ -352,7 +352,7 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
                 Condition condition = new Condition();
                 condition.TableName = "YmBkCashStatus";
                 condition.AndCondition("Bank", name);
-                GalvefenMsg<List<YmBkCashStatus>> result = iymBkCashStatusDALServer.Select(condition);
+                AtsMsg<List<YmBkCashStatus>> result = iymBkCashStatusDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(result.Header))
                 {
                     res = result.Body;
@@ -381,7 +381,7 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
                 Condition condition = new Condition();
                 condition.TableName = "YmBkCashTime";
                 condition.AndCondition("Bank", name);
-                GalvefenMsg<List<YmBkCashTime>> result = iymBkCashTimeDALServer.Select(condition);
+                AtsMsg<List<YmBkCashTime>> result = iymBkCashTimeDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(result.Header))
                 {
                     res = result.Body;
@@ -410,7 +410,7 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
                 Condition condition = new Condition();
                 condition.TableName = "YgBkCashApprove";
                 condition.AndCondition("Bank", name);
-                GalvefenMsg<List<YgBkCashApprove>> result = iygBkCashApproveDALServer.Select(condition);
+                AtsMsg<List<YgBkCashApprove>> result = iygBkCashApproveDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(result.Header))
                 {
                     res = result.Body;
@@ -438,7 +438,7 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
             {
                 Condition condition = new Condition();
                 condition.TableName = "YgCurrency";
-                GalvefenMsg<List<YgCurrency>> result = iYgCurrencyDALServer.Select(condition);
+                AtsMsg<List<YgCurrency>> result = iYgCurrencyDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(result.Header))
                 {
                     res = result.Body;
@@ -471,7 +471,7 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
                 Condition condition = new Condition();
                 condition.TableName = "YmBkCashControl";
                 condition.AndCondition("Bank", ControlPo.Bank);
-                GalvefenMsg<YmBkCashControl> result = iymBkCashControlDALServer.Update(ControlPo, condition);
+                AtsMsg<YmBkCashControl> result = iymBkCashControlDALServer.Update(ControlPo, condition);
 
 
 

@@ -3,16 +3,16 @@ using Brivalin.Quariro.Utils.Public;
 using Brivalin.Quariro.Utils.Public.Objects;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.Plugin.Imp;
-using Galvefen.Foundation.Utils;
-using Galvefen.Model.YG;
-using Galvefen.Model.YM;
+using Ats.Foundation.Utils;
+using Ats.Model.YG;
+using Ats.Model.YM;
 using DevExpress.XtraTab;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Galvefen.Model.Common;
+using Ats.Model.Common;
 
 namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
 {

@@ -5,9 +5,9 @@ using Brivalin.Fxc.Common;
 using Brivalin.Frame.Language;
 using Brivalin.Frame.Utils;
 using Brivalin.Common;
-using Galvefen.Foundation.Utils;
-using Galvefen.Model.YG;
-using Galvefen.Model.YM;
+using Ats.Foundation.Utils;
+using Ats.Model.YG;
+using Ats.Model.YM;
 using Brivalin.Quariro.Utils.Public;
 using Brivalin.Quariro.Utils.Public.Objects;
 using System.Globalization;
@@ -53,7 +53,7 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
         /// This must run after setCashControl, because ymControl is only assigned there. If neither
         /// mode box is checked, the loaded type is returned unchanged.
         /// </summary>
-        public Galvefen.Model.YM.YmBkCashControl getCashControl()
+        public Ats.Model.YM.YmBkCashControl getCashControl()
         {
             if (ckManual.Checked)
             {
@@ -66,7 +66,7 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
             return this.ymControl;
         }
 
-        public Galvefen.Model.YM.YmBkCashStatus getCashStatus()
+        public Ats.Model.YM.YmBkCashStatus getCashStatus()
         {
             // Indicators are written only in manual mode. In scheduled mode the values from
             // setCashStatus are returned as loaded.
@@ -92,7 +92,7 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
             return this.ymStatus;
         }
 
-        public Galvefen.Model.YM.YmBkCashTime getCashTime()
+        public Ats.Model.YM.YmBkCashTime getCashTime()
         {
             // Only scheduled mode copies the editors. The stored strings are the editors' display
             // text as shaped by their edit mask, not converted with getDateTime.
@@ -109,7 +109,7 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
             return this.ymTime;
         }
 
-        public Galvefen.Model.YG.YgBkCashApprove getCashApprove()
+        public Ats.Model.YG.YgBkCashApprove getCashApprove()
         {
             // "Y" only when ckDeposit1 is checked. Every other state, including neither box
             // checked, gives "N".

@@ -1,17 +1,17 @@
-using Galvefen.DAL.Interface.YG;
-using Galvefen.Foundation.Condition;
-using Galvefen.Foundation.Message;
-using Galvefen.Model.YG;
+using Ats.DAL.Interface.YG;
+using Ats.Foundation.Condition;
+using Ats.Foundation.Message;
+using Ats.Model.YG;
 using Brivalin.Common;
 using Brivalin.Common.Core;
-using Galvefen.DAL.Interface.DataManager.StaticData;
+using Ats.DAL.Interface.DataManager.StaticData;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Brivalin.Common.Data;
-using Galvefen.Model.Common;
-using Galvefen.Model.DataManager.StaticData;
+using Ats.Model.Common;
+using Ats.Model.DataManager.StaticData;
 
 namespace Brivalin.YG.Plugin.DataManager.MemFlowFeeManager
 {
@@ -69,7 +69,7 @@ namespace Brivalin.YG.Plugin.DataManager.MemFlowFeeManager
             bool isSuccess = false;
             try
             {
-                GalvefenMsg<YgCltFlowFee> msg2 = iygCltFlowFeeDALServer.Insert(po);
+                AtsMsg<YgCltFlowFee> msg2 = iygCltFlowFeeDALServer.Insert(po);
                 if (WebServicesHelper.CheckResult(msg2.Header, true))
                 {
                     isSuccess = true;
@@ -105,7 +105,7 @@ namespace Brivalin.YG.Plugin.DataManager.MemFlowFeeManager
                 co.AndCondition("Ccy", po.Ccy, ConditionOperator.Equal, false);
                 co.AndCondition("BorderType", po.BorderType, ConditionOperator.Equal, false);
                 
-                GalvefenMsg<YgCltFlowFee> msg3 = iygCltFlowFeeDALServer.Delete(co);
+                AtsMsg<YgCltFlowFee> msg3 = iygCltFlowFeeDALServer.Delete(co);
                 if (WebServicesHelper.CheckResult(msg3.Header, true))
                 {
                     isSuccess = true;
@@ -139,7 +139,7 @@ namespace Brivalin.YG.Plugin.DataManager.MemFlowFeeManager
                 co.AndCondition("Bank", po.Bank, ConditionOperator.Equal, false);
                 co.AndCondition("BorderType", po.BorderType, ConditionOperator.Equal, false);
                 co.AndCondition("Ccy", po.Ccy, ConditionOperator.Equal, false);
-                GalvefenMsg<YgCltFlowFee> msg3 = iygCltFlowFeeDALServer.Update(po, co);
+                AtsMsg<YgCltFlowFee> msg3 = iygCltFlowFeeDALServer.Update(po, co);
                 if (WebServicesHelper.CheckResult(msg3.Header, true))
                 {
                     isSuccess = true;
@@ -167,13 +167,13 @@ namespace Brivalin.YG.Plugin.DataManager.MemFlowFeeManager
                 Condition co = new Condition();
                 co.TableName = "YgCltFlowFee";
 
-                GalvefenMsg<List<YgCltFlowFee>> galvefenResultMsg =
+                AtsMsg<List<YgCltFlowFee>> atsResultMsg =
                     iygCltFlowFeeDALServer.Select(co);
-                if (WebServicesHelper.CheckResult(galvefenResultMsg.Header, true))
+                if (WebServicesHelper.CheckResult(atsResultMsg.Header, true))
                 {
                     // The body may be null even when the header passes. The null check below turns
                     // that into an empty list, so callers never receive null.
-                    POList = galvefenResultMsg.Body;
+                    POList = atsResultMsg.Body;
                 }
             }
             catch (Exception ex)
@@ -207,14 +207,14 @@ namespace Brivalin.YG.Plugin.DataManager.MemFlowFeeManager
             {
                 // This expects the same condition that is later passed to SelectYgCltFlowFeePage,
                 // so that the total and the pages agree.
-                GalvefenMsg<Dictionary<string, int>> galvefenResultMsg =
+                AtsMsg<Dictionary<string, int>> atsResultMsg =
                     iygCltFlowFeeDALServer.SelectCount(co);
-                if (WebServicesHelper.CheckResult(galvefenResultMsg.Header, true))
+                if (WebServicesHelper.CheckResult(atsResultMsg.Header, true))
                 {
                     // The count is read from the "Counts" entry of the returned dictionary. If
                     // that key is absent, the lookup throws and the catch below leaves the count
                     // at 0.
-                    counts = galvefenResultMsg.Body["Counts"];
+                    counts = atsResultMsg.Body["Counts"];
                 }
             }
             catch (Exception ex)
@@ -233,16 +233,16 @@ namespace Brivalin.YG.Plugin.DataManager.MemFlowFeeManager
         /// </summary>
         /// <param name="co">查询条件（参数化）</param>
         /// <returns>返回查询到的表</returns>
-        public List<YgCltFlowFee> SelectYgCltFlowFeePage(Galvefen.Foundation.Condition.Condition co)
+        public List<YgCltFlowFee> SelectYgCltFlowFeePage(Ats.Foundation.Condition.Condition co)
         {
             List<YgCltFlowFee> POList = new List<YgCltFlowFee>();
             try
             {
-                GalvefenMsg<List<YgCltFlowFee>> galvefenResultMsg =
+                AtsMsg<List<YgCltFlowFee>> atsResultMsg =
                 iygCltFlowFeeDALServer.SelectPage(co);
-                if (WebServicesHelper.CheckResult(galvefenResultMsg.Header, true))
+                if (WebServicesHelper.CheckResult(atsResultMsg.Header, true))
                 {
-                    POList = galvefenResultMsg.Body;
+                    POList = atsResultMsg.Body;
                 }
             }
             catch (Exception ex)
@@ -281,10 +281,10 @@ namespace Brivalin.YG.Plugin.DataManager.MemFlowFeeManager
                     // fee record for that bank. The Account, Ccy and BorderType values play no
                     // part here.
                     co.AndCondition("Bank", shortName, ConditionOperator.Equal, false);
-                    GalvefenMsg<List<YgCltFlowFee>> galvefenResultMsg = iygCltFlowFeeDALServer.Select(co);
-                    if (WebServicesHelper.CheckResult(galvefenResultMsg.Header, true))
+                    AtsMsg<List<YgCltFlowFee>> atsResultMsg = iygCltFlowFeeDALServer.Select(co);
+                    if (WebServicesHelper.CheckResult(atsResultMsg.Header, true))
                     {
-                        POList = galvefenResultMsg.Body;
+                        POList = atsResultMsg.Body;
                     }
                   
                 }
@@ -351,11 +351,11 @@ namespace Brivalin.YG.Plugin.DataManager.MemFlowFeeManager
                 // maintenance screen.
                 co.TableName = "YgCurrency";
 
-                GalvefenMsg<List<YgCurrency>> galvefenResultMsg =
+                AtsMsg<List<YgCurrency>> atsResultMsg =
                     iYgCurrencyDALServer.Select(co);
-                if (WebServicesHelper.CheckResult(galvefenResultMsg.Header, true))
+                if (WebServicesHelper.CheckResult(atsResultMsg.Header, true))
                 {
-                    POList = galvefenResultMsg.Body;
+                    POList = atsResultMsg.Body;
                 }
             }
             catch (Exception ex)
@@ -387,11 +387,11 @@ namespace Brivalin.YG.Plugin.DataManager.MemFlowFeeManager
                 co.AndCondition("Ccy", po.Ccy, ConditionOperator.Equal, false);
                 co.AndCondition("BorderType", po.BorderType, ConditionOperator.Equal, false);
 
-                GalvefenMsg<List<YgCltFlowFee>> galvefenResultMsg =
+                AtsMsg<List<YgCltFlowFee>> atsResultMsg =
                     iygCltFlowFeeDALServer.Select(co);
-                if (WebServicesHelper.CheckResult(galvefenResultMsg.Header, true))
+                if (WebServicesHelper.CheckResult(atsResultMsg.Header, true))
                 {
-                    POList = galvefenResultMsg.Body;
+                    POList = atsResultMsg.Body;
                 }
             }
             catch (Exception ex)
@@ -423,11 +423,11 @@ namespace Brivalin.YG.Plugin.DataManager.MemFlowFeeManager
                 Condition co = new Condition();
                 co.TableName = "YmClient";
 
-                GalvefenMsg<List<YmClient>> galvefenResultMsg =
+                AtsMsg<List<YmClient>> atsResultMsg =
                     iymClientDALServer.Select(co);
-                if (WebServicesHelper.CheckResult(galvefenResultMsg.Header, true))
+                if (WebServicesHelper.CheckResult(atsResultMsg.Header, true))
                 {
-                    POList = galvefenResultMsg.Body;
+                    POList = atsResultMsg.Body;
                 }
             }
             catch (Exception ex)

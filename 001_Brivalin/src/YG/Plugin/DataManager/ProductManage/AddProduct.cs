@@ -1,23 +1,23 @@
-using Galvefen.DAL.Interface;
+using Ats.DAL.Interface;
 using Brivalin.Quariro.Utils.Public.Objects;
 using Brivalin.Quariro.Utils.UI.Dialog;
-using Galvefen.Model.YG;
+using Ats.Model.YG;
 using DevExpress.XtraEditors.DXErrorProvider;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Galvefen.Foundation.Utils;
+using Ats.Foundation.Utils;
 using System.Linq;
-using Galvefen.Model.DataManager.StaticData;
+using Ats.Model.DataManager.StaticData;
 using Brivalin.Common;
-using Galvefen.Model.DataManager.Query;
-using Galvefen.Model.Blender;
-using Galvefen.Foundation.Condition;
+using Ats.Model.DataManager.Query;
+using Ats.Model.Blender;
+using Ats.Foundation.Condition;
 using DevExpress.XtraEditors.Controls;
-using Galvefen.Foundation.Utils.Condition;
-using Galvefen.Foundation.Message;
+using Ats.Foundation.Utils.Condition;
+using Ats.Foundation.Message;
 
 namespace  Brivalin.YG.Plugin.DataManager.ProductManage
 {

@@ -1,12 +1,12 @@
-using Galvefen.Model.YG;
-using Brivalin.Gartevio.Common.ModelTable.UI;
+using Ats.Model.YG;
+using Brivalin.Fxc.Common.ModelTable.UI;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Brivalin.Common.Data;
-using Galvefen.Foundation.Condition;
-using Galvefen.Foundation.Utils;
+using Ats.Foundation.Condition;
+using Ats.Foundation.Utils;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -18,11 +18,11 @@ using Brivalin.Quariro.Utils.Public;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using ConditionOperator = Galvefen.Foundation.Condition.ConditionOperator;
+using ConditionOperator = Ats.Foundation.Condition.ConditionOperator;
 using Brivalin.YG.Plugin.DataManager.FXSymbolManager;
-using Galvefen.Common.Private;
+using Ats.Common.Private;
 using Brivalin.UI.Loading;
-using Galvefen.YG.FXbook.Schedule;
+using Ats.YG.FXbook.Schedule;
 using DevExpress.XtraGrid.Views.Layout;
 using Brivalin.Frame.Language;
 using Brivalin.Common.Public.ExportHelper;
@@ -130,7 +130,7 @@ namespace Brivalin.YG.Plugin.DataManager.ProductManage
             if(!isLoad)
             {
                 isLoad = true;
-                List<Galvefen.Model.Common.Adbchoicesvalues> tradingStylelist = iAdbChoices.GetAdbchoicesvalues("YG_Trading_Style");
+                List<Ats.Model.Common.Adbchoicesvalues> tradingStylelist = iAdbChoices.GetAdbchoicesvalues("YG_Trading_Style");
 
                 bindTradingStyleCBE(tradingStylelist);
 
@@ -138,11 +138,11 @@ namespace Brivalin.YG.Plugin.DataManager.ProductManage
 
                 bindSymbolGroupIDCBE(symbolGrouplist);
 
-                List<Galvefen.Model.Common.Adbchoicesvalues> tradeStatuslist = iAdbChoices.GetAdbchoicesvalues("YM_SYMBOL_TRADE_STATUS");
+                List<Ats.Model.Common.Adbchoicesvalues> tradeStatuslist = iAdbChoices.GetAdbchoicesvalues("YM_SYMBOL_TRADE_STATUS");
 
                 bindTradeStatusCBE(tradeStatuslist);
 
-                List<Galvefen.Model.Common.Adbchoicesvalues> symbolStatuslist = iAdbChoices.GetAdbchoicesvalues("YM_SYMBOL_STATUS");
+                List<Ats.Model.Common.Adbchoicesvalues> symbolStatuslist = iAdbChoices.GetAdbchoicesvalues("YM_SYMBOL_STATUS");
 
                 bindSymbolStatusCBE(symbolStatuslist);
 
@@ -152,11 +152,11 @@ namespace Brivalin.YG.Plugin.DataManager.ProductManage
             }
 
         }
-        private void bindTradingStyleCBE(List<Galvefen.Model.Common.Adbchoicesvalues> list)
+        private void bindTradingStyleCBE(List<Ats.Model.Common.Adbchoicesvalues> list)
         {
             if (list != null)
             {
-                foreach (Galvefen.Model.Common.Adbchoicesvalues adb in list)
+                foreach (Ats.Model.Common.Adbchoicesvalues adb in list)
                 {
                     TradingStyleMap.Add(adb.Internalvalue, adb.Itemdisplayname);
                 }
@@ -181,22 +181,22 @@ namespace Brivalin.YG.Plugin.DataManager.ProductManage
             }
         }
 
-        private void bindTradeStatusCBE(List<Galvefen.Model.Common.Adbchoicesvalues> list)
+        private void bindTradeStatusCBE(List<Ats.Model.Common.Adbchoicesvalues> list)
         {
             if (list != null)
             {
-                foreach (Galvefen.Model.Common.Adbchoicesvalues adb in list)
+                foreach (Ats.Model.Common.Adbchoicesvalues adb in list)
                 {
                     TradeStatusMap.Add(adb.Internalvalue, adb.Itemdisplayname);
                 }
             }
         }
 
-        private void bindSymbolStatusCBE(List<Galvefen.Model.Common.Adbchoicesvalues> list)
+        private void bindSymbolStatusCBE(List<Ats.Model.Common.Adbchoicesvalues> list)
         {
             if (list != null)
             {
-                foreach (Galvefen.Model.Common.Adbchoicesvalues adb in list)
+                foreach (Ats.Model.Common.Adbchoicesvalues adb in list)
                 {
                     SymbolStatusMap.Add(adb.Internalvalue, adb.Itemdisplayname);
                 }
@@ -255,14 +255,14 @@ namespace Brivalin.YG.Plugin.DataManager.ProductManage
                 condition.AndCondition("AuditCurrent", "Y");
 
                 // Rows are ordered by group first and then by Sorting within each group.
-                Galvefen.Foundation.Utils.Condition.OrderInfo oinfo1 = new Galvefen.Foundation.Utils.Condition.OrderInfo();
+                Ats.Foundation.Utils.Condition.OrderInfo oinfo1 = new Ats.Foundation.Utils.Condition.OrderInfo();
                 oinfo1.FieldName = "Symbol_Group_Id";
-                oinfo1.OrderType = Galvefen.Foundation.Utils.Condition.OrderType.ASC;
+                oinfo1.OrderType = Ats.Foundation.Utils.Condition.OrderType.ASC;
                 condition.OrderInfos.Add(oinfo1);
 
-                Galvefen.Foundation.Utils.Condition.OrderInfo oinfo = new Galvefen.Foundation.Utils.Condition.OrderInfo();
+                Ats.Foundation.Utils.Condition.OrderInfo oinfo = new Ats.Foundation.Utils.Condition.OrderInfo();
                 oinfo.FieldName = "Sorting";
-                oinfo.OrderType = Galvefen.Foundation.Utils.Condition.OrderType.ASC;
+                oinfo.OrderType = Ats.Foundation.Utils.Condition.OrderType.ASC;
                 condition.OrderInfos.Add(oinfo);
 
                 disPlaylist.Clear();
@@ -556,7 +556,7 @@ namespace Brivalin.YG.Plugin.DataManager.ProductManage
 
             if (!string.IsNullOrEmpty(saveFilePath))
             {
-                Galvefen.Foundation.Utils.ThreadPoolHelper.QueueUserWorkItem((object o) =>
+                Ats.Foundation.Utils.ThreadPoolHelper.QueueUserWorkItem((object o) =>
                 {
                     try
                     {

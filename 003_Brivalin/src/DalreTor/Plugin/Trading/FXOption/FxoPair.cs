@@ -1,25 +1,21 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Galvefen.DAL.Interface.DalreTor.StaticData;
-using Galvefen.Foundation.Condition;
-using Galvefen.Foundation.Eqc.Server;
-using Galvefen.Foundation.Message;
-using Galvefen.Foundation.Model.Eqc;
-using Galvefen.Foundation.Model.Pricer;
-using Galvefen.Foundation.Utils;
-using Galvefen.Model.Pricing;
-using Galvefen.Model.DalreTor;
+using Ats.DAL.Interface.DalreTor.StaticData;
+using Ats.Foundation.Condition;
+using Ats.Foundation.Eqc.Server;
+using Ats.Foundation.Message;
+using Ats.Foundation.Model.Eqc;
+using Ats.Foundation.Model.Pricer;
+using Ats.Foundation.Utils;
+using Ats.Model.Pricing;
+using Ats.Model.DalreTor;
 using Brivalin.Common;
 using Brivalin.Common.Core;
 using Brivalin.Common.Option;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOption
 {
-    public interface IFxoPair
-    {
-
-    }
     public class FxoPair : IFxoPair
     {
         /// <summary>
@@ -46,7 +42,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption
 
                 // Rows are added only when CheckResult accepts the header; a failed or empty reply
                 // leaves this map as it was and the method still goes on to the reference markets.
-                GalvefenMsg<List<DalretorFxoPair>> qry1 = this.IDalretorFxoPairDALServer.Select(condition);
+                AtsMsg<List<DalretorFxoPair>> qry1 = this.IDalretorFxoPairDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(qry1.Header, true))
                 {
                     List<DalretorFxoPair> lst = qry1.Body;
@@ -69,7 +65,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption
                 condition.TableName = "DalretorFxoRefMkt";
                 // This runs even when the pair query failed, so the reference-market map can be
                 // filled while the pair map stays empty.
-                GalvefenMsg<List<DalretorFxoRefMkt>> qry2 = this.IDalretorFxoRefMktDALServer.Select(condition);
+                AtsMsg<List<DalretorFxoRefMkt>> qry2 = this.IDalretorFxoRefMktDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(qry2.Header, true))
                 {
                     List<DalretorFxoRefMkt> lst = qry2.Body;

@@ -1,31 +1,27 @@
 using System;
 using System.Collections.Generic;
-using Galvefen.Foundation.Message;
-using Galvefen.Foundation.Model.Pricer;
-using Galvefen.Foundation.Utils;
-using Galvefen.Model.SSystemSetting;
-using Galvefen.Model.CurrPair;
-using Galvefen.Model.Limit;
-using Galvefen.Model.Pricing;
-using Galvefen.Foundation.Common.FxMarketDataSource;
+using Ats.Foundation.Message;
+using Ats.Foundation.Model.Pricer;
+using Ats.Foundation.Utils;
+using Ats.Model.SSystemSetting;
+using Ats.Model.CurrPair;
+using Ats.Model.Limit;
+using Ats.Model.Pricing;
+using Ats.Foundation.Common.FxMarketDataSource;
 using Brivalin.Common.Core;
-using Galvefen.Foundation.Const;
+using Ats.Foundation.Const;
 using Brivalin.Common.Calender;
 using Brivalin.Common.Price;
 using Brivalin.Common.Data;
 using Brivalin.DalreTor.Plugin.Trading.FXOption.Model;
-using Galvefen.Foundation.Common.FxOptionPricing.Model;
+using Ats.Foundation.Common.FxOptionPricing.Model;
 using Brivalin.DX.Common.Option;
-using FxGreeks = Galvefen.Foundation.Common.FxOptionPricing.Model.FxGreeks;
-using Galvefen.Foundation.Common.FxOptionPricing;
+using FxGreeks = Ats.Foundation.Common.FxOptionPricing.Model.FxGreeks;
+using Ats.Foundation.Common.FxOptionPricing;
 
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOption
 {
-    public interface IOptionBLLService : IBaseBLLService
-    {
-
-    }
     public class OptionBLLService : BaseBLLService, IOptionBLLService
     {
         public ICalender ICalender { get; set; }

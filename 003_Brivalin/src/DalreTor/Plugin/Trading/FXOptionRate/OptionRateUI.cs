@@ -11,11 +11,11 @@ using Brivalin.DalreTor.Plugin.Trading.FXOptionRate.UI;
 using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
 using Brivalin.DalreTor.Plugin.Trading.Price.RatePanel;
 using Brivalin.DalreTor.Plugin.Trading.Utils;
-using Galvefen.Foundation.Common.FxOptionPricing.Model;
-using Galvefen.Foundation.Utils;
-using Galvefen.Model.DX;
-using Galvefen.Model.Pricing;
-using Galvefen.Model.DalreTor;
+using Ats.Foundation.Common.FxOptionPricing.Model;
+using Ats.Foundation.Utils;
+using Ats.Model.DX;
+using Ats.Model.Pricing;
+using Ats.Model.DalreTor;
 using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;
@@ -58,7 +58,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
 
 
         private Dictionary<string, FxoPair> dicDalretorPair = null;
-        private Dictionary<string, Galvefen.Model.Pair> dicPair = null;
+        private Dictionary<string, Ats.Model.Pair> dicPair = null;
         private Dictionary<string, DxVolsurface> dicVolsurface = null;
 
         Loading loading = new Loading();
@@ -149,7 +149,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
         /// </summary>
         private void panel2_Paint(object sender, PaintEventArgs e)
         {
-            Galvefen.Foundation.Utils.ThreadPoolHelper.QueueUserWorkItem((o) =>
+            Ats.Foundation.Utils.ThreadPoolHelper.QueueUserWorkItem((o) =>
             {
                 infoCall.SuspendLayout();
                 if (CallHorizontalScrollInt != 0 || CallVerticalScrollInt != 0)
@@ -161,7 +161,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
 
         private void panel1_Paint(object sender, PaintEventArgs e)
         {
-            Galvefen.Foundation.Utils.ThreadPoolHelper.QueueUserWorkItem((o) =>
+            Ats.Foundation.Utils.ThreadPoolHelper.QueueUserWorkItem((o) =>
             {
                 infoPut.SuspendLayout();
                 if (PutHorizontalScrollInt != 0 || PutVerticalScrollInt != 0)
@@ -190,7 +190,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
         private void OptionRateUI_Load(object sender, EventArgs e)
         {
             dicDalretorPair = new Dictionary<string, FxoPair>();
-            dicPair = new Dictionary<string, Galvefen.Model.Pair>();
+            dicPair = new Dictionary<string, Ats.Model.Pair>();
             dicVolsurface = new Dictionary<string, DxVolsurface>();
             llPut.Text = "";
             llCall.Text = "";
@@ -213,7 +213,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
             infoPut.ClickPric += infoPut_ClickPric;
             infoCall.ClickPric += infoCall_ClickPric;
 
-            Galvefen.Foundation.Utils.ThreadPoolHelper.QueueUserWorkItem((o) =>
+            Ats.Foundation.Utils.ThreadPoolHelper.QueueUserWorkItem((o) =>
             {
 
                 List<FxoPair> pairList = IFXOptionRateBLLService.selectDalretorFxoPair();
@@ -1493,7 +1493,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
 
             loadStatus = false;
 
-            Galvefen.Foundation.Utils.ThreadPoolHelper.QueueUserWorkItem((o) =>
+            Ats.Foundation.Utils.ThreadPoolHelper.QueueUserWorkItem((o) =>
             {
 
                 option(pair);
@@ -1557,7 +1557,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            Galvefen.Foundation.Utils.ThreadPoolHelper.QueueUserWorkItem((o) =>
+            Ats.Foundation.Utils.ThreadPoolHelper.QueueUserWorkItem((o) =>
             {
                 // Refreshes only once a load has set loadStatus.
                 if (loadStatus)

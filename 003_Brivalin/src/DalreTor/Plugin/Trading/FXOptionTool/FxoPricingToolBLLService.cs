@@ -453,7 +453,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool
         /// <summary>
         /// The body is empty, so calling this sends nothing.
         /// </summary>
-        public void SendPingoPriceData(FxOptionPriceData data)
+        public void SendQuariroPriceData(FxOptionPriceData data)
         {
         }
         /// <summary>

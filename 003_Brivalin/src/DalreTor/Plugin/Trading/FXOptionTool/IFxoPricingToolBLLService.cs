@@ -1,15 +1,15 @@
 using System;
 using System.Collections.Generic;
-using Galvefen.Foundation.Common.FxOptionPricing.Model;
-using Galvefen.Model;
-using Galvefen.Model.Common;
-using Galvefen.Model.DX;
-using Galvefen.Model.Pricing;
-using Galvefen.Model.DalreTor;
+using Ats.Foundation.Common.FxOptionPricing.Model;
+using Ats.Model;
+using Ats.Model.Common;
+using Ats.Model.DX;
+using Ats.Model.Pricing;
+using Ats.Model.DalreTor;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using Brivalin.DX.Common.Option;
-using Galvefen.Foundation.Common.HisVolatility;
-using Galvefen.Model.DataManager.StaticData;
+using Ats.Foundation.Common.HisVolatility;
+using Ats.Model.DataManager.StaticData;
 using Brivalin.Common.Price;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool
@@ -89,7 +89,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool
 
         int getDps(string symbol);
 
-        void SendPingoPriceData(FxOptionPriceData data);
+        void SendQuariroPriceData(FxOptionPriceData data);
 
         void SendFxoPriceData(FxOptionPriceData data);
 

@@ -1,4 +1,4 @@
-using Galvefen.Model.DalreTor;
+using Ats.Model.DalreTor;
 using System.Collections.Generic;
 
 namespace Brivalin.DalreTor.Plugin.Trading.stoplosslimit

@@ -220,15 +220,15 @@ namespace Brivalin.YG.Plugin.DataManager.LoginControl.OnlineMonitor
             if (!string.IsNullOrEmpty(this.cbRoleType.Text.Trim()) && this.cbRoleType.Text.Trim() != "")
             {
                 // GetT1 maps the shown text back to its code. "C" selects rows whose
-                // Role_Shortname equals client_yukon_go, and any other choice selects rows where
+                // Role_Shortname equals client_dalretor_go, and any other choice selects rows where
                 // it differs.
                 if (roleDic.GetT1(this.cbRoleType.Text.Trim()) == "C")
                 {
-                    co.AndCondition("Role_Shortname", "client_yukon_go");
+                    co.AndCondition("Role_Shortname", "client_dalretor_go");
                 }
                 else
                 {
-                    co.AndCondition("Role_Shortname", "client_yukon_go", ConditionOperator.Inequal);
+                    co.AndCondition("Role_Shortname", "client_dalretor_go", ConditionOperator.Inequal);
                 }
             }
 

@@ -589,7 +589,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.DealLog.FX
         }
 
         /// <summary>
-        /// 把YukonFXDeal对象转化为IInquiryOrder对象
+        /// 把DalretorFXDeal对象转化为IInquiryOrder对象
         /// </summary>
         /// <param name="FXDeal"></param>
         /// <returns></returns>

@@ -30,7 +30,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd
     public class FwdBLLService:BaseBLLService, IFwdBLLService
     {
         private ICalender iCalender;
-        private IYukonDealFxfwdDALServer iyukonDealFxfwdDALServer;
+        private IDalretorDealFxfwdDALServer idalretorDealFxfwdDALServer;
 
 
         public ICalender ICalender {set{iCalender = value;}get{return iCalender;}}
@@ -45,21 +45,21 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd
         }
 
 
-        public IYukonDealFxfwdDALServer IYukonDealFxfwdDALServer { set { iyukonDealFxfwdDALServer = value; } get { return iyukonDealFxfwdDALServer; } }
+        public IDalretorDealFxfwdDALServer IDalretorDealFxfwdDALServer { set { idalretorDealFxfwdDALServer = value; } get { return idalretorDealFxfwdDALServer; } }
         /// <summary>
         /// Returns the first forward deal whose Execid equals id, or null when none matches, the
         /// header check fails or the select throws; exceptions are only written to the console.
         /// </summary>
-        public YukonDealFxfwd SelectYukonDealFxfwdByFatherID(string id)
+        public DalretorDealFxfwd SelectDalretorDealFxfwdByFatherID(string id)
         {
-            YukonDealFxfwd model = null;
-            List<YukonDealFxfwd> list = new List<YukonDealFxfwd>();
+            DalretorDealFxfwd model = null;
+            List<DalretorDealFxfwd> list = new List<DalretorDealFxfwd>();
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "YukonDealFxfwd";
+                condition.TableName = "DalretorDealFxfwd";
                 condition.AndCondition("Execid", id, ConditionOperator.Equal, false);
-                AtsMsg<List<YukonDealFxfwd>> r = iyukonDealFxfwdDALServer.Select(condition);
+                AtsMsg<List<DalretorDealFxfwd>> r = idalretorDealFxfwdDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(r.Header, true))
                 {
                     list = r.Body;

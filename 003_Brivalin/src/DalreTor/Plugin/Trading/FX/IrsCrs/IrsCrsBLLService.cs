@@ -1,4 +1,4 @@
-using Galvefen.Foundation.DalreTor.IrsIndicativeQuote.Model;
+using Ats.Foundation.DalreTor.IrsIndicativeQuote.Model;
 using Brivalin.DX.Common.Option.Fx;
 using System.Collections.Generic;
 using System;
@@ -27,14 +27,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs
 
         public Brivalin.Common.Data.IFloatingratesCache IFloatingratesCache { get; set; }
 
-        public Galvefen.DAL.Interface.DalreTor.IrsCrs.IDalretorDealSwapdealsDALServer IDalretorDealSwapdealsDALServer { get; set; }
+        public Ats.DAL.Interface.DalreTor.IrsCrs.IDalretorDealSwapdealsDALServer IDalretorDealSwapdealsDALServer { get; set; }
 
-        public Galvefen.DAL.Interface.DalreTor.IrsCrs.IDalretorDealSwapdealsLegsDALServer IDalretorDealSwapdealsLegsDALServer { get; set; }
+        public Ats.DAL.Interface.DalreTor.IrsCrs.IDalretorDealSwapdealsLegsDALServer IDalretorDealSwapdealsLegsDALServer { get; set; }
 
         /// <summary>
         /// 获取 adb choices
         /// </summary>
-        public List<Galvefen.Model.Common.Adbchoicesvalues> GetAdbchoicesvalues(string key)
+        public List<Ats.Model.Common.Adbchoicesvalues> GetAdbchoicesvalues(string key)
         {
             return this.IAdbChoices.GetAdbchoicesvalues(key);
         }
@@ -61,28 +61,28 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs
         /// Never returns null; a null from the curve source becomes an empty list, so callers can
         /// bind it directly.
         /// </summary>
-        public List<Galvefen.Model.DalreTor.Curves> selectCurves()
+        public List<Ats.Model.DalreTor.Curves> selectCurves()
         {
-            List<Galvefen.Model.DalreTor.Curves> list = null;
+            List<Ats.Model.DalreTor.Curves> list = null;
             list = this.IFloatingRates.GetAllCurves();
             if (list == null)
             {
-                list = new List<Galvefen.Model.DalreTor.Curves>();
+                list = new List<Ats.Model.DalreTor.Curves>();
             }
             return list;
         }
 
-        public Galvefen.Model.Pricing.OfrRate GetNewPrice(Brivalin.Common.Price.PriceParas paras)
+        public Ats.Model.Pricing.OfrRate GetNewPrice(Brivalin.Common.Price.PriceParas paras)
         {
             return this.IPrice.GetNewPrice(paras);
         }
 
-        public Galvefen.Foundation.Common.FxOptionPricing.Model.IrResult Cal(Galvefen.Foundation.Common.FxOptionPricing.Model.IrArgument args)
+        public Ats.Foundation.Common.FxOptionPricing.Model.IrResult Cal(Ats.Foundation.Common.FxOptionPricing.Model.IrArgument args)
         {
             return this.IIrOptionPricing.Cal(args);
         }
 
-        public List<Galvefen.Model.DataManager.StaticData.Floatingrates> getPairShortname(string pair)
+        public List<Ats.Model.DataManager.StaticData.Floatingrates> getPairShortname(string pair)
         {
             return this.IFloatingratesCache.getPairShortname(pair);
         }
@@ -107,7 +107,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs
         /// Builds an order with exactly one NoSide that combines all legs. The legs are looped
         /// without a null check, so callers must pass a list.
         /// </summary>
-        private Model.IrsCrsOrder toIrsCrsOrder(Galvefen.Model.DalreTor.DalretorDealSwapdeals deal, List<Galvefen.Model.DalreTor.DalretorDealSwapdealsLegs> dealLegs)
+        private Model.IrsCrsOrder toIrsCrsOrder(Ats.Model.DalreTor.DalretorDealSwapdeals deal, List<Ats.Model.DalreTor.DalretorDealSwapdealsLegs> dealLegs)
         {
             Model.IrsCrsOrder irsOrder = new Model.IrsCrsOrder();
 
@@ -193,14 +193,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs
 
 
 
-        public Galvefen.Model.DalreTor.DalretorDealSwapdeals SelectSwapdealsByID(string id)
+        public Ats.Model.DalreTor.DalretorDealSwapdeals SelectSwapdealsByID(string id)
         {
-            Galvefen.Model.DalreTor.DalretorDealSwapdeals dalretorDealSwapdeals = null;
-            Galvefen.Foundation.Condition.Condition objCondition = new Galvefen.Foundation.Condition.Condition();
+            Ats.Model.DalreTor.DalretorDealSwapdeals dalretorDealSwapdeals = null;
+            Ats.Foundation.Condition.Condition objCondition = new Ats.Foundation.Condition.Condition();
             objCondition.TableName = "DalretorDealSwapdeals";
-            objCondition.AndCondition("Execid", id, Galvefen.Foundation.Condition.ConditionOperator.Equal);
+            objCondition.AndCondition("Execid", id, Ats.Foundation.Condition.ConditionOperator.Equal);
 
-            Galvefen.Foundation.Message.GalvefenMsg<List<Galvefen.Model.DalreTor.DalretorDealSwapdeals>> outMsg = this.IDalretorDealSwapdealsDALServer.Select(objCondition);
+            Ats.Foundation.Message.AtsMsg<List<Ats.Model.DalreTor.DalretorDealSwapdeals>> outMsg = this.IDalretorDealSwapdealsDALServer.Select(objCondition);
             // A header that fails CheckResult gives null, the same as no match. When several rows
             // share the exec id, only the first is used.
             if (Brivalin.Common.WebServicesHelper.CheckResult(outMsg.Header, true))
@@ -212,13 +212,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs
             return dalretorDealSwapdeals;
         }
 
-        public List<Galvefen.Model.DalreTor.DalretorDealSwapdealsLegs> SelectSwapdealsLegs(string id)
+        public List<Ats.Model.DalreTor.DalretorDealSwapdealsLegs> SelectSwapdealsLegs(string id)
         {
-            List<Galvefen.Model.DalreTor.DalretorDealSwapdealsLegs> dalretorDealSwapdeals = null;
-            Galvefen.Foundation.Condition.Condition objCondition = new Galvefen.Foundation.Condition.Condition();
+            List<Ats.Model.DalreTor.DalretorDealSwapdealsLegs> dalretorDealSwapdeals = null;
+            Ats.Foundation.Condition.Condition objCondition = new Ats.Foundation.Condition.Condition();
             objCondition.TableName = "DalretorDealSwapdealsLegs";
-            objCondition.AndCondition("Execid", id, Galvefen.Foundation.Condition.ConditionOperator.Equal);
-            Galvefen.Foundation.Message.GalvefenMsg<List<Galvefen.Model.DalreTor.DalretorDealSwapdealsLegs>> outMsg = this.IDalretorDealSwapdealsLegsDALServer.Select(objCondition);
+            objCondition.AndCondition("Execid", id, Ats.Foundation.Condition.ConditionOperator.Equal);
+            Ats.Foundation.Message.AtsMsg<List<Ats.Model.DalreTor.DalretorDealSwapdealsLegs>> outMsg = this.IDalretorDealSwapdealsLegsDALServer.Select(objCondition);
             if (Brivalin.Common.WebServicesHelper.CheckResult(outMsg.Header, true))
             {
                 // A successful call can still return a null body, so callers get null for both

@@ -39,7 +39,7 @@ using Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model;
 using Brivalin.DalreTor.Model;
 using Brivalin.DalreTor.Plugin.Trading.Order.Context;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker.Default;
-using Brivalin.Frame.YuKon;
+using Brivalin.Frame.DalreTor;
 using Brivalin.DalreTor.Model;
 
 using Brivalin.DalreTor.Plugin.Trading.Order.Rules;
@@ -328,10 +328,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
 
             po mypoy = orderTOpo(order);
 
-            Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model.YuKonFXDeal deal = getOrdersByExecId(order.FatherExecId);
+            Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model.DalreTorFXDeal deal = getOrdersByExecId(order.FatherExecId);
 
             // The original deal is looked up through FatherExecId. If no deal is found, an empty
-            // YuKonFXDeal is converted, and decimal.Parse on its Price may then throw.
+            // DalreTorFXDeal is converted, and decimal.Parse on its Price may then throw.
             FXOptionOrder oldOrder = (FXOptionOrder)IDealLogBLLService.changeToIInquiryOrder(deal);
 
             po oldpo = orderTOpo(oldOrder);
@@ -569,12 +569,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
         /// 根据execid查询订单
         /// </summary>
         /// <returns></returns>
-        private YuKonFXDeal getOrdersByExecId(string id)
+        private DalreTorFXDeal getOrdersByExecId(string id)
         {
             Dictionary<string, string> dic = new Dictionary<string, string>();
             dic.Add("DEALID", id);
             dic.Add("ROLETYPE", getRoleType());
-            IList<YuKonFXDeal> datas = IDealLogBLLService.SelectByPage(dic, 1, 200);
+            IList<DalreTorFXDeal> datas = IDealLogBLLService.SelectByPage(dic, 1, 200);
 
             // Only the first record of the first page (up to 200 rows) is used. If nothing
             // matches, an empty deal is returned instead of null.
@@ -582,7 +582,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
             {
                 return datas[0];
             }
-            return new YuKonFXDeal();
+            return new DalreTorFXDeal();
         }
 
         /// <summary>

@@ -5,11 +5,11 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Galvefen.Foundation.Common.FxOptionPricing.Model;
-using Galvefen.Foundation.Utils;
-using Galvefen.Model.DX;
-using Galvefen.Model.DalreTor;
-using Galvefen.Model.DataManager.StaticData;
+using Ats.Foundation.Common.FxOptionPricing.Model;
+using Ats.Foundation.Utils;
+using Ats.Model.DX;
+using Ats.Model.DalreTor;
+using Ats.Model.DataManager.StaticData;
 using Brivalin.Common.Core;
 using Brivalin.DX.Common.Option;
 using Brivalin.DalreTor.Plugin.Trading.FXOption.Model;
@@ -509,7 +509,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
             this.ResumeLayout(false);
 
             this.Save.Visible = this.Publish.Visible = true;
-            this.MainColorChanged += new Galvefen.Foundation.Utils.SimpleStr(PricingUI_MainColorChanged);
+            this.MainColorChanged += new Ats.Foundation.Utils.SimpleStr(PricingUI_MainColorChanged);
             this.Load += MOptStopGridUI_Load;
             bandedGridView1.CustomRowCellEdit += new CustomRowCellEditEventHandler(bandedGridView1_CustomRowCellEdit);
             gridControl1.Paint += new PaintEventHandler(gridControl1_Paint);

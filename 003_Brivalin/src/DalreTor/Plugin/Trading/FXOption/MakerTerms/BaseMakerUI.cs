@@ -799,7 +799,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.MakerTerms
             priceParams.IsCache = true;
             priceParams.Type = "01";
             priceParams.UserGroup = LocalEnv.UserInfo.GroupName;
-            priceParams.UserLocation = Pingo.Utils.Constants.LocalParams.LOCATION_PARAM;
+            priceParams.UserLocation = Quariro.Utils.Constants.LocalParams.LOCATION_PARAM;
             priceParams.UserRole = LocalEnv.UserInfo.RoleName;
             return priceParams;
         }
@@ -1730,7 +1730,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.MakerTerms
         /// offset, and never refreshed. Every value date built from it keeps the day the type was
         /// loaded, even if the screen stays open past midnight.
         /// </summary>
-        public static System.DateTime DBTime = new DateTime(System.DateTime.Now.Ticks + Pingo.Utils.Constants.LocalParams.ADD_ServerTimeTicks);
+        public static System.DateTime DBTime = new DateTime(System.DateTime.Now.Ticks + Quariro.Utils.Constants.LocalParams.ADD_ServerTimeTicks);
 
 
         #region 业务

@@ -15,7 +15,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Brivalin.DalreTor.Plugin.Trading.FXOption.Model;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
-using Galvefen.Foundation.Common.FxOptionPricing.Model;
+using Ats.Foundation.Common.FxOptionPricing.Model;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOption.MakerTerms
 {
@@ -920,7 +920,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.MakerTerms
         {
             if (InvokeRequired)
             {
-                Galvefen.Foundation.Utils.Simple sim = new Galvefen.Foundation.Utils.Simple(InitData);
+                Ats.Foundation.Utils.Simple sim = new Ats.Foundation.Utils.Simple(InitData);
                 this.Invoke(sim);
             }
             else if(order!=null)
@@ -951,7 +951,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.MakerTerms
         /// </summary>
         string getVolSurface(string pair)
         {
-            Galvefen.Model.DX.DxVolsurface vol = IFxoPricingToolBLLService.GetVolsurfaceByPair(pair);
+            Ats.Model.DX.DxVolsurface vol = IFxoPricingToolBLLService.GetVolsurfaceByPair(pair);
             if (vol != null)
             {
                 if (dicVolsurface.ContainsKey(pair))
@@ -970,12 +970,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.MakerTerms
             }
         }
 
-        delegate void ComboxVolSurface(List<Galvefen.Model.DX.DxVolsurface> list);
+        delegate void ComboxVolSurface(List<Ats.Model.DX.DxVolsurface> list);
 
         /// <summary>
         /// Moves to the UI thread, then replaces the combo items.
         /// </summary>
-        void setComboxVolSurface(List<Galvefen.Model.DX.DxVolsurface> list)
+        void setComboxVolSurface(List<Ats.Model.DX.DxVolsurface> list)
         {
             if (this.InvokeRequired)
             {

@@ -18,10 +18,10 @@ using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using Brivalin.DalreTor.Plugin.Trading.Order;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
-using Galvefen.Foundation.Common.FxOptionPricing.Model;
-using Galvefen.Foundation.Utils;
-using Galvefen.Model.DataManager.StaticData;
-using Galvefen.Model.DX;
+using Ats.Foundation.Common.FxOptionPricing.Model;
+using Ats.Foundation.Utils;
+using Ats.Model.DataManager.StaticData;
+using Ats.Model.DX;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -242,7 +242,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
 			PricPo retPrice = new PricPo();
 			string date = DateTime.Now.ToString("yyyy/MM/dd");
 			Brivalin.Common.Price.PriceParas paras = toPric(date, CurrencyPair);
-			Galvefen.Model.Pricing.OfrRate newPrice = IFxoPricingToolBLLService.GetNewPrice(paras);
+			Ats.Model.Pricing.OfrRate newPrice = IFxoPricingToolBLLService.GetNewPrice(paras);
 			if (newPrice != null)
 			{
 				foreach (var m in newPrice.NOMDEntries)
@@ -1771,9 +1771,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
 		/// ExpiryDate strips only "/", so a date written with "-" keeps its dashes. Volatility is
 		/// left as NaN for the service to supply.
 		/// </summary>
-		private Galvefen.Foundation.Common.FxOptionPricing.Model.FxArguments getCombinePo(int key)
+		private Ats.Foundation.Common.FxOptionPricing.Model.FxArguments getCombinePo(int key)
         {
-            Galvefen.Foundation.Common.FxOptionPricing.Model.FxArguments ret = new Galvefen.Foundation.Common.FxOptionPricing.Model.FxArguments();
+            Ats.Foundation.Common.FxOptionPricing.Model.FxArguments ret = new Ats.Foundation.Common.FxOptionPricing.Model.FxArguments();
             Brivalin.DalreTor.Plugin.Trading.FXOption.Model.Legs leg = order.NoSides[0].Legss[key];
             ret.ExpiryDate = leg.ExpireDate.Replace("/", "");
             ret.Pair = order.Symbol;
@@ -1791,9 +1791,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
 		/// barrier and L the lower one. A name that matches nothing leaves the default OptionType.
 		/// Strike and rebate are set only when non-zero.
 		/// </summary>
-		private Galvefen.Foundation.Common.FxOptionPricing.Model.FxArguments getPo1()
+		private Ats.Foundation.Common.FxOptionPricing.Model.FxArguments getPo1()
         {
-            Galvefen.Foundation.Common.FxOptionPricing.Model.FxArguments Po = new Galvefen.Foundation.Common.FxOptionPricing.Model.FxArguments();
+            Ats.Foundation.Common.FxOptionPricing.Model.FxArguments Po = new Ats.Foundation.Common.FxOptionPricing.Model.FxArguments();
 			Po.ExpiryDate = order.NoSides[0].MaturityMonthYear;
             Po.Pair = order.Symbol;
             Po.TradeDate = System.DateTime.Now.ToString("yyyyMMdd");
@@ -1909,9 +1909,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
             return Po;
 		}
 
-		private Galvefen.Foundation.Common.FxOptionPricing.Model.FxGreeks getGreeks()
+		private Ats.Foundation.Common.FxOptionPricing.Model.FxGreeks getGreeks()
 		{
-            Galvefen.Foundation.Common.FxOptionPricing.Model.FxGreeks fxg = new Galvefen.Foundation.Common.FxOptionPricing.Model.FxGreeks();
+            Ats.Foundation.Common.FxOptionPricing.Model.FxGreeks fxg = new Ats.Foundation.Common.FxOptionPricing.Model.FxGreeks();
 			return fxg;
 		}
 
@@ -1921,11 +1921,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
 		/// Greeks for one leg from its stored rates, strike, spot and volatility. They are written
 		/// back onto the leg as strings. The rates are passed exactly as stored on the leg.
 		/// </summary>
-		private Galvefen.Foundation.Common.FxOptionPricing.Model.FxGreeks getGreeks(int key)
+		private Ats.Foundation.Common.FxOptionPricing.Model.FxGreeks getGreeks(int key)
 		{
 			Brivalin.DalreTor.Plugin.Trading.FXOption.Model.Legs item = order.NoSides[0].Legss[key];
-            Galvefen.Foundation.Common.FxOptionPricing.Model.FxGreeks fxg = new Galvefen.Foundation.Common.FxOptionPricing.Model.FxGreeks();
-			Galvefen.Foundation.Common.FxOptionPricing.Model.FxArguments arg = new Galvefen.Foundation.Common.FxOptionPricing.Model.FxArguments();
+            Ats.Foundation.Common.FxOptionPricing.Model.FxGreeks fxg = new Ats.Foundation.Common.FxOptionPricing.Model.FxGreeks();
+			Ats.Foundation.Common.FxOptionPricing.Model.FxArguments arg = new Ats.Foundation.Common.FxOptionPricing.Model.FxArguments();
 			arg.OptionType = OptionType.Vanilla;
 			arg.Type = item.CallPut;
 			arg.TradeDate = System.DateTime.Now.ToString("yyyyMMdd");
@@ -2254,7 +2254,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
 			}
 			catch (Exception ex)
 			{
-				Galvefen.Foundation.Utils.Logger.LoggerManager.Instance().GetRootLogger().Error(ex.Message, ex);
+				Ats.Foundation.Utils.Logger.LoggerManager.Instance().GetRootLogger().Error(ex.Message, ex);
 			}
 		}
 
@@ -2265,11 +2265,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
 		/// </summary>
 		private void setType()
 		{
-            List<Galvefen.Model.DataManager.StaticData.FxoType> listType = getListType();
-            List<Galvefen.Model.DataManager.StaticData.FxoGroup> listGroup = getListGroup();
+            List<Ats.Model.DataManager.StaticData.FxoType> listType = getListType();
+            List<Ats.Model.DataManager.StaticData.FxoGroup> listGroup = getListGroup();
 			comboType.ValueChanaged += new ValuationCombox.EditValue(valuationCombox1_ValueChanaged);
-			List<Galvefen.Model.DataManager.StaticData.FxoType> tem = new List<Galvefen.Model.DataManager.StaticData.FxoType>();
-            foreach (Galvefen.Model.DataManager.StaticData.FxoType item in listType)
+			List<Ats.Model.DataManager.StaticData.FxoType> tem = new List<Ats.Model.DataManager.StaticData.FxoType>();
+            foreach (Ats.Model.DataManager.StaticData.FxoType item in listType)
 			{
 				if(item.FxoTypeName != "Combined" && item.FxoTypeName != "Combineds")
 				{
@@ -2314,82 +2314,82 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
             }
 		}
 
-        private List<Galvefen.Model.DataManager.StaticData.FxoType> getListType()
+        private List<Ats.Model.DataManager.StaticData.FxoType> getListType()
 		{
-            List<Galvefen.Model.DataManager.StaticData.FxoType> retList = new List<Galvefen.Model.DataManager.StaticData.FxoType>();
-            Galvefen.Model.DataManager.StaticData.FxoType FxoTypeOne = new Galvefen.Model.DataManager.StaticData.FxoType();
+            List<Ats.Model.DataManager.StaticData.FxoType> retList = new List<Ats.Model.DataManager.StaticData.FxoType>();
+            Ats.Model.DataManager.StaticData.FxoType FxoTypeOne = new Ats.Model.DataManager.StaticData.FxoType();
 			FxoTypeOne.FxoGroupShortname = "";
 			FxoTypeOne.FxoTypeName = "Plain Vanilla";
 
-            Galvefen.Model.DataManager.StaticData.FxoType FxoTypeTwo = new Galvefen.Model.DataManager.StaticData.FxoType();
+            Ats.Model.DataManager.StaticData.FxoType FxoTypeTwo = new Ats.Model.DataManager.StaticData.FxoType();
 			FxoTypeTwo.FxoGroupShortname = "Barrier";
 			FxoTypeTwo.FxoTypeName = "Knock In";
 
-            Galvefen.Model.DataManager.StaticData.FxoType FxoTypeThree = new Galvefen.Model.DataManager.StaticData.FxoType();
+            Ats.Model.DataManager.StaticData.FxoType FxoTypeThree = new Ats.Model.DataManager.StaticData.FxoType();
 			FxoTypeThree.FxoGroupShortname = "Barrier";
 			FxoTypeThree.FxoTypeName = "Knock Out";
 
-            Galvefen.Model.DataManager.StaticData.FxoType FxoTypeFour = new Galvefen.Model.DataManager.StaticData.FxoType();
+            Ats.Model.DataManager.StaticData.FxoType FxoTypeFour = new Ats.Model.DataManager.StaticData.FxoType();
 			FxoTypeFour.FxoGroupShortname = "Vanilla Strategy";
 			FxoTypeFour.FxoTypeName = "Risk Reversal";
 
-            Galvefen.Model.DataManager.StaticData.FxoType FxoTypeSix = new Galvefen.Model.DataManager.StaticData.FxoType();
+            Ats.Model.DataManager.StaticData.FxoType FxoTypeSix = new Ats.Model.DataManager.StaticData.FxoType();
 			FxoTypeSix.FxoGroupShortname = "Vanilla Strategy";
 			FxoTypeSix.FxoTypeName = "Strangle";
 
-            Galvefen.Model.DataManager.StaticData.FxoType FxoTypeSeven = new Galvefen.Model.DataManager.StaticData.FxoType();
+            Ats.Model.DataManager.StaticData.FxoType FxoTypeSeven = new Ats.Model.DataManager.StaticData.FxoType();
 			FxoTypeSeven.FxoGroupShortname = "Vanilla Strategy";
 			FxoTypeSeven.FxoTypeName = "Straddle";
 
-            Galvefen.Model.DataManager.StaticData.FxoType FxoTypeEight = new Galvefen.Model.DataManager.StaticData.FxoType();
+            Ats.Model.DataManager.StaticData.FxoType FxoTypeEight = new Ats.Model.DataManager.StaticData.FxoType();
 			FxoTypeEight.FxoGroupShortname = "Vanilla Strategy";
 			FxoTypeEight.FxoTypeName = "Call/Put Spread";
 
-            Galvefen.Model.DataManager.StaticData.FxoType FxoTypeNight = new Galvefen.Model.DataManager.StaticData.FxoType();
+            Ats.Model.DataManager.StaticData.FxoType FxoTypeNight = new Ats.Model.DataManager.StaticData.FxoType();
             FxoTypeNight.FxoGroupShortname = "Vanilla Strategy";
             FxoTypeNight.FxoTypeName = "Butterfly";
 
-            Galvefen.Model.DataManager.StaticData.FxoType FxoTypeFive = new Galvefen.Model.DataManager.StaticData.FxoType();
+            Ats.Model.DataManager.StaticData.FxoType FxoTypeFive = new Ats.Model.DataManager.StaticData.FxoType();
 			FxoTypeFive.FxoGroupShortname = "Barrier";
 			FxoTypeFive.FxoTypeName = "Reverse Knock In";
 
-            Galvefen.Model.DataManager.StaticData.FxoType FxoTypeNine = new Galvefen.Model.DataManager.StaticData.FxoType();
+            Ats.Model.DataManager.StaticData.FxoType FxoTypeNine = new Ats.Model.DataManager.StaticData.FxoType();
 			FxoTypeNine.FxoGroupShortname = "Barrier";
 			FxoTypeNine.FxoTypeName = "Reverse Knock Out";
 
-            Galvefen.Model.DataManager.StaticData.FxoType FxoTypeTen = new Galvefen.Model.DataManager.StaticData.FxoType();
+            Ats.Model.DataManager.StaticData.FxoType FxoTypeTen = new Ats.Model.DataManager.StaticData.FxoType();
 			FxoTypeTen.FxoGroupShortname = "Barrier";
 			FxoTypeTen.FxoTypeName = "Double Knock In";
 
-            Galvefen.Model.DataManager.StaticData.FxoType FxoTyleEleven = new Galvefen.Model.DataManager.StaticData.FxoType();
+            Ats.Model.DataManager.StaticData.FxoType FxoTyleEleven = new Ats.Model.DataManager.StaticData.FxoType();
 			FxoTyleEleven.FxoGroupShortname = "Barrier";
 			FxoTyleEleven.FxoTypeName = "Double Knock Out";
 
-            Galvefen.Model.DataManager.StaticData.FxoType FxoTypeTwelve = new Galvefen.Model.DataManager.StaticData.FxoType();
+            Ats.Model.DataManager.StaticData.FxoType FxoTypeTwelve = new Ats.Model.DataManager.StaticData.FxoType();
 			FxoTypeTwelve.FxoGroupShortname = "Barrier";
 			FxoTypeTwelve.FxoTypeName = "Knock In – Knock Out";
 
-            Galvefen.Model.DataManager.StaticData.FxoType FxoTypeThirteen = new Galvefen.Model.DataManager.StaticData.FxoType();
+            Ats.Model.DataManager.StaticData.FxoType FxoTypeThirteen = new Ats.Model.DataManager.StaticData.FxoType();
 			FxoTypeThirteen.FxoGroupShortname = "Touches";
 			FxoTypeThirteen.FxoTypeName = "One Touch";
 
-            Galvefen.Model.DataManager.StaticData.FxoType FxoTypeFourteen = new Galvefen.Model.DataManager.StaticData.FxoType();
+            Ats.Model.DataManager.StaticData.FxoType FxoTypeFourteen = new Ats.Model.DataManager.StaticData.FxoType();
 			FxoTypeFourteen.FxoGroupShortname = "Touches";
 			FxoTypeFourteen.FxoTypeName = "No Touch";
 
-            Galvefen.Model.DataManager.StaticData.FxoType FxoTypeFifteen = new Galvefen.Model.DataManager.StaticData.FxoType();
+            Ats.Model.DataManager.StaticData.FxoType FxoTypeFifteen = new Ats.Model.DataManager.StaticData.FxoType();
 			FxoTypeFifteen.FxoGroupShortname = "Touches";
 			FxoTypeFifteen.FxoTypeName = "Double No Touch";
 
-            Galvefen.Model.DataManager.StaticData.FxoType FxoTypeSixtieen = new Galvefen.Model.DataManager.StaticData.FxoType();
+            Ats.Model.DataManager.StaticData.FxoType FxoTypeSixtieen = new Ats.Model.DataManager.StaticData.FxoType();
 			FxoTypeSixtieen.FxoGroupShortname = "";
 			FxoTypeSixtieen.FxoTypeName = "European Digital";
 
-            Galvefen.Model.DataManager.StaticData.FxoType FxoTypeSevinteen = new Galvefen.Model.DataManager.StaticData.FxoType();
+            Ats.Model.DataManager.StaticData.FxoType FxoTypeSevinteen = new Ats.Model.DataManager.StaticData.FxoType();
 			FxoTypeSevinteen.FxoGroupShortname = "";
 			FxoTypeSevinteen.FxoTypeName = "Combined";
             
-            Galvefen.Model.DataManager.StaticData.FxoType FxoTypeBasket = new Galvefen.Model.DataManager.StaticData.FxoType();
+            Ats.Model.DataManager.StaticData.FxoType FxoTypeBasket = new Ats.Model.DataManager.StaticData.FxoType();
 			FxoTypeBasket.FxoGroupShortname = "";
 			FxoTypeBasket.FxoTypeName = "Combineds";
 
@@ -2416,18 +2416,18 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
 			return retList;
 		}
 
-        private List<Galvefen.Model.DataManager.StaticData.FxoGroup> getListGroup()
+        private List<Ats.Model.DataManager.StaticData.FxoGroup> getListGroup()
 		{
-            List<Galvefen.Model.DataManager.StaticData.FxoGroup> retList = new List<Galvefen.Model.DataManager.StaticData.FxoGroup>();
-            Galvefen.Model.DataManager.StaticData.FxoGroup groupOne = new Galvefen.Model.DataManager.StaticData.FxoGroup();
+            List<Ats.Model.DataManager.StaticData.FxoGroup> retList = new List<Ats.Model.DataManager.StaticData.FxoGroup>();
+            Ats.Model.DataManager.StaticData.FxoGroup groupOne = new Ats.Model.DataManager.StaticData.FxoGroup();
 			groupOne.FxoGroupShortname = "Barrier";
 			groupOne.FxoGroupName = "Barrier";
 
-			Galvefen.Model.DataManager.StaticData.FxoGroup groupTwo = new Galvefen.Model.DataManager.StaticData.FxoGroup();
+			Ats.Model.DataManager.StaticData.FxoGroup groupTwo = new Ats.Model.DataManager.StaticData.FxoGroup();
 			groupTwo.FxoGroupShortname = "Touches";
 			groupTwo.FxoGroupName = "Touches";
 
-			Galvefen.Model.DataManager.StaticData.FxoGroup groupThree = new Galvefen.Model.DataManager.StaticData.FxoGroup();
+			Ats.Model.DataManager.StaticData.FxoGroup groupThree = new Ats.Model.DataManager.StaticData.FxoGroup();
 			groupThree.FxoGroupShortname = "Vanilla Strategy";
 			groupThree.FxoGroupName = "Vanilla Strategy";
 

@@ -8,7 +8,7 @@ using Brivalin.DalreTor.Plugin.Trading.Order;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
 using Brivalin.DalreTor.Plugin.Trading.FXOption.Model;
-using Galvefen.Foundation.Common.FxOptionPricing.Model;
+using Ats.Foundation.Common.FxOptionPricing.Model;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
 {    

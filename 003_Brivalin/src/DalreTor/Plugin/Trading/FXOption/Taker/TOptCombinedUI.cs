@@ -5,7 +5,7 @@ using DevExpress.XtraEditors;
 using Brivalin.Common;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.Quariro.UI.Toast;
-using Galvefen.Foundation.Utils;
+using Ats.Foundation.Utils;
 using Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
 using Brivalin.DalreTor.Plugin.Trading.Order;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;

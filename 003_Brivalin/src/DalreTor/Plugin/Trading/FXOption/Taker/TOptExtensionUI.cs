@@ -146,7 +146,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
         string lastPrice = "";
         FXOptionOrder order = null;
 
-        Pingo.Utils.UI.UserControls.DealOPTSummaryUI summaryUI;
+        Quariro.Utils.UI.UserControls.DealOPTSummaryUI summaryUI;
 
         /// <summary>
         /// The summary control is created here, not in the designer, so it exists before any order
@@ -401,7 +401,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
                     // amounts shown are the ones already stored on the order.
                     if (order.IsFromDealLog == "Y")
                     {
-                        YuKonFXDeal fatherDeal = getOrdersByExecId(order.FatherExecId);
+                        DalreTorFXDeal fatherDeal = getOrdersByExecId(order.FatherExecId);
 
                         FXOptionOrder fatherOrder = (FXOptionOrder)IDealLogBLLService.changeToIInquiryOrder(fatherDeal);
                         string strikeCcy = null;
@@ -1092,7 +1092,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
         /// validate amount
         /// </summary>
         /// <param name="inputBox"></param>
-        private bool ValidateAmount(Pingo.Utils.UI.Inputbox.InputBox inputBox)
+        private bool ValidateAmount(Quariro.Utils.UI.Inputbox.InputBox inputBox)
         {
             if (!string.IsNullOrEmpty(inputBox.Text))
             {
@@ -1252,19 +1252,19 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
 
 
 
-        //根据id查询YuKonFXDeal
-        private YuKonFXDeal getOrdersByExecId(string id)
+        //根据id查询DalreTorFXDeal
+        private DalreTorFXDeal getOrdersByExecId(string id)
         {
             Dictionary<string, string> whereCondiction = new Dictionary<string, string>();
             whereCondiction.Add("DEALID", id);//执行ID
             whereCondiction.Add("ROLETYPE", getRoleType());//角色类型
-            IList<YuKonFXDeal> Deals = IDealLogBLLService.SelectByPage(whereCondiction, 1, 200);
+            IList<DalreTorFXDeal> Deals = IDealLogBLLService.SelectByPage(whereCondiction, 1, 200);
             if (Deals.Count > 0)
             {
                 return Deals[0];
 
             }
-            return new YuKonFXDeal();
+            return new DalreTorFXDeal();
         }
 
 

@@ -5,8 +5,6 @@ using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
 {
-    public delegate void ChangedTypeDel(ChangedType ct, object value);
-
     /// <summary>
     /// Hooks do nothing by default; subclasses override only the ones they need.
     /// </summary>

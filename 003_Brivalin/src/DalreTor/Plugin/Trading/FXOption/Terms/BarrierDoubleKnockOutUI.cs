@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Galvefen.Foundation.Utils;
-using Galvefen.Pingo.Common;
+using Ats.Foundation.Utils;
+using Ats.Pingo.Common;
 using Brivalin.Quariro.Utils.UI;
 using Brivalin.DalreTor.Plugin.Trading.FXOption.Model;
 using Brivalin.Quariro.Utils.Public;
-using Galvefen.Foundation.Utils.Logger;
+using Ats.Foundation.Utils.Logger;
 using Brivalin.Quariro.Utils.Public.Objects;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 
@@ -597,7 +597,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
 			}
 		}
 
-        private Galvefen.Foundation.Utils.BidirectionalMapping<string, string> quantoMap = new Galvefen.Foundation.Utils.BidirectionalMapping<string, string>();
+        private Ats.Foundation.Utils.BidirectionalMapping<string, string> quantoMap = new Ats.Foundation.Utils.BidirectionalMapping<string, string>();
 
 		private List<string> quantoList = null;
 

@@ -1,5 +1,5 @@
 using Brivalin.DX.Common.Option;
-using Galvefen.Model.DalreTor;
+using Ats.Model.DalreTor;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Interface
 {
@@ -17,9 +17,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Interface
         /// </summary>
         void CustomTypeChange();
         /// <summary>
-        /// 发送Pingo
+        /// 发送Quariro
         /// </summary>
-        void SendToPingo();
+        void SendToQuariro();
         /// <summary>
         /// 发送报价工具
         /// </summary>

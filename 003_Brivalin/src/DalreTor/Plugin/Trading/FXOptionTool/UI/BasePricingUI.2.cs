@@ -16,9 +16,9 @@ using DevExpress.XtraTreeList.Nodes;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-using Galvefen.DAL.Interface;
-using Galvefen.Model.DX;
-using Galvefen.Model.Pricing;
+using Ats.DAL.Interface;
+using Ats.Model.DX;
+using Ats.Model.Pricing;
 using Brivalin.Quariro.Utils.Constants;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI

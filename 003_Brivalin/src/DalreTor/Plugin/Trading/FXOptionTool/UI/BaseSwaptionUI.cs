@@ -6,15 +6,15 @@ using DevExpress.XtraEditors.Controls;
 using System.Windows.Forms;
 using System.Data;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI;
-using Galvefen.Model.DX;
+using Ats.Model.DX;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
-using Galvefen.Model.DataManager.StaticData;
-using Galvefen.Model.DalreTor;
+using Ats.Model.DataManager.StaticData;
+using Ats.Model.DalreTor;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using LocalColumn = Brivalin.DalreTor.Plugin.Trading.Utils;
 using Brivalin.DalreTor.Plugin.Trading.Utils;
 using DevExpress.XtraGrid.Columns;
-using Galvefen.Foundation.Common.FxOptionPricing.Model;
+using Ats.Foundation.Common.FxOptionPricing.Model;
 using Brivalin.DX.Common.IrOption;
 using Brivalin.Common.Core;
 using Brivalin.Common.Data;
@@ -243,7 +243,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// <summary>
         /// 主题色/皮肤 刷新事件
         /// </summary>
-        public virtual event Galvefen.Foundation.Utils.SimpleStr MainColorChanged;
+        public virtual event Ats.Foundation.Utils.SimpleStr MainColorChanged;
         /// <summary>
         /// 主题色/皮肤 主题事件变更
         /// </summary>
@@ -296,7 +296,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         public virtual Dictionary<string, PricPo> dicPricPo { get; set; }
         public virtual Dictionary<string, List<Curves>> dicVolsurface { get; set; }
         public virtual Dictionary<string, List<Irvolcube>> dicVolCube { get; set; }
-        public virtual Dictionary<string, Galvefen.Model.DX.FxoPair> dicPair { get; set; }
+        public virtual Dictionary<string, Ats.Model.DX.FxoPair> dicPair { get; set; }
         public virtual List<FxoPair> FxoPairList { get; set; }
         public virtual List<DdlnDefTbl> TenorsList { get; set; }
         public virtual AssetType AssetType { get; set; }
@@ -321,7 +321,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Galvefen.Foundation.Utils.SimpleBool(setUIStatus), new object[] { status });
+                this.Invoke(new Ats.Foundation.Utils.SimpleBool(setUIStatus), new object[] { status });
             }
             else
             {
@@ -403,21 +403,21 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         {
             dicVolsurface = new Dictionary<string, List<Curves>>();
             dicVolCube = new Dictionary<string, List<Irvolcube>>();
-            dicPair = new Dictionary<string, Galvefen.Model.DX.FxoPair>();
+            dicPair = new Dictionary<string, Ats.Model.DX.FxoPair>();
             FxoPairList = this.IFxoPricingToolBLLService.selectDalretorFxoPair(); 
-            List<Galvefen.Model.DalreTor.Curves> listCurves = this.IFxoPricingToolBLLService.selectCurves();
-            List<Galvefen.Model.DX.Irvolcube> listVolCube = this.IFxoPricingToolBLLService.selectVolCube();
+            List<Ats.Model.DalreTor.Curves> listCurves = this.IFxoPricingToolBLLService.selectCurves();
+            List<Ats.Model.DX.Irvolcube> listVolCube = this.IFxoPricingToolBLLService.selectVolCube();
             TenorsList = this.IFxoPricingToolBLLService.GetAllTenors();
             // The display names and choice orders are appended in step, so the same index in
             // payFreqs and payFreqIndexs refers to the same frequency.
-            List<Galvefen.Model.Common.Adbchoicesvalues> PayFreqList = iAdbChoices.GetAdbchoicesvalues("Frequency");
-            foreach (Galvefen.Model.Common.Adbchoicesvalues p in PayFreqList)
+            List<Ats.Model.Common.Adbchoicesvalues> PayFreqList = iAdbChoices.GetAdbchoicesvalues("Frequency");
+            foreach (Ats.Model.Common.Adbchoicesvalues p in PayFreqList)
             {
                 payFreqs.Add(p.Itemdisplayname);
                 payFreqIndexs.Add(Convert.ToInt32(p.Choiceorder));
             }
             string strCcy = "";
-            foreach (Galvefen.Model.DalreTor.Curves c in listCurves)
+            foreach (Ats.Model.DalreTor.Curves c in listCurves)
             {
                 strCcy = c.Currencies;
                 if (dicVolsurface.ContainsKey(strCcy))
@@ -426,12 +426,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 }
                 else
                 {
-                    List<Curves> t = new List<Galvefen.Model.DalreTor.Curves>();
+                    List<Curves> t = new List<Ats.Model.DalreTor.Curves>();
                     t.Add(c);
                     dicVolsurface.Add(strCcy, t);
                 }
             }
-            foreach (Galvefen.Model.DX.Irvolcube c in listVolCube)
+            foreach (Ats.Model.DX.Irvolcube c in listVolCube)
             {
                 strCcy = c.Currency;
                 if (dicVolCube.ContainsKey(strCcy))
@@ -440,7 +440,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 }
                 else
                 {
-                    List<Irvolcube> t = new List<Galvefen.Model.DX.Irvolcube>();
+                    List<Irvolcube> t = new List<Ats.Model.DX.Irvolcube>();
                     t.Add(c);
                     dicVolCube.Add(strCcy, t);
                 }
@@ -955,12 +955,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             string date = DateTime.Now.ToString("yyy/MM/dd");
 
             PriceParas priceParas = toPric(date, CurrencyPair);
-            Galvefen.Model.Pricing.OfrRate price = this.IFxoPricingToolBLLService.GetNewPrice(priceParas);
+            Ats.Model.Pricing.OfrRate price = this.IFxoPricingToolBLLService.GetNewPrice(priceParas);
             // A null quote returns an empty PricPo, with every price at 0.
             if (price != null)
             {
-                List<Galvefen.Model.Pricing.MDEntrie> mdentrieList = price.NOMDEntries;
-                foreach (Galvefen.Model.Pricing.MDEntrie mdEntrie in mdentrieList)
+                List<Ats.Model.Pricing.MDEntrie> mdentrieList = price.NOMDEntries;
+                foreach (Ats.Model.Pricing.MDEntrie mdEntrie in mdentrieList)
                 {
                     mid += (double)mdEntrie.Ofr_Prc.Value;
                     if (mdEntrie.BySlDrc_Cd == "B")

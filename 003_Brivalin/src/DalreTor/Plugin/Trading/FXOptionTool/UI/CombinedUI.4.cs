@@ -1,4 +1,4 @@
-using Brivalin.Gartevio.Common.UI;
+using Brivalin.Fxc.Common.UI;
 using Brivalin.UI;
 using Brivalin.UI.Controls;
 using Ats.Foundation.Pub;

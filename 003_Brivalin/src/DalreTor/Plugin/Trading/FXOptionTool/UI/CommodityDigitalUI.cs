@@ -17,16 +17,16 @@ using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using Galvefen.Foundation.Utils;
+using Ats.Foundation.Utils;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using Brivalin.DalreTor.Plugin.Trading.Utils;
-using Galvefen.Model.DataManager.StaticData;
-using Galvefen.Model.DX;
-using Galvefen.Foundation.Common.HisVolatility;
+using Ats.Model.DataManager.StaticData;
+using Ats.Model.DX;
+using Ats.Foundation.Common.HisVolatility;
 using Brivalin.Common.Core;
 using Brivalin.DX.Common.Option;
 using System.Data;
-using Galvefen.Foundation.Common.FxOptionPricing.Model;
+using Ats.Foundation.Common.FxOptionPricing.Model;
 using Brivalin.Quariro.Utils.UI.Dialog;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
@@ -202,13 +202,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         {
             get
             {
-                return Galvefen.Foundation.Common.FxOptionPricing.Model.OptionType.COMMODITY_DIGITAL_OPTION;
+                return Ats.Foundation.Common.FxOptionPricing.Model.OptionType.COMMODITY_DIGITAL_OPTION;
             }
             set
             {
                 // The assigned value is ignored, so this panel always reports
                 // COMMODITY_DIGITAL_OPTION.
-                base.UIOptionType = Galvefen.Foundation.Common.FxOptionPricing.Model.OptionType.COMMODITY_DIGITAL_OPTION;
+                base.UIOptionType = Ats.Foundation.Common.FxOptionPricing.Model.OptionType.COMMODITY_DIGITAL_OPTION;
             }
         }
         /// <summary>
@@ -1591,8 +1591,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         {
             if (string.IsNullOrEmpty(Curreny)) return;
             string strF = Curreny + "  Depo%";
-            List<Galvefen.Model.DalreTor.Curves> cu = this.IFxoPricingToolBLLService.selectCurves();
-            List<Galvefen.Model.DalreTor.Curves> cus = cu.Where(a => Curreny == a.Currencies).ToList();
+            List<Ats.Model.DalreTor.Curves> cu = this.IFxoPricingToolBLLService.selectCurves();
+            List<Ats.Model.DalreTor.Curves> cus = cu.Where(a => Curreny == a.Currencies).ToList();
             // The first curve whose Currencies equals Curreny is used. cus[0] throws when the
             // currency has no curve.
             string fixedcurvename = cus[0].CurvesName;

@@ -1,7 +1,7 @@
 using Brivalin.Common.Core;
 using Brivalin.DX.Common;
 using Brivalin.DX.Common.Option;
-using Brivalin.Foundation.DataHandlerBase.Pingo;
+using Brivalin.Foundation.DataHandlerBase.Quariro;
 using Brivalin.Plugin.Trading.Foundation;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.UI;

@@ -1,20 +1,20 @@
 using System.Windows.Forms;
 using Brivalin.Common.Utilities;
 using Brivalin.DalreTor.Plugin.Trading.Setting;
-using Galvefen.Foundation.Common;
-using Galvefen.Foundation.Common.FxOptionPricing.Model;
-using Galvefen.Model.DalreTor;
+using Ats.Foundation.Common;
+using Ats.Foundation.Common.FxOptionPricing.Model;
+using Ats.Model.DalreTor;
 using Brivalin.DalreTor.Plugin.Trading.AccountConfig;
-using Galvefen.Foundation.Common.UserAttribute.Port;
+using Ats.Foundation.Common.UserAttribute.Port;
 using Brivalin.DX.Common.Option;
 using Brivalin.DalreTor.Plugin.Trading.Order;
-using Galvefen.ComInterface.Plugin.Price;
+using Ats.ComInterface.Plugin.Price;
 using Brivalin.Common.Disruptor;
 using Brivalin.Common.Service;
 using Brivalin.DalreTor.Plugin.Trading.Order.Config;
 using Brivalin.Frame.Services;
-using Galvefen.Model;
-using Galvefen.Foundation.Common.Util;
+using Ats.Model;
+using Ats.Foundation.Common.Util;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 {

@@ -1,5 +1,5 @@
-using Galvefen.Model.DataManager.StaticData;
-using Galvefen.Pingo.Enum;
+using Ats.Model.DataManager.StaticData;
+using Ats.Pingo.Enum;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
@@ -56,7 +56,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             }
         }
 
-        public override Galvefen.Foundation.Common.FxOptionPricing.Model.OptionType UIOptionType
+        public override Ats.Foundation.Common.FxOptionPricing.Model.OptionType UIOptionType
         {
             get
             {
@@ -915,14 +915,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             }
             else
             {
-                List<Galvefen.Model.DX.Irvolcube> data = new List<Galvefen.Model.DX.Irvolcube>();
+                List<Ats.Model.DX.Irvolcube> data = new List<Ats.Model.DX.Irvolcube>();
                 setComboxIrvolcube(data);
             }
             return "";
         }
 
-        private delegate void ComboxIrvolcube(List<Galvefen.Model.DX.Irvolcube> list);
-        private void setComboxIrvolcube(List<Galvefen.Model.DX.Irvolcube> list)
+        private delegate void ComboxIrvolcube(List<Ats.Model.DX.Irvolcube> list);
+        private void setComboxIrvolcube(List<Ats.Model.DX.Irvolcube> list)
         {
             if (InvokeRequired)
             {
@@ -937,8 +937,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             }
         }
 
-        private delegate void ComboxCurves(RepositoryItemComboBox combox, List<Galvefen.Model.DalreTor.Curves> list);
-        private void setComboxCurves(RepositoryItemComboBox combox, List<Galvefen.Model.DalreTor.Curves> list)
+        private delegate void ComboxCurves(RepositoryItemComboBox combox, List<Ats.Model.DalreTor.Curves> list);
+        private void setComboxCurves(RepositoryItemComboBox combox, List<Ats.Model.DalreTor.Curves> list)
         {
             if (InvokeRequired)
             {
@@ -954,7 +954,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         }
 
         //Type shift
-        private delegate void ComboxTenors(List<Galvefen.Model.DataManager.StaticData.DdlnDefTbl> list);
+        private delegate void ComboxTenors(List<Ats.Model.DataManager.StaticData.DdlnDefTbl> list);
         private void setComboxTenors(List<DdlnDefTbl> list)
         {
             if (InvokeRequired)
@@ -990,8 +990,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             }
         }
 
-        private delegate void setCurrencyList(Dictionary<string, List<Galvefen.Model.DalreTor.Curves>> Currency);
-        private void setComboxCurrency(Dictionary<string, List<Galvefen.Model.DalreTor.Curves>> Currency)
+        private delegate void setCurrencyList(Dictionary<string, List<Ats.Model.DalreTor.Curves>> Currency);
+        private void setComboxCurrency(Dictionary<string, List<Ats.Model.DalreTor.Curves>> Currency)
         {
             if (InvokeRequired)
             {

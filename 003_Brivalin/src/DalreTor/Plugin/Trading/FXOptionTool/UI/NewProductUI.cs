@@ -1,11 +1,11 @@
 using Brivalin.Common.Core;
 using Brivalin.Fxc.Common;
 using Brivalin.Quariro.Utils.Constants;
-using Galvefen.Pingo.DataManager.StaticData.InstrumentRiskFactoryGroup;
+using Ats.Pingo.DataManager.StaticData.InstrumentRiskFactoryGroup;
 using Brivalin.Quariro.Utils.Public.Objects;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
-using Galvefen.Foundation.Utils;
+using Ats.Foundation.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
@@ -768,13 +768,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// are not reset between components, so a component lacking a field reuses the previous
         /// value.
         /// </summary>
-        private void GetStrXmlValue(Galvefen.Message.GALVEFENFeedMessage strValue)
+        private void GetStrXmlValue(Ats.Message.ATSFeedMessage strValue)
         {
             string Key = "";
             string Name = "";
             string xml = strValue.ToXML();
-            Galvefen.Message.IField field = null;
-            Galvefen.Message.MessageComponent com = null;
+            Ats.Message.IField field = null;
+            Ats.Message.MessageComponent com = null;
             strValue.FirstComponent();
             while ((com = strValue.NextComponent()) != null)
             {

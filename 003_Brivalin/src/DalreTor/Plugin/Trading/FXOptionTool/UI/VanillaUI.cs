@@ -1,9 +1,9 @@
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using Brivalin.DalreTor.Plugin.Trading.Utils;
-using Galvefen.Foundation.Common.FxOptionPricing.Model;
-using Galvefen.Foundation.Utils;
-using Galvefen.Model.DataManager.StaticData;
-using Galvefen.Model.DX;
+using Ats.Foundation.Common.FxOptionPricing.Model;
+using Ats.Foundation.Utils;
+using Ats.Model.DataManager.StaticData;
+using Ats.Model.DX;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -368,7 +368,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             ((System.ComponentModel.ISupportInitialize)(this.ricoPricingModel)).EndInit();
             this.ResumeLayout(false);
             this.SendToCombined.Visible = false;
-            this.MainColorChanged += new Galvefen.Foundation.Utils.SimpleStr(PricingUI_MainColorChanged);
+            this.MainColorChanged += new Ats.Foundation.Utils.SimpleStr(PricingUI_MainColorChanged);
             this.Load += VanillaUI_Load;
             // Editors are chosen per cell, because one column holds rows of different kinds.
             this.bandedGridView1.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.bandedGridView1_CustomRowCellEdit);

@@ -1,6 +1,6 @@
 using Brivalin.YG.Plugin.Trading.Order.FX.Maker;
 using Brivalin.YG.Plugin.Trading.Order.FX.ViewPageFrame;
-using Galvefen.Model.FX;
+using Ats.Model.FX;
 using Brivalin.Common.Flow;
 using Brivalin.Common.Service;
 

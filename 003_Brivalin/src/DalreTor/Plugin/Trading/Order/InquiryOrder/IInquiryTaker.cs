@@ -1,6 +1,6 @@
 using Brivalin.YG.Plugin.Trading.Order.FX.Taker;
 using Brivalin.YG.Plugin.Trading.Order.FX.ViewPageFrame;
-using Galvefen.Model.FX;
+using Ats.Model.FX;
 using Brivalin.Common.Service;
 
 namespace Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder

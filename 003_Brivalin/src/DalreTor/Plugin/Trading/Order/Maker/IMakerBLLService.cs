@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Brivalin.Common.Core;
-using Galvefen.Model.DataManager.StaticData;
+using Ats.Model.DataManager.StaticData;
 
 namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
 {
@@ -9,6 +9,6 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
     /// </summary>
     public interface IMakerBLLService : IBaseBLLService
     {
-        List<Galvefen.Model.YG.YgAccount> SelectAccount();
+        List<Ats.Model.YG.YgAccount> SelectAccount();
     }
 }

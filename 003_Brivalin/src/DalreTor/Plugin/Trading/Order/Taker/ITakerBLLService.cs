@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Brivalin.Common.Core;
-using Galvefen.Model.DataManager.StaticData;
+using Ats.Model.DataManager.StaticData;
 
 namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
 {
@@ -11,6 +11,6 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
         /// </summary>
         int getDps(string symbol);
 
-        IList<Galvefen.Model.DalreTorAccount> SelectAccount();
+        IList<Ats.Model.DalreTorAccount> SelectAccount();
     }
 }

@@ -1,5 +1,5 @@
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
-using Galvefen.ComInterface.Plugin.Price;
+using Ats.ComInterface.Plugin.Price;
 
 namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
 {

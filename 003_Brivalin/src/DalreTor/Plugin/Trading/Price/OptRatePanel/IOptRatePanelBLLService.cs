@@ -1,5 +1,5 @@
 using Brivalin.Common.Service;
-using Galvefen.Foundation.Common.FxOptionPricing.Model;
+using Ats.Foundation.Common.FxOptionPricing.Model;
 using System;
 
 namespace Brivalin.DalreTor.Plugin.Trading.Price.OptRatePanel

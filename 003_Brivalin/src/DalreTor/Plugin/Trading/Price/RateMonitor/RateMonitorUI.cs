@@ -23,7 +23,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
         #region ...private var...
 
         private TableLayoutPanel tableLayoutPanel1;
-        private YukonToolBar yukonToolBar1;
+        private DalretorToolBar dalretorToolBar1;
         private DevExpress.XtraTab.XtraTabControl xtbRateMonitor;
         private DevExpress.XtraTab.XtraTabPage xtpSpotMonitor;
         private DevExpress.XtraTab.XtraTabPage xtpSetting;
@@ -70,7 +70,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
 
             #region ...BASE Subscribe...
             rateMonitorSettingGUI1.RateModifySettingChanged += new RateMonitorSettingGUI.RateSettingChange(basePMonitorSettingGUI1_RateModifySettingChanged);
-            yukonToolBar1.PriceCategroyChanged += new YukonToolBar.PriceCategroyChangedDel(pBoxToolBar1_PriceCategroyChanged);
+            dalretorToolBar1.PriceCategroyChanged += new DalretorToolBar.PriceCategroyChangedDel(pBoxToolBar1_PriceCategroyChanged);
             #endregion
         }
         #region ...private string moduleName...
@@ -119,12 +119,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
             // inserted again later in loadData, so pages do not pile up across reloads.
             xtbRateMonitor.TabPages.Clear();
 
-            if (YukonPermission.RateModifyUI_PageView_Spot)
+            if (DalretorPermission.RateModifyUI_PageView_Spot)
             {
                 xtbRateMonitor.TabPages.Add(xtpSpotMonitor);
             }
 
-            if (YukonPermission.RateModifyUI_PageView_Setting)
+            if (DalretorPermission.RateModifyUI_PageView_Setting)
             {
                 xtbRateMonitor.TabPages.Add(xtpSetting);
             }
@@ -157,7 +157,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
             Permisstion();
             #endregion
 
-            yukonToolBar1.PriceCategroyDataSource = getallPriceCategroy();
+            dalretorToolBar1.PriceCategroyDataSource = getallPriceCategroy();
         }
 
         /// <returns></returns>
@@ -169,9 +169,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
 
             try
             {
-                YukonLogHelper.Info(string.Format("{0}", "获取\"基准点差 BASE\" Begin"), moduleName);
+                DalretorLogHelper.Info(string.Format("{0}", "获取\"基准点差 BASE\" Begin"), moduleName);
                 list = SpotDataSource.GetAllPriceCategroy();
-                YukonLogHelper.Info(string.Format("{0}", "获取\"基准点差 BASE\" End"), moduleName);
+                DalretorLogHelper.Info(string.Format("{0}", "获取\"基准点差 BASE\" End"), moduleName);
             }
             catch (Exception ex)
             {
@@ -211,9 +211,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
 
         private void initEvent()
         {
-            yukonToolBar1.Start_ItemClick += new ItemClickEventHandler(pBoxToolBar1_Start_ItemClick);
-            yukonToolBar1.Stop_ItemClick += new ItemClickEventHandler(pBoxToolBar1_Stop_ItemClick);
-            yukonToolBar1.Cancel_ItemClick += new ItemClickEventHandler(pBoxToolBar1_Cancel_ItemClick);
+            dalretorToolBar1.Start_ItemClick += new ItemClickEventHandler(pBoxToolBar1_Start_ItemClick);
+            dalretorToolBar1.Stop_ItemClick += new ItemClickEventHandler(pBoxToolBar1_Stop_ItemClick);
+            dalretorToolBar1.Cancel_ItemClick += new ItemClickEventHandler(pBoxToolBar1_Cancel_ItemClick);
         }
 
         /// <summary>
@@ -265,9 +265,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
         /// <param name="flag"></param>
         private void setBtnEnable(bool flag)
         {
-            yukonToolBar1.EnableCancelAll = flag;
-            yukonToolBar1.EnableStopAll = flag;
-            yukonToolBar1.EnableStartAll = flag;
+            dalretorToolBar1.EnableCancelAll = flag;
+            dalretorToolBar1.EnableStopAll = flag;
+            dalretorToolBar1.EnableStartAll = flag;
         }
         private void pBoxToolBar1_Start_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -332,9 +332,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
                 {
                     if (!isLoadShowPairs)
                     {
-                        YukonLogHelper.Info(string.Format("获取{0}界面要显示的\"货币对\" Begin", priceCategroyName), moduleName);
+                        DalretorLogHelper.Info(string.Format("获取{0}界面要显示的\"货币对\" Begin", priceCategroyName), moduleName);
                         showPairs = SpotDataSource.GetShowPairs(priceCategroyName);
-                        YukonLogHelper.Info(string.Format("获取{0}界面要显示的\"货币对\" End", priceCategroyName), moduleName);
+                        DalretorLogHelper.Info(string.Format("获取{0}界面要显示的\"货币对\" End", priceCategroyName), moduleName);
 
                         isLoadShowPairs = true;
                     }
@@ -395,17 +395,17 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
             // InitSpotRateDBSource.
             if (showPairs != null && showPairs.Length > 0)
             {
-                YukonLogHelper.Info(string.Format("获取{0}界面显示货币对的\"即期价格\" Begin", priceCategroyName), moduleName);
+                DalretorLogHelper.Info(string.Format("获取{0}界面显示货币对的\"即期价格\" Begin", priceCategroyName), moduleName);
                 showSpotSpreads = SpotDataSource.GetShowSpotSpread2(priceCategroyId, priceCategroyName, showPairs);
-                YukonLogHelper.Info(string.Format("获取{0}界面显示货币对的\"即期价格\" End", priceCategroyName), moduleName);
+                DalretorLogHelper.Info(string.Format("获取{0}界面显示货币对的\"即期价格\" End", priceCategroyName), moduleName);
 
                 // Set only after a fetch, so later loadData calls skip queuing spot spreads until
                 // reLoadData clears the flag.
                 isLoadSpotSpread = true;
             }
-            YukonLogHelper.Info(string.Format("更新{0}(DB,MQ)界面显示货币对的\"即期价格\" Begin", priceCategroyName), moduleName);
+            DalretorLogHelper.Info(string.Format("更新{0}(DB,MQ)界面显示货币对的\"即期价格\" Begin", priceCategroyName), moduleName);
             rateMangerHelper.InitSpotRateDBSource(showSpotSpreads);
-            YukonLogHelper.Info(string.Format("更新{0}(DB,MQ)界面显示货币对的\"即期价格\" End\n\n", priceCategroyName), moduleName);
+            DalretorLogHelper.Info(string.Format("更新{0}(DB,MQ)界面显示货币对的\"即期价格\" End\n\n", priceCategroyName), moduleName);
         }
 
         /// <summary>
@@ -421,9 +421,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
             }
             if (!string.IsNullOrEmpty(priceCategroyName))
             {
-                YukonLogHelper.Info(string.Format("注册{0}界面要显示的货币对的\"即期版面\" Begin", priceCategroyName), moduleName);
+                DalretorLogHelper.Info(string.Format("注册{0}界面要显示的货币对的\"即期版面\" Begin", priceCategroyName), moduleName);
                 spotModifyPannel1.RegisterRateTables(priceCategroyName, showPairs);
-                YukonLogHelper.Info(string.Format("注册{0}界面要显示的货币对的\"即期版面\" End", priceCategroyName), moduleName);
+                DalretorLogHelper.Info(string.Format("注册{0}界面要显示的货币对的\"即期版面\" End", priceCategroyName), moduleName);
             }
         }
         #endregion
@@ -434,13 +434,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
         {
             #region
 
-            YukonLogHelper.Info(string.Format("注册{0}界面要显示的货币对的\"远/掉期版面\" Begin", priceCategroyName), moduleName);
+            DalretorLogHelper.Info(string.Format("注册{0}界面要显示的货币对的\"远/掉期版面\" Begin", priceCategroyName), moduleName);
 
             // Forward pages go after the spot page when it is present, else from the front, so the
             // setting page always ends up last. Example: spot permitted, pairs {A, B} gives tabs
             // Spot, A, B, Setting.
             int i = 1;
-            if (!YukonPermission.RateModifyUI_PageView_Spot)
+            if (!DalretorPermission.RateModifyUI_PageView_Spot)
             {
                 i = 0;
             }
@@ -468,7 +468,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
                 i++;
             }
 
-            YukonLogHelper.Info(string.Format("注册{0}界面要显示的货币对的\"远/掉期版面\" End", priceCategroyName), moduleName);
+            DalretorLogHelper.Info(string.Format("注册{0}界面要显示的货币对的\"远/掉期版面\" End", priceCategroyName), moduleName);
             #endregion
         }
         
@@ -509,9 +509,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
                 {
                     if (!isLoadShowPairs)
                     {
-                        YukonLogHelper.Info(string.Format("获取{0}界面要显示的\"货币对\" Begin", priceCategroyName), moduleName);
+                        DalretorLogHelper.Info(string.Format("获取{0}界面要显示的\"货币对\" Begin", priceCategroyName), moduleName);
                         showPairs = FwdDataSource.GetShowPairs(priceCategroyName);
-                        YukonLogHelper.Info(string.Format("获取{0}界面要显示的\"货币对\" End", priceCategroyName), moduleName);
+                        DalretorLogHelper.Info(string.Format("获取{0}界面要显示的\"货币对\" End", priceCategroyName), moduleName);
 
                         isLoadShowPairs = true;
                     }
@@ -559,15 +559,15 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
 
             if (showPairs != null && showPairs.Length > 0)
             {
-                YukonLogHelper.Info(string.Format("获取{0}界面显示货币对的\"远/掉期价格\" Begin", priceCategroyName), moduleName);
+                DalretorLogHelper.Info(string.Format("获取{0}界面显示货币对的\"远/掉期价格\" Begin", priceCategroyName), moduleName);
                 showFwdSpreads = FwdDataSource.GetShowFwdAndSwapSpread2(priceCategroyId, priceCategroyName, showPairs);
-                YukonLogHelper.Info(string.Format("获取{0}界面显示货币对的\"远/掉期价格\" End", priceCategroyName), moduleName);
+                DalretorLogHelper.Info(string.Format("获取{0}界面显示货币对的\"远/掉期价格\" End", priceCategroyName), moduleName);
 
                 isLoadFwdSpread = true;
             }
-            YukonLogHelper.Info(string.Format("更新{0}(DB,MQ)界面显示货币对的\"远/掉期价格\" Begin", priceCategroyName), moduleName);
+            DalretorLogHelper.Info(string.Format("更新{0}(DB,MQ)界面显示货币对的\"远/掉期价格\" Begin", priceCategroyName), moduleName);
             rateMangerHelper.InitFWDRateDBSource(showFwdSpreads);
-            YukonLogHelper.Info(string.Format("更新{0}(DB,MQ)界面显示货币对的\"远/掉期价格\" End\n\n", priceCategroyName), moduleName);
+            DalretorLogHelper.Info(string.Format("更新{0}(DB,MQ)界面显示货币对的\"远/掉期价格\" End\n\n", priceCategroyName), moduleName);
         }
 
         private void showFwdPairsRefresh()
@@ -594,9 +594,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
             IList<Tenors> list = new List<Tenors>();
             try
             {
-                YukonLogHelper.Info(string.Format("获取\"所有期限\" Begin"), moduleName);
+                DalretorLogHelper.Info(string.Format("获取\"所有期限\" Begin"), moduleName);
                 list = FwdDataSource.GetAllTenors();
-                YukonLogHelper.Info(string.Format("获取\"所有期限\" End"), moduleName);
+                DalretorLogHelper.Info(string.Format("获取\"所有期限\" End"), moduleName);
 
                 // Cached for regFwdPage. Only a fetch that returns without throwing is cached.
                 tenorList = list;
@@ -647,25 +647,25 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
         private void Permisstion()
         {
             #region 
-            if (!YukonPermission.RateModifyUI_PageView_Spot)
+            if (!DalretorPermission.RateModifyUI_PageView_Spot)
             {
                 xtbRateMonitor.TabPages.Remove(xtpSpotMonitor); 
             }
 
-            if (!YukonPermission.RateModifyUI_PageView_Setting)
+            if (!DalretorPermission.RateModifyUI_PageView_Setting)
             {
                 xtbRateMonitor.TabPages.Remove(xtpSetting);
             }
 
             // fwdIsVisable is true by default until this runs, so forward loading depends on
             // Permisstion having run at Load.
-            fwdIsVisable = YukonPermission.RateModifyUI_PageView_Fwd;
+            fwdIsVisable = DalretorPermission.RateModifyUI_PageView_Fwd;
 
-            fwdSpreadModify = YukonPermission.RateModifyUI_Fwd_SpreadModify;
-            fwdManual = YukonPermission.RateModifyUI_Fwd_Manual;
+            fwdSpreadModify = DalretorPermission.RateModifyUI_Fwd_SpreadModify;
+            fwdManual = DalretorPermission.RateModifyUI_Fwd_Manual;
 
-            swapManual = YukonPermission.RateModifyUI_Swap_Manual;
-            swapVisable = YukonPermission.RateModifyUI_SpreadVisible_SwapVisible;
+            swapManual = DalretorPermission.RateModifyUI_Swap_Manual;
+            swapVisable = DalretorPermission.RateModifyUI_SpreadVisible_SwapVisible;
             #endregion
 
         }
@@ -683,7 +683,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RateMonitorUI));
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.yukonToolBar1 = new Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.UserControls.YukonToolBar();
+            this.dalretorToolBar1 = new Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.UserControls.DalretorToolBar();
             this.xtbRateMonitor = new DevExpress.XtraTab.XtraTabControl();
             this.xtpSpotMonitor = new DevExpress.XtraTab.XtraTabPage();
             this.spotModifyPannel1 = new Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.UserControls.SpotMonitorPannel();
@@ -699,20 +699,20 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
             // tableLayoutPanel1
             // 
             resources.ApplyResources(this.tableLayoutPanel1, "tableLayoutPanel1");
-            this.tableLayoutPanel1.Controls.Add(this.yukonToolBar1, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.dalretorToolBar1, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.xtbRateMonitor, 0, 1);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             // 
-            // yukonToolBar1
+            // dalretorToolBar1
             // 
-            resources.ApplyResources(this.yukonToolBar1, "yukonToolBar1");
-            this.yukonToolBar1.EnableCancelAll = true;
-            this.yukonToolBar1.EnableStartAll = true;
-            this.yukonToolBar1.EnableStopAll = true;
-            this.yukonToolBar1.Name = "yukonToolBar1";
-            this.yukonToolBar1.VisableCancelAll = true;
-            this.yukonToolBar1.VisableStartAll = true;
-            this.yukonToolBar1.VisableStopAll = true;
+            resources.ApplyResources(this.dalretorToolBar1, "dalretorToolBar1");
+            this.dalretorToolBar1.EnableCancelAll = true;
+            this.dalretorToolBar1.EnableStartAll = true;
+            this.dalretorToolBar1.EnableStopAll = true;
+            this.dalretorToolBar1.Name = "dalretorToolBar1";
+            this.dalretorToolBar1.VisableCancelAll = true;
+            this.dalretorToolBar1.VisableStartAll = true;
+            this.dalretorToolBar1.VisableStopAll = true;
             // 
             // xtbRateMonitor
             // 

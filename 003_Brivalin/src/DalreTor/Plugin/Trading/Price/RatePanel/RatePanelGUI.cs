@@ -10,7 +10,7 @@ using Brivalin.Common.Core;
 using Brivalin.Common.LocalEnv;
 using Brivalin.Common.DataMemory;
 using Brivalin.Model;
-using Galvefen.Model;
+using Ats.Model;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 using Brivalin.UI;

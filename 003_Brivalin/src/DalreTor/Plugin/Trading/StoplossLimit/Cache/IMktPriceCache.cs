@@ -1,4 +1,4 @@
-using Galvefen.Model.DalreTor;
+using Ats.Model.DalreTor;
 
 namespace Brivalin.DalreTor.Plugin.Trading.StoplossLimit.Cache
 {

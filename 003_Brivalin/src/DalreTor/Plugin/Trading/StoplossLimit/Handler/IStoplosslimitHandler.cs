@@ -1,5 +1,5 @@
-using Galvefen.DAL.Interface.StoplosslimitSvr;
-using Galvefen.Model.DalreTor;
+using Ats.DAL.Interface.StoplosslimitSvr;
+using Ats.Model.DalreTor;
 
 namespace Brivalin.DalreTor.Plugin.Trading.StoplossLimit.Handler
 {

@@ -47,7 +47,7 @@ namespace Brivalin.YG.Plugin.Trading.AccountSystem.AcctInfo
         {
             // iCompleteOrderHandler must be assigned before the control loads, because it is used
             // for both live deals and the full reload.
-            iCompleteOrderHandler.OnOrder += new Action<YuKon.Plugin.Trading.DealLog.FX.Model.YuKonFXDeal>(OnOrder);
+            iCompleteOrderHandler.OnOrder += new Action<DalreTor.Plugin.Trading.DealLog.FX.Model.DalreTorFXDeal>(OnOrder);
             ThreadPool.QueueUserWorkItem(o =>
             {
                 select();
@@ -65,11 +65,11 @@ namespace Brivalin.YG.Plugin.Trading.AccountSystem.AcctInfo
             });
         }
 
-        private void OnOrder(YuKon.Plugin.Trading.DealLog.FX.Model.YuKonFXDeal obj)
+        private void OnOrder(DalreTor.Plugin.Trading.DealLog.FX.Model.DalreTorFXDeal obj)
         {
             if (obj != null)
             {
-                List<YuKon.Plugin.Trading.DealLog.FX.Model.YuKonFXDeal> lists = new List<YuKon.Plugin.Trading.DealLog.FX.Model.YuKonFXDeal>();
+                List<DalreTor.Plugin.Trading.DealLog.FX.Model.DalreTorFXDeal> lists = new List<DalreTor.Plugin.Trading.DealLog.FX.Model.DalreTorFXDeal>();
                 lists.Add(obj);
                 // Passing true inserts the new rows at the top and skips the sort.
                 this.ConvertPo(lists, true);
@@ -85,7 +85,7 @@ namespace Brivalin.YG.Plugin.Trading.AccountSystem.AcctInfo
                 // reload runs. The finally block restores both, even when the load fails.
                 setUIStatus(false);
                 List<AccountRemind> temp = new List<AccountRemind>();
-                List<YuKon.Plugin.Trading.DealLog.FX.Model.YuKonFXDeal> total = iCompleteOrderHandler.GetAllOrders();
+                List<DalreTor.Plugin.Trading.DealLog.FX.Model.DalreTorFXDeal> total = iCompleteOrderHandler.GetAllOrders();
                 ConvertPo(total, false);
                 refreshGridControl();
             }
@@ -99,11 +99,11 @@ namespace Brivalin.YG.Plugin.Trading.AccountSystem.AcctInfo
             }
         }
 
-        private void ConvertPo(List<YuKon.Plugin.Trading.DealLog.FX.Model.YuKonFXDeal> st, bool isNow)
+        private void ConvertPo(List<DalreTor.Plugin.Trading.DealLog.FX.Model.DalreTorFXDeal> st, bool isNow)
         {
             if (st.Count > 0)
             {
-                foreach (YuKon.Plugin.Trading.DealLog.FX.Model.YuKonFXDeal po in st)
+                foreach (DalreTor.Plugin.Trading.DealLog.FX.Model.DalreTorFXDeal po in st)
                 {
                     AccountRemind accountRemind = new AccountRemind();
                     // This sets Isbaseccy on the incoming deal itself. For example, Symbol

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Brivalin.Common;
-using Galvefen.Model.YG;
+using Ats.Model.YG;
 using DevExpress.XtraEditors;
 using Brivalin.UI.Utils;
 using Brivalin.Common.YG.BaseData;
@@ -34,12 +34,12 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 		public IYGPair IYGPair { get; set; }
 
 		public IYGSymbolRtCache IYGSymbolRtCache { get; set; }
-		private IFXCDealBLLService iGARTEVIODealBLLService;
+		private IFXCDealBLLService iFXCDealBLLService;
 
 		public IFXCDealBLLService IFXCDealBLLService
 		{
-			get { return iGARTEVIODealBLLService; }
-			set { iGARTEVIODealBLLService = value; }
+			get { return iFXCDealBLLService; }
+			set { iFXCDealBLLService = value; }
 		}
 
 		List<YgSymbolRt> symbolList = new List<YgSymbolRt>();
@@ -98,7 +98,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 		int orderWidth;
 
 
-		GARTEVIOSpotOrder order = null;
+		FXCSpotOrder order = null;
 
 
 		public ForceSpotHedgeUI1()
@@ -770,7 +770,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 			}
 			set
 			{
-				order = value as GARTEVIOSpotOrder;
+				order = value as FXCSpotOrder;
 				initSummary();
 				cal();
 				loadData();
@@ -893,7 +893,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 		{
 			if (this.InvokeRequired)
 			{
-				Galvefen.Foundation.Utils.Simple s = new Galvefen.Foundation.Utils.Simple(
+				Ats.Foundation.Utils.Simple s = new Ats.Foundation.Utils.Simple(
 			   setInputPL1);
 
 				this.Invoke(s);
@@ -958,7 +958,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 				po = new YgPositiondetailView();
 				// The new instance is replaced straight away by the service result. po must come
 				// back non-null for the reads below.
-				po = iGARTEVIODealBLLService.SelectYgPositiondetailViewByFatherID(order.FatherExecId);
+				po = iFXCDealBLLService.SelectYgPositiondetailViewByFatherID(order.FatherExecId);
 				lastpx = po.Lastpx.HasValue ? po.Lastpx.Value : 0;
 				var no = order.NoSides[0];
 				string amountTemp = string.Format("{0:N2}", no.Amount1);
@@ -1041,7 +1041,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 			}
 			else
 			{
-				GARTEVIOSpotOrder tobj = obj as GARTEVIOSpotOrder;
+				FXCSpotOrder tobj = obj as FXCSpotOrder;
 				var no = tobj.NoSides[0];
 
 				lbPairM.Text = tobj.Symbol.Replace("/", ".") + "-Market";
@@ -1071,7 +1071,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 			else
 			{
 				decimal multuall = decimal.Parse(Math.Pow(10, PointToSpotDps).ToString());
-				GARTEVIOSpotOrder tobj = obj as GARTEVIOSpotOrder;
+				FXCSpotOrder tobj = obj as FXCSpotOrder;
 				var no = tobj.NoSides[0];
 
 				if (no.Side == 2)

@@ -11,9 +11,9 @@ using Brivalin.Common.Price;
 using Brivalin.Common.Price.ExtPrice;
 using Brivalin.Common.Calender;
 using Brivalin.Common.YG.BaseData;
-using Galvefen.Model.YG;
-using Brivalin.BLL.Facade.GARTEVIO.Deal;
-using Galvefen.DAL.Interface.FacadeInterface.GARTEVIO.Deal;
+using Ats.Model.YG;
+using Brivalin.BLL.Facade.FXC.Deal;
+using Ats.DAL.Interface.FacadeInterface.FXC.Deal;
 		
 namespace Brivalin.YG.Plugin.Trading.FX.Force
 {
@@ -29,11 +29,11 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 
         public IYGSymbolRtCache IYGSymbolRtCache { get; set; }
 
-        private IFXCDealBLLService iGARTEVIODealBLLService;
+        private IFXCDealBLLService iFXCDealBLLService;
         public IFXCDealBLLService IFXCDealBLLService 
         {
-            get { return iGARTEVIODealBLLService; }
-            set { iGARTEVIODealBLLService = value; }
+            get { return iFXCDealBLLService; }
+            set { iFXCDealBLLService = value; }
         }
 
         List<YgSymbolRt> symbolList = new List<YgSymbolRt>();
@@ -78,7 +78,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
         private bool isPrice4Changed = false;
         private bool isMargin1Changed = false;
         private bool isMargin2Changed = false;
-        private GARTEVIOSpotOrder order = null;
+        private FXCSpotOrder order = null;
         private int orderHeight;
         private int orderWidth;
         private string currentTitle;

@@ -16,7 +16,7 @@ using Brivalin.YG.Plugin.Trading.FX.Spot.Model;
 using Brivalin.Common;
 using Brivalin.Quariro.Utils.UI.UserControls;
 using Brivalin.Common.Price.ExtPrice;
-using Galvefen.Model.YG;
+using Ats.Model.YG;
 using Brivalin.Common.YG.BaseData;
 using Brivalin.Common.Price;
 
@@ -64,7 +64,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             }
             set
             {
-                order = value as GARTEVIOSpotOrder;
+                order = value as FXCSpotOrder;
                 // Order matters: initSummary reads the incoming value date before cal() and
                 // getDeal() replace it with the TOD date, and LoadData needs po and lastpx, which
                 // cal() sets.
@@ -171,7 +171,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             if (this.InvokeRequired)
             {
                 // Marshals onto the UI thread, because the result is written into inputBox1.
-                Galvefen.Foundation.Utils.Simple del = new Galvefen.Foundation.Utils.Simple(setInputPL1);
+                Ats.Foundation.Utils.Simple del = new Ats.Foundation.Utils.Simple(setInputPL1);
                 this.Invoke(del);
             }
             else
@@ -232,7 +232,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 po = new YgPositiondetailView();
                 // The earlier deal is fetched by the order's parent execution id; a null result
                 // makes the next line throw.
-                po = iGARTEVIODealBLLService.SelectYgPositiondetailViewByFatherID(order.FatherExecId);
+                po = iFXCDealBLLService.SelectYgPositiondetailViewByFatherID(order.FatherExecId);
                 lastpx = po.Lastpx == null ? 0 : (decimal)po.Lastpx;
 
 
@@ -318,7 +318,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             }
             else
             {
-                GARTEVIOSpotOrder order = obj as GARTEVIOSpotOrder;
+                FXCSpotOrder order = obj as FXCSpotOrder;
                 NoSideSpot noside = order.NoSides[0];
                 this.lbPairM.Text = order.Symbol.Replace("/", ".") + "-Market";
                 this.lbPairC.Text = order.Symbol.Replace("/", ".") + "-Client";
@@ -341,7 +341,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             {
                 decimal pow = decimal.Parse(Math.Pow(10, PointToSpotDps).ToString());
 
-                GARTEVIOSpotOrder order = obj as GARTEVIOSpotOrder;
+                FXCSpotOrder order = obj as FXCSpotOrder;
                 NoSideSpot noside = order.NoSides[0];
                 //判断买卖方用的价格
                 if (noside.Side == 2)
@@ -715,7 +715,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 Type = "01", IsCache = true
                
             };
-            Galvefen.Model.Pricing.ExtOfrPrice spotRateresponse = IExtPrice.GetNewPrice(para4spot);
+            Ats.Model.Pricing.ExtOfrPrice spotRateresponse = IExtPrice.GetNewPrice(para4spot);
             if (spotRateresponse != null)
             {
                 if (spotRateresponse.IsValid)
@@ -769,7 +769,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 Type = "02", IsCache = true
             };
             //取点数
-            Galvefen.Model.Pricing.ExtOfrPrice pointresponse = IExtPrice.GetNewPrice(para4point);
+            Ats.Model.Pricing.ExtOfrPrice pointresponse = IExtPrice.GetNewPrice(para4point);
             //市场点
             NoSideSpot noside = order.NoSides[0];
             if (pointresponse != null)
@@ -875,7 +875,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             };
 
 
-            Galvefen.Model.Pricing.ExtOfrPrice offsetPointResponse = IExtPrice.GetNewPrice(para4offsetpoint);
+            Ats.Model.Pricing.ExtOfrPrice offsetPointResponse = IExtPrice.GetNewPrice(para4offsetpoint);
             NoSideSpot noside = order.NoSides[0];
             if (offsetPointResponse != null)
             {

@@ -8,7 +8,7 @@ using Brivalin.YG.Plugin.Trading.FX.Spot.Model;
 using Brivalin.Common;
 using Brivalin.Quariro.Utils.UI.UserControls;
 using Brivalin.Common.Price.ExtPrice;
-using Galvefen.Model.YG;
+using Ats.Model.YG;
 using Brivalin.Common.YG.BaseData;
 using Brivalin.Common.Price;
 

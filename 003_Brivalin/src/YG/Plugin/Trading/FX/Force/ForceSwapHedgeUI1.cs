@@ -37,7 +37,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
         #region data
        
        
-        private IFXCDealBLLService iGARTEVIODealBLLService;
+        private IFXCDealBLLService iFXCDealBLLService;
         public Brivalin.Common.Price.ExtPrice.IExtPrice IExtPrice { get; set; }
         public Brivalin.Common.Calender.ICalender ICalender { get; set; }
         public Brivalin.Common.YG.BaseData.IYGTerm IYGTerm { get; set; }
@@ -47,11 +47,11 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
         {
             get
             {
-                return iGARTEVIODealBLLService;
+                return iFXCDealBLLService;
             }
             set
             {
-                iGARTEVIODealBLLService = value;
+                iFXCDealBLLService = value;
             }
         }
         private int SpotDps;
@@ -117,7 +117,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
         private bool isPrice4Changed = false;
         private bool isMargin1Changed = false;
         private bool isMargin2Changed = false;
-        private Brivalin.YG.Plugin.Trading.FX.Swap.Model.GARTEVIOSwapOrder order = null;
+        private Brivalin.YG.Plugin.Trading.FX.Swap.Model.FXCSwapOrder order = null;
         private IList<SummaryRow> _dealSummary = null;
         public int OrderHeight
         {
@@ -164,7 +164,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             {
                 // A cast with "as" yields null for any other order type. getDps would then fail on
                 // order.Symbol.
-                order = value as Brivalin.YG.Plugin.Trading.FX.Swap.Model.GARTEVIOSwapOrder;
+                order = value as Brivalin.YG.Plugin.Trading.FX.Swap.Model.FXCSwapOrder;
                 getDps();
                 initSummary();
                 cal();
@@ -971,7 +971,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 _dealSummary.Add(new SummaryRow("Client Group:", InquiryOrder.TakerGroup));
                 // The label text is "个人客户" for individual clients and "机构客户" for institutional
                 // clients.
-                _dealSummary.Add(new SummaryRow("Client Type:", iGARTEVIODealBLLService.IsYmClients(order.TakerID) ? "个人客户" : "机构客户"));
+                _dealSummary.Add(new SummaryRow("Client Type:", iFXCDealBLLService.IsYmClients(order.TakerID) ? "个人客户" : "机构客户"));
 
                 _dealSummary.Add(new SummaryRow("Trader:", Brivalin.Common.LocalEnv.UserInfo.UserName));
                 _dealSummary.Add(new SummaryRow("Trader Group:", Brivalin.Common.LocalEnv.UserInfo.GroupName));
@@ -985,7 +985,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                     string.Format("{0:N2}", order.NoSides[0].NearAmount1))));
                 _dealSummary.Add(new SummaryRow("Dealt Ccy:", order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1]));
                 _dealSummary.Add(new SummaryRow("Deal Amount:", string.Format("{0:N2}", order.NoSides[0].DealCCY == "1" ? order.NoSides[0].NearAmount1 : order.NoSides[0].NearAmount2)));
-                _dealSummary.Add(new SummaryRow("Instrument:", iGARTEVIODealBLLService.getSymbolGroupNameByid(order.MDGroup)));
+                _dealSummary.Add(new SummaryRow("Instrument:", iFXCDealBLLService.getSymbolGroupNameByid(order.MDGroup)));
                 _dealSummary.Add(new SummaryRow("Spot:", order.NoSides[0].spotRate.ToString()));
                 // AllInRate = spotRate + fwdPoint2 / 10^FwdToAllinDps.
                 _dealSummary.Add(new SummaryRow("AllInRate:", (order.NoSides[0].spotRate + (order.NoSides[0].fwdPoint2 / tickValue)).ToString()));
@@ -1013,7 +1013,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 po = new Ats.Model.YG.YgPositiondetailView();
                 // The new YgPositiondetailView above is immediately replaced by the service
                 // result. If the service returns null, the next line throws.
-                po = iGARTEVIODealBLLService.SelectYgPositiondetailViewByFatherID(order.FatherExecId);
+                po = iFXCDealBLLService.SelectYgPositiondetailViewByFatherID(order.FatherExecId);
                 lastpx = po.Farlastpx??0;
                 Brivalin.YG.Plugin.Trading.FX.Swap.Model.NoSideSwap ns = order.NoSides[0];
                 string SAmt1 = string.Format("{0:N2}", ns.NearAmount1);
@@ -1097,7 +1097,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             }
             else
             {
-                Brivalin.YG.Plugin.Trading.FX.Swap.Model.GARTEVIOSwapOrder fOrder = obj as Brivalin.YG.Plugin.Trading.FX.Swap.Model.GARTEVIOSwapOrder;
+                Brivalin.YG.Plugin.Trading.FX.Swap.Model.FXCSwapOrder fOrder = obj as Brivalin.YG.Plugin.Trading.FX.Swap.Model.FXCSwapOrder;
 
 
                 Brivalin.YG.Plugin.Trading.FX.Swap.Model.NoSideSwap ns = fOrder.NoSides[0];
@@ -1125,7 +1125,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 decimal temp = decimal.Parse(Math.Pow(10, (PointToSpotDps)).ToString());
 
 
-                Brivalin.YG.Plugin.Trading.FX.Swap.Model.GARTEVIOSwapOrder fOrder = obj as Brivalin.YG.Plugin.Trading.FX.Swap.Model.GARTEVIOSwapOrder;
+                Brivalin.YG.Plugin.Trading.FX.Swap.Model.FXCSwapOrder fOrder = obj as Brivalin.YG.Plugin.Trading.FX.Swap.Model.FXCSwapOrder;
 
 
                 Brivalin.YG.Plugin.Trading.FX.Swap.Model.NoSideSwap ns = fOrder.NoSides[0];

@@ -40,7 +40,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
 		        					MsgBox.InfoMsgBox(this, "未加载到symbol数据，请重新加载手工录入界面");
 		        				}  
 							if (comboBoxType.Text == "FXSPOT/FXFWD") {
-								GARTEVIOSpotOrder order = new GARTEVIOSpotOrder();
+								FXCSpotOrder order = new FXCSpotOrder();
 								NoSideSpot ns = new NoSideSpot();
 								List<NoSideSpot> l = new List<NoSideSpot>();
 								l.Add(ns);
@@ -191,7 +191,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
 									return;
 								}
 								
-								GARTEVIOSwapOrder order = new GARTEVIOSwapOrder();
+								FXCSwapOrder order = new FXCSwapOrder();
 								NoSideSwap ns = new NoSideSwap();
 								List<NoSideSwap> l = new List<NoSideSwap>();
 								l.Add(ns);

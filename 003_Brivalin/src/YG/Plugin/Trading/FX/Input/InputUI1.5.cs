@@ -33,10 +33,6 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
 {
     public partial class InputUI1 : XtraForm
     {
-        /// <summary>
-        /// 规则操作类
-        /// </summary>
-        public IFXCDealBLLService IFXCDealBLLService { get; set; }
         private void initSummary1()
         {
             try

@@ -60,7 +60,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
                         noSides.Add(noSideSpot);
                         order.NoSides = noSides;
 
-                        order.Action = YuKon.Plugin.Trading.Order.InquiryOrder.InquiryOrderAction.SubmitInput;
+                        order.Action = DalreTor.Plugin.Trading.Order.InquiryOrder.InquiryOrderAction.SubmitInput;
                         // Dates are held as "yyyy/MM/dd" text on the form and sent as "yyyyMMdd"
                         // by stripping the slashes.
                         noSideSpot.SpotDate = spotDate.Replace("/", "");
@@ -179,7 +179,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
                         // swap orders leave these fields unset.
                         order.OrdType = "N";
                         order.TypeOfEvent = "F";
-                        order.Action = YuKon.Plugin.Trading.Order.InquiryOrder.InquiryOrderAction.SubmitInput;
+                        order.Action = DalreTor.Plugin.Trading.Order.InquiryOrder.InquiryOrderAction.SubmitInput;
                         noSideNDF.SpotDate = spotDate.Replace("/", "");
                         noSideNDF.ValueDate = date.Replace("/", "");
                         noSideNDF.ValueDateTenor = tenor;
@@ -266,7 +266,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
                         List<NoSideSwap> noSideSwaps = new List<NoSideSwap>();
                         noSideSwaps.Add(noSideSwap);
                         order.NoSides = noSideSwaps;
-                        order.Action = YuKon.Plugin.Trading.Order.InquiryOrder.InquiryOrderAction.SubmitInput;
+                        order.Action = DalreTor.Plugin.Trading.Order.InquiryOrder.InquiryOrderAction.SubmitInput;
                         noSideSwap.SpotDate = spotDate.Replace("/", "");
                         noSideSwap.NearDate = date.Replace("/", "");
                         noSideSwap.NearDateTenor = tenor;

@@ -14,7 +14,7 @@ using Easychart.Finance.Win;
 using DevExpress.XtraCharts.Designer.Native;
 using Brivalin.Common;
 using Brivalin.DX.Common;
-using Galvefen.DAL.Interface;
+using Ats.DAL.Interface;
 
 namespace Brivalin.YG.Plugin.Trading.FX.Input
 {
@@ -37,16 +37,16 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
         public Brivalin.Common.YG.BaseData.IYGSymbolRtCache IYGSymbolRtCache { get; set; }
         public Brivalin.Common.Modifier.IModifier IModifier { get; set; }
         public IFXCDealBLLService IFXCDealBLLService { get; set; }
-        public Galvefen.DAL.Interface.BilateralOrderSvr.IBilateralOrderMnuSvrDALServer IBilateralOrderMnuSvrDALServer { get; set; }
+        public Ats.DAL.Interface.BilateralOrderSvr.IBilateralOrderMnuSvrDALServer IBilateralOrderMnuSvrDALServer { get; set; }
 
         public Brivalin.Common.YG.BaseData.IYGCurrency IYGCurrency { get; set; }
         public Brivalin.Common.YG.BaseData.IYGSymbolGroup IYGSymbolGroup { get; set; }
-        public List<Galvefen.Model.YG.YgSymbolRt> symbolListAll = new List<Galvefen.Model.YG.YgSymbolRt>();
-        public List<Galvefen.Model.YG.YgSymbolRt> symbolList = new List<Galvefen.Model.YG.YgSymbolRt>();
-        public List<Galvefen.Model.YG.YgSymbolGroup> symbolGroupList = new List<Galvefen.Model.YG.YgSymbolGroup>();
-        public List<Galvefen.Model.YG.YgTerm> yt = new List<Galvefen.Model.YG.YgTerm>();
-        private List<Galvefen.Model.GALVEFENGroup> GALVEFENGroupList = new List<Galvefen.Model.GALVEFENGroup>();
-        private List<Galvefen.Model.YG.YgAtsgroupSymbolgroup> YgAtsgroupSymbolgroupList = new List<Galvefen.Model.YG.YgAtsgroupSymbolgroup>();
+        public List<Ats.Model.YG.YgSymbolRt> symbolListAll = new List<Ats.Model.YG.YgSymbolRt>();
+        public List<Ats.Model.YG.YgSymbolRt> symbolList = new List<Ats.Model.YG.YgSymbolRt>();
+        public List<Ats.Model.YG.YgSymbolGroup> symbolGroupList = new List<Ats.Model.YG.YgSymbolGroup>();
+        public List<Ats.Model.YG.YgTerm> yt = new List<Ats.Model.YG.YgTerm>();
+        private List<Ats.Model.ATSGroup> ATSGroupList = new List<Ats.Model.ATSGroup>();
+        private List<Ats.Model.YG.YgAtsgroupSymbolgroup> YgAtsgroupSymbolgroupList = new List<Ats.Model.YG.YgAtsgroupSymbolgroup>();
         bool initFlag = false;
         bool typeFlag = false;
         public int side = 1;
@@ -56,10 +56,10 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
         string fwdToAllinDps;
         string pointToSpotDps;
         private bool haveDealPower = true;
-        List<Galvefen.Model.YG.YgCurrency> yc = new List<Galvefen.Model.YG.YgCurrency>();
+        List<Ats.Model.YG.YgCurrency> yc = new List<Ats.Model.YG.YgCurrency>();
         List<string> list = new List<string>();
-        List<Galvefen.Model.YG.YgSymbolRt> ly = new List<Galvefen.Model.YG.YgSymbolRt>();
-        List<Galvefen.Model.YG.YgSymbolRt> noly = new List<Galvefen.Model.YG.YgSymbolRt>();
+        List<Ats.Model.YG.YgSymbolRt> ly = new List<Ats.Model.YG.YgSymbolRt>();
+        List<Ats.Model.YG.YgSymbolRt> noly = new List<Ats.Model.YG.YgSymbolRt>();
         bool isNDF = false;
         bool isFlag = false;
         string TypeText = "FXSPOT/FXFWD";
@@ -84,7 +84,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
         bool isMargin1Changed = false;
         bool isMargin2Changed = false;
         bool isSwapAndSpotTenor = false;
-        int m_language = (Pingo.Utils.Public.EnvDef.CurrentLanguageType == Pingo.Utils.Public.Objects.LanguageType.Chinese ? 0 : 1);
+        int m_language = (Quariro.Utils.Public.EnvDef.CurrentLanguageType == Quariro.Utils.Public.Objects.LanguageType.Chinese ? 0 : 1);
         IList<Brivalin.DalreTor.Plugin.Trading.Order.Maker.SummaryRow> _dealSummary = null;
         bool isSwapFar = false;
         string dealId = "";
@@ -578,7 +578,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
                     {
                         // For type "N" the symbol group comes from the client record; a null
                         // ymclient would throw here and end up in the catch below.
-                        Galvefen.Model.DataManager.StaticData.YmClient ymclient = this.IFXCDealBLLService.SelectYmClientByAccount(accountUI.AccountNo);
+                        Ats.Model.DataManager.StaticData.YmClient ymclient = this.IFXCDealBLLService.SelectYmClientByAccount(accountUI.AccountNo);
                         if (string.IsNullOrEmpty(ymclient.SymbolGroupId))
                         {
                             Brivalin.Quariro.Utils.UI.Dialog.MsgBox.InfoMsgBox(this, "该用户未设置交易品种权限，请重新选择");
@@ -632,13 +632,13 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
         List<string> InstitutionalClients(string account)
         {
             List<string> li = new List<string>();
-            List<Galvefen.Model.YG.YgAtsuserSymbolgroup> us = IFXCDealBLLService.SelectYgAtsuserSymbolgroupByAccount(account);
+            List<Ats.Model.YG.YgAtsuserSymbolgroup> us = IFXCDealBLLService.SelectYgAtsuserSymbolgroupByAccount(account);
             if (us == null || us.Count == 0)
             {
             }
             else
             {
-                foreach (Galvefen.Model.YG.YgAtsuserSymbolgroup ygAtsuserSymbolgroup in us)
+                foreach (Ats.Model.YG.YgAtsuserSymbolgroup ygAtsuserSymbolgroup in us)
                 {
                     li.Add(ygAtsuserSymbolgroup.SymbolGroupId);
                 }
@@ -647,9 +647,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
         }
 
         /// <summary>
-        /// Resolves symbol groups for an GALVEFEN group at a location. When the group has no direct
+        /// Resolves symbol groups for an ATS group at a location. When the group has no direct
         /// mapping it walks up through Parentshortname until an ancestor has one; a root group
-        /// without a mapping, or a name absent from GALVEFENGroupList, yields an empty list. A cycle
+        /// without a mapping, or a name absent from ATSGroupList, yields an empty list. A cycle
         /// in the parent links would recurse until the stack overflows.
         /// </summary>
         List<string> symbolGroupID(string atsgroupshortname, string location)
@@ -664,15 +664,15 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
             }
             if (li.Count == 0)//没有设置组和品种权限的关系
             {
-                foreach (var galvefenGroup in GALVEFENGroupList)
+                foreach (var atsGroup in ATSGroupList)
                 {
-                    if (galvefenGroup.Shortname == atsgroupshortname && galvefenGroup.Location == location)
+                    if (atsGroup.Shortname == atsgroupshortname && atsGroup.Location == location)
                     {
-                        if (!string.IsNullOrEmpty(galvefenGroup.Parentshortname))
+                        if (!string.IsNullOrEmpty(atsGroup.Parentshortname))
                         {
                             // Only the first matching group entry is followed; later duplicates
                             // with the same short name and location are not consulted.
-                            return symbolGroupID(galvefenGroup.Parentshortname, location);
+                            return symbolGroupID(atsGroup.Parentshortname, location);
                         }
                         else
                         {
@@ -692,14 +692,14 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
         {
             if (InvokeRequired)
             {
-                Galvefen.Foundation.Utils.Simple si = new Galvefen.Foundation.Utils.Simple(bindAccount);
+                Ats.Foundation.Utils.Simple si = new Ats.Foundation.Utils.Simple(bindAccount);
                 Invoke(si);
             }
             else
             {
-                IList<Galvefen.Model.YG.YgAccount> li = IMakerBLLService.SelectAccount();
+                IList<Ats.Model.YG.YgAccount> li = IMakerBLLService.SelectAccount();
                 List<string> list = new List<string>();
-                foreach (Galvefen.Model.YG.YgAccount account in li)
+                foreach (Ats.Model.YG.YgAccount account in li)
                 {
                     list.Add(account.Shortname);
                 }
@@ -721,7 +721,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
         {
             if (InvokeRequired)
             {
-                Galvefen.Foundation.Utils.Simple si = new Galvefen.Foundation.Utils.Simple(load);
+                Ats.Foundation.Utils.Simple si = new Ats.Foundation.Utils.Simple(load);
                 Invoke(si);
             }
             else
@@ -737,7 +737,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
                 // list is a field and is never cleared, so calling load again would add the NDF
                 // currencies a second time; that is harmless for the Contains checks but grows the
                 // list.
-                foreach (Galvefen.Model.YG.YgCurrency i in yc)
+                foreach (Ats.Model.YG.YgCurrency i in yc)
                     list.Add(i.Shortname);
                 foreach (string i in list)
                 {

@@ -21,7 +21,7 @@ using System.Drawing;
 using DevExpress.XtraEditors;
 using System.Data;
 using Brivalin.Frame.Utils;
-using Galvefen.Foundation.Utils;
+using Ats.Foundation.Utils;
 
 namespace Brivalin.YG.Plugin.Trading.LimitDeal.LimitOrderMonitor
 {
@@ -128,7 +128,7 @@ namespace Brivalin.YG.Plugin.Trading.LimitDeal.LimitOrderMonitor
             // has been rebound on the UI thread.
             if (InvokeRequired)
             {
-                Galvefen.Foundation.Utils.Simple funtion = new Galvefen.Foundation.Utils.Simple(refreshGridControl);
+                Ats.Foundation.Utils.Simple funtion = new Ats.Foundation.Utils.Simple(refreshGridControl);
                 Invoke(funtion, null);
             }
             else
@@ -146,8 +146,8 @@ namespace Brivalin.YG.Plugin.Trading.LimitDeal.LimitOrderMonitor
             //加载全部委托单
             list =  ILimitOrderMonitorHandler.GetAllOrders();
            //加载买卖方向和执行类型的选项值
-           List<Galvefen.Model.Common.Adbchoicesvalues> ordersideLsit = IAdbChoices.GetAdbchoicesvalues("YG_ORDERSIDE");
-            List<Galvefen.Model.Common.Adbchoicesvalues> execinstLsit = IAdbChoices.GetAdbchoicesvalues("YG_EXECINST");
+           List<Ats.Model.Common.Adbchoicesvalues> ordersideLsit = IAdbChoices.GetAdbchoicesvalues("YG_ORDERSIDE");
+            List<Ats.Model.Common.Adbchoicesvalues> execinstLsit = IAdbChoices.GetAdbchoicesvalues("YG_EXECINST");
             // The side and ExecInst display maps are filled before the first refresh, since
             // drawing a cell reads them.
             BindAdbchoicesvalues(ordersideLsit, execinstLsit);
@@ -165,11 +165,11 @@ namespace Brivalin.YG.Plugin.Trading.LimitDeal.LimitOrderMonitor
         /// <summary>
         /// A null choice list leaves its map empty.
         /// </summary>
-        private void BindAdbchoicesvalues(List<Galvefen.Model.Common.Adbchoicesvalues> ordersideLsit, List<Galvefen.Model.Common.Adbchoicesvalues> execinstLsit)
+        private void BindAdbchoicesvalues(List<Ats.Model.Common.Adbchoicesvalues> ordersideLsit, List<Ats.Model.Common.Adbchoicesvalues> execinstLsit)
         {
             if (ordersideLsit != null)
             {
-                foreach (Galvefen.Model.Common.Adbchoicesvalues rt in ordersideLsit)
+                foreach (Ats.Model.Common.Adbchoicesvalues rt in ordersideLsit)
                 {
                     ordersideMap.Add(rt.Internalvalue, rt.Itemdisplayname);
                 }
@@ -177,7 +177,7 @@ namespace Brivalin.YG.Plugin.Trading.LimitDeal.LimitOrderMonitor
 
             if (execinstLsit != null)
             {
-                foreach (Galvefen.Model.Common.Adbchoicesvalues rt in execinstLsit)
+                foreach (Ats.Model.Common.Adbchoicesvalues rt in execinstLsit)
                 {
                     execinstMap.Add(rt.Internalvalue, rt.Itemdisplayname);
                 }
@@ -189,7 +189,7 @@ namespace Brivalin.YG.Plugin.Trading.LimitDeal.LimitOrderMonitor
         /// </summary>
         /// <param name="priceType">行情参数.type</param>
         /// <param name="symbolRt">币种产品数据</param>
-        private PriceParas getPriceParas(string priceType, Galvefen.Model.YG.YgSymbolRt symbolRt )
+        private PriceParas getPriceParas(string priceType, Ats.Model.YG.YgSymbolRt symbolRt )
         {
             PriceParas priceParas = new PriceParas();
             // Every subscribe, unsubscribe and price lookup uses type "01" built from the same
@@ -206,7 +206,7 @@ namespace Brivalin.YG.Plugin.Trading.LimitDeal.LimitOrderMonitor
         /// <summary>
         /// 查询最新数据,并获取全局买卖价
         /// </summary>
-        private void setPrice(List<Galvefen.Model.YG.YgSymbolRt> YgSymbolRtList)
+        private void setPrice(List<Ats.Model.YG.YgSymbolRt> YgSymbolRtList)
         {
           
            
@@ -217,7 +217,7 @@ namespace Brivalin.YG.Plugin.Trading.LimitDeal.LimitOrderMonitor
 
                         if (deal.Symbol == rt.Symbol)
                         {
-                            Galvefen.Model.Pricing.ExtOfrPrice price = IExtPrice.GetNewPrice(getPriceParas("01", rt));
+                            Ats.Model.Pricing.ExtOfrPrice price = IExtPrice.GetNewPrice(getPriceParas("01", rt));
                             //初始化买卖价
                             if (price != null)
                             {
@@ -248,7 +248,7 @@ namespace Brivalin.YG.Plugin.Trading.LimitDeal.LimitOrderMonitor
         /// <summary>
         /// 根据查询到的币种产品进行行情订阅
         /// </summary>
-        private void BindSymbol(List<Galvefen.Model.YG.YgSymbolRt> YgSymbolRtList)
+        private void BindSymbol(List<Ats.Model.YG.YgSymbolRt> YgSymbolRtList)
         {
             // With no permitted symbols nothing is subscribed and ccyMap stays empty.
             if (YgSymbolRtList.Count > 0)
@@ -402,7 +402,7 @@ namespace Brivalin.YG.Plugin.Trading.LimitDeal.LimitOrderMonitor
             }
         }
 
-        public void OnPrice(Galvefen.Model.Pricing.ExtOfrPrice price)
+        public void OnPrice(Ats.Model.Pricing.ExtOfrPrice price)
         {
             //防止界面没有创建,更新行情时序列化异常问题
             if(!this.IsDisposed && this.IsHandleCreated)
@@ -444,20 +444,20 @@ namespace Brivalin.YG.Plugin.Trading.LimitDeal.LimitOrderMonitor
 
 
 
-        private Galvefen.Foundation.Utils.BidirectionalMapping<string, string> YgSymbolMap = new Galvefen.Foundation.Utils.BidirectionalMapping<string, string>();
+        private Ats.Foundation.Utils.BidirectionalMapping<string, string> YgSymbolMap = new Ats.Foundation.Utils.BidirectionalMapping<string, string>();
         //记录最新的买方价
-        private Galvefen.Foundation.Utils.BidirectionalMapping<string, decimal> SpotBuyMap = new Galvefen.Foundation.Utils.BidirectionalMapping<string, decimal>();
+        private Ats.Foundation.Utils.BidirectionalMapping<string, decimal> SpotBuyMap = new Ats.Foundation.Utils.BidirectionalMapping<string, decimal>();
         //记录最新的卖方价
-        private Galvefen.Foundation.Utils.BidirectionalMapping<string, decimal> SpotSellMap = new Galvefen.Foundation.Utils.BidirectionalMapping<string, decimal>();
+        private Ats.Foundation.Utils.BidirectionalMapping<string, decimal> SpotSellMap = new Ats.Foundation.Utils.BidirectionalMapping<string, decimal>();
         //记录币对的当前订阅数量.当数量为1时,可以进行退订操作(配置通道时,数据库不存在重复数据)
-        private Galvefen.Foundation.Utils.BidirectionalMapping<string, int> ccyMap = new Galvefen.Foundation.Utils.BidirectionalMapping<string, int>();
+        private Ats.Foundation.Utils.BidirectionalMapping<string, int> ccyMap = new Ats.Foundation.Utils.BidirectionalMapping<string, int>();
 
-        private Galvefen.Foundation.Utils.BidirectionalMapping<string, string> ordersideMap = new Galvefen.Foundation.Utils.BidirectionalMapping<string, string>();
-        private Galvefen.Foundation.Utils.BidirectionalMapping<string, string> execinstMap = new Galvefen.Foundation.Utils.BidirectionalMapping<string, string>();
+        private Ats.Foundation.Utils.BidirectionalMapping<string, string> ordersideMap = new Ats.Foundation.Utils.BidirectionalMapping<string, string>();
+        private Ats.Foundation.Utils.BidirectionalMapping<string, string> execinstMap = new Ats.Foundation.Utils.BidirectionalMapping<string, string>();
         /// <summary>
         /// 缓存币种产品表数据
         /// </summary>
-        private List<Galvefen.Model.YG.YgSymbolRt> YgSymbolRtList = new List<Galvefen.Model.YG.YgSymbolRt>();
+        private List<Ats.Model.YG.YgSymbolRt> YgSymbolRtList = new List<Ats.Model.YG.YgSymbolRt>();
         private List<DalreTorFXDeal> list = new List<DalreTorFXDeal>();
        
         private List<String> ccyList = new List<string>();

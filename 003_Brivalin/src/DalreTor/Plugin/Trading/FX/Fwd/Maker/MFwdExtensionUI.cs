@@ -11,13 +11,13 @@ using Brivalin.Common;
 using Brivalin.DalreTor.Plugin.Trading.Order.Quoter;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker.RoundTrimmerRules;
-using Galvefen.Model.Pricing;
+using Ats.Model.Pricing;
 using Brivalin.Common.Price;
 using Brivalin.DalreTor.Plugin.Trading.Utils;
-using Galvefen.Model.Blender;
+using Ats.Model.Blender;
 using Brivalin.DalreTor.Plugin.Trading.Price.RatePanel;
-using Galvefen.Model.DataManager.StaticData;
-using Galvefen.DAL.Interface.Maintenance;
+using Ats.Model.DataManager.StaticData;
+using Ats.DAL.Interface.Maintenance;
 using Brivalin.DalreTor.Plugin.Trading.Order;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
@@ -69,7 +69,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
         private int fwdDps = 2;
         private int spotDps = 4;
 
-        private YukonDealFxfwd po = null;
+        private DalretorDealFxfwd po = null;
 
         private DealSummaryUI summaryUI = new DealSummaryUI();
 
@@ -700,7 +700,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
                     ISymbol = SpringHelper.GetObject<ISymbol>("PairSymbol");
                 fwdDps = ISymbol.GetFwdDps(order.Symbol);
                 spotDps = ISymbol.GetDps(order.Symbol);
-                po = ifwdBLLService.SelectYukonDealFxfwdByFatherID(order.FatherExecId);
+                po = ifwdBLLService.SelectDalretorDealFxfwdByFatherID(order.FatherExecId);
                 // When the original deal has no rate, lastpx becomes 0; the remainder maths in
                 // LoadData then divides by it.
                 lastpx = po.Lastpx.HasValue ? po.Lastpx.Value : 0;

@@ -46,7 +46,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
         /// </summary>
         TenorUtil tenorUtil = new TenorUtil();
 
-        private YukonDealFxfwd po = null;
+        private DalretorDealFxfwd po = null;
 
         private FXFwdOrder order = null;
 
@@ -600,7 +600,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
                     ISymbol = Brivalin.Common.Core.SpringHelper.GetObject<Brivalin.Common.Price.ISymbol>("PairSymbol");
                 fwdDps = ISymbol.GetFwdDps(order.Symbol);
                 spotDps = ISymbol.GetDps(order.Symbol);
-                po = IFwdBLLService.SelectYukonDealFxfwdByFatherID(order.FatherExecId);
+                po = IFwdBLLService.SelectDalretorDealFxfwdByFatherID(order.FatherExecId);
                 lastpx = po.Lastpx != null ? po.Lastpx.Value : 0;
                 NoSideFwd buyNo = order.NoSides[0];
                 string format = "{0:N" + buyNo.AmountDps + "}";

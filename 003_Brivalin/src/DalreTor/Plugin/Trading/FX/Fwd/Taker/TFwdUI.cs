@@ -7,7 +7,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Galvefen.Model.Blender;
+using Ats.Model.Blender;
 using Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Model;
 using Brivalin.Common.Core;
 using Brivalin.DalreTor.Plugin.Trading.Order;
@@ -462,12 +462,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Taker
                 IsCache = true
             };
 
-            Galvefen.Model.Pricing.OfrRate rate = this.IPrice.GetNewPrice(para);
+            Ats.Model.Pricing.OfrRate rate = this.IPrice.GetNewPrice(para);
             // With no entries, the previous MktBidPx/MktOfferPx stay in place. A later entry of
             // the same side overwrites an earlier one.
             if (rate != null && rate.NOMDEntries != null && rate.NOMDEntries.Count > 0)
             {
-                foreach (Galvefen.Model.Pricing.MDEntrie entry in rate.NOMDEntries)
+                foreach (Ats.Model.Pricing.MDEntrie entry in rate.NOMDEntries)
                 {
                     if ("B".Equals(entry.BySlDrc_Cd))
                     {

@@ -11,11 +11,11 @@ using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using Brivalin.DalreTor.Plugin.Trading.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Galvefen.Foundation.Common.FxOptionPricing.Model;
-using Galvefen.Foundation.Utils;
+using Ats.Foundation.Common.FxOptionPricing.Model;
+using Ats.Foundation.Utils;
 using Brivalin.Common.Price;
-using Galvefen.Model.DalreTor;
-using Galvefen.Model.Pricing;
+using Ats.Model.DalreTor;
+using Ats.Model.Pricing;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Model;
 using Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.UI;
@@ -27,7 +27,7 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
-using Galvefen.Foundation.Utils;
+using Ats.Foundation.Utils;
 using Brivalin.DalreTor.Plugin.Trading.Utils;
 
 
@@ -206,7 +206,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
         private List<string> calcBasisIndex = new List<string>() { "B", "M" };
         private List<string> payReceive = new List<string>() { "pay", "receive" };
         private string currency = "USD";
-        private void addDic(BidirectionalMapping<string, string> dic, List<Galvefen.Model.Common.Adbchoicesvalues> adb){
+        private void addDic(BidirectionalMapping<string, string> dic, List<Ats.Model.Common.Adbchoicesvalues> adb){
             if(dic!=null&&adb!=null){
                 foreach(var a in adb){
                     dic.Add(a.Itemdisplayname,a.Internalvalue);
@@ -241,18 +241,18 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
         /// </summary>
         private void init() {
             
-            List<Galvefen.Model.Common.Adbchoicesvalues> NominalExchange = this.IrsCrsBLLService.GetAdbchoicesvalues("NominalExchange");
-            List<Galvefen.Model.Common.Adbchoicesvalues> Frequency = this.IrsCrsBLLService.GetAdbchoicesvalues("Frequency");
-            List<Galvefen.Model.Common.Adbchoicesvalues> Basis = this.IrsCrsBLLService.GetAdbchoicesvalues("Basis");
-            List<Galvefen.Model.Common.Adbchoicesvalues> FixedFloating = this.IrsCrsBLLService.GetAdbchoicesvalues("FixedFloating");
-            List<Galvefen.Model.Common.Adbchoicesvalues> requestforquote = this.IrsCrsBLLService.GetAdbchoicesvalues("requestforquote");
-            List<Galvefen.Model.Common.Adbchoicesvalues> PayReceive = this.IrsCrsBLLService.GetAdbchoicesvalues("PayReceive");
-            List<Galvefen.Model.Common.Adbchoicesvalues> FixingRule = this.IrsCrsBLLService.GetAdbchoicesvalues("FixingRule");
+            List<Ats.Model.Common.Adbchoicesvalues> NominalExchange = this.IrsCrsBLLService.GetAdbchoicesvalues("NominalExchange");
+            List<Ats.Model.Common.Adbchoicesvalues> Frequency = this.IrsCrsBLLService.GetAdbchoicesvalues("Frequency");
+            List<Ats.Model.Common.Adbchoicesvalues> Basis = this.IrsCrsBLLService.GetAdbchoicesvalues("Basis");
+            List<Ats.Model.Common.Adbchoicesvalues> FixedFloating = this.IrsCrsBLLService.GetAdbchoicesvalues("FixedFloating");
+            List<Ats.Model.Common.Adbchoicesvalues> requestforquote = this.IrsCrsBLLService.GetAdbchoicesvalues("requestforquote");
+            List<Ats.Model.Common.Adbchoicesvalues> PayReceive = this.IrsCrsBLLService.GetAdbchoicesvalues("PayReceive");
+            List<Ats.Model.Common.Adbchoicesvalues> FixingRule = this.IrsCrsBLLService.GetAdbchoicesvalues("FixingRule");
             
 			dicVolsurface = new Dictionary<string, List<Curves>>();
             List<Curves> Curvess = this.IrsCrsBLLService.selectCurves();
 
-            List<Galvefen.Model.Common.Adbchoicesvalues> Frequencys = this.IrsCrsBLLService.GetAdbchoicesvalues("Frequency"); //dicFreq
+            List<Ats.Model.Common.Adbchoicesvalues> Frequencys = this.IrsCrsBLLService.GetAdbchoicesvalues("Frequency"); //dicFreq
             curvesList = this.IrsCrsBLLService.selectCurves();
             // Duplicate display names are skipped, so the first Choiceorder for a name wins.
             foreach(var a in Frequencys){

@@ -54,7 +54,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
         private FXOptionalFwdOrder order = null;
         private IList<SummaryRow> _dealSummary = null;
 
-        private YukonDealFxfwd po = null; private bool isPrice1Changed = false;
+        private DalretorDealFxfwd po = null; private bool isPrice1Changed = false;
         private bool isPrice2Changed = false;
         private bool isPrice3Changed = false;
         private bool isPrice4Changed = false;
@@ -68,7 +68,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
 
         #region public data
         /// <summary>
-        /// YukonServer端fwdService 入口
+        /// DalretorServer端fwdService 入口
         /// </summary>
         public IFwdBLLService IFwdBLLService { get { return ifwdBLLService; } set { ifwdBLLService = value; } }
         public int OrderHeight { get { return orderHeight; } set { orderHeight = value; } }
@@ -648,7 +648,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
         {
             if (order != null)
             {
-                po = ifwdBLLService.SelectYukonDealFxfwdByFatherID(order.FatherExecId);
+                po = ifwdBLLService.SelectDalretorDealFxfwdByFatherID(order.FatherExecId);
                 lastpx = po.Lastpx.HasValue ? po.Lastpx.Value : 0;
                 NoSideOptionalFwd noSideFxfwd = order.NoSides[0];
                 string amount = string.Format("{0:N" + noSideFxfwd.AmountDps + "}", noSideFxfwd.OrderQty);

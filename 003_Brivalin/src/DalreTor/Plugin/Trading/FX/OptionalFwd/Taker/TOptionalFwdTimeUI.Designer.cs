@@ -672,7 +672,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
         private DevExpress.XtraEditors.LabelControl labelControl4;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider dxErrorProvider1;
-        private Pingo.Utils.UI.Inputbox.MdtInputDateEx endPeriodDate;
+        private Quariro.Utils.UI.Inputbox.MdtInputDateEx endPeriodDate;
         private DevExpress.XtraEditors.ComboBoxEdit endCobType;
     }
 }

@@ -115,10 +115,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
         {
             if (order != null)
             {
-                YukonDealFxfwd model = ifwdBLLService.SelectYukonDealFxfwdByFatherID(order.FatherExecId);
+                DalretorDealFxfwd model = ifwdBLLService.SelectDalretorDealFxfwdByFatherID(order.FatherExecId);
                 if (order.IsFromDealLog == "Y")
                 {
-                    YukonDealFxfwd newModel = ifwdBLLService.SelectYukonDealFxfwdByFatherID(order.Gid);
+                    DalretorDealFxfwd newModel = ifwdBLLService.SelectDalretorDealFxfwdByFatherID(order.Gid);
                     if (model != null)
                     {
                         //设置deal summary
@@ -524,7 +524,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
                 var no = order.NoSides[0];
                 if (order.IsFromDealLog == "Y")
                 {
-                    YukonDealFxfwd newModel = ifwdBLLService.SelectYukonDealFxfwdByFatherID(order.Gid);
+                    DalretorDealFxfwd newModel = ifwdBLLService.SelectDalretorDealFxfwdByFatherID(order.Gid);
                     // All three flags are set so the amount and date handlers ignore the values
                     // loaded below. They are cleared once loading is done.
                     isEditAmount1 = true;

@@ -8,13 +8,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
     /// Static two-level cache keyed by "type.pair.spreadType" then by message Key; not locked, so
     /// concurrent callers need their own synchronisation.
     /// </summary>
-    public class YukonDataCache
+    public class DalretorDataCache
     {
         private static Dictionary<string, bool> dic = new Dictionary<string, bool>();
 
         private static Dictionary<string, Dictionary<string, MQMessageBo>> dicDataCache = new Dictionary<string, Dictionary<string, MQMessageBo>>();
 
-        private YukonDataCache()
+        private DalretorDataCache()
         {
 
         }

@@ -2,11 +2,11 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-using Galvefen.Foundation.Utils.Logger;
+using Ats.Foundation.Utils.Logger;
 
 namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
 {
-    public class YukonLogHelper
+    public class DalretorLogHelper
     {
         private static string sysStartupPath;
 
@@ -14,12 +14,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
 
         private static object lockObject;
 
-        private YukonLogHelper()
+        private DalretorLogHelper()
         {
             
         }
 
-        static YukonLogHelper()
+        static DalretorLogHelper()
         {
             sysStartupPath = Application.StartupPath;
             isWriteFile = true;

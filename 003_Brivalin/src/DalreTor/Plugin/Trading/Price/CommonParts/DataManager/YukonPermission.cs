@@ -5,11 +5,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
     /// <summary>
     /// Permission flags are read once in the static constructor and fixed for the process lifetime.
     /// </summary>
-    public class YukonPermission
+    public class DalretorPermission
     {
         private static bool[] flag;
 
-        static YukonPermission()
+        static DalretorPermission()
         {
             // Array size must cover the highest index used, 29; a new flag needs a larger size.
             flag = new bool[30];

@@ -3,19 +3,19 @@ using System.Reflection;
 
 namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
 {
-    public class YukonSimulateToolHelper
+    public class DalretorSimulateToolHelper
     {
-        private YukonSimulateToolHelper()
+        private DalretorSimulateToolHelper()
         {
 
         }
 
-        private static IYukonSimulateTool m_instance;
+        private static IDalretorSimulateTool m_instance;
         /// <summary>
         /// Lazily created with double-checked locking; stays null if loading fails, and since null
         /// is cached every later read retries the load.
         /// </summary>
-        public static IYukonSimulateTool Instance
+        public static IDalretorSimulateTool Instance
         {
             get
             {
@@ -38,9 +38,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
         /// </summary>
         private static object o = new object();
 
-        private static IYukonSimulateTool createPboxSimulateToolClient()
+        private static IDalretorSimulateTool createPboxSimulateToolClient()
         {
-            IYukonSimulateTool ins = null;
+            IDalretorSimulateTool ins = null;
 
             try
             {
@@ -52,8 +52,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
                 Assembly asm = Assembly.LoadFrom(plugin);
 
                 // The type name is matched ignoring case; a type that does not implement
-                // IYukonSimulateTool yields null without an exception.
-                ins = asm.CreateInstance("PboxSimulateTool.PboxSimulateToolClient", true) as IYukonSimulateTool;
+                // IDalretorSimulateTool yields null without an exception.
+                ins = asm.CreateInstance("PboxSimulateTool.PboxSimulateToolClient", true) as IDalretorSimulateTool;
             }
             catch (Exception ex)
             {

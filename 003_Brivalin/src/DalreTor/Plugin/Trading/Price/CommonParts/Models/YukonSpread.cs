@@ -8,7 +8,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.Models
     /// Changing an AttributeName stops existing XML from loading that value, but renaming a
     /// property does not.
     /// </summary>
-    public class YukonSpread
+    public class DalretorSpread
     {
         string m_intrumentShortName = "";
         [XmlAttribute(AttributeName = "INSTRUMENT_SHORTNAME")]

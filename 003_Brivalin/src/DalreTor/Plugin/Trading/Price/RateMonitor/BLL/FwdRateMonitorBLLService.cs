@@ -153,8 +153,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             foreach (string p in showPairs)
             {
                 // showPairs must not be null; the foreach would throw before anything is loaded.
-                bool isLoadFwd = YukonDataCache.IsLoadDB(pricecategroyName, p, SpreadType.FWD);
-                bool isLoadSwap = YukonDataCache.IsLoadDB(pricecategroyName, p, SpreadType.SWAP);
+                bool isLoadFwd = DalretorDataCache.IsLoadDB(pricecategroyName, p, SpreadType.FWD);
+                bool isLoadSwap = DalretorDataCache.IsLoadDB(pricecategroyName, p, SpreadType.SWAP);
                 // A pair is reloaded when either its FWD or its SWAP side is not yet marked as
                 // loaded, so a pair never ends up half loaded from this method.
                 if ((!isLoadFwd) || (!isLoadSwap))
@@ -173,12 +173,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 // Every pair in needLoadPair is marked loaded for both spread types, including
                 // pairs for which no quote came back, so they are not queried again on the next
                 // call.
-                YukonDataCache.LoadDB(pricecategroyName, needLoadPair.ToArray(), new string[2] { SpreadType.FWD, SpreadType.SWAP });
+                DalretorDataCache.LoadDB(pricecategroyName, needLoadPair.ToArray(), new string[2] { SpreadType.FWD, SpreadType.SWAP });
             }
 
             // Reads all requested pairs from the cache, both the ones just loaded and the ones
             // that were already cached.
-            IList<MQMessageBo> cacheNewData = YukonDataCache.Get(pricecategroyName, showPairs, new string[2] { SpreadType.FWD, SpreadType.SWAP });
+            IList<MQMessageBo> cacheNewData = DalretorDataCache.Get(pricecategroyName, showPairs, new string[2] { SpreadType.FWD, SpreadType.SWAP });
 
             return cacheNewData;
         }
@@ -202,7 +202,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 m.Status = f.Status; 
                 m.UserName = f.UserName;
                 m.Dps_1 = f.Dps_1;
-                YukonDataCache.Set(m);
+                DalretorDataCache.Set(m);
             }
         }
 

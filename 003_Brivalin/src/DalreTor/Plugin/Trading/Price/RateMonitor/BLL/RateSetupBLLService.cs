@@ -175,12 +175,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             bool result = false;
             try
             {
-                IList<YukonSpread> spreadlist = new List<YukonSpread>();
+                IList<DalretorSpread> spreadlist = new List<DalretorSpread>();
                 // Only changed rows produce records. One changed spot row plus two changed forward
                 // rows gives 3 + 2 + 2 = 7 records.
                 if (ss.IsChanged)
                 {
-                    YukonSpread yps1 = new YukonSpread();
+                    DalretorSpread yps1 = new DalretorSpread();
                     yps1.IntrumentShortName = ss.PriceCategroyName;
                     yps1.ArithmeticShortName = ss.ArtithmeticName;
                     yps1.PairShortName = ss.PairName;
@@ -190,7 +190,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                     yps1.Fid = "BID_SPREAD";
                     yps1.SpreadType = SpreadType.SPOT;
                     yps1.Value = ss.BidSpread;
-                    YukonSpread yps2 = new YukonSpread();
+                    DalretorSpread yps2 = new DalretorSpread();
                     yps2.IntrumentShortName = ss.PriceCategroyName;
                     yps2.ArithmeticShortName = ss.ArtithmeticName;
                     yps2.PairShortName = ss.PairName;
@@ -198,7 +198,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                     yps2.Fid = "ASK_SPREAD";
                     yps2.SpreadType = SpreadType.SPOT;
                     yps2.Value = ss.AskSpread;
-                    YukonSpread yps3 = new YukonSpread();
+                    DalretorSpread yps3 = new DalretorSpread();
                     yps3.IntrumentShortName = ss.PriceCategroyName;
                     yps3.ArithmeticShortName = ss.ArtithmeticName;
                     yps3.PairShortName = ss.PairName;
@@ -219,8 +219,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 {
                     if (f.IsChanged)
                     {
-                        YukonSpread yps1 = new YukonSpread();
-                        YukonSpread yps2 = new YukonSpread();
+                        DalretorSpread yps1 = new DalretorSpread();
+                        DalretorSpread yps2 = new DalretorSpread();
                         yps1.ArithmeticShortName = yps2.ArithmeticShortName = f.ArtithmeticName;
                         yps1.IntrumentShortName = yps2.IntrumentShortName = f.PriceCategroyName;
                         yps1.PairShortName = yps2.PairShortName = f.PairName;
@@ -251,8 +251,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 {
                     if (s.IsChanged)
                     {
-                        YukonSpread yps1 = new YukonSpread();
-                        YukonSpread yps2 = new YukonSpread();
+                        DalretorSpread yps1 = new DalretorSpread();
+                        DalretorSpread yps2 = new DalretorSpread();
                         yps1.ArithmeticShortName = yps2.ArithmeticShortName = s.ArtithmeticName;
                         yps1.IntrumentShortName = yps2.IntrumentShortName = s.PriceCategroyName;
                         yps1.PairShortName = yps2.PairShortName = s.PairName;
@@ -280,7 +280,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                     return result;
                 }
                 IList<Dictionary<string, string>> newdiclist = new List<Dictionary<string, string>>();
-                foreach (YukonSpread yps in spreadlist)
+                foreach (DalretorSpread yps in spreadlist)
                 {
                     // Each record becomes one field-name to text map. The keys are fixed and
                     // distinct, so Add cannot hit a duplicate.

@@ -181,7 +181,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             {
                 // Only pairs for which IsLoadDB reports false are collected, so pairs already in
                 // the cache are not fetched again.
-                bool blLoadDB = YukonDataCache.IsLoadDB(pricecategroyName, pairsnameitem, SpreadType.SPOT);
+                bool blLoadDB = DalretorDataCache.IsLoadDB(pricecategroyName, pairsnameitem, SpreadType.SPOT);
                 if (!blLoadDB)
                 {
                     loadDBPairList.Add(pairsnameitem);
@@ -198,12 +198,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 //加载数据到内存
                 spotSpreadCache(lt);
                 //加载状态到内存
-                YukonDataCache.LoadDB(pricecategroyName, loadDBPairList.ToArray(), new string[] { SpreadType.SPOT });
+                DalretorDataCache.LoadDB(pricecategroyName, loadDBPairList.ToArray(), new string[] { SpreadType.SPOT });
                 #endregion
             }
             // Answers from the cache for every requested pair, both the ones just loaded and the
             // ones loaded earlier.
-            return YukonDataCache.Get(pricecategroyName, showPairs, new string[] { SpreadType.SPOT });
+            return DalretorDataCache.Get(pricecategroyName, showPairs, new string[] { SpreadType.SPOT });
         }
 
         private void spotSpreadCache(IList<SpotSpread> lt)
@@ -222,7 +222,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 mq.Tenor = "SPOT";
                 mq.Pair = item.PairName;
 
-                // The category name is stored in Type, which is the key YukonDataCache.Get is
+                // The category name is stored in Type, which is the key DalretorDataCache.Get is
                 // queried with.
                 mq.Type = item.PriceCategroyName;
                 mq.Time = item.Time;
@@ -238,7 +238,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 mq.Bid2Pt = item.BidSpread2;
                 mq.Ask2Pt = item.AskSpread2;
 
-                YukonDataCache.Set(mq);
+                DalretorDataCache.Set(mq);
             }
         }
         /// <summary>

@@ -11,7 +11,7 @@ using DevExpress.XtraEditors.ViewInfo;
 using System.Security.Permissions;
 using Brivalin.Common.Utilities;
 using Brivalin.Foundation.Common;
-using Galvefen.Foundation.Common.Prohibit;
+using Ats.Foundation.Common.Prohibit;
 using Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.Models;
 using Brivalin.Foundation;
 

@@ -455,7 +455,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.RateSetup
         {
             if (string.IsNullOrEmpty(priceCategroyName))
             {
-                Pingo.Utils.UI.Dialog.MsgBox.InfoMsgBox("Warning", new string[]{"Please Select One PriceCategroy", "请选择一个点差类型!"});
+                Quariro.Utils.UI.Dialog.MsgBox.InfoMsgBox("Warning", new string[]{"Please Select One PriceCategroy", "请选择一个点差类型!"});
                 return;
             }
             try
@@ -469,7 +469,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.RateSetup
                     {
                         RateModifySettingChanged();
                     }
-                    Pingo.Utils.UI.Dialog.MsgBox.InfoMsgBox("Info", new string[]{"Update Success", "更新成功"});
+                    Quariro.Utils.UI.Dialog.MsgBox.InfoMsgBox("Info", new string[]{"Update Success", "更新成功"});
                 }
             }
             catch (Exception exp) { Console.WriteLine(exp.Message); }

@@ -10,7 +10,7 @@ using Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager;
 using Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.Interface;
 using Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.Models;
 using Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.Models;
-using Galvefen.Pingo.Common;
+using Ats.Pingo.Common;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;

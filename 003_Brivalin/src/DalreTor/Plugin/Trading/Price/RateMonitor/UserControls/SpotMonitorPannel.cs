@@ -95,7 +95,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.UserControls
         {
             try
             {
-                YukonLogHelper.Info(string.Format(@"初始化{0}""即期监控控件"" Begin", type), moduleName);
+                DalretorLogHelper.Info(string.Format(@"初始化{0}""即期监控控件"" Begin", type), moduleName);
                 // An empty list returns before Clear, so the tables already shown stay. A null
                 // list throws, and the exception is only logged.
                 if (values.Length == 0)
@@ -128,17 +128,17 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.UserControls
                     //注册点击事件
                     rt.RateTableClick += Rt_RateTableClick;
                 }
-                YukonLogHelper.Info(string.Format(@"计算并分配{0}""监控Table控件""位置 Begin", type), moduleName);
+                DalretorLogHelper.Info(string.Format(@"计算并分配{0}""监控Table控件""位置 Begin", type), moduleName);
                 InitRowColumNumber(_Values.Length);
                 InitRateTable(_Values.Length);
-                YukonLogHelper.Info(string.Format(@"计算并分配{0}""监控Table控件""位置 End", type), moduleName);
+                DalretorLogHelper.Info(string.Format(@"计算并分配{0}""监控Table控件""位置 End", type), moduleName);
 
 
-                YukonLogHelper.Info(string.Format(@"初始化{0}""监控Table控件"" End", type), moduleName);
+                DalretorLogHelper.Info(string.Format(@"初始化{0}""监控Table控件"" End", type), moduleName);
             }
             catch (Exception exc)
             {
-                YukonLogHelper.Error(exc);
+                DalretorLogHelper.Error(exc);
             }
         }
         private void AddPannel(Control rt)
@@ -196,7 +196,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.UserControls
             }
             catch (Exception exc)
             {
-                YukonLogHelper.Error(exc);
+                DalretorLogHelper.Error(exc);
             }
         }
         public void Clear()
@@ -219,7 +219,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.UserControls
             }
             catch (Exception exc)
             {
-                YukonLogHelper.Error(exc);
+                DalretorLogHelper.Error(exc);
             }
         }
         public void FeedClearUI()
@@ -234,7 +234,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.UserControls
             }
             catch (Exception exc)
             {
-                YukonLogHelper.Error(exc);
+                DalretorLogHelper.Error(exc);
             }
         }
         /// <summary>
@@ -312,7 +312,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.UserControls
             }
             catch (Exception exc)
             {
-                YukonLogHelper.Error(exc);
+                DalretorLogHelper.Error(exc);
             }
         }
         #region 参数设置

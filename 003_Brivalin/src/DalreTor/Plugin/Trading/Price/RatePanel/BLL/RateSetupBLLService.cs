@@ -11,7 +11,7 @@ using Ats.Pingo.Common;
 namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.BLL
 {
     /// <summary>
-    ///  Yukon 实现类  查看或设置rate 设置保证金 
+    ///  Dalretor 实现类  查看或设置rate 设置保证金 
     /// </summary>
     public class RateSetupBLLService : IRateSetupBLLService
     {
@@ -160,11 +160,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.BLL
                 // One spot change adds three records (bid, ask, gen). Each changed forward or swap
                 // tenor adds two (bid, ask). For example, spot plus two changed tenors gives 3 +
                 // 2×2 = 7 records.
-                IList<YukonSpread> usls = new List<YukonSpread>();
+                IList<DalretorSpread> usls = new List<DalretorSpread>();
                 // 即期
                 if (ss.IsChanged)
                 {
-                    YukonSpread ysBid = new YukonSpread();
+                    DalretorSpread ysBid = new DalretorSpread();
                     ysBid.IntrumentShortName = ss.PriceCategroyName;
                     ysBid.ArithmeticShortName = ss.ArtithmeticName;
                     ysBid.PairShortName = ss.PairName;
@@ -175,7 +175,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.BLL
                     ysBid.SpreadType = SpreadType.SPOT;
                     ysBid.Value = ss.BidSpread;
 
-                    YukonSpread ysAsk = new YukonSpread();
+                    DalretorSpread ysAsk = new DalretorSpread();
                     ysAsk.IntrumentShortName = ss.PriceCategroyName;
                     ysAsk.ArithmeticShortName = ss.ArtithmeticName;
                     ysAsk.PairShortName = ss.PairName;
@@ -184,7 +184,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.BLL
                     ysAsk.SpreadType = SpreadType.SPOT;
                     ysAsk.Value = ss.AskSpread;
 
-                    YukonSpread ysGen = new YukonSpread();
+                    DalretorSpread ysGen = new DalretorSpread();
                     ysGen.IntrumentShortName = ss.PriceCategroyName;
                     ysGen.ArithmeticShortName = ss.ArtithmeticName;
                     ysGen.PairShortName = ss.PairName;
@@ -208,8 +208,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.BLL
 
                     if (fsd.IsChanged)
                     {
-                        YukonSpread ysBid = new YukonSpread();
-                        YukonSpread ysAsk = new YukonSpread();
+                        DalretorSpread ysBid = new DalretorSpread();
+                        DalretorSpread ysAsk = new DalretorSpread();
                         ysBid.ArithmeticShortName = ysAsk.ArithmeticShortName = fsd.ArtithmeticName;
                         ysBid.IntrumentShortName = ysAsk.IntrumentShortName = fsd.PriceCategroyName;
                         ysBid.PairShortName = ysAsk.PairShortName = fsd.PairName;
@@ -245,13 +245,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.BLL
                     }
                 }
 
-                //掉期yukonspread
+                //掉期dalretorspread
                 foreach (SwapSpread fsd in sslt)
                 {
                     if (fsd.IsChanged)
                     {
-                        YukonSpread ysBid = new YukonSpread();
-                        YukonSpread ysAsk = new YukonSpread();
+                        DalretorSpread ysBid = new DalretorSpread();
+                        DalretorSpread ysAsk = new DalretorSpread();
                         ysBid.ArithmeticShortName = ysAsk.ArithmeticShortName = fsd.ArtithmeticName;
                         ysBid.IntrumentShortName = ysAsk.IntrumentShortName = fsd.PriceCategroyName;
                         ysBid.PairShortName = ysAsk.PairShortName = fsd.PairName;
@@ -284,7 +284,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.BLL
                 if (usls != null && usls.Count > 0)
                 {
                     IList<Dictionary<string, string>> lt = new List<Dictionary<string, string>>();
-                    foreach (YukonSpread ys in usls)
+                    foreach (DalretorSpread ys in usls)
                     {
                         Dictionary<string, string> dics = new Dictionary<string, string>();
                         // Each record becomes one string map with fixed upper-case keys.

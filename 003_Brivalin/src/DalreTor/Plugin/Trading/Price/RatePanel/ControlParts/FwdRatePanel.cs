@@ -1,6 +1,6 @@
 #region
 
-using Galvefen.Model.Pricing;
+using Ats.Model.Pricing;
 
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;

@@ -37,12 +37,12 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
         /// <summary>
         /// Holds one entry per deal as received, with swaps kept whole.
         /// </summary>
-        private List<YuKonFXDeal> dealEx = new List<YuKonFXDeal>();
+        private List<DalreTorFXDeal> dealEx = new List<DalreTorFXDeal>();
         /// <summary>
         /// The grid's data source. Each swap appears as near and far rows that share the deal's
         /// Gid.
         /// </summary>
-        private List<YuKonFXDeal> dealExShow = new List<YuKonFXDeal>();
+        private List<DalreTorFXDeal> dealExShow = new List<DalreTorFXDeal>();
         protected Brivalin.UI.Loading.Loading loading = new Brivalin.UI.Loading.Loading();
         //语言设置
         protected LanguageObject isEnglish = new LanguageObject("true", "false");
@@ -184,7 +184,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
             int rowHandle = ((DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventArgs)e).RowHandle;
             if (rowHandle >= 0 && rowHandle < this.dealExShow.Count)
             {
-                YuKonFXDeal deal = this.dealExShow[rowHandle];
+                DalreTorFXDeal deal = this.dealExShow[rowHandle];
                 string tag = ((DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventArgs)e).Column.Tag as string;
                 if (!string.IsNullOrEmpty(tag))
                 {
@@ -224,7 +224,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
             int rowHandle = e.RowHandle;
             if (rowHandle >= 0 && rowHandle < this.dealExShow.Count)
             {
-                YuKonFXDeal deal = this.dealExShow[rowHandle];
+                DalreTorFXDeal deal = this.dealExShow[rowHandle];
                 if (deal.SecurityType == "FXSPOT" &&
                     (e.Column.FieldName == "LastForwardPoint" || e.Column.FieldName == "REMAININGLASTQTY"))
                 {
@@ -410,7 +410,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
         /// <summary>
         /// Builds the spot quote key for the deal's pair, type "01".
         /// </summary>
-        private PriceParas getSpotPrice(YuKonFXDeal fxDeal)
+        private PriceParas getSpotPrice(DalreTorFXDeal fxDeal)
         {
             PriceParas pp = new PriceParas();
             var ygsymbolRt = IYGSymbolRtCache.selectBySymbol_C(fxDeal.Symbol);
@@ -425,7 +425,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
         /// and NDFs use type "02" and swaps use "03". Other security types leave Date and Type
         /// unset, so this is only called for non-spot deals.
         /// </summary>
-        private PriceParas getMaturityPrice(YuKonFXDeal fxDeal)
+        private PriceParas getMaturityPrice(DalreTorFXDeal fxDeal)
         {
             PriceParas pp = new PriceParas();
             var ygsymbolRt = IYGSymbolRtCache.selectBySymbol_C(fxDeal.Symbol);
@@ -450,7 +450,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
         /// goes first because the dated quotes need MarketSpotRate. The swap far date is skipped
         /// when FarMaturityMonthYear is "SPOT".
         /// </summary>
-        private void setNewPrice(YuKonFXDeal deal)
+        private void setNewPrice(DalreTorFXDeal deal)
         {
 
             PriceParas ppSpot = getSpotPrice(deal);
@@ -568,13 +568,13 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
         /// quantity, price, point and date. The near row is dropped once its settlement date is
         /// today or earlier; the far row is always kept.
         /// </summary>
-        private List<YuKonFXDeal> TransfromSWAP(YuKonFXDeal pv)
+        private List<DalreTorFXDeal> TransfromSWAP(DalreTorFXDeal pv)
         {
-            List<YuKonFXDeal> list = new List<YuKonFXDeal>();
-            YuKonFXDeal dealNear = new YuKonFXDeal();
-            dealNear = pv.Clone() as YuKonFXDeal;
-            YuKonFXDeal dealFar = new YuKonFXDeal();
-            dealFar = pv.Clone() as YuKonFXDeal;
+            List<DalreTorFXDeal> list = new List<DalreTorFXDeal>();
+            DalreTorFXDeal dealNear = new DalreTorFXDeal();
+            dealNear = pv.Clone() as DalreTorFXDeal;
+            DalreTorFXDeal dealFar = new DalreTorFXDeal();
+            dealFar = pv.Clone() as DalreTorFXDeal;
             // CustomDrawCell reads Mark to blank the remaining quantity on near rows.
             dealNear.Mark = "NEAR";
             dealNear.LastQty = dealFar.FarLastQty;
@@ -610,7 +610,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
         /// Normalises a deal in place for display. Date reformatting is skipped when a slash is
         /// already present, so a second call changes nothing.
         /// </summary>
-        private void setValue(YuKonFXDeal yk)
+        private void setValue(DalreTorFXDeal yk)
         {
             var ygsymbolRt = IYGSymbolRtCache.selectBySymbol_C(yk.Symbol);
             if (ygsymbolRt != null)
@@ -709,7 +709,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
             Quotation = IYGPair.GetQuotation(pair);
         }
 
-        private void updatePrice(YuKonFXDeal deal, ExtOfrPrice price, bool isSwapFar)
+        private void updatePrice(DalreTorFXDeal deal, ExtOfrPrice price, bool isSwapFar)
         {
             if (price == null) return;
             // Reloads the decimal settings and Quotation for this deal's pair, because the fields
@@ -864,7 +864,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
             }
         }
 
-        private bool filter(YuKonFXDeal deal)
+        private bool filter(DalreTorFXDeal deal)
         {
             bool flag = false;
             if (deal.SecurityType == "FXSPOT" || deal.SecurityType == "FXFWD"
@@ -881,7 +881,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
             return flag;
         }
 
-        private void changeSourceSecurityType(YuKonFXDeal deal)
+        private void changeSourceSecurityType(DalreTorFXDeal deal)
         {
         }
 
@@ -889,7 +889,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
         /// Applies a deal update pushed from the order handler. It drops the old rows for this Gid,
         /// re-adds the deal at the top of the grid and subscribes its prices.
         /// </summary>
-        public void onOrder(YuKonFXDeal deal)
+        public void onOrder(DalreTorFXDeal deal)
         {
             try
             {
@@ -898,7 +898,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
                     // filter is true for deals whose ExecInst is none of the listed codes, and
                     // those updates are ignored.
                     if (this.filter(deal)) return;
-                    List<YuKonFXDeal> selectDeal = dealEx.Where(fxDeal => {
+                    List<DalreTorFXDeal> selectDeal = dealEx.Where(fxDeal => {
                         if (fxDeal.Gid == deal.Gid)
                             return true;
                         else
@@ -947,7 +947,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
                     dealEx.Add(deal);
                     if (deal.SecurityType == "FXSWAP")
                     {
-                        List<YuKonFXDeal> list = TransfromSWAP(deal);
+                        List<DalreTorFXDeal> list = TransfromSWAP(deal);
                         // The new rows go to the top of the list.
                         dealExShow.InsertRange(0, list);
                         foreach (var show in list)
@@ -1027,7 +1027,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
         }
 
 
-        private void changeSecurityType(YuKonFXDeal deal)
+        private void changeSecurityType(DalreTorFXDeal deal)
         {
         }
 
@@ -1037,7 +1037,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
         /// after so the deal shows the label again. Text outside the list passes through both calls
         /// unchanged.
         /// </summary>
-        private void changeTypeOfEvent(YuKonFXDeal deal)
+        private void changeTypeOfEvent(DalreTorFXDeal deal)
         {
             if (deal.TypeOfEvent == "无") deal.TypeOfEvent = null;
             else if (deal.TypeOfEvent == "展期") deal.TypeOfEvent = "R";
@@ -1059,7 +1059,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
             int index = gridView1.GetFocusedDataSourceRowIndex();//选中行的索引值
             if (index >= 0 && index < this.dealExShow.Count)//选中行的索引值合法
             {
-                YuKonFXDeal deal = null;
+                DalreTorFXDeal deal = null;
                 foreach (var item in dealEx)
                 {
                     if (item.Gid == this.dealExShow[index].Gid)
@@ -1124,7 +1124,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
             int index = gridView1.GetFocusedDataSourceRowIndex();
             if (index >= 0 && index < this.dealExShow.Count)
             {
-                YuKonFXDeal deal = null;
+                DalreTorFXDeal deal = null;
                 foreach (var item in dealEx)
                 {
                     if (item.Gid == this.dealExShow[index].Gid)
@@ -1186,7 +1186,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
             int index = gridView1.GetFocusedDataSourceRowIndex();
             if (index >= 0 && index < this.dealExShow.Count)
             {
-                YuKonFXDeal deal = null;
+                DalreTorFXDeal deal = null;
                 foreach (var item in dealEx)
                 {
                     if (item.Gid == this.dealExShow[index].Gid)

@@ -12,8 +12,8 @@ using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Galvefen.Model.Pricing;
-using Galvefen.Model.YG;
+using Ats.Model.Pricing;
+using Ats.Model.YG;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -266,7 +266,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.NDF.Maker
                 IsCache = false
 
             };
-            Galvefen.Model.Pricing.ExtOfrPrice ePrice = IExtPrice.GetNewPrice(pp);
+            Ats.Model.Pricing.ExtOfrPrice ePrice = IExtPrice.GetNewPrice(pp);
 
             // Market and dealer spot fields get the same rounded value. Without a price all four
             // become null, and InitPrice shows 0.
@@ -284,7 +284,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.NDF.Maker
         }
 
 
-        private Galvefen.Model.Pricing.ExtOfrPrice getTodTom1DPoint(string _tenor)
+        private Ats.Model.Pricing.ExtOfrPrice getTodTom1DPoint(string _tenor)
         {
             // TOD combines the ON and TN rows, TOM uses the TN row and 1D the SN row, each dated
             // by ValueDate. Any other tenor returns null, which getNewPoint treats as no price.
@@ -311,8 +311,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.NDF.Maker
                     IsCache = true
                 };
 
-                Galvefen.Model.Pricing.ExtOfrPrice onRow = IExtPrice.GetNewPrice(ppOn);
-                Galvefen.Model.Pricing.ExtOfrPrice tnRow = IExtPrice.GetNewPrice(ppTn);
+                Ats.Model.Pricing.ExtOfrPrice onRow = IExtPrice.GetNewPrice(ppOn);
+                Ats.Model.Pricing.ExtOfrPrice tnRow = IExtPrice.GetNewPrice(ppTn);
                 return TenorUtils.getTodPoint(onRow, tnRow);
             }
             else if (_tenor == "TOM")
@@ -327,7 +327,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.NDF.Maker
                     IsCache = true
                 };
 
-                Galvefen.Model.Pricing.ExtOfrPrice row = IExtPrice.GetNewPrice(pp);
+                Ats.Model.Pricing.ExtOfrPrice row = IExtPrice.GetNewPrice(pp);
                 return TenorUtils.getToMPoint(row);
             }
             else if (_tenor == "1D")
@@ -342,7 +342,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.NDF.Maker
                     IsCache = true
                 };
 
-                Galvefen.Model.Pricing.ExtOfrPrice row = IExtPrice.GetNewPrice(pp);
+                Ats.Model.Pricing.ExtOfrPrice row = IExtPrice.GetNewPrice(pp);
                 return TenorUtils.get1DPoint(row);
             }
             return null;
@@ -368,7 +368,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.NDF.Maker
         }
         private void getNewPoint()
         {
-            Galvefen.Model.Pricing.ExtOfrPrice row = null;
+            Ats.Model.Pricing.ExtOfrPrice row = null;
 
             // TOD, TOM and 1D points are built from short-dated rows; other tenors are looked up
             // directly. Broken sends no term code, and any other tenor needs a matching short name

@@ -22,7 +22,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.NDF.Taker
 {
     public partial class NDFHedgeUI : Brivalin.Plugin.Imp.IPluginDevImpl, ITakerPanel
     {
-        IFXCDealBLLService iGARTEVIODealBLLService;
+        IFXCDealBLLService iFXCDealBLLService;
         Dictionary<string, string> ValueDateDic = new Dictionary<string, string>();
         int SpotDps = 0;
         int FwdPointDps = 0;
@@ -111,11 +111,11 @@ namespace Brivalin.YG.Plugin.Trading.FX.NDF.Taker
         {
             get
             {
-                return iGARTEVIODealBLLService;
+                return iFXCDealBLLService;
             }
             set
             {
-                iGARTEVIODealBLLService = value;
+                iFXCDealBLLService = value;
             }
         }
         #endregion

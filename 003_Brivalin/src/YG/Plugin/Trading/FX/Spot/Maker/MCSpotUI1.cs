@@ -1149,14 +1149,14 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
         private DevExpress.XtraEditors.LabelControl lbPairM;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel5;
-        private YuKon.Plugin.Trading.FX.ComControl.PriceControl1 priceControl2;
-        private YuKon.Plugin.Trading.FX.ComControl.PriceControl1 priceControl1;
-        private YuKon.Plugin.Trading.FX.ComControl.MarginControl marginControl1;
+        private DalreTor.Plugin.Trading.FX.ComControl.PriceControl1 priceControl2;
+        private DalreTor.Plugin.Trading.FX.ComControl.PriceControl1 priceControl1;
+        private DalreTor.Plugin.Trading.FX.ComControl.MarginControl marginControl1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
         private DevExpress.XtraEditors.LabelControl lbPairC;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel6;
-        private YuKon.Plugin.Trading.FX.ComControl.PriceControl1 priceControl4;
-        private YuKon.Plugin.Trading.FX.ComControl.PriceControl1 priceControl3;
-        private YuKon.Plugin.Trading.FX.ComControl.MarginControl marginControl2;
+        private DalreTor.Plugin.Trading.FX.ComControl.PriceControl1 priceControl4;
+        private DalreTor.Plugin.Trading.FX.ComControl.PriceControl1 priceControl3;
+        private DalreTor.Plugin.Trading.FX.ComControl.MarginControl marginControl2;
     }
 }

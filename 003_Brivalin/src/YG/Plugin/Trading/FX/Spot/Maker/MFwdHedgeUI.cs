@@ -13,13 +13,13 @@ using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.Common;
 using Brivalin.Api.FXC.BLLService;
-using Galvefen.Model.YG;
+using Ats.Model.YG;
 using DevExpress.XtraEditors;
 using Brivalin.Common.Calender;
 using Brivalin.Common.YG.BaseData;
 using System.Globalization;
-using Galvefen.Model.Pricing;
-using Galvefen.Foundation.Utils;
+using Ats.Model.Pricing;
+using Ats.Foundation.Utils;
 using Brivalin.Quariro.Utils.UI.UserControls;
 using Brivalin.Quariro.Utils.UI.Inputbox;
 namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker

@@ -398,7 +398,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
                 {
                     try
                     {
-                        if (Ats.Quariro.Common.CommonServer.IsHoliday(order.Symbol, InputDate1.EditValue.ToString()))
+                        if (Ats.Pingo.Common.CommonServer.IsHoliday(order.Symbol, InputDate1.EditValue.ToString()))
                         {
                             MsgBox.InfoMsgBox(this, "到期日不能是节假日");
                             return true;

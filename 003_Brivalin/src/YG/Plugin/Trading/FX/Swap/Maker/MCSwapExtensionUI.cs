@@ -11,13 +11,13 @@ using Brivalin.Common.YG;
 using Brivalin.Common.YG.BaseData;
 using Brivalin.DalreTor.Plugin.Trading.Order;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
-using Galvefen.Model.YG;
+using Ats.Model.YG;
 using Brivalin.Common.Calender;
-using Galvefen.Foundation;
+using Ats.Foundation;
 using Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
 using Brivalin.UI;
 using Brivalin.Common.Price.ExtPrice;
-using Galvefen.Model.Pricing;
+using Ats.Model.Pricing;
 using Brivalin.Quariro.Utils.UI.UserControls;
 using Brivalin.Common.Price;
 namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker

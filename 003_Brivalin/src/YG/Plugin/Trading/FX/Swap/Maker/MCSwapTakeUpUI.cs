@@ -7,8 +7,8 @@ using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order;
 using Brivalin.YG.Plugin.Trading.FX.Swap.Model;
 using Brivalin.Common.Price.ExtPrice;
-using Galvefen.Model.YG;
-using Galvefen.Model.Pricing;
+using Ats.Model.YG;
+using Ats.Model.Pricing;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using Brivalin.Common.Calender;
 using System.Globalization;
@@ -54,8 +54,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
         private string pointToSpotDps;
         private string lastTenor;
 
-        List<Galvefen.Model.YG.YgSymbolRt> symbolList = new List<Galvefen.Model.YG.YgSymbolRt>();
-        IList<Galvefen.Model.YG.YgTerm> yt = new List<Galvefen.Model.YG.YgTerm>();
+        List<Ats.Model.YG.YgSymbolRt> symbolList = new List<Ats.Model.YG.YgSymbolRt>();
+        IList<Ats.Model.YG.YgTerm> yt = new List<Ats.Model.YG.YgTerm>();
         Dictionary<string, string> ValueDateDic = new Dictionary<string, string>();
         /// <summary>
         /// 新头寸明细
@@ -63,7 +63,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
         Brivalin.Quariro.Utils.UI.UserControls.DealSummaryUI summaryUI = new Brivalin.Quariro.Utils.UI.UserControls.DealSummaryUI();
 
         //头寸
-        Galvefen.Model.YG.YgPositiondetailView po = null;
+        Ats.Model.YG.YgPositiondetailView po = null;
 
         string lastTradeDate = "";    //上笔交易日
         string lastValueDate = "";  //上笔起息日

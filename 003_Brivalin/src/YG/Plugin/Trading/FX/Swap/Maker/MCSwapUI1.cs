@@ -11,7 +11,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using Brivalin.Common.Price;
-using Galvefen.Model.YG;
+using Ats.Model.YG;
 using System.Linq;
 using Brivalin.DalreTor.Plugin.Trading.Global;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
@@ -1234,7 +1234,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 IsCache = false
             };
 
-            Galvefen.Model.Pricing.ExtOfrPrice price = this.IExtPrice.GetNewPrice(pp);
+            Ats.Model.Pricing.ExtOfrPrice price = this.IExtPrice.GetNewPrice(pp);
             if (price != null)
             {
                 _ns.BidSpot = _ns.MKBidSpot = setDps(price.Spot_Buy_Prc, this.SpotDps);
@@ -1252,7 +1252,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
         /// Short tenors are priced from overnight legs: TOD combines the ON and TN prices, TOM uses
         /// TN, and 1D uses SN. Any other tenor returns null.
         /// </summary>
-        private Galvefen.Model.Pricing.ExtOfrPrice getTodTom1DPoint(string _tenor)
+        private Ats.Model.Pricing.ExtOfrPrice getTodTom1DPoint(string _tenor)
         {
             if (_tenor == "TOD")
             {
@@ -1276,8 +1276,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                     IsCache = true
                 };
 
-                Galvefen.Model.Pricing.ExtOfrPrice pON = this.IExtPrice.GetNewPrice(pp1);
-                Galvefen.Model.Pricing.ExtOfrPrice pTN = this.IExtPrice.GetNewPrice(pp);
+                Ats.Model.Pricing.ExtOfrPrice pON = this.IExtPrice.GetNewPrice(pp1);
+                Ats.Model.Pricing.ExtOfrPrice pTN = this.IExtPrice.GetNewPrice(pp);
 
                 return TenorUtils.getTodPoint(pON, pTN);
             }
@@ -1293,7 +1293,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                     IsCache = true
                 };
 
-                Galvefen.Model.Pricing.ExtOfrPrice pTN = this.IExtPrice.GetNewPrice(pp);
+                Ats.Model.Pricing.ExtOfrPrice pTN = this.IExtPrice.GetNewPrice(pp);
 
                 return TenorUtils.getToMPoint(pTN);
             }
@@ -1309,7 +1309,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                     IsCache = true
                 };
 
-                Galvefen.Model.Pricing.ExtOfrPrice pSN = this.IExtPrice.GetNewPrice(pp);
+                Ats.Model.Pricing.ExtOfrPrice pSN = this.IExtPrice.GetNewPrice(pp);
 
                 return TenorUtils.get1DPoint(pSN);
             }
@@ -1339,7 +1339,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
 
         private void getNearNewPoint()
         {
-            Galvefen.Model.Pricing.ExtOfrPrice price = null;
+            Ats.Model.Pricing.ExtOfrPrice price = null;
             if (order.NoSides[0].NearDateTenor == "TOD" || order.NoSides[0].NearDateTenor == "TOM" || order.NoSides[0].NearDateTenor == "1D")
             {
                 price = getTodTom1DPoint(order.NoSides[0].NearDateTenor);
@@ -1386,7 +1386,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
 
         private void getFarNewPoint()
         {
-            Galvefen.Model.Pricing.ExtOfrPrice price = null;
+            Ats.Model.Pricing.ExtOfrPrice price = null;
             if (order.NoSides[0].FarDateTenor == "TOD" || order.NoSides[0].FarDateTenor == "TOM" || order.NoSides[0].FarDateTenor == "1D")
             {
                 price = getTodTom1DPoint(order.NoSides[0].FarDateTenor);

@@ -47,14 +47,14 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
         /// </summary>
         public Brivalin.Common.YG.BaseData.IYGSymbolRtCache IYGSymbolRtCache { get; set; }
 
-        private IFXCDealBLLService iGARTEVIODealBLLService;
+        private IFXCDealBLLService iFXCDealBLLService;
         /// <summary>
         /// 获取汇率&期限查询
         /// </summary>
         public IFXCDealBLLService IFXCDealBLLService
         {
-            get { return iGARTEVIODealBLLService; }
-            set { iGARTEVIODealBLLService = value; }
+            get { return iFXCDealBLLService; }
+            set { iFXCDealBLLService = value; }
         }
         #endregion
 
@@ -129,7 +129,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
 
         bool canSelected = false;
 
-        GARTEVIOSwapOrder order = null;
+        FXCSwapOrder order = null;
 
         /// <summary>
         /// While true, date changes skip the price refresh and range checks.
@@ -240,9 +240,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
         public void OnNewPrice(IInquiryOrder inquiryOrder)
         {
 
-            // Only a GARTEVIOSwapOrder is handled, and the incoming order replaces the one held by
+            // Only a FXCSwapOrder is handled, and the incoming order replaces the one held by
             // the panel.
-            order = inquiryOrder as GARTEVIOSwapOrder;
+            order = inquiryOrder as FXCSwapOrder;
             if (order != null)
             {
                 changeTitle();
@@ -574,7 +574,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
                 // leg, so NoSides[0] exists. Reading Pair goes through here too.
                 if (order == null)
                 {
-                    order = new GARTEVIOSwapOrder();
+                    order = new FXCSwapOrder();
                     order.NoSides = new List<NoSideSwap>();
                     NoSideSwap nos = new NoSideSwap();
                     order.NoSides.Add(nos);
@@ -584,7 +584,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
             }
             set
             {
-                order = value as GARTEVIOSwapOrder;
+                order = value as FXCSwapOrder;
                 // cal runs only for an order with a symbol. For a non-log order it loads reference
                 // data and the original deal.
                 if (order != null && order.Symbol != null)

@@ -7,9 +7,9 @@ using System.Windows.Forms;
 using Brivalin.DalreTor.Plugin.Trading.Order;
 using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
-using Galvefen.Foundation.Utils;
+using Ats.Foundation.Utils;
 using Brivalin.YG.Plugin.Trading.FX.Swap.Model;
-using Galvefen.Model.YG;
+using Ats.Model.YG;
 using Brivalin.Common;
 using Brivalin.YG.Plugin.Trading.Utils;
 using Brivalin.Frame.Utils;
@@ -17,21 +17,21 @@ using Brivalin.Quariro.Utils.Public;
 using DevExpress.LookAndFeel;
 using Brivalin.Quariro.Utils.Public.Objects;
 using System.Collections.Generic;
-using Galvefen.Model.Pricing;
+using Ats.Model.Pricing;
 using Brivalin.Common.Localizer;
 using Brivalin.Common.Price;
 using Brivalin.Common.Price.ExtPrice;
-using Galvefen.Pingo.ClientComm;
+using Ats.Pingo.ClientComm;
 using Brivalin.Common.YG.BaseData;
 using DevExpress.XtraEditors;
-using Galvefen.Model.MarginSvr;
-using Galvefen.Pingo.Common;
+using Ats.Model.MarginSvr;
+using Ats.Pingo.Common;
 using Brivalin.YG.Plugin.Trading.Main.IBLLService;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.Quariro.Utils.UI.Inputbox;
 using Brivalin.YG.Plugin.Trading.FX.ComControl;
 using System.Globalization;
-using Galvefen.Model.CommandReport;
+using Ats.Model.CommandReport;
 using Brivalin.Common.Calender;
 using Brivalin.YG.Plugin.Trading.FX.Confirm;
 using StatusBar = Brivalin.YG.Plugin.Trading.Utils.StatusBar;
@@ -124,11 +124,11 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
         public IYGPair IYGPair { get; set; }
         public IYGSymbolRtCache IYGSymbolRtCache { get; set; }
         public IYGCurrency IYGCurrency { get; set; }
-        private IFXCDealBLLService iGARTEVIODealBLLService;
+        private IFXCDealBLLService iFXCDealBLLService;
         public IFXCDealBLLService IFXCDealBLLService
         {
-            get { return iGARTEVIODealBLLService; }
-            set { this.iGARTEVIODealBLLService = value; }
+            get { return iFXCDealBLLService; }
+            set { this.iFXCDealBLLService = value; }
         }
 
         public string SecurityType
@@ -340,7 +340,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
             setbtn2Enable(true);
         }
 
-        GARTEVIOSwapOrder order = null;
+        FXCSwapOrder order = null;
         public IInquiryOrder InquiryOrder
         {
             get
@@ -348,7 +348,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
 
                 if (this.order == null)
                 {
-                    this.order = new GARTEVIOSwapOrder();
+                    this.order = new FXCSwapOrder();
                     this.order.NoSides = new List<NoSideSwap>();
                     NoSideSwap noSideSwap = new NoSideSwap();
                     this.order.NoSides.Add(noSideSwap);
@@ -357,7 +357,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
             }
             set
             {
-                this.order = value as GARTEVIOSwapOrder;
+                this.order = value as FXCSwapOrder;
 
                 if (order != null)
                 {
