@@ -44,6 +44,8 @@ namespace Ats.Foundation.Condition
         /// <summary>Whether a SQL server would quote the value; no effect on matching.</summary>
         public bool IsAddStringValueChar { get; set; } = true;
         public string GroupName { get; set; }
+        /// <summary>Rows whose field is empty fail the test (as every comparison here already treats them).</summary>
+        public bool ExcludeIfEmpty { get; set; }
     }
 
     public enum ConditionOperator

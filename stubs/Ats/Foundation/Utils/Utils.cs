@@ -1,0 +1,84 @@
+// Stand-in for small Ats foundation utilities: the UI-invoke delegates, BidirectionalMapping, ThreadPoolHelper, DateExHelper
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+
+namespace Ats.Foundation.Utils
+{
+    public delegate void Simple();
+    public delegate void SimpleBool(bool b);
+    public delegate void SimpleB(bool b);
+    public delegate void SimpleStr(string s);
+    public delegate void SimpleStrs(string[] s);
+    public delegate void SimpleObj(object o);
+    public delegate void SimpleObjs(object[] o);
+    public delegate void SimpleInt(int i);
+    public delegate void SimpleDec(decimal d);
+
+    /// <summary>A one-to-one map readable both ways.</summary>
+    public partial class BidirectionalMapping<T1, T2>
+    {
+        readonly Dictionary<T1, T2> forward = new Dictionary<T1, T2>();
+        readonly Dictionary<T2, T1> backward = new Dictionary<T2, T1>();
+
+        /// <summary>Adds a pair; a pair already holding either value is replaced.</summary>
+        public void Add(T1 t1, T2 t2)
+        {
+            RemoveByT1(t1);
+            RemoveByT2(t2);
+            forward[t1] = t2;
+            backward[t2] = t1;
+        }
+        public T2 GetT2(T1 t1) { T2 v; return t1 != null && forward.TryGetValue(t1, out v) ? v : default(T2); }
+        public T1 GetT1(T2 t2) { T1 v; return t2 != null && backward.TryGetValue(t2, out v) ? v : default(T1); }
+        public bool ContainsT1(T1 t1) { return t1 != null && forward.ContainsKey(t1); }
+        public bool ContainsT2(T2 t2) { return t2 != null && backward.ContainsKey(t2); }
+        public List<T1> GetAllT1() { return forward.Keys.ToList(); }
+        public List<T2> GetAllT2() { return forward.Values.ToList(); }
+        public void RemoveByT1(T1 t1) { T2 v; if (t1 != null && forward.TryGetValue(t1, out v)) { forward.Remove(t1); backward.Remove(v); } }
+        public void RemoveByT2(T2 t2) { T1 v; if (t2 != null && backward.TryGetValue(t2, out v)) { backward.Remove(t2); forward.Remove(v); } }
+        public void Clear() { forward.Clear(); backward.Clear(); }
+        public int Count { get { return forward.Count; } }
+    }
+
+    public static partial class ThreadPoolHelper
+    {
+        public static bool QueueUserWorkItem(WaitCallback callback) { return System.Threading.ThreadPool.QueueUserWorkItem(callback); }
+        public static bool QueueUserWorkItem(WaitCallback callback, object state) { return System.Threading.ThreadPool.QueueUserWorkItem(callback, state); }
+    }
+
+    public static partial class DateExHelper
+    {
+        static readonly string[] formats = { "yyyyMMdd", "yyyy-MM-dd", "yyyy/MM/dd", "yyyyMMdd HH:mm:ss", "yyyy-MM-dd HH:mm:ss", "yyyy/MM/dd HH:mm:ss", "yyyy-MM-dd HH:mm:ss.fff", "yyyyMMddHHmmss" };
+
+        /// <summary>Parses the usual date texts (yyyyMMdd, yyyy-MM-dd, with or without time).</summary>
+        public static bool TryParseExact(string s, out DateTime date)
+        {
+            return DateTime.TryParseExact((s ?? "").Trim(), formats, CultureInfo.InvariantCulture, DateTimeStyles.None, out date)
+                || DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.None, out date);
+        }
+
+        /// <summary>Years between two dates, actual days / 365.</summary>
+        public static double Days2Year(string startDate, string endDate)
+        {
+            DateTime s, e;
+            if (!TryParseExact(startDate, out s) || !TryParseExact(endDate, out e)) return 0;
+            return Days2Year(s, e);
+        }
+
+        public static double Days2Year(DateTime startDate, DateTime endDate)
+        {
+            return (endDate.Date - startDate.Date).TotalDays / 365.0;
+        }
+    }
+}
+
+namespace Ats.Foundation.Utils.ThreadPool
+{
+    public static partial class ThreadPoolHelper
+    {
+        public static bool QueueUserWorkItem(System.Threading.WaitCallback callback) { return Ats.Foundation.Utils.ThreadPoolHelper.QueueUserWorkItem(callback); }
+    }
+}
