@@ -101,5 +101,14 @@ namespace Ats.Server
         {
             com.adaptiveMQ2.LocalBus.Publish(topic, content);
         }
+
+        /// <summary>Publishes a feed message as a server push: header Source "MQ" (and Action when given), its XML as field 3.</summary>
+        protected static void Publish(string topic, Ats.Message.ATSFeedMessage msg, string action = null)
+        {
+            msg.SetHeaderField("Source", "MQ");
+            if (action != null) msg.SetHeaderField("Action", action);
+            if (msg.GetHeaderField("Code") == null) msg.SetHeaderField("Code", SuccessCode);
+            Publish(topic, msg.ToXML());
+        }
     }
 }

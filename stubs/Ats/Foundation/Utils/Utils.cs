@@ -82,3 +82,20 @@ namespace Ats.Foundation.Utils.ThreadPool
         public static bool QueueUserWorkItem(System.Threading.WaitCallback callback) { return Ats.Foundation.Utils.ThreadPoolHelper.QueueUserWorkItem(callback); }
     }
 }
+
+namespace Ats.Foundation.Utils
+{
+    public static partial class UtilToDataTable
+    {
+        /// <summary>A table with one column per public property (named as it) and one row per item.</summary>
+        public static System.Data.DataTable ToDataTable<T>(IEnumerable<T> list)
+        {
+            var table = new System.Data.DataTable(typeof(T).Name);
+            var props = typeof(T).GetProperties().Where(p => p.CanRead && p.GetIndexParameters().Length == 0).ToArray();
+            foreach (var p in props) table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+            foreach (var item in list ?? new T[0])
+                table.Rows.Add(props.Select(p => p.GetValue(item, null) ?? (object)DBNull.Value).ToArray());
+            return table;
+        }
+    }
+}
