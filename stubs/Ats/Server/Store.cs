@@ -217,7 +217,9 @@ namespace Ats.Server
                 foreach (var po in list ?? new List<T>())
                 {
                     var c = new Condition();
-                    foreach (var kv in ToRow(po, true)) c.AndCondition(kv.Key, kv.Value);
+                    foreach (var kv in ToRow(po, true))
+                        if (!IsDefaultValue(kv.Value)) c.AndCondition(kv.Key, kv.Value);
+                    if (!HasFields(c)) continue;
                     var rows = Matching(table, c, typeof(T));
                     n += t.RemoveAll(r => rows.Contains(r));
                 }
@@ -296,6 +298,12 @@ namespace Ats.Server
         static bool IsKeyName(Type t, string name)
         {
             return name == "Id" || name == t.Name + "Id";
+        }
+
+        // a value-type default (0, false, MinValue) stands for a value the stored row may simply not have
+        static bool IsDefaultValue(object v)
+        {
+            return v != null && v.GetType().IsValueType && v.Equals(Activator.CreateInstance(v.GetType()));
         }
 
         static bool IsInteger(Type t)
@@ -402,6 +410,12 @@ namespace Ats.Server
             if (a == null || b == null) return a == null ? (b == null ? 0 : -1) : 1;
             object x = null, y = null;
             try { x = ConvertTo(a, type); y = ConvertTo(b, type); } catch { x = y = null; }
+            if (x is string && b is DateTime)
+            {
+                // a date compared with a text column: write it the way the column writes its dates
+                string f = ((string)x).Length == 8 ? "yyyyMMdd" : ((string)x).Length == 10 ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss";
+                y = ((DateTime)b).ToString(f, CultureInfo.InvariantCulture);
+            }
             if (x is string || x == null || y == null)
                 return string.CompareOrdinal(x as string ?? Text(a), y as string ?? Text(b));
             var cx = x as IComparable;
