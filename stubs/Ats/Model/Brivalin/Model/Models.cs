@@ -1,0 +1,17 @@
+// Stand-in for the Ats server data classes of Brivalin.Model
+using System;
+using System.Collections.Generic;
+
+namespace Brivalin.Model
+{
+    public partial class BlenderRateset
+    {
+        public string DealType { get; set; }
+        public int DisplayIndex { get; set; }
+        public string DisplaySymbol { get; set; }
+        public string OfrGrpgId { get; set; }
+        public string RatesetShortName { get; set; }
+        public string Symbol { get; set; }
+        public string Tenors { get; set; }
+    }
+}

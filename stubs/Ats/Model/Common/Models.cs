@@ -1,0 +1,28 @@
+// Stand-in for the Ats server data classes of Ats.Model.Common
+using System;
+using System.Collections.Generic;
+
+namespace Ats.Model.Common
+{
+    public partial class ADBCHOICESVALUES { }
+    public partial class Adbchoicesvalues
+    {
+        public string Choiceorder { get; set; }
+        public string Internalvalue { get; set; }
+        public string Itemdisplayname { get; set; }
+        public string Switchvalue { get; set; }
+    }
+    public partial class AtsGroupFiltersSet { }
+    public partial class AtsUserFiltersSet { }
+    public partial class AtsgroupParameters { }
+    public partial class PboxInstrument
+    {
+        public string Instrumentgroup { get; set; }
+    }
+    public partial class StmCdParvalTbl
+    {
+        public string ParmNm { get; set; }
+        public string Parval { get; set; }
+    }
+    public partial class YmAdbchoicesvalues { }
+}

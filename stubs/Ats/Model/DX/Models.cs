@@ -1,0 +1,64 @@
+// Stand-in for the Ats server data classes of Ats.Model.DX
+using System;
+using System.Collections.Generic;
+
+namespace Ats.Model.DX
+{
+    public partial class Depositquotes { }
+    public partial class DxModuleconfig
+    {
+        public string Key { get; set; }
+        public string Pluginid { get; set; }
+        public string Type { get; set; }
+        public string UserShortname { get; set; }
+        public string Value { get; set; }
+    }
+    public partial class DxSwapcurve { }
+    public partial class DxVolsurface
+    {
+        public string Ccy1depocurve { get; set; }
+        public string Ccy2depocurve { get; set; }
+        public string Pair { get; set; }
+        public string VolsurfaceShortname { get; set; }
+    }
+    public partial class DxYieldcurveDatakeys { }
+    public partial class DxYieldcurveDatavalues
+    {
+        public string DatakeysShortname { get; set; }
+        public string FloatingratesId { get; set; }
+        public string Rate { get; set; }
+        public string Updatetime { get; set; }
+    }
+    public partial class DxYieldcurveProperty
+    {
+        public string Currencies { get; set; }
+        public string CurvesShortname { get; set; }
+    }
+    public partial class FxoDeltaParam
+    {
+        public decimal Volatility { get; set; }
+    }
+    public partial class FxoPair
+    {
+        public string Pair { get; set; }
+        public string Volatilitycurve { get; set; }
+    }
+    public partial class Historicalvol { }
+    public partial class Historicalvolsetting
+    {
+        public string Volsample1 { get; set; }
+        public string Volsample2 { get; set; }
+        public string Volsample3 { get; set; }
+        public string Volsample4 { get; set; }
+    }
+    public partial class Irvolcube
+    {
+        public string Currency { get; set; }
+        public string VolcubeShortname { get; set; }
+    }
+    public partial class Pairquotes
+    {
+        public string Pair { get; set; }
+        public string Quoteinstrument { get; set; }
+    }
+}

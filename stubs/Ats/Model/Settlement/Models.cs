@@ -1,0 +1,77 @@
+// Stand-in for the Ats server data classes of Ats.Model.Settlement
+using System;
+using System.Collections.Generic;
+
+namespace Ats.Model.Settlement
+{
+    public partial class Back
+    {
+        public string code { get; set; }
+    }
+    public partial class Batch
+    {
+        public string tradedate { get; set; }
+    }
+    public partial class Data { }
+    public partial class Extra { }
+    public partial class StlTask
+    {
+        public int flag { get; set; }
+        public int taskSeq { get; set; }
+    }
+    public partial class StlTaskControl { }
+    public partial class TaskMsg { }
+    public partial class YmBankAccount { }
+    public partial class YmPostingMnu
+    {
+        public string Account { get; set; }
+        public string ApprovedBy { get; set; }
+        public string Comments { get; set; }
+        public string CptyAccount { get; set; }
+        public string FeeAction { get; set; }
+        public string FeeAmount { get; set; }
+        public string FeeType { get; set; }
+        public string OperateTime { get; set; }
+        public string OperatedBy { get; set; }
+        public string PostingEvent { get; set; }
+        public string PostingId { get; set; }
+        public string PostingTime { get; set; }
+        public string SettlementPrice { get; set; }
+        public string SourceNo { get; set; }
+        public string TradeDate { get; set; }
+    }
+    public partial class YmStlBatch
+    {
+        public decimal BatchId { get; set; }
+        public string StlBatchStatus { get; set; }
+        public string TradeDate { get; set; }
+    }
+    public partial class YmStlBatchTask
+    {
+        public string Ignore { get; set; }
+        public string Retry { get; set; }
+        public string TaskClassName { get; set; }
+        public string TaskClassParas { get; set; }
+        public string TaskName { get; set; }
+        public decimal TaskSeq { get; set; }
+        public string TaskToolName { get; set; }
+    }
+    public partial class YmStlPosting { }
+    public partial class YmStlTaskControl
+    {
+        public string TaskInfo { get; set; }
+        public decimal TaskSeq { get; set; }
+        public string TaskStatus { get; set; }
+    }
+    public partial class YmSystemStatus
+    {
+        public string TradeDate { get; set; }
+    }
+    public partial class posting
+    {
+        public decimal Code { get; set; }
+        public string Data { get; set; }
+        public string Extra { get; set; }
+    }
+    public partial class postingBatch { }
+}
