@@ -7,7 +7,8 @@ using Condition = Ats.Foundation.Condition.Condition;
 
 namespace Ats.DAL.Interface.Blender
 {
-    public partial interface IOfrGrpgDefTblDALServer : IDALServer<Ats.Model.Blender.OfrGrpgDefTbl> { }
+    public partial interface IOfrGrpgDefTblDALServer : IDALServer<Ats.Model.Blender.OfrGrpgDefTbl>
+    {
+        AtsMsg<Ats.Model.Blender.OfrGrpgDefTbl> Delete(Condition condition, string type);
+    }
 }
-
-namespace Ats.Server { public partial class OfrGrpgDefTblDALServer : DALServer<Ats.Model.Blender.OfrGrpgDefTbl>, Ats.DAL.Interface.Blender.IOfrGrpgDefTblDALServer { } }

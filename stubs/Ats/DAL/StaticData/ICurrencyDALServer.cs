@@ -7,7 +7,8 @@ using Condition = Ats.Foundation.Condition.Condition;
 
 namespace Ats.DAL.Interface.StaticData
 {
-    public partial interface ICurrencyDALServer : IDALServer<Ats.Model.Currency> { }
+    public partial interface ICurrencyDALServer : IDALServer<Ats.Model.Currency>
+    {
+        AtsMsg<List<Ats.Model.Currency>> Select();
+    }
 }
-
-namespace Ats.Server { public partial class CurrencyDALServer : DALServer<Ats.Model.Currency>, Ats.DAL.Interface.StaticData.ICurrencyDALServer { } }

@@ -43,6 +43,12 @@ namespace Ats.Model.DX
         public string Pair { get; set; }
         public string Volatilitycurve { get; set; }
     }
+    public partial class HisVolArgument
+    {
+        public string FuturesCodeShortname { get; set; }
+        public double FuturesNewPrice { get; set; }
+        public int[] VolDays { get; set; }
+    }
     public partial class Historicalvol { }
     public partial class Historicalvolsetting
     {

@@ -7,7 +7,7 @@ namespace Ats.Model.DealCapture
     public partial class ArgumentsStru
     {
         public string Key { get; set; }
-        public string Value { get; set; }
+        public decimal Value { get; set; }
     }
     public partial class Forwarddeals
     {
@@ -46,7 +46,7 @@ namespace Ats.Model.DealCapture
     public partial class StrikesStru
     {
         public string Key { get; set; }
-        public string StrikePx { get; set; }
+        public decimal StrikePx { get; set; }
     }
     public partial class StructureDataPo
     {

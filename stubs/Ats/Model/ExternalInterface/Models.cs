@@ -7,19 +7,28 @@ namespace Ats.Model.ExternalInterface
     public partial class Acct
     {
         public string currCd1 { get; set; }
+        public string custAcctno1 { get; set; }
         public string dpKd { get; set; }
     }
     public partial class CustInfoBankReply
     {
         public string Code { get; set; }
-        public string Data { get; set; }
+        public CustInfoBankReplyData Data { get; set; }
         public string Msg { get; set; }
+    }
+    public partial class CustInfoBankReplyData
+    {
+        public List<f211041> f211041 { get; set; }
     }
     public partial class CustInfoReply
     {
         public string Code { get; set; }
-        public string Data { get; set; }
+        public CustInfoReplyData Data { get; set; }
         public string Msg { get; set; }
+    }
+    public partial class CustInfoReplyData
+    {
+        public List<Acct> acctList { get; set; }
     }
     public partial class CustInfoRequest
     {
@@ -61,8 +70,12 @@ namespace Ats.Model.ExternalInterface
     public partial class MoneyInoutReply
     {
         public string Code { get; set; }
-        public string Data { get; set; }
+        public MoneyInoutReplyData Data { get; set; }
         public string Msg { get; set; }
+    }
+    public partial class MoneyInoutReplyData
+    {
+        public List<f350271> f350271 { get; set; }
     }
     public partial class MoneyInoutRequest
     {
@@ -94,5 +107,9 @@ namespace Ats.Model.ExternalInterface
         public string bnkNm2 { get; set; }
         public string crdno { get; set; }
         public string swfcd { get; set; }
+    }
+    public partial class f350271
+    {
+        public string bnkNm { get; set; }
     }
 }

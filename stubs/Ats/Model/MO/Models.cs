@@ -6,6 +6,6 @@ namespace Ats.Model.MO
 {
     public partial class MessageDictionary
     {
-        public string FieldsEnum { get; set; }
+        public static partial class FieldsEnum { public static partial class SecurityType { public const string FX_Spot = "FXSPOT"; public const string FX_Swap = "FXSWAP"; public const string Option = "OPT"; } }
     }
 }

@@ -6,7 +6,18 @@ namespace Ats.Model.Organization
 {
     public partial class AccountMsg
     {
-        public List<string> acctList { get; set; }
+        public List<AcctInfo> acctList { get; set; }
+    }
+    public partial class AcctInfo
+    {
+        public string acctSts2 { get; set; }
+        public decimal avlbal { get; set; }
+        public string currCd1 { get; set; }
+        public string currentblnc { get; set; }
+        public string custAcctno1 { get; set; }
+        public string dpKd { get; set; }
+        public string prodcd1 { get; set; }
+        public string sysAcctno { get; set; }
     }
     public partial class CustInfo
     {

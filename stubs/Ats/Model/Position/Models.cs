@@ -8,8 +8,8 @@ namespace Ats.Model.Position
     {
         public bool IsNew { get; set; }
         public string action { get; set; }
-        public string currentOpenPosition { get; set; }
+        public decimal currentOpenPosition { get; set; }
         public string id { get; set; }
-        public string minDiffOpenPosition { get; set; }
+        public decimal minDiffOpenPosition { get; set; }
     }
 }

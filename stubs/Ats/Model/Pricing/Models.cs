@@ -24,6 +24,7 @@ namespace Ats.Model.Pricing
         public decimal? Sell_Swppt_Num { get; set; }
         public decimal? Spot_Buy_Prc { get; set; }
         public decimal? Spot_Sell_Prc { get; set; }
+        public object Copy() { return MemberwiseClone(); }
     }
     public partial class MDEntrie
     {
@@ -33,7 +34,7 @@ namespace Ats.Model.Pricing
     }
     public partial class OfrRate
     {
-        public string Dpnbt { get; set; }
+        public decimal? Dpnbt { get; set; }
         public List<Ats.Model.Pricing.MDEntrie> NOMDEntries { get; set; }
         public string Trm_Cd { get; set; }
     }
@@ -41,6 +42,7 @@ namespace Ats.Model.Pricing
     {
         public string CCYPAIR_ENGSHTNM { get; set; }
         public int DPNBT { get; set; }
-        public List<string> NOMDENTRIES { get; set; }
+        public List<RateMDEntrie> NOMDENTRIES { get; set; }
+        public partial class RateMDEntrie { public string TEXT { get; set; } public string BYSLDRC_CD { get; set; } public decimal? LWST_PRC { get; set; } public decimal? HGST_PRC { get; set; } public decimal? CLSQT_PRC { get; set; } }
     }
 }

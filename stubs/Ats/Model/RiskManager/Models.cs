@@ -56,10 +56,10 @@ namespace Ats.Model.RiskManager
         public string Location { get; set; }
         public string Shortname { get; set; }
         public string Variable1 { get; set; }
-        public string Variable1Max { get; set; }
-        public string Variable1Min { get; set; }
+        public decimal Variable1Max { get; set; }
+        public decimal Variable1Min { get; set; }
         public string Variable1Type { get; set; }
-        public string Variable1Value { get; set; }
+        public decimal Variable1Value { get; set; }
     }
     public partial class RevalFxDetailDataPo { }
     public partial class Revalfxdetails
@@ -80,7 +80,7 @@ namespace Ats.Model.RiskManager
         public string Deliverydate { get; set; }
         public decimal? Deltaportccy { get; set; }
         public string DetailsId { get; set; }
-        public string Discountfactor { get; set; }
+        public decimal Discountfactor { get; set; }
         public decimal? Dv01 { get; set; }
         public string Expirydate { get; set; }
         public string Fixedrate { get; set; }
@@ -103,7 +103,7 @@ namespace Ats.Model.RiskManager
         public string Notionalccy1 { get; set; }
         public string Notionalccy2 { get; set; }
         public decimal? Npv { get; set; }
-        public string Premiunloc { get; set; }
+        public decimal Premiunloc { get; set; }
         public string Principalamount { get; set; }
         public string Ratecalctype { get; set; }
         public string ReportId { get; set; }
@@ -116,7 +116,7 @@ namespace Ats.Model.RiskManager
         public string SpotRate { get; set; }
         public string Startdate { get; set; }
         public string Strategies { get; set; }
-        public decimal Strike { get; set; }
+        public int Strike { get; set; }
         public string Thetaccy1 { get; set; }
         public decimal? Thetaportccy { get; set; }
         public string Tradedate { get; set; }
@@ -124,7 +124,7 @@ namespace Ats.Model.RiskManager
         public string Underlying { get; set; }
         public string VAbs { get; set; }
         public decimal? Vanna { get; set; }
-        public string Variable1Value { get; set; }
+        public decimal? Variable1Value { get; set; }
         public string Variable2Value { get; set; }
         public string Vegaccy1 { get; set; }
         public decimal? Vegaportccy { get; set; }
@@ -142,8 +142,8 @@ namespace Ats.Model.RiskManager
         public string DealIdFather { get; set; }
         public string Deliverydate { get; set; }
         public string DetailsId { get; set; }
-        public string Dfindiscurfor { get; set; }
-        public string Dv01 { get; set; }
+        public decimal? Dfindiscurfor { get; set; }
+        public int? Dv01 { get; set; }
         public string Fixedrate { get; set; }
         public string Fixingfrequency { get; set; }
         public string FloatingratesShortname { get; set; }
@@ -165,11 +165,11 @@ namespace Ats.Model.RiskManager
         public string RevalType { get; set; }
         public string ScenarioShortname { get; set; }
         public string Startdate { get; set; }
-        public decimal Strike { get; set; }
+        public int Strike { get; set; }
         public string Tradedate { get; set; }
         public string Typeofinstrument { get; set; }
         public string Underlying { get; set; }
-        public string Variable1Value { get; set; }
+        public decimal? Variable1Value { get; set; }
         public string Variable2Value { get; set; }
     }
     public partial class Varpos { }

@@ -12,15 +12,37 @@ namespace Ats.Model.Settlement
     {
         public string tradedate { get; set; }
     }
-    public partial class Data { }
-    public partial class Extra { }
+    public partial class Data
+    {
+        public string Account { get; set; }
+        public string ApprovedBy { get; set; }
+        public string Bank { get; set; }
+        public string Comments { get; set; }
+        public string FeeAction { get; set; }
+        public decimal FeeAmount { get; set; }
+        public string FeeType { get; set; }
+        public string OperatedBy { get; set; }
+        public string TradeDate { get; set; }
+    }
+    public partial class Extra
+    {
+        public string Password { get; set; }
+    }
     public partial class StlTask
     {
         public int flag { get; set; }
         public int taskSeq { get; set; }
     }
-    public partial class StlTaskControl { }
-    public partial class TaskMsg { }
+    public partial class StlTaskControl
+    {
+        public TaskMsg TASKMSG { get; set; }
+        public YmStlBatch YM_STL_BATCH { get; set; }
+        public YmStlTaskControl YM_STL_TASK_CONTROL { get; set; }
+    }
+    public partial class TaskMsg
+    {
+        public string msg { get; set; }
+    }
     public partial class YmBankAccount { }
     public partial class YmPostingMnu
     {
@@ -70,8 +92,8 @@ namespace Ats.Model.Settlement
     public partial class posting
     {
         public decimal Code { get; set; }
-        public string Data { get; set; }
-        public string Extra { get; set; }
+        public Data Data { get; set; }
+        public Extra Extra { get; set; }
     }
     public partial class postingBatch { }
 }

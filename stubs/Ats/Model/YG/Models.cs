@@ -10,7 +10,11 @@ namespace Ats.Model.YG
     }
     public partial class Usersessioncontrol
     {
+        public string HostIp { get; set; }
         public string Inf0 { get; set; }
+        public string Inf1 { get; set; }
+        public string LoginTime { get; set; }
+        public string SessionId { get; set; }
         public string UserShortname { get; set; }
     }
     public partial class YgAccount
@@ -65,10 +69,10 @@ namespace Ats.Model.YG
     {
         public string Account { get; set; }
         public string AccountSubNo { get; set; }
-        public string Avabalance { get; set; }
+        public decimal Avabalance { get; set; }
         public string Balance { get; set; }
-        public string ClosingBalance { get; set; }
-        public string FreeAmount { get; set; }
+        public decimal ClosingBalance { get; set; }
+        public decimal FreeAmount { get; set; }
     }
     public partial class YgClientFxPara
     {
@@ -96,7 +100,7 @@ namespace Ats.Model.YG
     }
     public partial class YgConvertRateRt
     {
-        public string ConvertRate { get; set; }
+        public decimal ConvertRate { get; set; }
         public string Pair { get; set; }
     }
     public partial class YgCountryCode
@@ -112,13 +116,13 @@ namespace Ats.Model.YG
     public partial class YgDeal { }
     public partial class YgDealFxfwd
     {
-        public string Calculatedccylastqty { get; set; }
+        public decimal? Calculatedccylastqty { get; set; }
         public string Currency { get; set; }
         public decimal? Lastpx { get; set; }
-        public string Lastqty { get; set; }
+        public decimal? Lastqty { get; set; }
         public string Maturitymonthyear { get; set; }
-        public string Remainingcallastqty { get; set; }
-        public string Remaininglastqty { get; set; }
+        public decimal? Remainingcallastqty { get; set; }
+        public decimal? Remaininglastqty { get; set; }
         public string Settldate { get; set; }
     }
     public partial class YgDealFxspot { }
@@ -145,7 +149,7 @@ namespace Ats.Model.YG
         public string Execrefid { get; set; }
         public string Lastmodifydate { get; set; }
         public decimal? Lastpx { get; set; }
-        public string Lastqty { get; set; }
+        public int? Lastqty { get; set; }
         public string Makeraccount { get; set; }
         public decimal? Marketask { get; set; }
         public decimal? Marketaskspread { get; set; }
@@ -166,6 +170,7 @@ namespace Ats.Model.YG
         public string Tradetime { get; set; }
         public string Transacttime { get; set; }
         public string UpdateTime { get; set; }
+        public object Copy() { return MemberwiseClone(); }
     }
     public partial class YgModifiers { }
     public partial class YgModifiersInterest { }
@@ -185,7 +190,7 @@ namespace Ats.Model.YG
         public int? FwdDispDps { get; set; }
         public int? Nodecimal { get; set; }
         public int? Pointsdigit { get; set; }
-        public string Quotation { get; set; }
+        public decimal? Quotation { get; set; }
         public string Shortname { get; set; }
     }
     public partial class YgPairkeys
@@ -252,9 +257,9 @@ namespace Ats.Model.YG
         public decimal? Marketbidfwdpoints { get; set; }
         public decimal? Marketbidfwdpoints2 { get; set; }
         public decimal? Marketbidspread { get; set; }
-        public string Marketfwdaskspread { get; set; }
+        public int? Marketfwdaskspread { get; set; }
         public decimal? Marketfwdaskspread2 { get; set; }
-        public string Marketfwdbidspread { get; set; }
+        public int? Marketfwdbidspread { get; set; }
         public decimal? Marketfwdbidspread2 { get; set; }
         public string Maturitymonthyear { get; set; }
         public string Mdgroup { get; set; }
@@ -334,9 +339,9 @@ namespace Ats.Model.YG
     public partial class YgSymbolFx
     {
         public decimal BilateralLimit { get; set; }
-        public int DefaultForcedUnwind { get; set; }
-        public int DefaultInitialMarginRate { get; set; }
-        public string DefaultMarginRate { get; set; }
+        public decimal DefaultForcedUnwind { get; set; }
+        public decimal DefaultInitialMarginRate { get; set; }
+        public decimal? DefaultMarginRate { get; set; }
         public decimal LmtOrdPriceSpread { get; set; }
         public decimal OneclickPriceLimit { get; set; }
         public decimal OrderMax { get; set; }
@@ -379,7 +384,7 @@ namespace Ats.Model.YG
     public partial class YgUsedmargin
     {
         public string Execid { get; set; }
-        public string UsedMargin { get; set; }
+        public decimal UsedMargin { get; set; }
     }
     public partial class YgUsedmarginPlus { }
 }

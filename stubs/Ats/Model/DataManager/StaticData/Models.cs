@@ -15,7 +15,7 @@ namespace Ats.Model.DataManager.StaticData
         public string CcypairEngshtnm { get; set; }
         public string CcypairNm { get; set; }
         public decimal FwdPrcDecdgtVal { get; set; }
-        public string SpotExrtSnbit { get; set; }
+        public decimal SpotExrtSnbit { get; set; }
         public string Strusind { get; set; }
     }
     public partial class Country
@@ -29,23 +29,23 @@ namespace Ats.Model.DataManager.StaticData
     }
     public partial class DalretorDealFxfwd
     {
-        public decimal? Calculatedccylastqty { get; set; }
+        public int? Calculatedccylastqty { get; set; }
         public string Currency { get; set; }
         public string Execid { get; set; }
-        public decimal? Lastpx { get; set; }
-        public decimal? Lastqty { get; set; }
+        public int? Lastpx { get; set; }
+        public int? Lastqty { get; set; }
         public string Lastspotrate { get; set; }
         public string Maturitymonthyear { get; set; }
         public string Offsetpoint { get; set; }
-        public decimal? Remainingcallastqty { get; set; }
-        public decimal? Remaininglastqty { get; set; }
+        public int? Remainingcallastqty { get; set; }
+        public int? Remaininglastqty { get; set; }
         public string Settldate { get; set; }
         public string Side { get; set; }
     }
     public partial class DdlnDefTbl
     {
         public string DdlnNm { get; set; }
-        public decimal SeqNo { get; set; }
+        public decimal? SeqNo { get; set; }
         public string StdDdlnInd { get; set; }
         public string TrmCd { get; set; }
     }
@@ -84,8 +84,8 @@ namespace Ats.Model.DataManager.StaticData
     }
     public partial class Futuresdata
     {
-        public string Spotask { get; set; }
-        public string Spotbid { get; set; }
+        public decimal Spotask { get; set; }
+        public decimal Spotbid { get; set; }
     }
     public partial class FxoGroup
     {
@@ -211,8 +211,8 @@ namespace Ats.Model.DataManager.StaticData
         public string SuspendedIndicator { get; set; }
         public string SymbolGroupId { get; set; }
         public string TerminalType { get; set; }
-        public int? WarnCloseValue { get; set; }
-        public int? WarnValue { get; set; }
+        public decimal? WarnCloseValue { get; set; }
+        public decimal? WarnValue { get; set; }
     }
     public partial class YmExchange { }
     public partial class YmInstitution { }
