@@ -11,3 +11,5 @@ namespace Ats.DAL.Interface.DX
 }
 
 namespace Ats.Server { public partial class FxoPairDALServer : DALServer<Ats.Model.DX.FxoPair>, Ats.DAL.Interface.DX.IFxoPairDALServer { } }
+
+namespace Ats.DAL.WebService.DalreTor.StaticData { public partial class FxoPairDALServer : Ats.Server.FxoPairDALServer { } }

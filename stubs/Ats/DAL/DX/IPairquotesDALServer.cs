@@ -11,3 +11,5 @@ namespace Ats.DAL.Interface.DX
 }
 
 namespace Ats.Server { public partial class PairquotesDALServer : DALServer<Ats.Model.DX.Pairquotes>, Ats.DAL.Interface.DX.IPairquotesDALServer { } }
+
+namespace Ats.DAL.WebService.DataManager.StaticData { public partial class PairquotesDALServer : Ats.Server.PairquotesDALServer { } }

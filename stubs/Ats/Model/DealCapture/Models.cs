@@ -7,7 +7,24 @@ namespace Ats.Model.DealCapture
     public partial class ArgumentsStru
     {
         public string Key { get; set; }
+        public string Name { get; set; }
+        public string NameCn { get; set; }
+        public string Type { get; set; }
         public decimal Value { get; set; }
+    }
+    public partial class BasisStru
+    {
+        public string AssetClass { get; set; }
+        public string BuySell { get; set; }
+        public object Contract { get; set; }
+        public object Dates { get; set; }
+        public string ExpiryDate { get; set; }
+        public string ModelName { get; set; }
+        public string PackageName { get; set; }
+        public string Pair { get; set; }
+        public string ReferenceDate { get; set; }
+        public decimal Spot { get; set; }
+        public string SpotDate { get; set; }
     }
     public partial class Forwarddeals
     {
@@ -38,6 +55,21 @@ namespace Ats.Model.DealCapture
         public string FxswapdealsId { get; set; }
         public string Nearpts { get; set; }
     }
+    public partial class ScheduleItemStru
+    {
+        public bool Editable { get; set; }
+        public string Key { get; set; }
+        public string Name { get; set; }
+        public string NameCn { get; set; }
+        public string Ref { get; set; }
+        public string Value { get; set; }
+    }
+    public partial class SchedulesStru
+    {
+        public ScheduleItemStru EndDate { get; set; }
+        public ScheduleItemStru Frequency { get; set; }
+        public ScheduleItemStru StartDate { get; set; }
+    }
     public partial class Spotdeals
     {
         public string Clientspot { get; set; }
@@ -46,13 +78,24 @@ namespace Ats.Model.DealCapture
     public partial class StrikesStru
     {
         public string Key { get; set; }
+        public string Name { get; set; }
+        public string NameCn { get; set; }
         public decimal StrikePx { get; set; }
     }
     public partial class StructureDataPo
     {
-        public string Basis { get; set; }
+        public BasisStru Basis { get; set; }
+        public string CacheType { get; set; }
+        public string CalculateTarget { get; set; }
+        public int Code { get; set; }
+        public object ErrorFields { get; set; }
+        public string HtmlFolder { get; set; }
         public string Instrument { get; set; }
-        public string Term { get; set; }
+        public string LogLevel { get; set; }
+        public object MarketData { get; set; }
+        public object Result { get; set; }
+        public string Role { get; set; }
+        public TermStru Term { get; set; }
     }
     public partial class StructuredealsSimple
     {
@@ -103,5 +146,11 @@ namespace Ats.Model.DealCapture
         public string Principalamount { get; set; }
         public string Startdate { get; set; }
         public string SwapdealsId { get; set; }
+    }
+    public partial class TermStru
+    {
+        public List<ArgumentsStru> Arguments { get; set; }
+        public List<SchedulesStru> Schedules { get; set; }
+        public List<StrikesStru> Strikes { get; set; }
     }
 }
