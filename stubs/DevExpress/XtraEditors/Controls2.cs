@@ -1,0 +1,213 @@
+// Stand-in for DevExpress.XtraEditors forms, labels, buttons, panels, split containers and message box, on WinForms controls
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors
+{
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum SplitFixedPanel { None, Panel1, Panel2 }
+    public enum SplitCollapsePanel { None, Panel1, Panel2 }
+    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
+    public enum LabelLineOrientation { Default, Horizontal, Vertical }
+
+    public partial class XtraForm : Form
+    {
+        public XtraForm() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool AllowFormSkin { get; set; }
+        public DefaultBoolean ShowMdiChildCaptionInParentTitle { get; set; }
+        public FormIconOptions IconOptions { get; } = new FormIconOptions();
+    }
+    public partial class FormIconOptions { public Icon Icon { get; set; } public Image Image { get; set; } public bool ShowIcon { get; set; } = true; }
+
+    public partial class XtraUserControl : UserControl
+    {
+        public XtraUserControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public partial class XtraScrollableControl : ScrollableControl
+    {
+        public XtraScrollableControl() { AutoScroll = true; Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public partial class LabelControl : Label
+    {
+        LabelAutoSizeMode autoSizeMode;
+        public LabelControl()
+        {
+            AutoSize = true;
+            Appearance.Changed += (s, e) => ApplyAppearance();
+        }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public IStyleController StyleController { get; set; }
+        public ImageAlignToText ImageAlignToText { get; set; }
+        public bool AllowHtmlString { get; set; }
+        public bool LineVisible { get; set; }
+        public LabelLineOrientation LineOrientation { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public string ToolTip { get; set; }
+        public new BorderStyles BorderStyle { get => base.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Simple; set => base.BorderStyle = value == BorderStyles.NoBorder || value == BorderStyles.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        public new LabelAutoSizeMode AutoSizeMode
+        {
+            get => autoSizeMode;
+            set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
+        }
+        void ApplyAppearance()
+        {
+            Appearance.ApplyTo(this);
+            if (Appearance.Image != null) Image = Appearance.Image;
+            var h = Appearance.TextOptions.HAlignment; var v = Appearance.TextOptions.VAlignment;
+            int col = h == HorzAlignment.Center ? 1 : h == HorzAlignment.Far ? 2 : 0, row = v == VertAlignment.Top ? 0 : v == VertAlignment.Bottom ? 2 : 1;
+            TextAlign = (ContentAlignment)(1 << (row * 4 + col));
+        }
+    }
+
+    public partial class BaseButton : Button
+    {
+        public BaseButton() { Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); if (Appearance.Image != null) base.Image = Appearance.Image; }; UseVisualStyleBackColor = true; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public BorderStyles ButtonStyle { get; set; }
+        public bool AllowFocus { get => TabStop; set => TabStop = value; }
+        public IStyleController StyleController { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public string ToolTip { get; set; }
+        public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
+        public new Image Image { get => base.Image; set { base.Image = value; ImageOptions.Image = value; } }
+        public new object ImageList { get => ImageOptions.Images; set { ImageOptions.Images = value; ApplyIndex(); } }
+        public new int ImageIndex { get => ImageOptions.ImageIndex; set { ImageOptions.ImageIndex = value; ApplyIndex(); } }
+        public ImageLocation ImageLocation { get => ImageOptions.Location; set => ImageOptions.Location = value; }
+        void ApplyIndex() { var img = ImageCollection.GetImageListImage(ImageOptions.Images, ImageOptions.ImageIndex); if (img != null) base.Image = img; }
+        protected override void OnCreateControl() { if (ImageOptions.Image != null) base.Image = ImageOptions.Image; else ApplyIndex(); if (base.Image != null) { TextImageRelation = TextImageRelation.ImageBeforeText; } base.OnCreateControl(); }
+    }
+    public partial class SimpleButtonImageOptions : ImageOptions
+    {
+        public ImageLocation Location { get; set; }
+        public ImageAlignToText ImageToTextAlignment { get; set; }
+        public int ImageToTextIndent { get; set; }
+    }
+
+    public partial class SimpleButton : BaseButton { }
+
+    public partial class CheckButton : SimpleButton
+    {
+        bool isChecked;
+        public bool Checked { get => isChecked; set { if (isChecked == value) return; isChecked = value; FlatStyle = value ? FlatStyle.Flat : FlatStyle.Standard; if (value && GroupIndex >= 0 && Parent != null) foreach (Control c in Parent.Controls) if (c is CheckButton cb && cb != this && cb.GroupIndex == GroupIndex) cb.Checked = false; CheckedChanged?.Invoke(this, EventArgs.Empty); } }
+        public int GroupIndex { get; set; } = -1;
+        public bool AllowAllUnchecked { get; set; }
+        public event EventHandler CheckedChanged;
+        protected override void OnClick(EventArgs e) { if (!Checked || GroupIndex < 0 || AllowAllUnchecked) Checked = !Checked; base.OnClick(e); }
+    }
+
+    public partial class PanelControl : Panel, ISupportInitialize
+    {
+        BorderStyles borderStyle;
+        public PanelControl() { base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public new BorderStyles BorderStyle { get => borderStyle; set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
+        public Image ContentImage { get; set; }
+        public void BeginInit() { SuspendLayout(); }
+        public void EndInit() { ResumeLayout(); }
+    }
+
+    public partial class GroupControl : PanelControl
+    {
+        bool showCaption = true;
+        public GroupControl() { base.BorderStyle = BorderStyles.NoBorder; ResizeRedraw = true; UpdatePadding(); AppearanceCaption.Changed += (s, e) => Invalidate(); }
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public bool ShowCaption { get => showCaption; set { showCaption = value; UpdatePadding(); Invalidate(); } }
+        public Locations CaptionLocation { get; set; }
+        public new BorderStyles BorderStyle { get; set; }
+        int CaptionHeight => showCaption ? (AppearanceCaption.Options.UseFont ? AppearanceCaption.Font : Font).Height + 6 : 0;
+        void UpdatePadding() { Padding = new Padding(2, CaptionHeight + 1, 2, 2); }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); UpdatePadding(); }
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            var r = ClientRectangle; r.Width--; r.Height--;
+            e.Graphics.DrawRectangle(SystemPens.ControlDark, r);
+            if (!showCaption) return;
+            var cap = new Rectangle(1, 1, Width - 2, CaptionHeight);
+            using (var b = new SolidBrush(AppearanceCaption.BackColor.IsEmpty ? SystemColors.ControlLight : AppearanceCaption.BackColor)) e.Graphics.FillRectangle(b, cap);
+            TextRenderer.DrawText(e.Graphics, Text, AppearanceCaption.Options.UseFont ? AppearanceCaption.Font : Font, new Rectangle(cap.X + 4, cap.Y, cap.Width - 8, cap.Height), AppearanceCaption.ForeColor.IsEmpty ? ForeColor : AppearanceCaption.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+        }
+    }
+
+    public partial class SplitGroupPanel : Panel, ISupportInitialize
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool ShowCaption { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public partial class SplitContainerControl : SplitContainer, ISupportInitialize
+    {
+        readonly SplitGroupPanel panel1 = new SplitGroupPanel { Dock = DockStyle.Fill }, panel2 = new SplitGroupPanel { Dock = DockStyle.Fill };
+        bool horizontal = true;
+        int position = -1;
+        public SplitContainerControl()
+        {
+            base.Panel1.Controls.Add(panel1);
+            base.Panel2.Controls.Add(panel2);
+            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+        }
+        public new SplitGroupPanel Panel1 => panel1;
+        public new SplitGroupPanel Panel2 => panel2;
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public bool Horizontal { get => horizontal; set { horizontal = value; Orientation = value ? Orientation.Vertical : Orientation.Horizontal; ApplyPosition(); } }
+        public int SplitterPosition { get => position < 0 ? SplitterDistance : position; set { position = value; ApplyPosition(); } }
+        public new SplitFixedPanel FixedPanel { get => (SplitFixedPanel)(int)base.FixedPanel; set => base.FixedPanel = (FixedPanel)(int)value; }
+        public SplitCollapsePanel CollapsePanel { get; set; }
+        public bool Collapsed { get => CollapsePanel == SplitCollapsePanel.Panel1 ? Panel1Collapsed : CollapsePanel == SplitCollapsePanel.Panel2 && Panel2Collapsed; set { if (CollapsePanel == SplitCollapsePanel.Panel1) Panel1Collapsed = value; else if (CollapsePanel == SplitCollapsePanel.Panel2) Panel2Collapsed = value; } }
+        public SplitPanelVisibility PanelVisibility { get => Panel1Collapsed ? SplitPanelVisibility.Panel2 : Panel2Collapsed ? SplitPanelVisibility.Panel1 : SplitPanelVisibility.Both; set { Panel1Collapsed = value == SplitPanelVisibility.Panel2; Panel2Collapsed = value == SplitPanelVisibility.Panel1; } }
+        public int ScrollBarSmallChange { get; set; }
+        public bool ShowCaption { get; set; }
+        public AutoSizeMode AutoSizeMode { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { ApplyPosition(); }
+        void ApplyPosition()
+        {
+            if (position < 0) return;
+            int size = Orientation == Orientation.Vertical ? Width : Height;
+            int d = FixedPanel == SplitFixedPanel.Panel2 && IsHandleCreated ? size - position - SplitterWidth : position;
+            if (d > Panel1MinSize && d < size - Panel2MinSize - SplitterWidth) try { SplitterDistance = d; } catch (InvalidOperationException) { }
+        }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (!IsHandleCreated) ApplyPosition(); }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyPosition(); }
+    }
+
+    public partial class SplitterControl : Splitter
+    {
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+    }
+
+    public static partial class XtraMessageBox
+    {
+        public static bool AllowHtmlText { get; set; }
+        public static DialogResult Show(string text) => MessageBox.Show(text);
+        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton def) => MessageBox.Show(text, caption, buttons, icon, def);
+        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
+        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, text, caption, buttons);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton def) => MessageBox.Show(owner, text, caption, buttons, icon, def);
+    }
+}
