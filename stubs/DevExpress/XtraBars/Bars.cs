@@ -112,6 +112,8 @@ namespace DevExpress.XtraBars
         public Image Glyph { get => ImageOptions.Image; set { ImageOptions.Image = value; Changed(); } }
         public Image LargeGlyph { get => ImageOptions.LargeImage; set => ImageOptions.LargeImage = value; }
         public string Hint { get; set; }
+        public string AccessibleName { get; set; }
+        public string AccessibleDescription { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public object Tag { get; set; }
         public BarItemPaintStyle PaintStyle { get; set; }

@@ -55,7 +55,12 @@ namespace DevExpress.XtraEditors
         public bool IsModified { get; set; }
         public bool EnterMoveNextControl { get; set; }
         public object MenuManager { get; set; }
-        public bool InplaceType { get; internal set; }
+        public InplaceType InplaceType { get; internal set; }
+        public Control EditorContainer { get; internal set; }
+        public BorderStyles BorderStyle { get => properties.BorderStyle; set => properties.BorderStyle = value; }
+        ViewInfo.BaseEditViewInfo viewInfo;
+        public ViewInfo.BaseEditViewInfo ViewInfo { get { if (viewInfo == null || viewInfo.Item != properties) viewInfo = properties.CreateViewInfo(); viewInfo.EditValue = editValue; viewInfo.Bounds = ClientRectangle; return viewInfo; } }
+        public virtual void SendMouse(MouseEventArgs e) { if (!EventSender.SendMouseDown(this, e)) OnMouseDown(e); }
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
         public event CustomDisplayTextEventHandler CustomDisplayText;
@@ -138,6 +143,20 @@ namespace DevExpress.XtraEditors
         protected virtual Control FocusTarget => null;
     }
 
+    public static partial class EventSender
+    {
+        static readonly System.Reflection.MethodInfo onMouseDown = typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        public static bool SendMouseDown(Control control, MouseEventArgs e)
+        {
+            if (control == null) return false;
+            var target = control.Controls.Count > 0 ? control.GetChildAtPoint(e.Location) ?? control : control;
+            if (target != control) e = new MouseEventArgs(e.Button, e.Clicks, e.X - target.Left, e.Y - target.Top, e.Delta);
+            target.Focus();
+            onMouseDown.Invoke(target, new object[] { e });
+            return true;
+        }
+    }
+
     static class ErrorProviderHolder
     {
         static ErrorProvider provider;
@@ -151,7 +170,7 @@ namespace DevExpress.XtraEditors
         bool syncing;
         public TextEdit()
         {
-            textBox = new TextBox { BorderStyle = BorderStyle.FixedSingle, Dock = DockStyle.Fill };
+            textBox = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle, Dock = DockStyle.Fill };
             Controls.Add(textBox);
             Forward(textBox);
             textBox.TextChanged += (s, e) => { if (!syncing) OnUserText(textBox.Text); };
@@ -203,7 +222,7 @@ namespace DevExpress.XtraEditors
             textBox.ReadOnly = p.ReadOnly || !TextEditable || p.TextEditStyle != TextEditStyles.Standard;
             textBox.Visible = p.TextEditStyle != TextEditStyles.HideTextEditor;
             if (textBox.ReadOnly && !p.ReadOnly) textBox.BackColor = SystemColors.Window;
-            textBox.BorderStyle = p.BorderStyle == BorderStyles.NoBorder ? BorderStyle.None : BorderStyle.FixedSingle;
+            textBox.BorderStyle = p.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
             textBox.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
             textBox.PasswordChar = p.PasswordChar;
             textBox.UseSystemPasswordChar = p.UseSystemPasswordChar;

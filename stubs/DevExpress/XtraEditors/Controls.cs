@@ -24,6 +24,7 @@ namespace DevExpress.XtraEditors.Controls
     public enum PopupBorderStyles { Default, NoBorder, Simple, Flat, Style3D }
     public enum ResizeMode { Default, FrameResize, LiveResize }
     public enum BestFitMode { Default, BestFitResizePopup, BestFitResizeEditor, BestFit, None }
+    public enum InplaceType { Standalone, Grid, Bars, Layout, TreeList, Ribbon }
     public enum SearchMode { OnlyInPopup, AutoComplete, AutoFilter, AutoSearch, Default }
 
     public partial class EditorButton

@@ -40,36 +40,65 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
-    public partial class LabelControl : Label
+    public partial class LabelControl : BaseControl
     {
         LabelAutoSizeMode autoSizeMode;
         public LabelControl()
         {
-            AutoSize = true;
-            Appearance.Changed += (s, e) => ApplyAppearance();
+            SetStyle(ControlStyles.Selectable, false);
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            TabStop = false;
+            Appearance.Changed += (s, e) => { AdjustSize(); Invalidate(); };
+            AdjustSize();
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public IStyleController StyleController { get; set; }
         public ImageAlignToText ImageAlignToText { get; set; }
         public bool AllowHtmlString { get; set; }
         public bool LineVisible { get; set; }
         public LabelLineOrientation LineOrientation { get; set; }
-        public ToolTipController ToolTipController { get; set; }
-        public string ToolTip { get; set; }
-        public new BorderStyles BorderStyle { get => base.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Simple; set => base.BorderStyle = value == BorderStyles.NoBorder || value == BorderStyles.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
-        public new LabelAutoSizeMode AutoSizeMode
+        public bool UseMnemonic { get; set; } = true;
+        public BorderStyles BorderStyle { get; set; }
+        public LabelAutoSizeMode AutoSizeMode { get => autoSizeMode; set { autoSizeMode = value; AdjustSize(); } }
+        Font TextFont => Appearance.Options.UseFont ? Appearance.Font : Font;
+        TextFormatFlags Flags
         {
-            get => autoSizeMode;
-            set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
+            get
+            {
+                var t = Appearance.TextOptions;
+                var f = (t.HAlignment == HorzAlignment.Center ? TextFormatFlags.HorizontalCenter : t.HAlignment == HorzAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left)
+                    | (t.VAlignment == VertAlignment.Bottom ? TextFormatFlags.Bottom : t.VAlignment == VertAlignment.Center ? TextFormatFlags.VerticalCenter : TextFormatFlags.Top);
+                if (t.WordWrap == WordWrap.Wrap || autoSizeMode == LabelAutoSizeMode.Vertical) f |= TextFormatFlags.WordBreak;
+                if (!UseMnemonic) f |= TextFormatFlags.NoPrefix;
+                return f;
+            }
         }
-        void ApplyAppearance()
+        public override Size GetPreferredSize(Size proposed)
         {
-            Appearance.ApplyTo(this);
-            if (Appearance.Image != null) Image = Appearance.Image;
-            var h = Appearance.TextOptions.HAlignment; var v = Appearance.TextOptions.VAlignment;
-            int col = h == HorzAlignment.Center ? 1 : h == HorzAlignment.Far ? 2 : 0, row = v == VertAlignment.Top ? 0 : v == VertAlignment.Bottom ? 2 : 1;
-            TextAlign = (ContentAlignment)(1 << (row * 4 + col));
+            var img = Appearance.Image;
+            if (autoSizeMode == LabelAutoSizeMode.Vertical) { var h = TextRenderer.MeasureText(Text ?? "", TextFont, new Size(Math.Max(1, Width), int.MaxValue), Flags).Height; return new Size(Width, Math.Max(h, img?.Height ?? 0) + 2); }
+            var sz = TextRenderer.MeasureText(Text ?? "", TextFont, Size.Empty, Flags & ~TextFormatFlags.WordBreak);
+            return new Size(sz.Width + (img?.Width ?? 0) + 2, Math.Max(sz.Height, img?.Height ?? 0) + 2);
+        }
+        void AdjustSize()
+        {
+            if (autoSizeMode == LabelAutoSizeMode.None) return;
+            var p = GetPreferredSize(Size.Empty);
+            if (autoSizeMode == LabelAutoSizeMode.Vertical) Height = p.Height; else Size = p;
+        }
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); AdjustSize(); Invalidate(); }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); AdjustSize(); Invalidate(); }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (autoSizeMode == LabelAutoSizeMode.Vertical) AdjustSize(); }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            var r = ClientRectangle;
+            if (Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty) Appearance.FillRectangle(e.Graphics, r);
+            if (BorderStyle != BorderStyles.NoBorder && BorderStyle != BorderStyles.Default) ControlPaint.DrawBorder(e.Graphics, r, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+            var img = Appearance.Image;
+            if (img != null) { e.Graphics.DrawImage(img, r.X + 1, r.Y + (r.Height - img.Height) / 2, img.Width, img.Height); r = new Rectangle(r.X + img.Width + 2, r.Y, Math.Max(0, r.Width - img.Width - 2), r.Height); }
+            var color = !Enabled ? SystemColors.GrayText : Appearance.Options.UseForeColor && !Appearance.ForeColor.IsEmpty ? Appearance.ForeColor : ForeColor;
+            TextRenderer.DrawText(e.Graphics, Text, TextFont, r, color, Flags | TextFormatFlags.EndEllipsis);
+            if (LineVisible) { int y = r.Y + r.Height / 2; var w = TextRenderer.MeasureText(Text ?? "", TextFont).Width + 4; if (w < r.Width) e.Graphics.DrawLine(SystemPens.ControlDark, r.X + w, y, r.Right, y); }
         }
     }
 

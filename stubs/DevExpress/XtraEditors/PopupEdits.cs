@@ -11,9 +11,11 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public partial class PopupBaseEdit : ButtonEdit
+    public partial class PopupBaseEdit : ButtonEdit, DevExpress.Utils.Win.IPopupControl
     {
         ToolStripDropDown dropDown;
+        Control popupContent;
+        public Control PopupWindow => IsPopupOpen ? popupContent : null;
         public PopupBaseEdit()
         {
             textBox.Click += (s, e) => { if (!textBox.ReadOnly || Properties.ReadOnly) return; if (Properties.ShowDropDown == ShowDropDown.SingleClick && Properties.TextEditStyle == TextEditStyles.DisableTextEditor) TogglePopup(); };
@@ -45,6 +47,7 @@ namespace DevExpress.XtraEditors
             if (qe.Cancel) return;
             var content = CreatePopupControl();
             if (content == null) return;
+            popupContent = content;
             dropDown?.Dispose();
             dropDown = new ToolStripDropDown { AutoSize = true, Padding = Padding.Empty };
             var host = new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty };
@@ -69,7 +72,7 @@ namespace DevExpress.XtraEditors
         }
         protected ListBox MakeList(IEnumerable<object> items, int selected)
         {
-            var lb = new ListBox { IntegralHeight = false, BorderStyle = BorderStyle.FixedSingle, Font = Font };
+            var lb = new ListBox { IntegralHeight = false, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle, Font = Font };
             foreach (var i in items) lb.Items.Add(i);
             if (selected < lb.Items.Count) lb.SelectedIndex = selected;
             lb.Size = new Size(Math.Max(Width, 60), Math.Min(Math.Max(lb.Items.Count, 1), Properties.DropDownRows) * lb.ItemHeight + 4);
@@ -154,8 +157,8 @@ namespace DevExpress.XtraEditors
         public void UnCheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Unchecked; RefreshEditValue(); }
         protected override Control CreatePopupControl()
         {
-            var panel = new Panel { BorderStyle = BorderStyle.FixedSingle };
-            var list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false, BorderStyle = BorderStyle.None, Font = Font };
+            var form = new Popup.CheckedPopupContainerForm { Font = Font };
+            var list = form.List;
             bool all = !string.IsNullOrEmpty(Properties.SelectAllItemCaption) && Properties.SelectAllItemVisible;
             if (all) list.Items.Add(Properties.SelectAllItemCaption, Properties.Items.Count > 0 && Properties.Items.All(i => i.CheckState == CheckState.Checked));
             foreach (var i in Properties.Items) list.Items.Add(i, i.CheckState == CheckState.Checked);
@@ -163,15 +166,14 @@ namespace DevExpress.XtraEditors
             {
                 if (all && e.Index == 0) list.BeginInvoke(new Action(() => { for (int k = 1; k < list.Items.Count; k++) list.SetItemChecked(k, list.GetItemChecked(0)); }));
             };
-            var ok = new Button { Text = "OK", Dock = DockStyle.Bottom, Height = 24 };
-            ok.Click += (s, e) =>
+            form.OkButton.Click += (s, e) =>
             {
                 for (int k = all ? 1 : 0; k < list.Items.Count; k++) ((CheckedListBoxItem)list.Items[k]).CheckState = list.GetItemChecked(k) ? CheckState.Checked : CheckState.Unchecked;
                 AcceptPopupValue(Properties.GetCheckedValuesString());
             };
-            panel.Controls.Add(list); panel.Controls.Add(ok);
-            panel.Size = new Size(Math.Max(Width, 120), Math.Min(list.Items.Count, Properties.DropDownRows) * list.ItemHeight + 34);
-            return panel;
+            form.CloseButton.Click += (s, e) => ClosePopup();
+            form.Size = new Size(Math.Max(Width, 150), Math.Min(Math.Max(list.Items.Count, 1), Properties.DropDownRows) * list.ItemHeight + 36);
+            return form;
         }
     }
 

@@ -25,6 +25,11 @@ namespace DevExpress.XtraEditors.Repository
         }
         internal void SetOwner(BaseEdit edit) { owner = edit; }
         public BaseEdit OwnerEdit => owner;
+        public RepositoryItem Properties => this;
+        protected void OnPropertiesChanged() { OnChanged(); }
+        protected virtual bool ActivationKeysContains(Keys key) => false;
+        public virtual ViewInfo.BaseEditViewInfo CreateViewInfo() => Registrator.EditorRegistrationInfo.Default.CreateViewInfo(this);
+        public virtual Drawing.BaseEditPainter CreatePainter() => Registrator.EditorRegistrationInfo.Default.Find(EditorTypeName)?.Painter ?? new Drawing.BaseEditPainter();
         protected void OnChanged() { if (updates == 0) owner?.OnPropertiesChanged(); }
         public string Name { get; set; }
         public string AccessibleName { get; set; }
@@ -85,7 +90,7 @@ namespace DevExpress.XtraEditors.Repository
         public virtual BaseEdit CreateEditor()
         {
             var n = "DevExpress.XtraEditors." + EditorTypeName;
-            var t = Type.GetType(n) ?? Type.GetType(n + "Edit") ?? Type.GetType(n + "Control") ?? typeof(TextEdit);
+            var t = Registrator.EditorRegistrationInfo.Default.Find(EditorTypeName)?.EditorType ?? Type.GetType(n) ?? Type.GetType(n + "Edit") ?? Type.GetType(n + "Control") ?? typeof(TextEdit);
             var ed = (BaseEdit)Activator.CreateInstance(t);
             ed.Properties.Assign(this);
             ed.OnPropertiesChanged();
@@ -223,6 +228,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemComboBox() { ShowDropDown = ShowDropDown.SingleClick; }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+        public new RepositoryItemComboBox Properties => this;
         public bool Sorted { get; set; }
         public bool CycleOnDblClick { get; set; } = true;
         public bool AllowMouseWheel { get; set; } = true;

@@ -17,8 +17,7 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowEdit { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
-        public bool AllowGroup { get => allowGroup != DefaultBoolean.False; set => allowGroup = value ? DefaultBoolean.True : DefaultBoolean.False; }
-        DefaultBoolean allowGroup;
+        public DefaultBoolean AllowGroup { get; set; }
         public bool AllowMove { get; set; } = true;
         public bool AllowShowHide { get; set; } = true;
         public bool AllowSize { get; set; } = true;

@@ -35,7 +35,7 @@ namespace DevExpress.XtraGrid
     }
     public partial class GridControlNavigator : Control
     {
-        public bool AllowHtmlTextInToolTip { get; set; }
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
         public NavigatorButtonsTextLocation TextLocation { get; set; }
         public string ToolTip { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
@@ -175,7 +175,8 @@ namespace DevExpress.XtraGrid
             dgv.ReadOnly = !v.OptionsBehavior.Editable || v.OptionsBehavior.ReadOnly;
             dgv.AllowUserToOrderColumns = v.OptionsCustomization.AllowColumnMoving;
             dgv.AllowUserToResizeColumns = v.OptionsCustomization.AllowColumnResizing;
-            dgv.CellBorderStyle = v.OptionsView.ShowHorizontalLines && v.OptionsView.ShowVerticalLines ? DataGridViewCellBorderStyle.Single : v.OptionsView.ShowHorizontalLines ? DataGridViewCellBorderStyle.SingleHorizontal : v.OptionsView.ShowVerticalLines ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None;
+            bool hl = v.OptionsView.ShowHorizontalLines != DefaultBoolean.False, vl = v.OptionsView.ShowVerticalLines != DefaultBoolean.False;
+            dgv.CellBorderStyle = hl && vl ? DataGridViewCellBorderStyle.Single : hl ? DataGridViewCellBorderStyle.SingleHorizontal : vl ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None;
             dgv.AutoSizeColumnsMode = v.OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             if (View != null)
             {
@@ -466,7 +467,8 @@ namespace DevExpress.XtraGrid
             int r = RowIndexOf(handle), c = shownColumns.IndexOf(col);
             if (v == null || r < 0 || c < 0 || r >= dgv.RowCount) return;
             var ed = ri.CreateEditor();
-            ed.InplaceType = true;
+            ed.InplaceType = InplaceType.Grid;
+            ed.EditorContainer = this;
             ed.EditValue = v.GetRowCellValue(handle, col);
             ed.IsModified = false;
             ed.Bounds = dgv.GetCellDisplayRectangle(c, r, false);
@@ -530,8 +532,19 @@ namespace DevExpress.XtraGrid
                 return;
             }
             if (h < 0) { PaintGroupCell(e, v, h); return; }
-            if (!v.HasCustomDrawCell) return;
             var col = ColumnAt(e.ColumnIndex);
+            var reg = col?.ColumnEdit == null ? null : XtraEditors.Registrator.EditorRegistrationInfo.Default.Find(col.ColumnEdit.EditorTypeName);
+            if (reg != null && !v.HasCustomDrawCell)
+            {
+                e.Paint(e.CellBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border | DataGridViewPaintParts.SelectionBackground);
+                var vi = col.ColumnEdit.CreateViewInfo();
+                vi.EditValue = v.GetRowCellValue(h, col);
+                vi.CalcViewInfo(e.Graphics, MouseButtons.None, Point.Empty, e.CellBounds);
+                try { reg.Painter.Draw(new XtraEditors.Drawing.ControlGraphicsInfoArgs(vi, new Utils.Drawing.GraphicsCache(e.Graphics), e.CellBounds)); } catch (Exception) { }
+                e.Handled = true;
+                return;
+            }
+            if (!v.HasCustomDrawCell) return;
             var val = v.GetRowCellValue(h, col);
             bool sel = (e.State & DataGridViewElementStates.Selected) != 0;
             var a = v.CellAppearance(h, col, val);

@@ -66,6 +66,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public void EndDataUpdate() { EndUpdate(); }
         protected virtual void OnEndInit() { }
         internal protected virtual void OnDataSourceChanged(bool replaced) { }
+        public virtual void CloseEditor() { grid?.CloseActiveEditor(true); }
+        public virtual bool PostEditor() => grid?.CloseActiveEditor(true, false) ?? true;
+        public virtual void HideEditor() { grid?.CloseActiveEditor(false); }
+        public virtual void ShowEditor() { }
+        public BaseEdit ActiveEditor => grid?.ActiveEditor;
         public virtual void LayoutChanged() { grid?.RequestLayout(true); }
         public virtual void Invalidate() { grid?.InvalidateGrid(); }
         public virtual void RefreshData() { }
@@ -104,10 +109,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ShowColumnHeaders { get; set; } = true;
-        public bool ShowHorizontalLines { get; set; } = true;
-        public bool ShowVerticalLines { get; set; } = true;
-        public bool ShowHorzLines { get => ShowHorizontalLines; set => ShowHorizontalLines = value; }
-        public bool ShowVertLines { get => ShowVerticalLines; set => ShowVerticalLines = value; }
+        public DefaultBoolean ShowHorizontalLines { get; set; }
+        public DefaultBoolean ShowVerticalLines { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
         public bool AutoWidth { get => ColumnAutoWidth; set => ColumnAutoWidth = value; }
         public bool ShowFooter { get; set; }
@@ -177,6 +180,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnView()
         {
             Columns = CreateColumnCollection();
+            OptionsView = CreateOptionsView();
             SortInfo = new GridColumnSortInfoCollection(this);
         }
         public GridColumnCollection Columns { get; }
@@ -185,7 +189,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnSortInfoCollection SortInfo { get; }
         public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
         public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
-        public ColumnViewOptionsView OptionsView { get; } = new ColumnViewOptionsView();
+        public ColumnViewOptionsView OptionsView { get; }
+        protected virtual ColumnViewOptionsView CreateOptionsView() => new ColumnViewOptionsView();
         public ColumnViewOptionsCustomization OptionsCustomization { get; } = new ColumnViewOptionsCustomization();
         public ColumnViewOptionsMenu OptionsMenu { get; } = new ColumnViewOptionsMenu();
         public ColumnViewOptionsPrint OptionsPrint { get; } = new ColumnViewOptionsPrint();
@@ -484,13 +489,9 @@ namespace DevExpress.XtraGrid.Views.Base
             return e.Valid;
         }
 
-        public BaseEdit ActiveEditor => GridControl?.ActiveEditor;
         public object EditingValue { get => ActiveEditor?.EditValue; set { if (ActiveEditor != null) ActiveEditor.EditValue = value; } }
         public bool IsEditing => ActiveEditor != null || GridControl?.IsNativeEditing == true;
-        public void ShowEditor() { GridControl?.ShowEditorAt(FocusedRowHandle, FocusedColumn); }
-        public void HideEditor() { GridControl?.CloseActiveEditor(false); }
-        public bool PostEditor() => GridControl?.CloseActiveEditor(true, false) ?? true;
-        public void CloseEditor() { GridControl?.CloseActiveEditor(true); }
+        public override void ShowEditor() { GridControl?.ShowEditorAt(FocusedRowHandle, FocusedColumn); }
         public void CancelUpdateCurrentRow() { HideEditor(); }
         internal bool RaiseShowingEditor() { var e = new CancelEventArgs(); ShowingEditor?.Invoke(this, e); return !e.Cancel; }
         internal void RaiseShownEditor() { ShownEditor?.Invoke(this, EventArgs.Empty); }

@@ -160,7 +160,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public partial class CustomRowCellEditEventArgs : EventArgs
     {
-        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) { RowHandle = rowHandle; Column = column; RepositoryItem = item; }
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item, object cellValue) { RowHandle = rowHandle; Column = column; RepositoryItem = item; CellValue = cellValue; }
+        public object CellValue { get; }
         public int RowHandle { get; }
         public GridColumn Column { get; }
         public RepositoryItem RepositoryItem { get; set; }

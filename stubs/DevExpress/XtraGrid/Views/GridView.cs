@@ -37,8 +37,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject SelectedRowHideSelection => HideSelectionRow;
     }
 
+    public partial class GridOptionsView : ColumnViewOptionsView { }
+
     public partial class GridView : ColumnView
     {
+        protected override ColumnViewOptionsView CreateOptionsView() => new GridOptionsView();
         internal sealed class GroupInfo { public int Handle, Level, Start, Count, Parent; public GridColumn Column; public object Value; public List<int> Children = new List<int>(); }
         internal readonly Dictionary<int, GroupInfo> groups = new Dictionary<int, GroupInfo>();
         readonly HashSet<string> expanded = new HashSet<string>();
@@ -87,7 +90,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void RaiseRowCellClick(RowCellClickEventArgs e) { RowCellClick?.Invoke(this, e); }
         internal XtraEditors.Repository.RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column, bool forEditing)
         {
-            var e = new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit);
+            var e = new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit, GetRowCellValue(rowHandle, column));
             CustomRowCellEdit?.Invoke(this, e);
             if (forEditing) CustomRowCellEditForEditing?.Invoke(this, e);
             return e.RepositoryItem;
@@ -203,6 +206,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridHitInfo CalcHitInfo(Point pt) => GridControl?.CalcHitInfo(this, pt) ?? new GridHitInfo();
         public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
+        public void UpdateSummary() { GridControl?.InvalidateGrid(); }
         public void ShowCustomization() { }
         public void HideCustomization() { }
         public void MakeRowVisible(int rowHandle) { GridControl?.MakeRowVisible(rowHandle); }
