@@ -166,11 +166,10 @@ namespace DevExpress.XtraEditors
 
     public partial class TextEdit : BaseEdit
     {
-        protected internal readonly TextBox textBox;
+        protected internal readonly TextBox textBox = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle, Dock = DockStyle.Fill };
         bool syncing;
         public TextEdit()
         {
-            textBox = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle, Dock = DockStyle.Fill };
             Controls.Add(textBox);
             Forward(textBox);
             textBox.TextChanged += (s, e) => { if (!syncing) OnUserText(textBox.Text); };

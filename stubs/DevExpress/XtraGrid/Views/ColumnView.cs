@@ -235,7 +235,7 @@ namespace DevExpress.XtraGrid.Views.Base
             dataDirty = true;
             EnsureData(replaced);
             RaiseDataSourceChanged();
-            GridControl?.RequestLayout(false);
+            GridControl?.RequestLayout(replaced);
         }
         public override void RefreshData() { dataDirty = true; EnsureData(); GridControl?.RequestLayout(false); }
         public override void PopulateColumns()
