@@ -40,3 +40,10 @@ namespace Ats.Model.YG
         public int Order { get; set; }
     }
 }
+namespace Ats.DAL.Interface.Pricing { public partial interface IExtOfrPriceDALServer : IDALServer<Ats.Model.Pricing.ExtOfrPrice> { } }
+namespace Ats.Server { public partial class ExtOfrPriceDALServer : DALServer<Ats.Model.Pricing.ExtOfrPrice>, Ats.DAL.Interface.Pricing.IExtOfrPriceDALServer { } }
+namespace Ats.Model.Pricing
+{
+    /// <summary>Term code of a forward/swap rate quoted by tenor (blank: spot, or a dated rate with Exdat).</summary>
+    public partial class ExtOfrPrice { public string Trm_Cd { get; set; } }
+}
