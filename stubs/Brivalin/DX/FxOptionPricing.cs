@@ -1,0 +1,264 @@
+// Stand-in for the platform's FX option pricing engine (Brivalin.DX.Common.Option.IFxOptionPricing), on QLNet's Garman-Kohlhagen engines
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Ats.Foundation.Common.FxOptionPricing.Model;
+using QLNet;
+
+namespace Brivalin.DX.Common.Option
+{
+    public partial interface IFxOptionPricing
+    {
+        /// <summary>Premium and greeks of one option (per unit of the first currency of the pair).</summary>
+        FxGreeks CalAll(FxArguments args);
+        /// <summary>One result per argument, in the same order (LegNum copied).</summary>
+        List<FxGreeks> CalAll(List<FxArguments> args);
+        /// <summary>The volatility at which the option is worth args.P.</summary>
+        double CalImpliedVolatility(FxArguments args);
+        /// <summary>Solves the unknown for the premium args.P: the strike (into args.K) when K is not set, else the volatility (into args.V).</summary>
+        void CalStrikePriceByPremium(FxArguments args);
+        /// <summary>The strike at which the option is worth args.P at volatility args.V.</summary>
+        double CalStrikePriceByPremiumAndVol(FxArguments args);
+        /// <summary>Outright forward from simple money-market rates (Actual/365): S (1 + rd t) / (1 + rf t).</summary>
+        double CalFwdRate(double S, double rd, double rf, string tradeDate, string expireDate);
+        /// <summary>Strike of a spot delta (25 or 0.25 both mean 25%), from the forward.</summary>
+        double CalStrikeByDelta(string callPutFlag, double fwdRate, double delta, double rf, double V, string tradeDate, string expiryDate);
+        /// <summary>Strike for ATMF/ATM/ATMS, x%OTMS/ITMS/OTMF/ITMF, DNS, xD.</summary>
+        double CalStrikeByType(string strikeType, string callPutFlag, double S, double rd, double rf, double V, string tradeDate, string expiryDate);
+        /// <summary>Strike for ATMF/ATM and x%OTMF/ITMF (forward-based types only).</summary>
+        double CalStrikeByType(string strikeType, string callPutFlag, double fwdRate);
+        /// <summary>The strike described relative to the forward: "ATMF" or "x%OTMF"/"x%ITMF".</summary>
+        string CalTypeByStrike(double strikePrice, string callPutFlag, double fwdRate);
+        /// <summary>The strike described in the form of globalType (x%OTMS..., xD, ATMF ...).</summary>
+        string CalTypebyStrike(string globalType, double strikePrice, string callPutFlag, double S, double rd, double rf, double V, string tradeDate, string expiryDate);
+        /// <summary>Spot ("Spot") or forward ("Fwd") delta; displayType "percent" gives it x100.</summary>
+        double CalDeltaByTenorType(string tenorType, string displayType, string callPutFlag, double S, double fwdRate, double rd, double rf, double K, double V, string tradeDate, string expireDate);
+    }
+
+    /// <summary>
+    /// Vanilla (European: analytic; American: Barone-Adesi-Whaley), single barriers (analytic, rebate), double barriers, one-touch/no-touch
+    /// (American digital), double no-touch, European digitals, all from QLNet with flat curves. Rates are simple Actual/365 rates,
+    /// volatilities fractions. Greeks: delta and gamma per unit spot, vega and rho per 1%, volga per 1% squared, theta per day.
+    /// </summary>
+    public partial class FxOptionPricing : IFxOptionPricing
+    {
+        static readonly object sync = new object();
+
+        static DateTime Day(string s) { return DateTime.ParseExact((s ?? "").Replace("/", "").Replace("-", "").Trim(), "yyyyMMdd", CultureInfo.InvariantCulture); }
+        static double Years(string trade, string expiry) { return (Day(expiry) - Day(trade)).TotalDays / 365.0; }
+        static string Name(object e) { return e == null ? "" : e.ToString().Replace("_", "").Replace(" ", "").ToUpperInvariant(); }
+        static bool IsCall(string cp) { return !(cp ?? "").Trim().StartsWith("P", StringComparison.OrdinalIgnoreCase); }
+        static double Cont(double r, double t) { return t > 0 ? Math.Log(1 + r * t) / t : r; }
+
+        /// <summary>The option's value for the given market; the contract comes from args.</summary>
+        static double Npv(FxArguments a, double S, double V, double rd, double rf, DateTime today, double K)
+        {
+            DateTime exp = Day(a.ExpiryDate);
+            if (exp <= today) return Intrinsic(a, S, K);
+            double t = (exp - today).TotalDays / 365.0;
+            lock (sync)
+            {
+                var d = new Date(today);
+                Settings.setEvaluationDate(d);
+                var dc = new Actual365Fixed();
+                var process = new GarmanKohlagenProcess(new Handle<Quote>(new SimpleQuote(S)),
+                    new Handle<YieldTermStructure>(new FlatForward(d, Cont(rf, t), dc)), new Handle<YieldTermStructure>(new FlatForward(d, Cont(rd, t), dc)),
+                    new Handle<BlackVolTermStructure>(new BlackConstantVol(d, new NullCalendar(), Math.Max(V, 1e-8), dc)));
+                var type = IsCall(a.Type) ? QLNet.Option.Type.Call : QLNet.Option.Type.Put;
+                var ed = new Date(exp);
+                string ot = Name(a.OptionType);
+                bool american = Name(a.ExType).StartsWith("AMERICAN") || Name(a.ExType) == "YES";
+                double H = a.H, L = a.L;
+                Instrument opt;
+                if (ot.Contains("DOUBLENOTOUCH") || ot.Contains("DOUBLEONETOUCH") || ot.Contains("DOUBLETOUCH"))
+                {
+                    opt = new DoubleBarrierOption(ot.Contains("NOTOUCH") ? DoubleBarrier.Type.KnockOut : DoubleBarrier.Type.KnockIn, Math.Min(L, H), Math.Max(L, H), 0,
+                        new CashOrNothingPayoff(type, K, 1), new EuropeanExercise(ed));
+                    opt.setPricingEngine(new AnalyticDoubleBarrierBinaryEngine(process));
+                }
+                else if (ot.Contains("TOUCH"))
+                {
+                    bool up = H > S;
+                    var touch = new VanillaOption(new CashOrNothingPayoff(up ? QLNet.Option.Type.Call : QLNet.Option.Type.Put, H, 1), new AmericanExercise(d, ed, true));
+                    touch.setPricingEngine(new AnalyticDigitalAmericanEngine(process));
+                    double p = touch.NPV();
+                    return ot.Contains("NOTOUCH") ? Math.Exp(-Cont(rd, t) * t) - p : p;
+                }
+                else if (ot.Contains("DOUBLEKNOCK") || ot.Contains("KIKO") || ot.Contains("KOKI"))
+                {
+                    var bt = ot.Contains("KIKO") ? DoubleBarrier.Type.KIKO : ot.Contains("KOKI") ? DoubleBarrier.Type.KOKI : ot.Contains("IN") ? DoubleBarrier.Type.KnockIn : DoubleBarrier.Type.KnockOut;
+                    opt = new DoubleBarrierOption(bt, Math.Min(L, H), Math.Max(L, H), a.Rebate, new PlainVanillaPayoff(type, K), new EuropeanExercise(ed));
+                    opt.setPricingEngine(new AnalyticDoubleBarrierEngine(process, 5));
+                }
+                else if (ot.Contains("KNOCK") || ot.Contains("BARRIER"))
+                {
+                    bool knockIn = ot.Contains("KNOCKIN") || (!ot.Contains("KNOCKOUT") && Name(a.HDirection).EndsWith("IN"));
+                    bool up = H > S;
+                    var bt = up ? (knockIn ? Barrier.Type.UpIn : Barrier.Type.UpOut) : (knockIn ? Barrier.Type.DownIn : Barrier.Type.DownOut);
+                    opt = new BarrierOption(bt, H, a.Rebate, new PlainVanillaPayoff(type, K), new EuropeanExercise(ed));
+                    opt.setPricingEngine(new AnalyticBarrierEngine(process));
+                }
+                else if (ot.Contains("DIGITAL"))
+                {
+                    opt = new VanillaOption(new CashOrNothingPayoff(type, K, 1), new EuropeanExercise(ed));
+                    opt.setPricingEngine(new AnalyticEuropeanEngine(process));
+                }
+                else if (american)
+                {
+                    opt = new VanillaOption(new PlainVanillaPayoff(type, K), new AmericanExercise(d, ed));
+                    opt.setPricingEngine(new BaroneAdesiWhaleyApproximationEngine(process));
+                }
+                else
+                {
+                    opt = new VanillaOption(new PlainVanillaPayoff(type, K), new EuropeanExercise(ed));
+                    opt.setPricingEngine(new AnalyticEuropeanEngine(process));
+                }
+                return opt.NPV();
+            }
+        }
+
+        /// <summary>Value at or after expiry.</summary>
+        static double Intrinsic(FxArguments a, double S, double K)
+        {
+            string ot = Name(a.OptionType);
+            bool itm = IsCall(a.Type) ? S > K : S < K;
+            if (ot.Contains("TOUCH")) return 0;
+            if (ot.Contains("DIGITAL")) return itm ? 1 : 0;
+            return Math.Max(0, IsCall(a.Type) ? S - K : K - S);
+        }
+
+        public FxGreeks CalAll(FxArguments a)
+        {
+            DateTime today = Day(a.TradeDate);
+            double S = a.S, V = a.V, rd = a.rd, rf = a.rf, K = a.K, h = S * 1e-4;
+            Func<double, double, double, double, DateTime, double> f = (s, v, d, r, day) => Npv(a, s, v, d, r, day, K);
+            double p = f(S, V, rd, rf, today);
+            double up = f(S + h, V, rd, rf, today), dn = f(S - h, V, rd, rf, today);
+            double vu = f(S, V + 0.01, rd, rf, today), vd = f(S, Math.Max(V - 0.01, 1e-6), rd, rf, today);
+            double delta = (up - dn) / (2 * h);
+            double t = Years(a.TradeDate, a.ExpiryDate);
+            return new FxGreeks
+            {
+                P = p, Delta = delta, DeltaFwd = delta * (1 + rf * t), Gamma = (up - 2 * p + dn) / (h * h),
+                Vega = (vu - vd) / 2, Volga = vu - 2 * p + vd, Theta = f(S, V, rd, rf, today.AddDays(1)) - p,
+                Rho_d = (f(S, V, rd + 1e-4, rf, today) - f(S, V, rd - 1e-4, rf, today)) / 2 * 100,
+                Rho_f = (f(S, V, rd, rf + 1e-4, today) - f(S, V, rd, rf - 1e-4, today)) / 2 * 100,
+                Rho = (f(S, V, rd + 1e-4, rf, today) - f(S, V, rd - 1e-4, rf, today)) / 2 * 100,
+                LegNum = a.LegNum, Code = a.Code, Pair = a.Pair, Type = a.Type, OptionType = a.OptionType, DealDirection = a.DealDirection,
+                TradeDate = a.TradeDate, ExpiryDate = a.ExpiryDate, K = K, V = V, S = S
+            };
+        }
+
+        public List<FxGreeks> CalAll(List<FxArguments> args) { return args.Select(CalAll).ToList(); }
+
+        /// <summary>x in [lo, hi] with g(x) = 0 by bisection (NaN when g does not change sign).</summary>
+        static double Solve(Func<double, double> g, double lo, double hi)
+        {
+            double glo = g(lo), ghi = g(hi);
+            if (double.IsNaN(glo) || double.IsNaN(ghi) || glo * ghi > 0) return double.NaN;
+            for (int i = 0; i < 100 && hi - lo > 1e-10 * Math.Max(1, Math.Abs(hi)); i++)
+            {
+                double m = (lo + hi) / 2, gm = g(m);
+                if (gm * glo > 0) { lo = m; glo = gm; } else hi = m;
+            }
+            return (lo + hi) / 2;
+        }
+
+        public double CalImpliedVolatility(FxArguments a)
+        {
+            DateTime today = Day(a.TradeDate);
+            return Solve(v => Npv(a, a.S, v, a.rd, a.rf, today, a.K) - a.P, 1e-4, 5);
+        }
+
+        public double CalStrikePriceByPremiumAndVol(FxArguments a)
+        {
+            DateTime today = Day(a.TradeDate);
+            return Solve(k => Npv(a, a.S, a.V, a.rd, a.rf, today, k) - a.P, a.S * 0.01, a.S * 5);
+        }
+
+        public void CalStrikePriceByPremium(FxArguments a)
+        {
+            if (a.K > 0 && !double.IsNaN(a.K)) a.V = CalImpliedVolatility(a);
+            else a.K = CalStrikePriceByPremiumAndVol(a);
+        }
+
+        public double CalFwdRate(double S, double rd, double rf, string tradeDate, string expireDate)
+        {
+            double t = Years(tradeDate, expireDate);
+            return S * (1 + rd * t) / (1 + rf * t);
+        }
+
+        static double Delta(double d) { return Math.Abs(d) > 1 ? Math.Abs(d) / 100 : Math.Abs(d); }
+
+        public double CalStrikeByDelta(string callPutFlag, double fwdRate, double delta, double rf, double V, string tradeDate, string expiryDate)
+        {
+            double t = Years(tradeDate, expiryDate), sd = V * Math.Sqrt(t);
+            double nd1 = Delta(delta) * Math.Exp(Cont(rf, t) * t);
+            double d1 = IsCall(callPutFlag) ? InvNorm(nd1) : -InvNorm(nd1);
+            return fwdRate * Math.Exp(-d1 * sd + sd * sd / 2);
+        }
+
+        static double InvNorm(double p) { return new InverseCumulativeNormal().value(Math.Min(Math.Max(p, 1e-12), 1 - 1e-12)); }
+
+        public double CalStrikeByType(string strikeType, string callPutFlag, double S, double rd, double rf, double V, string tradeDate, string expiryDate)
+        {
+            double F = CalFwdRate(S, rd, rf, tradeDate, expiryDate), t = Years(tradeDate, expiryDate);
+            string s = (strikeType ?? "").Trim().ToUpperInvariant();
+            if (s == "ATMS" || s == "SPOT") return S;
+            if (s == "DNS") return F * Math.Exp(V * V * t / 2);
+            var d = Regex.Match(s, @"^([\d.]+)\s*D$");
+            if (d.Success) return CalStrikeByDelta(callPutFlag, F, double.Parse(d.Groups[1].Value, CultureInfo.InvariantCulture), rf, V, tradeDate, expiryDate);
+            var pc = Regex.Match(s, @"^([\d.]+)\s*%\s*(OTM|ITM)(S|F)$");
+            if (pc.Success) return Percent(pc, callPutFlag, pc.Groups[3].Value == "S" ? S : F);
+            return CalStrikeByType(strikeType, callPutFlag, F);
+        }
+
+        static double Percent(Match m, string cp, double reference)
+        {
+            double x = double.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture) / 100;
+            bool above = (m.Groups[2].Value == "OTM") == IsCall(cp);
+            return reference * (above ? 1 + x : 1 - x);
+        }
+
+        public double CalStrikeByType(string strikeType, string callPutFlag, double fwdRate)
+        {
+            string s = (strikeType ?? "").Trim().ToUpperInvariant();
+            if (s == "ATMF" || s == "ATM") return fwdRate;
+            var pc = Regex.Match(s, @"^([\d.]+)\s*%\s*(OTM|ITM)F$");
+            if (pc.Success) return Percent(pc, callPutFlag, fwdRate);
+            throw new ArgumentException("strike type " + strikeType + " needs spot, rates and volatility");
+        }
+
+        static string Relative(double K, string cp, double reference, string suffix)
+        {
+            double x = Math.Round((K / reference - 1) * 100, 2);
+            if (x == 0) return "ATM" + suffix;
+            bool otm = (x > 0) == IsCall(cp);
+            return Math.Abs(x).ToString("0.##", CultureInfo.InvariantCulture) + "%" + (otm ? "OTM" : "ITM") + suffix;
+        }
+
+        public string CalTypeByStrike(double strikePrice, string callPutFlag, double fwdRate) { return Relative(strikePrice, callPutFlag, fwdRate, "F"); }
+
+        public string CalTypebyStrike(string globalType, double strikePrice, string callPutFlag, double S, double rd, double rf, double V, string tradeDate, string expiryDate)
+        {
+            string g = (globalType ?? "").Trim().ToUpperInvariant();
+            double F = CalFwdRate(S, rd, rf, tradeDate, expiryDate);
+            if (Regex.IsMatch(g, @"^[\d.]+\s*D$"))
+                return Math.Abs(CalDeltaByTenorType("Spot", "percent", callPutFlag, S, F, rd, rf, strikePrice, V, tradeDate, expiryDate)).ToString("0.##", CultureInfo.InvariantCulture) + "D";
+            if (g.EndsWith("S") && !g.StartsWith("DNS")) return Relative(strikePrice, callPutFlag, S, "S");
+            return Relative(strikePrice, callPutFlag, F, "F");
+        }
+
+        public double CalDeltaByTenorType(string tenorType, string displayType, string callPutFlag, double S, double fwdRate, double rd, double rf, double K, double V, string tradeDate, string expireDate)
+        {
+            double t = Years(tradeDate, expireDate), sd = V * Math.Sqrt(t);
+            double d1 = (Math.Log(fwdRate / K) + sd * sd / 2) / sd;
+            var n = new CumulativeNormalDistribution();
+            double fwdDelta = IsCall(callPutFlag) ? n.value(d1) : n.value(d1) - 1;
+            double delta = (tenorType ?? "").Trim().StartsWith("F", StringComparison.OrdinalIgnoreCase) ? fwdDelta : fwdDelta * Math.Exp(-Cont(rf, t) * t);
+            return (displayType ?? "").Trim().Equals("percent", StringComparison.OrdinalIgnoreCase) ? delta * 100 : delta;
+        }
+    }
+}
