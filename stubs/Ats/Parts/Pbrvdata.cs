@@ -47,3 +47,32 @@ namespace Ats.Model.Pricing
     /// <summary>Term code of a forward/swap rate quoted by tenor (blank: spot, or a dated rate with Exdat).</summary>
     public partial class ExtOfrPrice { public string Trm_Cd { get; set; } }
 }
+namespace Ats.DAL.Interface.DX
+{
+    public partial interface IIrvolcubeDALServer : IDALServer<Ats.Model.DX.Irvolcube> { }
+    public partial interface IDepositquotesDALServer : IDALServer<Ats.Model.DX.Depositquotes> { }
+    public partial interface IFxoDeltaParamDALServer : IDALServer<Ats.Model.DX.FxoDeltaParam> { }
+}
+namespace Ats.DAL.Interface.DalreTor { public partial interface ICurvesDALServer : IDALServer<Ats.Model.DalreTor.Curves> { } }
+namespace Ats.DAL.Interface.DataManager.StaticData
+{
+    public partial interface IFloatingratesDALServer : IDALServer<Ats.Model.DataManager.StaticData.Floatingrates> { }
+    public partial interface IFloatingratesvaluesDALServer : IDALServer<Ats.Model.DataManager.StaticData.Floatingratesvalues> { }
+}
+namespace Ats.Server
+{
+    public partial class IrvolcubeDALServer : DALServer<Ats.Model.DX.Irvolcube>, Ats.DAL.Interface.DX.IIrvolcubeDALServer { }
+    public partial class DepositquotesDALServer : DALServer<Ats.Model.DX.Depositquotes>, Ats.DAL.Interface.DX.IDepositquotesDALServer { }
+    public partial class FxoDeltaParamDALServer : DALServer<Ats.Model.DX.FxoDeltaParam>, Ats.DAL.Interface.DX.IFxoDeltaParamDALServer { }
+    public partial class CurvesDALServer : DALServer<Ats.Model.DalreTor.Curves>, Ats.DAL.Interface.DalreTor.ICurvesDALServer { }
+    public partial class FloatingratesDALServer : DALServer<Ats.Model.DataManager.StaticData.Floatingrates>, Ats.DAL.Interface.DataManager.StaticData.IFloatingratesDALServer { }
+    public partial class FloatingratesvaluesDALServer : DALServer<Ats.Model.DataManager.StaticData.Floatingratesvalues>, Ats.DAL.Interface.DataManager.StaticData.IFloatingratesvaluesDALServer { }
+}
+namespace Ats.Model.DX
+{
+    /// <summary>One tenor (DdlnNm) of a pair's volatility surface: Bid and Ask volatilities in percent.</summary>
+    public partial class DxVolsurface { public string DdlnNm { get; set; } public decimal? Bid { get; set; } public decimal? Ask { get; set; } }
+    public partial class FxoDeltaParam { public string Pair { get; set; } public string Tenor { get; set; } }
+    /// <summary>Deposit quote of a currency.</summary>
+    public partial class Depositquotes { public string Currency { get; set; } public decimal? Bid { get; set; } public decimal? Ask { get; set; } }
+}

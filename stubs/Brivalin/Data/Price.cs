@@ -196,3 +196,49 @@ namespace Brivalin.Common.Price.ExtPrice
         public void UnSubScribePrices(List<PriceParas> paras, ISubScribeExtPrice listener) { foreach (var p in paras) UnSubScribePrice(p, listener); }
     }
 }
+
+namespace Brivalin.Common.Price
+{
+    public partial interface ISymbol
+    {
+        List<string> GetAllSymbol();
+        int GetDps(string symbol);
+        int GetFwdDps(string symbol);
+        int GetFwdswaptospotadjPctg(string symbol);
+    }
+
+    /// <summary>Pair precision as the YG pair service gives it (the YgPair table).</summary>
+    public partial class PairSymbol : ISymbol
+    {
+        public Brivalin.Common.YG.BaseData.IYGPair IYGPair { get; set; }
+
+        public List<string> GetAllSymbol() { return IYGPair.GetPairs().Select(p => p.Shortname).ToList(); }
+        public int GetDps(string symbol) { return IYGPair.GetDps(symbol); }
+        public int GetFwdDps(string symbol) { return IYGPair.GetFwdDps(symbol); }
+        public int GetFwdswaptospotadjPctg(string symbol) { return IYGPair.GetFwdswaptospotadjPctg(symbol); }
+    }
+
+    public partial interface IRic
+    {
+        /// <summary>The instrument code (RIC) of a price key "type|instrument|pair|date": pair letters, "=", type, instrument.</summary>
+        string GetRicByKey(string key);
+    }
+
+    public partial class PricingRic : IRic
+    {
+        public string GetRicByKey(string key)
+        {
+            var k = (key ?? "").Split('|');
+            return k.Length < 3 ? key : k[2].Replace("/", "").Replace(".", "") + "=" + k[0] + "." + k[1];
+        }
+    }
+}
+
+namespace Brivalin.Common.YG.RateInternal.DataConvert
+{
+    public static partial class PriceHelper
+    {
+        /// <summary>The key of a price: "type|instrument|pair|date".</summary>
+        public static string GetKey(string type, string instrument, string pair, string date) { return string.Join("|", type, instrument, pair, date ?? ""); }
+    }
+}
