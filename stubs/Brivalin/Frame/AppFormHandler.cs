@@ -1,0 +1,15 @@
+// Stand-in for the platform's access to the host's main window
+using System.Windows.Forms;
+
+namespace Brivalin.Frame.Handler
+{
+    public static partial class AppFormHandler
+    {
+        static Form mainForm;
+
+        /// <summary>The host's main window: the one the host set, else the first open form.</summary>
+        public static Form MainForm { get { return mainForm ?? (Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null); } set { mainForm = value; } }
+
+        public static Form GetMainForm() { return MainForm; }
+    }
+}
