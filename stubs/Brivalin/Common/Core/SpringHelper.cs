@@ -198,7 +198,7 @@ namespace Brivalin.Common.Core
                 if (single) { if (def != null) byId[id] = o; else byType[t] = o; }
                 if (def != null && def.Screen)
                     Brivalin.Frame.Module.ModuleManager.Register(o, new Brivalin.Frame.Module.ModuleObject { ID = id, DisplayName = def.Caption, Params = def.Element.SelectSingleNode("params") });
-                if (def != null) ApplyProperties(o, def.Element);
+                if (def != null) { ApplyProperties(o, def.Element); AddListeners(o, def.Element); }
                 InjectByName(o);
                 if (def != null && def.InitMethod.Length > 0)
                     t.GetMethod(def.InitMethod, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(o, null);
@@ -215,6 +215,22 @@ namespace Brivalin.Common.Core
                 if (pi == null || !pi.CanWrite) throw new InvalidOperationException("SpringHelper: " + o.GetType().Name + " has no settable property " + p.GetAttribute("name"));
                 pi.SetValue(o, PropertyValue(p, pi.PropertyType));
             }
+        }
+
+        /// <summary>listener elements: the object's method handles the event of each referenced object (removed when a Control is disposed).</summary>
+        static void AddListeners(object o, XmlElement e)
+        {
+            foreach (XmlElement l in e.ChildNodes.OfType<XmlElement>().Where(x => x.LocalName == "listener"))
+                foreach (XmlElement r in l.ChildNodes.OfType<XmlElement>().Where(x => x.LocalName == "ref"))
+                {
+                    object source = GetObject(r.GetAttribute("object"), null);
+                    var ev = source.GetType().GetEvent(l.GetAttribute("event"));
+                    if (ev == null) throw new InvalidOperationException("SpringHelper: " + source.GetType().Name + " has no event " + l.GetAttribute("event"));
+                    var handler = Delegate.CreateDelegate(ev.EventHandlerType, o, l.GetAttribute("method"));
+                    ev.AddEventHandler(source, handler);
+                    var c = o as System.Windows.Forms.Control;
+                    if (c != null) c.Disposed += (s, a) => ev.RemoveEventHandler(source, handler);
+                }
         }
 
         static object PropertyValue(XmlElement p, Type type)
