@@ -14,7 +14,7 @@ namespace Brivalin.Plugin.Imp
     public partial class IPluginDevImpl : XtraUserControl
     {
         /// <summary>The platform's File/Edit/View/Tab menus of the screen (captions come from the screen's resources).</summary>
-        protected BarButtonItem mnFile = new BarButtonItem(), mnEdit = new BarButtonItem(), mnView = new BarButtonItem(), mnTab = new BarButtonItem();
+        protected BarSubItem mnFile = new BarSubItem(), mnEdit = new BarSubItem(), mnView = new BarSubItem(), mnTab = new BarSubItem();
 
         /// <summary>The host frame the screen is shown in (set by BasePlugin).</summary>
         [Browsable(false)] public BasePlugin BasePlugin { get; set; }

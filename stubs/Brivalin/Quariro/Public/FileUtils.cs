@@ -1,0 +1,42 @@
+// Stand-in for the platform's file helpers: save-file dialog, opening a file with its program, exporting a grid to CSV
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Brivalin.Common;
+using Brivalin.Common.Public.ExportHelper;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace Brivalin.Quariro.Utils.Public
+{
+    public static partial class FileUtils
+    {
+        /// <summary>Asks for a file to save; returns its path, or "" when the user cancels.</summary>
+        public static string SaveFileDialog(string defaultExt, string fileName, string filter)
+        {
+            using (var d = new SaveFileDialog { DefaultExt = defaultExt, FileName = fileName, Filter = filter, AddExtension = true, OverwritePrompt = true })
+                return d.ShowDialog() == DialogResult.OK ? d.FileName : "";
+        }
+
+        /// <summary>Opens the file with the program registered for it.</summary>
+        public static void OpenFile(string fileName)
+        {
+            try { Process.Start(new ProcessStartInfo(fileName) { UseShellExecute = true }); }
+            catch (Exception ex) { LogHelper.Error("Cannot open " + fileName + ": " + ex.Message); }
+        }
+
+        /// <summary>Asks for a file (named after the screen) and writes the view's visible columns and rows, as shown, to it as CSV.</summary>
+        public static void ExportExcel(string name, GridView view)
+        {
+            if (view == null) return;
+            string file = SaveFileDialog("csv", name, "CSV|*.csv");
+            if (string.IsNullOrEmpty(file)) return;
+            var cols = view.VisibleColumns.ToList();
+            var sb = new StringBuilder(CsvUtil.Line(cols.Select(c => c.Caption)) + Environment.NewLine);
+            for (int i = 0; i < view.RowCount; i++) sb.AppendLine(CsvUtil.Line(cols.Select(c => view.GetRowCellDisplayText(i, c))));
+            File.WriteAllText(file, sb.ToString(), new UTF8Encoding(true));
+        }
+    }
+}
