@@ -39,7 +39,7 @@ namespace Brivalin.DX.Common.Option
 
     /// <summary>
     /// Vanilla (European: analytic; American: Barone-Adesi-Whaley), single barriers (analytic, rebate), double barriers, one-touch/no-touch
-    /// (American digital), double no-touch, European digitals, all from QLNet with flat curves. Rates are simple Actual/365 rates,
+    /// (American digital), double no-touch/touch, KIKO, European digitals, all from QLNet with flat curves. Rates are simple Actual/365 rates,
     /// volatilities fractions. Greeks: delta and gamma per unit spot, vega and rho per 1%, volga per 1% squared, theta per day.
     /// </summary>
     public partial class FxOptionPricing : IFxOptionPricing
@@ -48,7 +48,6 @@ namespace Brivalin.DX.Common.Option
 
         static DateTime Day(string s) { return DateTime.ParseExact((s ?? "").Replace("/", "").Replace("-", "").Trim(), "yyyyMMdd", CultureInfo.InvariantCulture); }
         static double Years(string trade, string expiry) { return (Day(expiry) - Day(trade)).TotalDays / 365.0; }
-        static string Name(object e) { return e == null ? "" : e.ToString().Replace("_", "").Replace(" ", "").ToUpperInvariant(); }
         static bool IsCall(string cp) { return !(cp ?? "").Trim().StartsWith("P", StringComparison.OrdinalIgnoreCase); }
         static double Cont(double r, double t) { return t > 0 ? Math.Log(1 + r * t) / t : r; }
 
@@ -68,39 +67,37 @@ namespace Brivalin.DX.Common.Option
                     new Handle<BlackVolTermStructure>(new BlackConstantVol(d, new NullCalendar(), Math.Max(V, 1e-8), dc)));
                 var type = IsCall(a.Type) ? QLNet.Option.Type.Call : QLNet.Option.Type.Put;
                 var ed = new Date(exp);
-                string ot = Name(a.OptionType);
-                bool american = Name(a.ExType).StartsWith("AMERICAN") || Name(a.ExType) == "YES";
+                var ot = a.OptionType;
+                bool american = a.ExType == ExType.American;
                 double H = a.H, L = a.L;
                 Instrument opt;
-                if (ot.Contains("DOUBLENOTOUCH") || ot.Contains("DOUBLEONETOUCH") || ot.Contains("DOUBLETOUCH"))
+                if (ot == OptionType.DoubleNoTouch || ot == OptionType.DTOUCH)
                 {
-                    opt = new DoubleBarrierOption(ot.Contains("NOTOUCH") ? DoubleBarrier.Type.KnockOut : DoubleBarrier.Type.KnockIn, Math.Min(L, H), Math.Max(L, H), 0,
-                        new CashOrNothingPayoff(type, K, 1), new EuropeanExercise(ed));
-                    opt.setPricingEngine(new AnalyticDoubleBarrierBinaryEngine(process));
+                    var dnt = new DoubleBarrierOption(DoubleBarrier.Type.KnockOut, Math.Min(L, H), Math.Max(L, H), 0, new CashOrNothingPayoff(type, K, 1), new EuropeanExercise(ed));
+                    dnt.setPricingEngine(new AnalyticDoubleBarrierBinaryEngine(process));
+                    return ot == OptionType.DoubleNoTouch ? dnt.NPV() : Math.Exp(-Cont(rd, t) * t) - dnt.NPV();
                 }
-                else if (ot.Contains("TOUCH"))
+                else if (ot == OptionType.OneTouch || ot == OptionType.NoTouch)
                 {
                     bool up = H > S;
                     var touch = new VanillaOption(new CashOrNothingPayoff(up ? QLNet.Option.Type.Call : QLNet.Option.Type.Put, H, 1), new AmericanExercise(d, ed, true));
                     touch.setPricingEngine(new AnalyticDigitalAmericanEngine(process));
-                    double p = touch.NPV();
-                    return ot.Contains("NOTOUCH") ? Math.Exp(-Cont(rd, t) * t) - p : p;
+                    return ot == OptionType.NoTouch ? Math.Exp(-Cont(rd, t) * t) - touch.NPV() : touch.NPV();
                 }
-                else if (ot.Contains("DOUBLEKNOCK") || ot.Contains("KIKO") || ot.Contains("KOKI"))
+                else if (ot == OptionType.DoubleKnockOut || ot == OptionType.DoubleKnockIn || ot == OptionType.KiKo)
                 {
-                    var bt = ot.Contains("KIKO") ? DoubleBarrier.Type.KIKO : ot.Contains("KOKI") ? DoubleBarrier.Type.KOKI : ot.Contains("IN") ? DoubleBarrier.Type.KnockIn : DoubleBarrier.Type.KnockOut;
+                    var bt = ot == OptionType.KiKo ? DoubleBarrier.Type.KIKO : ot == OptionType.DoubleKnockIn ? DoubleBarrier.Type.KnockIn : DoubleBarrier.Type.KnockOut;
                     opt = new DoubleBarrierOption(bt, Math.Min(L, H), Math.Max(L, H), a.Rebate, new PlainVanillaPayoff(type, K), new EuropeanExercise(ed));
                     opt.setPricingEngine(new AnalyticDoubleBarrierEngine(process, 5));
                 }
-                else if (ot.Contains("KNOCK") || ot.Contains("BARRIER"))
+                else if (ot == OptionType.KnockOut || ot == OptionType.KnockIn || ot == OptionType.ReverseKnockOut || ot == OptionType.ReverseKnockIn)
                 {
-                    bool knockIn = ot.Contains("KNOCKIN") || (!ot.Contains("KNOCKOUT") && Name(a.HDirection).EndsWith("IN"));
-                    bool up = H > S;
+                    bool knockIn = ot == OptionType.KnockIn || ot == OptionType.ReverseKnockIn, up = H > S;
                     var bt = up ? (knockIn ? Barrier.Type.UpIn : Barrier.Type.UpOut) : (knockIn ? Barrier.Type.DownIn : Barrier.Type.DownOut);
                     opt = new BarrierOption(bt, H, a.Rebate, new PlainVanillaPayoff(type, K), new EuropeanExercise(ed));
                     opt.setPricingEngine(new AnalyticBarrierEngine(process));
                 }
-                else if (ot.Contains("DIGITAL"))
+                else if (ot == OptionType.Digital)
                 {
                     opt = new VanillaOption(new CashOrNothingPayoff(type, K, 1), new EuropeanExercise(ed));
                     opt.setPricingEngine(new AnalyticEuropeanEngine(process));
@@ -122,10 +119,9 @@ namespace Brivalin.DX.Common.Option
         /// <summary>Value at or after expiry.</summary>
         static double Intrinsic(FxArguments a, double S, double K)
         {
-            string ot = Name(a.OptionType);
             bool itm = IsCall(a.Type) ? S > K : S < K;
-            if (ot.Contains("TOUCH")) return 0;
-            if (ot.Contains("DIGITAL")) return itm ? 1 : 0;
+            if (a.OptionType == OptionType.OneTouch || a.OptionType == OptionType.NoTouch || a.OptionType == OptionType.DoubleNoTouch || a.OptionType == OptionType.DTOUCH) return 0;
+            if (a.OptionType == OptionType.Digital) return itm ? 1 : 0;
             return Math.Max(0, IsCall(a.Type) ? S - K : K - S);
         }
 

@@ -57,9 +57,8 @@ namespace Brivalin.DX.Common.Option.VolSurface
         {
             DateTime b = StoreRows.Date(baseDate);
             double t = (StoreRows.Date(valDate) - b).TotalDays / 365.0;
-            string side = dealDirection.ToString().ToUpperInvariant();
-            Func<DxVolsurface, double> vol = side.StartsWith("BUY") || side.StartsWith("BID") ? (Func<DxVolsurface, double>)(r => (double)(r.Bid ?? 0))
-                : side.StartsWith("SELL") || side.StartsWith("ASK") ? r => (double)(r.Ask ?? 0) : r => (double)((r.Bid ?? 0) + (r.Ask ?? 0)) / 2;
+            Func<DxVolsurface, double> vol = dealDirection == DealDirection.Buy || dealDirection == DealDirection.Bid ? (Func<DxVolsurface, double>)(r => (double)(r.Bid ?? 0))
+                : dealDirection == DealDirection.Sell || dealDirection == DealDirection.Ask ? r => (double)(r.Ask ?? 0) : r => (double)((r.Bid ?? 0) + (r.Ask ?? 0)) / 2;
             var p = Points(GetAllVolsurface().Where(r => StoreRows.Same(r.Pair, pair)), pair, b, vol);
             if (p.Count == 0) return double.NaN;
             if (t <= p[0].Item1) return p[0].Item2;
