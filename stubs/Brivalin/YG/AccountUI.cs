@@ -47,7 +47,18 @@ namespace Brivalin.YG.Common.ComControl.AccountSelect
         public string CheckType { get; set; } = "";
         public bool Status { get; set; }
         public bool showGroup { get; set; }
-        public string AccountNo { get { return current == null ? "" : current.Account; } }
+        /// <summary>The chosen account's code; setting it shows that account (name from the table) without raising valueChanged.</summary>
+        public string AccountNo
+        {
+            get { return current == null ? "" : current.Account; }
+            set
+            {
+                current = string.IsNullOrEmpty(value) ? null : All().FirstOrDefault(x => StoreRows.Same(x.Account, value)) ?? new YmAccount { Account = value };
+                combo.Text = AccountNo;
+                name.Text = current == null ? "" : current.AccountName;
+                AccouontList = current == null ? new List<YmAccount>() : Below(current);
+            }
+        }
         public string AccountName { get { return name.Text; } set { name.Text = value; } }
         /// <summary>The account's type code as stored (e.g. "N", "Client").</summary>
         public string AccountType_Ori { get { return current == null ? "" : current.AccountType; } }
