@@ -261,7 +261,7 @@ namespace Brivalin.Common.Core
             return TypeDescriptor.GetConverter(t).ConvertFromInvariantString(s);
         }
 
-        static bool IsPlatform(Assembly a) { string n = a.GetName().Name; return IsFramework(a) || n == "DevExpress" || n == "Brivalin"; }
+        static bool IsPlatform(Assembly a) { string n = a.GetName().Name; return IsFramework(a) || n == "DevExpress"; }
 
         /// <summary>
         /// Sets each public settable property still null whose name is an id that resolves to an object of the property's type.
