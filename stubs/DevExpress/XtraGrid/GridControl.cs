@@ -364,6 +364,13 @@ namespace DevExpress.XtraGrid
                 else v.RaiseShownEditor();
             };
             dgv.CellEndEdit += (s, e) => CView?.RaiseHiddenEditor();
+            dgv.CellMouseUp += (s, e) =>
+            {
+                if (e.Button != MouseButtons.Left || e.RowIndex < 0 || e.ColumnIndex < 0 || dgv.ReadOnly || dgv.IsCurrentCellInEditMode || ActiveEditor != null) return;
+                var dc = dgv.Columns[e.ColumnIndex];
+                if (dc.ReadOnly || dc is DataGridViewCheckBoxColumn || dc is DataGridViewButtonColumn || HandleAt(e.RowIndex) < 0) return;
+                if (dgv.CurrentCell != null && dgv.CurrentCell.RowIndex == e.RowIndex && dgv.CurrentCell.ColumnIndex == e.ColumnIndex) dgv.BeginEdit(true);
+            };
             dgv.CellContentClick += (s, e) =>
             {
                 var v = CView; int h = HandleAt(e.RowIndex); var col = ColumnAt(e.ColumnIndex);

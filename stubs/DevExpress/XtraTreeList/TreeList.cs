@@ -244,6 +244,7 @@ namespace DevExpress.XtraTreeList
             };
             dgv.CurrentCellDirtyStateChanged += (s, e) => { if (dgv.IsCurrentCellDirty && dgv.CurrentCell is DataGridViewCheckBoxCell) dgv.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             dgv.CellBeginEdit += (s, e) => { var c = ColAt(e.ColumnIndex); if (c == null || !OptionsBehavior.Editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly) e.Cancel = true; };
+            dgv.CellMouseUp += (s, e) => { if (e.Button == MouseButtons.Left && e.RowIndex >= 0 && e.ColumnIndex >= 0 && !dgv.ReadOnly && !dgv.Columns[e.ColumnIndex].ReadOnly && !(dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) && dgv.CurrentCell?.RowIndex == e.RowIndex && dgv.CurrentCell?.ColumnIndex == e.ColumnIndex) dgv.BeginEdit(true); };
             dgv.CurrentCellChanged += (s, e) => { if (!syncing && dgv.CurrentCell != null) FocusedNode = NodeAt(dgv.CurrentCell.RowIndex); };
             dgv.CellPainting += PaintCell;
             dgv.CellMouseClick += (s, e) =>
