@@ -261,7 +261,12 @@ namespace Brivalin.Common.Core
             return TypeDescriptor.GetConverter(t).ConvertFromInvariantString(s);
         }
 
-        static bool IsPlatform(Assembly a) { string n = a.GetName().Name; return IsFramework(a) || n == "DevExpress"; }
+        /// <summary>Properties of the framework, of DevExpress and of the platform's own controls (BasePlugin, PageControl ...) are not injected; the platform's services are.</summary>
+        static bool IsPlatform(Type declaring)
+        {
+            string n = declaring.Assembly.GetName().Name;
+            return IsFramework(declaring.Assembly) || n == "DevExpress" || n == "Brivalin" && IsControl(declaring);
+        }
 
         /// <summary>
         /// Sets each public settable property still null whose name is an id that resolves to an object of the property's type.
@@ -272,7 +277,7 @@ namespace Brivalin.Common.Core
             foreach (var pi in o.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public))
             {
                 if (!pi.CanWrite || pi.GetSetMethod() == null || pi.GetIndexParameters().Length > 0) continue;
-                if (IsPlatform(pi.DeclaringType.Assembly) || pi.PropertyType.IsValueType || pi.PropertyType == typeof(string)) continue;
+                if (IsPlatform(pi.DeclaringType) || pi.PropertyType.IsValueType || pi.PropertyType == typeof(string)) continue;
                 object cur = null;
                 if (pi.CanRead && pi.GetGetMethod() != null) { try { cur = pi.GetValue(o); } catch (Exception) { continue; } }
                 if (cur != null) continue;
