@@ -27,7 +27,7 @@ namespace Brivalin.Common.Public.ExportHelper
         }
 
         /// <summary>Writes one page of rows (page 1 starts the file with the heading), showing progress pageIndex/pageCount.</summary>
-        public void ExportData(GridView view, string fileName, int count, IList list, int pageIndex, int pageCount)
+        public void ExportData(GridView view, string fileName, int count, IEnumerable list, int pageIndex, int pageCount)
         {
             if (pageIndex <= 1) ExportHead(view, fileName);
             var cols = view.VisibleColumns.ToList();

@@ -21,8 +21,8 @@ namespace Brivalin.Quariro.Utils.Public.Objects
         public string English { get; set; }
         public string Chinese { get; set; }
 
-        [XmlIgnore] public string ENCaption { get { return English; } }
-        [XmlIgnore] public string CNCaption { get { return Chinese; } }
+        [XmlIgnore] public string ENCaption { get { return English; } set { English = value; } }
+        [XmlIgnore] public string CNCaption { get { return Chinese; } set { Chinese = value; } }
         /// <summary>The caption in the current language.</summary>
         [XmlIgnore] public string DisplayCaption { get { return EnvDef.CurrentLanguageType == LanguageType.English ? English : Chinese; } }
         [XmlIgnore] public string DisplayName { get { return DisplayCaption; } }
