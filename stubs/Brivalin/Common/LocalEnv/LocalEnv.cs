@@ -14,7 +14,7 @@ namespace Brivalin.Common
     ///   &lt;env name="SystemDate" value="20240102" /&gt;                     (SystemEnv.GetEnvironment; also Location, Language CN/EN, MYCONFIGPATH)
     ///   &lt;param name="LOCATION_PARAM" value="SH" /&gt;                       (LocalParams)
     ///   &lt;server name="MQ" protocol="PROTOCOL_TCP" host="127.0.0.1" port="5000" /&gt;   (GetServerInfo)
-    ///   &lt;permission module="AnnouncementManagerGUI" action="Insert" /&gt;   (IModuleActionPermission, AuthorisedConstants)
+    ///   &lt;permission module="AnnouncementManagerGUI" action="Insert" /&gt;   (IModuleActionPermission, AuthorisedConstants; optional condition="XPath predicate" for data filters)
     ///   &lt;message code="9500" text="..." /&gt;                               (ResourceUtil.GetValue)
     /// &lt;/settings&gt;
     /// </summary>
