@@ -11,17 +11,22 @@ namespace Brivalin.Quariro.Utils.UI.Dailog
         public BarButtonItem m_barInsert = new BarButtonItem { Caption = "Insert" }, m_barUpdate = new BarButtonItem { Caption = "Update" },
             m_barDelete = new BarButtonItem { Caption = "Delete" }, m_barSearch = new BarButtonItem { Caption = "Search" }, m_barRefresh = new BarButtonItem { Caption = "Refresh" };
         readonly BarManager manager = new BarManager();
+        readonly Bar bar;
+        readonly System.Collections.Generic.List<BarButtonItem> items = new System.Collections.Generic.List<BarButtonItem>();
         string show = "11111", enable = "11111";
 
         public XtraUserToolBar()
         {
             Size = new Size(400, 26);
-            var bar = new Bar(manager, "Tools") { DockStyle = BarDockStyle.Top };
-            foreach (var b in Items) { manager.Items.Add(b); bar.AddItem(b); }
+            bar = new Bar(manager, "Tools") { DockStyle = BarDockStyle.Top };
+            foreach (var b in new[] { m_barInsert, m_barUpdate, m_barDelete, m_barSearch, m_barRefresh }) AddItem(b);
             manager.Form = this;
         }
 
-        BarButtonItem[] Items { get { return new[] { m_barInsert, m_barUpdate, m_barDelete, m_barSearch, m_barRefresh }; } }
+        /// <summary>Adds a button after the others (its character follows theirs in the show/enable strings).</summary>
+        protected void AddItem(BarButtonItem b) { items.Add(b); manager.Items.Add(b); bar.AddItem(b); }
+
+        BarButtonItem[] Items { get { return items.ToArray(); } }
 
         /// <summary>One character per button (Insert, Update, Delete, Search, Refresh): '1' shows it.</summary>
         public string ShowItemValue
