@@ -5,3 +5,20 @@ namespace Brivalin.Common.Core
 
     public abstract partial class BaseBLLService : IBaseBLLService { }
 }
+
+namespace Brivalin.Common.Core
+{
+    /// <summary>Cached reference data a plug-in loads when it starts and drops when it stops.</summary>
+    public partial interface IBaseData
+    {
+        void Load();
+        void UnLoad();
+    }
+
+    /// <summary>A plug-in's start-up object: the host calls Load when it loads the plug-in and UnLoad when it closes (see SpringHelper.GetObjectsOfType).</summary>
+    public partial interface IReflectionPlugin
+    {
+        void Load();
+        void UnLoad();
+    }
+}

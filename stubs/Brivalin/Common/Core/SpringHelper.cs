@@ -68,6 +68,14 @@ namespace Brivalin.Common.Core
             lock (sync) { EnsureFiles(); return defs.Values.Where(d => d.Screen).ToList(); }
         }
 
+        /// <summary>The objects of every objects-file definition whose type is a T (e.g. IReflectionPlugin, to Load at start-up).</summary>
+        public static IList<T> GetObjectsOfType<T>()
+        {
+            List<ObjectDefinition> all;
+            lock (sync) { EnsureFiles(); all = defs.Values.ToList(); }
+            return all.Where(d => { var t = FindType(d.TypeName); return t != null && typeof(T).IsAssignableFrom(t); }).Select(d => GetObject<T>(d.Id)).ToList();
+        }
+
         public static bool ContainsObject(string id) { return TryGet(id, null, out _); }
 
         public static T GetObject<T>(string id) { return (T)GetObject(id, typeof(T)); }
