@@ -22,6 +22,8 @@ namespace Brivalin.Quariro.Utils.UI.Dialog
         public static DialogResult Show(IWin32Window owner, string caption, string text, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
             LogHelper.Info("MsgBox [" + caption + "] " + text);
+            var c = owner as Control;
+            if (c != null && c.IsHandleCreated && c.InvokeRequired) return (DialogResult)c.Invoke(new Func<DialogResult>(() => Show(owner, caption, text, buttons, icon)));
             return owner == null ? MessageBox.Show(text, caption, buttons, icon) : MessageBox.Show(owner, text, caption, buttons, icon);
         }
 
