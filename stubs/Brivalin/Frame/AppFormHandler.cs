@@ -13,3 +13,16 @@ namespace Brivalin.Frame.Handler
         public static Form GetMainForm() { return MainForm; }
     }
 }
+
+namespace Brivalin.Frame.Handler
+{
+    public static partial class UIThreadHelper
+    {
+        /// <summary>Runs the delegate on the main window's GUI thread (directly when there is none or already on it).</summary>
+        public static object ExecuteInUIThread(System.Delegate method, object[] args)
+        {
+            var f = AppFormHandler.GetMainForm();
+            return f != null && f.InvokeRequired ? f.Invoke(method, args) : method.DynamicInvoke(args);
+        }
+    }
+}

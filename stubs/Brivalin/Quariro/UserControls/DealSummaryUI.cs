@@ -45,3 +45,21 @@ namespace Brivalin.Quariro.Utils.UI.UserControls
         public string Remain_1 { get { return values[9].Text; } set { values[9].Text = value; } }
     }
 }
+
+namespace Brivalin.Quariro.Utils.UI.UserControls
+{
+    /// <summary>The deal summary of an option deal: the deal lines plus strike, premium, strike value/currency, put/call and underlying currency.</summary>
+    public partial class DealOPTSummaryUI : DealSummaryUI
+    {
+        readonly System.Windows.Forms.Label option = new System.Windows.Forms.Label { Dock = System.Windows.Forms.DockStyle.Bottom, AutoSize = true };
+
+        public DealOPTSummaryUI() { Controls.Add(option); }
+
+        public void SetDeal(object dealId, object tradeDate, object maturity, object amount1, object amount2, object strike, string symbol, string side,
+            object premium, object strikeValue, object strikeCurrency, object putOrCall, object underlyingCurrency)
+        {
+            SetDeal(dealId, tradeDate, maturity, amount1, amount2, strike, symbol, side, Convert.ToString(underlyingCurrency));
+            option.Text = string.Format("Strike {0}  Premium {1}  Strike value {2} {3}  {4}", strike, premium, strikeValue, strikeCurrency, putOrCall);
+        }
+    }
+}
