@@ -19,7 +19,6 @@ using Ats.Model;
 using Ats.Model.Order;
 
 using Brivalin.Common;
-using Brivalin.Quariro.Utils.Public.Util;
 
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

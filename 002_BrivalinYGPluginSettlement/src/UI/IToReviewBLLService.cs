@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Ats.Model.DataManager.ReviewProcess;
 using Brivalin.Common.Core;
 
 namespace Brivalin.YG.Plugin.Settlement.UI
