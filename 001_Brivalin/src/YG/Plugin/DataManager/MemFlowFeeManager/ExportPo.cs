@@ -1,7 +1,5 @@
 using System;
 using Brivalin.YG.Plugin.DataManager.Properties;
-using CEDA.Cache;
-using CEDA.Sql;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using System.Xml.Serialization;

@@ -19,7 +19,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ConditionOperator = Ats.Foundation.Condition.ConditionOperator;
-using Brivalin.YG.Plugin.DataManager.FXSymbolManager;
 using Ats.Common.Private;
 using Brivalin.UI.Loading;
 using Ats.YG.FXbook.Schedule;

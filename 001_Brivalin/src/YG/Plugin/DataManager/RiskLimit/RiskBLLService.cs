@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 
-using Brivalin.YG.Plugin.DataManager.IRiskLimit;
 
 using Ats.DAL.Interface.YG;
 using Ats.Model;

@@ -20,7 +20,7 @@ namespace Brivalin.YG.Plugin.DataManager.RiskLimit
     public class RiskLimitGUI : IPluginDevImpl, ILanguage
     {
         #region 属性
-        private IRiskBLLService IRiskBLLService
+        public IRiskBLLService IRiskBLLService
         {
             get;
             set;
