@@ -8,6 +8,7 @@ using Ats.Model.YG;
 using Ats.Model.YM;
 using Brivalin.Common.Data;
 using Brivalin.Common.LocalEnv;
+using Ats.Model.DataManager.StaticData;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;

@@ -78,11 +78,11 @@ namespace Brivalin.Dalretor.Plugin.DataManager.Modifiers.Modifier
             }
             foreach (YgSymbolGroup symbolGroup in IModifiersBLLService.GetSymbolGroup())
             {
-                riInstrumentgroup.Items.Add(symbolGroup.Shortname);
+                riInstrumentgroup.Items.Add(symbolGroup.SymbolGroupCn);
             }
             foreach (YgSymbol symbol in IModifiersBLLService.GetSymbol())
             {
-                riPair.Items.Add(symbol.Shortname);
+                riPair.Items.Add(symbol.Symbol);
             }
             foreach (YgCurrency ccy in IModifiersBLLService.GetCurrency())
             {
@@ -114,10 +114,10 @@ namespace Brivalin.Dalretor.Plugin.DataManager.Modifiers.Modifier
                     {
                         ModifierPo row = new ModifierPo();
                         row.Location = item.Location;
-                        row.Order = (int)(item.Seq ?? 0);
+                        row.Order = item.Order;
                         row.Ccy = item.Ccy;
                         row.Field = item.Term;
-                        row.Bps = item.Bps;
+                        row.Bps = item.Bps == null ? null : item.Bps.Value.ToString();
                         row.Filterset = item.Filterset;
                         row.Whatnext = item.Whatnext;
                         row.Type = "I";
@@ -130,14 +130,13 @@ namespace Brivalin.Dalretor.Plugin.DataManager.Modifiers.Modifier
                     {
                         ModifierPo row = new ModifierPo();
                         row.Location = item.Location;
-                        row.Order = (int)(item.Seq ?? 0);
+                        row.Order = item.Order;
                         row.TradingStyle = item.TradingStyle;
                         row.Instrumentgroup = item.Instrumentgroup;
                         row.Pair = item.Pair;
-                        row.Cientview = item.Cientview;
-                        row.Field = item.Field;
-                        row.Bidmodifier = item.Bidmodifier;
-                        row.Askmodifier = item.Askmodifier;
+                        row.Field = item.Type;
+                        row.Bidmodifier = item.Bidmodifier == null ? null : item.Bidmodifier.Value.ToString();
+                        row.Askmodifier = item.Askmodifier == null ? null : item.Askmodifier.Value.ToString();
                         row.Filterset = item.Filterset;
                         row.Whatnext = item.Whatnext;
                         row.Type = "B";
@@ -244,10 +243,10 @@ namespace Brivalin.Dalretor.Plugin.DataManager.Modifiers.Modifier
                     YgModifiersInterest item = new YgModifiersInterest();
                     item.Location = location;
                     item.ModifiersgroupShortname = shortName;
-                    item.Seq = row.Order;
+                    item.Order = row.Order;
                     item.Ccy = row.Ccy;
                     item.Term = row.Field;
-                    item.Bps = row.Bps;
+                    item.Bps = number(row.Bps);
                     item.Filterset = row.Filterset;
                     item.Whatnext = row.Whatnext;
                     list.Add(item);
@@ -262,14 +261,13 @@ namespace Brivalin.Dalretor.Plugin.DataManager.Modifiers.Modifier
                     YgModifiers item = new YgModifiers();
                     item.Location = location;
                     item.ModifiersgroupShortname = shortName;
-                    item.Seq = row.Order;
+                    item.Order = row.Order;
                     item.TradingStyle = row.TradingStyle;
                     item.Instrumentgroup = row.Instrumentgroup;
                     item.Pair = row.Pair;
-                    item.Cientview = row.Cientview;
-                    item.Field = row.Field;
-                    item.Bidmodifier = row.Bidmodifier;
-                    item.Askmodifier = row.Askmodifier;
+                    item.Type = row.Field;
+                    item.Bidmodifier = number(row.Bidmodifier);
+                    item.Askmodifier = number(row.Askmodifier);
                     item.Filterset = row.Filterset;
                     item.Whatnext = row.Whatnext;
                     list.Add(item);
@@ -285,6 +283,12 @@ namespace Brivalin.Dalretor.Plugin.DataManager.Modifiers.Modifier
             {
                 MsgBox.InfoMsgBox("Info", new string[] { "Save Failed!", "保存失败！" });
             }
+        }
+
+        private static decimal? number(string text)
+        {
+            decimal value;
+            return decimal.TryParse(text, out value) ? value : (decimal?)null;
         }
 
         private void btRevoke_Click(object sender, EventArgs e)
@@ -355,7 +359,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.Modifiers.Modifier
             this.panelButtons.Dock = DockStyle.Top;
             this.panelButtons.Height = 34;
             this.panelButtons.Name = "panelButtons";
-            this.riField.Items.AddRange(new object[] { "spot", "fwd_pts", "scoup_pts", "spread_pts", "ovolspread_pts", "opremium_pts" });
+            this.riField.Items.AddRange(new object[] { "Spot", "Fwd", "Scoup", "Spread" });
             this.riWhatnext.Items.AddRange(new object[] { "Y", "N" });
             this.gridControl1.Dock = DockStyle.Fill;
             this.gridControl1.MainView = this.gridView1;
@@ -367,8 +371,8 @@ namespace Brivalin.Dalretor.Plugin.DataManager.Modifiers.Modifier
                 column("Order", "序号", null, null),
                 column("TradingStyle", "交易方式", this.riTradingStyle, "B"),
                 column("Instrumentgroup", "产品组", this.riInstrumentgroup, "B"),
-                column("Pair", "产品", this.riPair, "B"),
-                column("Field", "字段", this.riField, "B"),
+                column("Pair", "货币对", this.riPair, "B"),
+                column("Field", "类型", this.riField, "B"),
                 column("Bidmodifier", "买价点差", null, "B"),
                 column("Askmodifier", "卖价点差", null, "B"),
                 column("Ccy", "币种", this.riCcy, "I"),

@@ -106,10 +106,10 @@ namespace Brivalin.Dalretor.Plugin.DataManager.PermissionFilters.Filters
                         foreach (YgTerm term in IPermissionFiltersBLLService.GetTerms()) values.Add(term.Shortname);
                         break;
                     case "SYMBOL":
-                        foreach (YgSymbol symbol in IPermissionFiltersBLLService.GetSymbol()) values.Add(symbol.Shortname);
+                        foreach (YgSymbol symbol in IPermissionFiltersBLLService.GetSymbol()) values.Add(symbol.Symbol);
                         break;
                     case "SYMBOLGROUP":
-                        foreach (YgSymbolGroup group in IPermissionFiltersBLLService.GetSymbolGroup()) values.Add(group.Shortname);
+                        foreach (YgSymbolGroup group in IPermissionFiltersBLLService.GetSymbolGroup()) values.Add(group.SymbolGroupCn);
                         break;
                     default:
                         foreach (Adbchoicesvalues value in IPermissionFiltersBLLService.GetValues(key.Source)) values.Add(value.Internalvalue);

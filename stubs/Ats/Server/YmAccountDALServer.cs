@@ -1,0 +1,29 @@
+// Stand-in for the Ats account service: members and the institutions under them (the methods 001 calls, and SelectParam)
+using System.Collections.Generic;
+using Ats.DAL.Interface.Order;
+using Ats.Foundation.Condition;
+using Ats.Foundation.Message;
+using Ats.Model.Order;
+
+namespace Ats.Server
+{
+    /// <summary>Members and institutions are both YmAccount rows; an institution's ParentCode is its member.</summary>
+    public partial class YmAccountDALServer : DALServer<YmAccount>, IYmAccountDALServer
+    {
+        public AtsMsg<List<Institution>> SelectInstitution(Condition condition)
+        {
+            return Run(() => { var l = Store.Select<Institution>(TableOf(condition), condition); return Ok(l, l.Count + " row(s)"); });
+        }
+
+        public AtsMsg<List<YmAccount>> SelectMember(Condition condition)
+        {
+            return Select(condition);
+        }
+
+        /// <summary>The accounts matching the condition, paged when it asks for pages.</summary>
+        public AtsMsg<List<YmAccount>> SelectParam(Condition condition)
+        {
+            return condition != null && condition.Page ? SelectPage(condition) : Select(condition);
+        }
+    }
+}
