@@ -148,6 +148,8 @@ namespace Ats.Model.YG
         public string Inf1 { get; set; }
         public string HostIp { get; set; }
         public System.DateTime? LoginTime { get; set; }
+        public string LocationShortname { get; set; }
+        public string RoleShortname { get; set; }
     }
 
     public partial class YgPfiltersgroup
