@@ -237,3 +237,19 @@ namespace Ats.Model.MarginSvr
         public string PostingId { get; set; }
     }
 }
+
+namespace Ats.DAL.Interface.Blender
+{
+    /// <summary>The group calls the archive-filter service makes with a location or a group instead of a Condition.</summary>
+    public partial interface IDalreTorAFiltersGroupDALServer
+    {
+        Ats.Foundation.Message.AtsMsg<List<Ats.Model.DalreTorAFiltersGroup>> Select(string location);
+        Ats.Foundation.Message.AtsMsg<Ats.Model.DalreTorAFiltersGroup> Update(Ats.Model.DalreTorAFiltersGroup po);
+        Ats.Foundation.Message.AtsMsg<Ats.Model.DalreTorAFiltersGroup> Delete(Ats.Model.DalreTorAFiltersGroup po);
+    }
+
+    public partial interface IBlenderFeedGroupDALServer
+    {
+        Ats.Foundation.Message.AtsMsg<List<Ats.Model.BlenderFeedGroup>> Select();
+    }
+}

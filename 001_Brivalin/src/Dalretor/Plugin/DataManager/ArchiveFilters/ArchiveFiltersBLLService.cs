@@ -1,6 +1,5 @@
 using Brivalin.Common;
 using Brivalin.Common.Core;
-using Brivalin.Common.UI.Utils;
 using Ats.DAL.Interface.Blender;
 using Ats.DAL.Interface.DataManager;
 using Ats.Model;

@@ -1,7 +1,6 @@
 using Brivalin.Common;
 using Brivalin.Common.Core;
 using Brivalin.Common.Data;
-using Brivalin.Common.UI.Utils;
 using Brivalin.Quariro.Utils.Constants;
 using Ats.DAL.Interface.YG;
 using Ats.Foundation.Condition;
@@ -11,7 +10,6 @@ using Ats.Model.YG;
 using System;
 using System.Collections.Generic;
 using Brivalin.Common.YG.BaseData;
-using Brivalin.Common.YG.IService;
 
 namespace Brivalin.Dalretor.Plugin.DataManager.Modifiers
 {

@@ -1,6 +1,5 @@
 using Brivalin.Quariro.Utils.Handlers;
 using Brivalin.Quariro.Utils.UI.Dialog;
-using Brivalin.Quariro.Utils.YG.Common;
 using Brivalin.Plugin.Imp;
 using Brivalin.Dalretor.Plugin.DataManager.Modifiers;
 using Ats.Model.Common;

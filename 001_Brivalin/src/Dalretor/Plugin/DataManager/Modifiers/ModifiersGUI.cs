@@ -9,9 +9,7 @@ using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.Dalretor.Plugin.DataManager.Modifiers.Properties;
 using Brivalin.Dalretor.Plugin.DataManager.Modifiers.Modifier;
 using Brivalin.UI.PTabControl;
-using Brivalin.Quariro.Utils.YG.Common;
 using Ats.Model.Common;
-using Brivalin.Quariro.Utils.Public.Constant;
 using System.Linq;
 
 namespace Brivalin.Dalretor.Plugin.DataManager.Modifiers

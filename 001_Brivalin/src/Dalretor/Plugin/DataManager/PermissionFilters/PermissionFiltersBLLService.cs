@@ -7,11 +7,9 @@ using Ats.Model.YG;
 using Brivalin.Common;
 using Brivalin.Quariro.Utils.Constants;
 using System.Collections;
-using Brivalin.Frame.Quariro.Business;
 using Ats.Model;
 using Ats.Model.Common;
 using Brivalin.Common.Core;
-using Brivalin.Common.UI.Utils;
 
 namespace Brivalin.Dalretor.Plugin.DataManager.PermissionFilters
 {

@@ -10,8 +10,6 @@ using Ats.Foundation.Message;
 using Brivalin.Common;
 using Brivalin.Common.Core;
 using Ats.Foundation;
-using Ats.Foundation.SysGlobalConst;
-using Ats.Foundation.Data.Entiy;
 
 namespace Brivalin.YG.Plugin.DataManager.AccountInformation
 {

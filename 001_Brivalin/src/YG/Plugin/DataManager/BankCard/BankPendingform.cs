@@ -7,7 +7,7 @@ using Ats.Model.PPSvr;
 using Ats.Model.YG;
 using Ats.Model.YM;
 using Brivalin.Common.Data;
-using Brivalin.Common.LocalEnv;
+using Brivalin.Common;
 using Ats.Model.DataManager.StaticData;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using DevExpress.XtraEditors;

@@ -17,8 +17,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 using Brivalin.Common.LocalEnv;
-using Brivalin.Common.UI;
-using Brivalin.Common.UI.Utils;
 using Brivalin.Frame.Utils;
 using Brivalin.Quariro.Utils.Public.Objects;
 using Brivalin.Quariro.Utils.UI.Dialog;
@@ -26,7 +24,6 @@ using Brivalin.YG.Common.Helper;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Brivalin.Common.Core;
 using Ats.Foundation.Utils;
-using Brivalin.Fxc.Plugin.DataManager.Base;
 
 namespace Brivalin.YG.Plugin.DataManager.ClientManage;
 

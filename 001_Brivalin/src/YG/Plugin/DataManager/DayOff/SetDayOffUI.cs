@@ -1,4 +1,3 @@
-using Brivalin.Fxc.Common;
 using Brivalin.Frame.Language;
 using Brivalin.Quariro.Utils.Public.Objects;
 using Brivalin.Quariro.Utils.UI.Dialog;

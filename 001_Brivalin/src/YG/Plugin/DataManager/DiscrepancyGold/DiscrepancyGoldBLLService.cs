@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Ats.Model.YM;
 using Ats.Foundation.Condition;
 using Ats.Foundation.Message;
-using Ats.Foundation.Exceptions;
 using Brivalin.Common;
 using Brivalin.Common.Core;
 using Ats.DAL.Interface.YM;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Brivalin.Fxc.Common;
 using Brivalin.Frame.Language;
 using Brivalin.Frame.Utils;
 using Brivalin.Common;

@@ -14,7 +14,6 @@ using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.YG.Common.ComControl.AccountSelect;
 using Brivalin.Common;
 using Brivalin.Common.Public.ExportHelper;
-using Brivalin.Common.Public.Po;
 using Brivalin.Quariro.Utils.Public;
 using Brivalin.Quariro.Utils.Public.Objects;
 using Brivalin.UI.Loading;

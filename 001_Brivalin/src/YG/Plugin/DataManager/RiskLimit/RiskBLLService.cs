@@ -13,7 +13,6 @@ using Brivalin.Common.Data;
 using Ats.Foundation.Message;
 using Ats.Foundation.Condition;
 using Ats.Model.Common;
-using Ats.DAL.Factory;
 
 namespace Brivalin.YG.Plugin.DataManager.RiskLimit
 {

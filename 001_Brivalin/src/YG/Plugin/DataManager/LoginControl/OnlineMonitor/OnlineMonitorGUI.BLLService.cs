@@ -1,5 +1,4 @@
 using Ats.Pingo.Route;
-using Brivalin.Basic;
 using Brivalin.Common;
 using Ats.DAL.Interface.YG;
 using Ats.Foundation.Condition;

@@ -6,7 +6,6 @@ using Brivalin.Common.Permission;
 using Brivalin.Plugin.Imp;
 using Brivalin.UI.Loading;
 using Brivalin.YG.Common.ComControl.AccountControl;
-using Brivalin.YG.Common.TableColumnReadOnly;
 using DevExpress.XtraEditors.Controls;
 using Ats.Foundation.Condition;
 using Ats.Foundation.Utils;
