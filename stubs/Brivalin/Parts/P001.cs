@@ -1,0 +1,44 @@
+// Stand-in members and types 001 uses from the platform's YG helpers, added by part 001 (the lead folds them into the owners' files)
+namespace Brivalin.YG.Common.Helper
+{
+    /// <summary>Checks a mainland resident ID number: 18 characters whose last is the ISO 7064 MOD 11-2 check character.</summary>
+    public static partial class CheckId
+    {
+        static readonly int[] weights = { 7, 9, 10, 5, 8, 4, 2, 1, 6, 3, 7, 9, 10, 5, 8, 4, 2 };
+        const string checkChars = "10X98765432";
+
+        /// <summary>True for a well-formed number with a valid birth date and check character; otherwise false and msg says why.</summary>
+        public static bool CheckCard(string id, out string msg)
+        {
+            msg = "";
+            id = (id ?? "").Trim().ToUpperInvariant();
+            if (id.Length != 18)
+            {
+                msg = "身份证号码应为18位";
+                return false;
+            }
+            int sum = 0;
+            for (int i = 0; i < 17; i++)
+            {
+                if (!char.IsDigit(id[i]))
+                {
+                    msg = "身份证号码前17位应为数字";
+                    return false;
+                }
+                sum += (id[i] - '0') * weights[i];
+            }
+            System.DateTime birth;
+            if (!System.DateTime.TryParseExact(id.Substring(6, 8), "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out birth))
+            {
+                msg = "身份证号码中的出生日期不正确";
+                return false;
+            }
+            if (checkChars[sum % 11] != id[17])
+            {
+                msg = "身份证号码校验位不正确";
+                return false;
+            }
+            return true;
+        }
+    }
+}
