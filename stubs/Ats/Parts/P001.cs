@@ -42,6 +42,14 @@ namespace Ats.Model
     }
 }
 
+namespace Ats.Model.DataManager.StaticData
+{
+    public partial class YmExchange
+    {
+        public string ExchangeCode { get; set; }
+    }
+}
+
 namespace Ats.Model.Blender
 {
     public partial class OfrGrpgTbl

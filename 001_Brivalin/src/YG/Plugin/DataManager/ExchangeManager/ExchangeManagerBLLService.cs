@@ -1,4 +1,6 @@
 using Ats.Model.YM;
+using Ats.Model.DataManager.StaticData;
+using Ats.DAL.Interface.DataManager.StaticData;
 using System;
 using System.Collections.Generic;
 using Ats.DAL.Interface.YM;

@@ -1,4 +1,5 @@
 using Ats.Model.YG;
+using Ats.Model.DataManager.StaticData;
 using Ats.Model.YM;
 using System.Collections.Generic;
 
