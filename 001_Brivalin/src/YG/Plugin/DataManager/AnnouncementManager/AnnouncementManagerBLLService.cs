@@ -9,7 +9,6 @@ using Ats.Foundation.Message;
 using Ats.Model.Common;
 using Ats.Model.DataManager.StaticData;
 using Ats.Model.Order;
-using Ats.Model.StaticData;
 using System;
 using System.Collections.Generic;
 

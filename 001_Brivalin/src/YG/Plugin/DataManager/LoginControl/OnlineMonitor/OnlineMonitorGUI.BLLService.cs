@@ -1,10 +1,8 @@
-using Ats.Pingo.Route;
 using Brivalin.Common;
 using Ats.DAL.Interface.YG;
 using Ats.Foundation.Condition;
 using Ats.Foundation.Message;
 using Ats.Model.YG;
-using Ats.Pingo.BaseServer;
 using Brivalin.Common.Core;
 using System;
 using System.Collections.Generic;
