@@ -4,11 +4,8 @@ using Ats.Model.Blender;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraTab;
 
-using Brivalin.Quariro.Utils.Public.Color.ByValue;
 using Brivalin.Quariro.Utils.Public.Objects;
 using Brivalin.UI.PTabControl;
-using Brivalin.UI.PTabControl.Private;
-using Brivalin.UI.LogNoticeBar;
 using Brivalin.Quariro.Plugin.Blender.SetUp.Group.Properties;
 using Brivalin.UI;
 using Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition;

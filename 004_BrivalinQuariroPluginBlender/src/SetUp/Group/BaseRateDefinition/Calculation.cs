@@ -1,7 +1,6 @@
 using Ats.Foundation.Utils;
 using Ats.Model.Blender;
 using Ats.Model.DataManager.StaticData;
-using Ats.Model.Definition;
 using Brivalin.Common;
 using Brivalin.Quariro.Plugin.Blender.SetUp.Groups;
 using Brivalin.Quariro.Plugin.Blender.Utils;

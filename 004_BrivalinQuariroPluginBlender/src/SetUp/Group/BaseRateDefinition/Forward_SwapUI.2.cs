@@ -79,7 +79,7 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
                         {
                             fwdOfrAcrsclc = null;
                         }
-                        showMsgInfo("please set count rules at first!", "请先设置套算规则！");
+                        showMsgInfo(new string[] { "please set count rules at first!", "请先设置套算规则！" });
                         return;
                     }
 

@@ -14,7 +14,6 @@ using Brivalin.Quariro.Utils.UI.Dialog;
 using Ats.Foundation.Utils;
 using Ats.Model.Blender;
 using Ats.Model.DataManager.StaticData;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;

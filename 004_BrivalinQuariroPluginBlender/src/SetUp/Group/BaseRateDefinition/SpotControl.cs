@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Brivalin.Common;
 using Brivalin.Quariro.Plugin.Blender.Utils;
 using Brivalin.Quariro.Utils.UI.Dialog;
-using Brivalin.Quariro.Utils.Win.Extensions;
 using Ats.Foundation.Utils;
 using Ats.Model.Blender;
 using DevExpress.XtraEditors;

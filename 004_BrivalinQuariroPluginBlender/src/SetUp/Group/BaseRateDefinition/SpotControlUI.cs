@@ -3,8 +3,6 @@ using Ats.Model.Blender;
 using System;
 using System.Collections.Generic;
 using Brivalin.Common;
-using Brivalin.Quariro.Plugin.Blender.QueryOperations;
-using Ats.DAL.Interface.Quariro.QueryApi;
 using Ats.Model.DataManager.StaticData;
 
 namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition

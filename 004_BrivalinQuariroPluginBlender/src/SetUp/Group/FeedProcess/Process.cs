@@ -1,13 +1,6 @@
 using Brivalin.Common;
 using Brivalin.Quariro.Plugin.Blender.Utils;
-using Brivalin.Quariro.Utils.Common.Constants;
-using Brivalin.Quariro.Utils.Common.Enums;
-using Brivalin.Quariro.Utils.Common.Objects;
-using Brivalin.Quariro.Utils.Config;
-using Brivalin.Quariro.Utils.Public.Constants;
 using Brivalin.Quariro.Utils.Public.Objects;
-using Brivalin.Quariro.Utils.UI.Common;
-using Brivalin.Quariro.Utils.UI.Constants;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using DevExpress.Data;
 using DevExpress.XtraEditors;
@@ -25,7 +18,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Ats.Foundation.Utils;
 using Ats.Model.Blender;
-using Brivalin.Quariro.Plugin.Blender.Utils.Language;
 
 namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.FeedProcess
 {

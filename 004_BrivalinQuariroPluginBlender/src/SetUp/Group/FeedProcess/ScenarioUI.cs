@@ -6,10 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Brivalin.Common;
-using Brivalin.Quariro.Plugin.Blender.Objects;
-using Brivalin.Quariro.Utils.Public.Uitls;
 using Ats.Foundation.Utils;
-using Ats.Model.Common.Query;
 using Brivalin.Quariro.Utils.Public.Objects;
 
 namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.FeedProcess
