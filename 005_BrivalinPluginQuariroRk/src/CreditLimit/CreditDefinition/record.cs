@@ -1,4 +1,3 @@
-using Ats.Model.CreditLimit;
 
 namespace Brivalin.Plugin.Quariro.Rk.CreditLimit.CreditDefinition
 {

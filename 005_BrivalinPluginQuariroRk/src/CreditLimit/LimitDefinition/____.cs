@@ -1,8 +1,6 @@
 using System;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using Ats.AuthorityManagement;
-using Ats.DataModel;
 using Brivalin.Common;
 using Ats.DAL.Interface;
 

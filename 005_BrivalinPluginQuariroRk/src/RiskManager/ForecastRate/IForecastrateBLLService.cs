@@ -1,7 +1,6 @@
 using Ats.Model;
 using System;
 using System.Collections.Generic;
-using Brivalin.Common.CX;
 using Brivalin.Common.Core;
 using Ats.Foundation.Condition;
 

@@ -1,6 +1,5 @@
 using Ats.Model;
 using System.Collections.Generic;
-using Brivalin.Common.CX;
 using Brivalin.Common.Core;
 using Ats.Foundation.Condition;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Brivalin.Common.CX;
 using Brivalin.Common.Core;
 using Ats.Foundation.Condition;
 
