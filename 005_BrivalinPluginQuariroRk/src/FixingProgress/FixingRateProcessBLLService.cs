@@ -1,7 +1,6 @@
 using Ats.Foundation.Condition;
 using Ats.Foundation.Message;
 using Ats.Model.DataManager.StaticData;
-using Ats.Pingo.BaseServer;
 using Brivalin.Common;
 using System;
 using System.Collections.Generic;

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ats.Foundation.Condition;
-using Ats.Foundation.Condition.Filter;
-using Ats.Foundation.Condition.Sort;
 using Ats.Foundation.Message;
 using Ats.Model.RiskManager;
 using Brivalin.Common;
 using Brivalin.Common.Core;
-using Brivalin.Common.FilterControl;
 using Ats.DAL.Interface.RiskManager;
 namespace Brivalin.Plugin.Quariro.Rk.MiddleManage
 {

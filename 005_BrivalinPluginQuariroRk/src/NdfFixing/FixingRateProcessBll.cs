@@ -7,13 +7,9 @@ using Ats.Foundation.Condition;
 using Ats.Model.DX;
 using Brivalin.Common;
 using Brivalin.Common.Core;
-using Ats.DAL.Interface.Dm;
 using Ats.Model.DataManager.StaticData;
 using Brivalin.Quariro.Utils.Constants;
 using Brivalin.Quariro.Utils.UI.Dialog;
-using Ats.Model.DealManager.ProductDeals;
-using Ats.Foundation.EnumHelper;
-using Ats.Pingo.BaseServer;
 
 namespace Brivalin.Plugin.Quariro.Rk.NdfFixing
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Ats.Foundation.Condition;
 using Ats.Foundation.Message;
 using Ats.Model.RiskManager;
-using Ats.Pingo.BaseServer;
 using Ats.Model.DataManager.StaticData;
 using Ats.Message;
 

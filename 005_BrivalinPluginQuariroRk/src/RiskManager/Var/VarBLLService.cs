@@ -8,7 +8,6 @@ using Brivalin.Common.Core;
 using Ats.DAL.Interface.RiskManager;
 using Ats.Foundation.Message;
 using Brivalin.Common;
-using Ats.DAL.WebService.RiskManager;
 using Ats.Foundation.Utils;
 using Ats.Model.RiskManager;
 using Brivalin.Quariro.Utils.Constants;
