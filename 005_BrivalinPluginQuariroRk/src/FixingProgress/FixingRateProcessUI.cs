@@ -15,7 +15,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraPrinting.Native;
 using DevExpress.XtraEditors.Repository;
 using Brivalin.Plugin.Quariro.Pn.CMTMRevaluation.MessageProcessor;
 using Brivalin.Plugin.Quariro.Pn.CMTMRevaluation.Utils;

@@ -17,15 +17,12 @@ using Brivalin.Plugin.Quariro.Pn.CMTMRevaluation.MessageProcessor;
 
 using Ats.Message;
 using Brivalin.Plugin.Quariro.Pn.CMTMRevaluation.Utils;
-using Brivalin.Plugin.Quariro.Pn.Revaluation;
 using Ats.Model.DataManager.StaticData;
 using Ats.Pingo.Revaluation;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Base;
 using Ats.Model.DX;
-using Brivalin.Plugin.Quariro.Rp;
 using System.Threading;
-using Brivalin.Plugin.Quariro.Tm;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;

@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using Brivalin.Common;
 using System.Collections;
 
-using Ats.Model.DAO;
 namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
 {
     public partial class CollateralLimitDetailGUI : DevExpress.XtraEditors.XtraForm

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using com.adaptiveMQ2.message;
 using Brivalin.Frame.Utils;
 using Brivalin.Common;
-using Brivalin.UI.CRateControl;
 using Brivalin.UI.PieChartControl;
 using DevExpress.XtraEditors;
 using Brivalin.Plugin.Imp;

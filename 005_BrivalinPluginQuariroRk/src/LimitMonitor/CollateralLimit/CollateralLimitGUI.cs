@@ -3,9 +3,7 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
     using Ats.Message;
     using Brivalin.Common;
     using Brivalin.Common.Format;
-    using Brivalin.Common.Format.Imp;
     using Brivalin.Common.Format.Table;
-    using Brivalin.Control.Imp;
     using Brivalin.Frame.Handler;
     using Brivalin.Frame.Language;
     using Brivalin.MQ;
@@ -24,13 +22,10 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
-    using DevExpress.XtraGrid.Menu;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.BandedGrid;
-    using DevExpress.XtraGrid.Views.BandedGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-    using DevExpress.XtraGrid.Views.Layout;
     using DevExpress.XtraScheduler;
     using DevExpress.XtraTreeList;
     using System;

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Brivalin.Common.Log;
-using Brivalin.Plugin.Quariro.Tm.Enums;
 
 namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
 {

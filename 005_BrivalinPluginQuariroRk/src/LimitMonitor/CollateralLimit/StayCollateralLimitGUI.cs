@@ -7,12 +7,10 @@ using System.Threading;
 using System.Windows.Forms;
 using Brivalin.MQ;
 using Brivalin.MQ.Imp;
-using Brivalin.MQ.Exception;
 using Brivalin.Plugin;
 using Brivalin.Plugin.Imp;
 using Brivalin.Common;
 using Brivalin.Common.Format;
-using Brivalin.Common.Format.Imp;
 using Brivalin.Common.Format.Table;
 using Brivalin.Frame.Language;
 using Brivalin.Quariro.Utils;
@@ -20,9 +18,7 @@ using Brivalin.Quariro.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon;
 
 namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
 {

@@ -1,12 +1,11 @@
 using Brivalin.Quariro.Utils.UI.Dialog;
-using Brivalin.Quariro.Utils.UI.DSK;
+using Brivalin.Common;
 using DevExpress.LookAndFeel;
 using Ats.Pingo.RiskManager.LimitMonitor.SettlementLimit;
 using Brivalin.Plugin.Quariro.Rk.LimitMonitor.SettlementLimit.Objects;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;

@@ -10,18 +10,12 @@ using System.Drawing;
 
 using Brivalin.Common.Format;
 
-using Brivalin.Common.Format.Imp;
-using Brivalin.Plugin.Quariro.Rk.Monitor.Utils;
+using Brivalin.Common;
 using Brivalin.Frame.Utils;
 using Brivalin.Plugin.Imp;
-using Brivalin.Quariro.BLL.Base;
 using Brivalin.Quariro.Utils;
-using Brivalin.Quariro.DataManager.Users;
 using Brivalin.Quariro.Utils.Public;
-using Brivalin.Quariro.Utils.UI.UI.Table;
 using Brivalin.Quariro.Utils.UI.Dialog;
-using Brivalin.Quariro.Utils.UI.UI.Common.Menu;
-using Brivalin.UI.Utils;
 using Brivalin.UI.Loading;
 using Brivalin.MQ;
 using Brivalin.MQ.Imp;
@@ -32,16 +26,13 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
-using DevExpress.XtraTreeList.Scrolling;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 using DevExpress.XtraGrid;
-using DevExpress.Utils.Menu;
 
 using com.adaptiveMQ2.message;
 

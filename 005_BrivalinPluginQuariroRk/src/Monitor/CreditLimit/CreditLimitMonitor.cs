@@ -1,18 +1,10 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using DevExpress.Data.Filtering;
-using Brivalin.IO;
-using Brivalin.Plugin.Interface;
-using Brivalin.Common.Interface;
 using DevExpress.XtraEditors;
-using Brivalin.Foundation;
-using Brivalin.UI.ToolStrip;
 using Brivalin.Common;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.Skins;
 using System.Xml.Serialization;
 using DevExpress.XtraBars;
 using DevExpress.Data;
@@ -21,12 +13,9 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.Data.Filtering.Helpers;
-using DevExpress.XtraGrid.Localization;
 using System.Globalization;
 using System.Security.Policy;
 using System.Security.Cryptography;
-using Brivalin.Log;
 namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditLimit
 {
     /// <summary>

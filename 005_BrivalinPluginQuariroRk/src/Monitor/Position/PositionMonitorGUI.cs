@@ -1,14 +1,7 @@
 using Brivalin.Common;
-using Brivalin.Foundation;
-using Brivalin.Plugin.Interface;
-using Brivalin.Plugin.Quariro.Tm.View;
-using Brivalin.Tm.Proxy.Interface;
-using Brivalin.UI.DockContent;
 using DevExpress.Utils;
-using DevExpress.XtraCharts.Localization;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraScheduler.Internal;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

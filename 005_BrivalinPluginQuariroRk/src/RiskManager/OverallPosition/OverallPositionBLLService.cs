@@ -5,7 +5,6 @@ using Ats.Model.RiskManager;
 using Ats.DAL.Interface.RiskManager;
 using Ats.Model.DataManager.StaticData;
 using Brivalin.Plugin.Quariro.DealCapture.FxOption.DAL;
-using Brivalin.Plugin.Quariro.DealCapture.FxOption.Model;
 using Ats.DAL.Interface.DataManager.StaticData;
 using Ats.DAL.Interface.DealCapture;
 using Ats.Foundation.Condition;

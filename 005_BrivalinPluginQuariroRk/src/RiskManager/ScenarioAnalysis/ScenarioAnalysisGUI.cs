@@ -1,7 +1,6 @@
 #region Using
 using Brivalin.Plugin.Imp;
 using System.Windows.Forms;
-using Brivalin.Plugin.Quariro.Tm;
 using Ats.Model.RiskManager;
 using Brivalin.Plugin.Quariro.Rk.RiskManager.OverallPosition;
 using System.Collections.Generic;
@@ -12,7 +11,6 @@ using Ats.Model.Admin;
 using Ats.Foundation.Utils;
 
 using DevExpress.Utils;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
 using Ats.Foundation.Message;
 using Brivalin.Common;
@@ -20,30 +18,14 @@ using DevExpress.XtraScheduler;
 using Brivalin.Common.UI.ManualBatch.Utils;
 using DevExpress.XtraCharts;
 
-using Brivalin.Frame.DAL.ExtService;
-using Brivalin.Frame.DAL;
-using Ceda.Api;
-using DevExpress.XtraPivotGrid;
 using Brivalin.Quariro.Utils;
-using Brivalin.Plugin.Quariro.Pn.Tag.SimpleSearch;
 using System.Xml.Serialization;
-using Brivalin.Common.Base.UI;
 using DevExpress.XtraGrid.Columns;
 using Brivalin.Common.Utils;
 using Ats.Foundation.Common;
-using Brivalin.Quariro.Utils.Export;
-using Brivalin.Frame.Quariro;
-using Ats.Model.PsManager;
-using DevExpress.XtraCharts.UI;
-using Brivalin.Plugin.Quariro.Pn.Tag.Chart;
-using Ceda.Clms.Sdk.Dal;
-using Brivalin.Plugin.Quariro.Rp.Chart.CommonStyle;
 using System.Linq;
 using BrivalinFrameUtils = Brivalin.Frame.Utils;
 using BrivalinUtils = Brivalin.Quariro.Utils;
-using DevExpress.XtraCharts.Native;
-using Brivalin.Frame.Model;
-using Ats.Foundation.Log;
 using Brivalin.Common.Utils;
 #endregion
 

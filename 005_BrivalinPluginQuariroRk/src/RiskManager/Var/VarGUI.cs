@@ -16,7 +16,6 @@ using DevExpress.XtraBars;
 using Ats.DAL.Interface.Admin;
 using Ats.Model.Admin;
 using Ats.Foundation.Message;
-using Ats.Foundation.Exceptions;
 using Ats.Foundation.Condition;
 using Ats.Model.DataManager.StaticData;
 using Brivalin.Common.UI.ManualBatch.MessageProcessor;

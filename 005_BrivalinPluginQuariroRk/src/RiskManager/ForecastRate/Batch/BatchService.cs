@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Brivalin.Quariro.Utils.Constants;
-using Brivalin.Plugin.Quariro.DealManager.DealLog.Utils;
 using System.Xml.Serialization;
 using Brivalin.Common;
 using Brivalin.Quariro.Utils.UI.Dialog;
