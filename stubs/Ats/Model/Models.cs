@@ -42,7 +42,7 @@ namespace Ats.Model
         public string Legnum { get; set; }
         public string Maturitydate { get; set; }
         public decimal? Premium { get; set; }
-        public string Strikevalue { get; set; }
+        public decimal? Strikevalue { get; set; }
     }
     public partial class Pair
     {

@@ -10,11 +10,7 @@ namespace Ats.Model.YG
     }
     public partial class Usersessioncontrol
     {
-        public string HostIp { get; set; }
         public string Inf0 { get; set; }
-        public string Inf1 { get; set; }
-        public string LoginTime { get; set; }
-        public string SessionId { get; set; }
         public string UserShortname { get; set; }
     }
     public partial class YgAccount
@@ -315,9 +311,9 @@ namespace Ats.Model.YG
     }
     public partial class YgRiskWarnSet
     {
-        public int CloseValue { get; set; }
+        public decimal? CloseValue { get; set; }
         public string TradingStyle { get; set; }
-        public int WarnValue { get; set; }
+        public decimal? WarnValue { get; set; }
     }
     public partial class YgSymbol
     {
