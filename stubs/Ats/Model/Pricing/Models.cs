@@ -45,4 +45,5 @@ namespace Ats.Model.Pricing
         public List<RateMDEntrie> NOMDENTRIES { get; set; }
         public partial class RateMDEntrie { public string TEXT { get; set; } public string BYSLDRC_CD { get; set; } public decimal? LWST_PRC { get; set; } public decimal? HGST_PRC { get; set; } public decimal? CLSQT_PRC { get; set; } }
     }
+    public enum FXSide { Buy = 1, Sell = 2 }
 }

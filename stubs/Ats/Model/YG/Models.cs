@@ -383,4 +383,6 @@ namespace Ats.Model.YG
         public decimal UsedMargin { get; set; }
     }
     public partial class YgUsedmarginPlus { }
+    public enum OrderSide { Buy = 1, Sell = 2 }
+    public enum FXOrderSide { Buy = 1, Sell = 2 }
 }
