@@ -7,7 +7,7 @@ namespace Ats.Model.PPSvr
     public partial class RespBank { }
     public partial class RespFeeAmount { }
     public partial class RespSelect { }
-    public partial class ResqAlter { }
+    public partial class ResqAlter : ResqBank { }
     public partial class ResqApprove { }
     public partial class ResqBank { }
     public partial class ResqDelete { }
