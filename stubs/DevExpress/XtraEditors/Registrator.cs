@@ -95,7 +95,6 @@ namespace DevExpress.Utils.Win
     public partial interface IPopupControl
     {
         Control PopupWindow { get; }
-        void ClosePopup();
     }
 }
 
