@@ -278,6 +278,7 @@ namespace DevExpress.XtraBars
         internal readonly ToolStrip strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = System.Windows.Forms.DockStyle.Top };
         public Bar() { LinksPersistInfo = new LinksInfo(ItemLinks); ItemLinks.Changed += (s, e) => Rebuild(); }
         public Bar(BarManager manager) : this() { Manager = manager; }
+        public Bar(BarManager manager, string name) : this(manager) { BarName = name; }
         public BarManager Manager { get => manager; set { manager = value; if (value != null && !value.Bars.Contains(this)) value.Bars.Add(this); } }
         internal void SetManagerCore(BarManager m) { manager = m; }
         public string BarName { get; set; }
@@ -295,6 +296,7 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; }
         public BarOptions OptionsBar { get; } = new BarOptions();
         public BarAppearance BarAppearance { get; } = new BarAppearance();
+        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
         internal void Rebuild()
         {
             strip.SuspendLayout();

@@ -169,6 +169,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
         protected override Control FocusTarget => textBox.Visible ? textBox : null;
+        public TextBox MaskBox => textBox;
         internal virtual bool TextEditable => true;
         void FilterKey(KeyPressEventArgs e)
         {
