@@ -50,3 +50,26 @@ namespace Brivalin.Quariro.Utils.Managers
         }
     }
 }
+
+namespace Brivalin.Common.DataMemory
+{
+    using Brivalin.Quariro.Utils.Managers;
+
+    /// <summary>Small per-user values kept between sessions (by key, location and user).</summary>
+    public partial interface IDataMemory
+    {
+        string GetData(string key, string location, string userName);
+        void SetData(string key, string value, string location, string userName);
+    }
+
+    /// <summary>IDataMemory on the per-user settings store (UserDataManager).</summary>
+    public partial class DataMemory : IDataMemory
+    {
+        public string GetData(string key, string location, string userName) { return UserDataManager.Instance.GetUserObject(location, userName, key).Value; }
+
+        public void SetData(string key, string value, string location, string userName)
+        {
+            UserDataManager.Instance.SaveUserObject(new UserDataObject { Location = location, UserName = userName, Key = key, Value = value });
+        }
+    }
+}
