@@ -15,6 +15,8 @@ namespace Brivalin.Plugin.Imp
     {
         /// <summary>The platform's File/Edit/View/Tab menus of the screen (captions come from the screen's resources).</summary>
         protected BarSubItem mnFile = new BarSubItem(), mnEdit = new BarSubItem(), mnView = new BarSubItem(), mnTab = new BarSubItem();
+        /// <summary>The platform's Close command of the screen.</summary>
+        protected BarButtonItem mnClose = new BarButtonItem();
 
         /// <summary>The host frame the screen is shown in (set by BasePlugin).</summary>
         [Browsable(false)] public BasePlugin BasePlugin { get; set; }
