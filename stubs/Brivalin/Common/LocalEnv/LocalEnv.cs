@@ -11,8 +11,8 @@ namespace Brivalin.Common
     /// Host settings, one small XML file (the shell's Shell.settings.xml; read from the program folder unless Load is called):
     /// &lt;settings&gt;
     ///   &lt;user UserName="admin" RoleName="ADMIN" GroupName="G1" ... /&gt;   (any UserInfo property, by name)
-    ///   &lt;env name="SystemDate" value="20240102" /&gt;                     (SystemEnv.GetEnvironment; also Location, Language CN/EN, MYCONFIGPATH)
-    ///   &lt;param name="LOCATION_PARAM" value="SH" /&gt;                       (LocalParams)
+    ///   &lt;env name="SystemDate" value="20240102" /&gt;                     (SystemEnv.GetEnvironment; also Location, Language CN/EN, Theme white/black, MainColor, MYCONFIGPATH)
+    ///   &lt;param name="LOCATION_PARAM" value="SH" /&gt;                       (LocalParams; also ADD_ServerTimeTicks, ExportPageSize, ExportSleepTime, PasswordKey)
     ///   &lt;server name="MQ" protocol="PROTOCOL_TCP" host="127.0.0.1" port="5000" /&gt;   (GetServerInfo)
     ///   &lt;permission module="AnnouncementManagerGUI" action="Insert" /&gt;   (IModuleActionPermission, AuthorisedConstants; optional condition="XPath predicate" for data filters)
     ///   &lt;message code="9500" text="..." /&gt;                               (ResourceUtil.GetValue)
