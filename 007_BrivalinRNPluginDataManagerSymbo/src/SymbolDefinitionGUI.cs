@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Brivalin.RN.Common;
 using Ats.Model.RN;
 using DevExpress.XtraGrid.Columns;
 using Brivalin.UI.PTabControl;

@@ -1,5 +1,4 @@
 using Brivalin.Common;
-using Brivalin.UI.MessageBox;
 using Brivalin.UI.PTabControl;
 using System.Collections.Generic;
 using System.Windows;
