@@ -22,7 +22,16 @@ namespace Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters.Filters
         private string location = LocalParams.LOCATION_PARAM;
         private List<DalreTorAFilters> list = new List<DalreTorAFilters>();
 
-        public PTabVo PTabVo { get; set; }
+        private PTabVo pTabVo;
+
+        /// <summary>
+        /// 当前的组；未单独设定时为导航列表中选中的组
+        /// </summary>
+        public PTabVo PTabVo
+        {
+            get { return pTabVo ?? (PTabControl == null ? null : PTabControl.SelectedPTabVo); }
+            set { pTabVo = value; }
+        }
 
         public PTabControl PTabControl { get; set; }
 

@@ -129,10 +129,10 @@ namespace Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters.Properties
             }
         }
 
-        private LabelControl label(string text)
+        private LabelControl label(string text, AnchorStyles anchor = AnchorStyles.Right)
         {
             LabelControl lb = new LabelControl();
-            lb.Anchor = AnchorStyles.Right;
+            lb.Anchor = anchor;
             lb.Text = text;
             return lb;
         }
@@ -168,13 +168,13 @@ namespace Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters.Properties
             this.tableLayoutPanel1.Controls.Add(this.txShortName, 1, 1);
             this.tableLayoutPanel1.Controls.Add(label("名称："), 2, 1);
             this.tableLayoutPanel1.Controls.Add(this.txName, 3, 1);
-            this.tableLayoutPanel1.Controls.Add(label("描述："), 0, 2);
+            this.tableLayoutPanel1.Controls.Add(label("描述：", AnchorStyles.Top | AnchorStyles.Right), 0, 2);
             this.tableLayoutPanel1.Controls.Add(this.txDescription, 1, 2);
             this.tableLayoutPanel1.SetColumnSpan(this.txDescription, 3);
             this.tableLayoutPanel1.SetRowSpan(this.txDescription, 2);
-            this.tableLayoutPanel1.Controls.Add(label("引用的用户组："), 0, 4);
+            this.tableLayoutPanel1.Controls.Add(label("引用的用户组：", AnchorStyles.Top | AnchorStyles.Right), 0, 4);
             this.tableLayoutPanel1.Controls.Add(this.lstGroups, 1, 4);
-            this.tableLayoutPanel1.Controls.Add(label("引用的用户："), 2, 4);
+            this.tableLayoutPanel1.Controls.Add(label("引用的用户：", AnchorStyles.Top | AnchorStyles.Right), 2, 4);
             this.tableLayoutPanel1.Controls.Add(this.lstUsers, 3, 4);
             this.tableLayoutPanel1.Dock = DockStyle.Fill;
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";

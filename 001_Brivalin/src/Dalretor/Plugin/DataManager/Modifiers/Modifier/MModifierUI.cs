@@ -27,7 +27,16 @@ namespace Brivalin.Dalretor.Plugin.DataManager.Modifiers.Modifier
         private YgModifiersgroup group;
         private bool loaded;
 
-        public PTabVo PTabVo { get; set; }
+        private PTabVo pTabVo;
+
+        /// <summary>
+        /// 当前的组；未单独设定时为导航列表中选中的组
+        /// </summary>
+        public PTabVo PTabVo
+        {
+            get { return pTabVo ?? (PTabControl == null ? null : PTabControl.SelectedPTabVo); }
+            set { pTabVo = value; }
+        }
 
         public PTabControl PTabControl { get; set; }
 

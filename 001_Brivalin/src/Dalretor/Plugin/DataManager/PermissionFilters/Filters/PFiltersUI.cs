@@ -32,7 +32,16 @@ namespace Brivalin.Dalretor.Plugin.DataManager.PermissionFilters.Filters
         private Dictionary<decimal, string> instrMap = new Dictionary<decimal, string>();
         private static XmlSerializer serializer = new XmlSerializer(typeof(PFilterContentPo));
 
-        public PTabVo PTabVo { get; set; }
+        private PTabVo pTabVo;
+
+        /// <summary>
+        /// 当前的组；未单独设定时为导航列表中选中的组
+        /// </summary>
+        public PTabVo PTabVo
+        {
+            get { return pTabVo ?? (PTabControl == null ? null : PTabControl.SelectedPTabVo); }
+            set { pTabVo = value; }
+        }
 
         public PTabControl PTabControl { get; set; }
 
