@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 
-using Brivalin.YG.Plugin.DataManager.IRiskLimit;
 
 using Ats.DAL.Interface.YG;
 using Ats.Model;
@@ -14,7 +13,6 @@ using Brivalin.Common.Data;
 using Ats.Foundation.Message;
 using Ats.Foundation.Condition;
 using Ats.Model.Common;
-using Ats.DAL.Factory;
 
 namespace Brivalin.YG.Plugin.DataManager.RiskLimit
 {
