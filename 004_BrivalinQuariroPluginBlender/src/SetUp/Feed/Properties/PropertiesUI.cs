@@ -157,7 +157,10 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Feed.Properties
             this.tableLayoutPanel1.Controls.Add(this.txNo, 1, 1);
             this.tableLayoutPanel1.Controls.Add(label(LOName), 0, 2);
             this.tableLayoutPanel1.Controls.Add(this.txName, 1, 2);
-            this.tableLayoutPanel1.Controls.Add(label(LODescription), 0, 3);
+            LabelControl lbDescription = label(LODescription);
+            lbDescription.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            lbDescription.Margin = new Padding(3, 6, 3, 3);
+            this.tableLayoutPanel1.Controls.Add(lbDescription, 0, 3);
             this.tableLayoutPanel1.Controls.Add(this.txDescription, 1, 3);
             this.tableLayoutPanel1.Dock = DockStyle.Fill;
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
