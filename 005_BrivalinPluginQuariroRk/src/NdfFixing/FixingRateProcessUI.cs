@@ -26,6 +26,7 @@ using System.Threading;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
+using Params = Brivalin.Plugin.Quariro.Rk.FixingProgress.Params;
 
 namespace Brivalin.Plugin.Quariro.Rk.NdfFixing
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using com.adaptiveMQ2.message;
 using Brivalin.Frame.Utils;
 using Brivalin.Common;
+using Brivalin.UI.CRateControl;
 using Brivalin.UI.PieChartControl;
 using DevExpress.XtraEditors;
 using Brivalin.Plugin.Imp;
@@ -281,7 +282,7 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
 
         }
 
-        public void ProcessMessage(Message msg)
+        public void ProcessMessage(com.adaptiveMQ2.message.Message msg)
         {
             // Field 3 of the record carries the feed text that is parsed below.
             string strMsg = ((MessageRecord)msg.MessageBody).getString(3);

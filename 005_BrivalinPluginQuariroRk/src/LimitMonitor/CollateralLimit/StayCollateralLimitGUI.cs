@@ -291,7 +291,7 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
 
         private void InitTopic()
         {
-            string strSite = Constants.LocalParams.LOCATION_PARAM;
+            string strSite = Brivalin.Quariro.Utils.Constants.LocalParams.LOCATION_PARAM;
             // The topic name is built from the local site parameter, so each site listens to its
             // own queue.
             string topic = "ATS." + strSite + ".RM.COLLATERALLIMIT";

@@ -18,5 +18,7 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.Position
         List<PositionMonitorEntity> RequestInitialData();
         void Subscribe();
         void UnSubScribe();
+        /// <summary>Raised with each position the subscription delivers.</summary>
+        event System.Action<object> OnBLLData;
     }
 }

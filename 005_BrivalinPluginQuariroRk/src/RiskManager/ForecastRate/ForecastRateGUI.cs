@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using Brivalin.Plugin.Imp;
 using Brivalin.Quariro.Utils.UI.Dialog;
-using Brivalin.Common.UI.ManualBatch.Utils;
 using Brivalin.UI.Loading;
 using System.Collections.Generic;
 using Brivalin.Plugin.Quariro.Rk.RiskManager.ForecastRate.Batch;

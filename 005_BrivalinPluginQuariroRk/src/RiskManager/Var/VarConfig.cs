@@ -1,6 +1,6 @@
 using Brivalin.Common;
 using Brivalin.Common.Data;
-using Brivalin.Common.LocalEnv;
+using static Brivalin.Common.LocalEnv;
 using Brivalin.Quariro.Utils.Public.Objects;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Ats.Foundation.Utils;

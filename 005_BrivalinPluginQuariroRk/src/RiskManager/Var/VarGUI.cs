@@ -467,7 +467,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
             }
         }
 
-        void cmtmForm_MQAllArries(Message msg)
+        void cmtmForm_MQAllArries(com.adaptiveMQ2.message.Message msg)
         {
             m.ServerName = serverName;
             ServiceFlowLog log = m.GetMessages(msg);
