@@ -46,12 +46,9 @@ namespace Ats.Model.DataManager.StaticData
     public partial class Servicebatch
     {
         public decimal Id { get; set; }
-        public string Servicename { get; set; }
-        public string Processname { get; set; }
         public string Startmethod { get; set; }
         public string Info { get; set; }
         public string Parameter { get; set; }
-        public string Location { get; set; }
     }
 
     public partial class Parameters

@@ -27,11 +27,9 @@ namespace Ats.Server
 
     /// <summary>
     /// A manual batch is a row of table Servicebatch (Servicename, Processname "MANUAL_BATCH", Location,
-    /// Controlstatus, Parameter, Info, Updatedate). A service starts when asked (ReqServiceBatch) or when
-    /// a client sets its row's Controlstatus to "S" (start) or "C" (continue); while its job runs the row
-    /// is "R", then "E" with the job's result in Info. Each step is pushed on
-    /// ATS.&lt;location&gt;.MANUALBATCH.&lt;service&gt; as a ServiceFlowLog record (SERVICENAME, LOGTYPE "S"
-    /// started / "F" finished / "E" failed, HEADER, INFO, LOGTIME).
+    /// Controlstatus, Parameter, Info, Updatedate). While the service's job runs its rows are "R", then "E"
+    /// with the job's result in Info. Each step is pushed on MANUALBATCH.&lt;service&gt; as a ServiceFlowLog
+    /// record (SERVICENAME, LOGTYPE "S" started / "F" finished / "E" failed, LOGTIME, MESSAGE).
     /// </summary>
     public static partial class ServiceBatchRunner
     {
@@ -41,23 +39,6 @@ namespace Ats.Server
         public static readonly Dictionary<string, Func<string, string, string>> Jobs = new Dictionary<string, Func<string, string, string>>(StringComparer.OrdinalIgnoreCase);
 
         static readonly object sync = new object();
-        static bool watching;
-
-        /// <summary>Starts reacting to rows set to "S"/"C" (once).</summary>
-        public static void Watch()
-        {
-            lock (sync) { if (watching) return; watching = true; }
-            Store.Instance.Changed += (table, what) =>
-            {
-                if (Store.Key(table) != Store.Key(Table) || what == "Delete") return;
-                foreach (var r in Store.Instance.RowsOf(Table, new Condition().AndCondition("Processname", Process)))
-                {
-                    string st = PingoFeed.Text(r, "Controlstatus");
-                    if (st == "S" || st == "C")
-                        Start(PingoFeed.Text(r, "Servicename"), PingoFeed.Text(r, "Parameter"), PingoFeed.Text(r, "Location"));
-                }
-            };
-        }
 
         /// <summary>Starts a service's job on a background thread; returns null, or why it cannot start.</summary>
         public static string Start(string service, string parameter, string location)
@@ -74,15 +55,14 @@ namespace Ats.Server
                     Store.Instance.InsertRow(Table, new Dictionary<string, object> { { "Servicename", service }, { "Processname", Process }, { "Location", location ?? "" }, { "Startmethod", "M" } });
                 Set(key, "R", parameter, "");
             }
-            var locations = Store.Instance.RowsOf(Table, key).Select(r => PingoFeed.Text(r, "Location")).Distinct().ToList();
-            Log(service, locations, "S", "Started", parameter);
+            Log(service, "S", "Started " + parameter);
             new Thread(() =>
             {
                 string info, type = "F";
                 try { info = job(parameter, location) ?? "Done"; }
                 catch (Exception ex) { info = ex.Message; type = "E"; }
                 Set(key, "E", null, info);
-                Log(service, locations, type, type == "F" ? "Finished" : "Failed", info);
+                Log(service, type, info);
             }) { IsBackground = true, Name = "Batch " + service }.Start();
             return null;
         }
@@ -94,15 +74,11 @@ namespace Ats.Server
             Store.Instance.UpdateRows(Table, v, key);
         }
 
-        static void Log(string service, IEnumerable<string> locations, string type, string header, string info)
+        static void Log(string service, string type, string message)
         {
-            foreach (var loc in locations)
-            {
-                var m = PingoFeed.Message("ServiceFlowLog", new[] { new Dictionary<string, object> {
-                    { "servicename", service }, { "logtype", type }, { "header", header }, { "info", info },
-                    { "logtime", DateTime.Now } } });
-                PingoFeed.Publish("ATS." + loc + ".MANUALBATCH." + service, m);
-            }
+            var m = PingoFeed.Message("ServiceFlowLog", new[] { new Dictionary<string, object> {
+                { "servicename", service }, { "logtype", type }, { "logtime", DateTime.Now }, { "message", message } } });
+            PingoFeed.Publish("MANUALBATCH." + service, m);
         }
     }
 }

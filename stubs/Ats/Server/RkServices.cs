@@ -1,4 +1,4 @@
-// Stand-in for the Ats server's risk services (005): the event blotter web service and the start of the manual batch runner
+// Stand-in for the Ats server's risk services (005): the event blotter web service
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,11 +17,10 @@ namespace Ats.Server
 {
     public static partial class RkServices
     {
-        /// <summary>Runs when Ats loads: the batch runner watches its rows, the web services are served.</summary>
+        /// <summary>Runs when Ats loads: the web services are served.</summary>
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void Start()
         {
-            ServiceBatchRunner.Watch();
             ServersHelper.Register("IEventService", "selectCashFlowEventBlotter", a => CashFlowEvents(MsgHelper.Deserialize<Dictionary<string, string>>(a[0])));
         }
 

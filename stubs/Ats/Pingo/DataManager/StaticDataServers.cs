@@ -83,6 +83,9 @@ namespace Ats.Pingo.AccountManager
                     var key = new Condition().AndCondition("Servicename", PingoFeed.Text(r, "Servicename"))
                         .AndCondition("Processname", PingoFeed.Text(r, "Processname")).AndCondition("Location", PingoFeed.Text(r, "Location"));
                     if (PingoFeed.Store.UpdateRows("Servicebatch", r, key) == 0) PingoFeed.Store.InsertRow("Servicebatch", r);
+                    string status = PingoFeed.Text(r, "Controlstatus");
+                    if ((status == "S" || status == "C") && Ats.Server.ServiceBatchRunner.Jobs.ContainsKey(PingoFeed.Text(r, "Servicename")))
+                        Ats.Server.ServiceBatchRunner.Start(PingoFeed.Text(r, "Servicename"), PingoFeed.Text(r, "Parameter"), PingoFeed.Text(r, "Location"));
                 }
                 return PingoFeed.Message("ServiceBatch", records);
             });
