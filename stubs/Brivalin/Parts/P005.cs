@@ -54,6 +54,65 @@ namespace Brivalin.Quariro.Utils.Constants
     }
 }
 
+namespace Brivalin.Common
+{
+    public static partial class CallCtrlWithThreadSafety
+    {
+        /// <summary>Rereads the grid's data source on the owner's GUI thread.</summary>
+        public static void RefreshGridControlDataSource(DevExpress.XtraGrid.GridControl grid, Control owner) { OnGui(owner, () => grid.RefreshDataSource()); }
+        /// <summary>Fits the view's columns to their contents on the owner's GUI thread.</summary>
+        public static void BestFitColumGridView(DevExpress.XtraGrid.Views.Grid.GridView view, Control owner) { OnGui(owner, () => view.BestFitColumns()); }
+    }
+}
+
+namespace Brivalin.Quariro.Utils.Public
+{
+    public static partial class FileUtils
+    {
+        /// <summary>Asks for a file (named after the screen) and writes the tree's visible columns and every node, as shown, to it as CSV.</summary>
+        public static void ExportExcel(string name, DevExpress.XtraTreeList.TreeList tree)
+        {
+            if (tree == null) return;
+            string file = SaveFileDialog("csv", name, "CSV|*.csv");
+            if (string.IsNullOrEmpty(file)) return;
+            var cols = tree.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+            var sb = new System.Text.StringBuilder(Brivalin.Common.Public.ExportHelper.CsvUtil.Line(cols.Select(c => c.Caption)) + Environment.NewLine);
+            Action<DevExpress.XtraTreeList.Nodes.TreeListNodes> write = null;
+            write = nodes => { foreach (var n in nodes) { sb.AppendLine(Brivalin.Common.Public.ExportHelper.CsvUtil.Line(cols.Select(c => n.GetDisplayText(c)))); write(n.Nodes); } };
+            write(tree.Nodes);
+            System.IO.File.WriteAllText(file, sb.ToString(), new System.Text.UTF8Encoding(true));
+        }
+    }
+}
+
+namespace Brivalin.Plugin.Quariro.DealCapture.Global
+{
+    /// <summary>Opens a deal from its id: the deal capture tables are searched and the deal found shown field by field.</summary>
+    public static partial class GlobalDealCaptureHelper
+    {
+        static readonly string[] dealTables = { "Spotdeals", "Forwarddeals", "Fxswapdeals", "Fxoptionsdeals", "Swapdeals" };
+
+        public static void SearchDeal(string dealId, string dealType)
+        {
+            foreach (var table in dealTables)
+            {
+                var row = Ats.Server.Store.Instance.RowsOf(table, new Condition().AndCondition("Id", dealId)).FirstOrDefault()
+                    ?? Ats.Server.Store.Instance.RowsOf(table, new Condition().AndCondition("DealId", dealId)).FirstOrDefault();
+                if (row == null) continue;
+                var grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+                grid.Columns.Add("Field", "字段");
+                grid.Columns.Add("Value", "值");
+                foreach (var kv in row) grid.Rows.Add(kv.Key.ToUpperInvariant(), PingoFeed.Text(kv.Value));
+                var form = new Form { Text = table + " " + dealId, Size = new Size(420, 480), StartPosition = FormStartPosition.CenterParent };
+                form.Controls.Add(grid);
+                form.Show();
+                return;
+            }
+            Brivalin.Quariro.Utils.UI.Dialog.MsgBox.InfoMsgBox("Info", "Deal " + dealId + " not found", "未找到交易 " + dealId);
+        }
+    }
+}
+
 namespace Brivalin.UI.CRateControl
 {
     /// <summary>Colours of the platform's rate and summary controls for the current theme.</summary>
@@ -84,7 +143,7 @@ namespace Brivalin.Plugin.Quariro.DealManager.DealLog.Model
     /// <summary>A counterparty as the deal log lists it.</summary>
     public partial class Customer
     {
-        public string Shortname { get; set; }
+        public string ShortName { get; set; }
         public string Name { get; set; }
         public string Location { get; set; }
     }

@@ -17,7 +17,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Ats.Message;
 using Ats.Pingo;
-using Ats.Pingo.Utilities.Format;
 
 namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
 {

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using Brivalin.Common;
 using Brivalin.Common.Format;
 using Brivalin.Common.Format.Table;
 using Brivalin.MQ;
