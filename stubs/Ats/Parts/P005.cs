@@ -1,4 +1,11 @@
 // Stand-in for Ats server parts the risk plug-in (005) uses: raw store rows for the XML servers, data-class members, shared XML servers
+//
+// Requests to the owners (p005), for the lead to fold in:
+// - models: types 005's code reads as numbers (only 005 uses them): PositionMonitorEntity.currentOpenPosition decimal and
+//   .minDiffOpenPosition double; Revalfxdetails.Variable1Value, .Premiunloc, .Discountfactor decimal?; Revalirdetails.Variable1Value,
+//   .Dfindiscurfor, .Dv01 decimal?; Multipossensitivity.Variable1Max, .Variable1Min, .Variable1Value decimal?; PairsQuotes.SpotBid decimal?.
+// - ats: ServersHelper.GetResultMSG<T>: a registered handler's body that is not a T goes through ServersHelper.ConvertBody<T> (below)
+//   instead of the cast, so handlers on the store can answer the callers' own classes (IEventService.selectCashFlowEventBlotter).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -35,6 +42,33 @@ namespace Ats.Server
             }
             if (n > 0) OnChanged(table, "Update");
             return n;
+        }
+    }
+}
+
+namespace Ats.Foundation.Message
+{
+    public static partial class ServersHelper
+    {
+        /// <summary>
+        /// A handler's body as T: itself when it is one; store rows (or a feed message) as T's items with their
+        /// fields matched to properties ignoring case and underscores; anything else through JSON.
+        /// </summary>
+        public static T ConvertBody<T>(object body)
+        {
+            if (body == null || body is T) return (T)body;
+            var rows = body as IEnumerable<Dictionary<string, object>>;
+            var feed = body as ATSFeedMessage ?? (rows != null ? PingoFeed.Message("Row", rows) : null);
+            if (feed == null) return MsgHelper.Deserialize<T>(MsgHelper.Serializer(body));
+            Type t = typeof(T);
+            bool list = t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>);
+            var item = list ? t.GetGenericArguments()[0] : t;
+            var m = typeof(ATSFeedMessage).GetMethod(list ? "ToObjects" : "ToObject", Type.EmptyTypes).MakeGenericMethod(item);
+            object r = m.Invoke(feed, null);
+            if (!list) return (T)r;
+            var l = (System.Collections.IList)Activator.CreateInstance(t);
+            foreach (var o in (System.Collections.IEnumerable)r) l.Add(o);
+            return (T)l;
         }
     }
 }

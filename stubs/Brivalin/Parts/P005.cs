@@ -1,4 +1,9 @@
 // Stand-in for platform pieces the risk plug-in (005) uses: setup values, the container's dependency mark, plug-in params, theme colours, deal-capture names
+//
+// Requests to the owners (p005), for the lead to fold in:
+// - brv: enum members 005 spells: Brivalin.Frame.Language.LanguageEnum.ZH_CN (= Chinese); Brivalin.UI.PieChartControl.EdgeColorType
+//   .SimilarToSliceColor and ShadowStyle.Edge.
+// - brv: SpringHelper also fills the non-public properties marked [Dependency] (OverallPositionBLLService's private DAL properties).
 using System;
 using System.Collections;
 using System.Collections.Generic;
