@@ -152,10 +152,6 @@ namespace Ats.Model.YG
 {
     public partial class Usersessioncontrol
     {
-        public string SessionId { get; set; }
-        public string Inf1 { get; set; }
-        public string HostIp { get; set; }
-        public System.DateTime? LoginTime { get; set; }
         public string LocationShortname { get; set; }
         public string RoleShortname { get; set; }
     }
@@ -251,13 +247,9 @@ namespace Ats.DAL.Interface.Blender
     /// <summary>The group calls the archive-filter service makes with a location or a group instead of a Condition.</summary>
     public partial interface IDalreTorAFiltersGroupDALServer
     {
-        Ats.Foundation.Message.AtsMsg<List<Ats.Model.DalreTorAFiltersGroup>> Select(string location);
-        Ats.Foundation.Message.AtsMsg<Ats.Model.DalreTorAFiltersGroup> Update(Ats.Model.DalreTorAFiltersGroup po);
-        Ats.Foundation.Message.AtsMsg<Ats.Model.DalreTorAFiltersGroup> Delete(Ats.Model.DalreTorAFiltersGroup po);
     }
 
     public partial interface IBlenderFeedGroupDALServer
     {
-        Ats.Foundation.Message.AtsMsg<List<Ats.Model.BlenderFeedGroup>> Select();
     }
 }

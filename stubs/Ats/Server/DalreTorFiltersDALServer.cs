@@ -86,7 +86,7 @@ namespace Ats.Server
         }
     }
 
-    public partial class BlenderFeedGroupDALServer
+    public partial class BlenderFeedGroupDALServer : DALServer<BlenderFeedGroup>, IBlenderFeedGroupDALServer
     {
         /// <summary>All feed groups.</summary>
         public AtsMsg<List<BlenderFeedGroup>> Select()

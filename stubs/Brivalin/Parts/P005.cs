@@ -123,16 +123,6 @@ namespace Brivalin.UI.CRateControl
     /// <summary>Colours of the platform's rate and summary controls for the current theme.</summary>
     public partial class CStyle
     {
-        public static Color ForeColor = Color.Black;
-        public static Color BackColor = Color.White;
-
-        /// <summary>"black" gives light text on dark, any other theme dark text on light.</summary>
-        public static void ChangedStyle(string theme)
-        {
-            bool black = string.Equals(theme, "black", StringComparison.OrdinalIgnoreCase);
-            ForeColor = black ? Color.White : Color.Black;
-            BackColor = black ? Color.FromArgb(45, 45, 48) : Color.White;
-        }
     }
 }
 

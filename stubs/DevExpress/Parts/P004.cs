@@ -6,7 +6,5 @@ namespace DevExpress.Utils
     /// <summary>The designers wrap an image collection in BeginInit/EndInit.</summary>
     public partial class ImageCollection : ISupportInitialize
     {
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 }

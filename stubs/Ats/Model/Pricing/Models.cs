@@ -9,7 +9,7 @@ namespace Ats.Model.Pricing
         public decimal? Buy_Spreed { get; set; }
         public decimal? Buy_Swppt_Num { get; set; }
         public string Ccypair_Engshtnm { get; set; }
-        public string Dpnbt { get; set; }
+        public decimal? Dpnbt { get; set; }
         public string Exdat { get; set; }
         public string Exrt_Txn_Tpcd { get; set; }
         public decimal? HGST_BUY_PRC { get; set; }
@@ -28,7 +28,7 @@ namespace Ats.Model.Pricing
     }
     public partial class MDEntrie
     {
-        public string Bss_Prc { get; set; }
+        public decimal? Bss_Prc { get; set; }
         public string BySlDrc_Cd { get; set; }
         public decimal? Ofr_Prc { get; set; }
     }
