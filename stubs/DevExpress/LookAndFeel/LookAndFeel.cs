@@ -24,7 +24,11 @@ namespace DevExpress.LookAndFeel
         public string SkinName { get => skinName; set { skinName = value; OnChanged(); } }
         public LookAndFeelStyle Style { get => style; set { style = value; OnChanged(); } }
         public bool UseDefaultLookAndFeel { get => useDefault; set { useDefault = value; OnChanged(); } }
+        public bool UseWindowsXPTheme { get; set; }
         public string ActiveSkinName => useDefault && this != Default ? Default.ActiveSkinName : skinName;
+        public LookAndFeelStyle ActiveStyle => useDefault && this != Default ? Default.ActiveStyle : style;
+        public void SetSkinStyle(string name) { skinName = name; style = LookAndFeelStyle.Skin; useDefault = false; OnChanged(); }
+        public void SetDefaultStyle() { UseDefaultLookAndFeel = true; }
         public void Assign(UserLookAndFeel o) { skinName = o.skinName; style = o.style; useDefault = o.useDefault; OnChanged(); }
     }
 }

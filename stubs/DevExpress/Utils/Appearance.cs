@@ -41,6 +41,7 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
         public bool UseTextOptions { get; set; }
         public bool UseBorderColor { get; set; }
+        public bool UseImage { get; set; }
         public bool UseImageAlign { get; set; }
         public bool UseImageIndex { get; set; }
         public bool UseImageList { get; set; }
@@ -80,8 +81,11 @@ namespace DevExpress.Utils
         }
         public void Reset() { backColor = foreColor = Color.Empty; font = null; Options.UseBackColor = Options.UseForeColor = Options.UseFont = false; OnChanged(); }
         public void Dispose() { }
+        public Font GetFont() => Font;
         public Color GetForeColor() => foreColor.IsEmpty ? SystemColors.ControlText : foreColor;
+        public Color GetBackColor() => backColor;
         public StringFormat GetStringFormat() => TextOptions.GetStringFormat();
+        public void DrawBackground(Graphics g, object cache, Rectangle r) { FillRectangle(g, r); }
         public void FillRectangle(Graphics g, Rectangle r)
         {
             if (backColor.IsEmpty) return;
@@ -100,6 +104,16 @@ namespace DevExpress.Utils
 
     public partial class SerializableAppearanceObject : AppearanceObject
     {
+        public SerializableAppearanceObject() { }
+        public SerializableAppearanceObject(AppearanceObject source) : base(source) { }
+    }
+
+    public partial class AppearanceDefault
+    {
+        public AppearanceDefault() { }
+        public AppearanceDefault(Color foreColor, Color backColor) { ForeColor = foreColor; BackColor = backColor; }
+        public Color ForeColor { get; set; }
+        public Color BackColor { get; set; }
     }
 
     public partial class FormatInfo

@@ -63,6 +63,7 @@ namespace DevExpress.XtraBars
         public LinkPersistInfo(BarItem item) { Item = item; }
         public LinkPersistInfo(BarItem item, bool beginGroup) : this(item) { BeginGroup = beginGroup; }
         public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, BarItemPaintStyle paintStyle) : this(item) { UserDefine = userDefine; PaintStyle = paintStyle; }
+        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, bool beginGroup) : this(item, beginGroup) { UserDefine = userDefine; }
         public LinkPersistInfo(BarLinkUserDefines userDefine, bool visible, BarItem item, bool beginGroup) : this(item, beginGroup) { UserDefine = userDefine; Visible = visible; }
         public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string caption, bool beginGroup, bool visible, bool mostRecentlyUsed, int width, Image glyph, BarItemPaintStyle paintStyle) : this(item, beginGroup)
         { UserDefine = userDefine; Caption = caption; Visible = visible; Width = width; PaintStyle = paintStyle; }
@@ -109,6 +110,7 @@ namespace DevExpress.XtraBars
         public int ImageIndex { get => ImageOptions.ImageIndex; set { ImageOptions.ImageIndex = value; Changed(); } }
         public int LargeImageIndex { get => ImageOptions.LargeImageIndex; set => ImageOptions.LargeImageIndex = value; }
         public Image Glyph { get => ImageOptions.Image; set { ImageOptions.Image = value; Changed(); } }
+        public Image LargeGlyph { get => ImageOptions.LargeImage; set => ImageOptions.LargeImage = value; }
         public string Hint { get; set; }
         public string AccessibleName { get; set; }
         public string AccessibleDescription { get; set; }
@@ -117,15 +119,19 @@ namespace DevExpress.XtraBars
         public BarItemPaintStyle PaintStyle { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
         public BorderStyles Border { get; set; }
+        public BarShortcut ItemShortcut { get; set; }
         public AppearanceObject Appearance => ItemAppearance.Normal;
         public BarItemAppearances ItemAppearance { get; } = new BarItemAppearances();
         public bool CausesValidation { get; set; }
         public int Width { get; set; }
         public event ItemClickEventHandler ItemClick;
+        public event ItemClickEventHandler ItemPress;
+        public void PerformClick() { OnClick(null); }
         protected internal virtual void OnClick(BarItemLink link)
         {
             if (!enabled) return;
             var e = new ItemClickEventArgs(this, link);
+            ItemPress?.Invoke(this, e);
             ItemClick?.Invoke(this, e);
             manager?.RaiseItemClick(e);
         }
@@ -157,7 +163,14 @@ namespace DevExpress.XtraBars
     public partial class BarItemAppearances
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
+        public AppearanceObject Hovered { get; } = new AppearanceObject();
+        public AppearanceObject Pressed { get; } = new AppearanceObject();
         public AppearanceObject Disabled { get; } = new AppearanceObject();
+    }
+    public partial class BarShortcut
+    {
+        public BarShortcut(Keys key) { Key = key; }
+        public Keys Key { get; }
     }
 
     public partial class BarButtonItem : BarItem
@@ -165,12 +178,15 @@ namespace DevExpress.XtraBars
         bool down;
         public BarButtonItem() { }
         public BarButtonItem(BarManager manager, string caption) { Manager = manager; Caption = caption; }
+        public BarButtonItem(BarManager manager, string caption, int imageIndex) : this(manager, caption) { ImageIndex = imageIndex; }
         public BarButtonStyle ButtonStyle { get; set; }
         public bool ActAsDropDown { get; set; }
         public PopupMenu DropDownControl { get; set; }
+        public bool DropDownEnabled { get; set; } = true;
         public int GroupIndex { get; set; }
         public bool AllowAllUp { get; set; }
-        public bool Down { get => down; set { down = value; Changed(); } }
+        public bool Down { get => down; set { down = value; Changed(); DownChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
+        public event ItemClickEventHandler DownChanged;
         protected internal override void OnClick(BarItemLink link)
         {
             if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown) Down = !down || GroupIndex > 0 && !AllowAllUp;
@@ -191,6 +207,7 @@ namespace DevExpress.XtraBars
     {
         bool isChecked;
         public BarCheckItem() { }
+        public BarCheckItem(BarManager manager, bool isChecked) { Manager = manager; this.isChecked = isChecked; }
         public bool Checked { get => isChecked; set { if (isChecked == value) return; isChecked = value; Changed(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
         public bool BindableChecked { get => Checked; set => Checked = value; }
         public CheckBoxVisibility CheckBoxVisibility { get; set; }
@@ -204,6 +221,7 @@ namespace DevExpress.XtraBars
     {
         public StringAlignment TextAlignment { get; set; }
         public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
+        public bool AllowRightClickInMenu { get; set; }
         protected internal override ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu)
         {
             var l = new ToolStripLabel(link?.Caption ?? Caption, DisplayImage);
@@ -220,6 +238,7 @@ namespace DevExpress.XtraBars
         RepositoryItem edit;
         readonly List<BaseEdit> editors = new List<BaseEdit>();
         public RepositoryItem Edit { get => edit; set { edit = value; Changed(); } }
+        public int EditWidth { get => Width; set => Width = value; }
         public object EditValue
         {
             get => editValue;
@@ -227,12 +246,14 @@ namespace DevExpress.XtraBars
         }
         public event EventHandler EditValueChanged;
         public event ItemClickEventHandler HiddenEditor;
+        public event ItemClickEventHandler ShownEditor;
         protected internal override ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu)
         {
             var ed = (edit ?? new RepositoryItemTextEdit()).CreateEditor();
             ed.EditValue = editValue;
             ed.Width = Width > 0 ? Width : 100;
             ed.EditValueChanged += (s, e) => EditValue = ed.EditValue;
+            ed.Enter += (s, e) => ShownEditor?.Invoke(this, new ItemClickEventArgs(this, link));
             ed.Leave += (s, e) => HiddenEditor?.Invoke(this, new ItemClickEventArgs(this, link));
             editors.Add(ed);
             ed.Disposed += (s, e) => editors.Remove(ed);
@@ -247,6 +268,9 @@ namespace DevExpress.XtraBars
         public BarSubItem() { LinksPersistInfo = new LinksInfo(ItemLinks); }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public LinksInfo LinksPersistInfo { get; }
+        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
+        public void AddItems(BarItem[] items) { ItemLinks.AddRange(items); }
+        public void ClearLinks() { ItemLinks.Clear(); }
         protected internal override ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu)
         {
             var d = new ToolStripDropDownButton(link?.Caption ?? Caption, DisplayImage);
@@ -258,6 +282,8 @@ namespace DevExpress.XtraBars
     public partial class BarAppearance
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
+        public AppearanceObject Hovered { get; } = new AppearanceObject();
+        public AppearanceObject Pressed { get; } = new AppearanceObject();
         public AppearanceObject Disabled { get; } = new AppearanceObject();
     }
     public partial class BarOptions
@@ -269,6 +295,8 @@ namespace DevExpress.XtraBars
         public bool MultiLine { get; set; }
         public bool RotateWhenVertical { get; set; } = true;
         public bool UseWholeRow { get; set; }
+        public bool AllowRename { get; set; }
+        public bool DrawBorder { get; set; } = true;
     }
 
     public partial class Bar : Component
@@ -297,6 +325,9 @@ namespace DevExpress.XtraBars
         public BarOptions OptionsBar { get; } = new BarOptions();
         public BarAppearance BarAppearance { get; } = new BarAppearance();
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
+        public void AddItems(BarItem[] items) { ItemLinks.AddRange(items); }
+        public void ClearLinks() { ItemLinks.Clear(); }
+        public void ApplyDockRowCol() { }
         internal void Rebuild()
         {
             strip.SuspendLayout();
@@ -357,6 +388,8 @@ namespace DevExpress.XtraBars
         public bool AllowMoveBarOnToolbar { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
         public bool AllowShowToolbarsPopup { get; set; } = true;
+        public bool ShowFullMenus { get; set; }
+        public bool ShowScreenTipsInToolbars { get; set; } = true;
         public object Controller { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
@@ -367,6 +400,7 @@ namespace DevExpress.XtraBars
         public void EndInit() { if (--initCount <= 0) { initCount = 0; Relayout(); } }
         public void BeginUpdate() { BeginInit(); }
         public void EndUpdate() { EndInit(); }
+        public void ForceInitialize() { Relayout(); }
         internal void UpdateItem(BarItem item) { if (initCount == 0 && Bars.Any(b => b.ItemLinks.Any(l => l.Item == item))) Relayout(); }
         internal void Relayout()
         {
@@ -415,6 +449,7 @@ namespace DevExpress.XtraBars
     public partial class StandaloneBarDockControl : BarDockControl
     {
         public StandaloneBarDockControl() { AutoSize = false; }
+        public bool IsVertical { get; set; }
     }
 
     public partial class PopupMenu : Component, ISupportInitialize
@@ -422,15 +457,24 @@ namespace DevExpress.XtraBars
         readonly ContextMenuStrip menu = new ContextMenuStrip();
         public PopupMenu() { LinksPersistInfo = new LinksInfo(ItemLinks); }
         public PopupMenu(IContainer container) : this() { container?.Add(this); }
+        public PopupMenu(BarManager manager) : this() { Manager = manager; }
         public BarManager Manager { get; set; }
         public string Name { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public LinksInfo LinksPersistInfo { get; }
+        public bool Opened => menu.Visible;
         public event EventHandler Popup;
         public event EventHandler CloseUp;
+        public event CancelEventHandler BeforePopup;
+        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
+        public void AddItems(BarItem[] items) { ItemLinks.AddRange(items); }
+        public void ClearLinks() { ItemLinks.Clear(); }
         public void ShowPopup(Point screenPoint) { ShowPopup(Manager, screenPoint); }
         public void ShowPopup(BarManager manager, Point screenPoint)
         {
+            var ce = new CancelEventArgs();
+            BeforePopup?.Invoke(this, ce);
+            if (ce.Cancel) return;
             menu.Items.Clear();
             foreach (var l in ItemLinks)
             {
@@ -448,6 +492,7 @@ namespace DevExpress.XtraBars
             Popup?.Invoke(this, EventArgs.Empty);
         }
         void OnClosed(object s, ToolStripDropDownClosedEventArgs e) { CloseUp?.Invoke(this, EventArgs.Empty); }
+        public void HidePopup() { menu.Close(); }
         public void BeginInit() { }
         public void EndInit() { }
         protected override void Dispose(bool disposing) { if (disposing) menu.Dispose(); base.Dispose(disposing); }

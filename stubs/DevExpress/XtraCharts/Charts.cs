@@ -14,6 +14,7 @@ namespace DevExpress.XtraCharts
     public enum ViewType { Bar, StackedBar, FullStackedBar, Point, Line, StepLine, Spline, Area, Pie, Doughnut }
     public enum MarkerKind { Square, Diamond, Triangle, InvertedTriangle, Circle, Plus, Cross, Star, Pentagon, Hexagon }
     public enum LegendAlignmentHorizontal { LeftOutside, Left, Center, Right, RightOutside }
+    public enum LegendAlignmentVertical { TopOutside, Top, Center, Bottom, BottomOutside }
     public enum ChartAnimationMode { OnLoad, OnDataChanged, OnPointsAdded, Disabled }
     public enum ResolveOverlappingMode { None, Default, HideOverlapped, JustifyAroundPoint, JustifyAllAroundPoint }
 
@@ -33,14 +34,17 @@ namespace DevExpress.XtraCharts
     }
     public partial class AxisX : AxisBase { }
     public partial class AxisY : AxisBase { }
-    public partial class SecondaryAxisY : AxisY { public SecondaryAxisY(string name) { Name = name; } }
+    public partial class SecondaryAxisX : AxisX { public SecondaryAxisX() { } public SecondaryAxisX(string name) { Name = name; } }
+    public partial class SecondaryAxisY : AxisY { public SecondaryAxisY() { } public SecondaryAxisY(string name) { Name = name; } }
 
     public partial class Diagram : ChartElement { }
     public partial class XYDiagram : Diagram
     {
         public AxisX AxisX { get; } = new AxisX();
         public AxisY AxisY { get; } = new AxisY();
+        public List<SecondaryAxisX> SecondaryAxesX { get; } = new List<SecondaryAxisX>();
         public List<SecondaryAxisY> SecondaryAxesY { get; } = new List<SecondaryAxisY>();
+        public bool Rotated { get; set; }
     }
 
     public partial class SeriesLabelBase : ChartElement { public string TextPattern { get; set; } public bool Visible { get; set; } }
@@ -53,11 +57,12 @@ namespace DevExpress.XtraCharts
         public AxisX AxisX { get; set; }
         public AxisY AxisY { get; set; }
     }
-    public partial class LineSeriesView : XYDiagramSeriesViewBase { public MarkerOptions LineMarkerOptions { get; } = new MarkerOptions(); }
+    public partial class LineSeriesView : XYDiagramSeriesViewBase { public MarkerOptions LineMarkerOptions { get; } = new MarkerOptions(); public bool MarkerVisibility { get; set; } }
     public partial class SideBySideBarSeriesView : XYDiagramSeriesViewBase { internal override ViewType Type => ViewType.Bar; }
 
     public partial class SeriesPoint
     {
+        public SeriesPoint() { }
         public SeriesPoint(object argument, params object[] values) { Argument = argument; Values = values.Select(v => Convert.ToDouble(v, CultureInfo.InvariantCulture)).ToArray(); }
         public SeriesPoint(object argument, params double[] values) { Argument = argument; Values = values; }
         public object Argument { get; set; }
@@ -90,6 +95,7 @@ namespace DevExpress.XtraCharts
         public int SeriesID { get; set; }
         public object Tag { get; set; }
         public bool Visible { get; set; } = true;
+        public DefaultBoolean LabelsVisibility { get; set; }
         public void ChangeView(ViewType viewType) { View = viewType == ViewType.Bar || viewType == ViewType.StackedBar || viewType == ViewType.FullStackedBar ? new SideBySideBarSeriesView() : (SeriesViewBase)new LineSeriesView(); }
     }
 
@@ -108,6 +114,7 @@ namespace DevExpress.XtraCharts
     public partial class Legend : ChartElement
     {
         public LegendAlignmentHorizontal AlignmentHorizontal { get; set; } = LegendAlignmentHorizontal.RightOutside;
+        public LegendAlignmentVertical AlignmentVertical { get; set; }
         public int LegendID { get; set; }
         public string Name { get; set; }
         public RectangleIndents Margins { get; } = new RectangleIndents();

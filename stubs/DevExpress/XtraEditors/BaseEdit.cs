@@ -30,6 +30,7 @@ namespace DevExpress.XtraEditors
         public string ToolTip { get => toolTip; set { toolTip = value; ApplyToolTip(); } }
         public string ToolTipTitle { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
+        public SuperToolTip SuperTip { get; set; }
         public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
         void ApplyToolTip() { if (toolTip != null) (toolTipController ?? ToolTipController.DefaultController).SetToolTip(this, toolTip); }
     }
@@ -50,6 +51,7 @@ namespace DevExpress.XtraEditors
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
         public RepositoryItem Properties => properties;
         public virtual string EditorTypeName => GetType().Name;
+        public object OldEditValue { get; private set; }
         public bool IsModified { get; set; }
         public bool EnterMoveNextControl { get; set; }
         public object MenuManager { get; set; }
@@ -62,6 +64,8 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
         public event CustomDisplayTextEventHandler CustomDisplayText;
+        public event EventHandler Modified;
+        public event InvalidValueExceptionEventHandler InvalidValue;
         public virtual object EditValue { get => editValue; set => SetEditValue(value); }
         protected internal bool SetEditValue(object value)
         {
@@ -70,8 +74,9 @@ namespace DevExpress.XtraEditors
             EditValueChanging?.Invoke(this, ce);
             properties.RaiseEditValueChanging(this, ce);
             if (ce.Cancel) { UpdateDisplay(); return false; }
+            OldEditValue = editValue;
             editValue = ce.NewValue;
-            if (typing) IsModified = true;
+            if (typing) { IsModified = true; Modified?.Invoke(this, EventArgs.Empty); }
             UpdateDisplay();
             OnEditValueChanged();
             return true;
@@ -95,8 +100,15 @@ namespace DevExpress.XtraEditors
         public override string Text { get => DisplayText; set => EditValue = value; }
         public virtual void Reset() { EditValue = null; }
         public virtual void SelectAll() { }
-        internal virtual void ClosePopup() { }
+        public bool DoValidate() { return properties.RaiseValidating(this); }
+        public virtual void ClosePopup() { }
         public string ErrorText { get => ErrorProviderHolder.Get(this); set => ErrorProviderHolder.Set(this, value); }
+        internal void RaiseInvalidValue(string text, object value)
+        {
+            var e = new InvalidValueExceptionEventArgs(text, null, value);
+            InvalidValue?.Invoke(this, e);
+            if (e.ExceptionMode == ExceptionMode.DisplayError) ErrorText = e.ErrorText;
+        }
         public override bool Focused => ContainsFocus;
         protected override void OnKeyDown(KeyEventArgs e)
         {
@@ -184,6 +196,9 @@ namespace DevExpress.XtraEditors
         internal void CommitText() { if (!typing && textBox.Text != EditText(EditValue) && TextEditable && !Properties.ReadOnly) OnUserText(textBox.Text); }
         protected internal virtual bool TryParse(string text, out object value)
         {
+            var e = new ConvertEditValueEventArgs(text);
+            Properties.RaiseParseEditValue(this, e);
+            if (e.Handled) { value = e.Value; return true; }
             return Properties.ParseText(text, EditValue, out value);
         }
         protected virtual string EditText(object v)
@@ -219,13 +234,16 @@ namespace DevExpress.XtraEditors
         }
         public override string Text { get => textBox.Visible ? textBox.Text : DisplayText; set { if (TryParse(value ?? "", out var v)) EditValue = v; else textBox.Text = value; } }
         public int SelectionStart { get => textBox.SelectionStart; set => textBox.SelectionStart = value; }
+        public int SelectionLength { get => textBox.SelectionLength; set => textBox.SelectionLength = value; }
         public string SelectedText { get => textBox.SelectedText; set => textBox.SelectedText = value; }
         public override void SelectAll() { textBox.SelectAll(); }
         public void Select(int start, int length) { textBox.Select(start, length); }
+        public void DeselectAll() { textBox.DeselectAll(); }
         public void ScrollToCaret() { textBox.ScrollToCaret(); }
         public void Copy() { textBox.Copy(); }
         public void Paste() { textBox.Paste(); }
         public void Cut() { textBox.Cut(); }
+        public void Undo() { textBox.Undo(); }
         public void Clear() { EditValue = TextEditable ? (object)"" : null; }
         public override Color BackColor { get => base.BackColor; set { base.BackColor = value; textBox.BackColor = value; } }
         public override Color ForeColor { get => base.ForeColor; set { base.ForeColor = value; textBox.ForeColor = value; } }
@@ -253,6 +271,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemButtonEdit();
         public event ButtonPressedEventHandler ButtonClick;
+        public event ButtonPressedEventHandler ButtonPressed;
         protected virtual EditorButton[] DefaultButtons() => new[] { new EditorButton(ButtonPredefines.Ellipsis) };
         protected virtual System.Collections.Generic.IEnumerable<EditorButton> DisplayButtons() => Properties.Buttons.Count > 0 ? (System.Collections.Generic.IEnumerable<EditorButton>)Properties.Buttons : defaults ?? (defaults = DefaultButtons());
         EditorButton[] defaults;
@@ -273,10 +292,12 @@ namespace DevExpress.XtraEditors
             }
             buttonPanel.Dock = Properties.TextEditStyle == TextEditStyles.HideTextEditor ? DockStyle.Fill : DockStyle.Right;
         }
-        internal void PerformClick(EditorButton button)
+        public void PerformClick(EditorButton button)
         {
             if (button == null) return;
             var e = new ButtonPressedEventArgs(button);
+            ButtonPressed?.Invoke(this, e);
+            Properties.RaiseButtonPressed(this, e);
             OnButtonClick(e);
         }
         protected virtual void OnButtonClick(ButtonPressedEventArgs e)

@@ -20,7 +20,12 @@ namespace DevExpress.XtraEditors.Controls
     public enum StyleIndeterminate { Grayed, Checked, Unchecked, Inactive }
     public enum DateEditCalendarViewType { MonthInfo, YearInfo, YearsGroupInfo, CenturyInfo, QuarterInfo }
     public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
+    public enum BorderStyles2 { Default }
+    public enum PopupBorderStyles { Default, NoBorder, Simple, Flat, Style3D }
+    public enum ResizeMode { Default, FrameResize, LiveResize }
+    public enum BestFitMode { Default, BestFitResizePopup, BestFitResizeEditor, BestFit, None }
     public enum InplaceType { Standalone, Grid, Bars, Layout, TreeList, Ribbon }
+    public enum SearchMode { OnlyInPopup, AutoComplete, AutoFilter, AutoSearch, Default }
 
     public partial class EditorButton
     {
@@ -52,6 +57,7 @@ namespace DevExpress.XtraEditors.Controls
         public object Tag { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public int Index { get; internal set; }
+        public bool IsDefaultButton { get; set; }
         internal string GlyphText()
         {
             if (!string.IsNullOrEmpty(caption)) return caption;
@@ -78,7 +84,9 @@ namespace DevExpress.XtraEditors.Controls
     public partial class EditorButtonImageOptions : ImageOptions
     {
         public ImageLocation Location { get; set; }
+        public ImageToTextAlignment ImageToTextAlignment { get; set; }
     }
+    public enum ImageToTextAlignment { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
 
     public partial class EditorButtonCollection : Collection<EditorButton>
     {
@@ -91,7 +99,16 @@ namespace DevExpress.XtraEditors.Controls
         protected override void RemoveItem(int index) { base.RemoveItem(index); Changed(); }
         protected override void ClearItems() { base.ClearItems(); Changed(); }
         protected override void SetItem(int index, EditorButton item) { base.SetItem(index, Hook(item)); Changed(); }
+        public EditorButton VisibleLeft => null;
         public void Assign(EditorButtonCollection other) { Items.Clear(); foreach (var b in other) Items.Add(Hook(b)); Changed(); }
+    }
+
+    public partial class ComboBoxItem
+    {
+        public ComboBoxItem() { }
+        public ComboBoxItem(object value) { Value = value; }
+        public object Value { get; set; }
+        public override string ToString() => Value?.ToString() ?? "";
     }
 
     public partial class ItemCollectionBase<T> : Collection<T>
@@ -117,8 +134,11 @@ namespace DevExpress.XtraEditors.Controls
 
     public partial class ImageComboBoxItem
     {
+        public ImageComboBoxItem() { }
+        public ImageComboBoxItem(object value) { Value = value; Description = value?.ToString(); }
         public ImageComboBoxItem(string description, object value) { Description = description; Value = value; }
         public ImageComboBoxItem(string description, object value, int imageIndex) : this(description, value) { ImageIndex = imageIndex; }
+        public ImageComboBoxItem(string description, int imageIndex) : this(description, (object)description, imageIndex) { }
         public string Description { get; set; }
         public object Value { get; set; }
         public int ImageIndex { get; set; } = -1;
@@ -126,15 +146,19 @@ namespace DevExpress.XtraEditors.Controls
     }
     public partial class ImageComboBoxItemCollection : ItemCollectionBase<ImageComboBoxItem>
     {
+        public void Add(string description, object value, int imageIndex) { Add(new ImageComboBoxItem(description, value, imageIndex)); }
         public ImageComboBoxItem GetItem(object value) { foreach (var i in this) if (Equals(i.Value, value) || (i.Value != null && value != null && i.Value.ToString() == value.ToString())) return i; return null; }
     }
 
     public partial class RadioGroupItem
     {
+        public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
+        public RadioGroupItem(object value, string description, bool enabled) : this(value, description) { Enabled = enabled; }
         public object Value { get; set; }
         public string Description { get; set; }
         public bool Enabled { get; set; } = true;
+        public object Tag { get; set; }
         public override string ToString() => Description ?? Value?.ToString() ?? "";
     }
     public partial class RadioGroupItemCollection : ItemCollectionBase<RadioGroupItem>
@@ -147,6 +171,7 @@ namespace DevExpress.XtraEditors.Controls
         public ListBoxItem() { }
         public ListBoxItem(object value) { Value = value; }
         public object Value { get; set; }
+        public object Tag { get; set; }
         public override string ToString() => Value?.ToString() ?? "";
     }
 
@@ -166,12 +191,16 @@ namespace DevExpress.XtraEditors.Controls
     public partial class CheckedListBoxItemCollection : ItemCollectionBase<CheckedListBoxItem>
     {
         public void Add(object value) { Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); }
+        public void Add(object value, bool isChecked) { Add(new CheckedListBoxItem(value, isChecked)); }
+        public void Add(object value, string description) { Add(new CheckedListBoxItem(value, description)); }
+        public void Add(object value, string description, System.Windows.Forms.CheckState state, bool enabled) { Add(new CheckedListBoxItem(value, description, state, enabled)); }
         public CheckedListBoxItem this[object value] { get { foreach (var i in this) if (Equals(i.Value, value)) return i; return null; } }
     }
 
     public partial class ChangingEventArgs : CancelEventArgs
     {
         public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
+        public ChangingEventArgs(object oldValue, object newValue, bool cancel) : this(oldValue, newValue) { Cancel = cancel; }
         public object OldValue { get; }
         public object NewValue { get; set; }
     }
@@ -192,6 +221,14 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
 
+    public partial class ConvertEditValueEventArgs : EventArgs
+    {
+        public ConvertEditValueEventArgs(object value) { Value = value; }
+        public object Value { get; set; }
+        public bool Handled { get; set; }
+    }
+    public delegate void ConvertEditValueEventHandler(object sender, ConvertEditValueEventArgs e);
+
     public partial class BaseContainerValidateEditorEventArgs : EventArgs
     {
         public BaseContainerValidateEditorEventArgs(object value) { Value = value; }
@@ -207,6 +244,8 @@ namespace DevExpress.XtraEditors.Controls
         public string ErrorText { get; set; }
         public Exception Exception { get; }
         public ExceptionMode ExceptionMode { get; set; } = ExceptionMode.DisplayError;
+        public string WindowCaption { get; set; } = "Error";
+        public string WindowText { get; set; }
     }
     public partial class InvalidValueExceptionEventArgs : ExceptionEventArgs
     {
@@ -223,5 +262,28 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
 
+    public partial class ItemCheckingEventArgs : CancelEventArgs
+    {
+        public ItemCheckingEventArgs(int index, System.Windows.Forms.CheckState newValue, System.Windows.Forms.CheckState oldValue) { Index = index; NewValue = newValue; OldValue = oldValue; }
+        public int Index { get; }
+        public System.Windows.Forms.CheckState NewValue { get; set; }
+        public System.Windows.Forms.CheckState OldValue { get; }
+    }
+    public delegate void ItemCheckingEventHandler(object sender, ItemCheckingEventArgs e);
 
+    public partial class ClosedEventArgs : EventArgs
+    {
+        public ClosedEventArgs(PopupCloseMode mode) { CloseMode = mode; }
+        public PopupCloseMode CloseMode { get; }
+    }
+    public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
+    public enum PopupCloseMode { Normal, Cancel, Immediate, ButtonClick, CloseUpKey }
+
+    public partial class CloseUpEventArgs : EventArgs
+    {
+        public CloseUpEventArgs(object value, bool accept) { Value = value; AcceptValue = accept; }
+        public object Value { get; set; }
+        public bool AcceptValue { get; set; }
+    }
+    public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
 }

@@ -12,12 +12,16 @@ namespace DevExpress.XtraEditors
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum SplitFixedPanel { None, Panel1, Panel2 }
     public enum SplitCollapsePanel { None, Panel1, Panel2 }
+    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
+    public enum LabelLineOrientation { Default, Horizontal, Vertical }
 
     public partial class XtraForm : Form
     {
         public XtraForm() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool AllowFormSkin { get; set; }
+        public DefaultBoolean ShowMdiChildCaptionInParentTitle { get; set; }
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
     }
     public partial class FormIconOptions { public Icon Icon { get; set; } public Image Image { get; set; } public bool ShowIcon { get; set; } = true; }
@@ -49,7 +53,9 @@ namespace DevExpress.XtraEditors
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public ImageAlignToText ImageAlignToText { get; set; }
+        public bool AllowHtmlString { get; set; }
         public bool LineVisible { get; set; }
+        public LabelLineOrientation LineOrientation { get; set; }
         public bool UseMnemonic { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }
         public LabelAutoSizeMode AutoSizeMode { get => autoSizeMode; set { autoSizeMode = value; AdjustSize(); } }
@@ -117,6 +123,8 @@ namespace DevExpress.XtraEditors
     public partial class SimpleButtonImageOptions : ImageOptions
     {
         public ImageLocation Location { get; set; }
+        public ImageAlignToText ImageToTextAlignment { get; set; }
+        public int ImageToTextIndent { get; set; }
     }
 
     public partial class SimpleButton : BaseButton { }
@@ -138,6 +146,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public new BorderStyles BorderStyle { get => borderStyle; set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
+        public Image ContentImage { get; set; }
         public void BeginInit() { SuspendLayout(); }
         public void EndInit() { ResumeLayout(); }
     }
@@ -148,6 +157,7 @@ namespace DevExpress.XtraEditors
         public GroupControl() { base.BorderStyle = BorderStyles.NoBorder; ResizeRedraw = true; UpdatePadding(); AppearanceCaption.Changed += (s, e) => Invalidate(); }
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public bool ShowCaption { get => showCaption; set { showCaption = value; UpdatePadding(); Invalidate(); } }
+        public Locations CaptionLocation { get; set; }
         public new BorderStyles BorderStyle { get; set; }
         int CaptionHeight => showCaption ? (AppearanceCaption.Options.UseFont ? AppearanceCaption.Font : Font).Height + 6 : 0;
         void UpdatePadding() { Padding = new Padding(2, CaptionHeight + 1, 2, 2); }
@@ -192,6 +202,8 @@ namespace DevExpress.XtraEditors
         public int SplitterPosition { get => position < 0 ? SplitterDistance : position; set { position = value; ApplyPosition(); } }
         public new SplitFixedPanel FixedPanel { get => (SplitFixedPanel)(int)base.FixedPanel; set => base.FixedPanel = (FixedPanel)(int)value; }
         public SplitCollapsePanel CollapsePanel { get; set; }
+        public bool Collapsed { get => CollapsePanel == SplitCollapsePanel.Panel1 ? Panel1Collapsed : CollapsePanel == SplitCollapsePanel.Panel2 && Panel2Collapsed; set { if (CollapsePanel == SplitCollapsePanel.Panel1) Panel1Collapsed = value; else if (CollapsePanel == SplitCollapsePanel.Panel2) Panel2Collapsed = value; } }
+        public SplitPanelVisibility PanelVisibility { get => Panel1Collapsed ? SplitPanelVisibility.Panel2 : Panel2Collapsed ? SplitPanelVisibility.Panel1 : SplitPanelVisibility.Both; set { Panel1Collapsed = value == SplitPanelVisibility.Panel2; Panel2Collapsed = value == SplitPanelVisibility.Panel1; } }
         public int ScrollBarSmallChange { get; set; }
         public bool ShowCaption { get; set; }
         public AutoSizeMode AutoSizeMode { get; set; }
@@ -215,6 +227,16 @@ namespace DevExpress.XtraEditors
 
     public static partial class XtraMessageBox
     {
+        public static bool AllowHtmlText { get; set; }
+        public static DialogResult Show(string text) => MessageBox.Show(text);
+        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton def) => MessageBox.Show(text, caption, buttons, icon, def);
+        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
+        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, text, caption, buttons);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton def) => MessageBox.Show(owner, text, caption, buttons, icon, def);
     }
 }

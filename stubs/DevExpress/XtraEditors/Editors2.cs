@@ -195,6 +195,11 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemProgressBar Properties => (RepositoryItemProgressBar)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemProgressBar();
         public int Position { get => IsEmpty(EditValue) ? 0 : Convert.ToInt32(EditValue); set => EditValue = value; }
+        public event EventHandler PositionChanged;
+        public void PerformStep() { Position = Math.Min(Properties.Maximum, Position + Properties.Step); }
+        public void Increment(int value) { Position = Math.Max(Properties.Minimum, Math.Min(Properties.Maximum, Position + value)); }
+        public void Reset() { Position = Properties.Minimum; }
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); PositionChanged?.Invoke(this, EventArgs.Empty); }
         protected internal override void UpdateDisplay()
         {
             bar.Minimum = Math.Min(Properties.Minimum, Properties.Maximum);
@@ -222,6 +227,7 @@ namespace DevExpress.XtraEditors
         public int ItemCount => base.Items.Count;
         public int LeftCoord { get; set; }
         public HotTrackSelectMode HotTrackSelectMode { get; set; }
+        public bool HotTrackItems { get; set; }
         public DefaultBoolean AllowHtmlDraw { get; set; }
         public SortOrder SortOrder { get => Sorted ? SortOrder.Ascending : SortOrder.None; set => Sorted = value != SortOrder.None; }
         public string GetItemText(int index) => index >= 0 && index < base.Items.Count ? GetItemText(base.Items[index]) : "";
@@ -249,6 +255,7 @@ namespace DevExpress.XtraEditors
         }
         public new CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public bool CheckOnClick { get; set; }
+        public event ItemCheckingEventHandler ItemChecking;
         public new event Controls.ItemCheckEventHandler ItemCheck;
         bool Bound => DataSource != null;
         public CheckState GetItemCheckState(int index)
@@ -263,15 +270,19 @@ namespace DevExpress.XtraEditors
             if (index < 0 || index >= base.Items.Count) return;
             var old = GetItemCheckState(index);
             if (old == state) return;
-            if (base.Items[index] is CheckedListBoxItem it) it.CheckState = state; else boundStates[index] = state;
+            var ce = new ItemCheckingEventArgs(index, state, old);
+            ItemChecking?.Invoke(this, ce);
+            if (ce.Cancel) return;
+            if (base.Items[index] is CheckedListBoxItem it) it.CheckState = ce.NewValue; else boundStates[index] = ce.NewValue;
             Invalidate(GetItemRectangle(index));
-            ItemCheck?.Invoke(this, new Controls.ItemCheckEventArgs(index, state));
+            ItemCheck?.Invoke(this, new Controls.ItemCheckEventArgs(index, ce.NewValue));
         }
         public bool GetItemChecked(int index) => GetItemCheckState(index) == CheckState.Checked;
         public void SetItemChecked(int index, bool value) { SetItemCheckState(index, value ? CheckState.Checked : CheckState.Unchecked); }
         public void CheckAll() { for (int i = 0; i < base.Items.Count; i++) SetItemChecked(i, true); }
         public void UnCheckAll() { for (int i = 0; i < base.Items.Count; i++) SetItemChecked(i, false); }
         public List<object> CheckedItems { get { var l = new List<object>(); for (int i = 0; i < base.Items.Count; i++) if (GetItemChecked(i)) l.Add(base.Items[i]); return l; } }
+        public List<int> CheckedIndices { get { var l = new List<int>(); for (int i = 0; i < base.Items.Count; i++) if (GetItemChecked(i)) l.Add(i); return l; } }
         protected override void OnDataSourceChanged(EventArgs e) { boundStates.Clear(); base.OnDataSourceChanged(e); }
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
@@ -318,6 +329,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public string GetError(Control control) => provider.GetError(control);
         public void SetIconAlignment(Control control, ErrorIconAlignment alignment) { provider.SetIconAlignment(control, alignment); }
         public void ClearErrors() { foreach (var c in withErrors.ToList()) provider.SetError(c, ""); withErrors.Clear(); }
+        public Control[] GetControlsWithError() => withErrors.ToArray();
         public void BeginInit() { }
         public void EndInit() { }
         protected override void Dispose(bool disposing) { if (disposing) provider.Dispose(); base.Dispose(disposing); }

@@ -19,6 +19,7 @@ namespace DevExpress.XtraEditors.Mask
         public bool SaveLiteral { get; set; } = true;
         public bool ShowPlaceHolders { get; set; } = true;
         public bool UseMaskAsDisplayFormat { get; set; }
+        public System.Globalization.CultureInfo Culture { get; set; }
         public void Assign(MaskProperties m) { editMask = m.editMask; maskType = m.maskType; AutoComplete = m.AutoComplete; BeepOnError = m.BeepOnError; IgnoreMaskBlank = m.IgnoreMaskBlank; PlaceHolder = m.PlaceHolder; SaveLiteral = m.SaveLiteral; ShowPlaceHolders = m.ShowPlaceHolders; UseMaskAsDisplayFormat = m.UseMaskAsDisplayFormat; Changed?.Invoke(this, EventArgs.Empty); }
     }
 

@@ -26,7 +26,11 @@ namespace DevExpress.XtraEditors
         protected override EditorButton[] DefaultButtons() => new[] { new EditorButton(ButtonPredefines.Combo) };
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPopupBase();
         public event EventHandler Popup;
-        internal bool IsPopupOpen => dropDown != null && dropDown.Visible;
+        public event CancelEventHandler QueryPopUp;
+        public event CancelEventHandler QueryCloseUp;
+        public event CloseUpEventHandler CloseUp;
+        public event ClosedEventHandler Closed;
+        public bool IsPopupOpen => dropDown != null && dropDown.Visible;
         protected override void OnButtonClick(ButtonPressedEventArgs e)
         {
             if (e.Button.Kind == ButtonPredefines.Combo || e.Button.Kind == ButtonPredefines.DropDown) TogglePopup();
@@ -37,6 +41,10 @@ namespace DevExpress.XtraEditors
         public virtual void ShowPopup()
         {
             if (Properties.ReadOnly || !Enabled) return;
+            var qe = new CancelEventArgs();
+            QueryPopUp?.Invoke(this, qe);
+            Properties.RaiseQueryPopUp(this, qe);
+            if (qe.Cancel) return;
             var content = CreatePopupControl();
             if (content == null) return;
             popupContent = content;
@@ -44,15 +52,22 @@ namespace DevExpress.XtraEditors
             dropDown = new ToolStripDropDown { AutoSize = true, Padding = Padding.Empty };
             var host = new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty };
             dropDown.Items.Add(host);
+            dropDown.Closed += (s, e) => { Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal)); Properties.RaiseClosed(this); };
             dropDown.Show(this, new Point(0, Height));
             Popup?.Invoke(this, EventArgs.Empty);
             Properties.RaisePopup(this);
         }
-        internal override void ClosePopup() { if (!IsPopupOpen) return; dropDown.Close(); }
+        public override void ClosePopup() { if (!IsPopupOpen) return; dropDown.Close(); }
         protected void AcceptPopupValue(object value)
         {
+            var qe = new CancelEventArgs();
+            QueryCloseUp?.Invoke(this, qe);
+            if (qe.Cancel) return;
+            var ce = new CloseUpEventArgs(value, true);
+            CloseUp?.Invoke(this, ce);
+            Properties.RaiseCloseUp(this, ce);
             ClosePopup();
-            typing = true; try { SetEditValue(value); } finally { typing = false; }
+            if (ce.AcceptValue) { typing = true; try { SetEditValue(ce.Value); } finally { typing = false; } }
             textBox.Focus();
         }
         protected ListBox MakeList(IEnumerable<object> items, int selected)
@@ -136,7 +151,8 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckedComboBoxEdit();
         internal override bool TextEditable => false;
         protected override void OnEditValueChanged() { Properties.SyncChecks(EditValue); base.OnEditValueChanged(); }
-        internal void RefreshEditValue() { EditValue = Properties.GetCheckedValuesString(); }
+        public void SetEditValue(object value) { EditValue = value; }
+        public void RefreshEditValue() { EditValue = Properties.GetCheckedValuesString(); }
         public void CheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Checked; RefreshEditValue(); }
         public void UnCheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Unchecked; RefreshEditValue(); }
         protected override Control CreatePopupControl()
@@ -166,6 +182,8 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
         public DateTime DateTime { get => EditValue is DateTime d ? d : EditValue is string s && DateTime.TryParse(s, out d) ? d : DateTime.MinValue; set => EditValue = value; }
+        public event EventHandler DateTimeChanged;
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); DateTimeChanged?.Invoke(this, EventArgs.Empty); }
         protected internal override bool TryParse(string text, out object value)
         {
             if (string.IsNullOrWhiteSpace(text)) { value = null; return true; }

@@ -95,6 +95,7 @@ namespace DevExpress.Utils.Win
     public partial interface IPopupControl
     {
         Control PopupWindow { get; }
+        void ClosePopup();
     }
 }
 

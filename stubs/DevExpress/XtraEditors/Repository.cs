@@ -24,6 +24,7 @@ namespace DevExpress.XtraEditors.Repository
             Appearance.Changed += (s, e) => OnChanged();
         }
         internal void SetOwner(BaseEdit edit) { owner = edit; }
+        public BaseEdit OwnerEdit => owner;
         public RepositoryItem Properties => this;
         protected void OnPropertiesChanged() { OnChanged(); }
         protected virtual bool ActivationKeysContains(Keys key) => false;
@@ -39,7 +40,9 @@ namespace DevExpress.XtraEditors.Repository
         public bool AllowFocused { get; set; } = true;
         public bool Enabled { get; set; } = true;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         BorderStyles borderStyle;
         public BorderStyles BorderStyle { get => borderStyle; set { borderStyle = value; OnChanged(); } }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
@@ -51,8 +54,10 @@ namespace DevExpress.XtraEditors.Repository
         public object Tag { get; set; }
         public DefaultBoolean AllowHtmlDraw { get; set; }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
+        public int EditValueChangedDelay { get; set; }
         public bool UseParentBackground { get; set; }
         public virtual string EditorTypeName => GetType().Name.Replace("RepositoryItem", "");
+        public bool IsLoading => updates > 0;
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
         public event EventHandler Click;
@@ -64,6 +69,9 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler Leave;
         public event CancelEventHandler Validating;
         public event CustomDisplayTextEventHandler CustomDisplayText;
+        public event ConvertEditValueEventHandler ParseEditValue;
+        public event ConvertEditValueEventHandler FormatEditValue;
+        public event EventHandler PropertiesChanged;
         internal void RaiseEditValueChanged(object s) { EditValueChanged?.Invoke(s, EventArgs.Empty); }
         internal void RaiseEditValueChanging(object s, ChangingEventArgs e) { EditValueChanging?.Invoke(s, e); }
         internal void RaiseClick(object s, EventArgs e) { Click?.Invoke(s, e); }
@@ -74,8 +82,9 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseEnter(object s, EventArgs e) { Enter?.Invoke(s, e); }
         internal void RaiseLeave(object s, EventArgs e) { Leave?.Invoke(s, e); }
         internal bool RaiseValidating(object s) { var e = new CancelEventArgs(); Validating?.Invoke(s, e); return !e.Cancel; }
+        internal void RaiseParseEditValue(object s, ConvertEditValueEventArgs e) { ParseEditValue?.Invoke(s, e); }
         public void BeginInit() { updates++; }
-        public void EndInit() { if (--updates <= 0) { updates = 0; OnChanged(); } }
+        public void EndInit() { if (--updates <= 0) { updates = 0; OnChanged(); PropertiesChanged?.Invoke(this, EventArgs.Empty); } }
         public void BeginUpdate() { BeginInit(); }
         public void EndUpdate() { EndInit(); }
         public virtual BaseEdit CreateEditor()
@@ -121,6 +130,7 @@ namespace DevExpress.XtraEditors.Repository
         protected internal virtual string FormatValue(FormatInfo format, object value)
         {
             if (BaseEdit.IsEmpty(value)) return NullText ?? "";
+            if (FormatEditValue != null) { var e = new ConvertEditValueEventArgs(value); FormatEditValue(owner, e); if (e.Handled) value = e.Value; }
             if (format != null && !format.IsEmpty) return format.GetDisplayText(value);
             return FormatByMask(value) ?? DefaultText(value);
         }
@@ -144,6 +154,7 @@ namespace DevExpress.XtraEditors.Repository
         public string NullValuePrompt { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public ShowNullValuePromptOptions ShowNullValuePrompt { get; set; }
+        public bool ShowNullValuePromptWhenFocused { get; set; }
         public DefaultBoolean AllowNullInput { get; set; }
         public bool BeepOnError { get; set; }
         public bool ValidateOnEnterKey { get; set; }
@@ -188,16 +199,29 @@ namespace DevExpress.XtraEditors.Repository
         public BorderStyles ButtonsStyle { get; set; }
         public object HtmlImages { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
+        public event ButtonPressedEventHandler ButtonPressed;
         internal void RaiseButtonClick(object s, ButtonPressedEventArgs e) { ButtonClick?.Invoke(s, e); }
+        internal void RaiseButtonPressed(object s, ButtonPressedEventArgs e) { ButtonPressed?.Invoke(s, e); }
     }
 
     public partial class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public ShowDropDown ShowDropDown { get; set; }
+        public bool PopupSizeable { get; set; }
         public bool ShowPopupShadow { get; set; } = true;
+        public Size PopupFormSize { get; set; }
+        public Size PopupFormMinSize { get; set; }
+        public DefaultBoolean ImmediatePopup { get; set; }
+        public KeyShortcut CloseUpKey { get; set; } = KeyShortcut.Empty;
         public int DropDownRows { get; set; } = 7;
         public event EventHandler Popup;
+        public event CancelEventHandler QueryPopUp;
+        public event CloseUpEventHandler CloseUp;
+        public event ClosedEventHandler Closed;
         internal void RaisePopup(object s) { Popup?.Invoke(s, EventArgs.Empty); }
+        internal void RaiseQueryPopUp(object s, CancelEventArgs e) { QueryPopUp?.Invoke(s, e); }
+        internal void RaiseCloseUp(object s, CloseUpEventArgs e) { CloseUp?.Invoke(s, e); }
+        internal void RaiseClosed(object s) { Closed?.Invoke(s, new ClosedEventArgs(PopupCloseMode.Normal)); }
     }
 
     public partial class RepositoryItemComboBox : RepositoryItemPopupBase
@@ -209,6 +233,9 @@ namespace DevExpress.XtraEditors.Repository
         public bool CycleOnDblClick { get; set; } = true;
         public bool AllowMouseWheel { get; set; } = true;
         public bool AutoComplete { get; set; } = true;
+        public bool CaseSensitiveSearch { get; set; }
+        public int DropDownItemHeight { get; set; }
+        public bool UseCtrlScroll { get; set; }
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
         internal void RaiseSelectedIndexChanged(object s) { SelectedIndexChanged?.Invoke(s, EventArgs.Empty); SelectedValueChanged?.Invoke(s, EventArgs.Empty); }
@@ -243,6 +270,11 @@ namespace DevExpress.XtraEditors.Repository
         public char SeparatorChar { get; set; } = ',';
         public string SelectAllItemCaption { get; set; } = "(Select All)";
         public bool SelectAllItemVisible { get; set; } = true;
+        public bool ShowButtons { get; set; } = true;
+        public object DataSource { get; set; }
+        public string DisplayMember { get; set; }
+        public string ValueMember { get; set; }
+        public List<object> GetCheckedItems() => Items.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value).ToList();
         internal string GetCheckedValuesString() => string.Join(SeparatorChar + " ", Items.Where(i => i.CheckState == CheckState.Checked).Select(i => Convert.ToString(i.Value)));
         internal void SyncChecks(object editValue)
         {
@@ -263,9 +295,13 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public RepositoryItemTimeEdit VistaTimeProperties => CalendarTimeProperties;
         public DefaultBoolean VistaDisplayMode { get; set; }
+        public DefaultBoolean CalendarTimeEditing { get; set; }
+        public bool VistaEditTime { get; set; }
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
         public bool ShowClear { get; set; } = true;
+        public bool ShowToday { get; set; } = true;
+        public DateEditCalendarViewType CalendarView { get; set; }
         protected override string DefaultText(object value) => value is DateTime d ? d.ToString(string.IsNullOrEmpty(Mask.EditMask) ? "d" : Mask.EditMask, CultureInfo.CurrentCulture) : base.DefaultText(value);
         protected internal override string FormatByMask(object value) => value is DateTime ? DefaultText(value) : null;
     }
@@ -275,6 +311,7 @@ namespace DevExpress.XtraEditors.Repository
     public partial class RepositoryItemTimeEdit : RepositoryItemBaseSpinEdit
     {
         public RepositoryItemTimeEdit() { Mask.EditMask = "HH:mm:ss"; Mask.MaskType = MaskType.DateTime; }
+        public bool ShowToolTipForTrimmedText { get; set; }
         protected internal override string FormatByMask(object value) => value is DateTime d ? d.ToString(string.IsNullOrEmpty(Mask.EditMask) ? "HH:mm:ss" : Mask.EditMask, CultureInfo.CurrentCulture) : null;
     }
 
@@ -301,6 +338,8 @@ namespace DevExpress.XtraEditors.Repository
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool WordWrap { get; set; } = true;
         public bool AcceptsTab { get; set; }
+        public bool AcceptsReturn { get; set; } = true;
+        public int LinesCount { get; set; }
     }
 
     public partial class RepositoryItemCheckEdit : RepositoryItem
@@ -344,6 +383,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemRadioGroup() { Items.CollectionChanged += (s, e) => OnChanged(); }
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
+        public bool EnableFocusRect { get; set; }
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object s) { SelectedIndexChanged?.Invoke(s, EventArgs.Empty); }
         protected internal override string FormatValue(FormatInfo format, object value)
@@ -357,6 +397,8 @@ namespace DevExpress.XtraEditors.Repository
     {
         public PictureSizeMode SizeMode { get; set; }
         public DefaultBoolean ShowZoomSubMenu { get; set; }
+        public bool ShowMenu { get; set; } = true;
+        public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
     }
 
     public partial class RepositoryItemBaseProgressBar : RepositoryItem
@@ -388,6 +430,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public partial class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
     {
+        public Color LinkColor { get; set; } = Color.Blue;
+        public bool SingleClick { get; set; }
         public string Caption { get; set; }
     }
 

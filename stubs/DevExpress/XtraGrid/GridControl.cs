@@ -22,6 +22,7 @@ namespace DevExpress.XtraGrid
     public partial class GridLevelNode
     {
         public string RelationName { get; set; }
+        public BaseView LevelTemplate { get; set; }
         public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
     }
     public partial class GridLevelNodeCollection : System.Collections.ObjectModel.Collection<GridLevelNode>
@@ -43,7 +44,7 @@ namespace DevExpress.XtraGrid
 
     public partial class GridControl : UserControl, ISupportInitialize
     {
-        public const int InvalidRowHandle = -2147483648;
+        public const int InvalidRowHandle = -2147483648, NewItemRowHandle = -2147483647, AutoFilterRowHandle = -2147483646;
         internal readonly DataGridView dgv = new GridDataGridView { Dock = DockStyle.Fill };
         readonly Panel footer = new Panel { Dock = DockStyle.Bottom, Height = 20, Visible = false };
         object dataSource;
@@ -74,7 +75,9 @@ namespace DevExpress.XtraGrid
             footer.Paint += PaintFooter;
             Hook();
         }
+        public static bool IsGridInitialized => true;
         public object DataSource { get => dataSource; set { if (dataSource == value) { RefreshDataSource(); return; } UnhookList(); dataSource = value; BindData(true); } }
+        public string DataMember { get => dataMember; set { dataMember = value; BindData(true); } }
         internal IList ResolvedList => resolved;
         public BaseView MainView
         {
@@ -92,8 +95,11 @@ namespace DevExpress.XtraGrid
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
         public ViewRepositoryCollection Views => ViewCollection;
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public RepositoryItemCollection ExternalRepository { get; set; }
         public GridLevelNode LevelTree { get; } = new GridLevelNode();
         public GridControlNavigator EmbeddedNavigator { get; } = new GridControlNavigator();
+        public bool UseEmbeddedNavigator { get; set; }
+        public bool ShowOnlyPredefinedDetails { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public object MenuManager { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -108,6 +114,7 @@ namespace DevExpress.XtraGrid
         public void EndInit() { if (--initCount <= 0) { initCount = 0; BindData(false); RequestLayout(true); } }
         public void BeginUpdate() { initCount++; }
         public void EndUpdate() { EndInit(); }
+        public void ForceInitialize() { CView?.EnsureData(); DoLayout(); }
         public void RefreshDataSource() { BindData(false); }
         public BaseView GetViewAt(Point pt) => mainView;
 
@@ -297,6 +304,7 @@ namespace DevExpress.XtraGrid
             try { dgv.ClearSelection(); for (int i = 0; i < shownRows.Count; i++) if (v.IsSelectedCore(shownRows[i])) dgv.Rows[i].Selected = true; }
             finally { syncing = false; }
         }
+        internal void MakeRowVisible(int handle) { int r = RowIndexOf(handle); if (r >= 0 && r < dgv.RowCount && (r < dgv.FirstDisplayedScrollingRowIndex || r >= dgv.FirstDisplayedScrollingRowIndex + dgv.DisplayedRowCount(false))) dgv.FirstDisplayedScrollingRowIndex = r; }
         internal void ShowCellError(int handle, GridColumn col, string text)
         {
             int r = RowIndexOf(handle), c = shownColumns.IndexOf(col);
@@ -346,14 +354,16 @@ namespace DevExpress.XtraGrid
             dgv.CellBeginEdit += (s, e) =>
             {
                 var v = CView; int h = HandleAt(e.RowIndex); var col = ColumnAt(e.ColumnIndex);
-                if (v == null || col == null || h < 0) { e.Cancel = true; return; }
+                if (v == null || col == null || h < 0 || !v.RaiseShowingEditor()) { e.Cancel = true; return; }
                 var ri = View?.GetRowCellRepositoryItem(h, col, true) ?? col.ColumnEdit;
                 if (ri != null && !(ri is RepositoryItemCheckEdit) && !(dgv.Columns[e.ColumnIndex] is DataGridViewButtonColumn) && (ri.GetType() != typeof(RepositoryItemTextEdit) || ri != col.ColumnEdit))
                 {
                     e.Cancel = true;
                     BeginInvoke(new Action(() => ShowOverlay(h, col, ri)));
                 }
+                else v.RaiseShownEditor();
             };
+            dgv.CellEndEdit += (s, e) => CView?.RaiseHiddenEditor();
             dgv.CellMouseUp += (s, e) =>
             {
                 if (e.Button != MouseButtons.Left || e.RowIndex < 0 || e.ColumnIndex < 0 || dgv.ReadOnly || dgv.IsCurrentCellInEditMode || ActiveEditor != null) return;
@@ -366,7 +376,7 @@ namespace DevExpress.XtraGrid
                 var v = CView; int h = HandleAt(e.RowIndex); var col = ColumnAt(e.ColumnIndex);
                 if (v == null || col == null || h < 0 || !(dgv.Columns[e.ColumnIndex] is DataGridViewButtonColumn) || dgv.ReadOnly || dgv.Columns[e.ColumnIndex].ReadOnly) return;
                 var ri = (View?.GetRowCellRepositoryItem(h, col, true) ?? col.ColumnEdit) as RepositoryItemButtonEdit;
-                if (ri == null) return;
+                if (ri == null || !v.RaiseShowingEditor()) return;
                 var ed = (ButtonEdit)ri.CreateEditor();
                 ed.EditValue = v.GetRowCellValue(h, col);
                 ActiveEditor = ed;
@@ -385,6 +395,7 @@ namespace DevExpress.XtraGrid
                 try { if (col != null && col != v.FocusedColumn) v.SetFocusedColumnCore(col); if (h != InvalidRowHandle) v.SetFocusedRowCore(h, false); }
                 finally { syncing = false; }
             };
+            dgv.SelectionChanged += (s, e) => { if (!syncing) CView?.RaiseSelectionChanged(); };
             dgv.CellFormatting += (s, e) =>
             {
                 var v = View; int h = HandleAt(e.RowIndex); var col = ColumnAt(e.ColumnIndex);
@@ -404,28 +415,39 @@ namespace DevExpress.XtraGrid
                 if ((ModifierKeys & Keys.Shift) == 0) foreach (var c in v.Columns) if (c != col && c.GroupIndex < 0) c.SortOrder = Data.ColumnSortOrder.None;
                 col.SortOrder = next;
                 columnsDirty = true;
+                v.RaiseEndSorting();
             };
             dgv.ColumnWidthChanged += (s, e) => { if (!syncing && e.Column.Tag is GridColumn c && !CView.OptionsView.ColumnAutoWidth) c.SetWidthCore(e.Column.Width); };
             dgv.RowHeaderMouseClick += (s, e) => { int h = HandleAt(e.RowIndex); if (View != null && View.IsGroupRow(h)) View.SetRowExpanded(h, !View.GetRowExpanded(h)); };
             dgv.CellMouseClick += (s, e) =>
             {
-                var v = View; int h = HandleAt(e.RowIndex);
-                if (v != null && e.RowIndex >= 0 && v.IsGroupRow(h) && e.ColumnIndex >= 0 && (e.Clicks > 1 || dgv.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).X + e.X < (dgv.RowHeadersVisible ? dgv.RowHeadersWidth : 0) + 16 * (v.GetRowLevel(h) + 1))) v.SetRowExpanded(h, !v.GetRowExpanded(h));
+                var v = View; int h = HandleAt(e.RowIndex); var col = ColumnAt(e.ColumnIndex);
+                if (v == null || e.RowIndex < 0) return;
+                var me = new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, 0);
+                if (v.IsGroupRow(h) && e.ColumnIndex >= 0 && (e.Clicks > 1 || dgv.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).X + e.X < (dgv.RowHeadersVisible ? dgv.RowHeadersWidth : 0) + 16 * (v.GetRowLevel(h) + 1))) { v.SetRowExpanded(h, !v.GetRowExpanded(h)); return; }
+                v.RaiseRowClick(new RowClickEventArgs(me, h));
+                if (col != null) v.RaiseRowCellClick(new RowCellClickEventArgs(me, h, col, v.GetRowCellValue(h, col)));
             };
             dgv.MouseDown += (s, e) => { mainView?.RaiseMouseDown(Convert(e)); };
             dgv.MouseUp += (s, e) => { mainView?.RaiseMouseUp(Convert(e)); };
             dgv.MouseMove += (s, e) => { mainView?.RaiseMouseMove(Convert(e)); ToolTipController?.OnMouseMove(this, null, Convert(e).Location); };
+            dgv.MouseWheel += (s, e) => mainView?.RaiseMouseWheel(Convert(e));
+            dgv.MouseEnter += (s, e) => mainView?.RaiseMouseEnter(e);
+            dgv.MouseLeave += (s, e) => mainView?.RaiseMouseLeave(e);
             dgv.MouseClick += (s, e) => { mainView?.RaiseClick(new DXMouseEventArgs(Convert(e))); OnClick(e); };
             dgv.MouseDoubleClick += (s, e) => { mainView?.RaiseDoubleClick(new DXMouseEventArgs(Convert(e))); OnDoubleClick(e); OnMouseDoubleClick(Convert(e)); };
             dgv.KeyDown += (s, e) =>
             {
                 ProcessGridKey?.Invoke(this, e);
+                if (!e.Handled) mainView?.RaiseKeyDown(e);
                 if (!e.Handled) OnKeyDown(e);
                 var v = View;
                 if (!e.Handled && v != null && v.IsGroupRow(v.FocusedRowHandle) && (e.KeyCode == Keys.Right || e.KeyCode == Keys.Left || e.KeyCode == Keys.Add || e.KeyCode == Keys.Subtract)) { v.SetRowExpanded(v.FocusedRowHandle, e.KeyCode == Keys.Right || e.KeyCode == Keys.Add); e.Handled = true; }
             };
-            dgv.KeyUp += (s, e) => OnKeyUp(e);
+            dgv.KeyUp += (s, e) => { mainView?.RaiseKeyUp(e); OnKeyUp(e); };
             dgv.KeyPress += (s, e) => { mainView?.RaiseKeyPress(e); OnKeyPress(e); };
+            dgv.GotFocus += (s, e) => mainView?.RaiseGotFocus();
+            dgv.LostFocus += (s, e) => mainView?.RaiseLostFocus();
             dgv.Scroll += (s, e) => { CloseActiveEditor(true); footer.Invalidate(); };
         }
         MouseEventArgs Convert(MouseEventArgs e) => new MouseEventArgs(e.Button, e.Clicks, e.X + dgv.Left, e.Y + dgv.Top, e.Delta);
@@ -468,6 +490,7 @@ namespace DevExpress.XtraGrid
             ed.Leave += (s, e) => { if (ActiveEditor == ed && !(ed is PopupBaseEdit p && p.IsPopupOpen)) CloseActiveEditor(true); };
             dgv.Controls.Add(ed);
             ed.Focus();
+            v.RaiseShownEditor();
             if (ed is PopupBaseEdit pe && ri is RepositoryItemPopupBase pp && (pp.TextEditStyle != TextEditStyles.Standard)) pe.ShowPopup();
         }
         internal bool CloseActiveEditor(bool post, bool hide = true)
@@ -489,6 +512,7 @@ namespace DevExpress.XtraGrid
             ed.ClosePopup();
             dgv.Controls.Remove(ed);
             ed.Dispose();
+            v?.RaiseHiddenEditor();
             return true;
         }
 
@@ -672,6 +696,7 @@ namespace DevExpress.XtraGrid
             };
             using (var dlg = new PrintPreviewDialog { Document = doc }) dlg.ShowDialog(FindForm());
         }
+        public void ShowPrintPreview() { PrintGrid(); }
         public void Print() { PrintGrid(); }
         public void ExportToXls(string path)
         {
@@ -689,6 +714,7 @@ namespace DevExpress.XtraGrid
             }
         }
         public void ExportToXls(string path, object options) { ExportToXls(path); }
+        public void ExportToXlsx(string path) { ExportToXls(path); }
         internal void SaveLayout(System.IO.Stream s)
         {
             using (var w = new System.IO.StreamWriter(s))

@@ -60,6 +60,7 @@ namespace DevExpress.XtraLayout
     {
         Control control;
         public LayoutControlItem() { }
+        public LayoutControlItem(LayoutControl layout, Control control) { ownerCore = layout; Control = control; }
         public Control Control { get => control; set { control = value; Owner?.PerformLayout(); } }
         public string ControlName => control?.Name;
         public Size TextSize { get; set; }
@@ -85,6 +86,12 @@ namespace DevExpress.XtraLayout
         }
     }
 
+    public partial class EmptySpaceItem : BaseLayoutItem
+    {
+        internal override int Measure(int width) => Size.Height > 0 ? Size.Height : 10;
+        internal override void Arrange(Rectangle r, List<(string, Rectangle, AppearanceObject)> captions) { bounds = r; }
+    }
+
     public partial class LayoutGroupItemCollection : Collection<BaseLayoutItem>
     {
         readonly LayoutControlGroup group;
@@ -106,7 +113,12 @@ namespace DevExpress.XtraLayout
         public bool Expanded { get; set; } = true;
         public ContentAlignment ContentImageAlignment { get; set; }
         public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
+        public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
+        public LayoutControlItem AddItem() { var i = new LayoutControlItem(); Items.Add(i); return i; }
         public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
+        public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Owner?.Controls.Add(control); Items.Add(i); return i; }
+        public LayoutControlGroup AddGroup() => AddGroup(new LayoutControlGroup());
+        public LayoutControlGroup AddGroup(string text) => AddGroup(new LayoutControlGroup { Text = text });
         public LayoutControlGroup AddGroup(LayoutControlGroup group) { Items.Add(group); return group; }
         bool ShowsCaption => GroupBordersVisible && TextVisible && Parent != null;
         int Header => ShowsCaption ? 22 : 0;
@@ -217,5 +229,7 @@ namespace DevExpress.XtraLayout
             }
             PerformLayout();
         }
+        public void SaveLayoutToXml(string path) { using (var f = File.Create(path)) SaveLayoutToStream(f); }
+        public void RestoreLayoutFromXml(string path) { using (var f = File.OpenRead(path)) RestoreLayoutFromStream(f); }
     }
 }

@@ -50,6 +50,7 @@ namespace DevExpress.XtraScheduler
         public DateTime End { get => allDay ? start.Date.AddDays(Math.Max(1, (end.Date - start.Date).Days)) : end; set => end = value; }
         public bool AllDay { get => allDay; set => allDay = value; }
         public int LabelId { get; set; }
+        public object StatusId { get; set; }
         public string Subject { get; set; }
         public string Description { get; set; }
         public string Location { get; set; }
@@ -78,6 +79,7 @@ namespace DevExpress.XtraScheduler
         public int Add(Resource r) { Items.Add(r); owner.Changed(); return Items.Count - 1; }
         public void Remove(Resource r) { Items.Remove(r); owner.Changed(); }
         public void Clear() { Items.Clear(); owner.Changed(); }
+        public Resource GetResourceById(object id) => Items.FirstOrDefault(r => Equals(r.Id, id));
     }
 
     public partial class SchedulerStorage : Component, ISupportInitialize
@@ -156,7 +158,8 @@ namespace DevExpress.XtraScheduler
         public SchedulerColorSchemaCollection ResourceColorSchemas { get; } = new SchedulerColorSchemaCollection();
         public SchedulerStorage Storage { get => storage; set { if (storage != null) storage.StorageChanged -= OnStorageChanged; storage = value; if (value != null) value.StorageChanged += OnStorageChanged; Invalidate(); } }
         void OnStorageChanged(object s, EventArgs e) { if (IsHandleCreated && InvokeRequired) BeginInvoke(new Action(Invalidate)); else Invalidate(); }
-        public DateTime Start { get => start; set { start = value.Date; Invalidate(); } }
+        public DateTime Start { get => start; set { start = value.Date; Invalidate(); VisibleIntervalChanged?.Invoke(this, EventArgs.Empty); } }
+        public event EventHandler VisibleIntervalChanged;
         internal readonly HashSet<object> hiddenResources = new HashSet<object>();
         public void BeginInit() { }
         public void EndInit() { Invalidate(); }

@@ -11,11 +11,16 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraTab
 {
+    public enum TabHeaderLocation { Top, Left, Right, Bottom }
     public enum ClosePageButtonShowMode { Default, InAllTabPageHeaders, InActiveTabPageHeader, InAllTabPagesAndTabControlHeader, InTabControlHeader, InActiveTabPageAndTabControlHeader, InActiveTabPageHeaderAndOnMouseHover }
+    public enum TabButtonShowMode { Default, Always, Never, WhenNeeded }
 
     public partial class PageAppearance
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
+        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
+        public AppearanceObject HeaderDisabled { get; } = new AppearanceObject();
+        public AppearanceObject HeaderHotTracked { get; } = new AppearanceObject();
         public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
@@ -25,11 +30,15 @@ namespace DevExpress.XtraTab
         public XtraTabPage() { Appearance.PageClient.Changed += (s, e) => { if (!Appearance.PageClient.BackColor.IsEmpty) BackColor = Appearance.PageClient.BackColor; }; UseVisualStyleBackColor = true; }
         public XtraTabPage(string text) : this() { Text = text; }
         internal XtraTabControl owner;
+        public XtraTabControl TabControl => owner;
         public PageAppearance Appearance { get; } = new PageAppearance();
         public bool PageVisible { get => pageVisible; set { pageVisible = value; owner?.SyncPages(); } }
         public bool PageEnabled { get => pageEnabled; set { pageEnabled = value; } }
         public Image Image { get; set; }
         public new int ImageIndex { get; set; } = -1;
+        public string Tooltip { get; set; }
+        public DefaultBoolean ShowCloseButton { get; set; }
+        public string TooltipTitle { get; set; }
     }
 
     public partial class XtraTabPageCollection : IEnumerable<XtraTabPage>
@@ -39,6 +48,7 @@ namespace DevExpress.XtraTab
         internal XtraTabPageCollection(XtraTabControl owner) { this.owner = owner; }
         public XtraTabPage this[int index] => pages[index];
         public int Count => pages.Count;
+        public XtraTabPage Add() => Add("");
         public XtraTabPage Add(string text) { var p = new XtraTabPage(text); Add(p); return p; }
         public void Add(XtraTabPage page) { Insert(pages.Count, page); }
         public void AddRange(XtraTabPage[] items) { foreach (var p in items) { p.owner = owner; pages.Add(p); } owner.SyncPages(); }
@@ -77,10 +87,14 @@ namespace DevExpress.XtraTab
             ControlAdded += (s, e) => { if (!syncingPages && e.Control is XtraTabPage p && !TabPages.Contains(p)) { p.owner = this; TabPages.Add(p); } };
         }
         public new XtraTabPageCollection TabPages { get; }
+        public PageAppearance AppearancePage { get; } = new PageAppearance();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public object Images { get; set; }
+        public TabHeaderLocation HeaderLocation { get => (TabHeaderLocation)(int)Alignment; set => Alignment = (TabAlignment)(int)value; }
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+        public TabButtonShowMode HeaderButtonsShowMode { get; set; }
+        public DefaultBoolean ShowTabHeader { get; set; }
         public DefaultBoolean MultiLine { get => base.Multiline ? DefaultBoolean.True : DefaultBoolean.False; set => base.Multiline = value == DefaultBoolean.True; }
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;

@@ -31,6 +31,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public object Tag { get; set; }
         public int ImageIndex { get; set; } = -1;
         public int SelectImageIndex { get; set; } = -1;
+        public int StateImageIndex { get; set; } = -1;
         public bool Checked { get; set; }
         public CheckState CheckState { get; set; }
         public bool Visible { get; set; } = true;
@@ -38,6 +39,11 @@ namespace DevExpress.XtraTreeList.Nodes
         public bool Focused => TreeList?.FocusedNode == this;
         public bool Expanded { get => expanded; set { if (expanded == value) return; expanded = value; TreeList?.Relayout(); } }
         public void ExpandAll() { expanded = true; foreach (TreeListNode n in Nodes) n.ExpandAll(); TreeList?.Relayout(); }
+        public void CollapseAll() { expanded = false; foreach (TreeListNode n in Nodes) n.CollapseAll(); TreeList?.Relayout(); }
+        public TreeListNode FirstNode => Nodes.Count > 0 ? Nodes[0] : null;
+        public TreeListNode LastNode => Nodes.Count > 0 ? Nodes[Nodes.Count - 1] : null;
+        public TreeListNode NextNode { get { var o = Owner; int i = o?.IndexOf(this) ?? -1; return i >= 0 && i + 1 < o.Count ? o[i + 1] : null; } }
+        public TreeListNode PrevNode { get { var o = Owner; int i = o?.IndexOf(this) ?? -1; return i > 0 ? o[i - 1] : null; } }
         public object this[object column] { get => GetValue(column); set => SetValue(column, value); }
         public object GetValue(object column)
         {
@@ -75,6 +81,10 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode this[int index] => list[index];
         public int Count => list.Count;
         public TreeListNode ParentNode => parent;
+        public TreeListNode FirstNode => list.FirstOrDefault();
+        public TreeListNode LastNode => list.LastOrDefault();
+        public TreeListNode Add(object nodeData) => owner.AppendNode(nodeData, parent);
+        public TreeListNode Add(params object[] nodeData) => owner.AppendNode(nodeData, parent);
         internal void AddCore(TreeListNode n) { list.Add(n); }
         public void Remove(TreeListNode node) { if (list.Remove(node)) owner.Relayout(); }
         public void RemoveAt(int index) { list.RemoveAt(index); owner.Relayout(); }
@@ -98,6 +108,7 @@ namespace DevExpress.XtraTreeList.Columns
         public bool AllowSize { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool FixedWidth { get; set; }
+        public bool ShowInCustomizationForm { get; set; } = true;
     }
     public partial class TreeListOptionsColumnFilter { public bool AllowFilter { get; set; } = true; }
 
@@ -121,6 +132,7 @@ namespace DevExpress.XtraTreeList.Columns
         public TreeListOptionsColumnFilter OptionsFilter { get; } = new TreeListOptionsColumnFilter();
         public SortOrder SortOrder { get; set; }
         public Data.UnboundColumnType UnboundType { get; set; }
+        public Type ColumnType { get; set; }
         public object Tag { get; set; }
         public int AbsoluteIndex => owner?.Columns.IndexOf(this) ?? -1;
         public void BestFit() { owner?.BestFitColumns(); }
@@ -131,7 +143,10 @@ namespace DevExpress.XtraTreeList.Columns
         readonly TreeList owner;
         internal TreeListColumnCollection(TreeList owner) { this.owner = owner; }
         public TreeListColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName) ?? this.FirstOrDefault(c => c.Name == fieldName);
+        public TreeListColumn ColumnByFieldName(string fieldName) => this[fieldName];
+        public TreeListColumn ColumnByName(string name) => this.FirstOrDefault(c => c.Name == name);
         public void AddRange(TreeListColumn[] cols) { foreach (var c in cols) Add(c); }
+        public TreeListColumn Add() { var c = new TreeListColumn(); Add(c); return c; }
         public TreeListColumn AddField(string fieldName) { var c = new TreeListColumn { FieldName = fieldName }; Add(c); return c; }
         public TreeListColumn AddVisible(string fieldName) { var c = AddField(fieldName); c.Visible = true; return c; }
         protected override void InsertItem(int index, TreeListColumn item) { item.owner = owner; base.InsertItem(index, item); owner.Relayout(true); }
@@ -155,12 +170,14 @@ namespace DevExpress.XtraTreeList
         public NodeEventArgs(TreeListNode node) { Node = node; }
         public TreeListNode Node { get; }
     }
+    public delegate void NodeEventHandler(object sender, NodeEventArgs e);
 
     public partial class CellValueChangedEventArgs : NodeEventArgs
     {
         public CellValueChangedEventArgs(TreeListColumn column, TreeListNode node, object value) : base(node) { Column = column; Value = value; }
         public TreeListColumn Column { get; }
         public object Value { get; }
+        public bool ChangedByUser { get; internal set; } = true;
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
@@ -180,9 +197,7 @@ namespace DevExpress.XtraTreeList
     }
     public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);
 
-    public partial class TreeListOptionsBehavior { public bool Editable { get; set; } = true; public bool ReadOnly { get; set; } }
-    public partial class TreeListOptionsSelection { public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceFocusedRow { get; set; } = true; public bool MultiSelect { get; set; } }
-    public partial class TreeListOptionsPrint { public bool UsePrintStyles { get; set; } = true; }
+    public partial class TreeListOptionsBehavior { public bool Editable { get; set; } = true; public bool ReadOnly { get; set; } public bool EnableFiltering { get; set; } public bool AutoNodeHeight { get; set; } = true; public bool PopulateServiceColumns { get; set; } }
     public partial class TreeListOptionsView
     {
         public bool ShowIndicator { get; set; } = true;
@@ -190,8 +205,15 @@ namespace DevExpress.XtraTreeList
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
         public bool AutoWidth { get; set; } = true;
+        public bool ShowCheckBoxes { get; set; }
+        public bool ShowRoot { get; set; } = true;
+        public bool ShowButtons { get; set; } = true;
+        public bool ShowSummaryFooter { get; set; }
+        public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
     }
+    public partial class TreeListOptionsSelection { public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceFocusedRow { get; set; } = true; public bool MultiSelect { get; set; } public bool InvertSelection { get; set; } }
+    public partial class TreeListOptionsPrint { public bool UsePrintStyles { get; set; } = true; public bool PrintTree { get; set; } = true; }
     public partial class HtmlTemplate { public string Template { get; set; } public string Styles { get; set; } }
 
     public partial class TreeList : UserControl, ISupportInitialize
@@ -253,6 +275,7 @@ namespace DevExpress.XtraTreeList
         public TreeListAppearanceCollection Appearance { get; } = new TreeListAppearanceCollection();
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public object SelectImageList { get; set; }
+        public object StateImageList { get; set; }
         public string KeyFieldName { get; set; } = "ID";
         public string ParentFieldName { get; set; } = "ParentID";
         public object RootValue { get; set; } = 0;
@@ -262,6 +285,8 @@ namespace DevExpress.XtraTreeList
         public event CellValueChangedEventHandler CellValueChanged;
         public event CellValueChangedEventHandler CellValueChanging;
         public event CustomDrawNodeCellEventHandler CustomDrawNodeCell;
+        public event NodeEventHandler AfterExpand;
+        public event NodeEventHandler AfterCollapse;
 
         public TreeListNode FocusedNode
         {
@@ -278,6 +303,8 @@ namespace DevExpress.XtraTreeList
         public void SetFocusedNode(TreeListNode node) { FocusedNode = node; }
         public TreeListColumn FocusedColumn { get => dgv.CurrentCell == null ? null : ColAt(dgv.CurrentCell.ColumnIndex); set { int i = shownCols.IndexOf(value); if (i >= 0 && dgv.CurrentCell != null) dgv.CurrentCell = dgv[i, dgv.CurrentCell.RowIndex]; } }
         public TreeListNode AppendNode(object nodeData, int parentNodeId) => AppendNode(nodeData, FindNodeByID(parentNodeId));
+        public TreeListNode AppendNode(object nodeData, int parentNodeId, object tag) { var n = AppendNode(nodeData, parentNodeId); n.Tag = tag; return n; }
+        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag) { var n = AppendNode(nodeData, parentNode); n.Tag = tag; return n; }
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
         {
             var n = new TreeListNode(this, parentNode, nextId++);
@@ -289,6 +316,7 @@ namespace DevExpress.XtraTreeList
             return n;
         }
         public TreeListNode FindNodeByID(int id) => All().FirstOrDefault(n => n.Id == id);
+        public TreeListNode FindNodeByKeyID(object key) => All().FirstOrDefault(n => Equals(GetRowValue(n.dataRow, KeyFieldName)?.ToString(), key?.ToString()));
         public TreeListNode FindNodeByFieldValue(string fieldName, object value) => All().FirstOrDefault(n => { var v = n.dataRow != null ? GetRowValue(n.dataRow, fieldName) : n.GetValue(fieldName); return Equals(v, value) || v != null && value != null && v.ToString() == value.ToString(); });
         internal IEnumerable<TreeListNode> All() { IEnumerable<TreeListNode> Walk(TreeListNodes ns) => ns.SelectMany(n => new[] { n }.Concat(Walk(n.Nodes))); return Walk(Nodes); }
         public void DeleteNode(TreeListNode node) { if (node == null) return; if (node == focused || All().Contains(focused) && IsDescendant(focused, node)) FocusedNode = null; node.Owner?.Remove(node); }
@@ -301,12 +329,15 @@ namespace DevExpress.XtraTreeList
         public void BeginInit() { initCount++; }
         public void EndInit() { if (--initCount <= 0) { initCount = 0; Relayout(true); } }
         public void ExpandAll() { foreach (var n in All()) n.Expanded = true; }
+        public void CollapseAll() { foreach (var n in All()) n.Expanded = false; }
         public void RefreshDataSource() { LoadData(); }
         public void RefreshNode(TreeListNode node) { int i = shown.IndexOf(node); if (i >= 0 && i < dgv.RowCount) dgv.InvalidateRow(i); }
         public void RefreshCell(TreeListNode node, TreeListColumn column) { RefreshNode(node); }
         public void PostEditor() { if (dgv.IsCurrentCellInEditMode) dgv.EndEdit(); }
         public void CloseEditor() { PostEditor(); }
         public void BestFitColumns() { for (int i = 0; i < dgv.Columns.Count; i++) dgv.AutoResizeColumn(i, DataGridViewAutoSizeColumnMode.AllCells); }
+        public object GetDataRecordByNode(TreeListNode node) => node?.dataRow;
+        public int GetNodeIndex(TreeListNode node) => node?.Owner?.IndexOf(node) ?? -1;
 
         internal TreeListColumn ResolveColumn(object column) => column as TreeListColumn ?? (column is string s ? Columns[s] : column is int i && i >= 0 && i < Columns.Count ? Columns[i] : null);
         internal object GetRowValue(object row, string field)

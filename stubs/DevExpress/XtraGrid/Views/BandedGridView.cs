@@ -16,6 +16,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public bool ShowCaption { get; set; } = true;
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
+        public bool AllowHotTrack { get; set; } = true;
         public bool FixedWidth { get; set; }
     }
 
@@ -58,6 +59,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public void AddRange(BandedGridColumn[] cols) { foreach (var c in cols) Add(c); }
         protected override void InsertItem(int index, BandedGridColumn item) { item.OwnerBand?.Columns.Remove(item); base.InsertItem(index, item); item.ownerBand = band; band.View?.OnColumnsChanged(); }
         protected override void RemoveItem(int index) { this[index].ownerBand = null; base.RemoveItem(index); band.View?.OnColumnsChanged(); }
+        public void MoveTo(int index, BandedGridColumn column) { Remove(column); Insert(Math.Min(index, Count), column); }
     }
 
     public partial class GridBandCollection : Collection<GridBand>
@@ -67,6 +69,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public GridBand this[string name] => this.FirstOrDefault(b => b.Name == name || b.Caption == name);
         public void AddRange(GridBand[] bands) { foreach (var b in bands) Add(b); }
         public GridBand AddBand(string caption) { var b = new GridBand { Caption = caption }; Add(b); return b; }
+        public int VisibleBandCount => this.Count(b => b.Visible);
+        public GridBand FirstVisibleBand => this.FirstOrDefault(b => b.Visible);
         protected override void InsertItem(int index, GridBand item) { item.view = view; item.ParentBand = parent; base.InsertItem(index, item); (view ?? parent?.View)?.OnColumnsChanged(); }
         protected override void RemoveItem(int index) { this[index].view = null; base.RemoveItem(index); (view ?? parent?.View)?.OnColumnsChanged(); }
         protected override void ClearItems() { foreach (var b in this) b.view = null; base.ClearItems(); (view ?? parent?.View)?.OnColumnsChanged(); }
@@ -78,6 +82,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public GridBand OwnerBand { get => ownerBand; set { if (value == ownerBand) return; ownerBand?.Columns.Remove(this); value?.Columns.Add(this); } }
         public int RowIndex { get; set; }
         public int RowCount { get; set; } = 1;
+        public int ColVIndex { get; set; }
+        public bool AutoFillDown { get; set; }
     }
 
     public partial class BandedGridColumnCollection : GridColumnCollection
@@ -85,6 +91,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public BandedGridColumnCollection(BandedGridView view) : base(view) { }
         public new BandedGridColumn this[int index] => (BandedGridColumn)base[index];
         public new BandedGridColumn this[string fieldName] => base[fieldName] as BandedGridColumn;
+        public new BandedGridColumn ColumnByFieldName(string fieldName) => base[fieldName] as BandedGridColumn;
         public void AddRange(BandedGridColumn[] columns) { foreach (var c in columns) Add(c); }
     }
 
@@ -96,6 +103,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public new BandedGridColumnCollection Columns => (BandedGridColumnCollection)base.Columns;
         protected override GridColumnCollection CreateColumnCollection() => new BandedGridColumnCollection(this);
         internal override List<GridColumn> DisplayColumns() => Bands.Count == 0 ? base.DisplayColumns() : VisibleLeafBands().SelectMany(b => b.Columns.Where(c => c.Visible && base.Columns.Contains(c)).OrderBy(c => c.VisibleIndex)).Cast<GridColumn>().ToList();
+        public int BandPanelRowHeight { get; set; } = -1;
+        public int MinBandPanelRowCount { get; set; } = 1;
         internal IEnumerable<GridBand> VisibleLeafBands()
         {
             IEnumerable<GridBand> Walk(IEnumerable<GridBand> bs) => bs.Where(b => b.Visible).SelectMany(b => b.Children.Count > 0 ? Walk(b.Children) : new[] { b });
@@ -111,6 +120,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public new DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
     }
 
+    public partial class AdvBandedGridView : BandedGridView { }
 }
 
 namespace DevExpress.XtraGrid.Views.BandedGrid.ViewInfo

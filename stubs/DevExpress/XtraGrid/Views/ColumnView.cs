@@ -25,26 +25,52 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void SetGridCore(GridControl g) { grid = g; }
         public string Name { get; set; }
         public object Tag { get; set; }
+        public string ViewCaption { get; set; }
         public object DataSource => grid?.ResolvedList;
+        public bool IsFocusedView => grid != null && grid.FocusedView == this;
         public event EventHandler Click;
         public event EventHandler DoubleClick;
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseUp;
         public event MouseEventHandler MouseMove;
+        public event MouseEventHandler MouseWheel;
+        public event EventHandler MouseEnter;
+        public event EventHandler MouseLeave;
+        public event KeyEventHandler KeyDown;
+        public event KeyEventHandler KeyUp;
         public event KeyPressEventHandler KeyPress;
+        public event EventHandler GotFocus;
+        public event EventHandler LostFocus;
+        public event EventHandler Layout;
+        public event EventHandler DataSourceChanged;
         internal void RaiseClick(EventArgs e) { Click?.Invoke(this, e); }
         internal void RaiseDoubleClick(EventArgs e) { DoubleClick?.Invoke(this, e); }
         internal void RaiseMouseDown(MouseEventArgs e) { MouseDown?.Invoke(this, e); }
         internal void RaiseMouseUp(MouseEventArgs e) { MouseUp?.Invoke(this, e); }
         internal void RaiseMouseMove(MouseEventArgs e) { MouseMove?.Invoke(this, e); }
+        internal void RaiseMouseWheel(MouseEventArgs e) { MouseWheel?.Invoke(this, e); }
+        internal void RaiseMouseEnter(EventArgs e) { MouseEnter?.Invoke(this, e); }
+        internal void RaiseMouseLeave(EventArgs e) { MouseLeave?.Invoke(this, e); }
+        internal void RaiseKeyDown(KeyEventArgs e) { KeyDown?.Invoke(this, e); }
+        internal void RaiseKeyUp(KeyEventArgs e) { KeyUp?.Invoke(this, e); }
         internal void RaiseKeyPress(KeyPressEventArgs e) { KeyPress?.Invoke(this, e); }
+        internal void RaiseGotFocus() { GotFocus?.Invoke(this, EventArgs.Empty); }
+        internal void RaiseLostFocus() { LostFocus?.Invoke(this, EventArgs.Empty); }
+        internal void RaiseDataSourceChanged() { DataSourceChanged?.Invoke(this, EventArgs.Empty); }
+        protected void RaiseLayout() { Layout?.Invoke(this, EventArgs.Empty); }
         public void BeginInit() { initCount++; }
         public void EndInit() { if (--initCount <= 0) { initCount = 0; OnEndInit(); } }
         public virtual void BeginUpdate() { initCount++; }
         public virtual void EndUpdate() { EndInit(); }
+        public void BeginDataUpdate() { BeginUpdate(); }
+        public void EndDataUpdate() { EndUpdate(); }
         protected virtual void OnEndInit() { }
         internal protected virtual void OnDataSourceChanged(bool replaced) { }
         public virtual void CloseEditor() { grid?.CloseActiveEditor(true); }
+        public virtual bool PostEditor() => grid?.CloseActiveEditor(true, false) ?? true;
+        public virtual void HideEditor() { grid?.CloseActiveEditor(false); }
+        public virtual void ShowEditor() { }
+        public BaseEdit ActiveEditor => grid?.ActiveEditor;
         public virtual void LayoutChanged() { grid?.RequestLayout(true); }
         public virtual void Invalidate() { grid?.InvalidateGrid(); }
         public virtual void RefreshData() { }
@@ -57,8 +83,15 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AutoExpandAllGroups { get; set; }
+        public bool AllowIncrementalSearch { get; set; }
+        public bool FocusLeaveOnTab { get; set; }
+        public bool ImmediateUpdateRowPosition { get; set; } = true;
         public bool AutoPopulateColumns { get; set; } = true;
+        public bool AllowAddRows { get; set; }
+        public bool AllowDeleteRows { get; set; }
         public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
+        public EditorShowMode EditorShowMode { get; set; }
+        public bool AutoSelectAllInEditor { get; set; } = true;
     }
     public partial class ColumnViewOptionsSelection
     {
@@ -67,6 +100,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool EnableAppearanceHideSelection { get; set; } = true;
         public Grid.GridMultiSelectMode MultiSelectMode { get; set; }
+        public bool InvertSelection { get; set; }
+        public bool UseIndicatorForSelection { get; set; } = true;
+        public bool ShowCheckBoxSelectorInColumnHeader { get; set; }
     }
     public partial class ColumnViewOptionsView
     {
@@ -78,14 +114,23 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ColumnAutoWidth { get; set; } = true;
         public bool AutoWidth { get => ColumnAutoWidth; set => ColumnAutoWidth = value; }
         public bool ShowFooter { get; set; }
+        public bool ShowGroupedColumns { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public bool AllowCellMerge { get; set; }
         public bool AllowHtmlDrawHeaders { get; set; }
+        public bool AllowHtmlDrawGroups { get; set; } = true;
+        public bool RowAutoHeight { get; set; }
+        public bool ColumnHeaderAutoHeight { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowDetailButtons { get; set; } = true;
+        public bool ShowPreview { get; set; }
+        public bool ShowViewCaption { get; set; }
         public bool ShowBands { get; set; } = true;
         public bool ShowColumns { get => ShowColumnHeaders; set => ShowColumnHeaders = value; }
         public Grid.NewItemRowPosition NewItemRowPosition { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public DefaultBoolean ShowButtonMode { get; set; }
         public DefaultBoolean EnableAppearanceFocusedCell { get; set; }
     }
     public partial class ColumnViewOptionsCustomization
@@ -95,19 +140,31 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowFilter { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
         public bool AllowSort { get; set; } = true;
+        public bool AllowQuickHideColumns { get; set; } = true;
+        public bool AllowRowSizing { get; set; }
+        public bool AllowBandMoving { get; set; } = true;
+        public bool AllowBandResizing { get; set; } = true;
     }
     public partial class ColumnViewOptionsMenu
     {
         public bool EnableColumnMenu { get; set; } = true;
         public bool EnableGroupPanelMenu { get; set; } = true;
+        public bool EnableFooterMenu { get; set; } = true;
+        public bool ShowGroupSummaryEditorItem { get; set; }
     }
     public partial class ColumnViewOptionsPrint
     {
         public bool AutoWidth { get; set; } = true;
         public bool UsePrintStyles { get; set; } = true;
+        public bool PrintHeader { get; set; } = true;
+        public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
     }
     public partial class ColumnViewOptionsEditForm { public int PopupEditFormWidth { get; set; } = 600; }
+    public partial class ColumnViewOptionsFilter { public bool AllowFilterEditor { get; set; } = true; public bool AllowMRUFilterList { get; set; } = true; }
+    public partial class ColumnViewOptionsFind { public bool AlwaysVisible { get; set; } public bool AllowFindPanel { get; set; } = true; }
+    public partial class ColumnViewOptionsDetail { public bool EnableMasterViewMode { get; set; } = true; public bool ShowDetailTabs { get; set; } = true; }
+    public partial class ColumnViewOptionsLayout { public bool StoreAllOptions { get; set; } }
 
     public partial class ColumnView : BaseView
     {
@@ -138,6 +195,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnViewOptionsMenu OptionsMenu { get; } = new ColumnViewOptionsMenu();
         public ColumnViewOptionsPrint OptionsPrint { get; } = new ColumnViewOptionsPrint();
         public ColumnViewOptionsEditForm OptionsEditForm { get; } = new ColumnViewOptionsEditForm();
+        public ColumnViewOptionsFilter OptionsFilter { get; } = new ColumnViewOptionsFilter();
+        public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
+        public ColumnViewOptionsDetail OptionsDetail { get; } = new ColumnViewOptionsDetail();
+        public ColumnViewOptionsLayout OptionsLayout { get; } = new ColumnViewOptionsLayout();
+        public string ActiveFilterString { get; set; } = "";
+        public bool ActiveFilterEnabled { get; set; } = true;
         public object Images { get; set; }
         public Rectangle CustomizationFormBounds { get; set; }
 
@@ -146,8 +209,19 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CellValueChangedEventHandler CellValueChanged;
         public event CellValueChangedEventHandler CellValueChanging;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event InvalidValueExceptionEventHandler InvalidValueException;
+        public event CancelEventHandler ShowingEditor;
+        public event EventHandler ShownEditor;
+        public event EventHandler HiddenEditor;
+        public event EventHandler SelectionChanged;
+        public event EventHandler RowCountChanged;
+        public event ValidateRowEventHandler ValidateRow;
+        public event InitNewRowEventHandler InitNewRow;
+        public event RowEventHandler RowUpdated;
+        public event EventHandler ColumnFilterChanged;
+        public event EventHandler EndSorting;
 
         protected override void OnEndInit() { dataDirty = true; LayoutChanged(); }
         internal void OnColumnsChanged() { if (initCount == 0) GridControl?.RequestLayout(true); }
@@ -160,6 +234,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (list != null && Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
             dataDirty = true;
             EnsureData(replaced);
+            RaiseDataSourceChanged();
             GridControl?.RequestLayout(replaced);
         }
         public override void RefreshData() { dataDirty = true; EnsureData(); GridControl?.RequestLayout(false); }
@@ -198,6 +273,7 @@ namespace DevExpress.XtraGrid.Views.Base
             dataDirty = false;
             int oldCount = order.Count;
             BuildOrder();
+            if (oldCount != order.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
             int target = focusedHandle;
             if (order.Count == 0) target = GridControl.InvalidRowHandle;
             else if (replaced || target < 0 && !IsGroupRow(target) || target >= order.Count) target = replaced || target < 0 ? FirstHandle() : order.Count - 1;
@@ -234,21 +310,27 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public virtual int RowCount { get { EnsureData(); return order.Count; } }
+        public int DataRowCount => RowCount;
         public virtual bool IsDataRow(int rowHandle) { EnsureData(); return rowHandle >= 0 && rowHandle < order.Count; }
         public virtual bool IsGroupRow(int rowHandle) => false;
         public bool IsValidRowHandle(int rowHandle) => IsDataRow(rowHandle) || IsGroupRow(rowHandle);
+        public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
         public int GetDataSourceRowIndex(int rowHandle) => IsDataRow(rowHandle) ? order[rowHandle] : GridControl.InvalidRowHandle;
         public int GetRowHandle(int dataSourceIndex) { EnsureData(); int i = order.IndexOf(dataSourceIndex); return i >= 0 ? i : GridControl.InvalidRowHandle; }
         public int GetFocusedDataSourceRowIndex() => GetDataSourceRowIndex(FocusedRowHandle);
+        public int GetVisibleIndex(int rowHandle) => rowHandle;
+        public int GetVisibleRowHandle(int visibleIndex) => visibleIndex;
         public virtual object GetRow(int rowHandle) => IsDataRow(rowHandle) ? list[order[rowHandle]] : null;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row ?? GetRow(rowHandle) as DataRow;
+        public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
         internal object GetListValue(int listIndex, GridColumn col)
         {
             if (list == null || listIndex < 0 || listIndex >= list.Count || col == null) return null;
             var row = list[listIndex];
             var pd = Prop(row, col.FieldName);
             if (pd != null) return pd.GetValue(row);
+            if (CustomUnboundColumnData != null) { var e = new CustomColumnDataEventArgs(col, listIndex, row, null, true); CustomUnboundColumnData(this, e); return e.Value; }
             return unbound.TryGetValue((listIndex, col), out var v) ? v : null;
         }
         public object GetRowCellValue(int rowHandle, GridColumn column) => IsDataRow(rowHandle) ? GetListValue(order[rowHandle], column) : IsGroupRow(rowHandle) ? GetGroupRowValue(rowHandle, column) : null;
@@ -257,8 +339,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual object GetGroupRowValue(int rowHandle, GridColumn column) => null;
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
+        public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName) => GetListValue(listSourceRowIndex, ColumnFor(fieldName));
+        public object GetListSourceRowCellValue(int listSourceRowIndex, GridColumn column) => GetListValue(listSourceRowIndex, column);
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) => GetDisplayText(rowHandle, column, GetRowCellValue(rowHandle, column));
         public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, ColumnFor(fieldName));
+        public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(FocusedRowHandle, column);
+        public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(FocusedRowHandle, fieldName);
         internal string GetDisplayText(int rowHandle, GridColumn col, object value)
         {
             string text;
@@ -287,12 +373,17 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (pd.IsReadOnly) return;
                 pd.SetValue(row, ConvertTo(value, pd.PropertyType));
             }
+            else if (CustomUnboundColumnData != null) CustomUnboundColumnData(this, new CustomColumnDataEventArgs(column, li, row, value, false));
             else unbound[(li, column)] = value;
             (row as DataRowView)?.EndEdit();
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+            RowUpdated?.Invoke(this, new RowEventArgs(rowHandle));
             GridControl?.RefreshRowDisplay(rowHandle);
         }
         public void SetRowCellValue(int rowHandle, string fieldName, object value) { SetRowCellValue(rowHandle, ColumnFor(fieldName), value); }
+        public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(FocusedRowHandle, column, value); }
+        public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(FocusedRowHandle, fieldName, value); }
+        public object FocusedValue => GetFocusedRowCellValue(FocusedColumn);
         internal static object ConvertTo(object value, Type t)
         {
             if (value == null || value is DBNull) return t.IsValueType && Nullable.GetUnderlyingType(t) == null ? (value is DBNull && t == typeof(object) ? value : Activator.CreateInstance(t)) : (t == typeof(object) ? value : null);
@@ -327,7 +418,9 @@ namespace DevExpress.XtraGrid.Views.Base
             if (raisingFocus) return;
             raisingFocus = true;
             try { FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev == handle ? GridControl.InvalidRowHandle : prev, handle)); }
-            finally { raisingFocus = false; }        }
+            finally { raisingFocus = false; }
+            SelectionChanged?.Invoke(this, EventArgs.Empty);
+        }
         public GridColumn FocusedColumn
         {
             get => focusedColumn;
@@ -336,7 +429,11 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void SetFocusedColumnCore(GridColumn col) { FocusedColumn = col; }
         public GridColumnReadOnlyCollection VisibleColumns => new GridColumnReadOnlyCollection(Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList());
 
+        public void MoveFirst() { FocusedRowHandle = 0; }
+        public void MoveLast() { FocusedRowHandle = RowCount - 1; }
         public void MoveNext() { if (FocusedRowHandle < RowCount - 1) FocusedRowHandle = FocusedRowHandle + 1; }
+        public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle = FocusedRowHandle - 1; }
+        public void MoveBy(int delta) { FocusedRowHandle = Math.Max(0, Math.Min(RowCount - 1, FocusedRowHandle + delta)); }
 
         readonly HashSet<int> selected = new HashSet<int>();
         internal bool selectionFromGrid;
@@ -350,8 +447,15 @@ namespace DevExpress.XtraGrid.Views.Base
         public int SelectedRowsCount => GetSelectedRows().Length;
         internal void SetSelectionCore(IEnumerable<int> handles) { selected.Clear(); foreach (var h in handles) selected.Add(h); }
         internal bool IsSelectedCore(int h) => selected.Contains(h);
+        public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
+        public void SelectRow(int rowHandle) { GridControl?.ReadSelection(); if (!OptionsSelection.MultiSelect) FocusedRowHandle = rowHandle; else if (IsValidRowHandle(rowHandle)) { selected.Add(rowHandle); SelectionDone(); } }
+        public void UnselectRow(int rowHandle) { GridControl?.ReadSelection(); if (selected.Remove(rowHandle)) SelectionDone(); }
+        public void SelectRange(int start, int end) { GridControl?.ReadSelection(); for (int i = Math.Min(start, end); i <= Math.Max(start, end); i++) if (IsValidRowHandle(i)) selected.Add(i); SelectionDone(); }
         public void SelectAll() { EnsureData(); selected.Clear(); for (int i = 0; i < order.Count; i++) selected.Add(i); SelectionDone(); }
-        void SelectionDone() { GridControl?.WriteSelection(); }
+        public void ClearSelection() { selected.Clear(); SelectionDone(); }
+        public void SelectCell(int rowHandle, GridColumn column) { SelectRow(rowHandle); }
+        void SelectionDone() { GridControl?.WriteSelection(); SelectionChanged?.Invoke(this, EventArgs.Empty); }
+        internal void RaiseSelectionChanged() { SelectionChanged?.Invoke(this, EventArgs.Empty); }
 
         public void DeleteRow(int rowHandle)
         {
@@ -360,6 +464,7 @@ namespace DevExpress.XtraGrid.Views.Base
             unbound.Clear();
             OnDataChanged();
         }
+        public void DeleteSelectedRows() { foreach (var h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h); }
         public virtual void AddNewRow()
         {
             if (list == null || list.IsReadOnly || list.IsFixedSize) return;
@@ -371,9 +476,26 @@ namespace DevExpress.XtraGrid.Views.Base
                 list.Add(Activator.CreateInstance(t));
             }
             OnDataChanged();
-            FocusedRowHandle = GetRowHandle(list.Count - 1);
+            int h = GetRowHandle(list.Count - 1);
+            FocusedRowHandle = h;
+            InitNewRow?.Invoke(this, new InitNewRowEventArgs(h));
+        }
+        public bool UpdateCurrentRow()
+        {
+            if (!PostEditor()) return false;
+            if (ValidateRow == null || !IsDataRow(FocusedRowHandle)) return true;
+            var e = new ValidateRowEventArgs(FocusedRowHandle, GetFocusedRow());
+            ValidateRow(this, e);
+            return e.Valid;
         }
 
+        public object EditingValue { get => ActiveEditor?.EditValue; set { if (ActiveEditor != null) ActiveEditor.EditValue = value; } }
+        public bool IsEditing => ActiveEditor != null || GridControl?.IsNativeEditing == true;
+        public override void ShowEditor() { GridControl?.ShowEditorAt(FocusedRowHandle, FocusedColumn); }
+        public void CancelUpdateCurrentRow() { HideEditor(); }
+        internal bool RaiseShowingEditor() { var e = new CancelEventArgs(); ShowingEditor?.Invoke(this, e); return !e.Cancel; }
+        internal void RaiseShownEditor() { ShownEditor?.Invoke(this, EventArgs.Empty); }
+        internal void RaiseHiddenEditor() { HiddenEditor?.Invoke(this, EventArgs.Empty); }
         internal bool ValidateEditorValue(ref object value, out string error)
         {
             error = null;
@@ -396,11 +518,17 @@ namespace DevExpress.XtraGrid.Views.Base
             if (string.IsNullOrEmpty(errorText)) columnErrors.Remove(key); else columnErrors[key] = errorText;
             GridControl?.ShowCellError(FocusedRowHandle, column, errorText);
         }
+        public string GetColumnError(GridColumn column) => columnErrors.TryGetValue((FocusedRowHandle, column), out var t) ? t : "";
         public void ClearColumnErrors() { foreach (var k in columnErrors.Keys.ToList()) GridControl?.ShowCellError(k.Item1, k.Item2, null); columnErrors.Clear(); }
         public bool HasColumnErrors => columnErrors.Count > 0;
 
         public void RefreshRow(int rowHandle) { GridControl?.RefreshRowDisplay(rowHandle); }
         public void RefreshRowCell(int rowHandle, GridColumn column) { GridControl?.RefreshRowDisplay(rowHandle); }
+        public void InvalidateRow(int rowHandle) { RefreshRow(rowHandle); }
+        public void InvalidateRowCell(int rowHandle, GridColumn column) { RefreshRow(rowHandle); }
+        public void ClearSorting() { SortInfo.Clear(); foreach (var c in Columns) c.SortOrder = ColumnSortOrder.None; }
+        public void ClearColumnsFilter() { ActiveFilterString = ""; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
+        internal void RaiseEndSorting() { EndSorting?.Invoke(this, EventArgs.Empty); }
         public void BestFitColumns() { GridControl?.BestFit(null); }
         internal void BestFitColumn(GridColumn c) { GridControl?.BestFit(c); }
         public void CopyToClipboard()
@@ -412,6 +540,9 @@ namespace DevExpress.XtraGrid.Views.Base
             if (sb.Length > 0) try { Clipboard.SetText(sb.ToString()); } catch (Exception) { }
         }
         public void ExportToXls(string path) { GridControl?.ExportToXls(path); }
+        public void ExportToXlsx(string path) { GridControl?.ExportToXls(path); }
+        public void SaveLayoutToXml(string path) { GridControl?.SaveLayout(new System.IO.FileStream(path, System.IO.FileMode.Create)); }
+        public void RestoreLayoutFromXml(string path) { if (System.IO.File.Exists(path)) GridControl?.RestoreLayout(new System.IO.FileStream(path, System.IO.FileMode.Open)); }
         public void SaveLayoutToStream(System.IO.Stream s) { GridControl?.SaveLayout(s); }
         public void RestoreLayoutFromStream(System.IO.Stream s) { GridControl?.RestoreLayout(s); }
     }

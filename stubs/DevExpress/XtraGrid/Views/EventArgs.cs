@@ -43,12 +43,14 @@ namespace DevExpress.XtraGrid.Views.Base
         public Rectangle Bounds { get; }
         public AppearanceObject Appearance { get; }
         public bool Handled { get; set; }
+        public void DefaultDraw() { Appearance.FillRectangle(Graphics, Bounds); }
     }
     public partial class CustomDrawObjectEventArgs : CustomDrawEventArgs
     {
         public CustomDrawObjectEventArgs(Graphics graphics, Rectangle bounds, AppearanceObject appearance, object info) : base(graphics, bounds, appearance) { Info = info; }
         public object Info { get; }
     }
+    public delegate void CustomDrawObjectEventHandler(object sender, CustomDrawObjectEventArgs e);
 
     public partial class RowObjectCustomDrawEventArgs : CustomDrawObjectEventArgs
     {
@@ -78,8 +80,45 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Value { get; }
         public string DisplayText { get; set; }
         public int ListSourceRowIndex { get; }
+        public bool IsForGroupRow => GroupRowHandle < 0;
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+
+    public partial class CustomColumnDataEventArgs : EventArgs
+    {
+        public CustomColumnDataEventArgs(GridColumn column, int listSourceRowIndex, object row, object value, bool isGet) { Column = column; ListSourceRowIndex = listSourceRowIndex; Row = row; Value = value; IsGetData = isGet; }
+        public GridColumn Column { get; }
+        public int ListSourceRowIndex { get; }
+        public object Row { get; }
+        public object Value { get; set; }
+        public bool IsGetData { get; }
+        public bool IsSetData => !IsGetData;
+    }
+    public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
+
+    public partial class ValidateRowEventArgs : EventArgs
+    {
+        public ValidateRowEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+        public int RowHandle { get; }
+        public object Row { get; }
+        public bool Valid { get; set; } = true;
+        public string ErrorText { get; set; }
+    }
+    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
+
+    public partial class InitNewRowEventArgs : EventArgs
+    {
+        public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+    }
+    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
+
+    public partial class RowEventArgs : EventArgs
+    {
+        public RowEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+    }
+    public delegate void RowEventHandler(object sender, RowEventArgs e);
 
     public partial class CellToolTipInfo
     {
@@ -92,6 +131,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public enum ScrollVisibility { Auto, Always, Never }
     public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid
@@ -104,6 +144,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
+        public bool HighPriority { get; set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
@@ -144,8 +185,26 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
 
+    public partial class RowClickEventArgs : DXMouseEventArgs
+    {
+        public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+        public GridHitInfo HitInfo { get; internal set; }
+    }
+    public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
+
+    public partial class RowCellClickEventArgs : DXMouseEventArgs
+    {
+        public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column, object cellValue) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; Column = column; CellValue = cellValue; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object CellValue { get; }
+    }
+    public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
+
     public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
     public enum NewItemRowPosition { None, Top, Bottom }
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
     [Flags] public enum ScrollStyleFlags { None = 0, LiveVertScroll = 1, LiveHorzScroll = 2 }
+    public enum GridGroupPanelMode { Default }
 }
