@@ -43,25 +43,6 @@ namespace Ats.Model.Blender
         public string DtsrSn { get; set; }
         public string OfrGrpgId { get; set; }
     }
-    public partial class FwdSwapExpand
-    {
-        public decimal? BuyPntdif { get; set; }
-        public string CalcuMethods { get; set; }
-        public string CanAncZrInd { get; set; }
-        public string CcypairEngshtnm { get; set; }
-        public string ExrtTxnTpcd { get; set; }
-        public string FltMtdcd { get; set; }
-        public string OfrGrpgId { get; set; }
-        public decimal PntdifCnvCeft { get; set; }
-        public string PntdifTpcd { get; set; }
-        public string Pointstype { get; set; }
-        public string ScnId { get; set; }
-        public decimal? SellPntdif { get; set; }
-        public string SeqNo { get; set; }
-        public string Strusind { get; set; }
-        public decimal TenorSeq { get; set; }
-        public string TrmCd { get; set; }
-    }
     public partial class FwdSwapOfrPntdifSetTbl
     {
         public decimal? BuyPntdif { get; set; }
