@@ -7,7 +7,8 @@ using Condition = Ats.Foundation.Condition.Condition;
 
 namespace Ats.DAL.Interface.Blender
 {
-    public partial interface IBlenderFeedGroupDALServer : IDALServer<Ats.Model.BlenderFeedGroup> { }
+    public partial interface IBlenderFeedGroupDALServer : IDALServer<Ats.Model.BlenderFeedGroup>
+    {
+        AtsMsg<List<Ats.Model.BlenderFeedGroup>> Select();
+    }
 }
-
-namespace Ats.Server { public partial class BlenderFeedGroupDALServer : DALServer<Ats.Model.BlenderFeedGroup>, Ats.DAL.Interface.Blender.IBlenderFeedGroupDALServer { } }

@@ -9,6 +9,9 @@ namespace Ats.DAL.Interface.Blender
 {
     public partial interface IDalreTorAFiltersGroupDALServer : IDALServer<Ats.Model.DalreTorAFiltersGroup>
     {
+        AtsMsg<List<Ats.Model.DalreTorAFiltersGroup>> Select(string location);
+        AtsMsg<Ats.Model.DalreTorAFiltersGroup> Update(Ats.Model.DalreTorAFiltersGroup po);
+        AtsMsg<Ats.Model.DalreTorAFiltersGroup> Delete(Ats.Model.DalreTorAFiltersGroup po);
         AtsMsg<Ats.Model.DalreTorAFiltersGroup> SelectByShortName(string shortName, string location);
         AtsMsg<List<Ats.Model.ATSGroup>> SelectGroup(string shortName);
         AtsMsg<List<Ats.Model.ATSUser>> SelectUser(string shortName);

@@ -10,7 +10,11 @@ namespace Ats.Model.YG
     }
     public partial class Usersessioncontrol
     {
+        public string HostIp { get; set; }
         public string Inf0 { get; set; }
+        public string Inf1 { get; set; }
+        public System.DateTime? LoginTime { get; set; }
+        public string SessionId { get; set; }
         public string UserShortname { get; set; }
     }
     public partial class YgAccount
