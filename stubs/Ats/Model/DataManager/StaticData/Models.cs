@@ -111,7 +111,7 @@ namespace Ats.Model.DataManager.StaticData
     {
         public string Pair { get; set; }
         public string QuoteType { get; set; }
-        public string SpotBid { get; set; }
+        public decimal? SpotBid { get; set; }
     }
     public partial class Parameters
     {
