@@ -9,3 +9,5 @@ namespace Ats.DAL.Interface.DX
 {
     public partial interface IPointkeysDALServer { }
 }
+
+namespace Ats.Server { public partial class PointkeysDALServer : Ats.DAL.Interface.DX.IPointkeysDALServer { } }
