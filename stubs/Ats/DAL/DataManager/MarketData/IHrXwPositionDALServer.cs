@@ -7,7 +7,7 @@ using Condition = Ats.Foundation.Condition.Condition;
 
 namespace Ats.DAL.Interface.DataManager.MarketData
 {
-    public partial interface IHrXwPositionDALServer : IDALServer<Ats.Model.DataManager.MarketData.HrXwPosition>
+    public partial interface IHrXwPositionDALServer
     {
         AtsMsg<List<Ats.Model.Pair>> SelectCurrency();
     }

@@ -15,5 +15,4 @@ namespace Ats.Model.DataManager.MarketData
         public string Year { get; set; }
         public decimal Yearavg { get; set; }
     }
-    public partial class HrXwPosition { }
 }
