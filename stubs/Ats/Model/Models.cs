@@ -21,7 +21,6 @@ namespace Ats.Model
         public string Shortname { get; set; }
     }
     public partial class BlenderFeedGroup { }
-    public partial class CPostion { }
     public partial class Currency
     {
         public string Shortname { get; set; }
