@@ -92,7 +92,7 @@ namespace DevExpress.Utils
         public void DrawString(Graphics g, string text, Rectangle r, Brush brush) { using (var f = GetStringFormat()) g.DrawString(text, Font, brush, r, f); }
         internal void ApplyTo(System.Windows.Forms.Control c)
         {
-            if (!backColor.IsEmpty) c.BackColor = backColor;
+            if (!backColor.IsEmpty) try { c.BackColor = backColor; } catch (ArgumentException) { c.BackColor = Color.FromArgb(255, backColor); }
             if (!foreColor.IsEmpty) c.ForeColor = foreColor;
             if (font != null) c.Font = font;
         }
