@@ -125,29 +125,7 @@ namespace DevExpress.XtraGrid.Columns
 namespace DevExpress.XtraGrid
 {
     using DevExpress.XtraGrid.Columns;
-    public partial class GridSummaryItem
-    {
-        public SummaryItemType SummaryType { get; set; } = SummaryItemType.None;
-        public string FieldName { get; set; }
-        public string DisplayFormat { get; set; }
-        public object Tag { get; set; }
-        public object SummaryValue { get; internal set; }
-        public string GetDisplayText(object value, bool isGroup) { try { return string.Format(string.IsNullOrEmpty(DisplayFormat) ? "{0}" : DisplayFormat, value); } catch (FormatException) { return Convert.ToString(value); } }
-        internal object Calculate(IEnumerable<object> values)
-        {
-            var vals = values.Where(v => v != null && !(v is DBNull)).ToList();
-            decimal Num(object v) { try { return Convert.ToDecimal(v); } catch (Exception) { return 0m; } }
-            switch (SummaryType)
-            {
-                case SummaryItemType.Count: return values.Count();
-                case SummaryItemType.Sum: return vals.Sum(Num);
-                case SummaryItemType.Average: return vals.Count == 0 ? 0m : vals.Average(Num);
-                case SummaryItemType.Min: return vals.Count == 0 ? null : (object)vals.Min(Num);
-                case SummaryItemType.Max: return vals.Count == 0 ? null : (object)vals.Max(Num);
-                default: return SummaryValue;
-            }
-        }
-    }
+    public partial class GridSummaryItem { }
     public partial class GridColumnSummaryItem : GridSummaryItem { }
     public partial class GridColumnSummaryItemCollection : Collection<GridSummaryItem>
     {

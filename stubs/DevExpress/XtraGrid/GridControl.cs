@@ -45,7 +45,6 @@ namespace DevExpress.XtraGrid
     {
         public const int InvalidRowHandle = -2147483648;
         internal readonly DataGridView dgv = new GridDataGridView { Dock = DockStyle.Fill };
-        readonly Panel footer = new Panel { Dock = DockStyle.Bottom, Height = 20, Visible = false };
         object dataSource;
         string dataMember;
         BaseView mainView;
@@ -70,8 +69,6 @@ namespace DevExpress.XtraGrid
             dgv.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             dgv.RowTemplate.Height = 20;
             Controls.Add(dgv);
-            Controls.Add(footer);
-            footer.Paint += PaintFooter;
             Hook();
         }
         public object DataSource { get => dataSource; set { if (dataSource == value) { RefreshDataSource(); return; } UnhookList(); dataSource = value; BindData(true); } }
@@ -154,7 +151,6 @@ namespace DevExpress.XtraGrid
             }
             finally { syncing = false; }
             SyncFocusedRow();
-            footer.Invalidate();
         }
 
         void ApplyViewOptions()
@@ -184,7 +180,6 @@ namespace DevExpress.XtraGrid
                 if (View.RowHeight > 0) dgv.RowTemplate.Height = View.RowHeight;
                 dgv.ScrollBars = View.VertScrollVisibility == ScrollVisibility.Never ? (View.HorzScrollVisibility == ScrollVisibility.Never ? ScrollBars.None : ScrollBars.Horizontal) : View.HorzScrollVisibility == ScrollVisibility.Never ? ScrollBars.Vertical : ScrollBars.Both;
             }
-            footer.Visible = v.OptionsView.ShowFooter;
         }
 
         bool HasBands => mainView is BandedGridView bv && bv.OptionsView.ShowBands && bv.Bands.Count > 0 && bv.Bands.Any(b => b.OptionsBand.ShowCaption && !string.IsNullOrEmpty(b.Caption));
@@ -258,9 +253,8 @@ namespace DevExpress.XtraGrid
         {
             int i = shownRows.IndexOf(rowHandle);
             if (i >= 0 && i < dgv.RowCount) dgv.InvalidateRow(i); else dgv.Invalidate();
-            footer.Invalidate();
         }
-        internal void InvalidateGrid() { dgv.Invalidate(); footer.Invalidate(); }
+        internal void InvalidateGrid() { dgv.Invalidate(); }
         int RowIndexOf(int handle) => shownRows.IndexOf(handle);
         int HandleAt(int rowIndex) => rowIndex >= 0 && rowIndex < shownRows.Count ? shownRows[rowIndex] : InvalidRowHandle;
         GridColumn ColumnAt(int colIndex) => colIndex >= 0 && colIndex < dgv.Columns.Count ? dgv.Columns[colIndex].Tag as GridColumn : null;
@@ -426,7 +420,7 @@ namespace DevExpress.XtraGrid
             };
             dgv.KeyUp += (s, e) => OnKeyUp(e);
             dgv.KeyPress += (s, e) => { mainView?.RaiseKeyPress(e); OnKeyPress(e); };
-            dgv.Scroll += (s, e) => { CloseActiveEditor(true); footer.Invalidate(); };
+            dgv.Scroll += (s, e) => CloseActiveEditor(true);
         }
         MouseEventArgs Convert(MouseEventArgs e) => new MouseEventArgs(e.Button, e.Clicks, e.X + dgv.Left, e.Y + dgv.Top, e.Delta);
         void NativeTextChanged(object s, EventArgs e)
@@ -607,27 +601,13 @@ namespace DevExpress.XtraGrid
             }
             e.Handled = true;
         }
-        void PaintFooter(object s, PaintEventArgs e)
-        {
-            var v = CView; if (v == null) return;
-            ControlPaint.DrawBorder(e.Graphics, footer.ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
-            for (int i = 0; i < shownColumns.Count; i++)
-            {
-                var col = shownColumns[i];
-                if (col.Summary.Count == 0) continue;
-                var r = dgv.GetColumnDisplayRectangle(i, false);
-                if (r.Width == 0) continue;
-                var texts = col.Summary.Cast<GridSummaryItem>().Select(si => si.GetDisplayText(si.SummaryValue = si.Calculate(Enumerable.Range(0, v.RowCount).Select(h => v.GetRowCellValue(h, v.ColumnFor(string.IsNullOrEmpty(si.FieldName) ? col.FieldName : si.FieldName)))), false));
-                TextRenderer.DrawText(e.Graphics, string.Join(" ", texts), Font, new Rectangle(r.X + dgv.Left, 0, r.Width, footer.Height), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right | TextFormatFlags.EndEllipsis);
-            }
-        }
 
         internal GridHitInfo CalcHitInfo(BaseView view, Point pt)
         {
             var hi = view is BandedGridView ? new DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitInfo() : new GridHitInfo();
             hi.HitPoint = pt; hi.View = view;
             var p = new Point(pt.X - dgv.Left, pt.Y - dgv.Top);
-            if (!dgv.Bounds.Contains(pt)) { hi.HitTest = footer.Visible && footer.Bounds.Contains(pt) ? GridHitTest.Footer : GridHitTest.None; return hi; }
+            if (!dgv.Bounds.Contains(pt)) { hi.HitTest = GridHitTest.None; return hi; }
             var t = dgv.HitTest(p.X, p.Y);
             hi.Column = ColumnAt(t.ColumnIndex);
             switch (t.Type)

@@ -77,7 +77,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public DefaultBoolean ShowVerticalLines { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
         public bool AutoWidth { get => ColumnAutoWidth; set => ColumnAutoWidth = value; }
-        public bool ShowFooter { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public bool AllowCellMerge { get; set; }
