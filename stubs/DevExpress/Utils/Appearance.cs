@@ -126,7 +126,7 @@ namespace DevExpress.Utils
         }
     }
 
-    public struct PointFloat
+    public partial struct PointFloat
     {
         public PointFloat(float x, float y) { X = x; Y = y; }
         public float X { get; set; }

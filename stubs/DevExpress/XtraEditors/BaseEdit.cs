@@ -145,7 +145,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    static class ErrorProviderHolder
+    static partial class ErrorProviderHolder
     {
         static ErrorProvider provider;
         public static string Get(Control c) => provider?.GetError(c) ?? "";

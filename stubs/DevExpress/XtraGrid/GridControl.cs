@@ -686,7 +686,7 @@ namespace DevExpress.XtraGrid
                 }
         }
 
-        sealed class GridDataGridView : DataGridView
+        sealed partial class GridDataGridView : DataGridView
         {
             public GridDataGridView() { DoubleBuffered = true; }
         }

@@ -30,7 +30,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public partial class GridView : ColumnView
     {
         protected override ColumnViewOptionsView CreateOptionsView() => new GridOptionsView();
-        internal sealed class GroupInfo { public int Handle, Level, Start, Count, Parent; public GridColumn Column; public object Value; public List<int> Children = new List<int>(); }
+        internal sealed partial class GroupInfo { public int Handle, Level, Start, Count, Parent; public GridColumn Column; public object Value; public List<int> Children = new List<int>(); }
         internal readonly Dictionary<int, GroupInfo> groups = new Dictionary<int, GroupInfo>();
         readonly HashSet<string> expanded = new HashSet<string>();
         bool expandAll;
