@@ -46,10 +46,8 @@ namespace DevExpress.Utils
         public List<Image> Images { get; } = new List<Image>();
     }
 
-    public partial class ImageCollection : Component, ISupportInitialize
+    public partial class ImageCollection : Component
     {
-        public void BeginInit() { }
-        public void EndInit() { }
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public Images Images { get; } = new Images();

@@ -46,6 +46,7 @@ namespace DevExpress.XtraGrid
     {
         public const int InvalidRowHandle = -2147483648, NewItemRowHandle = -2147483647, AutoFilterRowHandle = -2147483646;
         internal readonly DataGridView dgv = new GridDataGridView { Dock = DockStyle.Fill };
+        readonly Panel footer = new Panel { Dock = DockStyle.Bottom, Height = 20, Visible = false };
         object dataSource;
         string dataMember;
         BaseView mainView;
@@ -70,6 +71,8 @@ namespace DevExpress.XtraGrid
             dgv.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             dgv.RowTemplate.Height = 20;
             Controls.Add(dgv);
+            Controls.Add(footer);
+            footer.Paint += PaintFooter;
             Hook();
         }
         public static bool IsGridInitialized => true;
@@ -158,6 +161,7 @@ namespace DevExpress.XtraGrid
             }
             finally { syncing = false; }
             SyncFocusedRow();
+            footer.Invalidate();
         }
 
         void ApplyViewOptions()
@@ -187,6 +191,7 @@ namespace DevExpress.XtraGrid
                 if (View.RowHeight > 0) dgv.RowTemplate.Height = View.RowHeight;
                 dgv.ScrollBars = View.VertScrollVisibility == ScrollVisibility.Never ? (View.HorzScrollVisibility == ScrollVisibility.Never ? ScrollBars.None : ScrollBars.Horizontal) : View.HorzScrollVisibility == ScrollVisibility.Never ? ScrollBars.Vertical : ScrollBars.Both;
             }
+            footer.Visible = v.OptionsView.ShowFooter;
         }
 
         bool HasBands => mainView is BandedGridView bv && bv.OptionsView.ShowBands && bv.Bands.Count > 0 && bv.Bands.Any(b => b.OptionsBand.ShowCaption && !string.IsNullOrEmpty(b.Caption));
@@ -260,8 +265,9 @@ namespace DevExpress.XtraGrid
         {
             int i = shownRows.IndexOf(rowHandle);
             if (i >= 0 && i < dgv.RowCount) dgv.InvalidateRow(i); else dgv.Invalidate();
+            footer.Invalidate();
         }
-        internal void InvalidateGrid() { dgv.Invalidate(); }
+        internal void InvalidateGrid() { dgv.Invalidate(); footer.Invalidate(); }
         int RowIndexOf(int handle) => shownRows.IndexOf(handle);
         int HandleAt(int rowIndex) => rowIndex >= 0 && rowIndex < shownRows.Count ? shownRows[rowIndex] : InvalidRowHandle;
         GridColumn ColumnAt(int colIndex) => colIndex >= 0 && colIndex < dgv.Columns.Count ? dgv.Columns[colIndex].Tag as GridColumn : null;
@@ -625,13 +631,27 @@ namespace DevExpress.XtraGrid
             }
             e.Handled = true;
         }
+        void PaintFooter(object s, PaintEventArgs e)
+        {
+            var v = CView; if (v == null) return;
+            ControlPaint.DrawBorder(e.Graphics, footer.ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+            for (int i = 0; i < shownColumns.Count; i++)
+            {
+                var col = shownColumns[i];
+                if (col.Summary.Count == 0) continue;
+                var r = dgv.GetColumnDisplayRectangle(i, false);
+                if (r.Width == 0) continue;
+                var texts = col.Summary.Cast<GridSummaryItem>().Select(si => si.GetDisplayText(si.SummaryValue = si.Calculate(Enumerable.Range(0, v.RowCount).Select(h => v.GetRowCellValue(h, v.ColumnFor(string.IsNullOrEmpty(si.FieldName) ? col.FieldName : si.FieldName)))), false));
+                TextRenderer.DrawText(e.Graphics, string.Join(" ", texts), Font, new Rectangle(r.X + dgv.Left, 0, r.Width, footer.Height), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right | TextFormatFlags.EndEllipsis);
+            }
+        }
 
         internal GridHitInfo CalcHitInfo(BaseView view, Point pt)
         {
             var hi = view is BandedGridView ? new DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitInfo() : new GridHitInfo();
             hi.HitPoint = pt; hi.View = view;
             var p = new Point(pt.X - dgv.Left, pt.Y - dgv.Top);
-            if (!dgv.Bounds.Contains(pt)) { hi.HitTest = GridHitTest.None; return hi; }
+            if (!dgv.Bounds.Contains(pt)) { hi.HitTest = footer.Visible && footer.Bounds.Contains(pt) ? GridHitTest.Footer : GridHitTest.None; return hi; }
             var t = dgv.HitTest(p.X, p.Y);
             hi.Column = ColumnAt(t.ColumnIndex);
             switch (t.Type)
