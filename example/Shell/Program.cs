@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Ats.Server;
 using Brivalin.Common;
-using Brivalin.Common.Core;
 
 namespace Shell
 {
@@ -28,7 +27,8 @@ namespace Shell
 
         /// <summary>
         /// Reads Shell.settings.xml (user, SystemEnv, permissions), starts the in-memory server with its
-        /// starting rows, and loads every plug-in assembly that has an objects file beside it (X.dll + X.objects.xml).
+        /// starting rows, and loads the plug-in assemblies beside the program (Brivalin.*Plugin*.dll);
+        /// SpringHelper reads the objects files (*objects.xml) beside them.
         /// </summary>
         public static void Start(string dir)
         {
@@ -38,13 +38,15 @@ namespace Shell
                 LocalEnv.Load(settings);
             }
             Store.Instance.Reset();
-            foreach (string objects in Directory.GetFiles(dir, "*.objects.xml"))
+            foreach (string dll in Directory.GetFiles(dir, "Brivalin.*Plugin*.dll"))
             {
-                string dll = objects.Substring(0, objects.Length - ".objects.xml".Length) + ".dll";
-                if (File.Exists(dll))
+                try
                 {
-                    Assembly.Load(Path.GetFileNameWithoutExtension(dll));
-                    SpringHelper.Load(objects);
+                    Assembly.Load(AssemblyName.GetAssemblyName(dll));
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.Error("Plug-in " + dll + " not loaded: " + ex);
                 }
             }
         }

@@ -22,8 +22,9 @@ namespace Brivalin.Tests
         private static bool started;
 
         /// <summary>
-        /// Once: reads Shell.settings.xml when it is beside the tests and loads each plug-in that has an objects
-        /// file (X.dll + X.objects.xml). Every call: the store starts again from its starting rows (rows.xml).
+        /// Once: reads Shell.settings.xml when it is beside the tests and loads the plug-in assemblies
+        /// (Brivalin.*Plugin*.dll; SpringHelper reads the objects files beside them). Every call: the store
+        /// starts again from its starting rows (rows.xml).
         /// </summary>
         public static void Start()
         {
@@ -37,14 +38,9 @@ namespace Brivalin.Tests
                     {
                         LocalEnv.Load(settings);
                     }
-                    foreach (string objects in Directory.GetFiles(dir, "*.objects.xml"))
+                    foreach (string dll in Directory.GetFiles(dir, "Brivalin.*Plugin*.dll"))
                     {
-                        string dll = objects.Substring(0, objects.Length - ".objects.xml".Length) + ".dll";
-                        if (File.Exists(dll))
-                        {
-                            Assembly.Load(Path.GetFileNameWithoutExtension(dll));
-                            SpringHelper.Load(objects);
-                        }
+                        Assembly.Load(AssemblyName.GetAssemblyName(dll));
                     }
                     started = true;
                 }
