@@ -11,9 +11,11 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public partial class PopupBaseEdit : ButtonEdit
+    public partial class PopupBaseEdit : ButtonEdit, DevExpress.Utils.Win.IPopupControl
     {
         ToolStripDropDown dropDown;
+        Control popupContent;
+        public Control PopupWindow => IsPopupOpen ? popupContent : null;
         public PopupBaseEdit()
         {
             textBox.Click += (s, e) => { if (!textBox.ReadOnly || Properties.ReadOnly) return; if (Properties.ShowDropDown == ShowDropDown.SingleClick && Properties.TextEditStyle == TextEditStyles.DisableTextEditor) TogglePopup(); };
@@ -24,11 +26,7 @@ namespace DevExpress.XtraEditors
         protected override EditorButton[] DefaultButtons() => new[] { new EditorButton(ButtonPredefines.Combo) };
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPopupBase();
         public event EventHandler Popup;
-        public event CancelEventHandler QueryPopUp;
-        public event CancelEventHandler QueryCloseUp;
-        public event CloseUpEventHandler CloseUp;
-        public event ClosedEventHandler Closed;
-        public bool IsPopupOpen => dropDown != null && dropDown.Visible;
+        internal bool IsPopupOpen => dropDown != null && dropDown.Visible;
         protected override void OnButtonClick(ButtonPressedEventArgs e)
         {
             if (e.Button.Kind == ButtonPredefines.Combo || e.Button.Kind == ButtonPredefines.DropDown) TogglePopup();
@@ -39,37 +37,27 @@ namespace DevExpress.XtraEditors
         public virtual void ShowPopup()
         {
             if (Properties.ReadOnly || !Enabled) return;
-            var qe = new CancelEventArgs();
-            QueryPopUp?.Invoke(this, qe);
-            Properties.RaiseQueryPopUp(this, qe);
-            if (qe.Cancel) return;
             var content = CreatePopupControl();
             if (content == null) return;
+            popupContent = content;
             dropDown?.Dispose();
             dropDown = new ToolStripDropDown { AutoSize = true, Padding = Padding.Empty };
             var host = new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty };
             dropDown.Items.Add(host);
-            dropDown.Closed += (s, e) => { Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal)); Properties.RaiseClosed(this); };
             dropDown.Show(this, new Point(0, Height));
             Popup?.Invoke(this, EventArgs.Empty);
             Properties.RaisePopup(this);
         }
-        public override void ClosePopup() { if (!IsPopupOpen) return; dropDown.Close(); }
+        internal override void ClosePopup() { if (!IsPopupOpen) return; dropDown.Close(); }
         protected void AcceptPopupValue(object value)
         {
-            var qe = new CancelEventArgs();
-            QueryCloseUp?.Invoke(this, qe);
-            if (qe.Cancel) return;
-            var ce = new CloseUpEventArgs(value, true);
-            CloseUp?.Invoke(this, ce);
-            Properties.RaiseCloseUp(this, ce);
             ClosePopup();
-            if (ce.AcceptValue) { typing = true; try { SetEditValue(ce.Value); } finally { typing = false; } }
+            typing = true; try { SetEditValue(value); } finally { typing = false; }
             textBox.Focus();
         }
         protected ListBox MakeList(IEnumerable<object> items, int selected)
         {
-            var lb = new ListBox { IntegralHeight = false, BorderStyle = BorderStyle.FixedSingle, Font = Font };
+            var lb = new ListBox { IntegralHeight = false, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle, Font = Font };
             foreach (var i in items) lb.Items.Add(i);
             if (selected < lb.Items.Count) lb.SelectedIndex = selected;
             lb.Size = new Size(Math.Max(Width, 60), Math.Min(Math.Max(lb.Items.Count, 1), Properties.DropDownRows) * lb.ItemHeight + 4);
@@ -148,14 +136,13 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckedComboBoxEdit();
         internal override bool TextEditable => false;
         protected override void OnEditValueChanged() { Properties.SyncChecks(EditValue); base.OnEditValueChanged(); }
-        public void SetEditValue(object value) { EditValue = value; }
-        public void RefreshEditValue() { EditValue = Properties.GetCheckedValuesString(); }
+        internal void RefreshEditValue() { EditValue = Properties.GetCheckedValuesString(); }
         public void CheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Checked; RefreshEditValue(); }
         public void UnCheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Unchecked; RefreshEditValue(); }
         protected override Control CreatePopupControl()
         {
-            var panel = new Panel { BorderStyle = BorderStyle.FixedSingle };
-            var list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false, BorderStyle = BorderStyle.None, Font = Font };
+            var form = new Popup.CheckedPopupContainerForm { Font = Font };
+            var list = form.List;
             bool all = !string.IsNullOrEmpty(Properties.SelectAllItemCaption) && Properties.SelectAllItemVisible;
             if (all) list.Items.Add(Properties.SelectAllItemCaption, Properties.Items.Count > 0 && Properties.Items.All(i => i.CheckState == CheckState.Checked));
             foreach (var i in Properties.Items) list.Items.Add(i, i.CheckState == CheckState.Checked);
@@ -163,15 +150,14 @@ namespace DevExpress.XtraEditors
             {
                 if (all && e.Index == 0) list.BeginInvoke(new Action(() => { for (int k = 1; k < list.Items.Count; k++) list.SetItemChecked(k, list.GetItemChecked(0)); }));
             };
-            var ok = new Button { Text = "OK", Dock = DockStyle.Bottom, Height = 24 };
-            ok.Click += (s, e) =>
+            form.OkButton.Click += (s, e) =>
             {
                 for (int k = all ? 1 : 0; k < list.Items.Count; k++) ((CheckedListBoxItem)list.Items[k]).CheckState = list.GetItemChecked(k) ? CheckState.Checked : CheckState.Unchecked;
                 AcceptPopupValue(Properties.GetCheckedValuesString());
             };
-            panel.Controls.Add(list); panel.Controls.Add(ok);
-            panel.Size = new Size(Math.Max(Width, 120), Math.Min(list.Items.Count, Properties.DropDownRows) * list.ItemHeight + 34);
-            return panel;
+            form.CloseButton.Click += (s, e) => ClosePopup();
+            form.Size = new Size(Math.Max(Width, 150), Math.Min(Math.Max(list.Items.Count, 1), Properties.DropDownRows) * list.ItemHeight + 36);
+            return form;
         }
     }
 
@@ -180,8 +166,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
         public DateTime DateTime { get => EditValue is DateTime d ? d : EditValue is string s && DateTime.TryParse(s, out d) ? d : DateTime.MinValue; set => EditValue = value; }
-        public event EventHandler DateTimeChanged;
-        protected override void OnEditValueChanged() { base.OnEditValueChanged(); DateTimeChanged?.Invoke(this, EventArgs.Empty); }
         protected internal override bool TryParse(string text, out object value)
         {
             if (string.IsNullOrWhiteSpace(text)) { value = null; return true; }

@@ -1,6 +1,5 @@
 using Ats.Model;
 using System.Collections.Generic;
-using Brivalin.Common.CX;
 using Brivalin.Common.Core;
 using Ats.Foundation.Condition;
 using Ats.Model.Position;
@@ -19,5 +18,7 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.Position
         List<PositionMonitorEntity> RequestInitialData();
         void Subscribe();
         void UnSubScribe();
+        /// <summary>Raised with each position the subscription delivers.</summary>
+        event System.Action<object> OnBLLData;
     }
 }

@@ -16,7 +16,6 @@ using DevExpress.XtraBars;
 using Ats.DAL.Interface.Admin;
 using Ats.Model.Admin;
 using Ats.Foundation.Message;
-using Ats.Foundation.Exceptions;
 using Ats.Foundation.Condition;
 using Ats.Model.DataManager.StaticData;
 using Brivalin.Common.UI.ManualBatch.MessageProcessor;
@@ -468,7 +467,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
             }
         }
 
-        void cmtmForm_MQAllArries(Message msg)
+        void cmtmForm_MQAllArries(com.adaptiveMQ2.message.Message msg)
         {
             m.ServerName = serverName;
             ServiceFlowLog log = m.GetMessages(msg);
