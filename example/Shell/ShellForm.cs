@@ -45,7 +45,7 @@ namespace Shell
             }
         }
 
-        /// <summary>Creates the screen through SpringHelper and shows it docked in a new tab, inside a BasePlugin.</summary>
+        /// <summary>Creates the screen through SpringHelper and shows it docked in a new tab, inside a BasePlugin (a Form opens as its own window).</summary>
         public bool Open(string id)
         {
             ObjectDefinition def = SpringHelper.GetScreens().FirstOrDefault(d => string.Equals(d.Id, id, StringComparison.OrdinalIgnoreCase));
@@ -57,6 +57,13 @@ namespace Shell
                 {
                     MessageBox.Show(this, id + " is not a screen.", Text);
                     return false;
+                }
+                Form window = screen as Form;
+                if (window != null)
+                {
+                    // a screen that is a window of its own (a dialog) opens as one
+                    window.Show(this);
+                    return true;
                 }
                 BasePlugin host = new BasePlugin(screen);
                 host.Dock = DockStyle.Fill;
