@@ -9,7 +9,7 @@ namespace Ats.Model.Pricing
         public decimal? Buy_Spreed { get; set; }
         public decimal? Buy_Swppt_Num { get; set; }
         public string Ccypair_Engshtnm { get; set; }
-        public string Dpnbt { get; set; }
+        public decimal? Dpnbt { get; set; }
         public string Exdat { get; set; }
         public string Exrt_Txn_Tpcd { get; set; }
         public decimal? HGST_BUY_PRC { get; set; }
@@ -24,16 +24,17 @@ namespace Ats.Model.Pricing
         public decimal? Sell_Swppt_Num { get; set; }
         public decimal? Spot_Buy_Prc { get; set; }
         public decimal? Spot_Sell_Prc { get; set; }
+        public object Copy() { return MemberwiseClone(); }
     }
     public partial class MDEntrie
     {
-        public string Bss_Prc { get; set; }
+        public decimal? Bss_Prc { get; set; }
         public string BySlDrc_Cd { get; set; }
         public decimal? Ofr_Prc { get; set; }
     }
     public partial class OfrRate
     {
-        public string Dpnbt { get; set; }
+        public decimal? Dpnbt { get; set; }
         public List<Ats.Model.Pricing.MDEntrie> NOMDEntries { get; set; }
         public string Trm_Cd { get; set; }
     }
@@ -41,6 +42,7 @@ namespace Ats.Model.Pricing
     {
         public string CCYPAIR_ENGSHTNM { get; set; }
         public int DPNBT { get; set; }
-        public List<string> NOMDENTRIES { get; set; }
+        public List<RateMDEntrie> NOMDENTRIES { get; set; }
+        public partial class RateMDEntrie { public string TEXT { get; set; } public string BYSLDRC_CD { get; set; } public decimal? LWST_PRC { get; set; } public decimal? HGST_PRC { get; set; } public decimal? CLSQT_PRC { get; set; } }
     }
 }
