@@ -7,3 +7,13 @@ namespace DevExpress.XtraTreeList
         public void BestFitColumns(bool applyAutoWidth) { BestFitColumns(); }
     }
 }
+
+namespace DevExpress.Utils
+{
+    /// <summary>Designers bracket their image collections with BeginInit/EndInit.</summary>
+    public partial class ImageCollection : System.ComponentModel.ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
