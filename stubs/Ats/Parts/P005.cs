@@ -134,6 +134,41 @@ namespace Ats.Model.RiskManager
     }
 }
 
+namespace Ats.Model.DataManager.StaticData
+{
+    /// <summary>A folder (book) as the client caches it (table Folder).</summary>
+    public partial class Folder
+    {
+        public string Shortname { get; set; }
+        public string Name { get; set; }
+        public string PortfoliosShortname { get; set; }
+        public string Location { get; set; }
+    }
+
+    /// <summary>A folder of the dynamic folder cache (table DYAFFOLDER).</summary>
+    public partial class Dyaffolder
+    {
+        public string Shortname { get; set; }
+        public string Name { get; set; }
+        public string Location { get; set; }
+    }
+
+    /// <summary>A pair of the system pair configuration (table TBL_SYS_PRTCONFIG).</summary>
+    public partial class TblSysPrtconfig
+    {
+        public string Shortname { get; set; }
+        public string Leftcurrency { get; set; }
+        public string Rightcurrency { get; set; }
+        public string Location { get; set; }
+    }
+}
+
+namespace Ats.Server
+{
+    /// <summary>The point keys' data access (the forecast screen only holds it).</summary>
+    public partial class PointkeysDALServer : Ats.DAL.Interface.DX.IPointkeysDALServer { }
+}
+
 // ---------- XML servers 005 calls that other parts call too ----------
 
 namespace Ats.Pingo.DataManager.StaticData.Customer

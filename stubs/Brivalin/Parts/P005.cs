@@ -136,6 +136,19 @@ namespace Brivalin.UI.CRateControl
     }
 }
 
+namespace Brivalin.UI.PieChartControl
+{
+    public partial class PieChartControl
+    {
+        /// <summary>The pie may sit on its parent's background (Color.Transparent), as the collateral summary sets it.</summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { SetStyle(ControlStyles.SupportsTransparentBackColor, true); base.BackColor = value; }
+        }
+    }
+}
+
 namespace Brivalin.Plugin.Quariro.DealCapture.FxOption.DAL
 {
     /// <summary>The spot deals' data access as the option deal capture names it.</summary>
