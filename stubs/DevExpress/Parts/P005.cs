@@ -13,7 +13,5 @@ namespace DevExpress.Utils
     /// <summary>Designers bracket their image collections with BeginInit/EndInit.</summary>
     public partial class ImageCollection : System.ComponentModel.ISupportInitialize
     {
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 }
