@@ -155,7 +155,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public ShowNullValuePromptOptions ShowNullValuePrompt { get; set; }
         public bool ShowNullValuePromptWhenFocused { get; set; }
-        public DefaultBoolean AllowNullInput { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
         public bool BeepOnError { get; set; }
         public bool ValidateOnEnterKey { get; set; }
         public bool HideSelection { get; set; } = true;
