@@ -50,15 +50,6 @@ namespace Ats.Model.DataManager.StaticData
     }
 }
 
-namespace Ats.Model.Blender
-{
-    public partial class OfrGrpgTbl
-    {
-        public string Role { get; set; }
-        public string Location { get; set; }
-    }
-}
-
 namespace Ats.Model.PPSvr
 {
     /// <summary>Bind a bank card to an account.</summary>

@@ -10,7 +10,7 @@ using Ats.Foundation;
 using Ats.Foundation.Utils;
 using Brivalin.Common;
 using Brivalin.Common.Permission;
-using Brivalin.Common.LocalEnv;
+using static Brivalin.Common.LocalEnv;
 using Brivalin.Frame.Module;
 using Ats.Model.DataManager.StaticData;
 using System.Xml;

@@ -16,7 +16,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
-using Brivalin.Common.LocalEnv;
+using static Brivalin.Common.LocalEnv;
 using Brivalin.Frame.Utils;
 using Brivalin.Quariro.Utils.Public.Objects;
 using Brivalin.Quariro.Utils.UI.Dialog;

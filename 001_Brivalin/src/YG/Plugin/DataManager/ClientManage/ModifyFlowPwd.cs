@@ -1,5 +1,5 @@
 using Brivalin.Common;
-using Brivalin.Common.LocalEnv;
+using static Brivalin.Common.LocalEnv;
 using Brivalin.Quariro.Utils.Public.Objects;
 using Ats.Model.DataManager.StaticData;
 using DevExpress.LookAndFeel;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Ats.Model;
 using Ats.Model.Blender;
+using Brivalin.Common;
 using Brivalin.Quariro.Utils.Constants;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.UI.PTabControl;
@@ -62,7 +63,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters.Filters
             {
                 riFeedGroup.Items.Add(feedGroup.Shortname);
             }
-            foreach (OfrGrpgTbl ofrGrpg in IArchiveFiltersBLLService.GetOfrGrpgTbl("", location))
+            foreach (OfrGrpgTbl ofrGrpg in IArchiveFiltersBLLService.GetOfrGrpgTbl(LocalEnv.UserInfo.RoleName, location))
             {
                 riOfrGrpg.Items.Add(ofrGrpg.OfrGrpgNm);
             }
