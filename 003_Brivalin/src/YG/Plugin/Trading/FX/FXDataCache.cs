@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Brivalin.Common.DataManager.Service.BLL;
 using Ats.Model;
-using Brivalin.Common.DataManager.Service;
 using Brivalin.Common;
 using Ats.Model.DataManager.StaticData;
 using Brivalin.Common.Core;
 using Ats.Foundation.Condition;
-using Brivalin.Common.DataManager.Business.ServerProxy;
 using Ats.Foundation.Message;
 using Ats.DAL.Interface.YG;
 

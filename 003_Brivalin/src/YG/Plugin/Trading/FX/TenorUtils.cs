@@ -1,5 +1,4 @@
 using Ats.Model.Pricing;
-using Ats.Foundation.Utils.Copyable;
 
 namespace Brivalin.YG.Plugin.Trading.FX
 {

@@ -6,9 +6,7 @@ using Brivalin.YG.Plugin.Trading.FX.Spot.Model;
 using Brivalin.YG.Plugin.Trading.FX.Swap.Model;
 using Brivalin.YG.Plugin.Trading.FX.NDF.Model;
 using Brivalin.DalreTor.Plugin.Trading.Order;
-using Ats.Foundation.Common.Desire;
 using Ats.Model.YG;
-using Ats.Foundation.Utils.Copyable;
 
 namespace Brivalin.YG.Plugin.Trading.Utils
 {

@@ -1,8 +1,3 @@
-using Brivalin.YG.Plugin.Trading.Order.FX.Maker;
-using Brivalin.YG.Plugin.Trading.Order.FX.ViewPageFrame;
-using Ats.Model.FX;
-using Brivalin.Common.Flow;
-using Brivalin.Common.Service;
 
 namespace Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder
 {

@@ -1,7 +1,3 @@
-using Brivalin.YG.Plugin.Trading.Order.FX.Taker;
-using Brivalin.YG.Plugin.Trading.Order.FX.ViewPageFrame;
-using Ats.Model.FX;
-using Brivalin.Common.Service;
 
 namespace Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder
 {

@@ -1,5 +1,4 @@
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
-using Ats.ComInterface.Plugin.Price;
 
 namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
 {

@@ -5,7 +5,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Ats.Model.FX;
 using Ats.DAL.Interface.YG;
 using Ats.Foundation.Condition;
 using Brivalin.YG.Plugin.Trading.Utils;

@@ -1,5 +1,4 @@
 using Brivalin.Quariro.Model.Det.Objects;
-using Brivalin.Quariro.Utils.Det.UtilDao;
 using Brivalin.Quariro.Utils.Public;
 using Brivalin.Quariro.Utils.Public.Objects;
 using Brivalin.YG.Plugin.Trading.Utils;

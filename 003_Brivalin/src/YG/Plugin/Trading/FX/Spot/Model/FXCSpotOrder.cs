@@ -1,8 +1,3 @@
-using Brivalin.DX.Common.ThirdParty.Newtonsoft.Json;
-using Brivalin.DX.Common.ThirdParty.Newtonsoft.Json.Converters;
-using Brivalin.DX.Common.ThirdParty.Newtonsoft.Json.Linq;
-using Brivalin.Foundation.Core.Lib.Helper;
-using Brivalin.Quariro.Plugin.Basic.Model;
 using Brivalin.Quariro.Utils.Public;
 using Brivalin.Quariro.Utils.Public.Objects;
 using Brivalin.YG.Plugin.Trading.Utils;

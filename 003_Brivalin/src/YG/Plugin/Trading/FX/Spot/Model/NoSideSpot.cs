@@ -1,7 +1,4 @@
 using System;
-using Brivalin.DX.Common.ThirdParty.Newtonsoft.Json;
-using Brivalin.DX.Common.ThirdParty.Newtonsoft.Json.Linq;
-using Brivalin.DX.Common.ThirdParty.Newtonsoft.Json.Converters;
 
 namespace Brivalin.YG.Plugin.Trading.FX.Spot.Model
 {
