@@ -16,10 +16,10 @@ using Ats.Model.Pricing;
 using Brivalin.YG.Plugin.Trading.FX.Spot.Model;
 using Ats.Model.YG;
 using Brivalin.Common;
-using ComControl = Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
 
 namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
 {
+    using ComControl = Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
     public partial class MFwdTakeUpUI : XtraUserControl, IMakerPanel
     {
         private delegate void SimpleLable(object obj);//给lable赋值

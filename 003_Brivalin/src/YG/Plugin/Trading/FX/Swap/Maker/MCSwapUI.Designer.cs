@@ -1,7 +1,7 @@
-using ComControl = Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
 
 namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
 {
+    using ComControl = Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
     partial class MCSwapUI
     {
         /// <summary> 

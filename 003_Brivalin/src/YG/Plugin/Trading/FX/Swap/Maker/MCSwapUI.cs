@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ComControl = Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
 
 namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
 {
+    using ComControl = Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
 
     public partial class MCSwapUI : DevExpress.XtraEditors.XtraUserControl, Brivalin.DalreTor.Plugin.Trading.Order.Maker.IMakerPanel
     {

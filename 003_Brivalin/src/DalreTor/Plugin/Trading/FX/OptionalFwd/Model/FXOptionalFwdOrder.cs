@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
+
+namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Model
+{
+    /// <summary>
+    /// 择期远期询价单 (optional-date forward inquiry). Per-side data lives in NoSides; Side, Dps and AmountDps read and write the first side.
+    /// </summary>
+    [Serializable]
+    public class FXOptionalFwdOrder : BaseInquiryOrder
+    {
+        private string _securityType = "FXOPTFWD";
+        public override string SecurityType
+        {
+            get { return _securityType; }
+            set { _securityType = value; }
+        }
+
+        public List<NoSideOptionalFwd> NoSides { get; set; }
+
+        public override int Side
+        {
+            get { return NoSides == null || NoSides.Count == 0 ? 0 : NoSides[0].Side; }
+            set { if (NoSides != null && NoSides.Count > 0) NoSides[0].Side = value; }
+        }
+
+        public override int Dps
+        {
+            get { return NoSides == null || NoSides.Count == 0 ? 0 : NoSides[0].Dps; }
+            set { if (NoSides != null && NoSides.Count > 0) NoSides[0].Dps = value; }
+        }
+
+        public override int AmountDps
+        {
+            get { return NoSides == null || NoSides.Count == 0 ? 0 : NoSides[0].AmountDps; }
+            set { if (NoSides != null && NoSides.Count > 0) NoSides[0].AmountDps = value; }
+        }
+
+        /// <summary>Bank side of the order: the bank sells what the client (Side 1) buys.</summary>
+        public override string MakerDescription
+        {
+            get
+            {
+                if (NoSides == null || NoSides.Count == 0 || Symbol == null) return "";
+                return string.Format("Bank {0} {1} {2:N2} {3}", Side == 1 ? "Sells" : "Buys", Symbol, NoSides[0].OrderQty, NoSides[0].MaturityMonthYear);
+            }
+        }
+
+        public override string TakerDescription
+        {
+            get
+            {
+                if (NoSides == null || NoSides.Count == 0 || Symbol == null) return "";
+                return string.Format("I {0} {1} {2:N2} {3}", Side == 1 ? "Buy" : "Sell", Symbol, NoSides[0].OrderQty, NoSides[0].MaturityMonthYear);
+            }
+        }
+
+        public override IInquiryOrder ConvertTo()
+        {
+            return this;
+        }
+    }
+
+    [Serializable]
+    public class NoSideOptionalFwd
+    {
+        public int AmountDps { get; set; }
+        public decimal? AskAllIn { get; set; }
+        public decimal? BidAllIn { get; set; }
+        public decimal BidForwardPoint { get; set; }
+        public decimal BidForwardPoint2 { get; set; }
+        public decimal BidSpotRate { get; set; }
+        public decimal BidVolumeMargin { get; set; }
+        public decimal ClientFwdSpread { get; set; }
+        public string Currency { get; set; }
+        public string Currency2 { get; set; }
+        public int Dps { get; set; }
+        public decimal MarketFwdSpread { get; set; }
+        public string MaturityMonthYear { get; set; }
+        public decimal MktAskFwd1Spread { get; set; }
+        public decimal MktAskSpotSpread { get; set; }
+        public decimal MktBidFwd1Spread { get; set; }
+        public decimal MktBidPx { get; set; }
+        public decimal MktBidSpotSpread { get; set; }
+        public decimal MktOfferPx { get; set; }
+        public decimal OfferForwardPoint { get; set; }
+        public decimal OfferForwardPoint2 { get; set; }
+        public decimal OfferSpotRate { get; set; }
+        public decimal OfferVolumeMargin { get; set; }
+        public decimal? OffsetPx { get; set; }
+        public decimal OrderQty { get; set; }
+        public decimal OrderQty2 { get; set; }
+        public decimal RemainingCalLastQty { get; set; }
+        public decimal RemainingLastQty { get; set; }
+        public string SettlDate { get; set; }
+        public int Side { get; set; }
+        public string SpotDate { get; set; }
+        public string StartTener { get; set; }
+        public string beginRangeDate { get; set; }
+        public string endRangeDate { get; set; }
+        public decimal offsetClientAskFwdPoints2 { get; set; }
+        public decimal offsetClientBidFwdPoints2 { get; set; }
+        public decimal offsetClientFwdSpread2 { get; set; }
+        public decimal offsetMarketAskFwdPoints2 { get; set; }
+        public decimal offsetMarketBidFwdPoints2 { get; set; }
+        public decimal offsetMarketFwdSpread2 { get; set; }
+        public decimal? offsetpoint { get; set; }
+    }
+}
