@@ -1,0 +1,86 @@
+// Stand-in for the Ats option pricing data classes and enums (Ats.Foundation.Common.FxOptionPricing.Model)
+namespace Ats.Foundation.Common.FxOptionPricing.Model
+{
+    /// <summary>Option kinds the pricing engine knows; the aliases are the other spellings callers use.</summary>
+    public enum OptionType
+    {
+        Vanilla, PlainVanilla = Vanilla, Normal = Vanilla,
+        KnockOut, SingleBarrierKnockOutEuropean = KnockOut, KnockIn, SingleBarrierKnockInEuropean = KnockIn,
+        ReverseKnockOut, SingleBarrierKnockOutReverse = ReverseKnockOut, ReverseKnockIn, SingleBarrierKnockInReverse = ReverseKnockIn,
+        DoubleKnockOut, DoubleBarrierKnockOutEuropean = DoubleKnockOut, DoubleKnockIn, DoubleBarrierKnockInEuropean = DoubleKnockIn,
+        KiKo, KnockInKnockOut = KiKo, KnockInOut = KiKo, KnockinKnockout = KiKo, KICODoubleBarrier = KiKo,
+        OneTouch, NoTouch, DoubleNoTouch, DoubleNotouch = DoubleNoTouch, DoubleKnockOutDigital = DoubleNoTouch, DTOUCH,
+        Digital, DigitalOption = Digital, EuropeanDigital = Digital, COMMODITY_DIGITAL_OPTION = Digital,
+        VanillaCombinedStock, Access, MarketPrice, Payout, Printing
+    }
+    public enum ExType { European, EUROPEAN = European, NO = European, American, AMERICAN = American, YES = American }
+    public enum DealDirection { Buy, BUY = Buy, buy = Buy, BOUGHT = Buy, Sell, SELL = Sell, sell = Sell, Bid, BID = Bid, Bide = Bid, Ask, ASK = Ask, Offer = Ask, Mid, MidPrice = Mid, BID_ASK, All, Forward, Spot, None, BANK_BUY, BANK_SELL }
+    public enum BarrierDirection { Up, UP = Up, INDIRECT = Up, Down, DOWN = Down, DN = Down, DOWNDIRECT = Down, UP_IN, DOWN_IN, Up_Out, Down_Out, DownOut = Down_Out }
+    public enum PricingModel
+    {
+        BLACK_SCHOLES, BlackScholes = BLACK_SCHOLES, BlackShols = BLACK_SCHOLES, BS_Formula = BLACK_SCHOLES, Garman = BLACK_SCHOLES,
+        BARONE_ADESI_WHALEY, BINOMIAL_TREE, CRR = BINOMIAL_TREE, Cox_Rubins = BINOMIAL_TREE, BLACK_PDE, BlackPDE = BLACK_PDE, BS_PDE = BLACK_PDE, BS_MC, IanBlack, BroadieandDetemple
+    }
+
+    /// <summary>One option to price: market (S, rd, rf simple rates, V fraction, F, Points), contract (Type "Call"/"Put", K, barriers H/L, rebates, dates yyyyMMdd) and tags.</summary>
+    public partial class FxArguments
+    {
+        public OptionType OptionType { get; set; }
+        public ExType ExType { get; set; }
+        public DealDirection DealDirection { get; set; }
+        public PricingModel PricingModel { get; set; }
+        public BarrierDirection HDirection { get; set; }
+        public BarrierDirection LDirection { get; set; }
+        public string Type { get; set; }
+        public string Pair { get; set; }
+        public string NCcy { get; set; }
+        public string TradeDate { get; set; }
+        public string ExpiryDate { get; set; }
+        public string StartWindow { get; set; }
+        public string EndWindow { get; set; }
+        public string SurfaceShortname { get; set; }
+        public string Code { get; set; }
+        public string LegNum { get; set; }
+        public string CommodityCcy { get; set; }
+        public string FuturesCodeShortname { get; set; }
+        public double S { get; set; }
+        public double K { get; set; }
+        public double V { get; set; }
+        public double rd { get; set; }
+        public double rf { get; set; }
+        public double F { get; set; }
+        public double H { get; set; }
+        public double L { get; set; }
+        public double P { get; set; }
+        public double Points { get; set; }
+        public double Rebate { get; set; }
+        public double RebateL { get; set; }
+        public double NotionalAmount { get; set; }
+    }
+
+    /// <summary>Premium (P) and greeks of one option, with the tags of its arguments.</summary>
+    public partial class FxGreeks
+    {
+        public double P { get; set; }
+        public double Delta { get; set; }
+        public double DeltaFwd { get; set; }
+        public double Gamma { get; set; }
+        public double Vega { get; set; }
+        public double Volga { get; set; }
+        public double Theta { get; set; }
+        public double Rho { get; set; }
+        public double Rho_d { get; set; }
+        public double Rho_f { get; set; }
+        public double S { get; set; }
+        public double K { get; set; }
+        public double V { get; set; }
+        public string Type { get; set; }
+        public string Pair { get; set; }
+        public string Code { get; set; }
+        public string LegNum { get; set; }
+        public string TradeDate { get; set; }
+        public string ExpiryDate { get; set; }
+        public OptionType OptionType { get; set; }
+        public DealDirection DealDirection { get; set; }
+    }
+}
