@@ -40,7 +40,7 @@ namespace Ats.Model.Blender
     }
     public partial class DtsrStTbl
     {
-        public string DtsrSn { get; set; }
+        public decimal DtsrSn { get; set; }
         public string OfrGrpgId { get; set; }
     }
     public partial class FwdSwapOfrPntdifSetTbl

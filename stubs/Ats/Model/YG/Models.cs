@@ -13,7 +13,7 @@ namespace Ats.Model.YG
         public string HostIp { get; set; }
         public string Inf0 { get; set; }
         public string Inf1 { get; set; }
-        public string LoginTime { get; set; }
+        public System.DateTime? LoginTime { get; set; }
         public string SessionId { get; set; }
         public string UserShortname { get; set; }
     }
@@ -315,9 +315,9 @@ namespace Ats.Model.YG
     }
     public partial class YgRiskWarnSet
     {
-        public int CloseValue { get; set; }
+        public decimal? CloseValue { get; set; }
         public string TradingStyle { get; set; }
-        public int WarnValue { get; set; }
+        public decimal? WarnValue { get; set; }
     }
     public partial class YgSymbol
     {
@@ -387,4 +387,6 @@ namespace Ats.Model.YG
         public decimal UsedMargin { get; set; }
     }
     public partial class YgUsedmarginPlus { }
+    public enum OrderSide { Buy = 1, Sell = 2 }
+    public enum FXOrderSide { Buy = 1, Sell = 2 }
 }
