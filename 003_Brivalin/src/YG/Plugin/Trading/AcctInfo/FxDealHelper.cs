@@ -1,9 +1,6 @@
-using Brivalin.DalreTor.Plugin.Trading.CapitalFlow.Service;
 using Brivalin.DalreTor.Plugin.Trading.DealLog.FX;
 using Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model;
 using System;
-using Brivalin.DalreTor.Plugin.Trading.DealConfirm.FlUtil;
-using Brivalin.DalreTor.Plugin.Trading.CasePayment.FX;
 
 namespace Brivalin.YG.Plugin.Trading.AcctInfo
 {

@@ -1,5 +1,3 @@
-using Brivalin.YG.Plugin.Trading.CusMger;
-using DXtraNormal.Gridview;
 using System;
 using System.ComponentModel;
 using System.Drawing;

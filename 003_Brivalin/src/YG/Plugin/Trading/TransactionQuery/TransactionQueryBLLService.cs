@@ -6,9 +6,7 @@ using System.Data;
 using System.Linq;
 using Brivalin.YG.Plugin.Trading.Utils;
 using Ats.Foundation.Condition;
-using Ats.Foundation.Utils.Constant;
 using Ats.Foundation.Utils.Condition;
-using Ats.Foundation.Extension.Collections;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using Ats.Model.Order;
@@ -17,16 +15,8 @@ using Brivalin.Common.YG.BaseData;
 using Brivalin.Common;
 using Brivalin.Common.Core;
 using Ats.Model;
-using Brivalin.Common.FileStream.V1;
 using Brivalin.UI;
 using Brivalin.Frame.Utils;
-using DevExpress.XtraSplashScreen;
-using Brivalin.Frame.Common;
-using Brivalin.YG.Plugin.Trading.InquiryOrder.BasicInfo;
-using Ats.Foundation.Utils.Application;
-using Brivalin.Frame.Plugins.WorkpanelViewManager;
-using Brivalin.UI.DockedWindows;
-using Brivalin.Common.Param.V1;
 
 namespace Brivalin.YG.Plugin.Trading.TransactionQuery
 {

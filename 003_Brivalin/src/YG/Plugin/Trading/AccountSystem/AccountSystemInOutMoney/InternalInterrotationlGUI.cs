@@ -1,7 +1,5 @@
 using Brivalin.Common;
-using Brivalin.Foundation;
 using Brivalin.Model;
-using Brivalin.Plugin.Interface;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
 using System;

@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 
 namespace Brivalin.YG.Plugin.Trading.Crossing.ClientPositonLog;
 

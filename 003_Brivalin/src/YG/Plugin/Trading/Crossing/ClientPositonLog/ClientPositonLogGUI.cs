@@ -23,7 +23,6 @@ using Ats.Model.DataManager.StaticData;
 using Ats.Model.Order;
 using Ats.Model.YG;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;

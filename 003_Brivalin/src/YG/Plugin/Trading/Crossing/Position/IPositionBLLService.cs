@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Ats.Foundation.Condition;
-using Ats.Foundation.Condition.Expression;
 using Ats.Model;
 using Brivalin.Common.Core;
 using Ats.Model.YG;

@@ -1,5 +1,4 @@
 using Brivalin.Frame.Utils;
-using ceda_api.Service.Http;
 using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,5 @@
-using Ats.Foundation.Utils.Copyable;
 using Ats.Model.Pricing;
 using Ats.Model.YG;
-using Brivalin.YG.Plugin.Trading.Crossing.CoreTrading;
 
 namespace Brivalin.YG.Plugin.Trading.Crossing.Utils
 {

@@ -10,7 +10,6 @@ using Ats.DAL.Interface.YG;
 using Ats.Foundation.Message;
 using Brivalin.Common;
 using Ats.Pingo;
-using Brivalin.YG.Plugin.Trading.OrderBook;
 using Brivalin.Common.YG.BaseData;
 using Ats.Model.Common;
 namespace Brivalin.YG.Plugin.Trading.LimitDeal.LimitOrderLog

@@ -12,7 +12,6 @@ using Brivalin.UI.PageControl;
 using Ats.Model.Common;
 using Brivalin.Common;
 using Ats.Model.YG;
-using YG.API;
 using Ats.Foundation.Condition;
 using Ats.Foundation.Utils;
 using DevExpress.XtraEditors.Controls;

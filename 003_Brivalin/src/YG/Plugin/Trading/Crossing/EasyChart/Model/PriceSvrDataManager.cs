@@ -5,8 +5,6 @@ using Easychart.Finance.DataProvider;
 using Ats.DAL.Interface.RateIntenal;
 using Ats.Model.MO.Message;
 using Brivalin.Common;
-using Brivalin.Common.YG.RateInternal.AnalysisReq;
-using Ats.Foundation.Crypto;
 using Brivalin.Common.YG.RateInternal.DataConvert;
 using Brivalin.Common.Price;
 using Ats.Model.QuotationAnalysis;
@@ -14,7 +12,6 @@ using Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Handler;
 using Easychart.Finance;
 using Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Data;
 using Brivalin.YG.Plugin.Crossing.Utils;
-using Brivalin.Common.YG.Crossing.EasyChart;
 
 namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Model
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Ats.Model.YG;
-using Ats.Model.PriceManage;
 
 
 namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Model

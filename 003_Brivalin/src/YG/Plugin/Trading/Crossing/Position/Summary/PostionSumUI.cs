@@ -1,6 +1,5 @@
 using Brivalin.Common.Price;
 using Brivalin.Common.Price.ExtPrice;
-using Brivalin.Common.UI.Utils;
 using Brivalin.Common.YG.BaseData;
 using Brivalin.UI;
 using Brivalin.UI.Loading;

@@ -1,7 +1,4 @@
 using Brivalin.Common;
-using Brivalin.Frame.Controls;
-using Brivalin.Frame.DevExpress.Editors;
-using Brivalin.Frame.Tools;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,7 +8,6 @@ using System.Drawing.Drawing2D;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraCharts.Native;
 using Brivalin.Frame.Utils;
 using Brivalin.YG.Plugin.Trading.Crossing.Utils;
 using Brivalin.YG.Plugin.Crossing.RatePanel.Model;
