@@ -18,7 +18,7 @@ namespace Brivalin.YG.Plugin.Trading.ClientAcctInfo
         public IYgPostingDALServer iYgPostingDALServer { get; set; }
         public IYgClientAccountDALServer iYgClientAccountDALServer { get; set; }
 
-        private Ats.DAL.Interface.DataManager.StaticData.IYmClientDALServer iymClientDALServer { get; set; }
+        public Ats.DAL.Interface.DataManager.StaticData.IYmClientDALServer iymClientDALServer { get; set; }
 
 
         public IMarginSvrDALServer IMarginSvrDALServer { get; set; }

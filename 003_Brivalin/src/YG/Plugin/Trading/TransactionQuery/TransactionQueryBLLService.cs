@@ -98,13 +98,9 @@ namespace Brivalin.YG.Plugin.Trading.TransactionQuery
         private Brivalin.Common.YG.BaseData.IYGPair iYGPair;
 
         public IYGPair IYGPair { get => iYGPair; set => iYGPair = value; }
-        /// <summary>
-        /// These three have no public setter, so nothing in this class assigns them, and methods
-        /// using them depend on their being set some other way.
-        /// </summary>
-        private Ats.DAL.Interface.DataManager.StaticData.IYmClientDALServer IYmClientDALServer { get; set; }
-        private Ats.DAL.Interface.Order.IYmAccountDALServer iYmAccountDALServer { get; set; }
-        private Ats.DAL.Interface.StaticData.IATSGroupDALServer IATSGroupDALServer { get; set; }
+        public Ats.DAL.Interface.DataManager.StaticData.IYmClientDALServer IYmClientDALServer { get; set; }
+        public Ats.DAL.Interface.Order.IYmAccountDALServer iYmAccountDALServer { get; set; }
+        public Ats.DAL.Interface.StaticData.IATSGroupDALServer IATSGroupDALServer { get; set; }
 
 
 

@@ -62,7 +62,7 @@ public partial class ClientPositonLogGUI : IPluginDevImpl
         get; set;
     }
 
-    private ITransactionQueryBLLService ITransactionQueryBLLService
+    public ITransactionQueryBLLService ITransactionQueryBLLService
     {
         get; set;
     }

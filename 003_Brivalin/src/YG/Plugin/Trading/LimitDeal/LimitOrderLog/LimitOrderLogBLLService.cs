@@ -42,13 +42,8 @@ namespace Brivalin.YG.Plugin.Trading.LimitDeal.LimitOrderLog
             get { return iAdbChoices; }
             set { iAdbChoices = value; }
         }
-        /// <summary>
-        /// These two dependencies have no public setter and nothing in this class assigns them, so
-        /// whatever creates the service must fill them before the symbol lookup or the date-range
-        /// query runs.
-        /// </summary>
-        private IYgSymbolDALServer IYgSymbolDALServer { get; set; }
-        private IYGPair IYGPair { get; set; }
+        public IYgSymbolDALServer IYgSymbolDALServer { get; set; }
+        public IYGPair IYGPair { get; set; }
 
         /// <summary>
         /// 查询限价交易信息
