@@ -6,9 +6,7 @@ using System.Data;
 using System.Linq;
 using Brivalin.YG.Plugin.Trading.Utils;
 using Ats.Foundation.Condition;
-using Ats.Foundation.Utils.Constant;
 using Ats.Foundation.Utils.Condition;
-using Ats.Foundation.Extension.Collections;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using Ats.Model.Order;
@@ -17,16 +15,8 @@ using Brivalin.Common.YG.BaseData;
 using Brivalin.Common;
 using Brivalin.Common.Core;
 using Ats.Model;
-using Brivalin.Common.FileStream.V1;
 using Brivalin.UI;
 using Brivalin.Frame.Utils;
-using DevExpress.XtraSplashScreen;
-using Brivalin.Frame.Common;
-using Brivalin.YG.Plugin.Trading.InquiryOrder.BasicInfo;
-using Ats.Foundation.Utils.Application;
-using Brivalin.Frame.Plugins.WorkpanelViewManager;
-using Brivalin.UI.DockedWindows;
-using Brivalin.Common.Param.V1;
 
 namespace Brivalin.YG.Plugin.Trading.TransactionQuery
 {
@@ -108,13 +98,9 @@ namespace Brivalin.YG.Plugin.Trading.TransactionQuery
         private Brivalin.Common.YG.BaseData.IYGPair iYGPair;
 
         public IYGPair IYGPair { get => iYGPair; set => iYGPair = value; }
-        /// <summary>
-        /// These three have no public setter, so nothing in this class assigns them, and methods
-        /// using them depend on their being set some other way.
-        /// </summary>
-        private Ats.DAL.Interface.DataManager.StaticData.IYmClientDALServer IYmClientDALServer { get; set; }
-        private Ats.DAL.Interface.Order.IYmAccountDALServer iYmAccountDALServer { get; set; }
-        private Ats.DAL.Interface.StaticData.IATSGroupDALServer IATSGroupDALServer { get; set; }
+        public Ats.DAL.Interface.DataManager.StaticData.IYmClientDALServer IYmClientDALServer { get; set; }
+        public Ats.DAL.Interface.Order.IYmAccountDALServer iYmAccountDALServer { get; set; }
+        public Ats.DAL.Interface.StaticData.IATSGroupDALServer IATSGroupDALServer { get; set; }
 
 
 
