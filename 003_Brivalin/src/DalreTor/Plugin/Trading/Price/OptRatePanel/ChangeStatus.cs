@@ -1,11 +1,7 @@
-using Brivalin.UI.Framework.Attributes;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
-using DevExpress.Utils.Design;
-using DevExpress.XtraEditors.ButtonPanel;
-using DevExpress.XtraEditors.ButtonsPanelControl;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.ViewInfo;
 using System.Security.Permissions;

@@ -1,4 +1,3 @@
-using Brivalin.Common.Service;
 using Ats.Foundation.Common.FxOptionPricing.Model;
 using System;
 

@@ -7,7 +7,7 @@ using Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.ControlParts;
 using Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.RateSetup;
 using Brivalin.Common;
 using Brivalin.Common.Core;
-using Brivalin.Common.LocalEnv;
+using static Brivalin.Common.LocalEnv;
 using Brivalin.Common.DataMemory;
 using Brivalin.Model;
 using Ats.Model;

@@ -3,6 +3,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using System;
+using Ats.Foundation.Utils;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;

@@ -3,23 +3,15 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Threading;
 using com.adaptiveMQ2.client;
-using com.adaptiveMQ2.command;
 using com.adaptiveMQ2.message;
 using com.adaptiveMQ2.event_c;
 using Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.Interface;
-using com.adaptiveMQ2.store;
 using com.adaptiveMQ2.transport;
-using com.adaptiveMQ2.transport.crypt;
-using com.adaptiveMQ2.transport.reliable;
 using Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.Models;
 using Brivalin.Common;
-using com.adaptiveMQ2.adaptive;
-using com.adaptiveMQ2.message.body;
 using Ats.Foundation.Message.Utils;
 using Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.Models;
 using Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL;
-using Brivalin.MQ.Client.BLL;
-using Brivalin.MQ.Common;
 
 
 namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager

@@ -1,4 +1,5 @@
 using System;
+using Ats.Foundation.Utils;
 using System.Collections.Generic;
 using Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.Models;
 using Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL;

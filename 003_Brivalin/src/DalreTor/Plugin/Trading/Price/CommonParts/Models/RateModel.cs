@@ -1,5 +1,4 @@
 using Brivalin.Common.Data;
-using Brivalin.Common.Utilities;
 
 namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.Models
 {

@@ -4,7 +4,6 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
     using System.Collections.Generic;
 
     using Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager;
-    using Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.Helper;
     using Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.Models;
     using Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.Models;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Brivalin.Common;
 using System.Linq;
 using Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.Models;
 using Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.Models;

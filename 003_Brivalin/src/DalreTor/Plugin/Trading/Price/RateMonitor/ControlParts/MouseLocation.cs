@@ -1,19 +1,11 @@
-using Brivalin.UI.Framework.Attributes;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
-using DevExpress.Utils.Design;
-using DevExpress.XtraEditors.ButtonPanel;
-using DevExpress.XtraEditors.ButtonsPanelControl;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.ViewInfo;
 using System.Security.Permissions;
-using Brivalin.Common.Utilities;
-using Brivalin.Foundation.Common;
-using Ats.Foundation.Common.Prohibit;
 using Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.Models;
-using Brivalin.Foundation;
 
 
 namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.ControlParts

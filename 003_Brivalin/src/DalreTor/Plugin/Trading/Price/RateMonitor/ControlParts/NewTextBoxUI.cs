@@ -1,4 +1,3 @@
-using Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.Utility;
 using System;
 using System.Windows.Forms;
 

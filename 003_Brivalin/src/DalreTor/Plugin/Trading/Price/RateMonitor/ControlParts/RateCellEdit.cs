@@ -1,4 +1,3 @@
-using Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.Utility;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;

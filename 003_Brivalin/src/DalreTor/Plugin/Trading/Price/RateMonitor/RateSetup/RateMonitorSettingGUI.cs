@@ -6,6 +6,7 @@ using Brivalin.DalreTor.Plugin.Trading.Price.CommonParts;
 
 namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.RateSetup
 {
+    using Models = Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.Models;
     /// <summary>
     /// Settings panel for one spread category. It loads the category's pricing rules, its available
     /// pairs and its shown pairs. Pairs move between the two lists, with at most showPairsMaxCount

@@ -21,17 +21,10 @@ using System.Threading;
 using System.Windows.Forms;
 
 using Brivalin.Common;
-using Brivalin.Common.Collections;
 using Brivalin.Common.Core;
-using Brivalin.Common.Enums;
-using Brivalin.Common.LocalEnv;
-using Brivalin.Common.Mac;
-using Brivalin.Common.Message;
-using Brivalin.Common.Period;
+using static Brivalin.Common.LocalEnv;
 using Brivalin.Common.Price;
-using Brivalin.Common.Resources;
 using Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.BLL;
-using Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.BLL.ProxyService;
 using Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.Helper;
 using Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.Models;
 

@@ -321,8 +321,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.Models
                 {
                     case PointType.None:
                         isPoint = false; break;
-                    case PointType.Low:
-                    case PointType.High:
+                    case PointType.Bid:
+                    case PointType.Ask:
                         isPoint = true; break;
                 }
             }

@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.Models;
+using Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.Models;
+
+namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
+{
+    /// <summary>
+    /// Rate monitor set-up service: pairs, rules, spreads, gaps, tenors and the selected rule of a price category.
+    /// </summary>
+    public interface IRateSetupBLLService
+    {
+        IList<Pair> GetAllPairs(string pricecategroyName, string artithmeticName);
+        IList<Arithmetic> GetAllArithmetics(string pricecategroyName);
+        SpotSpread GetSpotSpread(string pricecategroyName, string artithmeticName, string pairName);
+        IList<ForwardSpread> GetForwardSpread(string pricecategroyName, string artithmeticName, string pairName);
+        IList<SwapSpread> GetSwapSpread(string pricecategroyName, string artithmeticName, string pairName);
+        bool UpdateSpread(string pricecategroyName, string artithmeticName, string calculationType, SpotSpread ss, IList<ForwardSpread> fslt, IList<SwapSpread> sslt);
+        IList<Pair> GetAvailablePairs(string pricecategroyName);
+        List<Pair> GetUsedPairs(string pricecategroyName);
+        IList<PriceCategroy> GetAllPriceCategroy();
+        IList<PriceCategroy> GetAllBASEPriceCategroy();
+        bool UpdateUsedPairs(string pricecategroyName, string arithmeticName, IList<Pair> lt);
+        void RefreshShowPairsOrder( List<Pair> lt);
+        Gap GetGap(string pricecategroyName);
+        bool UpdateGap(string pricecategroyName, Gap g);
+        bool NormalOrEmery();
+        bool StartNormalOrEmery(bool flag);
+        string getCurrentSelectRules(string instrument);
+        bool UpdateCurrentSelectRules(string arithmeticName, string instrument);
+        IList<Tenors> GetAllTenors();
+    }
+}
