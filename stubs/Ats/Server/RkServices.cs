@@ -1,4 +1,4 @@
-// Stand-in for the Ats server's risk services (005): the event blotter web service
+// Stand-in for the Ats server's risk services (005): the event blotter web service and the batch jobs
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,10 +17,11 @@ namespace Ats.Server
 {
     public static partial class RkServices
     {
-        /// <summary>Runs when Ats loads: the web services are served.</summary>
+        /// <summary>Runs when Ats loads: the batch services get their jobs, the web services are served.</summary>
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void Start()
         {
+            RkBatchJobs.Register();
             ServersHelper.Register("IEventService", "selectCashFlowEventBlotter", a => CashFlowEvents(MsgHelper.Deserialize<Dictionary<string, string>>(a[0])));
         }
 

@@ -192,7 +192,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ScenarioAnalysis
             this.uiTableLayoutPanel.ColumnCount = 2;
             this.uiTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 140F));
             this.uiTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.uiTableLayoutPanel.RowCount = 14;
+            this.uiTableLayoutPanel.RowCount = 15;
             this.uiTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.uiTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.uiTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -229,6 +229,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ScenarioAnalysis
                 this.uiTableLayoutPanel.Controls.Add(this.checkEdits[i], 0, i + 2);
                 this.uiTableLayoutPanel.Controls.Add(this.radioGroups[i], 1, i + 2);
             }
+            this.uiTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             // 
             // chart
             // 

@@ -1,8 +1,4 @@
 // Stand-in for the Ats revaluation XML server: revaluation run times, spot quotes of the pairs
-using System;
-using System.Collections.Generic;
-using System.Globalization;
-using System.Linq;
 using Ats.Message;
 using Condition = Ats.Foundation.Condition.Condition;
 
@@ -23,18 +19,10 @@ namespace Ats.Pingo.Revaluation
             return PingoFeed.Rows("RevaluationParams", new Condition().AndCondition("Shortname", name));
         }
 
-        /// <summary>Records a fixing-rate revaluation run now (the last run becomes the previous one); answers the run times.</summary>
+        /// <summary>The run times of the fixing-rate revaluation (the batch service FixRateRevaluation does the run and records them).</summary>
         public static ATSFeedMessage ExecuteFixRateRevaluation(string[] args)
         {
-            return PingoFeed.Run(() =>
-            {
-                var key = new Condition().AndCondition("Shortname", FixRate);
-                var row = PingoFeed.Store.RowsOf("RevaluationParams", key).FirstOrDefault();
-                var v = new Dictionary<string, object> { { "Shortname", FixRate }, { "Lastdate", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) },
-                    { "Previousdate", row == null ? "" : PingoFeed.Text(row, "Lastdate") } };
-                if (row == null) PingoFeed.Store.InsertRow("RevaluationParams", v); else PingoFeed.Store.UpdateRows("RevaluationParams", v, key);
-                return PingoFeed.Rows("RevaluationParams", key);
-            });
+            return SelectRevaluationParams(new[] { FixRate });
         }
 
         /// <summary>The quotes of every pair (PAIR, QUOTE_TYPE "S" spot / "F" fixing, SPOT_BID, SPOT_ASK ...).</summary>
