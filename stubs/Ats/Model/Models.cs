@@ -21,7 +21,6 @@ namespace Ats.Model
         public string Shortname { get; set; }
     }
     public partial class BlenderFeedGroup { }
-    public partial class CPostion { }
     public partial class Currency
     {
         public string Shortname { get; set; }
@@ -41,8 +40,8 @@ namespace Ats.Model
     {
         public string Legnum { get; set; }
         public string Maturitydate { get; set; }
-        public string Premium { get; set; }
-        public string Strikevalue { get; set; }
+        public decimal? Premium { get; set; }
+        public decimal? Strikevalue { get; set; }
     }
     public partial class Pair
     {

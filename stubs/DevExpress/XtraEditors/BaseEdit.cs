@@ -157,7 +157,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    static class ErrorProviderHolder
+    static partial class ErrorProviderHolder
     {
         static ErrorProvider provider;
         public static string Get(Control c) => provider?.GetError(c) ?? "";
