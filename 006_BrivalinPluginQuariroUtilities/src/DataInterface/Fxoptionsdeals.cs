@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using Brivalin.Common.Utils;
-using Brivalin.Common.Utils.Ceda;
-using Brivalin.Plugin.Quariro.Utilities.Forex.Chart;
 using Ats.Message;
 
 namespace Brivalin.Plugin.Quariro.Utilities.DataInterface

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Brivalin.Fxc.Common;
 
 namespace Brivalin.Plugin.Quariro.Utilities.DataInterface
 {
@@ -632,7 +631,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface
         {
             // Tags the record as a strategy deal so code working with ForexDealsObject can tell it
             // apart. Every constructed instance carries this type.
-            this.DealsObjectType = Fxc.Common.DealsObjectEnum.FxoStrategyDealsObject;
+            this.DealsObjectType = DealsObjectEnum.FxoStrategyDealsObject;
         }
         /// <summary>
         /// The constructor does not create this list, so Strips is null until assigned. When set,
