@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Brivalin.Common;
 using Brivalin.Plugin.Imp;
-using Brivalin.FxcSetup;
 using Brivalin.Quariro.Utils.Alert;
 using Ats.Pingo.Utilites.MsgCenter;
 using Brivalin.Frame.Alert.Interface;

@@ -13,3 +13,102 @@ namespace Brivalin.Frame.Language
         [XmlIgnore] public string DisplayName { get { return LanguageHandler.CurrentLanguage == LanguageEnum.English ? ViewName : ViewNameCN; } }
     }
 }
+
+namespace Brivalin.Quariro.Utilities.Administrator.ATSUser
+{
+    using Ats.Message;
+    using Ats.Pingo;
+
+    /// <summary>Stand-in for the Ats user XML server: users (table Atsuser: SHORTNAME, NAME, LOGINNAME, PASSWORD, FOLDERSHORTNAME, ACTIVE, LOCATION ...).</summary>
+    public static partial class ATSUserServer
+    {
+        static readonly string[] Keys = { "Shortname" };
+        public static ATSFeedMessage Select() { return PingoFeed.Rows("Atsuser", null); }
+        /// <summary>The users of location args[0] (all when empty).</summary>
+        public static ATSFeedMessage Select(string[] args) { return PingoFeed.RowsWhere("Atsuser", "Location", PingoFeed.Arg(args, 0)); }
+        public static ATSFeedMessage SelectFullUserByGroup() { return PingoFeed.Rows("Atsuser", null); }
+        public static ATSFeedMessage SelectByShortName(string[] args) { return PingoFeed.RowsWhere("Atsuser", "Shortname", PingoFeed.Arg(args, 0) ?? ""); }
+        /// <summary>Adds the user of args[0] (&lt;ATSUSER&gt; record); fails when the short name exists.</summary>
+        public static ATSFeedMessage Insert(string[] args) { return PingoFeed.InsertRecords("Atsuser", PingoFeed.Arg(args, 0), Keys); }
+        public static ATSFeedMessage Update(string[] args) { return PingoFeed.UpdateRecords("Atsuser", PingoFeed.Arg(args, 0), Keys); }
+        public static ATSFeedMessage Delete(string[] args) { return PingoFeed.DeleteRecords("Atsuser", PingoFeed.Arg(args, 0), Keys); }
+
+        // the organisation's users of a location: args[0] the location, args[1] the record XML
+        public static ATSFeedMessage SelectLAtsUser(string[] args) { return PingoFeed.RowsWhere("Atsuser", "Location", PingoFeed.Arg(args, 0)); }
+        public static ATSFeedMessage SelectLAtsUserByShortName(string[] args) { return PingoFeed.RowsWhere("Atsuser", "Location", PingoFeed.Arg(args, 0), "Shortname", PingoFeed.Arg(args, 1) ?? ""); }
+        public static ATSFeedMessage InsertLAtsUser(string[] args) { return PingoFeed.InsertRecords("Atsuser", PingoFeed.Arg(args, 1), Keys, "Location", PingoFeed.Arg(args, 0)); }
+        public static ATSFeedMessage UpdateLAtsUser(string[] args) { return PingoFeed.UpdateRecords("Atsuser", PingoFeed.Arg(args, 1), Keys, "Location", PingoFeed.Arg(args, 0)); }
+        /// <summary>args: location, the Atsuser record XML, the Ym user record XML (table YmAtsuser, by Shortname when it has one).</summary>
+        public static ATSFeedMessage UpdateLAtsUserNew(string[] args)
+        {
+            var m = UpdateLAtsUser(new[] { PingoFeed.Arg(args, 0), PingoFeed.Arg(args, 1) });
+            if (!m.IsSuccess || string.IsNullOrEmpty(PingoFeed.Arg(args, 2))) return m;
+            var y = PingoFeed.UpdateRecords("YmAtsuser", args[2], Keys);
+            return y.IsSuccess ? m : PingoFeed.InsertRecords("YmAtsuser", args[2], Keys);
+        }
+        public static ATSFeedMessage DeleteLAtsUser(string[] args) { return PingoFeed.DeleteRecords("Atsuser", PingoFeed.Arg(args, 1), Keys, "Location", PingoFeed.Arg(args, 0)); }
+        /// <summary>Makes user args[0] of location args[1] (group args[2]) the location's administrator (Isadmin "Y").</summary>
+        public static ATSFeedMessage InitSystemAdmin(string[] args)
+        {
+            return PingoFeed.Run(() =>
+            {
+                int n = PingoFeed.Store.UpdateRows("Atsuser", new System.Collections.Generic.Dictionary<string, object> { { "Isadmin", "Y" } }, PingoFeed.Where("Shortname", PingoFeed.Arg(args, 0) ?? ""));
+                return n == 0 ? PingoFeed.Fail("No user " + PingoFeed.Arg(args, 0)) : new ATSFeedMessage("0000", "OK");
+            });
+        }
+    }
+
+    /// <summary>A user row of the role screen's user grid; Key whether the user has the role (OldKey as loaded).</summary>
+    public partial class ATSUserRecord
+    {
+        public string ShortName { get; set; }
+        public string Name { get; set; }
+        public string LoginName { get; set; }
+        public bool Key { get; set; }
+        public bool OldKey { get; set; }
+    }
+
+    /// <summary>The user rows a grid shows.</summary>
+    public partial class GridIBindingListRecords : System.ComponentModel.BindingList<ATSUserRecord> { }
+}
+
+namespace Brivalin.Quariro.Utilities.DevExpressImp
+{
+    /// <summary>A user's login on an external application.</summary>
+    public partial class GridIBindingListRecord
+    {
+        public string ExternApp { get; set; }
+        public string LoginId { get; set; }
+        public string ShortName { get; set; }
+        public string Name { get; set; }
+        public string Key { get; set; }
+    }
+
+    /// <summary>The external-application logins a grid shows.</summary>
+    public partial class GridIBindingListRecords : System.ComponentModel.BindingList<GridIBindingListRecord> { }
+}
+
+namespace Brivalin.Quariro.ExteralApplications
+{
+    using Ats.Message;
+    using Ats.Pingo;
+
+    /// <summary>Stand-in for the external-application login server (table Exteralapplications: ATSUSERSHORTNAME, EXTERALAPPLICATIONSHORTNAME, LOGINID, SHORTNAME, NAME, KEY).</summary>
+    public static partial class ExteralApplicationsServer
+    {
+        public static ATSFeedMessage SelectByATSUserName(string[] args) { return PingoFeed.RowsWhere("Exteralapplications", "Atsusershortname", PingoFeed.Arg(args, 0) ?? ""); }
+        /// <summary>Removes every login of user args[0].</summary>
+        public static ATSFeedMessage Delete(string[] args) { return PingoFeed.DeleteWhere("Exteralapplications", "Atsusershortname", PingoFeed.Arg(args, 0)); }
+        public static ATSFeedMessage Insert(string[] args) { return PingoFeed.InsertRecords("Exteralapplications", PingoFeed.Arg(args, 0), null); }
+    }
+}
+
+namespace Brivalin.Quariro.Utils.Resources
+{
+    /// <summary>The platform's shared images; a blank placeholder of the kind asked for.</summary>
+    public static partial class ResourcesMg
+    {
+        public enum Type { BK_Image1, BK_Image2 }
+        public static System.Drawing.Bitmap GetBitmap(Type type) { return new System.Drawing.Bitmap(16, 16); }
+    }
+}

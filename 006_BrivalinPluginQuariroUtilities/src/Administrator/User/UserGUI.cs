@@ -1395,7 +1395,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Administrator.User
         {
         }
 
-        public void SetFormat(FormateObject format)
+        public void SetFormat(Brivalin.Plugin.Imp.FormateObject format)
         {
         }
 
