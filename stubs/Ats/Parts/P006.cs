@@ -117,3 +117,80 @@ namespace Ats.Pingo.DataManager.StaticData.Folder
         public static ATSFeedMessage SelectNoFilter(string location) { return PingoFeed.RowsWhere("Folder", "Location", location); }
     }
 }
+
+namespace Ats.Pingo.DataManager.StaticData.Customer
+{
+    using System.Collections.Generic;
+    using Ats.Foundation.Message;
+    using Ats.Model.DataManager.StaticData;
+
+    /// <summary>
+    /// Counterparties (table Customer, by SHORTNAME), their roles (Custrolelink: CUST, CUSTROLE; role names in Custrole),
+    /// ownership links (Customerlink: CUSTOMERSHORTNAMEPARENT, CUSTOMERSHORTNAMECHILD, OWNEDPART), external-application
+    /// keys (Custextapp), settlement instructions (Ssi: ID, CUSTSHORTNAME, ISSCURITITY ...) and countries (Country).
+    /// </summary>
+    public static partial class CustomerServer
+    {
+        static readonly string[] Keys = { "Shortname" };
+        static readonly string[] LinkKeys = { "Customershortnameparent", "Customershortnamechild" };
+        public static ATSFeedMessage Select() { return PingoFeed.Rows("Customer", null); }
+        /// <summary>The counterparty args[0] (of location args[1] when given).</summary>
+        public static ATSFeedMessage SelectByShortName(string[] args) { return PingoFeed.RowsWhere("Customer", "Shortname", PingoFeed.Arg(args, 0) ?? ""); }
+        public static ATSFeedMessage Insert(string[] args) { return PingoFeed.InsertRecords("Customer", PingoFeed.Arg(args, 0), Keys); }
+        /// <summary>Updates the counterparty of args[0] (location args[1]).</summary>
+        public static ATSFeedMessage Update(string[] args) { return PingoFeed.UpdateRecords("Customer", PingoFeed.Arg(args, 0), Keys); }
+        /// <summary>Removes the counterparty of args[0] (location args[1]), its role and ownership links.</summary>
+        public static ATSFeedMessage Delete(string[] args)
+        {
+            var m = PingoFeed.DeleteRecords("Customer", PingoFeed.Arg(args, 0), Keys);
+            if (m.IsSuccess)
+                foreach (var r in PingoFeed.Records(PingoFeed.Arg(args, 0)))
+                {
+                    string sn = PingoFeed.Text(r, "Shortname");
+                    PingoFeed.DeleteWhere("Custrolelink", "Cust", sn);
+                    PingoFeed.DeleteWhere("Customerlink", "Customershortnamechild", sn);
+                }
+            return m;
+        }
+        /// <summary>The counterparties of a location's counterparty groups (all when no location).</summary>
+        public static ATSFeedMessage SelectCptyGroupCustomer(string location) { return PingoFeed.Rows("Customer", null); }
+        public static ATSFeedMessage SelectChildren(string shortName) { return PingoFeed.RowsWhere("Customerlink", "Customershortnameparent", shortName ?? ""); }
+        public static ATSFeedMessage SelectParent(string shortName) { return PingoFeed.RowsWhere("Customerlink", "Customershortnamechild", shortName ?? ""); }
+        public static ATSFeedMessage InsertChildren(string[] args) { return PingoFeed.InsertRecords("Customerlink", PingoFeed.Arg(args, 0), LinkKeys); }
+        public static ATSFeedMessage UpdateChildren(string[] args) { return PingoFeed.UpdateRecords("Customerlink", PingoFeed.Arg(args, 0), LinkKeys); }
+        public static ATSFeedMessage DeleteChildren(string[] args) { return PingoFeed.DeleteRecords("Customerlink", PingoFeed.Arg(args, 0), LinkKeys); }
+        /// <summary>Every role (table Custrole: SHORTNAME, COMMENTS).</summary>
+        public static ATSFeedMessage SelectCustrole() { return PingoFeed.Rows("Custrole", null); }
+        /// <summary>The roles of counterparty args[0] (table Custrolelink).</summary>
+        public static ATSFeedMessage SelectCustroleByShorName(string[] args) { return PingoFeed.RowsWhere("Custrolelink", "Cust", PingoFeed.Arg(args, 0) ?? ""); }
+        public static ATSFeedMessage SelectCustextappByShortname(string[] args) { return PingoFeed.RowsWhere("Custextapp", "Custshortname", PingoFeed.Arg(args, 0) ?? ""); }
+        /// <summary>The choice values of list args[0] (table Adbchoicesvalues by Shortname).</summary>
+        public static ATSFeedMessage SelectADBChoicesValuesByChoiceName(string[] args) { return PingoFeed.RowsWhere("Adbchoicesvalues", "Shortname", PingoFeed.Arg(args, 0) ?? ""); }
+        public static AtsMsg<List<Country>> SelectCountry(Condition condition)
+        {
+            var m = new AtsMsg<List<Country>>();
+            m.Body = PingoFeed.Store.Select<Country>("Country", condition);
+            m.Header = new Header { Code = "0000", Message = "OK" };
+            return m;
+        }
+        /// <summary>The instructions of counterparty args[0]; args[1] "Y" the security ones, "N" the cash ones.</summary>
+        public static ATSFeedMessage SelectSsiByShortName(string[] args) { return PingoFeed.RowsWhere("Ssi", "Custshortname", PingoFeed.Arg(args, 0) ?? "", "Isscuritity", PingoFeed.Arg(args, 1)); }
+        /// <summary>Adds the instruction of args[0], numbering it (ID) when it has none.</summary>
+        public static ATSFeedMessage InsertSsi(string[] args)
+        {
+            return PingoFeed.Run(() =>
+            {
+                var records = PingoFeed.Records(PingoFeed.Arg(args, 0));
+                foreach (var r in records)
+                {
+                    if (string.IsNullOrEmpty(PingoFeed.Text(r, "Id")))
+                        r["id"] = (PingoFeed.Store.RowsOf("Ssi", null).Select(x => PingoFeed.Number(x, "Id")).DefaultIfEmpty(0).Max() + 1).ToString();
+                    PingoFeed.Store.InsertRow("Ssi", r);
+                }
+                return PingoFeed.Message("Ssi", records);
+            });
+        }
+        public static ATSFeedMessage UpdateSsi(string[] args) { return PingoFeed.UpdateRecords("Ssi", PingoFeed.Arg(args, 0), new[] { "Id" }); }
+        public static ATSFeedMessage DeleteSsi(string[] args) { return PingoFeed.DeleteRecords("Ssi", PingoFeed.Arg(args, 0), new[] { "Id" }); }
+    }
+}

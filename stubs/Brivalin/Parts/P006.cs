@@ -112,3 +112,26 @@ namespace Brivalin.Quariro.Utils.Resources
         public static System.Drawing.Bitmap GetBitmap(Type type) { return new System.Drawing.Bitmap(16, 16); }
     }
 }
+
+namespace Brivalin.Quariro.Utils.Public
+{
+    using System.Data;
+    using System.IO;
+    using System.Linq;
+    using Brivalin.Common.Public.ExportHelper;
+
+    /// <summary>Stand-in for the platform's Excel export: the table written as a CSV file (named after the table) in the user's documents folder.</summary>
+    public partial class ExcelUtil
+    {
+        public string DataSetToExcel(DataTable table)
+        {
+            string file = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), (string.IsNullOrEmpty(table.TableName) ? "export" : table.TableName) + ".csv");
+            using (var w = new StreamWriter(file, false, System.Text.Encoding.UTF8))
+            {
+                w.WriteLine(CsvUtil.Line(table.Columns.Cast<DataColumn>().Select(c => c.Caption)));
+                foreach (DataRow r in table.Rows) w.WriteLine(CsvUtil.Line(r.ItemArray.Select(v => System.Convert.ToString(v))));
+            }
+            return file;
+        }
+    }
+}
