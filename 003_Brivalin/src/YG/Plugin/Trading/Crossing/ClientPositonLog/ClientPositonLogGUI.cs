@@ -23,7 +23,6 @@ using Ats.Model.DataManager.StaticData;
 using Ats.Model.Order;
 using Ats.Model.YG;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -63,7 +62,7 @@ public partial class ClientPositonLogGUI : IPluginDevImpl
         get; set;
     }
 
-    private ITransactionQueryBLLService ITransactionQueryBLLService
+    public ITransactionQueryBLLService ITransactionQueryBLLService
     {
         get; set;
     }
