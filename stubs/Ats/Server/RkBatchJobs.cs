@@ -125,6 +125,7 @@ namespace Ats.Server
                 {
                     var r = Moved(deal, id, "E", Delta(deal, T(set, "Variable1"), T(set, "Variable1Type"), v));
                     r["variable1value"] = v;
+                    r["deliverydate"] = T(basis, "RevalDate"); // the screen reads a report's rows as the balance on its revaluation date
                     Store.InsertRow("SENS_ANAL", r);
                     n++;
                 }
