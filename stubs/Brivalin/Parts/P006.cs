@@ -3,14 +3,13 @@ using System;
 using System.Xml.Serialization;
 using Brivalin.Quariro.Utils.Public.Objects;
 
-namespace Brivalin.Frame.Language
+namespace Brivalin.Quariro.Utils.Public.Objects
 {
-    /// <summary>A caption in English (ViewName) and Chinese (ViewNameCN); DisplayName the one of the current language.</summary>
+    /// <summary>The caption names the menu nodes use: ViewName the English, ViewNameCN the Chinese.</summary>
     public partial class LanguageObject
     {
-        public string ViewName { get; set; }
-        public string ViewNameCN { get; set; }
-        [XmlIgnore] public string DisplayName { get { return LanguageHandler.CurrentLanguage == LanguageEnum.English ? ViewName : ViewNameCN; } }
+        [XmlIgnore] public string ViewName { get { return English; } set { English = value; } }
+        [XmlIgnore] public string ViewNameCN { get { return Chinese; } set { Chinese = value; } }
     }
 }
 

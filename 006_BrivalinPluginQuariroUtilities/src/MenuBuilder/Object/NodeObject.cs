@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Brivalin.Frame.Language;
+using Brivalin.Quariro.Utils.Public.Objects;
 using System.Xml;
 using System.Xml.Serialization;
 
