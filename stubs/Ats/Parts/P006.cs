@@ -194,3 +194,40 @@ namespace Ats.Pingo.DataManager.StaticData.Customer
         public static ATSFeedMessage DeleteSsi(string[] args) { return PingoFeed.DeleteRecords("Ssi", PingoFeed.Arg(args, 0), new[] { "Id" }); }
     }
 }
+
+namespace Ats.DAL.Interface.XW
+{
+    public partial interface IHrEmailConfigDALServer : IDALServer<Ats.Model.XW.HrEmailConfig> { }
+    public partial interface IHrEmailPersionDALServer : IDALServer<Ats.Model.XW.HrEmailPersion> { }
+    public partial interface IHrTemplateinfoDALServer : IDALServer<Ats.Model.XW.HrTemplateinfo> { }
+}
+
+namespace Ats.Server
+{
+    public partial class HrEmailConfigDALServer : DALServer<Ats.Model.XW.HrEmailConfig>, Ats.DAL.Interface.XW.IHrEmailConfigDALServer { }
+    public partial class HrEmailPersionDALServer : DALServer<Ats.Model.XW.HrEmailPersion>, Ats.DAL.Interface.XW.IHrEmailPersionDALServer { }
+    public partial class HrTemplateinfoDALServer : DALServer<Ats.Model.XW.HrTemplateinfo>, Ats.DAL.Interface.XW.IHrTemplateinfoDALServer { }
+}
+
+namespace Ats.Model.XW
+{
+    /// <summary>A mail to send: server, sender, recipients (comma separated), subject and body.</summary>
+    public partial class MailSenderInfo
+    {
+        public string MailServerHost { get; set; }
+        public int MailServerPort { get; set; }
+        public string FromAddress { get; set; }
+        public string ToAddress { get; set; }
+        public string Subject { get; set; }
+        public string Content { get; set; }
+    }
+}
+
+namespace Ats.Pingo.Utilites.UserManagement
+{
+    /// <summary>The platform's modules (table Modules: ID, TYPE, GROUP_SHORTNAME, VIEWNAME, VIEWNAMECN ...).</summary>
+    public static partial class ModulesServer
+    {
+        public static ATSFeedMessage Select() { return PingoFeed.Rows("Modules", null); }
+    }
+}

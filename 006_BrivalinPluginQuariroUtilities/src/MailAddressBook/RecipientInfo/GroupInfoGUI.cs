@@ -1,7 +1,6 @@
 using Brivalin.Common;
 using Brivalin.Common.Core;
-using Brivalin.Common.LocalEnv;
-using Brivalin.Common.LocalEnv._CCCConfig;
+using static Brivalin.Common.LocalEnv;
 using Brivalin.Common.UI;
 using Brivalin.Common.UI.ManualBatch.Utils;
 using Brivalin.Plugin.Quariro.Utilities.MailAddressBook.BLL;
