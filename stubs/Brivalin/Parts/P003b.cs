@@ -46,3 +46,23 @@ namespace Brivalin.YG.Common.BrwaConfig
         }
     }
 }
+
+namespace Brivalin.UI
+{
+    /// <summary>Base of the platform's docked user controls (position screens).</summary>
+    public partial class BaseUserControl : DevExpress.XtraEditors.XtraUserControl
+    {
+    }
+}
+
+namespace Brivalin.UI.CRateControl
+{
+    /// <summary>Rate tile fields the 003 crossing rate panel also sets: quote time, English name, bid/ask direction marks.</summary>
+    public partial class CRateEntity
+    {
+        public string Time { get; set; }
+        public string SymbolEn { get; set; }
+        public string BIndicator { get; set; }
+        public string AIndicator { get; set; }
+    }
+}

@@ -1,5 +1,6 @@
 using Brivalin.Common.Price;
 using Brivalin.Common.Price.ExtPrice;
+using Brivalin.Common;
 using Brivalin.Common.YG.BaseData;
 using Brivalin.UI;
 using Brivalin.UI.Loading;
