@@ -62,3 +62,13 @@ namespace Ats.Pingo.Common
         }
     }
 }
+
+namespace Ats.Model
+{
+    /// <summary>A trading account belongs to a user group at a location.</summary>
+    public partial class DalreTorAccount
+    {
+        public string AtsGroupShortname { get; set; }
+        public string Location { get; set; }
+    }
+}
