@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Brivalin.Common.DataManager.Service.BLL;
-using Ats.DAL.Interface.PosiDataSyncDAL;
 using Ats.Model.Pricing;
 using Brivalin.Common;
-using Brivalin.Common.Utils.Helper;
 using Brivalin.Common.Core;
-using Brivalin.Common.DataManager.Business.ServerProxy;
 using Ats.Foundation.Condition;
 using Ats.Foundation.Message;
 

@@ -4,6 +4,7 @@ using Ats.Model.YG;
 using Ats.Foundation.Condition;
 using System.Collections.Generic;
 using Ats.Model.MarginSvr;
+using Ats.Model;
 
 namespace Brivalin.YG.Plugin.Trading.FX
 {

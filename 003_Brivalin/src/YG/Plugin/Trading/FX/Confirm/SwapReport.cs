@@ -1,5 +1,3 @@
-using Brivalin.YG.Plugin.Trading.FX.Confirm.Utils;
-using Brivalin.YG.Plugin.Trading.FX.Forward.Utils;
 using Brivalin.YG.Plugin.Trading.FX.Spot.Model;
 using Brivalin.YG.Plugin.Trading.FX.Swap.Model;
 using DevExpress.XtraReports.UI;

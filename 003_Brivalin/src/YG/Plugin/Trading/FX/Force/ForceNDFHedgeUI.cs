@@ -4,9 +4,7 @@ using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 
-using DevExpress.Skins;
 using DevExpress.LookAndFeel;
-using DevExpress.UserSkins;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
@@ -18,10 +16,7 @@ using System.Collections;
 
 using Brivalin.Frame.Utils;
 using Brivalin.Common;
-using Brivalin.Common.LocalEnv;
-using Brivalin.Common.LocalEnv.Util;
-using Brivalin.Common.YGRMBCalc;
-using Brivalin.Common.Misc;
+using static Brivalin.Common.LocalEnv;
 using Brivalin.Common.Price;
 using Brivalin.Common.Price.ExtPrice;
 using Brivalin.Common.YG.BaseData;
@@ -34,9 +29,6 @@ using Brivalin.YG.Plugin.Trading.FX.NDF.Model;
 using Brivalin.Common.Calender;
 using Brivalin.YG.Plugin.Trading.FX.NDF;
 using Brivalin.Quariro.Utils.UI.UserControls;
-using Brivalin.Common.YGComm.View;
-using Brivalin.Frame.YGFrame.Util;
-using Brivalin.Frame.Workflow;
 using Ats.Model.YG;
 using Ats.Foundation.Utils;
 

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
-using Brivalin.DalreTor.Plugin.Trading.FX.Spot.ComControl;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 
 namespace Brivalin.YG.Plugin.Trading.FX.Force

@@ -12,8 +12,6 @@ using Brivalin.Common.Price.ExtPrice;
 using Brivalin.Common.Calender;
 using Brivalin.Common.YG.BaseData;
 using Ats.Model.YG;
-using Brivalin.BLL.Facade.FXC.Deal;
-using Ats.DAL.Interface.FacadeInterface.FXC.Deal;
 		
 namespace Brivalin.YG.Plugin.Trading.FX.Force
 {

@@ -10,7 +10,6 @@ using System.Collections;
 
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
-using Brivalin.DalreTor.Plugin.Trading.FX.Spot.ComControl;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.YG.Plugin.Trading.FX.Spot.Model;
 using Brivalin.Common;

@@ -9,7 +9,6 @@ using Brivalin.Common.Price.ExtPrice;
 using Brivalin.Common.Calender;
 using Ats.Foundation.Utils;
 using DevExpress.XtraEditors;
-using Brivalin.Common.LanguageResource;
 using Brivalin.UI;
 using Brivalin.YG.Plugin.Trading.FX.Swap.Model;
 

@@ -9,7 +9,6 @@ using Brivalin.Common;
 using Brivalin.Common.Price;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
-using Brivalin.YG.FX.BLL.IBLLService;
 using Brivalin.DalreTor.Plugin.Trading.Order;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using System.Linq;
@@ -20,8 +19,6 @@ using Brivalin.Quariro.Utils.UI.UserControls;
 using Brivalin.Frame.Utils;
 using System.Drawing;
 using System.Globalization;
-using Brivalin.YG.BLL.IBLLService;
-using Brivalin.YG.BLL.BLLService;
 using Ats.Foundation.Utils;
 
 namespace Brivalin.YG.Plugin.Trading.FX.Force

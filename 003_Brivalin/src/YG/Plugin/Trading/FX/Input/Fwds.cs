@@ -1,6 +1,5 @@
 using Brivalin.DalreTor.Plugin.Trading.Order;
 using DevExpress.LookAndFeel;
-using DevExpress.Utils.Paint;
 using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;

@@ -2,27 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Ats.Adapter.Interface;
-using Brivalin.Quariro.Utils.UI.Common;
-using Ats.Foundation.Constant.YG.Enums;
 using Ats.Foundation.Utils;
-using BLL.YG.Interface;
 using DevExpress.XtraEditors;
 using Brivalin.YG.Common.ComControl.AccountSelect;
-using Brivalin.YG.Plugin.Trading.Custom;
-using BLL.Interface.FXBase;
-using BLL.YG.Interface.FXBase;
 using Brivalin.Common;
 using Brivalin.Quariro.Utils.UI.Dialog;
-using Ats.Foundation.Constant.YG;
-using Ats.Foundation.Model.YG;
-using Ats.Foundation.Model.YG.FXBase;
 using Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using Ats.Pingo.Common;
-using Brivalin.YG.Common.Common;
 using Ats.Model;
-using Brivalin.DalreTor.Common.FXSpotSwap;
 
 namespace Brivalin.YG.Plugin.Trading.FX.Input
 {

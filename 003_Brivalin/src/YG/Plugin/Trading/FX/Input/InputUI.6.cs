@@ -1,10 +1,7 @@
 using Brivalin.Common;
 using Brivalin.Common.Core;
 using Brivalin.YG.Common.ComControl.AccountSelect;
-using Brivalin.YG.Plugin.FXC.Common.ComControl.SymbolSearch;
 using Brivalin.YG.Plugin.Trading.FX.ComControl;
-using Brivalin.DalreTor.Common.ComControl.SymbolDisplay;
-using Brivalin.DalreTor.Plugin.Trading.Common.Define;
 using Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
 using Brivalin.DalreTor.Plugin.Trading.Order;
 using Brivalin.DalreTor.Plugin.Trading.Order.MsgHandler;
@@ -14,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using static Brivalin.YG.Plugin.Trading.FX.ComControl.InputEdit;
 
 namespace Brivalin.YG.Plugin.Trading.FX.Input
 {

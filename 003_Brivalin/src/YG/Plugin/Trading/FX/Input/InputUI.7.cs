@@ -1,15 +1,12 @@
 using Brivalin.UI;
 using Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
 
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
 
 namespace Brivalin.YG.Plugin.Trading.FX.Input
 {

@@ -10,7 +10,6 @@ using Ats.Model.MO.Message;
 using Ats.Model.YG;
 using Ats.Model.Pricing;
 using Brivalin.DalreTor.Plugin.Trading.Order;
-using Brivalin.YG.Plugin.Trading.FX.Order;
 
 namespace Brivalin.YG.Plugin.Trading.FX.Input
 {
@@ -210,7 +209,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
         /// "1000000@7250000|USD". Malformed text throws IndexOutOfRange or FormatException here,
         /// with no catch.
         /// </summary>
-        private void imp_changedStr(Brivalin.DalreTor.Plugin.Trading.Order.ControlAction action, string str)
+        private void imp_changedStr(Brivalin.YG.Plugin.Trading.FX.Input.ControlAction action, string str)
         {
             switch (action)
             {

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Brivalin.DalreTor.Common;
-using Brivalin.DalreTor.Plugin.Trading.FX.BLL;
 using Ats.Model.YG;
 using Ats.Model.Pricing;
 using Brivalin.Common;

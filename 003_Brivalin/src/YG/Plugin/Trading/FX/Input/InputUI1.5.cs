@@ -1,33 +1,19 @@
 using Brivalin.Quariro.Utils.UI.Dialog;
 using System;
 using System.Windows.Forms;
-using Brivalin.DalreTor.Useful.Tools;
 using System.Collections.Generic;
-using Ats.Foundation.Model;
-using Ats.Foundation.Log;
 using Ats.Foundation.Utils;
-using Brivalin.Common.Business;
-using Brivalin.DalreTor.Useful.Common;
 using System.Linq;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using Brivalin.Common;
-using Brivalin.Frame.Restoration.Request;
-using Ats.Pingo.DAL.PingoTrasfer.Inf;
-using Ats.Foundation.Enum;
-using Brivalin.DalreTor.Useful.LocalData;
 using Ats.Pingo.Common;
 using Ats.Model.YG;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Brivalin.YG.Common.ComControl.AccountSelect;
 using Brivalin.YG.Common;
-using Brivalin.Fxc.Common.DealLocalData;
-using Brivalin.Fxc.Common.Business;
 using Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
 using Brivalin.Frame;
-using Brivalin.DalreTor.Plugin.Trading.FX.Class;
-using Brivalin.Fxc.Plugin.Trading.Input;
-using Ats.Pingo.Common.CachedData.Local;
 
 namespace Brivalin.YG.Plugin.Trading.FX.Input
 {

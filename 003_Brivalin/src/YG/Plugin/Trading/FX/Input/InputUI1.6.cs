@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Brivalin.Common;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Printing;
 using Brivalin.YG.Plugin.Trading.FX.NDF.Model;
 using Brivalin.YG.Plugin.Trading.FX.Spot.Model;
 using System.Globalization;

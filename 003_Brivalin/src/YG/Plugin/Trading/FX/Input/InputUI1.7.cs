@@ -7,6 +7,7 @@ using Brivalin.Common.Core;
 using Ats.Model.YG;
 using Brivalin.DalreTor.Plugin.Trading.Order;
 using Brivalin.DalreTor.Plugin.Trading.Order.MsgHandler;
+using Ats.Foundation.Utils;
 using DevExpress.XtraEditors;
 // Ignore Spelling: Fx
 

@@ -10,8 +10,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Easychart.Finance.Win;
-using DevExpress.XtraCharts.Designer.Native;
 using Brivalin.Common;
 using Brivalin.DX.Common;
 using Ats.DAL.Interface;

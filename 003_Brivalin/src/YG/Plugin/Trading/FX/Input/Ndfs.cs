@@ -14,12 +14,9 @@ using Ats.Model.YG;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using System.Linq;
 using System.Globalization;
-using Brivalin.DalreTor.Plugin.Trading.Tools;
 using Brivalin.Quariro.Utils.Public;
 using Brivalin.Common;
-using Brivalin.YG.Lang;
 using Brivalin.Quariro.Utils.Public.Objects;
-using Brivalin.Common.YG.BaseData.Objects;
 using Ats.Foundation.Utils;
 
 namespace Brivalin.YG.Plugin.Trading.FX.Input

@@ -6,7 +6,7 @@ using DevExpress.XtraEditors;
 using Ats.Foundation.Utils;
 using System.Globalization;
 using Brivalin.Common.Calender;
-using Brivalin.Common.DateTimeEx;
+using static Brivalin.Common.DateTimeEx;
 using Brivalin.Common.YG.BaseData;
 using Brivalin.Quariro.Utils.Public;
 using Brivalin.Quariro.Utils.Public.Objects;

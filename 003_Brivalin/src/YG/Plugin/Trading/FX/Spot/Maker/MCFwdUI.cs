@@ -13,7 +13,6 @@ using Brivalin.Common.Price.ExtPrice;
 using Ats.Model.Pricing;
 using Brivalin.YG.Plugin.Trading.FX.Spot.Model;
 using Brivalin.YG.Plugin.Trading.FX.Spot;
-using Ats.Model.BasicData;
 using Brivalin.Common.YG.BaseData;
 using Brivalin.Frame.Utils;
 
@@ -34,19 +33,19 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
             get;
             set;
         }
-        public Common.YG.BaseData.IYGSymbolRtCache IYGSymbolRtCache
+        public Brivalin.Common.YG.BaseData.IYGSymbolRtCache IYGSymbolRtCache
         {
             get;
             set;
         }
 
-        public Common.YG.BaseData.IYGPair IYGPair
+        public Brivalin.Common.YG.BaseData.IYGPair IYGPair
         {
             get;
             set;
         }
 
-        public Common.YG.BaseData.IYGTerm IYGTerm
+        public Brivalin.Common.YG.BaseData.IYGTerm IYGTerm
         {
             get;
             set;

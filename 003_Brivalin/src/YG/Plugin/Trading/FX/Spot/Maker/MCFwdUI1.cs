@@ -14,7 +14,6 @@ using Brivalin.Common.Price;
 using Ats.Model.Pricing;
 using Brivalin.Common.YG.BaseData;
 using System.Linq;
-using Brivalin.Quariro.Utils.DAL;
 using Brivalin.Common.Calender;
 using System.Globalization;
 using Brivalin.Quariro.Utils.Public;

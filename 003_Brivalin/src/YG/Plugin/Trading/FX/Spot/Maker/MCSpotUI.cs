@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using Brivalin.Common.YG.BaseData;
-using BLL.UAT.FXC;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -19,13 +18,7 @@ using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using Ats.Model.Pricing;
 using Ats.Model.YG;
-using BLL.SALM;
-using Brivalin.DalreTor.Plugin.Trading.TakerOrder;
 using System.Globalization;
-using Brivalin.YG.Common.Utils;
-using Brivalin.YG.BLL.UAT.SALM;
-using Easychart.Finance.DataProvider;
-using Brivalin.YG.Plugin.Trading.FX.Spot.Bank;
 
 
 namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker

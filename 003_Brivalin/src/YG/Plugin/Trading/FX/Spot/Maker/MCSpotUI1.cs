@@ -12,7 +12,6 @@ using Brivalin.Frame.Utils;
 using Brivalin.Common;
 using Brivalin.Common.Price.ExtPrice;
 using Brivalin.Common.Price;
-using Brivalin.Common.RFEDeal;
 using Ats.Model.Pricing;
 using System.Globalization;
 using System.Linq;

@@ -12,7 +12,6 @@ using Brivalin.DalreTor.Plugin.Trading.Order;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.Common;
-using Brivalin.Api.FXC.BLLService;
 using Ats.Model.YG;
 using DevExpress.XtraEditors;
 using Brivalin.Common.Calender;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using Brivalin.Common.DateTimeEx;
+using static Brivalin.Common.DateTimeEx;
 using Brivalin.Common.Price;
 using Brivalin.Common.YG.BaseData;
 using Brivalin.Quariro.Utils.UI.Dialog;
@@ -14,9 +14,6 @@ using Brivalin.Plugin;
 using Brivalin.Plugin.Imp;
 using Brivalin.YG.Plugin.Trading.FX.Confirm;
 using Brivalin.YG.Plugin.Trading.FX.Spot.Model;
-using Brivalin.DalreTor.Plugin.Trading.DelegateOmit;
-using Brivalin.DalreTor.Plugin.Trading.FX.ComControl.ComFunc;
-using Brivalin.DalreTor.Plugin.Trading.FX.ComControl.Utility;
 using Brivalin.DalreTor.Plugin.Trading.FX.Spot.Model;
 using Brivalin.DalreTor.Plugin.Trading.Order;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
@@ -28,7 +25,6 @@ using Ats.Model;
 using Ats.Model.YG;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using YG.DAL.Interface.BLL;
 
 namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
 {

@@ -21,7 +21,6 @@ using Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
 using DevExpress.XtraEditors;
 using Ats.Foundation.Utils;
 using Ats.Model.YG;
-using Ats.Model.Symbol;
 using Ats.Model.Pricing;
 using System.Linq.Expressions;
 

@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using Brivalin.Common.Price;
 using Ats.Model.YG;
 using System.Linq;
-using Brivalin.DalreTor.Plugin.Trading.Global;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 
 namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker

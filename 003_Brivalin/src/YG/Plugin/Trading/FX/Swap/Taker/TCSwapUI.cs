@@ -18,23 +18,18 @@ using DevExpress.LookAndFeel;
 using Brivalin.Quariro.Utils.Public.Objects;
 using System.Collections.Generic;
 using Ats.Model.Pricing;
-using Brivalin.Common.Localizer;
 using Brivalin.Common.Price;
 using Brivalin.Common.Price.ExtPrice;
-using Ats.Pingo.ClientComm;
 using Brivalin.Common.YG.BaseData;
 using DevExpress.XtraEditors;
 using Ats.Model.MarginSvr;
 using Ats.Pingo.Common;
-using Brivalin.YG.Plugin.Trading.Main.IBLLService;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.Quariro.Utils.UI.Inputbox;
 using Brivalin.YG.Plugin.Trading.FX.ComControl;
 using System.Globalization;
-using Ats.Model.CommandReport;
 using Brivalin.Common.Calender;
 using Brivalin.YG.Plugin.Trading.FX.Confirm;
-using StatusBar = Brivalin.YG.Plugin.Trading.Utils.StatusBar;
 
 
 namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker

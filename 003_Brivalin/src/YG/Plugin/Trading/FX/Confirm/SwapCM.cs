@@ -1,0 +1,47 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
+using Brivalin.YG.Plugin.Trading.FX.Swap.Model;
+
+namespace Brivalin.YG.Plugin.Trading.FX.Confirm
+{
+    /// <summary>
+    /// 掉期成交确认单：用 SwapReport 生成确认单并预览，可打印。
+    /// </summary>
+    public partial class SwapCM : XtraForm
+    {
+        private SwapReport report;
+
+        public IInquiryOrder InquiryOrder { get; set; }
+
+        public SwapCM()
+        {
+            InitializeComponent();
+        }
+
+        private void SwapCM_Load(object sender, EventArgs e)
+        {
+            report = new SwapReport();
+            report.InitReport(InquiryOrder as FXCSwapOrder);
+            report.CreateDocument();
+            printPreviewControl1.Document = report.PrintingSystem.Document;
+        }
+
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            using (PrintDialog dialog = new PrintDialog { Document = report.PrintingSystem.Document })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    report.PrintingSystem.Document.Print();
+                }
+            }
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}
