@@ -14,7 +14,7 @@ using Ats.Model.DalreTor;
 using Ats.Message;
 using Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model;
 using Ats.Pingo.DataManager.StaticData.Pair;
-using Brivalin.DalreTor.Plugin.Ptrader.Price.Utils.DataManager;
+using Brivalin.Common;
 using System.Globalization;
 
 namespace Brivalin.DalreTor.Plugin.Trading.DealLog.FX

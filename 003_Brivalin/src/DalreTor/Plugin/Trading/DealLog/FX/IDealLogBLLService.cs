@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Ats.Model;
-using Ats.Foundation.Condition.Expression;
 using Ats.Foundation.Condition;
-using Ats.Model.ExchangeSvr;
 using Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model;
 using Ats.Model.Common;
 using Ats.Model.DataManager.StaticData;

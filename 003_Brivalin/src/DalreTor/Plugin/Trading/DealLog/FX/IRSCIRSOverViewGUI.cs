@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;

@@ -5,7 +5,7 @@ using Brivalin.DalreTor.Plugin.Trading.Order;
 using Brivalin.DalreTor.Plugin.Trading.Order.LimitOrder;
 using Ats.Foundation.Condition;
 using Ats.Model;
-using Ats.Model.ExchangeSvr;
+using Brivalin.DalreTor.Plugin.Trading.DealLog.Model;
 
 namespace Brivalin.DalreTor.Plugin.Trading.DealLog.LimitOrder
 {

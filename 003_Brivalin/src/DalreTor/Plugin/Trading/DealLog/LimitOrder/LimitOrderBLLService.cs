@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Ats.Foundation.Condition;
-using Ats.YD.SpringBoard.Business.Interface.DealLog.LimitOrder;
+using Brivalin.DalreTor.Plugin.Trading.DealLog.Model;
 using Brivalin.Common;
 using Brivalin.DalreTor.Plugin.Trading.DealLog.LimitOrder.Model;
 using Brivalin.DalreTor.Plugin.Trading.Order.LimitOrder;

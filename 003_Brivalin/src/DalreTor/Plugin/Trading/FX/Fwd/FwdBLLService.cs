@@ -7,23 +7,15 @@ using Brivalin.Common.Core;
 using Brivalin.Common.Utils;
 using Brivalin.Common.Calender;
 
-using Ats.Foundation.Serialization;
 using Ats.Foundation.Message;
 using Ats.Foundation.Condition;
-using Ats.Foundation.Configure;
 
 using Ats.Model;
-using Ats.Model.Message;
-using Ats.Model.Message.FA;
-using Ats.Model.Message.MM;
-using Ats.Model.Message.FX;
 using Ats.Model.DataManager.StaticData;
-using Ats.Model.DataManager.TradingView;
 
 using Ats.DAL;
 using Ats.DAL.Interface;
 using Ats.DAL.Interface.DataManager.StaticData;
-using Ats.DAL.Interface.DataManager.TradingView;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd
 {

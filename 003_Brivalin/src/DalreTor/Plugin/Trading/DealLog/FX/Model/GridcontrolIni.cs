@@ -1,5 +1,6 @@
 using Brivalin.Common;
 using Brivalin.UI.ConfigurationControl;
+using Brivalin.DalreTor.Plugin.Trading.DealLog.Model;
 using System;
 using System.Collections.Generic;
 using System.Text;

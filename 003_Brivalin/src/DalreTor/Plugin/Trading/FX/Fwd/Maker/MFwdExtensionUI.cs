@@ -8,16 +8,13 @@ using Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Model;
 using Brivalin.Quariro.Utils.UI.UserControls;
 using Brivalin.Common.Core;
 using Brivalin.Common;
-using Brivalin.DalreTor.Plugin.Trading.Order.Quoter;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
-using Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker.RoundTrimmerRules;
 using Ats.Model.Pricing;
 using Brivalin.Common.Price;
 using Brivalin.DalreTor.Plugin.Trading.Utils;
 using Ats.Model.Blender;
 using Brivalin.DalreTor.Plugin.Trading.Price.RatePanel;
 using Ats.Model.DataManager.StaticData;
-using Ats.DAL.Interface.Maintenance;
 using Brivalin.DalreTor.Plugin.Trading.Order;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker

@@ -4,7 +4,6 @@ using Brivalin.Quariro.Utils.UI.Inputbox;
 using Brivalin.Quariro.Utils.UI.UserControls;
 using Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
 using Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Model;
-using Brivalin.DalreTor.Plugin.Trading.FX.Fwd.StaticData;
 using Brivalin.DalreTor.Plugin.Trading.Order;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;

@@ -9,13 +9,11 @@ using Brivalin.DalreTor.Plugin.Trading.Order;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Model;
 using Brivalin.DalreTor.Plugin.Trading.Price;
+using RatePanel = Brivalin.DalreTor.Plugin.Trading.Price.RatePanel;
 using DevExpress.XtraEditors;
 using Brivalin.Common.Core;
-using Brivalin.DalreTor.Plugin.Trading.Business.BlenderProxy;
 using Brivalin.Common.Price;
-using Brivalin.Common.Price.proto;
 using Brivalin.Common.Utils;
-using Brivalin.DalreTor.Plugin.Trading.Service;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
 {

@@ -66,8 +66,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Model
     public class NoSideFwd
     {
         public int AmountDps { get; set; }
-        public decimal? AskAllIn { get; set; }
-        public decimal? BidAllIn { get; set; }
+        public decimal AskAllIn { get; set; }
+        public decimal BidAllIn { get; set; }
         public decimal BidForwardPoint { get; set; }
         public decimal BidForwardPoint2 { get; set; }
         public decimal BidForwardPointPx { get; set; }

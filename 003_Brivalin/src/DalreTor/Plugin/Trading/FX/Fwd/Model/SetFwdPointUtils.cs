@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brivalin.Common.Core;
-using Brivalin.Common.Market;
 using Brivalin.Common.Price;
 using Ats.Model.Blender;
 using Ats.Model.Pricing;
-using Ats.Model.System;
-using Ats.Model.User;
 using Brivalin.DalreTor.Plugin.Trading.Price.RatePanel;
 using Brivalin.DalreTor.Plugin.Trading.Utils;
-using Ats.Model.Common.Easychart;
 using System.Globalization;
 namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Model
 {

@@ -66,8 +66,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Model
     public class NoSideOptionalFwd
     {
         public int AmountDps { get; set; }
-        public decimal? AskAllIn { get; set; }
-        public decimal? BidAllIn { get; set; }
+        public decimal AskAllIn { get; set; }
+        public decimal BidAllIn { get; set; }
         public decimal BidForwardPoint { get; set; }
         public decimal BidForwardPoint2 { get; set; }
         public decimal BidSpotRate { get; set; }
@@ -88,7 +88,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Model
         public decimal OfferForwardPoint2 { get; set; }
         public decimal OfferSpotRate { get; set; }
         public decimal OfferVolumeMargin { get; set; }
-        public decimal? OffsetPx { get; set; }
+        public decimal OffsetPx { get; set; }
         public decimal OrderQty { get; set; }
         public decimal OrderQty2 { get; set; }
         public decimal RemainingCalLastQty { get; set; }

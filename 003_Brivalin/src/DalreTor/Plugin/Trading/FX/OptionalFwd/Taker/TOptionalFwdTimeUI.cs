@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Brivalin.DalreTor.Plugin.Trading.FX.Fwd;
 using Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Model;
 using Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Model;
-using Brivalin.DalreTor.Plugin.Trading.FX.NDO.Model;
 using Brivalin.DalreTor.Plugin.Trading.Order;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
@@ -26,7 +25,6 @@ using Ats.Model.DataManager.StaticData;
 using Ats.Model.Pricing;
 
 using Ats.Pingo;
-using Brivalin.Quariro.Utils.UI.Utils;
 using Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
 
 using System.Globalization;
@@ -470,6 +468,21 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
             btn2.InquiryOrderAction = InquiryOrderAction.Close;
             setbtn1Enable(true);
             setbtn2Enable(true);
+        }
+
+        public void OnNew(IInquiryOrder inquiryOrder)
+        {
+
+        }
+
+        public void OnTips(IInquiryOrder inquiryOrder, string tipsCode)
+        {
+
+        }
+
+        public void OnTimeOut(IInquiryOrder inquiryOrder)
+        {
+
         }
 
         public string Pair

@@ -400,6 +400,21 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
             setbtn2Enable(true);
         }
 
+        public void OnNew(IInquiryOrder inquiryOrder)
+        {
+
+        }
+
+        public void OnTips(IInquiryOrder inquiryOrder, string tipsCode)
+        {
+
+        }
+
+        public void OnTimeOut(IInquiryOrder inquiryOrder)
+        {
+
+        }
+
         public string Pair
         {
             get

@@ -1,0 +1,8 @@
+// Stand-in additions for part 003 (forwards, IRS/CRS, deal logs, stop-loss): members and types its files call
+namespace Brivalin.UI.ConfigurationControl
+{
+    /// <summary>A grid column's saved settings (serialized as a list by DealLog GridcontrolIni).</summary>
+    public partial class NewColumn
+    {
+    }
+}
