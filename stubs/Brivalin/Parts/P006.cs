@@ -134,3 +134,75 @@ namespace Brivalin.Quariro.Utils.Public
         }
     }
 }
+
+namespace Brivalin.Frame.Page
+{
+    using System.Collections.Generic;
+
+    /// <summary>A saved workspace page: its captions and its layout (plain, or zipped as base64).</summary>
+    public partial class ItemObject : Brivalin.Quariro.Utils.Public.Objects.LanguageObject
+    {
+        public bool IsZip { get; set; }
+        public string ZipContent { get; set; }
+        public System.Xml.XmlElement Layout { get; set; }
+        public override string ToString() { return DisplayCaption; }
+    }
+
+    /// <summary>A group of saved pages and subgroups.</summary>
+    public partial class GroupObject : Brivalin.Quariro.Utils.Public.Objects.LanguageObject
+    {
+        public List<ItemObject> Items { get; set; } = new List<ItemObject>();
+        public List<GroupObject> Groups { get; set; } = new List<GroupObject>();
+    }
+
+    /// <summary>The signed-in user's page settings: the favourite pages.</summary>
+    public partial class UserConfig
+    {
+        public GroupObject FavGroup { get; set; } = new GroupObject();
+    }
+
+    /// <summary>Stand-in for the host's page manager: the user's page settings.</summary>
+    public static partial class PageManager
+    {
+        public static UserConfig UserConfig { get; set; } = new UserConfig();
+    }
+}
+
+namespace Brivalin.Frame.Utils
+{
+    /// <summary>Stand-in for the platform's zip helper: GZip text carried as base64.</summary>
+    public static partial class ZipUtil
+    {
+        public static string UnzipFromBase64(string base64)
+        {
+            using (var input = new System.IO.MemoryStream(System.Convert.FromBase64String(base64)))
+            using (var gz = new System.IO.Compression.GZipStream(input, System.IO.Compression.CompressionMode.Decompress))
+            using (var reader = new System.IO.StreamReader(gz, System.Text.Encoding.UTF8))
+                return reader.ReadToEnd();
+        }
+    }
+}
+
+namespace Brivalin.Plugin.Quariro.Forms
+{
+    using System.Collections.Generic;
+    using System.Windows.Forms;
+    using Brivalin.Frame.Page;
+
+    /// <summary>Stand-in for the host's favourite-page picker: a list of the pages; OK with the one chosen.</summary>
+    public partial class MyWorkspaceForm : Form
+    {
+        readonly ListBox list = new ListBox { Dock = DockStyle.Fill };
+        public ItemObject SelectedObject { get { return list.SelectedItem as ItemObject; } }
+
+        public MyWorkspaceForm(List<ItemObject> items)
+        {
+            Text = "My workspaces"; Width = 300; Height = 360; StartPosition = FormStartPosition.Manual;
+            var ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+            list.Items.AddRange(items.ToArray());
+            list.DoubleClick += (s, e) => { if (SelectedObject != null) { DialogResult = DialogResult.OK; } };
+            ok.Click += (s, e) => { if (SelectedObject == null) DialogResult = DialogResult.None; };
+            Controls.Add(list); Controls.Add(ok); AcceptButton = ok;
+        }
+    }
+}
