@@ -14,9 +14,7 @@ using Brivalin.Common;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Ats.Model.XW;
 using Ats.Foundation.Message;
-using Ats.Model.Account;
 using Ats.DAL.WebService.XW;
-using Ats.Common;
 using Ats.Model.Common;
 using Ats.Foundation.Condition;
 

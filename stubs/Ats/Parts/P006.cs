@@ -231,3 +231,109 @@ namespace Ats.Pingo.Utilites.UserManagement
         public static ATSFeedMessage Select() { return PingoFeed.Rows("Modules", null); }
     }
 }
+
+namespace Ats.Model.XW
+{
+    /// <summary>A counterparty's role link as the XW services carry it.</summary>
+    public partial class Custrolelink
+    {
+        public string Cust { get; set; }
+        public string Custrole { get; set; }
+        public string Location { get; set; }
+    }
+}
+
+namespace Ats.DAL.WebService.XW
+{
+    using System.Collections.Generic;
+    using Ats.Foundation.Message;
+    using Ats.Model.XW;
+    using Ats.Pingo;
+    using Ats.Server;
+    using System.Linq;
+
+    /// <summary>
+    /// Stand-in for the small/micro-enterprise customer relationship service: customer groups (table Atsgroup),
+    /// customers (Customer), role links (Custrolelink) and extensions (HrCustomerExtend), all by Shortname (links by Cust).
+    /// </summary>
+    public static partial class HrCustomerRelationshipDALServer
+    {
+        static AtsMsg<T> Ok<T>(T body) { return new AtsMsg<T> { Header = new Header("0000", "OK"), Body = body }; }
+        static AtsMsg<T> Fail<T>(string m) { return new AtsMsg<T> { Header = new Header("9999", m) }; }
+
+        /// <summary>The customers holding role args[0] (table Custrolelink).</summary>
+        public static AtsMsg<List<Customer>> selectBelongManage(string[] args)
+        {
+            var names = new HashSet<string>(Store.Instance.RowsOf("Custrolelink", PingoFeed.Where("Custrole", PingoFeed.Arg(args, 0) ?? "")).Select(r => PingoFeed.Text(r, "Cust")));
+            return Ok(Store.Instance.Select<Customer>("Customer", null).Where(c => names.Contains(c.Shortname)).ToList());
+        }
+
+        static void Each<T>(List<T> list, System.Action<string, T, Condition> act, string table, string key) where T : new()
+        {
+            if (list == null) return;
+            foreach (var po in list)
+            {
+                var p = Store.Prop(typeof(T), key);
+                act(table, po, new Condition().AndCondition(key, p == null ? null : p.GetValue(po, null)));
+            }
+        }
+
+        static AtsMsg<HrCustomerRelationship> Apply(List<Atsgroup> groups, List<Customer> customers, List<Custrolelink> links, List<HrCustomerExtend> extends, int what)
+        {
+            try
+            {
+                var s = Store.Instance;
+                Each(groups, (t, po, c) => Do(s, t, po, c, what), "Atsgroup", "Shortname");
+                Each(customers, (t, po, c) => Do(s, t, po, c, what), "Customer", "Shortname");
+                Each(extends, (t, po, c) => Do(s, t, po, c, what), "HrCustomerExtend", "Shortname");
+                Each(links, (t, po, c) => { c.AndCondition("Custrole", po.Custrole); Do(s, t, po, c, what); }, "Custrolelink", "Cust");
+                return Ok(new HrCustomerRelationship());
+            }
+            catch (System.Exception ex) { return Fail<HrCustomerRelationship>(ex.Message); }
+        }
+
+        static void Do<T>(Store s, string table, T po, Condition c, int what) where T : new()
+        {
+            if (what == 0) s.Insert(table, po);
+            else if (what == 1) { if (s.Update(table, po, c) == 0) s.Insert(table, po); }
+            else s.Delete(table, c, typeof(T));
+        }
+
+        public static AtsMsg<HrCustomerRelationship> demergeInsert(List<Atsgroup> g, List<Customer> c, List<Custrolelink> l, List<HrCustomerExtend> e) { return Apply(g, c, l, e, 0); }
+        public static AtsMsg<HrCustomerRelationship> demergeUpdate(List<Atsgroup> g, List<Customer> c, List<Custrolelink> l, List<HrCustomerExtend> e) { return Apply(g, c, l, e, 1); }
+        public static AtsMsg<HrCustomerRelationship> demergeDelete(List<Atsgroup> g, List<Customer> c, List<Custrolelink> l, List<HrCustomerExtend> e) { return Apply(g, c, l, e, 2); }
+
+        /// <summary>Moves the group under the managing customer (Parentshortname) and stores both.</summary>
+        public static AtsMsg<HrCustomerRelationship> changeManage(Atsgroup group, Customer manager)
+        {
+            if (group == null || manager == null) return Fail<HrCustomerRelationship>("No group or managing branch given");
+            group.Parentshortname = manager.Shortname;
+            return Apply(new List<Atsgroup> { group }, null, null, null, 1);
+        }
+    }
+
+    /// <summary>Stand-in for the customer extension service: the members of a customer group with their names and roles.</summary>
+    public static partial class HrCustomerExtendDALServer
+    {
+        /// <summary>The customers of group args[0] at location args[1] (Atsgroup rows whose Parentshortname is the group), with Customer, role and extension fields.</summary>
+        public static AtsMsg<List<CustPlus>> selectCustPlus(string[] args)
+        {
+            var s = Store.Instance;
+            var list = new List<CustPlus>();
+            foreach (var g in s.RowsOf("Atsgroup", PingoFeed.Where("Parentshortname", PingoFeed.Arg(args, 0) ?? "", "Location", PingoFeed.Arg(args, 1))))
+            {
+                string sn = PingoFeed.Text(g, "Shortname");
+                var row = new Dictionary<string, object>(g);
+                foreach (var t in new[] { "Customer", "HrCustomerExtend" })
+                    foreach (var kv in s.RowsOf(t, PingoFeed.Where("Shortname", sn)).SelectMany(r => r)) row[kv.Key] = kv.Value;
+                var link = s.RowsOf("Custrolelink", PingoFeed.Where("Cust", sn)).FirstOrDefault();
+                if (link != null) row["custrole"] = PingoFeed.Text(link, "Custrole");
+                var po = new CustPlus();
+                foreach (var p in Store.Props(typeof(CustPlus)))
+                    if (row.TryGetValue(Store.Key(p.Name), out object v) && p.CanWrite) p.SetValue(po, Store.ConvertTo(v, p.PropertyType), null);
+                list.Add(po);
+            }
+            return new AtsMsg<List<CustPlus>> { Header = new Header("0000", "OK"), Body = list };
+        }
+    }
+}
