@@ -5,11 +5,11 @@ using Brivalin.Quariro.Utils.Public.Objects;
 
 namespace Brivalin.Quariro.Utils.Public.Objects
 {
-    /// <summary>The menu node's caption names: ViewName the English, ViewNameCN the Chinese caption.</summary>
+    /// <summary>The caption names the menu nodes use: ViewName the English, ViewNameCN the Chinese.</summary>
     public partial class LanguageObject
     {
-        public string ViewName { get { return English; } set { English = value; } }
-        public string ViewNameCN { get { return Chinese; } set { Chinese = value; } }
+        [XmlIgnore] public string ViewName { get { return English; } set { English = value; } }
+        [XmlIgnore] public string ViewNameCN { get { return Chinese; } set { Chinese = value; } }
     }
 }
 
