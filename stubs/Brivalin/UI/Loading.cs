@@ -13,7 +13,7 @@ namespace Brivalin.UI.Loading
             if (target == null) return;
             if (target.InvokeRequired) { target.BeginInvoke(new MethodInvoker(() => Show(target))); return; }
             Hide();
-            var host = target.Parent ?? target;
+            var host = target;
             overlay = new Label { Text = "Loading...", TextAlign = ContentAlignment.MiddleCenter, BackColor = SystemColors.Info, BorderStyle = BorderStyle.FixedSingle };
             overlay.Bounds = host == target ? new Rectangle(Point.Empty, target.Size) : target.Bounds;
             host.Controls.Add(overlay);
