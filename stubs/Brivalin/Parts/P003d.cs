@@ -27,13 +27,3 @@ namespace Brivalin.Common
     [AttributeUsage(AttributeTargets.Property)]
     public partial class DependencyComponentAttribute : Attribute { }
 }
-
-namespace Brivalin.Quariro.Utils.UI.Inputbox
-{
-    /// <summary>The designer brackets the date box's set-up in BeginInit/EndInit.</summary>
-    public partial class MdtInputDateEx : System.ComponentModel.ISupportInitialize
-    {
-        public void BeginInit() { }
-        public void EndInit() { }
-    }
-}
