@@ -12,5 +12,7 @@ namespace Brivalin.Quariro.Utils.UI.Inputbox
     /// <summary>The forward panels' designers bracket the date box with BeginInit/EndInit.</summary>
     public partial class MdtInputDateEx : System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }

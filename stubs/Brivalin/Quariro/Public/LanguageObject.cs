@@ -8,7 +8,7 @@ namespace Brivalin.Quariro.Utils.Public.Objects
 {
     public enum LanguageType
     {
-        Chinese = 0, CN = Chinese, CHS = Chinese, zh_CN = Chinese, ZH_CN = Chinese, SimpleChinese = Chinese, CHINESE = Chinese, ZH = Chinese, Chi = Chinese, CHINA = Chinese,
+        Chinese = 0, CN = Chinese, CHS = Chinese, zh_CN = Chinese, ZH_CN = Chinese, SimpleChinese = Chinese, CHINESE = Chinese, ZH = Chinese, Chi = Chinese, CHINA = Chinese, 中文简体 = Chinese,
         Default = Chinese,
         English = 1, EN = English, EN_US = English, en_US = English, Eng = English, ENGLISH = English, ENG = English,
     }
