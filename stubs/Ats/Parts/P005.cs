@@ -1,9 +1,6 @@
 // Stand-in for Ats server parts the risk plug-in (005) uses: raw store rows for the XML servers, data-class members, shared XML servers
 //
 // Requests to the owners (p005), for the lead to fold in:
-// - models: types 005's code reads as numbers (only 005 uses them): PositionMonitorEntity.currentOpenPosition decimal and
-//   .minDiffOpenPosition double; Revalfxdetails.Variable1Value, .Premiunloc, .Discountfactor decimal?; Revalirdetails.Variable1Value,
-//   .Dfindiscurfor, .Dv01 decimal?; Multipossensitivity.Variable1Max, .Variable1Min, .Variable1Value decimal?; PairsQuotes.SpotBid decimal?.
 // - ats: ServersHelper.GetResultMSG<T>: a registered handler's body that is not a T goes through ServersHelper.ConvertBody<T> (below)
 //   instead of the cast, so handlers on the store can answer the callers' own classes (IEventService.selectCashFlowEventBlotter).
 using System;

@@ -4,6 +4,8 @@
 // - brv: enum members 005 spells: Brivalin.Frame.Language.LanguageEnum.ZH_CN (= Chinese); Brivalin.UI.PieChartControl.EdgeColorType
 //   .SimilarToSliceColor and ShadowStyle.Edge.
 // - brv: SpringHelper also fills the non-public properties marked [Dependency] (OverallPositionBLLService's private DAL properties).
+// - brv: SpringHelper also fills public static properties still null (ForecastRateGUI.iForecastrateBLLService; the screen's list is empty
+//   and its load logs a NullReferenceException until then).
 using System;
 using System.Collections;
 using System.Collections.Generic;
