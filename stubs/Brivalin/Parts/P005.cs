@@ -163,6 +163,6 @@ namespace Brivalin.Plugin.Quariro.DealManager.DealLog.Utils
 {
     public static partial class DSKHelper
     {
-        public static IList<T> ATSFeedMessageToObject<T>(ATSFeedMessage msg) where T : new() { return msg == null ? new List<T>() : msg.ToObjects<T>(); }
+        public static IList<T> ATSFeedMessageToObject<T>(ATSFeedMessage msg) where T : new() { return Brivalin.Common.DSKHelper.ATSFeedMessageToObject<T>(msg); }
     }
 }
