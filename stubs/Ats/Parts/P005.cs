@@ -173,10 +173,10 @@ namespace Ats.Pingo.DataManager.StaticData.Customer
     public static partial class CustomerServer
     {
         /// <summary>Every counterparty (table Customer).</summary>
-        public static ATSFeedMessage SelectCustomer() { return PingoFeed.Rows("Customer", null); }
+        public static ATSFeedMessage SelectCustomer() { return Select(); }
 
         /// <summary>The counterparties as the client caches them (the same rows).</summary>
-        public static ATSFeedMessage Select_Cache() { return PingoFeed.Rows("Customer", null); }
+        public static ATSFeedMessage Select_Cache() { return Select(); }
     }
 }
 
@@ -184,7 +184,7 @@ namespace Ats.Pingo.Common
 {
     public static partial class CommonServer
     {
-        /// <summary>The local (reporting) currency: Parameters row LOCAL_CURRENCY, else the first currency marked local.</summary>
+        /// <summary>The local (reporting) currency: the value of the Parameters row LOCAL_CURRENCY (null without one).</summary>
         public static string GetLocalCurrency()
         {
             var p = PingoFeed.Store.RowsOf("Parameters", new Condition().AndCondition("ParameterName", "LOCAL_CURRENCY")).FirstOrDefault();
