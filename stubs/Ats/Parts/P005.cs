@@ -1,9 +1,6 @@
 // Stand-in for Ats server parts the risk plug-in (005) uses: raw store rows for the XML servers, data-class members, shared XML servers
 //
 // Requests to the owners (p005), for the lead to fold in:
-// - models: types 005's code reads as numbers (only 005 uses them): PositionMonitorEntity.currentOpenPosition decimal and
-//   .minDiffOpenPosition double; Revalfxdetails.Variable1Value, .Premiunloc, .Discountfactor decimal?; Revalirdetails.Variable1Value,
-//   .Dfindiscurfor, .Dv01 decimal?; Multipossensitivity.Variable1Max, .Variable1Min, .Variable1Value decimal?; PairsQuotes.SpotBid decimal?.
 // - ats: ServersHelper.GetResultMSG<T>: a registered handler's body that is not a T goes through ServersHelper.ConvertBody<T> (below)
 //   instead of the cast, so handlers on the store can answer the callers' own classes (IEventService.selectCashFlowEventBlotter).
 using System;
@@ -176,10 +173,10 @@ namespace Ats.Pingo.DataManager.StaticData.Customer
     public static partial class CustomerServer
     {
         /// <summary>Every counterparty (table Customer).</summary>
-        public static ATSFeedMessage SelectCustomer() { return PingoFeed.Rows("Customer", null); }
+        public static ATSFeedMessage SelectCustomer() { return Select(); }
 
         /// <summary>The counterparties as the client caches them (the same rows).</summary>
-        public static ATSFeedMessage Select_Cache() { return PingoFeed.Rows("Customer", null); }
+        public static ATSFeedMessage Select_Cache() { return Select(); }
     }
 }
 
@@ -187,7 +184,7 @@ namespace Ats.Pingo.Common
 {
     public static partial class CommonServer
     {
-        /// <summary>The local (reporting) currency: Parameters row LOCAL_CURRENCY, else the first currency marked local.</summary>
+        /// <summary>The local (reporting) currency: the value of the Parameters row LOCAL_CURRENCY (null without one).</summary>
         public static string GetLocalCurrency()
         {
             var p = PingoFeed.Store.RowsOf("Parameters", new Condition().AndCondition("ParameterName", "LOCAL_CURRENCY")).FirstOrDefault();
