@@ -6,13 +6,3 @@ namespace Brivalin.UI.ConfigurationControl
     {
     }
 }
-
-namespace Brivalin.Quariro.Utils.UI.Inputbox
-{
-    /// <summary>The forward panels' designers bracket the date box with BeginInit/EndInit.</summary>
-    public partial class MdtInputDateEx : System.ComponentModel.ISupportInitialize
-    {
-        public void BeginInit() { SuspendLayout(); }
-        public void EndInit() { ResumeLayout(); }
-    }
-}
