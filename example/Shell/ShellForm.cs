@@ -16,6 +16,7 @@ namespace Shell
 
         public ShellForm()
         {
+            Brivalin.Frame.Handler.AppFormHandler.MainForm = this;
             Text = "Brivalin - " + LocalEnv.UserInfo.UserName;
             Size = new Size(1200, 760);
             screens.Dock = DockStyle.Left;

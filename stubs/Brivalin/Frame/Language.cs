@@ -5,7 +5,7 @@ using Brivalin.Quariro.Utils.Public.Objects;
 
 namespace Brivalin.Frame.Language
 {
-    public enum LanguageEnum { Chinese = 0, CHS = Chinese, ZH = Chinese, CN = Chinese, English = 1, EN = English, ENG = English }
+    public enum LanguageEnum { Chinese = 0, CHS = Chinese, ZH = Chinese, CN = Chinese, ZH_CN = Chinese, English = 1, EN = English, ENG = English }
 
     public partial interface ILanguage
     {

@@ -6,8 +6,8 @@ using System.Windows.Forms;
 
 namespace Brivalin.UI.PieChartControl
 {
-    public enum EdgeColorType { SystemColor, SurfaceColor, SingleColor }
-    public enum ShadowStyle { None, UniformShadow, GradualShadow }
+    public enum EdgeColorType { SystemColor, SurfaceColor, SingleColor, SimilarToSliceColor }
+    public enum ShadowStyle { None, UniformShadow, GradualShadow, Edge }
 
     public partial class PieChartControl : Control
     {

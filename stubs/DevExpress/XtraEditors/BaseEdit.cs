@@ -228,7 +228,7 @@ namespace DevExpress.XtraEditors
             textBox.CharacterCasing = p.CharacterCasing;
             var a = p.Appearance;
             textBox.TextAlign = a.TextOptions.HAlignment == HorzAlignment.Center ? HorizontalAlignment.Center : a.TextOptions.HAlignment == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
-            if (a.Options.UseBackColor && !a.BackColor.IsEmpty) textBox.BackColor = a.BackColor;
+            if (a.Options.UseBackColor && !a.BackColor.IsEmpty && a.BackColor.A == 255) textBox.BackColor = a.BackColor;
             if (a.Options.UseForeColor && !a.ForeColor.IsEmpty) textBox.ForeColor = a.ForeColor;
             if (a.Options.UseFont) textBox.Font = a.Font;
         }

@@ -418,7 +418,7 @@ namespace DevExpress.XtraEditors.Repository
         public int Minimum { get => minimum; set { minimum = value; OnChanged(); } }
         protected internal override string FormatValue(FormatInfo format, object value)
         {
-            int v = BaseEdit.IsEmpty(value) ? 0 : Convert.ToInt32(value, CultureInfo.CurrentCulture);
+            decimal d; int v = BaseEdit.IsEmpty(value) || !decimal.TryParse(Convert.ToString(value, CultureInfo.CurrentCulture), NumberStyles.Any, CultureInfo.CurrentCulture, out d) ? 0 : (int)d;
             return PercentView ? (maximum == minimum ? 0 : (v - minimum) * 100 / (maximum - minimum)) + "%" : v.ToString(CultureInfo.CurrentCulture);
         }
     }

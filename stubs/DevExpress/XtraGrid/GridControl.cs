@@ -676,6 +676,7 @@ namespace DevExpress.XtraGrid
                 if (only == null || shownColumns[i] == only)
                 {
                     int w = dgv.Columns[i].GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true);
+                    if (w < 20) { try { dgv.AutoResizeColumn(i, DataGridViewAutoSizeColumnMode.AllCells); w = dgv.Columns[i].Width; } catch (InvalidOperationException) { } }
                     shownColumns[i].SetWidthCore(w);
                     if (!CView.OptionsView.ColumnAutoWidth) dgv.Columns[i].Width = w; else dgv.Columns[i].FillWeight = w;
                 }

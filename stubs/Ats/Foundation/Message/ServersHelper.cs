@@ -38,7 +38,7 @@ namespace Ats.Foundation.Message
             {
                 object r = Call(service, method, args, typeof(T));
                 if (r is AtsMsg<T>) return (AtsMsg<T>)r;
-                return new AtsMsg<T>("0000", "OK", (T)r);
+                return new AtsMsg<T>("0000", "OK", ConvertBody<T>(r));
             }
             catch (Exception ex)
             {
