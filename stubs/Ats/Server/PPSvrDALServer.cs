@@ -1,6 +1,7 @@
-// Stand-in for the Ats payment-platform service: bank card binding and approval requests (001's requests)
+// Stand-in for the Ats payment-platform service: bank card binding, approval, deposit/withdrawal and fee requests
 using System.Collections.Generic;
 using System.Linq;
+using Ats.DAL.Interface.PPSvr;
 using Ats.Foundation.Condition;
 using Ats.Foundation.Message;
 using Ats.Model.PPSvr;
@@ -12,7 +13,7 @@ namespace Ats.Server
     /// Bank cards are YmPpBankinfo rows (Status "1" = bound). A request always gets a reply; its
     /// RetCode "0000" means done, another code and RetMsg say why not.
     /// </summary>
-    public partial class PPSvrDALServer : DALServer<YmPpBankinfo>
+    public partial class PPSvrDALServer : DALServer<YmPpBankinfo>, IPPSvrDALServer
     {
         static Condition Card(string account, string cardNo)
         {
@@ -81,6 +82,43 @@ namespace Ats.Server
                 log.ApproveMemo = request.Memo;
                 Store.Update("YmApprovelogs", log, c);
                 return Ok(Resp("0000", "审批完成"));
+            });
+        }
+
+        /// <summary>入金: the deposit request is kept as a ResqIntoGold row for the platform to carry out.</summary>
+        public AtsMsg<RespBank> reqIntoGold(ResqIntoGold request)
+        {
+            return Run(() =>
+            {
+                if (request == null) return Ok(Resp("0002", "请求为空"));
+                Store.Insert("ResqIntoGold", request);
+                return Ok(Resp("0000", "入金请求已受理"));
+            });
+        }
+
+        /// <summary>出金: the withdrawal request is kept as a ResqGold row for the platform to carry out.</summary>
+        public AtsMsg<RespBank> reqGold(ResqGold request)
+        {
+            return Run(() =>
+            {
+                if (request == null) return Ok(Resp("0002", "请求为空"));
+                Store.Insert("ResqGold", request);
+                return Ok(Resp("0000", "出金请求已受理"));
+            });
+        }
+
+        /// <summary>The bank fee total: the stored RespFeeAmount row matching the request's values (a new one when none is held).</summary>
+        public AtsMsg<RespFeeAmount> reqFeeAmount(ResqFeeAmount request)
+        {
+            return Run(() =>
+            {
+                var c = new Condition { TableName = "RespFeeAmount" };
+                foreach (var p in Store.Props(typeof(ResqFeeAmount)))
+                {
+                    var v = request == null ? null : p.GetValue(request, null);
+                    if (v != null && Store.Prop(typeof(RespFeeAmount), p.Name) != null) c.AndCondition(p.Name, v, ConditionOperator.Equal);
+                }
+                return Ok(Store.Select<RespFeeAmount>("RespFeeAmount", c).FirstOrDefault() ?? new RespFeeAmount());
             });
         }
 
