@@ -28,7 +28,8 @@ namespace Brivalin.UI.PTabControl
 
     /// <summary>
     /// On load: InitTab (the subclass adds its pages to xtcTab; the page tagged "1" is the main one), then the list from GetAllPTabVo.
-    /// Picking an item selects the main page and calls GetPTabVo(shortName), which hands the item to the pages.
+    /// Picking an item selects the main page and calls GetPTabVo(shortName) (which may hand the item to pages itself); the
+    /// pages it left alone then get its result as their PTabVo and reload.
     /// </summary>
     public partial class PTabControl : XtraUserControl
     {
@@ -86,7 +87,18 @@ namespace Brivalin.UI.PTabControl
         {
             var main = xtcTab.TabPages.Cast<XtraTabPage>().FirstOrDefault(p => "1".Equals(p.Tag));
             if (main != null && xtcTab.SelectedTabPage != main) xtcTab.SelectedTabPage = main;
-            if (xtcTab.TabPages.Count > 0 || shortName != null) SelectedPTabVo = GetPTabVo(shortName);
+            if (xtcTab.TabPages.Count == 0 && shortName == null) return;
+            // Pages whose item GetPTabVo set itself keep it; every other page gets the item and reloads.
+            var pages = xtcTab.TabPages.Cast<XtraTabPage>().SelectMany(p => p.Controls.OfType<IPTabUI>()).ToList();
+            var before = pages.Select(p => p.PTabVo).ToList();
+            var vo = GetPTabVo(shortName);
+            var left = pages.Where((p, i) => p.PTabVo == before[i]).ToList();
+            SelectedPTabVo = vo;
+            foreach (var page in left)
+            {
+                page.PTabVo = vo;
+                page.ReloadData();
+            }
         }
     }
 }
