@@ -69,7 +69,13 @@ namespace Ats.Server
         {
             var stl = MsgHelper.Deserialize<StlTaskControl>(msg.MessageBody.getString(3));
             var h = StlTaskChanage;
-            if (h != null && stl != null) h(stl);
+            if (h == null || stl == null) return;
+            // each listener on its own, so one that fails does not keep the push from the others
+            foreach (Action<object> listener in h.GetInvocationList())
+            {
+                try { listener(stl); }
+                catch (Exception ex) { Console.Error.WriteLine("SettlementSvr push listener failed: " + ex.Message); }
+            }
         }
 
         public AtsMsg<Back> OpenStl(Batch batch)
