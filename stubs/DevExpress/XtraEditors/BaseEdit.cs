@@ -219,7 +219,7 @@ namespace DevExpress.XtraEditors
         {
             var p = Properties;
             textBox.ReadOnly = p.ReadOnly || !TextEditable || p.TextEditStyle != TextEditStyles.Standard;
-            textBox.Visible = p.TextEditStyle != TextEditStyles.HideTextEditor;
+            textBox.Visible = p.TextEditStyle != TextEditStyles.HideTextEditor || this is PopupBaseEdit;
             if (textBox.ReadOnly && !p.ReadOnly) textBox.BackColor = SystemColors.Window;
             textBox.BorderStyle = p.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
             textBox.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
@@ -286,11 +286,11 @@ namespace DevExpress.XtraEditors
                 btn.FlatAppearance.BorderSize = 1;
                 btn.Font = new Font(Font.FontFamily, 7f);
                 btn.Size = new Size(b.Width > 0 ? b.Width : (string.IsNullOrEmpty(b.Caption) || b.Image != null ? 18 : TextRenderer.MeasureText(b.Caption, Font).Width + 8), Math.Max(18, textBox.PreferredHeight));
-                if (Properties.TextEditStyle == TextEditStyles.HideTextEditor) { btn.Dock = DockStyle.Fill; btn.Font = Font; }
+                if (Properties.TextEditStyle == TextEditStyles.HideTextEditor && !(this is PopupBaseEdit)) { btn.Dock = DockStyle.Fill; btn.Font = Font; }
                 btn.Click += (s, e) => PerformClick(eb);
                 buttonPanel.Controls.Add(btn);
             }
-            buttonPanel.Dock = Properties.TextEditStyle == TextEditStyles.HideTextEditor ? DockStyle.Fill : DockStyle.Right;
+            buttonPanel.Dock = Properties.TextEditStyle == TextEditStyles.HideTextEditor && !(this is PopupBaseEdit) ? DockStyle.Fill : DockStyle.Right;
         }
         public void PerformClick(EditorButton button)
         {
