@@ -1,0 +1,339 @@
+// Stand-in for the store work the utilities plug-in's (006) XML servers share: rows by key, request records stored, changed and removed
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Ats.Message;
+using Ats.Server;
+using Condition = Ats.Foundation.Condition.Condition;
+
+namespace Ats.Pingo
+{
+    public static partial class PingoFeed
+    {
+        /// <summary>A condition on field = value for each pair given whose value is not empty.</summary>
+        public static Condition Where(params string[] fieldValues)
+        {
+            var c = new Condition();
+            for (int i = 0; i + 1 < fieldValues.Length; i += 2)
+                if (!string.IsNullOrEmpty(fieldValues[i + 1])) c.AndCondition(fieldValues[i], fieldValues[i + 1]);
+            return c;
+        }
+
+        /// <summary>The rows of the table with field = value for each pair whose value is not empty.</summary>
+        public static ATSFeedMessage RowsWhere(string table, params string[] fieldValues)
+        {
+            return Rows(table, Where(fieldValues));
+        }
+
+        /// <summary>Argument i of a request, or null.</summary>
+        public static string Arg(string[] args, int i) { return args != null && args.Length > i ? args[i] : null; }
+
+        /// <summary>Adds each record of the XML to the table (with the extra field values given); fails when a row with the same key fields exists.</summary>
+        public static ATSFeedMessage InsertRecords(string table, string xml, string[] keys, params string[] extra)
+        {
+            return Run(() =>
+            {
+                var records = Records(xml);
+                foreach (var r in records)
+                {
+                    for (int i = 0; i + 1 < extra.Length; i += 2) if (!string.IsNullOrEmpty(extra[i + 1])) r[Store.Key(extra[i])] = extra[i + 1];
+                    if (keys != null && keys.Length > 0 && Store.RowsOf(table, KeyOf(r, keys)).Count > 0)
+                        return Fail(table + " " + string.Join("/", keys.Select(k => Text(r, k))) + " exists");
+                    Store.InsertRow(table, r);
+                }
+                return Message(table, records);
+            });
+        }
+
+        /// <summary>Sets the fields of each record on the row with the same key fields; fails when there is none.</summary>
+        public static ATSFeedMessage UpdateRecords(string table, string xml, string[] keys, params string[] extra)
+        {
+            return Run(() =>
+            {
+                var records = Records(xml);
+                foreach (var r in records)
+                {
+                    for (int i = 0; i + 1 < extra.Length; i += 2) if (!string.IsNullOrEmpty(extra[i + 1])) r[Store.Key(extra[i])] = extra[i + 1];
+                    if (Store.UpdateRows(table, r, KeyOf(r, keys)) == 0)
+                        return Fail("No " + table + " " + string.Join("/", keys.Select(k => Text(r, k))));
+                }
+                return Message(table, records);
+            });
+        }
+
+        /// <summary>Removes the rows with the key fields of each record of the XML.</summary>
+        public static ATSFeedMessage DeleteRecords(string table, string xml, string[] keys, params string[] extra)
+        {
+            return Run(() =>
+            {
+                var records = Records(xml);
+                foreach (var r in records)
+                {
+                    for (int i = 0; i + 1 < extra.Length; i += 2) if (!string.IsNullOrEmpty(extra[i + 1])) r[Store.Key(extra[i])] = extra[i + 1];
+                    Store.Delete(table, KeyOf(r, keys), null);
+                }
+                return Message(table, records);
+            });
+        }
+
+        /// <summary>Removes the rows with field = value for each pair whose value is not empty (at least one).</summary>
+        public static ATSFeedMessage DeleteWhere(string table, params string[] fieldValues)
+        {
+            return Run(() =>
+            {
+                var c = Where(fieldValues);
+                if (c.ConditionInfos.Count == 0) return Fail("No key given");
+                Store.Delete(table, c, null);
+                return new ATSFeedMessage("0000", "OK");
+            });
+        }
+
+        static Condition KeyOf(Dictionary<string, object> r, string[] keys)
+        {
+            var c = new Condition();
+            foreach (var k in keys) c.AndCondition(k, Text(r, k));
+            return c;
+        }
+    }
+}
+
+namespace Ats.Pingo.BaseServer
+{
+    /// <summary>A reply of the older XML servers: header Code and the Body node.</summary>
+    public partial class XmlMessage
+    {
+        public string Code { get; set; }
+        public string Comment { get; set; }
+        public System.Xml.XmlNode Body { get; set; }
+    }
+}
+
+namespace Ats.Pingo.DataManager.StaticData.Folder
+{
+    public static partial class FolderServer
+    {
+        public static ATSFeedMessage SelectByShortName(string[] args) { return PingoFeed.RowsWhere("Folder", "Shortname", PingoFeed.Arg(args, 0) ?? ""); }
+        /// <summary>The folders of a location (all when empty).</summary>
+        public static ATSFeedMessage SelectNoFilter(string location) { return PingoFeed.RowsWhere("Folder", "Location", location); }
+    }
+}
+
+namespace Ats.Pingo.DataManager.StaticData.Customer
+{
+    using System.Collections.Generic;
+    using Ats.Foundation.Message;
+    using Ats.Model.DataManager.StaticData;
+
+    /// <summary>
+    /// Counterparties (table Customer, by SHORTNAME), their roles (Custrolelink: CUST, CUSTROLE; role names in Custrole),
+    /// ownership links (Customerlink: CUSTOMERSHORTNAMEPARENT, CUSTOMERSHORTNAMECHILD, OWNEDPART), external-application
+    /// keys (Custextapp), settlement instructions (Ssi: ID, CUSTSHORTNAME, ISSCURITITY ...) and countries (Country).
+    /// </summary>
+    public static partial class CustomerServer
+    {
+        static readonly string[] Keys = { "Shortname" };
+        static readonly string[] LinkKeys = { "Customershortnameparent", "Customershortnamechild" };
+        public static ATSFeedMessage Select() { return PingoFeed.Rows("Customer", null); }
+        /// <summary>The counterparty args[0] (of location args[1] when given).</summary>
+        public static ATSFeedMessage SelectByShortName(string[] args) { return PingoFeed.RowsWhere("Customer", "Shortname", PingoFeed.Arg(args, 0) ?? ""); }
+        public static ATSFeedMessage Insert(string[] args) { return PingoFeed.InsertRecords("Customer", PingoFeed.Arg(args, 0), Keys); }
+        /// <summary>Updates the counterparty of args[0] (location args[1]).</summary>
+        public static ATSFeedMessage Update(string[] args) { return PingoFeed.UpdateRecords("Customer", PingoFeed.Arg(args, 0), Keys); }
+        /// <summary>Removes the counterparty of args[0] (location args[1]), its role and ownership links.</summary>
+        public static ATSFeedMessage Delete(string[] args)
+        {
+            var m = PingoFeed.DeleteRecords("Customer", PingoFeed.Arg(args, 0), Keys);
+            if (m.IsSuccess)
+                foreach (var r in PingoFeed.Records(PingoFeed.Arg(args, 0)))
+                {
+                    string sn = PingoFeed.Text(r, "Shortname");
+                    PingoFeed.DeleteWhere("Custrolelink", "Cust", sn);
+                    PingoFeed.DeleteWhere("Customerlink", "Customershortnamechild", sn);
+                }
+            return m;
+        }
+        /// <summary>The counterparties of a location's counterparty groups (all when no location).</summary>
+        public static ATSFeedMessage SelectCptyGroupCustomer(string location) { return PingoFeed.Rows("Customer", null); }
+        public static ATSFeedMessage SelectChildren(string shortName) { return PingoFeed.RowsWhere("Customerlink", "Customershortnameparent", shortName ?? ""); }
+        public static ATSFeedMessage SelectParent(string shortName) { return PingoFeed.RowsWhere("Customerlink", "Customershortnamechild", shortName ?? ""); }
+        public static ATSFeedMessage InsertChildren(string[] args) { return PingoFeed.InsertRecords("Customerlink", PingoFeed.Arg(args, 0), LinkKeys); }
+        public static ATSFeedMessage UpdateChildren(string[] args) { return PingoFeed.UpdateRecords("Customerlink", PingoFeed.Arg(args, 0), LinkKeys); }
+        public static ATSFeedMessage DeleteChildren(string[] args) { return PingoFeed.DeleteRecords("Customerlink", PingoFeed.Arg(args, 0), LinkKeys); }
+        /// <summary>Every role (table Custrole: SHORTNAME, COMMENTS).</summary>
+        public static ATSFeedMessage SelectCustrole() { return PingoFeed.Rows("Custrole", null); }
+        /// <summary>The roles of counterparty args[0] (table Custrolelink).</summary>
+        public static ATSFeedMessage SelectCustroleByShorName(string[] args) { return PingoFeed.RowsWhere("Custrolelink", "Cust", PingoFeed.Arg(args, 0) ?? ""); }
+        public static ATSFeedMessage SelectCustextappByShortname(string[] args) { return PingoFeed.RowsWhere("Custextapp", "Custshortname", PingoFeed.Arg(args, 0) ?? ""); }
+        /// <summary>The choice values of list args[0] (table Adbchoicesvalues by Shortname).</summary>
+        public static ATSFeedMessage SelectADBChoicesValuesByChoiceName(string[] args) { return PingoFeed.RowsWhere("Adbchoicesvalues", "Shortname", PingoFeed.Arg(args, 0) ?? ""); }
+        public static AtsMsg<List<Country>> SelectCountry(Condition condition)
+        {
+            var m = new AtsMsg<List<Country>>();
+            m.Body = PingoFeed.Store.Select<Country>("Country", condition);
+            m.Header = new Header { Code = "0000", Message = "OK" };
+            return m;
+        }
+        /// <summary>The instructions of counterparty args[0]; args[1] "Y" the security ones, "N" the cash ones.</summary>
+        public static ATSFeedMessage SelectSsiByShortName(string[] args) { return PingoFeed.RowsWhere("Ssi", "Custshortname", PingoFeed.Arg(args, 0) ?? "", "Isscuritity", PingoFeed.Arg(args, 1)); }
+        /// <summary>Adds the instruction of args[0], numbering it (ID) when it has none.</summary>
+        public static ATSFeedMessage InsertSsi(string[] args)
+        {
+            return PingoFeed.Run(() =>
+            {
+                var records = PingoFeed.Records(PingoFeed.Arg(args, 0));
+                foreach (var r in records)
+                {
+                    if (string.IsNullOrEmpty(PingoFeed.Text(r, "Id")))
+                        r["id"] = (PingoFeed.Store.RowsOf("Ssi", null).Select(x => PingoFeed.Number(x, "Id")).DefaultIfEmpty(0).Max() + 1).ToString();
+                    PingoFeed.Store.InsertRow("Ssi", r);
+                }
+                return PingoFeed.Message("Ssi", records);
+            });
+        }
+        public static ATSFeedMessage UpdateSsi(string[] args) { return PingoFeed.UpdateRecords("Ssi", PingoFeed.Arg(args, 0), new[] { "Id" }); }
+        public static ATSFeedMessage DeleteSsi(string[] args) { return PingoFeed.DeleteRecords("Ssi", PingoFeed.Arg(args, 0), new[] { "Id" }); }
+    }
+}
+
+namespace Ats.DAL.Interface.XW
+{
+    public partial interface IHrEmailConfigDALServer : IDALServer<Ats.Model.XW.HrEmailConfig> { }
+    public partial interface IHrEmailPersionDALServer : IDALServer<Ats.Model.XW.HrEmailPersion> { }
+    public partial interface IHrTemplateinfoDALServer : IDALServer<Ats.Model.XW.HrTemplateinfo> { }
+}
+
+namespace Ats.Server
+{
+    public partial class HrEmailConfigDALServer : DALServer<Ats.Model.XW.HrEmailConfig>, Ats.DAL.Interface.XW.IHrEmailConfigDALServer { }
+    public partial class HrEmailPersionDALServer : DALServer<Ats.Model.XW.HrEmailPersion>, Ats.DAL.Interface.XW.IHrEmailPersionDALServer { }
+    public partial class HrTemplateinfoDALServer : DALServer<Ats.Model.XW.HrTemplateinfo>, Ats.DAL.Interface.XW.IHrTemplateinfoDALServer { }
+}
+
+namespace Ats.Model.XW
+{
+    /// <summary>A mail to send: server, sender, recipients (comma separated), subject and body.</summary>
+    public partial class MailSenderInfo
+    {
+        public string MailServerHost { get; set; }
+        public int MailServerPort { get; set; }
+        public string FromAddress { get; set; }
+        public string ToAddress { get; set; }
+        public string Subject { get; set; }
+        public string Content { get; set; }
+    }
+}
+
+namespace Ats.Pingo.Utilites.UserManagement
+{
+    /// <summary>The platform's modules (table Modules: ID, TYPE, GROUP_SHORTNAME, VIEWNAME, VIEWNAMECN ...).</summary>
+    public static partial class ModulesServer
+    {
+        public static ATSFeedMessage Select() { return PingoFeed.Rows("Modules", null); }
+    }
+}
+
+namespace Ats.Model.XW
+{
+    /// <summary>A counterparty's role link as the XW services carry it.</summary>
+    public partial class Custrolelink
+    {
+        public string Cust { get; set; }
+        public string Custrole { get; set; }
+        public string Location { get; set; }
+    }
+}
+
+namespace Ats.DAL.WebService.XW
+{
+    using System.Collections.Generic;
+    using Ats.Foundation.Message;
+    using Ats.Model.XW;
+    using Ats.Pingo;
+    using Ats.Server;
+    using System.Linq;
+
+    /// <summary>
+    /// Stand-in for the small/micro-enterprise customer relationship service: customer groups (table Atsgroup),
+    /// customers (Customer), role links (Custrolelink) and extensions (HrCustomerExtend), all by Shortname (links by Cust).
+    /// </summary>
+    public static partial class HrCustomerRelationshipDALServer
+    {
+        static AtsMsg<T> Ok<T>(T body) { return new AtsMsg<T> { Header = new Header("0000", "OK"), Body = body }; }
+        static AtsMsg<T> Fail<T>(string m) { return new AtsMsg<T> { Header = new Header("9999", m) }; }
+
+        /// <summary>The customers holding role args[0] (table Custrolelink).</summary>
+        public static AtsMsg<List<Customer>> selectBelongManage(string[] args)
+        {
+            var names = new HashSet<string>(Store.Instance.RowsOf("Custrolelink", PingoFeed.Where("Custrole", PingoFeed.Arg(args, 0) ?? "")).Select(r => PingoFeed.Text(r, "Cust")));
+            return Ok(Store.Instance.Select<Customer>("Customer", null).Where(c => names.Contains(c.Shortname)).ToList());
+        }
+
+        static void Each<T>(List<T> list, System.Action<string, T, Condition> act, string table, string key) where T : new()
+        {
+            if (list == null) return;
+            foreach (var po in list)
+            {
+                var p = Store.Prop(typeof(T), key);
+                act(table, po, new Condition().AndCondition(key, p == null ? null : p.GetValue(po, null)));
+            }
+        }
+
+        static AtsMsg<HrCustomerRelationship> Apply(List<Atsgroup> groups, List<Customer> customers, List<Custrolelink> links, List<HrCustomerExtend> extends, int what)
+        {
+            try
+            {
+                var s = Store.Instance;
+                Each(groups, (t, po, c) => Do(s, t, po, c, what), "Atsgroup", "Shortname");
+                Each(customers, (t, po, c) => Do(s, t, po, c, what), "Customer", "Shortname");
+                Each(extends, (t, po, c) => Do(s, t, po, c, what), "HrCustomerExtend", "Shortname");
+                Each(links, (t, po, c) => { c.AndCondition("Custrole", po.Custrole); Do(s, t, po, c, what); }, "Custrolelink", "Cust");
+                return Ok(new HrCustomerRelationship());
+            }
+            catch (System.Exception ex) { return Fail<HrCustomerRelationship>(ex.Message); }
+        }
+
+        static void Do<T>(Store s, string table, T po, Condition c, int what) where T : new()
+        {
+            if (what == 0) s.Insert(table, po);
+            else if (what == 1) { if (s.Update(table, po, c) == 0) s.Insert(table, po); }
+            else s.Delete(table, c, typeof(T));
+        }
+
+        public static AtsMsg<HrCustomerRelationship> demergeInsert(List<Atsgroup> g, List<Customer> c, List<Custrolelink> l, List<HrCustomerExtend> e) { return Apply(g, c, l, e, 0); }
+        public static AtsMsg<HrCustomerRelationship> demergeUpdate(List<Atsgroup> g, List<Customer> c, List<Custrolelink> l, List<HrCustomerExtend> e) { return Apply(g, c, l, e, 1); }
+        public static AtsMsg<HrCustomerRelationship> demergeDelete(List<Atsgroup> g, List<Customer> c, List<Custrolelink> l, List<HrCustomerExtend> e) { return Apply(g, c, l, e, 2); }
+
+        /// <summary>Moves the group under the managing customer (Parentshortname) and stores both.</summary>
+        public static AtsMsg<HrCustomerRelationship> changeManage(Atsgroup group, Customer manager)
+        {
+            if (group == null || manager == null) return Fail<HrCustomerRelationship>("No group or managing branch given");
+            group.Parentshortname = manager.Shortname;
+            return Apply(new List<Atsgroup> { group }, null, null, null, 1);
+        }
+    }
+
+    /// <summary>Stand-in for the customer extension service: the members of a customer group with their names and roles.</summary>
+    public static partial class HrCustomerExtendDALServer
+    {
+        /// <summary>The customers of group args[0] at location args[1] (Atsgroup rows whose Parentshortname is the group), with Customer, role and extension fields.</summary>
+        public static AtsMsg<List<CustPlus>> selectCustPlus(string[] args)
+        {
+            var s = Store.Instance;
+            var list = new List<CustPlus>();
+            foreach (var g in s.RowsOf("Atsgroup", PingoFeed.Where("Parentshortname", PingoFeed.Arg(args, 0) ?? "", "Location", PingoFeed.Arg(args, 1))))
+            {
+                string sn = PingoFeed.Text(g, "Shortname");
+                var row = new Dictionary<string, object>(g);
+                foreach (var t in new[] { "Customer", "HrCustomerExtend" })
+                    foreach (var kv in s.RowsOf(t, PingoFeed.Where("Shortname", sn)).SelectMany(r => r)) row[kv.Key] = kv.Value;
+                var link = s.RowsOf("Custrolelink", PingoFeed.Where("Cust", sn)).FirstOrDefault();
+                if (link != null) row["custrole"] = PingoFeed.Text(link, "Custrole");
+                var po = new CustPlus();
+                foreach (var p in Store.Props(typeof(CustPlus)))
+                    if (row.TryGetValue(Store.Key(p.Name), out object v) && p.CanWrite) p.SetValue(po, Store.ConvertTo(v, p.PropertyType), null);
+                list.Add(po);
+            }
+            return new AtsMsg<List<CustPlus>> { Header = new Header("0000", "OK"), Body = list };
+        }
+    }
+}
