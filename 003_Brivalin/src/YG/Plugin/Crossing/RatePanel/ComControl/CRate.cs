@@ -14,7 +14,6 @@ namespace Brivalin.YG.Plugin.Crossing.RatePanel.ComControl
     using Brivalin.YG.Plugin.Trading.Crossing.RatePanel.Model;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
-    using DevExpress.XtraEditors.Container;
 
     public class CRate : DevExpress.XtraEditors.XtraUserControl
     {
