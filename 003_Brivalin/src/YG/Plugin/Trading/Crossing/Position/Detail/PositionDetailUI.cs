@@ -1,5 +1,4 @@
 using Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model;
-using Brivalin.DalreTor.Plugin.Trading.DealLog.Model;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
