@@ -337,3 +337,40 @@ namespace Ats.DAL.WebService.XW
         }
     }
 }
+
+namespace Ats.Pingo.DataManager.StaticData.ADBTables
+{
+    /// <summary>The ADB tables (table Adbtables: ADBTABLESNAME, ADBTABLESDISPLAYNAME, ADBTABLESTYPE "S" static / "D" dynamic).</summary>
+    public static partial class ADBTableServer
+    {
+        public static ATSFeedMessage SelectByType(string[] args) { return PingoFeed.RowsWhere("Adbtables", "Adbtablestype", PingoFeed.Arg(args, 0) ?? ""); }
+    }
+}
+
+namespace Ats.Pingo.Utilites.UserManagement
+{
+    public static partial class LocationServer
+    {
+        /// <summary>Every location (table Location).</summary>
+        public static ATSFeedMessage Select() { return PingoFeed.Rows("Location", null); }
+    }
+
+    /// <summary>The external applications of a location (table Locationextapp: LOCATIONSHORTNAME, EXTAPP, INFO, KEY).</summary>
+    public static partial class LocationExtAppServer
+    {
+        public static ATSFeedMessage SelectLocationExtAppByShortName(string[] args) { return PingoFeed.RowsWhere("Locationextapp", "Locationshortname", PingoFeed.Arg(args, 0) ?? ""); }
+        /// <summary>Replaces the entries of location args[0] by the records of args[1].</summary>
+        public static ATSFeedMessage Update(string[] args)
+        {
+            return PingoFeed.Run(() =>
+            {
+                string location = PingoFeed.Arg(args, 0);
+                var records = PingoFeed.Records(PingoFeed.Arg(args, 1));
+                if (string.IsNullOrEmpty(location)) return PingoFeed.Fail("No location given");
+                PingoFeed.Store.Delete("Locationextapp", PingoFeed.Where("Locationshortname", location), null);
+                foreach (var r in records) { r[Store.Key("Locationshortname")] = location; PingoFeed.Store.InsertRow("Locationextapp", r); }
+                return PingoFeed.Message("Locationextapp", records);
+            });
+        }
+    }
+}
