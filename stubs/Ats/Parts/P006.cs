@@ -374,3 +374,12 @@ namespace Ats.Pingo.Utilites.UserManagement
         }
     }
 }
+
+namespace Ats.Model.DataManager.StaticData
+{
+    public partial class Folder
+    {
+        /// <summary>The short name as BranchJudge spells it.</summary>
+        public string ShortName { get { return Shortname; } set { Shortname = value; } }
+    }
+}
