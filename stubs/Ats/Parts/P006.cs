@@ -383,3 +383,36 @@ namespace Ats.Model.DataManager.StaticData
         public string ShortName { get { return Shortname; } set { Shortname = value; } }
     }
 }
+
+namespace Ats.Pingo.Common
+{
+    using System.Globalization;
+
+    /// <summary>The choice lists (table Adbchoicesvalues by SHORTNAME: INTERNALVALUE, ITEMDISPLAYNAME, SWITCHVALUE, CHOICEORDER).</summary>
+    public static partial class ADBChoicesServer
+    {
+        public static ATSFeedMessage Select(string choiceName) { return PingoFeed.RowsWhere("Adbchoicesvalues", "Shortname", choiceName ?? ""); }
+    }
+
+    public static partial class CommonServer
+    {
+        /// <summary>AdvanceDate with spot at spotDays business days: SPOT (or empty) is spotDays business days after the start date, other tenors as AdvanceDate.</summary>
+        public static DateTime AdvanceDateSimple(string pair, int date, string tenor, int spotDays)
+        {
+            string t = (tenor ?? "").Trim().ToUpperInvariant();
+            if (t == "" || t == "SP" || t == "SPOT") return AdvanceDate(pair, date, spotDays.ToString(CultureInfo.InvariantCulture) + "D");
+            return AdvanceDate(pair, date, tenor);
+        }
+    }
+}
+
+namespace Ats.Pingo.DealManager.DealCapture
+{
+    using Ats.Model.DataManager.StaticData;
+
+    /// <summary>The deal purposes (table Dealpurpose).</summary>
+    public static partial class DealPurposeServer
+    {
+        public static List<Dealpurpose> SelectDealpurpose() { return PingoFeed.Store.Select<Dealpurpose>("Dealpurpose", null); }
+    }
+}
