@@ -337,3 +337,82 @@ namespace Ats.DAL.WebService.XW
         }
     }
 }
+
+namespace Ats.Pingo.DataManager.StaticData.ADBTables
+{
+    /// <summary>The ADB tables (table Adbtables: ADBTABLESNAME, ADBTABLESDISPLAYNAME, ADBTABLESTYPE "S" static / "D" dynamic).</summary>
+    public static partial class ADBTableServer
+    {
+        public static ATSFeedMessage SelectByType(string[] args) { return PingoFeed.RowsWhere("Adbtables", "Adbtablestype", PingoFeed.Arg(args, 0) ?? ""); }
+    }
+}
+
+namespace Ats.Pingo.Utilites.UserManagement
+{
+    public static partial class LocationServer
+    {
+        /// <summary>Every location (table Location).</summary>
+        public static ATSFeedMessage Select() { return PingoFeed.Rows("Location", null); }
+    }
+
+    /// <summary>The external applications of a location (table Locationextapp: LOCATIONSHORTNAME, EXTAPP, INFO, KEY).</summary>
+    public static partial class LocationExtAppServer
+    {
+        public static ATSFeedMessage SelectLocationExtAppByShortName(string[] args) { return PingoFeed.RowsWhere("Locationextapp", "Locationshortname", PingoFeed.Arg(args, 0) ?? ""); }
+        /// <summary>Replaces the entries of location args[0] by the records of args[1].</summary>
+        public static ATSFeedMessage Update(string[] args)
+        {
+            return PingoFeed.Run(() =>
+            {
+                string location = PingoFeed.Arg(args, 0);
+                var records = PingoFeed.Records(PingoFeed.Arg(args, 1));
+                if (string.IsNullOrEmpty(location)) return PingoFeed.Fail("No location given");
+                PingoFeed.Store.Delete("Locationextapp", PingoFeed.Where("Locationshortname", location), null);
+                foreach (var r in records) { r[Store.Key("Locationshortname")] = location; PingoFeed.Store.InsertRow("Locationextapp", r); }
+                return PingoFeed.Message("Locationextapp", records);
+            });
+        }
+    }
+}
+
+namespace Ats.Model.DataManager.StaticData
+{
+    public partial class Folder
+    {
+        /// <summary>The short name as BranchJudge spells it.</summary>
+        public string ShortName { get { return Shortname; } set { Shortname = value; } }
+    }
+}
+
+namespace Ats.Pingo.Common
+{
+    using System.Globalization;
+
+    /// <summary>The choice lists (table Adbchoicesvalues by SHORTNAME: INTERNALVALUE, ITEMDISPLAYNAME, SWITCHVALUE, CHOICEORDER).</summary>
+    public static partial class ADBChoicesServer
+    {
+        public static ATSFeedMessage Select(string choiceName) { return PingoFeed.RowsWhere("Adbchoicesvalues", "Shortname", choiceName ?? ""); }
+    }
+
+    public static partial class CommonServer
+    {
+        /// <summary>AdvanceDate with spot at spotDays business days: SPOT (or empty) is spotDays business days after the start date, other tenors as AdvanceDate.</summary>
+        public static DateTime AdvanceDateSimple(string pair, int date, string tenor, int spotDays)
+        {
+            string t = (tenor ?? "").Trim().ToUpperInvariant();
+            if (t == "" || t == "SP" || t == "SPOT") return AdvanceDate(pair, date, spotDays.ToString(CultureInfo.InvariantCulture) + "D");
+            return AdvanceDate(pair, date, tenor);
+        }
+    }
+}
+
+namespace Ats.Pingo.DealManager.DealCapture
+{
+    using Ats.Model.DataManager.StaticData;
+
+    /// <summary>The deal purposes (table Dealpurpose).</summary>
+    public static partial class DealPurposeServer
+    {
+        public static List<Dealpurpose> SelectDealpurpose() { return PingoFeed.Store.Select<Dealpurpose>("Dealpurpose", null); }
+    }
+}
