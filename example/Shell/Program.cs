@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Ats.Server;
 using Brivalin.Common;
+using Brivalin.Common.Core;
 
 namespace Shell
 {
@@ -22,7 +23,17 @@ namespace Shell
             {
                 form.Open(args[0]);
             }
+            // the plug-ins' start-up objects (003's ReflectionPlugin), as the host runs them
+            var plugins = SpringHelper.GetObjectsOfType<IReflectionPlugin>();
+            foreach (IReflectionPlugin plugin in plugins)
+            {
+                plugin.Load();
+            }
             Application.Run(form);
+            foreach (IReflectionPlugin plugin in plugins)
+            {
+                plugin.UnLoad();
+            }
         }
 
         /// <summary>
