@@ -282,7 +282,7 @@ namespace Brivalin.Common.Core
         /// </summary>
         static void InjectByName(object o)
         {
-            foreach (var pi in o.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public))
+            foreach (var pi in o.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public))
             {
                 if (!pi.CanWrite || pi.GetSetMethod() == null || pi.GetIndexParameters().Length > 0) continue;
                 if (IsPlatform(pi.DeclaringType) || pi.PropertyType.IsValueType || pi.PropertyType == typeof(string)) continue;
