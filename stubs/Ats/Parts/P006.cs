@@ -416,3 +416,27 @@ namespace Ats.Pingo.DealManager.DealCapture
         public static List<Dealpurpose> SelectDealpurpose() { return PingoFeed.Store.Select<Dealpurpose>("Dealpurpose", null); }
     }
 }
+
+namespace Ats.Pingo.DataManager.StaticData.Currency
+{
+    public static partial class CurrencyServer
+    {
+        /// <summary>All currency rows.</summary>
+        public static ATSFeedMessage Select() { return PingoFeed.Rows("Currency", null); }
+    }
+}
+
+namespace Ats.Pingo.DataManager.StaticData.Customer
+{
+    public static partial class DealTypeServer
+    {
+        /// <summary>All deal type rows.</summary>
+        public static ATSFeedMessage Select() { return PingoFeed.Rows("Dealtype", null); }
+    }
+
+    public static partial class DealSubTypeServer
+    {
+        /// <summary>The sub-type rows of the deal type given as the first argument.</summary>
+        public static ATSFeedMessage SelectByDealType(string[] args) { return PingoFeed.RowsWhere("Dealsubtype", "Dealtype", PingoFeed.Arg(args, 0) ?? ""); }
+    }
+}

@@ -7,13 +7,8 @@ using Brivalin.Quariro.Utils;
 using Brivalin.Quariro.Utils.UI;
 using Brivalin;
 using Brivalin.Quariro.Utils.UI.Dialog;
-using Brivalin.Quariro.Utils.UI.Property;
-using Brivalin.Quariro.Utils.UI.ECControl;
 using Brivalin.Quariro.Utils.UI.Inputbox;
 using Brivalin.Quariro.Utils.UI.Inputbox.Impl;
-using Brivalin.Quariro.Permission;
-using Brivalin.Plugin.Model;
-using Brivalin.Plugin.Resources;
 using Ats.Message;
 using Ats.Pingo.DataManager;
 using DevExpress.XtraEditors;
@@ -23,6 +18,7 @@ using Brivalin.Plugin.Quariro.Utilities.Properties;
 
 
 
+using StaticData = Ats.Pingo.DataManager.StaticData;
 namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
 {
     public partial class SsiGUI : Brivalin.Plugin.Imp.IPluginDevImpl, IEdtJoinComListener

@@ -10,19 +10,15 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 
-using Ats.Foundation.CEDA;
 using Brivalin.Quariro.Utils.UI.Dailog;
-using Ats.DAL.WebService.CMSys;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Drawing.Drawing2D;
 using Brivalin.Quariro.Utils;
-using Brivalin.Plugin.Util;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraBars;
 using Brivalin.Quariro.Utils.UI.Inputbox.Impl;
-using Brivalin.Quariro.Utils.Com;
 using Brivalin.Quariro.Utils.UI.Inputbox;
 
 namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi

@@ -1,28 +1,17 @@
-using Brivalin.Common.Logger;
-using Brivalin.Foundation.Global;
-using Brivalin.Frame.BLLService;
-using Brivalin.Frame.CommunicationService;
 using Brivalin.Frame.Language;
 using Brivalin.Frame.Utils;
 using Brivalin.Quariro.Utils.Public.Objects;
 using Brivalin.Quariro.Utils.UI.Inputbox.Impl;
-using Brivalin.Plugin.Quariro.Utils;
-using Brivalin.Plugin.Quariro.Utils.Grid;
-using Brivalin.Plugin.Quariro.Utilities.Organization.IO;
 using Brivalin.Plugin.Quariro.Utilities.Properties;
 using Brivalin.Quariro.Utils.UI.Dailog;
 using Brivalin.Quariro.Utils.UI.Inputbox;
 using Brivalin.Plugin.Imp;
 using DevExpress.Utils;
-using DevExpress.Utils.Extensions;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraEditors.Helpers;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using System;
 using System.Collections.Generic;
@@ -33,22 +22,12 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Brivalin.Common;
-using Brivalin.Image.Common;
-using Brivalin.UI.Dialog;
 using Ats.Foundation.Utils;
-using Ats.MasterClient;
 using Ats.Message;
-using Ats.Message.Constants;
 using Ats.Model.Common;
 using Ats.Pingo.DataManager.StaticData;
-using Brivalin.Quariro.Utils.UI.Controls;
-using Brivalin.Quariro.Utils.FunctionPermission;
-using Brivalin.Frame.Interface;
+using Folder = Ats.Pingo.DataManager.StaticData.Folder;
 using Brivalin.Quariro.Utils;
-using Ats.TradeBookingService.Commom;
-using Brivalin.Quariro.Utils.Response;
-using Brivalin.Plugin.Quariro.Utilities.GotoPermissionCenter;
-using Brivalin.Quariro.Utils.DataStruct;
 
 namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
 {
@@ -61,6 +40,10 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
         private DXErrorProvider m_dxErrorProvider;
         private TableLayoutPanel tableLayoutPanel2;
         private SimpleButton m_btClear;
+        private delegate void DelegateObject(object state);
+        private delegate void DelegateVoid();
+        private delegate void de1(string adbcCode, ComboBoxEdit edit);
+        private LanguageObject ssiTitle = new LanguageObject("SSI", "标准结算指令");
         /// <summary>
         /// The title is read from ssiTitle each time, so it follows any change to that caption.
         /// </summary>
