@@ -136,6 +136,7 @@ namespace Ats.Pingo.DataManager.StaticData.Customer
         public static ATSFeedMessage Select() { return PingoFeed.Rows("Customer", null); }
         /// <summary>The counterparty args[0] (of location args[1] when given).</summary>
         public static ATSFeedMessage SelectByShortName(string[] args) { return PingoFeed.RowsWhere("Customer", "Shortname", PingoFeed.Arg(args, 0) ?? ""); }
+        public static ATSFeedMessage SelectByShortName(string shortName) { return PingoFeed.RowsWhere("Customer", "Shortname", shortName ?? ""); }
         public static ATSFeedMessage Insert(string[] args) { return PingoFeed.InsertRecords("Customer", PingoFeed.Arg(args, 0), Keys); }
         /// <summary>Updates the counterparty of args[0] (location args[1]).</summary>
         public static ATSFeedMessage Update(string[] args) { return PingoFeed.UpdateRecords("Customer", PingoFeed.Arg(args, 0), Keys); }

@@ -14,44 +14,29 @@ using Ats.Foundation.Utils.Condition;
 
 using Brivalin.Common;
 using Brivalin.Common.UI;
-using Brivalin.Common.UI.Calendar;
-using Brivalin.Common.UI.CommonUI;
-using Brivalin.Common.UI.Grid;
-using Brivalin.Common.UI.TreeList;
-using Brivalin.Frame.UI.MDI;
 using Brivalin.Frame;
 using Brivalin.Plugin;
-using Brivalin.Plugin.Log;
 using Brivalin.UI;
 using Brivalin.Plugin.Quariro.Utilities.Organization.Institution;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraTreeList;
-using Brivalin.Quariro.Utils.UI.Grid;
-using Brivalin.Quariro.Utils.UI.Grid.Impl;
 using Brivalin.Quariro.Utils.UI.Inputbox.Impl;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraSplashScreen;
 using Ats.Foundation.Condition;
 using System.Linq;
-using Brivalin.Plugin.Quariro.Utilities.Statements;
-using Ats.Plugin.DataService.FrameDataService.MessageEngineServices;
-using Ats.Plugin.DataService.FrameDataService;
-using Brivalin.Plugin.Login;
-using Brivalin.MdiFrame;
 using Ats.Model.DataManager.StaticData;
-using Ats.GlobalVariableManage;
 using Ats.Model.Organization;
 using Ats.DAL.Interface.YG;
 using Brivalin.Common.Core;
 using Ats.Model.YG;
-using Brivalin.Quariro.Utils.UI.DataGrid;
 using Brivalin.Quariro.Utils.UI.Inputbox;
 using Ats.Model;
-using Ats.DAL.Interface.Customer;
 
+using Condition = Ats.Foundation.Condition.Condition;
+using Brivalin.Plugin.Imp;
 namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
 {
     public partial class InstitutionGUI : DevExpress.XtraEditors.XtraUserControl, IEdtJoinComListener

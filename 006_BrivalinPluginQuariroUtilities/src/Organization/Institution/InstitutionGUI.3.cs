@@ -1,5 +1,6 @@
 namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
 {
+    using StaticData = Ats.Pingo.DataManager.StaticData;
     using Brivalin.Common;
     using Brivalin.Quariro.Utils.UI.Dailog;
     using Brivalin.Quariro.Utils.UI.Dialog;

@@ -6,23 +6,14 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using Brivalin.Frame;
 using Brivalin.Common;
-using Dorvotia.Business.Component.Gui;
-using Brivalin.Quariro.DataManager.UI.BaseEditor;
-using Brivalin.Quariro.DataManager.UI.Interface;
-using Brivalin.Quariro.DataManager.UI;
-using Brivalin.Quariro.Component.Business.Gui;
-using Brivalin.Quariro.Component.Gui;
 using Brivalin.Quariro.Utils;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.Quariro.Utils.UI;
 using Brivalin.Quariro.Utils.UI.Inputbox.Impl;
 using Ats.DAL;
-using Ats.Domain;
 using Ats.Foundation;
 using Ats.Foundation.Utils;
 using Ats.Message;
-using Brivalin.Common.Message;
-using Brivalin.Common.Interface;
 #endregion
 
 namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution

@@ -1,29 +1,13 @@
 using Ats.Foundation.Utils;
-using Ats.Pingo.DAL.YG;
-using Ats.Pingo.UI.Resource.ImageAndLanague;
-using Ats.Pingo.UI.Utils;
-using Ats.Pingo.UI.Utils.YG;
-using Brivalin.Quariro.Utils.Model;
-using Brivalin.Quariro.Utils.OMModel.Customer;
-using Brivalin.Quariro.Utils.OMService.Customer.Impl;
 using Brivalin.Quariro.Utils.UI.Inputbox.Impl;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System;
 using System.Windows.Forms;
-using Brivalin.Quariro.Utils.Dal.YG.Impl;
-using Brivalin.Quariro.Utils.Dal.YG;
-using Brivalin.Quariro.Utils.Helper;
 using System.Collections.Generic;
 using Ats.Model.YG;
-using Ats.Foundation.Model.Constant;
-using Brivalin.Quariro.Utils.Service;
 using Brivalin.Common;
 using System.Text.RegularExpressions;
-using Brivalin.Quariro.Utils.Dal.CommonData;
-using Brivalin.Quariro.Utils.Model.CommonData;
-using Brivalin.Quariro.Utils.Service.CommonData;
-using Brivalin.Quariro.Utils.Dal.YG.DataAccess;
 
 namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
 {
