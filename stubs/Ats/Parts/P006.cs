@@ -441,3 +441,22 @@ namespace Ats.Pingo.DataManager.StaticData.Customer
         public static ATSFeedMessage SelectByDealType(string[] args) { return PingoFeed.RowsWhere("Dealsubtype", "Dealtype", PingoFeed.Arg(args, 0) ?? ""); }
     }
 }
+
+namespace Ats.Pingo.DealManager.DealCapture
+{
+    /// <summary>Batch import of deals from a spreadsheet: insert adds each record of the XML to the deal table; trial reads the records without storing them.</summary>
+    public static partial class ImportHandlerService
+    {
+        public static ATSFeedMessage BatchInsert_Spot(string[] args) { return PingoFeed.InsertRecords("Spotdeals", PingoFeed.Arg(args, 0), null); }
+        public static ATSFeedMessage BatchInsert_Forward(string[] args) { return PingoFeed.InsertRecords("Forwarddeals", PingoFeed.Arg(args, 0), null); }
+        public static ATSFeedMessage BatchInsert_Swap(string[] args) { return PingoFeed.InsertRecords("Fxswapdeals", PingoFeed.Arg(args, 0), null); }
+        public static ATSFeedMessage BatchTrial_Spot(string[] args) { return Trial("Spotdeals", args); }
+        public static ATSFeedMessage BatchTrial_Forward(string[] args) { return Trial("Forwarddeals", args); }
+        public static ATSFeedMessage BatchTrial_Swap(string[] args) { return Trial("Fxswapdeals", args); }
+
+        private static ATSFeedMessage Trial(string table, string[] args)
+        {
+            return PingoFeed.Run(() => PingoFeed.Message(table, PingoFeed.Records(PingoFeed.Arg(args, 0))));
+        }
+    }
+}
