@@ -136,6 +136,7 @@ namespace Ats.Pingo.DataManager.StaticData.Customer
         public static ATSFeedMessage Select() { return PingoFeed.Rows("Customer", null); }
         /// <summary>The counterparty args[0] (of location args[1] when given).</summary>
         public static ATSFeedMessage SelectByShortName(string[] args) { return PingoFeed.RowsWhere("Customer", "Shortname", PingoFeed.Arg(args, 0) ?? ""); }
+        public static ATSFeedMessage SelectByShortName(string shortName) { return PingoFeed.RowsWhere("Customer", "Shortname", shortName ?? ""); }
         public static ATSFeedMessage Insert(string[] args) { return PingoFeed.InsertRecords("Customer", PingoFeed.Arg(args, 0), Keys); }
         /// <summary>Updates the counterparty of args[0] (location args[1]).</summary>
         public static ATSFeedMessage Update(string[] args) { return PingoFeed.UpdateRecords("Customer", PingoFeed.Arg(args, 0), Keys); }
@@ -414,5 +415,48 @@ namespace Ats.Pingo.DealManager.DealCapture
     public static partial class DealPurposeServer
     {
         public static List<Dealpurpose> SelectDealpurpose() { return PingoFeed.Store.Select<Dealpurpose>("Dealpurpose", null); }
+    }
+}
+
+namespace Ats.Pingo.DataManager.StaticData.Currency
+{
+    public static partial class CurrencyServer
+    {
+        /// <summary>All currency rows.</summary>
+        public static ATSFeedMessage Select() { return PingoFeed.Rows("Currency", null); }
+    }
+}
+
+namespace Ats.Pingo.DataManager.StaticData.Customer
+{
+    public static partial class DealTypeServer
+    {
+        /// <summary>All deal type rows.</summary>
+        public static ATSFeedMessage Select() { return PingoFeed.Rows("Dealtype", null); }
+    }
+
+    public static partial class DealSubTypeServer
+    {
+        /// <summary>The sub-type rows of the deal type given as the first argument.</summary>
+        public static ATSFeedMessage SelectByDealType(string[] args) { return PingoFeed.RowsWhere("Dealsubtype", "Dealtype", PingoFeed.Arg(args, 0) ?? ""); }
+    }
+}
+
+namespace Ats.Pingo.DealManager.DealCapture
+{
+    /// <summary>Batch import of deals from a spreadsheet: insert adds each record of the XML to the deal table; trial reads the records without storing them.</summary>
+    public static partial class ImportHandlerService
+    {
+        public static ATSFeedMessage BatchInsert_Spot(string[] args) { return PingoFeed.InsertRecords("Spotdeals", PingoFeed.Arg(args, 0), null); }
+        public static ATSFeedMessage BatchInsert_Forward(string[] args) { return PingoFeed.InsertRecords("Forwarddeals", PingoFeed.Arg(args, 0), null); }
+        public static ATSFeedMessage BatchInsert_Swap(string[] args) { return PingoFeed.InsertRecords("Fxswapdeals", PingoFeed.Arg(args, 0), null); }
+        public static ATSFeedMessage BatchTrial_Spot(string[] args) { return Trial("Spotdeals", args); }
+        public static ATSFeedMessage BatchTrial_Forward(string[] args) { return Trial("Forwarddeals", args); }
+        public static ATSFeedMessage BatchTrial_Swap(string[] args) { return Trial("Fxswapdeals", args); }
+
+        private static ATSFeedMessage Trial(string table, string[] args)
+        {
+            return PingoFeed.Run(() => PingoFeed.Message(table, PingoFeed.Records(PingoFeed.Arg(args, 0))));
+        }
     }
 }
