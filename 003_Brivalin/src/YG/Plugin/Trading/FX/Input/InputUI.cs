@@ -74,7 +74,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
         private string fixSource;
         private decimal? price = null, price1 = null;
         public string spotDate;
-        public string pair;
+        public string pair { get; set; }
         public string tenor;
         private string date;
         private string tenor1;
