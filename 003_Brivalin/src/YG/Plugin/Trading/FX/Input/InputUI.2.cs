@@ -64,6 +64,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
                 #region init
 
                 f.tenor = tenor;
+                f.IYGCurrency = IYGCurrency;
                 f.yt = yt;
                 f.pair = pair;
                 f.side = side;
@@ -88,6 +89,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
 
                 #region init
 
+                h.IYGCurrency = IYGCurrency;
                 h.yt = yt;
                 h.tenor = tenor;
                 h.pair = pair;
@@ -113,6 +115,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
 
                 #region init
 
+                j.IYGCurrency = IYGCurrency;
                 j.yt = yt;
                 j.pair = pair;
                 j.Quotation = Quotation;

@@ -30,6 +30,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
 
         public Brivalin.Common.YG.BaseData.IYGPair IYGPair { get; set; }
 
+        public Brivalin.Common.YG.BaseData.IYGCurrency IYGCurrency { get; set; }
+
         public Brivalin.Common.YG.BaseData.IYGSymbolRtCache IYGSymbolRtCache { get; set; }
 
         public Brivalin.Common.Modifier.IModifier IModifier { get; set; }
