@@ -49,7 +49,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
                 Control control = (Control)panel;
                 control.Dock = DockStyle.Fill;
                 page.Controls.Add(control);
-                panel.ChangeTitle += str => this.BeginInvoke(new MethodInvoker(() => page.Text = str));
+                panel.ChangeTitle += str => { if (this.InvokeRequired) this.BeginInvoke(new MethodInvoker(() => page.Text = str)); else page.Text = str; };
                 xtcMakerPanel.TabPages.Add(page);
                 dic[inquiryOrder.Gid] = page;
             }
