@@ -30,6 +30,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
 
         public Brivalin.Common.YG.BaseData.IYGPair IYGPair { get; set; }
 
+        public Brivalin.Common.YG.BaseData.IYGCurrency IYGCurrency { get; set; }
+
         public Brivalin.Common.YG.BaseData.IYGSymbolRtCache IYGSymbolRtCache { get; set; }
 
         public Brivalin.Common.Modifier.IModifier IModifier { get; set; }
@@ -74,7 +76,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
         private string fixSource;
         private decimal? price = null, price1 = null;
         public string spotDate;
-        public string pair;
+        public string pair { get; set; }
         public string tenor;
         private string date;
         private string tenor1;
