@@ -33,17 +33,6 @@ namespace Ats.Model.Settlement
 
 namespace Ats.Server
 {
-    /// <summary>The count's key read in any case ("Counts", "COUNTS"), as the history's callers read it (for the lead: better in DALServer.SelectCount for all).</summary>
-    public partial class YmPostingMnuDALServer
-    {
-        public override AtsMsg<Dictionary<string, int>> SelectCount(Condition condition)
-        {
-            var msg = base.SelectCount(condition);
-            if (msg.Body != null) msg.Body = new Dictionary<string, int>(msg.Body, System.StringComparer.OrdinalIgnoreCase);
-            return msg;
-        }
-    }
-
     /// <summary>ATS_USER; selectByShortName gives the users with that short name.</summary>
     public partial class AtsuserDALServer : DALServer<Ats.Model.ATSUser>, Ats.DAL.Interface.StaticData.IAtsuserDALServer
     {

@@ -58,7 +58,7 @@ namespace Ats.Server
             return Run(() =>
             {
                 int n = Store.Count(TableOf(condition), condition, typeof(T));
-                return Ok(new Dictionary<string, int> { { "Counts", n } }, n + " row(s)");
+                return Ok(new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase) { { "Counts", n } }, n + " row(s)");
             });
         }
 
