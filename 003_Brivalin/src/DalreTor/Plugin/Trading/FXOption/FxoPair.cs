@@ -3,16 +3,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Ats.DAL.Interface.DalreTor.StaticData;
 using Ats.Foundation.Condition;
-using Ats.Foundation.Eqc.Server;
 using Ats.Foundation.Message;
-using Ats.Foundation.Model.Eqc;
-using Ats.Foundation.Model.Pricer;
 using Ats.Foundation.Utils;
 using Ats.Model.Pricing;
 using Ats.Model.DalreTor;
 using Brivalin.Common;
 using Brivalin.Common.Core;
-using Brivalin.Common.Option;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOption
 {

@@ -1,15 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Ats.Foundation.Message;
-using Ats.Foundation.Model.Pricer;
 using Ats.Foundation.Utils;
-using Ats.Model.SSystemSetting;
-using Ats.Model.CurrPair;
-using Ats.Model.Limit;
 using Ats.Model.Pricing;
-using Ats.Foundation.Common.FxMarketDataSource;
 using Brivalin.Common.Core;
-using Ats.Foundation.Const;
 using Brivalin.Common.Calender;
 using Brivalin.Common.Price;
 using Brivalin.Common.Data;

@@ -158,7 +158,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
 
         public double GetFloatingRate(string curveShortName, int baseDate, int valDate)
         {
-            return IFloatingRates.GetFloatingRate(curveShortName, baseDate, valDate);
+            return (double)IFloatingRates.GetFloatingRate(curveShortName, baseDate, valDate);
         }
 
         public int GetFwdswaptospotadjPctg(string symbol)

@@ -7,10 +7,7 @@ using Ats.Model.MO.Message;
 using Ats.Model.Pricing;
 using Ats.Model.DX;
 using Ats.Model.DataManager.StaticData;
-using Ats.Model.DataManager.Enum;
 using Ats.Model.DalreTor;
-using Ats.Model.DataManager.StaticData.Fees;
-using Ats.Model.DataManager.StaticData.Options;
 using Ats.Foundation.Common.FxOptionPricing.Model;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate

@@ -10,6 +10,7 @@ using Brivalin.DalreTor.Plugin.Trading.FXOptionRate.Model;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionRate.UI;
 using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
 using Brivalin.DalreTor.Plugin.Trading.Price.RatePanel;
+using Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.Helper;
 using Brivalin.DalreTor.Plugin.Trading.Utils;
 using Ats.Foundation.Common.FxOptionPricing.Model;
 using Ats.Foundation.Utils;
@@ -1268,7 +1269,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
         {
             if (ckPips.Checked)
             {
-                DataMemoryHelper.saveHistoryData("OptionRateUI_OptionFeeType", "P");
+                DataMemoryHelper.SetData("OptionRateUI_OptionFeeType", "P");
 
                 string labelCallText = string.Format("{0} Put Options({1} Pips) ", Currency, Currency);
                 string labelPutText = string.Format("{0} Call Options({1} Pips) ", Currency, Currency);
@@ -1289,7 +1290,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
 
             if (ckAmount.Checked)
             {
-                DataMemoryHelper.saveHistoryData("OptionRateUI_OptionFeeType", "A");
+                DataMemoryHelper.SetData("OptionRateUI_OptionFeeType", "A");
                 string labelCallText = string.Format("{0} Put Options({1} Amount) ", Currency, Currency);
                 string labelPutText = string.Format("{0} Call Options({1} Amount) ", Currency, Currency);
                 setPutLabelText(labelCallText);
@@ -1317,7 +1318,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
         private void teAmount_EditValueChanged(object sender, EventArgs e)
         {
             string txt = teAmount.Text.Trim();
-            DataMemoryHelper.saveHistoryData("OptionRateUI_Amount", txt);
+            DataMemoryHelper.SetData("OptionRateUI_Amount", txt);
             // The mask allows digits only, and an empty field parses to 0.
             double.TryParse(txt, out Amount);
             if (loadStatus)
@@ -1467,9 +1468,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
             }
             // Setting cbPair.Text changes its edit value, which starts a load through
             // cbPair_EditValueChanged.
-            cbPair.Text = DataMemoryHelper.GetHistoryData("OptionRateUI_Pair");
-            teAmount.Text = DataMemoryHelper.GetHistoryData("OptionRateUI_Amount");
-            string OptionFeeType = DataMemoryHelper.GetHistoryData("OptionRateUI_OptionFeeType");
+            cbPair.Text = DataMemoryHelper.GetData("OptionRateUI_Pair");
+            teAmount.Text = DataMemoryHelper.GetData("OptionRateUI_Amount");
+            string OptionFeeType = DataMemoryHelper.GetData("OptionRateUI_OptionFeeType");
             if (OptionFeeType == "P")
             {
                 ckPips.Checked = true;
@@ -1489,7 +1490,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
             setEnabled(false);
             string pair = cbPair.Text.Trim();
             CurrencyPair = pair;
-            DataMemoryHelper.saveHistoryData("OptionRateUI_Pair", pair);
+            DataMemoryHelper.SetData("OptionRateUI_Pair", pair);
 
             loadStatus = false;
 

@@ -102,7 +102,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Model
         public decimal OrderQty2 { get; set; }
         public string OrderQty3 { get; set; }
         public string OrderQty4 { get; set; }
-        public decimal? Pl { get; set; }
+        public decimal Pl { get; set; }
         public string PremiumDate { get; set; }
         public string PremiumSpread { get; set; }
         public string Price { get; set; }

@@ -18,7 +18,6 @@ using Brivalin.DalreTor.Plugin.Trading.DealLog.FX;
 using Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model;
 using Brivalin.DalreTor.Plugin.Trading.FXOption.Model;
 using Brivalin.DalreTor.Plugin.Trading.FXOption.Terms;
-using Brivalin.DalreTor.Plugin.Trading.FXOption.Implement;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool;
 using Brivalin.Quariro.Utils.UI.UserControls;
 using Ats.Pingo.Utilites.UserManagement;
@@ -29,7 +28,6 @@ using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using System.Globalization;
 using Ats.Foundation.Common;
-using Ats.Model.Constants;
 
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
@@ -202,6 +200,18 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
         public event InquiryTakerPannelEventHandler Exercised;
 
         public event InquiryTakerPannelEventHandler Expiry;
+        public void OnTimeOut(IInquiryOrder inquiryOrder)
+        {
+        }
+
+        public void OnNew(IInquiryOrder inquiryOrder)
+        {
+        }
+
+        public void OnTips(IInquiryOrder inquiryOrder, string tipsCode)
+        {
+        }
+
         public void OnExercised(IInquiryOrder inquiryOrder)
         {
         }

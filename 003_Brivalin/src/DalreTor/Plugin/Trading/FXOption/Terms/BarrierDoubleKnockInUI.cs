@@ -7,7 +7,6 @@ using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using Brivalin.Quariro.Utils.Public.Objects;
 using Ats.Foundation.Utils;
 using Brivalin.Quariro.Utils.Public;
-using Brivalin.Quariro.Utils.Public.Enumerate;
 using Ats.Pingo.Common;
 using DevExpress.XtraEditors.DXErrorProvider;
 

@@ -1,5 +1,4 @@
 using Brivalin.Quariro.Utils.Public.Objects;
-using Brivalin.DalreTor.Plugin.Trading.FXOption.Entity;
 using Brivalin.DalreTor.Plugin.Trading.FXOption.Model;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using System;
@@ -8,7 +7,6 @@ using System.Data;
 using Ats.Pingo.Common;
 using System.Text;
 using Ats.Foundation.Utils;
-using Brivalin.Quariro.RemotesFacade;
 using Brivalin.Quariro.Utils.UI.Inputbox;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;

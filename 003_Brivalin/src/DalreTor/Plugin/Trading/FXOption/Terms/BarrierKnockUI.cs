@@ -7,15 +7,8 @@ using System.Windows.Forms;
 
 using Ats.Foundation.Utils.Logger;
 
-using Brivalin.DalreTor.Plugin.Trading.FXOption.Helper;
 using Brivalin.DalreTor.Plugin.Trading.FXOption.Model;
-using Brivalin.DalreTor.Plugin.Trading.FXOption.Model.Enum;
-using Brivalin.DalreTor.Plugin.Trading.FXOption.Widget;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
-using Brivalin.DalreTor.Plugin.Trading.Order.UI;
-using Brivalin.DalreTor.Plugin.Trading.Service;
-using Brivalin.FXC.BLL.Service;
-using Brivalin.FXC.Common.Service;
 using Ats.Pingo.Common;
 using Brivalin.Quariro.Utils.Public;
 using Brivalin.Quariro.Utils.Public.Objects;

@@ -6,14 +6,12 @@ using DevExpress.XtraEditors;
 using Brivalin.DalreTor.Plugin.Trading.FXOption.Model;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using Brivalin.Common.Core;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.BLL;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI;
 using Brivalin.Common;
 using Ats.Model.DX;
 using Ats.Pingo.Common;
 using Ats.Model.Pricing;
 using Brivalin.Common.Modifier;
-using Brivalin.Common.LocalParams;
 using Brivalin.Common.Price;
 using System.Globalization;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool;
@@ -462,7 +460,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
                         vol = IFxoPricingToolBLLService.GetImpliedVolByPair(
                    order.Symbol, Ats.Foundation.Common.FxOptionPricing.Model.DealDirection.Buy, po.CallPut, pric.Bid,
                    ir.Rd / 100, ir.Rf / 100, double.Parse(po.Strike),//Strike
-                   arg.TradeDate, arg.ExpiryDate, S: "S");
+                   arg.TradeDate, arg.ExpiryDate, stickyRule: "S");
                     }
                     else if (po.Direction.Contains("Sell"))
                     {
@@ -470,7 +468,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
                            order.Symbol, Ats.Foundation.Common.FxOptionPricing.Model.DealDirection.Sell, po.CallPut,
                              pric.Ask,
                            ir.Rd / 100, ir.Rf / 100, double.Parse(po.Strike),//Strike
-                           arg.TradeDate, arg.ExpiryDate, S: "S");
+                           arg.TradeDate, arg.ExpiryDate, stickyRule: "S");
                     }
                 }
                 else
@@ -589,14 +587,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
                 foreach (MDEntrie item in nomd)
                 {
                     LogHelper.Info(item.BySlDrc_Cd);
-                    allTotal += item.Ofr_Prc.Value;
+                    allTotal += (double)item.Ofr_Prc.Value;
                     if (item.BySlDrc_Cd == "B")
                     {
-                        pri.Bid = Math.Round(item.Ofr_Prc.Value, 4, MidpointRounding.AwayFromZero);
+                        pri.Bid = Math.Round((double)item.Ofr_Prc.Value, 4, MidpointRounding.AwayFromZero);
                     }
                     else if (item.BySlDrc_Cd == "S")
                     {
-                        pri.Ask = Math.Round(item.Ofr_Prc.Value, 4, MidpointRounding.AwayFromZero);
+                        pri.Ask = Math.Round((double)item.Ofr_Prc.Value, 4, MidpointRounding.AwayFromZero);
                     }
                 }
                 // Mid is half the sum of every entry's price, which equals the bid-ask midpoint

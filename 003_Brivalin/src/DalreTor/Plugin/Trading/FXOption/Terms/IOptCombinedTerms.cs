@@ -1,4 +1,3 @@
-using Brivalin.Common.Terms;
 using Brivalin.DalreTor.Plugin.Trading.FXOption.Model;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms

@@ -1,4 +1,3 @@
-using Brivalin.Common.Terms;
 using Brivalin.DalreTor.Plugin.Trading.FXOption.Model;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 
