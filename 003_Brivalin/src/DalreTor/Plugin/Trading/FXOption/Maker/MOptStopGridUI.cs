@@ -566,17 +566,17 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
         /// Selects the first pair by default and switches to USD/CNY when that pair is offered. An
         /// empty list leaves SelectPair empty, and setDataTable cannot split an empty value.
         /// </summary>
-        void setComboxPair(List<FxoPair> pairs)
+        void setComboxPair(List<Ats.Model.DX.FxoPair> pairs)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<List<FxoPair>>(setComboxPair), new object[] { pairs });
+                this.Invoke(new Action<List<Ats.Model.DX.FxoPair>>(setComboxPair), new object[] { pairs });
             }
             else
             {
                 this.ricobPair.Items.Clear();
                 SelectPair = pairs.Count > 0 ? pairs[0].Pair : "";
-                foreach (FxoPair tmp in pairs)
+                foreach (Ats.Model.DX.FxoPair tmp in pairs)
                 {
                     if (tmp.Pair == "USD/CNY")
                         SelectPair = tmp.Pair;

@@ -2,7 +2,6 @@ using Brivalin.DalreTor.Plugin.Trading.FXOption.Model;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using Brivalin.DalreTor.Plugin.Trading.Order;
-using Brivalin.DalreTor.Plugin.Trading.Order.ActivationOrderQuote;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using DevExpress.XtraEditors;

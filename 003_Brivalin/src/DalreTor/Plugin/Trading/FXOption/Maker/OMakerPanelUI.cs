@@ -4,18 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 using Brivalin.Quariro.Utils.UI.Inputbox;
 using Brivalin.Quariro.Utils.UI;
-using Ats.Foundation.Controller;
 using Brivalin.DalreTor.Plugin.Trading.FXOption.Model;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
-using Ats.Model.CondType;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using Brivalin.DalreTor.Plugin.Trading.FXOption.Terms;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.BLLService;
 using Brivalin.Quariro.Utils;
 using Ats.Foundation.Utils;
 using Brivalin.DalreTor.Plugin.Trading.FXOption.MakerTerms;
-using Brivalin.DalreTor.Plugin.Trading.FXOption.Util;
-using CEDA_api;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order;
 

@@ -24,7 +24,6 @@ using Brivalin.Common;
 using Brivalin.Common.Core;
 using Ats.Model.DataManager.StaticData;
 using DevExpress.Data;
-using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 
@@ -1926,7 +1925,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.MakerTerms
 
         private void ThemeAndMainColor_ThemeChanged(object sender, Brivalin.Frame.Utils.StyleEventArgs e)
         {
-            YG.Plugin.Crossing.RatePanel.ComControl.CStyle.ChangedStyle(Brivalin.Frame.Utils.ThemeAndMainColor.Theme);
+            Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI.CStyle.ChangedStyle(Brivalin.Frame.Utils.ThemeAndMainColor.Theme);
             if (MainColorChanged != null)
                 MainColorChanged(Brivalin.Frame.Utils.ThemeAndMainColor.Theme);
         }

@@ -1674,13 +1674,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.MakerTerms
             string str = dt.Rows[rowHandle]["name0"] == null ? "" : dt.Rows[rowHandle]["name0"].ToString();
             if (e.Column.FieldName != "Name0" && editColumn.IndexOf(str) < 0 && str.IndexOf(colDepo) < 0)
             {
-                e.Appearance.BackColor = Brivalin.YG.Plugin.Crossing.RatePanel.ComControl.CStyle.BackColor;
+                e.Appearance.BackColor = Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI.CStyle.BackColor;
             }
             if (count > 2)
             {
                 if (e.Column.FieldName == "Name1")
                 {
-                    e.Appearance.BackColor = Brivalin.YG.Plugin.Crossing.RatePanel.ComControl.CStyle.BackColor;
+                    e.Appearance.BackColor = Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI.CStyle.BackColor;
                 }
             }
             if (tFields.IndexOf(str) >= 0)
@@ -1691,7 +1691,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.MakerTerms
                 }
                 else if (e.Column.FieldName != "Name0")
                 {
-                    e.Appearance.BackColor = Brivalin.YG.Plugin.Crossing.RatePanel.ComControl.CStyle.BackColor;
+                    e.Appearance.BackColor = Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI.CStyle.BackColor;
                 }
             }
             if (dicCellChanged != null && dicCellChanged.Count > 0)
