@@ -14,7 +14,6 @@ using Ats.DAL.Interface.DataManager.StaticData;
 using Ats.DAL.Interface.DX;
 using Ats.DAL.Interface.StaticData;
 using Ats.Foundation.Common.FxOptionPricing.Model;
-using Ats.Foundation.Common.HisVolatility;
 using Ats.Foundation.Condition;
 using Ats.Foundation.Message;
 using Ats.Foundation.Utils;
@@ -709,7 +708,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool
             var value = "";
             // The market is looked up by its short name alone; the reply is only read when its
             // header code is "0000".
-            ATSFeedMessage outmsg = Markets.MarketsServer.SelectByShortName(new string[] { shortname });
+            ATSFeedMessage outmsg = Ats.Pingo.DataManager.StaticData.Markets.MarketsServer.SelectByShortName(new string[] { shortname });
             if (outmsg.GetHeaderField("Code").GetFieldValue() == "0000")
             {
                 // Every component and every field is walked, and each CURRENCY field overwrites

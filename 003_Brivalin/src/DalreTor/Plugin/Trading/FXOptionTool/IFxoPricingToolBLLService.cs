@@ -8,7 +8,6 @@ using Ats.Model.Pricing;
 using Ats.Model.DalreTor;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using Brivalin.DX.Common.Option;
-using Ats.Foundation.Common.HisVolatility;
 using Ats.Model.DataManager.StaticData;
 using Brivalin.Common.Price;
 

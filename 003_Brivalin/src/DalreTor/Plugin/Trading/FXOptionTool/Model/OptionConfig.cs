@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Brivalin.Common.ComponentModel;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model
 {

@@ -1,20 +1,12 @@
 using Brivalin.Common;
-using Brivalin.Common.Enums;
-using Brivalin.Common.Utility;
-using Brivalin.Dalretor.Plugin.Trading.Ldnfxoption.BLL.IService;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Service;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using Easychart.QuantLib.Service.Finance;
-using FMD365_Adaptor.Service.QueryEntity;
-using FMD365_Adaptor.Service.QueryEntity.LxsDataTable;
 using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using XUI;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 {

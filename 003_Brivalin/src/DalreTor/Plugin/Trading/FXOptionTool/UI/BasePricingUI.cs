@@ -133,7 +133,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// <summary>
         /// 获取报价数据
         /// </summary>
-        public virtual PricingData getPricingData(DataRow[] drS, GridColumn gc1, GridColumn gc2, object o)
+        public virtual PricingData getPricingData(DataRow[] drS, GridColumn gc1, GridColumn gc2, object o = null)
         {
             PricingData pricingData = new PricingData();
             // SelectPair must hold a "/" such as "EUR/USD"; without it the index [1] throws. The
