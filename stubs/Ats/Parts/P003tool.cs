@@ -18,34 +18,34 @@ namespace Ats.Foundation.Common.FxOptionPricing.Model
     /// <summary>One option leg of a payoff: contract, market (S, V fraction, rd/rf fractions) and dates yyyyMMdd.</summary>
     public partial class Leg
     {
-        public OptionType OptionType { get; set; }
-        public ExType ExType { get; set; }
-        public DealDirection DealDirection { get; set; }
-        public PricingModel PricingModel { get; set; }
-        public BarrierDirection HDirection { get; set; }
-        public BarrierDirection LDirection { get; set; }
-        public string CallPutFlag { get; set; }
-        public string TradeDate { get; set; }
-        public string ExpireDate { get; set; }
-        public string StartWindow { get; set; }
-        public string EndWindow { get; set; }
-        public string NCcy { get; set; }
-        public string SurfaceShortname { get; set; }
-        public string CommodityCcy { get; set; }
-        public string FuturesCodeShortname { get; set; }
-        public double S { get; set; }
-        public double K { get; set; }
-        public double V { get; set; }
-        public double F { get; set; }
-        public double rd { get; set; }
-        public double rf { get; set; }
-        public double H { get; set; }
-        public double L { get; set; }
-        public double Rebate { get; set; }
-        public double RebateL { get; set; }
-        public double NotionalAmount { get; set; }
+        public OptionType OptionType;
+        public ExType ExType;
+        public DealDirection DealDirection;
+        public PricingModel PricingModel;
+        public BarrierDirection HDirection;
+        public BarrierDirection LDirection;
+        public string CallPutFlag;
+        public string TradeDate;
+        public string ExpireDate;
+        public string StartWindow;
+        public string EndWindow;
+        public string NCcy;
+        public string SurfaceShortname;
+        public string CommodityCcy;
+        public string FuturesCodeShortname;
+        public double S;
+        public double K;
+        public double V;
+        public double F;
+        public double rd;
+        public double rf;
+        public double H;
+        public double L;
+        public double Rebate;
+        public double RebateL;
+        public double NotionalAmount;
         /// <summary>0 pays at hit, 1 at expiry.</summary>
-        public int Payment { get; set; }
+        public int Payment;
     }
 }
 

@@ -156,7 +156,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         public virtual string OptionType { get; set; }
         public virtual Ats.Foundation.Common.FxOptionPricing.Model.OptionType UIOptionType { get; set; }
         public virtual string SelectPair { get; set; }
-        public virtual string TraderDate { get { return DBTime.ToString("yyyyMMdd"); } }
+        public virtual string TraderDate { get; set; } = DBTime.ToString("yyyyMMdd");
         public virtual AssetType AssetType { get; set; }
         public virtual CombinedPo CombinedPo { get; set; }
         public virtual DevExpress.XtraGrid.GridControl GridCongrol { get { return gridControl1; } }
@@ -267,17 +267,19 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             return dicEditInt[name].Contains(gc.FieldName);
         }
 
-        /// <summary>上障碍必须高于下障碍, 否则还原编辑前的值</summary>
-        public virtual void UpLowValueCompare(double value, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e, bool isUp, string name)
+        /// <summary>上障碍必须高于同一列的下障碍(isUp 为编辑上障碍), 否则编辑无效</summary>
+        public virtual void UpLowValueCompare(double value, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e, bool isUp, string name)
         {
+            GridColumn gc = bandedGridView1.FocusedColumn;
             DataRow[] other = dt.Select("name='" + (isUp ? colLowBarrier : colUpBarrier) + "'");
-            if (other.Length == 0) return;
+            if (gc == null || other.Length == 0) return;
             double o;
-            if (!double.TryParse(other[0][e.Column.FieldName]?.ToString() ?? "", out o) || o == 0) return;
+            if (!double.TryParse(other[0][gc.FieldName]?.ToString() ?? "", out o) || o == 0) return;
             if (isUp ? value <= o : value >= o)
             {
                 iw = false;
-                MessageBox.Show(isUp ? "Upper Barrier must be above Lower Barrier." : "Lower Barrier must be below Upper Barrier.", name);
+                e.Valid = false;
+                e.ErrorText = isUp ? name + " must be above " + colLowBarrier : name + " must be below " + colUpBarrier;
             }
         }
 

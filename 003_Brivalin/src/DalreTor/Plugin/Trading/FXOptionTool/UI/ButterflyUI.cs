@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Ats.Foundation.Utils;
-using Brivalin.Plugin.Components;
 using DevExpress.XtraEditors;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using System.Text.RegularExpressions;
@@ -16,22 +15,14 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
 using Ats.Model;
 using Brivalin.Plugin;
-using Brivalin.Fxc.Common;
-using Brivalin.Fxc.Model;
-using Brivalin.DalreTor.Plugin.Trading.Pricing.UI;
 using Brivalin.DalreTor.Plugin.Trading.Utils;
-using Ats.Model.Workflow;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using Brivalin.Error;
 using Brivalin.UI.Loading;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.BLL;
 using Ats.Model.DX;
 using Ats.Model.DataManager.StaticData;
 
@@ -1683,7 +1674,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         if (UIValueChanged != null) UIValueChanged(getPayoffPo());
                     }
                     break;
-                case colPricingDate:
+                case colPricingDate: {
                     // Date and time both live in band 1. Parsed text is stored back in the table's
                     // own format; unparsable input is left as typed.
                     GridColumn dc1 = bandedGridView1.Bands[1].Columns[0];
@@ -1699,7 +1690,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                             gridControl1.RefreshDataSource();
                         }
                     }
-                    break;
+                    break; }
                 case colExpireDate://刷新其他列的日期
                     DateTime d2 = DateTime.Now;
                     // Writes the new date into the value column of every band. Rates and forwards

@@ -12,7 +12,6 @@ using Ats.Foundation.Utils;
 using Ats.Model.DataManager.StaticData;
 using Ats.Model.DX;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;

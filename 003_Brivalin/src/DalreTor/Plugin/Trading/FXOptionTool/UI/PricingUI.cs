@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Columns;
 using System.Drawing;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using Brivalin.DalreTor.Plugin.Trading.Utils;
-using Brivalin.DalreTor.Plugin.Trading.Event;
 using Ats.Foundation.Utils;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI

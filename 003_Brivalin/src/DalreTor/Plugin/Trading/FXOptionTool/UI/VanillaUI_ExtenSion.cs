@@ -21,7 +21,6 @@ using Ats.Foundation.Common.FxOptionPricing.Model;
 using Ats.Foundation.Utils;
 using Brivalin.DalreTor.Plugin.Trading.Utils;
 using DevExpress.Utils;
-using DevExpress.Utils.Paint;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 {
