@@ -20,12 +20,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using Ats.Foundation.Common.FxOptionPricing;
 using Ats.Foundation.Common.FxOptionPricing.Model;
-using Ats.Foundation.Common.PriceCalculation;
-using Ats.Foundation.Common.PriceCalculation.Tenor;
-using Ats.Foundation.Common.PriceCalculation.Utility;
-using Ats.Foundation.Common.PriceCalculation.Vols;
-using Ats.Foundation.Common.PriceCalculation.Vols.Tenor;
-using Ats.Foundation.Exceptions;
 using Ats.Foundation.Utils;
 using Ats.Model;
 using Ats.Model.DX;
@@ -302,14 +296,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             String ccy1 = this.SelectPair.Split('/')[0];
             String ccy2 = this.SelectPair.Split('/')[1];
 
-            DataRow[] drsFull = dt.Select(string.Format("name='{0}' or name ='{1}' or name ='{2}'", this.colPoints, (ccy1 + this.colDepo), (ccy2 + this.colDepo)));
+            DataRow[] drsFull = dt.Select(string.Format("name='{0}' or name ='{1}' or name ='{2}'", colPoints, (ccy1 + colDepo), (ccy2 + colDepo)));
             foreach (DataRow dr in drsFull)
             {
                 dr["Leg0"] = "Mid";
             }
 
-            DataRow[] drsSpot = dt.Select(string.Format("name='{0}'", this.colSpot));
-            this.setForwordType(this.colSpot, drsSpot[0]["Leg0"] == null ? "" : drsSpot[0]["Leg0"].ToString());
+            DataRow[] drsSpot = dt.Select(string.Format("name='{0}'", colSpot));
+            this.setForwordType(colSpot, drsSpot[0]["Leg0"] == null ? "" : drsSpot[0]["Leg0"].ToString());
             this.setRefreshRdRf();
             this.setAllForwardByRdRf();
             this.setAllPointsdByForward();
@@ -337,13 +331,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 {
                     this.dicCellChanged.Remove(colForward);
                 }
-                if (this.dicCellChanged.ContainsKey(ccy1 + this.colDepo))
+                if (this.dicCellChanged.ContainsKey(ccy1 + colDepo))
                 {
-                    this.dicCellChanged.Remove(ccy1 + this.colDepo);
+                    this.dicCellChanged.Remove(ccy1 + colDepo);
                 }
-                if (this.dicCellChanged.ContainsKey(ccy2 + this.colDepo))
+                if (this.dicCellChanged.ContainsKey(ccy2 + colDepo))
                 {
-                    this.dicCellChanged.Remove(ccy2 + this.colDepo);
+                    this.dicCellChanged.Remove(ccy2 + colDepo);
                 }
             }
             this.gridControl1.RefreshDataSource();
@@ -621,44 +615,44 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
             this.dicNames = new Dictionary<string, List<string>>();
             List<string> list0 = new List<string>();
-            list0.Add(this.colPricingDate);
-            list0.Add(this.colPair);
-            list0.Add(this.colSpot);
-            list0.Add(this.colSpotDate);
-            list0.Add(this.colType);
-            list0.Add(this.colExpireDate);
-            list0.Add(this.colDirection);
-            list0.Add(this.colCallPut);
-            list0.Add(this.colStrike);
-            list0.Add(this.colKoBarrier);
+            list0.Add(colPricingDate);
+            list0.Add(colPair);
+            list0.Add(colSpot);
+            list0.Add(colSpotDate);
+            list0.Add(colType);
+            list0.Add(colExpireDate);
+            list0.Add(colDirection);
+            list0.Add(colCallPut);
+            list0.Add(colStrike);
+            list0.Add(colKoBarrier);
             // KnockIn gets a single Rebate row after the KO barrier. Any other knock type gets
             // Rebate Up there, and KnockOut also gets Rebate Down after the KI barrier.
             if (this.knocktype.Equals(KnockIn))
             {
-                list0.Add(this.colRebate);
+                list0.Add(colRebate);
             }
             else
             {
-                list0.Add(this.colRebateUp);
+                list0.Add(colRebateUp);
             }
-            list0.Add(this.colKiBarrier);
+            list0.Add(colKiBarrier);
             if (this.knocktype.Equals(KnockOut))
             {
-                list0.Add(this.colRebateDown);
+                list0.Add(colRebateDown);
             }
             // Window Start/End rows exist only for American exercise.
             if ("American".Equals(country))
             {
-                list0.Add(this.colWindowStart);
-                list0.Add(this.colWindowEnd);
+                list0.Add(colWindowStart);
+                list0.Add(colWindowEnd);
             }
-            list0.Add(this.colNotional);
+            list0.Add(colNotional);
             this.dicNames.Add("Basis Terms", list0);
 
             List<string> list1 = new List<string>();
-            list1.Add(this.colVolSurface);
-            list1.Add(this.colPoints);
-            list1.Add(this.colForward);
+            list1.Add(colVolSurface);
+            list1.Add(colPoints);
+            list1.Add(colForward);
             // "Depo%1" and "Depo%2" are row-building tokens. The stored row names become "<ccy1>
             // Depo%" and "<ccy2> Depo%", but the switch below still matches on the token.
             list1.Add("Depo%1");
@@ -666,24 +660,24 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             this.dicNames.Add("Market Data", list1);
 
             List<string> list2 = new List<string>();
-            list2.Add(this.colVolSpreed);
+            list2.Add(colVolSpreed);
             this.dicNames.Add("Spread Data", list2);
 
             List<string> list3 = new List<string>();
-            list3.Add(this.colGamma);
-            list3.Add(this.colTheta);
-            list3.Add(this.colVega);
-            list3.Add(this.colVolga);
-            list3.Add(this.colRho);
+            list3.Add(colGamma);
+            list3.Add(colTheta);
+            list3.Add(colVega);
+            list3.Add(colVolga);
+            list3.Add(colRho);
             this.dicNames.Add("Greeks", list3);
 
             List<string> list4 = new List<string>();
             list4.Add("model");
-            list4.Add(this.colVol);
-            list4.Add(this.colPrice);
-            list4.Add(this.colPremium);
-            list4.Add(this.colDelta);
-            list4.Add(this.colDeltaAmount);
+            list4.Add(colVol);
+            list4.Add(colPrice);
+            list4.Add(colPremium);
+            list4.Add(colDelta);
+            list4.Add(colDeltaAmount);
             this.dicNames.Add("Result", list4);
 
             // Cells for Points, Forward, Vol, Price, Delta, Vol Spread and the default case are
@@ -732,9 +726,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 {
                     DataRow dr = dt.NewRow();
                     if (name == "Depo%1")
-                        dr[0] = ccy1 + this.colDepo;
+                        dr[0] = ccy1 + colDepo;
                     else if (name == "Depo%2")
-                        dr[0] = ccy2 + this.colDepo;
+                        dr[0] = ccy2 + colDepo;
                     else
                         dr[0] = name;
                     if (name == colPrice)//默认值
@@ -744,18 +738,18 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         dr[1] = ccy2 + " Pips";
                         setComboxPrice(ccy2);
                     }
-                    else if (name == this.colPremium)
+                    else if (name == colPremium)
                         dr[1] = ccy2;
                     else
                         dr[1] = "";
-                    if (name == this.colDelta)
+                    if (name == colDelta)
                     {
                         dr[0] = name;
                         dr[1] = "Fwd";
                     }
                     // Column 4 of dt is GroupName: 1 + 2 + 1.
                     int columnSum = 1 + 2;
-                    if (name == this.colDirection)
+                    if (name == colDirection)
                     {
 
                         List<string> editNames = new List<string>();
@@ -763,10 +757,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         dr[3] = ccy1;
                         editNames.Add("Leg0");
                         editNames.Add("NGridColumn0");
-                        this.dicEditInt.Add(this.colDirection, editNames);
+                        this.dicEditInt.Add(colDirection, editNames);
 
                     }
-                    else if (name == this.colCallPut)
+                    else if (name == colCallPut)
                     {
                         List<string> editNames = new List<string>();
                         dr[2] = ccy1;
@@ -787,7 +781,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         this.dicEditInt.Add(name, editNames);
 
                     }
-                    else if (name == this.colNotional)
+                    else if (name == colNotional)
                     {
                         // "{0:N}" uses the current culture with two decimals, for example
                         // "1,000,000.00" under en-US. Validation and getPayoffPo strip the commas.
@@ -941,20 +935,20 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
             // Vol, Delta Amount and Vega share the same list instance. Adding a field for one
             // makes it editable for all three.
-            dicEditInt.Add(this.colVol, lt8);
-            this.dicEditInt.Add(this.colPrice, lt9);
-            this.dicEditInt.Add(this.colForward, lt7);
-            this.dicEditInt.Add(this.colPoints, lt6);
+            dicEditInt.Add(colVol, lt8);
+            this.dicEditInt.Add(colPrice, lt9);
+            this.dicEditInt.Add(colForward, lt7);
+            this.dicEditInt.Add(colPoints, lt6);
             // Only the rate column of the first deposit row was added to lt3. The key "Depo%"
             // covers both deposit rows, because the edit check and the validator collapse any
             // "...Depo%" name to it.
             this.dicEditInt.Add("Depo%", lt3);
-            this.dicEditInt.Add(this.colDelta, lt10);
-            this.dicEditInt.Add(this.colDeltaAmount, lt8);
-            this.dicEditInt.Add(this.colVolSpreed, lt13);
-            this.dicEditInt.Add(this.colVega, lt8);
-            this.dicEditInt.Add(this.colKoBarrier, lt1);
-            this.dicEditInt.Add(this.colKiBarrier, lt2);
+            this.dicEditInt.Add(colDelta, lt10);
+            this.dicEditInt.Add(colDeltaAmount, lt8);
+            this.dicEditInt.Add(colVolSpreed, lt13);
+            this.dicEditInt.Add(colVega, lt8);
+            this.dicEditInt.Add(colKoBarrier, lt1);
+            this.dicEditInt.Add(colKiBarrier, lt2);
 
             // The order matters. Forward comes from rates, points from the forward, and strike
             // from spot and forward. Barriers come from the strike and market rows; after them
@@ -1046,25 +1040,25 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             editName1 = new List<string>();
             editName2 = new List<string>();
 
-            editName1.Add(this.colPricingDate);
-            editName1.Add(this.colPair);
-            editName1.Add(this.colSpot);
-            editName1.Add(this.colType);
-            editName1.Add(this.colExpireDate);
-            editName1.Add(this.colRebate);
-            editName1.Add(this.colRebateUp);
-            editName1.Add(this.colRebateDown);
-            editName1.Add(this.colVolSurface);
-            editName1.Add(this.colPoints);
+            editName1.Add(colPricingDate);
+            editName1.Add(colPair);
+            editName1.Add(colSpot);
+            editName1.Add(colType);
+            editName1.Add(colExpireDate);
+            editName1.Add(colRebate);
+            editName1.Add(colRebateUp);
+            editName1.Add(colRebateDown);
+            editName1.Add(colVolSurface);
+            editName1.Add(colPoints);
             editName1.Add("Depo%");
-            editName1.Add(this.colWindowEnd);
-            editName1.Add(this.colWindowStart);
+            editName1.Add(colWindowEnd);
+            editName1.Add(colWindowStart);
 
-            editName2.Add(this.colPricingDate);
-            editName2.Add(this.colSpot);
-            editName2.Add(this.colType);
+            editName2.Add(colPricingDate);
+            editName2.Add(colSpot);
+            editName2.Add(colType);
 
-            editName2.Add(this.colExpireDate);
+            editName2.Add(colExpireDate);
         }
 
         /// <summary>
@@ -1131,11 +1125,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         dr[gridColumnGBP.FieldName] = tenors;
                         dr[gridColumnVALUE.FieldName] = expireDate;
                     }
-                    else if (name == ccy1 + this.colDepo)
+                    else if (name == ccy1 + colDepo)
                     {
                         dr[gridColumnVALUE.FieldName] = this.toFormat(ir.Rf, 4);
                     }
-                    else if (name == ccy2 + this.colDepo)
+                    else if (name == ccy2 + colDepo)
                     {
                         dr[gridColumnVALUE.FieldName] = this.toFormat(ir.Rd, 4);
                     }
@@ -1156,18 +1150,18 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             String ccy1 = this.SelectPair.Split('/')[0];
             String ccy2 = this.SelectPair.Split('/')[1];
             int numberBand = this.bandedGridView1.Bands.Count;
-            DataRow[] drs = dt.Select(string.Format("name = '{0}{1}' or name='{2}{3}'", ccy1, this.colDepo, ccy2, this.colDepo));
+            DataRow[] drs = dt.Select(string.Format("name = '{0}{1}' or name='{2}{3}'", ccy1, colDepo, ccy2, colDepo));
             for (int j = 1; j < numberBand; j++)
             {
                 DevExpress.XtraGrid.Columns.GridColumn gridColumnVALUE = this.bandedGridView1.Bands[j].Columns[1];
                 foreach (DataRow dr in drs)
                 {
                     String name = dr["name"] == null ? "" : dr["name"].ToString();
-                    if (name == ccy1 + this.colDepo)
+                    if (name == ccy1 + colDepo)
                     {
                         dr[gridColumnVALUE.FieldName] = this.toFormat(ir.Rf, 4);
                     }
-                    else if (name == ccy2 + this.colDepo)
+                    else if (name == ccy2 + colDepo)
                     {
                         dr[gridColumnVALUE.FieldName] = this.toFormat(ir.Rd, 4);
                     }
@@ -1248,37 +1242,37 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 foreach (DataRow dr in drResults)
                 {
                     String name = dr["name"] == null ? "" : dr["name"].ToString();
-                    if (name == this.colGamma)
+                    if (name == colGamma)
                     {
                         gamma += this.toDouble(fxGreeks.Gamma, 4);
                         dr[gridColumnGBP.FieldName] = this.toStr(fxGreeks.Gamma, 4);
                     }
-                    else if (name == this.colTheta)
+                    else if (name == colTheta)
                     {
                         theta += this.toDouble(fxGreeks.Theta, 4);
                         dr[gridColumnGBP.FieldName] = this.toStr(fxGreeks.Theta, 4);
                     }
-                    else if (name == this.colVega)
+                    else if (name == colVega)
                     {
                         // dicVega is keyed by band key plus "Vega", with vega rounded to two
                         // decimals. The other greeks are shown to four.
-                        if (!this.dicVega.ContainsKey(bankey + this.colVega))
+                        if (!this.dicVega.ContainsKey(bankey + colVega))
                         {
-                            this.dicVega.Add(bankey + this.colVega, this.toDouble(fxGreeks.Vega, 2));
+                            this.dicVega.Add(bankey + colVega, this.toDouble(fxGreeks.Vega, 2));
                         }
                         else
                         {
-                            this.dicVega[bankey + this.colVega] = this.toDouble(fxGreeks.Vega, 2);
+                            this.dicVega[bankey + colVega] = this.toDouble(fxGreeks.Vega, 2);
                         }
 
                         dr[gridColumnGBP.FieldName] = this.toStr(fxGreeks.Vega, 2);
                     }
-                    else if (name == this.colVolga)
+                    else if (name == colVolga)
                     {
                         volga += this.toDouble(fxGreeks.Volga, 4);
                         dr[gridColumnGBP.FieldName] = this.toStr(fxGreeks.Volga, 4);
                     }
-                    else if (name == this.colRho)
+                    else if (name == colRho)
                     {
                         rho += this.toDouble(fxGreeks.Rho, 4);
                         dr[gridColumnGBP.FieldName] = this.toStr(fxGreeks.Rho, 4);
@@ -1318,8 +1312,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             options.V = this.getPricByName(bankey + colVol, ddT) / 100;
             // rd is taken from the second currency's deposit row and rf from the first currency's.
             // getPayoffPo keeps the same pairing.
-            options.rd = this.getPricByName(ccy2 + this.colDepo, ddT, pd.CPType) / 100;
-            options.rf = this.getPricByRf(ccy1 + this.colDepo, ddT, pd.CPType) / 100;
+            options.rd = this.getPricByName(ccy2 + colDepo, ddT, pd.CPType) / 100;
+            options.rf = this.getPricByRf(ccy1 + colDepo, ddT, pd.CPType) / 100;
 
             options.H = pd.HBarrier;
             options.Rebate = pd.HRebate;
@@ -1332,8 +1326,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             ddT = "Sell";
             options.S = getPricByName(colSpot, ddT, pd.CPType);
             options.V = this.getPricByName(bankey + colVol, ddT) / 100;
-            options.rd = this.getPricByName(ccy2 + this.colDepo, ddT, pd.CPType) / 100;
-            options.rf = this.getPricByRf(ccy1 + this.colDepo, ddT, pd.CPType) / 100;
+            options.rd = this.getPricByName(ccy2 + colDepo, ddT, pd.CPType) / 100;
+            options.rf = this.getPricByRf(ccy1 + colDepo, ddT, pd.CPType) / 100;
 
             double askPrice = 1;
 
@@ -1435,14 +1429,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             this.ricobVolSurface = this.CreateReposComboBox("ricobVolSurface");
             this.ricobStrikeType = this.CreateReposComboBox("ricobStrikeType");
             this.ricobStrikeType.Items.AddRange(new object[] {
-           this.colSpot,
-            this.colForward,
+           colSpot,
+            colForward,
             "DNS"});
             this.riteNotional = this.CreateReposTextEidt("riteNotional");
 
             this.ricobDeltaType = this.CreateReposComboBox("ricobDeltaType");
             ricobDeltaType.Items.AddRange(new object[] {
-            this.colSpot,
+            colSpot,
             "Fwd"});
 
             this.riteBarrier = this.CreateReposTextEidt("riteBarrier");
@@ -1567,7 +1561,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 DataRow dr = this.dt.Rows[selectIndex];
                 String Name = dr["name"] == null ? "" : dr["name"].ToString();
                 TextEdit ipt = sender as TextEdit;
-                if (Name == this.colNotional)
+                if (Name == colNotional)
                 {
                     switch (e.KeyChar)
                     {
@@ -1892,14 +1886,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     // A forward refresh sets Points and both deposit rows back to Mid before
                     // reloading rates. setForwordType is also given the Spot row's current
                     // Full/Mid choice.
-                    DataRow[] drsFull = dt.Select(string.Format("name='{0}' or name ='{1}' or name ='{2}'", this.colPoints, (ccy1 + this.colDepo), (ccy2 + this.colDepo)));
+                    DataRow[] drsFull = dt.Select(string.Format("name='{0}' or name ='{1}' or name ='{2}'", colPoints, (ccy1 + colDepo), (ccy2 + colDepo)));
                     foreach (DataRow dr in drsFull)
                     {
                         dr["Leg0"] = "Mid";
                     }
 
-                    DataRow[] drsSpot = dt.Select(string.Format("name='{0}'", this.colSpot));
-                    this.setForwordType(this.colSpot, drsSpot[0]["Leg0"] == null ? "" : drsSpot[0]["Leg0"].ToString());
+                    DataRow[] drsSpot = dt.Select(string.Format("name='{0}'", colSpot));
+                    this.setForwordType(colSpot, drsSpot[0]["Leg0"] == null ? "" : drsSpot[0]["Leg0"].ToString());
 
                     this.setRefreshRdRf();
                     this.setForwardByRdRf(1);
@@ -1908,21 +1902,21 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     this.setPremium("");
                     if (this.dicCellChanged != null && this.dicCellChanged.Count > 0)
                     {
-                        if (this.dicCellChanged.ContainsKey(this.colPoints))
+                        if (this.dicCellChanged.ContainsKey(colPoints))
                         {
-                            this.dicCellChanged.Remove(this.colPoints);
+                            this.dicCellChanged.Remove(colPoints);
                         }
-                        if (this.dicCellChanged.ContainsKey(this.colForward))
+                        if (this.dicCellChanged.ContainsKey(colForward))
                         {
-                            this.dicCellChanged.Remove(this.colForward);
+                            this.dicCellChanged.Remove(colForward);
                         }
-                        if (this.dicCellChanged.ContainsKey(ccy1 + this.colDepo))
+                        if (this.dicCellChanged.ContainsKey(ccy1 + colDepo))
                         {
-                            this.dicCellChanged.Remove(ccy1 + this.colDepo);
+                            this.dicCellChanged.Remove(ccy1 + colDepo);
                         }
-                        if (this.dicCellChanged.ContainsKey(ccy2 + this.colDepo))
+                        if (this.dicCellChanged.ContainsKey(ccy2 + colDepo))
                         {
-                            this.dicCellChanged.Remove(ccy2 + this.colDepo);
+                            this.dicCellChanged.Remove(ccy2 + colDepo);
                         }
                     }
 
@@ -2120,7 +2114,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 {
                     if (name == colPoints || name == colForward)
                         e.RepositoryItem = this.ricobFullMid;
-                    else if (name.Contains(this.colDepo))
+                    else if (name.Contains(colDepo))
                         e.RepositoryItem = this.ricobFullMid;
                 }
             }
@@ -2780,12 +2774,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         // Changing KnockIn/KnockOut from the Type row resets both barrier types to
                         // HBarrierType/LBarrierType. The barrier levels are then recalculated from
                         // those types before vol and the greeks.
-                        DataRow[] drBarrier = this.dt.Select(string.Format("name='{0}'", this.colKoBarrier));
+                        DataRow[] drBarrier = this.dt.Select(string.Format("name='{0}'", colKoBarrier));
                         drBarrier[0][e.Column.FieldName] = this.HBarrierType;
-                        drBarrier = this.dt.Select(string.Format("name='{0}'", this.colKiBarrier));
+                        drBarrier = this.dt.Select(string.Format("name='{0}'", colKiBarrier));
                         drBarrier[0][e.Column.FieldName] = this.LBarrierType;
-                        this.BarrierPriceOrType(e, this.colKoBarrier);
-                        this.BarrierPriceOrType(e, this.colKiBarrier);
+                        this.BarrierPriceOrType(e, colKoBarrier);
+                        this.BarrierPriceOrType(e, colKiBarrier);
                         this.setAllVol();
                         this.setGreeks("");
                         this.setAllDelta("");
@@ -3205,7 +3199,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         {
                             if (this.bandedGridView1.Columns[fieldName] == gridColumn)
                             {
-                                DataRow[] drs = this.dt.Select(string.Format("name='{0}'", this.colDirection));
+                                DataRow[] drs = this.dt.Select(string.Format("name='{0}'", colDirection));
                                 DevExpress.XtraGrid.Columns.GridColumn gridColumnGBP = this.bandedGridView1.Bands[this.getBandIndex(gridColumn)].Columns[0];
                                 String direction = drs[0][gridColumnGBP.FieldName] == null ? "" : drs[0][gridColumnGBP.FieldName].ToString();
                                 // The sign of vega must match the direction in the band's
@@ -3376,11 +3370,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     Double.TryParse(e.Value == null ? "" : e.Value.ToString(), out barrier);
                     PricingData data = this.getPricingData(drs, gridColumnGBP, gridColumnVALUE, barrier);
                     double barrierPrice = 0;
-                    if (this.colKoBarrier.Equals(rowName))
+                    if (colKoBarrier.Equals(rowName))
                     {
                         barrierPrice = data.HBarrier;
                     }
-                    else if (this.colKiBarrier.Equals(rowName))
+                    else if (colKiBarrier.Equals(rowName))
                     {
                         barrierPrice = data.LBarrier;
                     }
@@ -3405,8 +3399,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             String ccy2 = this.SelectPair.Split('/')[1];
             int band = 1;
             DataRow[] drs = this.dt.Select("name='Call/Put' or name='Expire Date' or name='Spot' or name='Strike'or name='" + ccy1 + " Depo%' or name='" + ccy2 + " Depo%' or name='Vol %' or name='Vol Spread %' or name='KO Barrier' or name='KI Barrier' or name='Rebate' or name='Rebate Up' or name='Rebate Down'");
-            this.setBarrier(drs, band, "", this.colKoBarrier);
-            this.setBarrier(drs, band, "", this.colKiBarrier);
+            this.setBarrier(drs, band, "", colKoBarrier);
+            this.setBarrier(drs, band, "", colKiBarrier);
         }
 
         /// <summary>
@@ -3421,7 +3415,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             PricingData data = this.getPricingData(drS, gridColumnGBP, gridColumnVALUE, Value);
             double years = this.iFxoPricingToolBLLService.Days2Year(DateTime.Now.ToString("yyyyMMdd"), data.ExpireDate.Replace("/", ""));
             String barrierType = "";
-            if (this.colKoBarrier.Equals(colName))
+            if (colKoBarrier.Equals(colName))
             {
                 barrierType = data.HBarrierType;
             }
@@ -3432,7 +3426,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             String valueStr = Value != null ? Value.ToString() : "";
             if (string.IsNullOrEmpty(valueStr))
             {
-                if (this.colKoBarrier.Equals(colName))
+                if (colKoBarrier.Equals(colName))
                 {
                     Value = data.HBarrierType;
                 }
@@ -3444,7 +3438,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             String type = Value.ToString().ToLower();
             int band = i;
             double barrier = 0;
-            DataRow[] drDelta = this.dt.Select(string.Format("name='{0}'", this.colDelta));
+            DataRow[] drDelta = this.dt.Select(string.Format("name='{0}'", colDelta));
             String strikeType = "";
             Regex regex = new Regex(@"^([1-9]{1}\d{0,3}|\d{1,4}\.\d{1,2})[A-Za-z]{1}$");
             int dps = this.iFxoPricingToolBLLService.getDps(this.SelectPair);
@@ -3710,7 +3704,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         case colNotional:
                             String Notional = dr[gridColumnVALUE.FieldName] == null ? "" : dr[gridColumnVALUE.FieldName].ToString();
                             Notional = Notional.Replace(",", "");
-                            Double.TryParse(Notional, out leg.Amount);
+                            Double.TryParse(Notional, out leg.NotionalAmount);
                             break;
                         case colDirection:
                             if (buy.Contains("Buy"))
@@ -3756,14 +3750,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         default:
                             // The first currency's deposit row gives rf and the second's gives rd,
                             // matching calP.
-                            if (Name == ccy1 + this.colDepo)
+                            if (Name == ccy1 + colDepo)
                             {
-                                leg.rf = this.getPricByRf(bankey + ccy1 + this.colDepo, buy, call);
+                                leg.rf = this.getPricByRf(bankey + ccy1 + colDepo, buy, call);
                                 leg.rf = leg.rf / 100;
                             }
-                            else if (Name == ccy2 + this.colDepo)
+                            else if (Name == ccy2 + colDepo)
                             {
-                                leg.rd = this.getPricByName(bankey + ccy2 + this.colDepo, buy, call);
+                                leg.rd = this.getPricByName(bankey + ccy2 + colDepo, buy, call);
                                 leg.rd = leg.rd / 100;
                             }
                             break;
