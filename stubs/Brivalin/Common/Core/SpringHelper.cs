@@ -202,7 +202,10 @@ namespace Brivalin.Common.Core
             if (!building.Add(key)) return null;
             try
             {
-                object o = Activator.CreateInstance(t);
+                // Spring.NET-style <constructor-arg value="..." /> for types whose constructor takes arguments
+                var ctorArgs = def == null ? new XmlElement[0] : def.Element.ChildNodes.OfType<XmlElement>().Where(x => x.LocalName == "constructor-arg").ToArray();
+                var ctor = ctorArgs.Length == 0 ? null : t.GetConstructors().First(c => c.GetParameters().Length == ctorArgs.Length);
+                object o = ctor == null ? Activator.CreateInstance(t) : ctor.Invoke(ctor.GetParameters().Select((pa, i) => PropertyValue(ctorArgs[i], pa.ParameterType)).ToArray());
                 if (single) { if (def != null) byId[id] = o; else byType[t] = o; }
                 if (def != null && def.Screen)
                     Brivalin.Frame.Module.ModuleManager.Register(o, new Brivalin.Frame.Module.ModuleObject { ID = id, DisplayName = def.Caption, Params = def.Element.SelectSingleNode("params") });
