@@ -27,7 +27,7 @@ namespace Brivalin.DX.Common.Option
         double CalStrikeByDelta(string callPutFlag, double fwdRate, double delta, double rf, double V, string tradeDate, string expiryDate);
         /// <summary>Strike for ATMF/ATM/ATMS, x%OTMS/ITMS/OTMF/ITMF, DNS, xD.</summary>
         double CalStrikeByType(string strikeType, string callPutFlag, double S, double rd, double rf, double V, string tradeDate, string expiryDate);
-        /// <summary>Strike for ATMF/ATM and x%OTMF/ITMF (forward-based types only).</summary>
+        /// <summary>Strike for ATMF/ATM/ATMS and x%OTMF/ITMF/OTMS/ITMS, all relative to the one price given (a futures price has no separate spot).</summary>
         double CalStrikeByType(string strikeType, string callPutFlag, double fwdRate);
         /// <summary>The strike described relative to the forward: "ATMF" or "x%OTMF"/"x%ITMF".</summary>
         string CalTypeByStrike(double strikePrice, string callPutFlag, double fwdRate);
@@ -50,6 +50,8 @@ namespace Brivalin.DX.Common.Option
         static double Years(string trade, string expiry) { return (Day(expiry) - Day(trade)).TotalDays / 365.0; }
         static bool IsCall(string cp) { return !(cp ?? "").Trim().StartsWith("P", StringComparison.OrdinalIgnoreCase); }
         static double Cont(double r, double t) { return t > 0 ? Math.Log(1 + r * t) / t : r; }
+        /// <summary>An option on a futures contract (commodity sheets): priced on the futures price F with rf = rd (Black 76).</summary>
+        static bool OnFutures(FxArguments a) { return a.F > 0 && (!string.IsNullOrEmpty(a.FuturesCodeShortname) || a.DealType == DealType.COMMODITY); }
 
         /// <summary>The option's value for the given market; the contract comes from args.</summary>
         static double Npv(FxArguments a, double S, double V, double rd, double rf, DateTime today, double K)
@@ -128,7 +130,7 @@ namespace Brivalin.DX.Common.Option
         public FxGreeks CalAll(FxArguments a)
         {
             DateTime today = Day(a.TradeDate);
-            double S = a.S, V = a.V, rd = a.rd, rf = a.rf, K = a.K, h = S * 1e-4;
+            double S = OnFutures(a) ? a.F : a.S, V = a.V, rd = a.rd, rf = OnFutures(a) ? a.rd : a.rf, K = a.K, h = S * 1e-4;
             Func<double, double, double, double, DateTime, double> f = (s, v, d, r, day) => Npv(a, s, v, d, r, day, K);
             double p = f(S, V, rd, rf, today);
             double up = f(S + h, V, rd, rf, today), dn = f(S - h, V, rd, rf, today);
@@ -165,7 +167,7 @@ namespace Brivalin.DX.Common.Option
         public double CalImpliedVolatility(FxArguments a)
         {
             DateTime today = Day(a.TradeDate);
-            return Solve(v => Npv(a, a.S, v, a.rd, a.rf, today, a.K) - a.P, 1e-4, 5);
+            return Solve(v => Npv(a, OnFutures(a) ? a.F : a.S, v, a.rd, OnFutures(a) ? a.rd : a.rf, today, a.K) - a.P, 1e-4, 5);
         }
 
         public double CalStrikePriceByPremiumAndVol(FxArguments a)
@@ -221,8 +223,8 @@ namespace Brivalin.DX.Common.Option
         public double CalStrikeByType(string strikeType, string callPutFlag, double fwdRate)
         {
             string s = (strikeType ?? "").Trim().ToUpperInvariant();
-            if (s == "ATMF" || s == "ATM") return fwdRate;
-            var pc = Regex.Match(s, @"^([\d.]+)\s*%\s*(OTM|ITM)F$");
+            if (s == "ATMF" || s == "ATM" || s == "ATMS") return fwdRate;
+            var pc = Regex.Match(s, @"^([\d.]+)\s*%\s*(OTM|ITM)(F|S)$");
             if (pc.Success) return Percent(pc, callPutFlag, fwdRate);
             throw new ArgumentException("strike type " + strikeType + " needs spot, rates and volatility");
         }

@@ -5,15 +5,10 @@ using System.Timers;
 using System.Data;
 using System.Windows.Forms;
 using Ats.Foundation.Common.FxOptionPricing.Model;
-using Ats.Foundation.Common.FxOptionPricing.ClassModel;
-using Ats.Foundation.Common.FxOptionPricing.Service;
 using Brivalin.DX.Common.Option;
-using Brivalin.DX.Common.Option.SingletonClass;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Controller;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTreeList.Columns;
-using Ats.Foundation.Common.OptionPricing.Model;
 using System.Text.RegularExpressions;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
@@ -194,7 +189,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// non-empty string sets StrikeType, a double sets Strike. Otherwise both come from the
         /// grid.
         /// </summary>
-        public virtual PricingData getPricingData2(DataRow[] drS, GridColumn gc1, GridColumn gc2, object o)
+        public virtual PricingData getPricingData2(DataRow[] drS, GridColumn gc1, GridColumn gc2, object o = null)
         {
             PricingData pricingData = new PricingData();
             // CPType and Direction computed in this loop are not used later. The values returned

@@ -21,7 +21,6 @@ using Ats.Model.DalreTor;
 using System.Globalization;
 using Ats.Model.DX;
 using Ats.Foundation.Utils;
-using Ats.Foundation.Common.HisVolatility;
 using Ats.Foundation.Common.FxOptionPricing.Model;
 using Brivalin.Common.Core;
 using Brivalin.DX.Common.Option;
@@ -474,18 +473,18 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 }
 
                 // Removing and then adding replaces an existing list.
-                if (!this.dicEditInt.ContainsKey(this.colPrice))
-                    this.dicEditInt.Add(this.colPrice, lstname);
+                if (!this.dicEditInt.ContainsKey(colPrice))
+                    this.dicEditInt.Add(colPrice, lstname);
                 else
                 {
-                    this.dicEditInt.Remove(this.colPrice);
-                    this.dicEditInt.Add(this.colPrice, lstname);
+                    this.dicEditInt.Remove(colPrice);
+                    this.dicEditInt.Add(colPrice, lstname);
                 }
             }
             else
             {
                 if (this.dicEditInt.ContainsKey(colPrice))
-                    this.dicEditInt.Remove(this.colPrice);
+                    this.dicEditInt.Remove(colPrice);
             }
         }
         /// <summary>
@@ -599,16 +598,16 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     // currency plus colDepo. setDepo and the broker handler find the Depo row by
                     // that name.
                     if (colName == "CNY Depo%1")
-                        drow[0] = this.Curreny + this.colDepo;
-                    else if (colName == this.colPrice)
+                        drow[0] = this.Curreny + colDepo;
+                    else if (colName == colPrice)
                     {
                         drow[1] = this.Curreny + " Pips";
                     }
-                    else if (colName == this.colPremium)
+                    else if (colName == colPremium)
                         drow[1] = this.Curreny;
                     else
                         drow[1] = "";
-                    if (colName == this.colDelta)
+                    if (colName == colDelta)
                     {
                         drow[0] = colName;
                         drow[1] = "Fwd";
@@ -630,7 +629,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         groupId = leg * 2 + 1;
                     }
                    
-                    if (colName == this.colDirection)
+                    if (colName == colDirection)
                     {
                         List<String> ls = new List<string>();
                         drow[2] = "";
@@ -646,9 +645,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         ls.Add("Leg2");
                         ls.Add("Leg3");
                         ls.Add("Leg4");
-                        this.dicEditInt.Add(this.colDirection, ls);
+                        this.dicEditInt.Add(colDirection, ls);
                     }
-                    else if (colName == this.colCallPut)
+                    else if (colName == colCallPut)
                     {
                         List<String> ls = new List<string>();
                         // Legs 1 and 3 default to Call, legs 2 and 4 to Put.
@@ -660,7 +659,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         ls.Add("Leg4");
                         this.dicEditInt.Add(colName, ls);
                     }
-                    else if (colName == this.colStrike)
+                    else if (colName == colStrike)
                     {
                         List<String> ls = new List<string>();
                         // Leg0 shows colForward. Leg1 and Leg2 get a numeric part, NGridColumn1
@@ -694,39 +693,39 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                             {
                                 switch (colName)
                                 {
-                                    case this.colBroker:
+                                    case colBroker:
                                         drow[gc1.FieldName] = this.po.FuturesShortname;
                                         break;
-                                    case this.colAsset:
+                                    case colAsset:
                                         if (j > 1) drow[gc1.FieldName] = this.po.Shortname;
                                         astName.Add(gc1.FieldName);
                                         break;
-                                    case this.colProduct:
+                                    case colProduct:
                                         drow[gc1.FieldName] = this.po.Name;
                                         break;
-                                    case this.colQuote:
+                                    case colQuote:
                                         drow[gc1.FieldName] = this.Curreny;
                                         break;
-                                    case this.colStyle:
+                                    case colStyle:
                                         drow[gc1.FieldName] = "American";
                                         drow[gc2.FieldName] = this.optionType;
                                         lstStyle.Add(gc1.FieldName);
                                         break;
-                                    case this.colExpiry:
+                                    case colExpiry:
                                         drow[gc1.FieldName] = tenor1;
                                         drow[gc2.FieldName] = exdate;
                                         lstTenor.Add(gc1.FieldName);
                                         lstTenor.Add(gc2.FieldName);
                                         break;
-                                    case this.colUnitmetrictonne:
+                                    case colUnitmetrictonne:
                                         drow[gc1.FieldName] = unit;
                                         break;
-                                    case this.colModel:
+                                    case colModel:
                                         drow[gc1.FieldName] = SetPricingModel(ExType.American);
                                         lstModel.Add(gc1.FieldName);
                                         break;
-                                    case this.colVol:
-                                        drow[1] = this.colHistorical;
+                                    case colVol:
+                                        drow[1] = colHistorical;
 
                                         drow[gc1.FieldName] = "";
                                         if (args.VolDays != null)
@@ -753,11 +752,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                                         lstForward.Add("Leg0");
                                         lstForward.Add(gc1.FieldName);
                                         break;
-                                    case this.colPrice:
+                                    case colPrice:
                                         drow[gc1.FieldName] = rm.NextDouble().ToString("N" + pricingPrecision.ToString());
                                         drow[gc2.FieldName] = rm.NextDouble().ToString("N" + pricingPrecision.ToString());
                                         break;
-                                    case this.colDelta:
+                                    case colDelta:
                                         drow[gc1.FieldName] = rm.NextDouble().ToString("N2");
                                         drow[gc2.FieldName] = rm.NextDouble().ToString("N2");
                                         break;
@@ -767,18 +766,18 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                             {
                                 switch (colName)
                                 {
-                                    case this.colPricingDate:
+                                    case colPricingDate:
                                         drow[gc1.FieldName] = DateTime.Now.ToString("yyyy/MM/dd");
                                         drow[gc2.FieldName] = DateTime.Now.ToString("HH:mm");
                                         break;
-                                    case this.colBroker:
+                                    case colBroker:
                                         drow[gc1.FieldName] = this.po.FuturesShortname;
                                         break;
-                                    case this.colPrice:
+                                    case colPrice:
                                         drow[gc1.FieldName] = rm.NextDouble().ToString("N" + pricingPrecision.ToString());
                                         drow[gc2.FieldName] = rm.NextDouble().ToString("N" + pricingPrecision.ToString());
                                         break;
-                                    case this.colDelta:
+                                    case colDelta:
                                         drow[gc1.FieldName] = rm.NextDouble().ToString("N2");
                                         drow[gc2.FieldName] = rm.NextDouble().ToString("N2");
                                         break;
@@ -808,13 +807,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
             // The columns collected above become each row's editable fields. The Depo row allows
             // all five Leg columns.
-            this.dicEditInt.Add(this.colModel, lstModel);
-            this.dicEditInt.Add(this.colAsset, astName);
-            this.dicEditInt.Add(this.colExpiry, lstTenor);
-            this.dicEditInt.Add(this.colVol, lstHisVol);
-            this.dicEditInt.Add(this.colStyle, lstStyle);
-            this.dicEditInt.Add(this.colForward, lstForward);
-            this.dicEditInt.Add(this.Curreny + this.colDepo, lstLeg);
+            this.dicEditInt.Add(colModel, lstModel);
+            this.dicEditInt.Add(colAsset, astName);
+            this.dicEditInt.Add(colExpiry, lstTenor);
+            this.dicEditInt.Add(colVol, lstHisVol);
+            this.dicEditInt.Add(colStyle, lstStyle);
+            this.dicEditInt.Add(colForward, lstForward);
+            this.dicEditInt.Add(this.Curreny + colDepo, lstLeg);
             #endregion
 
             // The grid is bound only after all rows exist.
@@ -862,8 +861,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 {
                     args.VolDays = new int[1];
                     String st = this.hisvoldaysMap.GetT2(setData[0].Volsample1);
-                    if (st.Contains(this.colHistorical))
-                        st = st.Replace(this.colHistorical, "").Trim();
+                    if (st.Contains(colHistorical))
+                        st = st.Replace(colHistorical, "").Trim();
                     args.VolDays[0] = Convert.ToInt32(st);
                 }
                 // setColumnData shows this Vol when exactly one window is configured.
@@ -1257,20 +1256,20 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     if (ct == 0)
                     {
                         String str = "";
-                        if (cName.Contains(this.colHistorical))
+                        if (cName.Contains(colHistorical))
                             str = toFormat(getVol(cName), 4);
                         for (int k = 1; k < bandCount; k++)
                         {
                             DevExpress.XtraGrid.Columns.GridColumn gc1 = this.bandedGridView1.Bands[k].Columns[0];
                             DevExpress.XtraGrid.Columns.GridColumn gc2 = this.bandedGridView1.Bands[k].Columns[1];
-                            if (cName.Contains(this.colHistorical))
+                            if (cName.Contains(colHistorical))
                             {
                                 Drow5[0][gc1.FieldName] = cName;
                                 Drow5[0][gc2.FieldName] = str;
                             }
                             else
                             {
-                                if (!cName.Equals(this.colImpliedVol))
+                                if (!cName.Equals(colImpliedVol))
                                     Drow5[0][gc2.FieldName] = cName;
                                 else
                                 {
@@ -1283,7 +1282,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     {
                         if (ct == 1)
                         {
-                            if (cName.Equals(this.colImpliedVol))
+                            if (cName.Equals(colImpliedVol))
                                 Drow5[0][value] = (double)5.00;
                             else
                             {
@@ -1739,7 +1738,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 }
                 default:
                     // For Depo rows the edited rate is copied into every band.
-                    if (name.Contains(this.colDepo))
+                    if (name.Contains(colDepo))
                     {
                         DataRow[] rows1 = dt.Select("Name='" + this.Curreny + " Depo%'");
                         for (int j = 1; j < bandCount; j++)
@@ -1821,24 +1820,24 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                                 }
                                 else if (!this.isEditBool(rowIndex, e.Column))
                                 {
-                                    e.Appearance.BackColor = this.CStyle.BackColor;
+                                    e.Appearance.BackColor = CStyle.BackColor;
                                 }
 
                             }
                             else if (!this.isEditBool(rowIndex, e.Column))
                             {
-                                e.Appearance.BackColor = this.CStyle.BackColor;
+                                e.Appearance.BackColor = CStyle.BackColor;
                             }
                         }
                     }
                     else if (!this.isEditBool(rowIndex, e.Column))
                     {
-                        e.Appearance.BackColor = this.CStyle.BackColor;
+                        e.Appearance.BackColor = CStyle.BackColor;
                     }
                 }
                 else if (!this.isEditBool(rowIndex, e.Column))
                 {
-                    e.Appearance.BackColor = this.CStyle.BackColor;
+                    e.Appearance.BackColor = CStyle.BackColor;
                 }
             }
             #region 对列进行配色
@@ -1975,7 +1974,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             DataRow[] Drow9 = dt.Select("Name= 'Premium'");
             Drow8[0]["Name1"] = this.Curreny + " Pips";
             Drow9[0]["Name1"] = this.Curreny;
-            Drow7[0]["Name"] = this.Curreny + this.colDepo;
+            Drow7[0]["Name"] = this.Curreny + colDepo;
             
             if (string.IsNullOrEmpty(this.Curreny)) MsgBox.InfoMsgBox("该产品不存在币种！");
             DataRow[] Drow2 = dt.Select("Name='Product'");
@@ -2100,7 +2099,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 // A label made of a number plus colHistorical is reduced to the number. An empty
                 // volday falls back to the first configured sample.
                 if(!string.IsNullOrEmpty(volday))
-                    volday = volday.Replace(this.colHistorical, "");
+                    volday = volday.Replace(colHistorical, "");
                 args.VolDays = new int[1];
                 // "[0-9]*" matches digit runs, so replacing them with "" leaves only the
                 // non-digits. Removing that leftover from st then leaves the digits: "60D" gives

@@ -1,4 +1,3 @@
-using Brivalin.Quariro.Utils.Config;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -22,7 +21,6 @@ using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using Brivalin.DalreTor.Plugin.Trading.Utils;
 using Ats.Model.DataManager.StaticData;
 using Ats.Model.DX;
-using Ats.Foundation.Common.HisVolatility;
 using Brivalin.Common.Core;
 using Brivalin.DX.Common.Option;
 using System.Data;
@@ -185,13 +183,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             {
                 List<string> list = new List<string>();
                 list.Add("Leg0");
-                if (!this.dicEditInt.ContainsKey(this.colPrice))
-                    this.dicEditInt.Add(this.colPrice, list);
+                if (!this.dicEditInt.ContainsKey(colPrice))
+                    this.dicEditInt.Add(colPrice, list);
             }
             else
             {
-                if (this.dicEditInt.ContainsKey(this.colPrice))
-                    this.dicEditInt.Remove(this.colPrice);
+                if (this.dicEditInt.ContainsKey(colPrice))
+                    this.dicEditInt.Remove(colPrice);
             }
         }
         /// <summary>

@@ -4,7 +4,6 @@ using Ats.Model.DataManager.StaticData;
 using Ats.Model.DX;
 using Ats.Model.DalreTor;
 using Ats.Foundation.Utils;
-using DevExpress.Data.Filtering;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -22,14 +21,8 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.EasyStructure.TriForwardStructure;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
-using Ats.Foundation.Common.HisVolatility;
 using Ats.Foundation.Common.FxOptionPricing.Model;
-using Ats.Foundation.Common.Calculator;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Main.DataSet;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.EasyStructure.TriKO;
-using Ats.Model.DateTimes;
 using DevExpress.XtraEditors.Repository;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI

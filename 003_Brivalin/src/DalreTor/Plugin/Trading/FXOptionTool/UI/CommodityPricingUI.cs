@@ -1,18 +1,12 @@
 using Brivalin.Common.Core;
 using Brivalin.DX.Common;
 using Brivalin.DX.Common.Option;
-using Brivalin.Foundation.DataHandlerBase.Quariro;
-using Brivalin.Plugin.Trading.Foundation;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.UI;
-using Brivalin.UI.Api;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
-using Brivalin.DalreTor.Plugin.Trading.IService.BLL;
 using Brivalin.DalreTor.Plugin.Trading.Utils;
-using Ats.Foundation.ADOHelper;
 using Ats.Foundation.Common;
 using Ats.Foundation.Common.FxOptionPricing.Model;
-using Ats.Foundation.Common.HisVolatility;
 using Ats.Foundation.Utils;
 using Ats.Model.DataManager.StaticData;
 using Ats.Model.DX;
@@ -28,8 +22,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using static Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model.BasePricingUI;
-using static Ats.Foundation.Common.AtsListener.AtsListenerProgram;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 {

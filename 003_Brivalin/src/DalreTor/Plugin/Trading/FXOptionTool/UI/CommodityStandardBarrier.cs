@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Ats.Foundation.Common.FxOptionPricing.Model;
-using Ats.Foundation.Common.HisVolatility;
 using Ats.Foundation.Utils;
 using Ats.Model.DataManager.StaticData;
 using Ats.Model.DX;
