@@ -472,6 +472,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             List<string> lVol = new List<string>();
             List<string> lVolSpr = new List<string>();
             List<string> lDepo = new List<string>();
+            this.dicEditInt.Clear();
             this.dt.Rows.Clear();
             foreach (string key in dicNames.Keys)              //遍历key值，获得组
             {
