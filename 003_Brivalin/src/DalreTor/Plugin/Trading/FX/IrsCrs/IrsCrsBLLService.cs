@@ -1,9 +1,6 @@
-using Ats.Foundation.DalreTor.IrsIndicativeQuote.Model;
-using Brivalin.DX.Common.Option.Fx;
 using System.Collections.Generic;
 using System;
 using System.Linq;
-using Brivalin.Common.UClass;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs
 {

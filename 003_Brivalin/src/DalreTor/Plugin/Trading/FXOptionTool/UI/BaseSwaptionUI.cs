@@ -23,9 +23,7 @@ using Brivalin.Common;
 using Brivalin.Quariro.Utils.Constants;
 using Brivalin.Common.Modifier;
 using DevExpress.XtraGrid;
-using Brivalin.Fxc.Common.DataManager.StaticDatas;
 using Brivalin.UI.Loading;
-using Brivalin.Common.UI.Utils;
 using Brivalin.Common.Price;
 using Brivalin.Frame.Utils;
 

@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
-using Brivalin.DalreTor.Plugin.Trading.Trade.Demo.IRSTradeDemo;
 using Ats.Foundation.Common.FxOptionPricing.Model;
 using Ats.Model.DataManager.StaticData;
 using Ats.Model.DX;

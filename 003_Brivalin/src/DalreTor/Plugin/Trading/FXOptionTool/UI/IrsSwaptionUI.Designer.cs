@@ -1,5 +1,4 @@
 using Ats.Model.DataManager.StaticData;
-using Ats.Pingo.Enum;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
@@ -8,7 +7,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.Utils.Extensions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

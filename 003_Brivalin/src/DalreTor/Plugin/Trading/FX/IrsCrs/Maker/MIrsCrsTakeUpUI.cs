@@ -19,7 +19,6 @@ using Ats.Model.Pricing;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Model;
 using Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.UI;
-using Brivalin.DalreTor.Plugin.Trading.FXSwap.NewUI;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
@@ -227,7 +226,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
             this.bandedGridView1.FocusedRowChanged += bandedGridView1_FocusedRowChanged;
             this.bandedGridView1.CustomDrawGroupRow += new DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventHandler(bandedGridView1_CustomDrawGroupRow);
             this.bandedGridView1.CellValueChanged += bandedGridView1_CellValueChanged;
-            this.bandedGridView1.CustomDrawCell += new DevExpress.XtraGrid.Views.Grid.RowCellCustomDrawEventHandler(bandedGridView1_CustomDrawCell);
+            this.bandedGridView1.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(bandedGridView1_CustomDrawCell);
             this.bandedGridView1.ValidatingEditor += bandedGridView1_ValidatingEditor;            
             this.SelectPair = "USD/CNY";
             this.Orderload = false;

@@ -16,7 +16,6 @@ using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using Brivalin.DalreTor.Plugin.Trading.Utils;
 using DevExpress.Utils;
-using DevExpress.XtraEditors.Container;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;

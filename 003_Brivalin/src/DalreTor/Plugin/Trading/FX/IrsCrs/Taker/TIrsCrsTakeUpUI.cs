@@ -10,7 +10,6 @@ using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.DalreTor.Plugin.Trading.Order;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
-using Brivalin.DalreTor.Plugin.Trading.FX.BLLIService;
 using Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
 using Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Model;
 using Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.UI;
