@@ -21,7 +21,7 @@ namespace Brivalin.Common.Calender
 
     /// <summary>
     /// Business days skip Saturdays, Sundays and the enabled YmCalender holidays whose Symbol is the pair, blank or "All"
-    /// (Holiday yyyyMMdd, or MMdd with IsEveryyear "Y"). Days after spot: nD counts business days from the start date;
+    /// (Holiday yyyyMMdd, or MMdd with IsEveryyear "Y"). Days after spot: nD (or a bare n, also negative) counts business days from the start date;
     /// weeks, months and years are added to spot, months and years modified-following (end of month kept).
     /// </summary>
     public partial class QuantLibCalendar : ICalender
@@ -62,12 +62,12 @@ namespace Brivalin.Common.Calender
                 case "SN": return ToDateTime(cal.advance(spot, 1, TimeUnit.Days, BusinessDayConvention.Following, false));
                 case "SW": p = "1W"; break;
             }
-            var m = Regex.Match(p, @"^(\d+)\s*([DWMY])$");
+            var m = Regex.Match(p, @"^(-?\d+)\s*([DWMY]?)$");
             if (!m.Success) throw new ArgumentException("unknown tenor " + period);
             int n = int.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture);
             switch (m.Groups[2].Value)
             {
-                case "D": return ToDateTime(cal.advance(start, n, TimeUnit.Days, BusinessDayConvention.Following, false));
+                case "D": case "": return ToDateTime(cal.advance(start, n, TimeUnit.Days, BusinessDayConvention.Following, false));
                 case "W": return ToDateTime(cal.advance(spot, n, TimeUnit.Weeks, BusinessDayConvention.Following, false));
                 case "M": return ToDateTime(cal.advance(spot, n, TimeUnit.Months, BusinessDayConvention.ModifiedFollowing, cal.isEndOfMonth(spot)));
                 default: return ToDateTime(cal.advance(spot, n, TimeUnit.Years, BusinessDayConvention.ModifiedFollowing, cal.isEndOfMonth(spot)));
