@@ -134,7 +134,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Model
         public string name { get; set; }
         public string rhod { get; set; }
         public string rhof { get; set; }
-        public string rules { get; set; }
+        public Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model.Rules rules { get; set; }
         public string sumPreminum { get; set; }
         public string sumPrice { get; set; }
         public string theta { get; set; }

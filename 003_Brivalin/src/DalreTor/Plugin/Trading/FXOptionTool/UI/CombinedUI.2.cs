@@ -1,16 +1,5 @@
-using Ats.Foundation.Common.FxOptionPricing.Helper;
 using Ats.Foundation.Common.FxOptionPricing.Model;
-using Brivalin.Tools;
-using Brivalin.DalreTor.Common;
-using Brivalin.DalreTor.Common.ToolOptions;
-using Brivalin.DalreTor.Frame;
-using Brivalin.DalreTor.Frame.Extensions;
-using Brivalin.DalreTor.Plugin.Common.Model;
-using Brivalin.DalreTor.Plugin.Common.Model.OptionsConfig;
-using Brivalin.DalreTor.Plugin.Common.Model.OptionsConfig.FXOptions;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Manager.Implementation;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI.OptionsConfig.FX.OptionTool;
 using Brivalin.DalreTor.Plugin.Trading.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;

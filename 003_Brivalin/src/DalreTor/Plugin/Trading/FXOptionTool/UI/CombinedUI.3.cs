@@ -4,41 +4,24 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Ats.Model.DX.ToolInterface;
 using Ats.Model.DX;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Service;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using Brivalin.DalreTor.Plugin.Trading.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
-using static Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model.OptionCalculator;
 using DevExpress.XtraEditors;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Pojo;
-using Brivalin.DalreTor.Plugin.Trading.Pojo;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.BLL;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Client;
 using System.Xml.Serialization;
 using Ats.Foundation;
 using Easychart.Finance;
-using Easychart.Finance.Win.OptionCalculus;
-using Easychart.Finance.Win.SpreadSheet;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Widget;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraBars.Docking;
 using System.Runtime.Remoting.Contexts;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool;
 using Ats.Foundation.Message;
 using DevExpress.XtraEditors.Controls;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model.Account.Pojo;
 using DevExpress.XtraGrid.Columns;
 
-using static Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model.GlobalsConst;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Utils;
-using Ats.Foundation.Internal;
-using DevExpress.XtraGrid.Scrolling;
-using DevExpress.XtraEditors.Filtering;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 {

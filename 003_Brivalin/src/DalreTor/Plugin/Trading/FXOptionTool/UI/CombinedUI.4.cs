@@ -1,15 +1,8 @@
-using Brivalin.Fxc.Common.UI;
 using Brivalin.UI;
-using Brivalin.UI.Controls;
-using Ats.Foundation.Pub;
-using Brivalin.UI.Forms;
 using Ats.Foundation.Utils;
-using Brivalin.UI.Reports.VB;
-using Brivalin.UI.Services;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using Ats.Model.DX;
 using DevExpress.XtraCharts;
-using CalcEngineService;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;

@@ -10,14 +10,12 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using System.Text.RegularExpressions;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model.Greeks;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 {
@@ -294,7 +292,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     {
                         // Outside Strike and Advance solving, the vol spread is updated to match
                         // the new vol.
-                        setVolSpreadbyVol(e.Column, toDouble(e.Value));
+                        setVolSpreadbyVol(e.Column, toDouble(e.Value, 5));
                     }
                         
                     // Under Advance solving the rule recalculates greeks itself (CalGreeks "P" at

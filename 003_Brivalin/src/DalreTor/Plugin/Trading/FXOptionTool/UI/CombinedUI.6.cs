@@ -7,7 +7,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 {
     partial class CombinedUI
     {
-        private void CalGreeks(string param, int index, string type)
+        private void CalGreeks(string param, int index, string type = "")
         {
             // Rebuilt on every call, so vega values from an earlier recalculation never survive;
             // setVega reads the fresh entries afterwards.

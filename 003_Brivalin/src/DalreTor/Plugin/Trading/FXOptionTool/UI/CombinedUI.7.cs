@@ -1,6 +1,5 @@
 using Brivalin.Frame;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI.Common;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -13,7 +12,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using System;
 using System.Collections.Generic;
@@ -24,7 +22,6 @@ using Brivalin.UI;
 using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 using System.Text.RegularExpressions;
 using Ats.Foundation.Utils;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Common;
 using Brivalin.Common;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI

@@ -1,16 +1,8 @@
 #region Using Directives
 
 using Brivalin.Common;
-using Brivalin.Frame.Utils.UI.Base;
-using Brivalin.Fxc.Plugin.Trading.CustomerTrade;
-using Brivalin.Fxc.Plugin.Trading.CustomerTrade.Model;
-using Brivalin.Fxc.Plugin.Trading.FXOptionTool.BLL;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
-using Brivalin.Fxc.Plugin.Trading.FXOptionTool.Printer;
-using Brivalin.Fxc.Plugin.Trading.FXOptionTool.UI.Control;
 using Brivalin.Quariro.Utils.UI.Dialog;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Utils;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Utils.Utils;
 using DevExpress.Utils;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;

@@ -1,6 +1,3 @@
-using Brivalin.Common.Log;
-using Brivalin.Fxc.Common.ViewModel;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.FXOptionServ;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -18,11 +15,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using FXOPricingBLL_Plain;
-using FXOPricingBLLInterface;
 using Ats.Model.DX;
 using DevExpress.XtraEditors.Repository;
-using Brivalin.DalreTor.Plugin.Trading.Common;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 {

@@ -10,13 +10,9 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using Ats.Foundation;
 using Ats.Model;
 using Brivalin.Plugin;
-using Brivalin.Fxc.Plugin.Trading.Fxc;
-using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.PO;
-using Ats.Pingo.Engine;
 using DevExpress.Utils;
 using DevExpress.XtraLayout;
 
-using CEDAORQ_API;
 using DevExpress.XtraBars;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI

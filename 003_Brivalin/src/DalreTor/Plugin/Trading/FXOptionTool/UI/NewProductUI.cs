@@ -1,5 +1,6 @@
 using Brivalin.Common.Core;
 using Brivalin.Quariro.Utils.Constants;
+using Ats.Pingo.DataManager.StaticData.InstrumentRiskFactoryGroup;
 using Brivalin.Quariro.Utils.Public.Objects;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;

@@ -9,6 +9,7 @@ using Brivalin.DalreTor.Plugin.Trading.FXOption.Model;
 using Brivalin.DalreTor.Plugin.Trading.FXOption.Terms;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using Brivalin.DX.Common.Option;
+using Ats.Foundation.Utils.Calculator;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.Utils;
@@ -1282,14 +1283,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 foreach (MDEntrie midPrice in MDEntrie)
                 {
                     LogHelper.Info(midPrice.BySlDrc_Cd);
-                    mid += midPrice.Ofr_Prc.Value;
+                    mid += (double)midPrice.Ofr_Prc.Value;
                     if (midPrice.BySlDrc_Cd == "B")
                     {
-                        pric.Bid = Math.Round(midPrice.Ofr_Prc.Value, 4, MidpointRounding.AwayFromZero);
+                        pric.Bid = Math.Round((double)midPrice.Ofr_Prc.Value, 4, MidpointRounding.AwayFromZero);
                     }
                     else if (midPrice.BySlDrc_Cd == "S")
                     {
-                        pric.Ask = Math.Round(midPrice.Ofr_Prc.Value, 4, MidpointRounding.AwayFromZero);
+                        pric.Ask = Math.Round((double)midPrice.Ofr_Prc.Value, 4, MidpointRounding.AwayFromZero);
                     }
                 }
 
@@ -2692,8 +2693,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                             vas -= Premiums;
                             LegConfigs legConfigs1 = ToValue(legConfigMap.GetT2(num)[0],  OptionConfigs.baseDatas.DicLeg[num + 1]);
                             FxArguments FxArguments = getFxArguments(legConfigs1, 0);
-                            FxGreeks fxGreeks = pricing.CalAll(FxArguments);
-                            double price2 = fxGreeks.P;
+                            FxGreeks fxGreeks2 = pricing.CalAll(FxArguments);
+                            double price2 = fxGreeks2.P;
                             double result = 0;
                             result = vas / price2;
                             if (result < 0)
