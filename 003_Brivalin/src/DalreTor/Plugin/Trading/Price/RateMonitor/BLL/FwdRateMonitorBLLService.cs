@@ -1,3 +1,12 @@
+using Ats.Model.Pricing;
+using Brivalin.Common.Price;
+using Brivalin.Common.Core;
+using System.Linq;
+using Brivalin.Quariro.Utils.Public;
+using Brivalin.Quariro.Utils.Managers;
+using Brivalin.Common;
+using Ats.Foundation.Message.Utils;
+using Ats.Message;
 namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
 {
     using System;
@@ -23,6 +32,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             IList<PriceCategroy> lt = new List<PriceCategroy>();
             try
             {
+                ATSFeedMessage result = DBCacheManager.Instance.GetCacheDate(CacheTables.PriceCategroy) as ATSFeedMessage;
+                if (WebServicesUtils.CheckResult(result))
+                {
+                    lt = DSKHelper.ATSFeedMessageToObject<PriceCategroy>(result);
+                }
             }
             catch (Exception ex)
             {
@@ -47,6 +61,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             IList<PriceCategroy> lt = new List<PriceCategroy>();
             try
             {
+                ATSFeedMessage result = DBCacheManager.Instance.GetCacheDate(CacheTables.PriceCategroy) as ATSFeedMessage;
+                if (WebServicesUtils.CheckResult(result))
+                {
+                    lt = DSKHelper.ATSFeedMessageToObject<PriceCategroy>(result);
+                }
             }
             catch (Exception ex)
             {
@@ -71,6 +90,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             List<Pair> lt = new List<Pair>();
             try
             {
+                ATSFeedMessage result = BaseCommonService.ExcuteTask(ServiceKey.P46010101, new Dictionary<string, string> { { "INSTRUMENT_SHORTNAME", pricecategroyName } });
+                if (WebServicesUtils.CheckResult(result))
+                {
+                    lt = DSKHelper.ATSFeedMessageToObject<Pair>(result).Where(p => "1".Equals(p.IsShow)).ToList();
+                }
             }
             catch (Exception ex)
             {
@@ -219,6 +243,20 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             Dictionary<string, ForwardSpread> dict = new Dictionary<string, ForwardSpread>();
             try
             {
+                // the feed's latest forward points of each pair and tenor (the price service's rates)
+                IPrice price = SpringHelper.GetObject<IPrice>("PricingHandler");
+                foreach (string pair in showPairs)
+                {
+                    foreach (Tenors tenor in GetAllTenors())
+                    {
+                        OfrRate rate = price.GetNewPrice(new PriceParas { Type = "02", Symbol = pair, Tenor = tenor.ShortName });
+                        if (rate == null || rate.NOMDEntries == null) continue;
+                        lt.Add(new ForwardSpread { PriceCategroyName = pricecategroyName, PairName = pair, Tenor = tenor.ShortName, NoDay = tenor.Nodays, SymbolType = SpreadType.FWD,
+                            Dps_1 = (int)(rate.Dpnbt ?? 4),
+                            Bid = rate.NOMDEntries.Where(e => e.BySlDrc_Cd == "B").Select(e => e.Ofr_Prc ?? 0m).FirstOrDefault(),
+                            Ask = rate.NOMDEntries.Where(e => e.BySlDrc_Cd == "S").Select(e => e.Ofr_Prc ?? 0m).FirstOrDefault() });
+                    }
+                }
             }
             catch (Exception ex)
             {
@@ -244,6 +282,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             IList<Tenors> lt = new List<Tenors>();
             try
             {
+                ATSFeedMessage result = BaseCommonService.ExcuteTask(ServiceKey.P46010115);
+                if (WebServicesUtils.CheckResult(result))
+                {
+                    lt = DSKHelper.ATSFeedMessageToObject<Tenors>(result);
+                }
             }
             catch (Exception ex)
             {

@@ -343,6 +343,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             List<Pair> resultlist = new List<Pair>();
             try
             {
+                ATSFeedMessage result = BaseCommonService.ExcuteTask(ServiceKey.P46010101, new Dictionary<string, string> { { "INSTRUMENT_SHORTNAME", pricecategroyName } });
+                if (WebServicesUtils.CheckResult(result))
+                {
+                    resultlist = DSKHelper.ATSFeedMessageToObject<Pair>(result).Where(p => "1".Equals(p.IsShow)).ToList();
+                }
             }
             catch (Exception ex)
             {

@@ -1,3 +1,12 @@
+using Ats.Model.Pricing;
+using Brivalin.Common.Price;
+using Brivalin.Common.Core;
+using System.Linq;
+using Brivalin.Quariro.Utils.Public;
+using Brivalin.Quariro.Utils.Managers;
+using Brivalin.Common;
+using Ats.Foundation.Message.Utils;
+using Ats.Message;
 using Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.Models;
 using Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager;
 using Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.Models;
@@ -251,6 +260,16 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             Dictionary<string, SpotSpread> dic = new Dictionary<string, SpotSpread>();
             try
             {
+                // the feed's latest spot quote of each pair (the price service's rates)
+                IPrice price = SpringHelper.GetObject<IPrice>("PricingHandler");
+                foreach (string pair in showPairs)
+                {
+                    OfrRate rate = price.GetNewPrice(new PriceParas { Type = "01", Symbol = pair });
+                    if (rate == null || rate.NOMDEntries == null) continue;
+                    tlt.Add(new SpotSpread { PriceCategroyName = pricecategroyName, PairName = pair, SymbolType = SpreadType.SPOT, Dps_1 = (int)(rate.Dpnbt ?? 4),
+                        Bid = rate.NOMDEntries.Where(e => e.BySlDrc_Cd == "B").Select(e => e.Ofr_Prc ?? 0m).FirstOrDefault(),
+                        Ask = rate.NOMDEntries.Where(e => e.BySlDrc_Cd == "S").Select(e => e.Ofr_Prc ?? 0m).FirstOrDefault() });
+                }
             }
             catch (Exception e)
             {
@@ -367,6 +386,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             IList<PriceCategroy> lt = new List<PriceCategroy> { };
             try
             {
+                ATSFeedMessage result = DBCacheManager.Instance.GetCacheDate(CacheTables.PriceCategroy) as ATSFeedMessage;
+                if (WebServicesUtils.CheckResult(result))
+                {
+                    lt = DSKHelper.ATSFeedMessageToObject<PriceCategroy>(result);
+                }
             }
             catch (Exception e)
             {
@@ -384,6 +408,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             IList<PriceCategroy> lt = new List<PriceCategroy> { };
             try
             {
+                ATSFeedMessage result = DBCacheManager.Instance.GetCacheDate(CacheTables.PriceCategroy) as ATSFeedMessage;
+                if (WebServicesUtils.CheckResult(result))
+                {
+                    lt = DSKHelper.ATSFeedMessageToObject<PriceCategroy>(result);
+                }
             }
             catch (Exception e)
             {
@@ -416,6 +445,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             List<Pair> tlt = new List<Pair>();
             try
             {
+                ATSFeedMessage result = BaseCommonService.ExcuteTask(ServiceKey.P46010101, new Dictionary<string, string> { { "INSTRUMENT_SHORTNAME", pricecategroyName } });
+                if (WebServicesUtils.CheckResult(result))
+                {
+                    tlt = DSKHelper.ATSFeedMessageToObject<Pair>(result).Where(p => "1".Equals(p.IsShow)).ToList();
+                }
             }
             catch (Exception e)
             {
