@@ -677,9 +677,18 @@ namespace DevExpress.XtraGrid
                 {
                     int w = dgv.Columns[i].GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true);
                     if (w < 20) { try { dgv.AutoResizeColumn(i, DataGridViewAutoSizeColumnMode.AllCells); w = dgv.Columns[i].Width; } catch (InvalidOperationException) { } }
+                    w = Math.Max(w, MeasuredWidth(i));
                     shownColumns[i].SetWidthCore(w);
                     if (!CView.OptionsView.ColumnAutoWidth) dgv.Columns[i].Width = w; else dgv.Columns[i].FillWeight = w;
                 }
+        }
+        /// <summary>The widest of the header and cell texts of a shown column (Mono's preferred width is too small before the grid is laid out).</summary>
+        int MeasuredWidth(int i)
+        {
+            int w = TextRenderer.MeasureText(dgv.Columns[i].HeaderText ?? "", dgv.ColumnHeadersDefaultCellStyle.Font ?? dgv.Font).Width;
+            foreach (DataGridViewRow r in dgv.Rows)
+                w = Math.Max(w, TextRenderer.MeasureText(System.Convert.ToString(r.Cells[i].FormattedValue), dgv.Font).Width);
+            return w + 12;
         }
         internal void PrintGrid()
         {

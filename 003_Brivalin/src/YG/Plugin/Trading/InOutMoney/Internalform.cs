@@ -135,8 +135,6 @@ namespace Brivalin.YG.Plugin.Trading.InOutMoney
             bottom.Dock = DockStyle.Bottom;
             bottom.Height = 40;
             bottom.Padding = new Padding(4);
-            lbBalance.Width = 160;
-            lbBalance.AutoSizeMode = LabelAutoSizeMode.None;
             lbBalance.Margin = new Padding(3, 8, 3, 3);
             txAmount.Width = 120;
             txMemo.Width = 180;

@@ -149,11 +149,6 @@ namespace Brivalin.YG.Plugin.Trading.InOutMoney
             comAccount.Width = 220;
             comCard.Width = 220;
             txAmount.Width = 220;
-            foreach (LabelControl l in new LabelControl[] { lbBank, lbBalance, lbFee })
-            {
-                l.AutoSizeMode = LabelAutoSizeMode.None;
-                l.Width = 280;
-            }
             btOk.Text = "出金";
             btOk.Width = 80;
             btReset.Text = "重置";
