@@ -31,14 +31,29 @@ namespace Brivalin.Common
             return msg == null ? new T() : msg.ToObject<T>();
         }
 
-        /// <summary>The record XML of the object (its public properties as fields).</summary>
-        public static string ObjectToXml(object po) { return ATSFeedMessage.ObjectToXml(po); }
+        /// <summary>The record XML of the object (its public properties as fields); a list gives the records of its items one after another.</summary>
+        public static string ObjectToXml(object po)
+        {
+            var items = po as IEnumerable;
+            if (items == null || po is string) return ATSFeedMessage.ObjectToXml(po);
+            var sb = new System.Text.StringBuilder();
+            foreach (var o in items) sb.Append(ATSFeedMessage.ObjectToXml(o));
+            return sb.ToString();
+        }
 
         /// <summary>A message with one component per object (a list gives one per item).</summary>
         public static ATSFeedMessage ObjectToATSFeedMessage(object po)
         {
             var items = po as IEnumerable;
             return ATSFeedMessage.FromObjects(items != null && !(po is string) ? items : new[] { po });
+        }
+
+        /// <summary>A message with one component per object (a list gives one per item), each component named componentName.</summary>
+        public static ATSFeedMessage ObjectToATSFeedMessage(object po, string componentName)
+        {
+            var m = ObjectToATSFeedMessage(po);
+            foreach (var c in m.Components) c.Name = componentName;
+            return m;
         }
     }
 }

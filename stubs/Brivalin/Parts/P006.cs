@@ -206,3 +206,13 @@ namespace Brivalin.Plugin.Quariro.Forms
         }
     }
 }
+
+namespace Brivalin.Common
+{
+    /// <summary>A short name with its full name, as the short-name/full-name pickers (XtraEdtJoinCom) list them (products, locations).</summary>
+    public partial class EdtJoinCom
+    {
+        public string ShortName { get; set; }
+        public string Name { get; set; }
+    }
+}

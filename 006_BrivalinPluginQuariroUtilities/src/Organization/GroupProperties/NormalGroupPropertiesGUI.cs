@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Brivalin.Quariro.Utils.Public.Utils.InfoDialog;
-using Ats.Model.DTO;
-using Ats.Model.Enum;
 using Brivalin.Common;
 using DevExpress.Data;
 
