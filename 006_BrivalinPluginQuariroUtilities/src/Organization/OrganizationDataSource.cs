@@ -49,10 +49,10 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization
                 switch (EnvDef.CurrentLanguageType)
                 {
                     case LanguageType.EN_US:
-                        cbdata.Text = item.Itemdisplayname;
+                        cbdata.Text = item.Switchvalue;
                         break;
                     case LanguageType.ZH_CN:
-                        cbdata.Text = item.Switchvalue;
+                        cbdata.Text = item.Itemdisplayname;
                         break;
                 }
                 data.Add(cbdata);
