@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Brivalin.Common;
 using Ats.Pingo.DealManager.DealCapture;
 using Ats.Message;
-using Ats.Model.Base;
 using Brivalin.Quariro.Utils.UI.Dialog;
 
 namespace Brivalin.Plugin.Quariro.Utilities.DataInterface

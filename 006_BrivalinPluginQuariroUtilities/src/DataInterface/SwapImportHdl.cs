@@ -8,8 +8,6 @@ using Ats.Pingo.Common;
 using Ats.Pingo;
 using Ats.Pingo.DealManager.DealCapture;
 using Ats.Message;
-using Brivalin.Quariro.Utils.Format;
-using Brivalin.Quariro.Utils.Log;
 using Brivalin.Common;
 using Brivalin.Quariro.Utils.UI.Dialog;
 

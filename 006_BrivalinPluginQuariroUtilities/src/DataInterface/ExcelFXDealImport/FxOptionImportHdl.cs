@@ -4,7 +4,6 @@ using System.Globalization;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Ats.DAL.WebService;
 using Ats.Foundation.Message;
-using Ats.Model.DealCapture.FxOption;
 using Ats.Pingo.DealManager.DealCapture;
 using Brivalin.Common;
 using Ats.DAL.Interface;

@@ -1,12 +1,9 @@
-using Ats.DAL.Model;
 using Ats.Foundation.Message;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Brivalin.Common.DataHelper;
 using Brivalin.Common.Utils;
-using Brivalin.Plugin.Quariro.Utilities.Utils;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.Common;
 using Ats.Pingo.BaseServer;

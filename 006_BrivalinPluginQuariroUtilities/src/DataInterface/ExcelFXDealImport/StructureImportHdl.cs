@@ -3,10 +3,8 @@ using Ats.Model.DealCapture;
 using Ats.Model.Order;
 using Brivalin.Common;
 using Brivalin.Common.Core;
-using Brivalin.Common.Log.Interface;
 using Brivalin.Common.Utils;
 using Brivalin.Quariro.Utils.UI.Dialog;
-using Brivalin.UI.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using Newtonsoft.Json;
@@ -16,11 +14,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-using Brivalin.Common.Globals;
 using Ats.Pingo.Common;
-using Ats.Pingo.Common.ModelEngine;
 using Ats.Model;
-using Ats.Pingo.DealManager.TagManagement;
 using System.Globalization;
 
 namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport
@@ -30,7 +25,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport
     /// constructed. CheckData validates rows and collects deals, and ExportDB sends the collected
     /// deals. Between those two calls the collected list is the only state shared by both.
     /// </summary>
-    public class StructureImportHdl : Brivalin.Quariro.DataInterface.ExcelImport.IImportPlugin
+    public class StructureImportHdl : IImportPlugin
     {
         /// <summary>
         /// Mapping from Excel headers to database column names, loaded from StructureExcelTemplate

@@ -1,0 +1,48 @@
+// Stand-in for the Ats server parts 006's roles, trade parameters and deal import use: option/structure batch inserts, the timed service call
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Ats.Foundation.Message;
+using Ats.Server;
+
+namespace Ats.Pingo.DealManager.DealCapture
+{
+    public static partial class ImportHandlerService
+    {
+        /// <summary>Stores each option deal (table Fxoptionsdeals) with the next free FxoptionsdealsId; the stored deals come back.</summary>
+        public static AtsMsg<List<T>> BatchInsert_Fxoption<T>(List<T> deals) where T : new() { return Numbered("Fxoptionsdeals", "FxoptionsdealsId", deals); }
+
+        /// <summary>Stores each structure deal (table Structuredeals) with the next free StructuredealsId; the stored deals come back.</summary>
+        public static AtsMsg<List<Ats.Model.DealCapture.StructuredealsSimple>> BatchInsert_Structure(List<Ats.Model.DealCapture.StructuredealsSimple> deals) { return Numbered("Structuredeals", "StructuredealsId", deals); }
+
+        static AtsMsg<List<T>> Numbered<T>(string table, string key, List<T> deals) where T : new()
+        {
+            try
+            {
+                var s = Store.Instance;
+                var p = Store.Prop(typeof(T), key);
+                var done = new List<T>();
+                foreach (var d in deals ?? new List<T>())
+                {
+                    decimal max = s.Select<T>(table, null).Select(x => Convert.ToDecimal(p.GetValue(x, null) ?? 0m)).DefaultIfEmpty(0m).Max();
+                    p.SetValue(d, Store.ConvertTo(max + 1, p.PropertyType), null);
+                    done.Add(s.Insert(table, d));
+                }
+                return new AtsMsg<List<T>>("0000", "OK", done);
+            }
+            catch (Exception ex) { return new AtsMsg<List<T>>("9999", ex.Message, null); }
+        }
+    }
+}
+
+namespace Ats.Foundation.Message
+{
+    public static partial class ServersHelper
+    {
+        /// <summary>The call with its wait flags and timeout (served at once in process).</summary>
+        public static AtsMsg<T> GetResultMSG<T>(string url, string service, string method, bool flag, bool wait, int timeout, params string[] args)
+        {
+            return GetResultMSG<T>(url, service, method, flag, args);
+        }
+    }
+}
