@@ -3616,7 +3616,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.UserManagement.Role
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.Images.AddStrip(((System.Drawing.Image)(resources.GetObject("imageList1.ImageStream"))));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "hierarchy-normal.gif");
             this.imageList1.Images.SetKeyName(1, "html-export-normal.gif");
