@@ -1,0 +1,47 @@
+using System.Linq;
+using System.Windows.Forms;
+using Ats.Foundation.Condition;
+using Ats.Server;
+using Brivalin.Plugin.Quariro.Utilities.UserManagement.Role;
+using Brivalin.Quariro.Utilities.Administrator.ATSUser;
+using Brivalin.Quariro.Utils.UI.Dailog;
+using Brivalin.Quariro.Utils.UI.Inputbox;
+using DevExpress.XtraGrid;
+using Xunit;
+
+namespace Brivalin.Tests.Utilities006Role
+{
+    /// <summary>006's role screen, created and shown as the shell does.</summary>
+    public class RoleJobTests
+    {
+        [Fact]
+        public void A_user_ticked_for_a_role_is_assigned_to_it()
+        {
+            RoleGUI ui = TestHost.Get<RoleGUI>("RoleGUI");
+            using (TestHost.Show(ui))
+            {
+                var quick = (XtraEdtJoinCom)ui.Controls.Find("m_xtrQuick", true)[0];
+                quick.ShortName = "ADMIN";
+                ui.EdtJoinCom_SelectValue("RoleDateSource");
+                var users = (GridIBindingListRecords)((GridControl)ui.Controls.Find("m_gridControl_ATSUser", true)[0]).DataSource;
+                Until(() => users.Any(u => u.ShortName == "dealer2"));
+                Assert.DoesNotContain(users, u => u.ShortName == "admin");
+                Assert.False(users.Single(u => u.ShortName == "dealer2").Key);
+
+                users.Single(u => u.ShortName == "dealer2").Key = true;
+                ((XtraUserToolBar)ui.Controls.Find("m_xtrSelectUserTB", true)[0]).m_barUpdate.PerformClick();
+
+                var link = new Condition { TableName = "Userrole" };
+                link.AndCondition("Atsusershortname", "dealer2");
+                Assert.Equal(new[] { "ADMIN" }, Store.Instance.RowsOf("Userrole", link).Select(r => (string)r["roleshortname"]));
+                Assert.True(users.Single(u => u.ShortName == "dealer2").OldKey);
+            }
+        }
+
+        static void Until(System.Func<bool> done)
+        {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 30000) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+    }
+}
