@@ -24,7 +24,9 @@ namespace Brivalin.Tests.Utilities006Role
                 quick.ShortName = "ADMIN";
                 ui.EdtJoinCom_SelectValue("RoleDateSource");
                 var users = (GridIBindingListRecords)((GridControl)ui.Controls.Find("m_gridControl_ATSUser", true)[0]).DataSource;
-                Until(() => users.Any(u => u.ShortName == "dealer2"));
+                // the users load on a worker thread: wait until it is through (ToArray copies without enumerating)
+                var loading = typeof(RoleGUI).GetField("isLoadingAtsUser", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                Until(() => users.ToArray().Any(u => u.ShortName == "dealer2") && !(bool)loading.GetValue(ui));
                 Assert.DoesNotContain(users, u => u.ShortName == "admin");
                 Assert.False(users.Single(u => u.ShortName == "dealer2").Key);
 
