@@ -1,4 +1,4 @@
-// Stand-in for the Ats server parts 006's roles, trade parameters and deal import use: option/structure batch inserts, the timed service call
+// Stand-in for the Ats server parts 006's deal import uses: option/structure batch inserts, the structured-contract service, the timed service call
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -43,6 +43,34 @@ namespace Ats.Foundation.Message
         public static AtsMsg<T> GetResultMSG<T>(string url, string service, string method, bool flag, bool wait, int timeout, params string[] args)
         {
             return GetResultMSG<T>(url, service, method, flag, args);
+        }
+    }
+}
+
+namespace Ats.Server
+{
+    using Ats.Pingo;
+    using Newtonsoft.Json.Linq;
+
+    /// <summary>The structured-contract service the risk-reversal import calls: insertBatch stores each contract (table StContract) with the next free ContractId and returns them.</summary>
+    public static partial class StContractServices
+    {
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Start()
+        {
+            ServersHelper.Register("IStContractService", "insertBatch", a =>
+            {
+                var contracts = JArray.Parse(a[0]);
+                decimal next = PingoFeed.Store.RowsOf("StContract", null).Select(r => PingoFeed.Number(r, "ContractId")).DefaultIfEmpty(0m).Max() + 1;
+                foreach (JObject c in contracts)
+                {
+                    c["ContractId"] = next++;
+                    var row = new Dictionary<string, object>();
+                    foreach (var p in c.Properties()) row[Store.Key(p.Name)] = p.Value is JValue ? ((JValue)p.Value).Value : p.Value.ToString();
+                    PingoFeed.Store.InsertRow("StContract", row);
+                }
+                return contracts;
+            });
         }
     }
 }
