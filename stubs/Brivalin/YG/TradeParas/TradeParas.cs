@@ -14,7 +14,7 @@ namespace Brivalin.YG.Common.TradeParas
     [ToolboxItem(false)]
     public partial class TradeParasPage<T> : UserControl, ITradeParasPage where T : class, new()
     {
-        readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = true, AllowUserToAddRows = true, AllowUserToDeleteRows = true };
+        readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = true, AllowUserToAddRows = false, AllowUserToDeleteRows = true };
         readonly BindingList<T> rows = new BindingList<T>();
         readonly string key;
         string shortName;
@@ -24,11 +24,14 @@ namespace Brivalin.YG.Common.TradeParas
         {
             this.key = key;
             Dock = DockStyle.Fill;
+            var add = new Button { Text = "新增", Dock = DockStyle.Bottom, Height = 28 };
             var save = new Button { Text = "保存", Dock = DockStyle.Bottom, Height = 28 };
+            add.Click += (s, e) => { rows.AddNew(); saved = false; };
             save.Click += (s, e) => Save();
-            Controls.Add(grid); Controls.Add(save);
+            Controls.Add(grid); Controls.Add(add); Controls.Add(save);
             grid.DataSource = rows;
-            rows.ListChanged += (s, e) => saved = false;
+            grid.CellValueChanged += (s, e) => saved = false;
+            grid.UserDeletedRow += (s, e) => saved = false;
         }
 
         /// <summary>The location written on saved rows (and the rows read are those of it when given).</summary>
@@ -41,15 +44,12 @@ namespace Brivalin.YG.Common.TradeParas
 
         public void reset()
         {
-            rows.RaiseListChangedEvents = false;
             rows.Clear();
             if (!string.IsNullOrEmpty(shortName))
             {
                 var msg = new DALServer<T>().Select(Where());
                 if (msg.Header.Code == "0000" && msg.Body != null) foreach (var r in msg.Body) rows.Add(r);
             }
-            rows.RaiseListChangedEvents = true;
-            rows.ResetBindings();
             saved = true;
         }
 
