@@ -33,7 +33,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelBERatesImport
         /// <summary>
         /// Excel table name dictionary
         /// </summary>
-        private Dictionary<string , string> _DataNames;
+        private Dictionary<string , string> _DataNames = new GuideRateExcelTemplate().getExcelDBColumnNameMapping();
         /// <summary>
         /// Verify Collection
         /// </summary>
