@@ -146,8 +146,6 @@ namespace Ats.Pingo.Utilites.UserManagement
     /// <summary>Roles (table Role: SHORTNAME, NAME, TYPE, LOCATION).</summary>
     public static partial class RoleServer
     {
-        /// <summary>The role args[0] of location args[1].</summary>
-        public static ATSFeedMessage SelectByShortName(string[] args) { return PingoFeed.RowsWhere("Role", "Shortname", PingoFeed.Arg(args, 0) ?? "", "Location", PingoFeed.Arg(args, 1)); }
         /// <summary>Every role of the location (all when empty).</summary>
         public static ATSFeedMessage SelectNoFilter(string location) { return PingoFeed.RowsWhere("Role", "Location", location); }
     }
