@@ -9,3 +9,12 @@ namespace Ats.Foundation.Utils
         public static bool TryParseExact(string s, out DateTime date) { return DateExHelper.TryParseExact(s, out date); }
     }
 }
+
+namespace Ats.Pingo.Utilites.UserManagement
+{
+    public static partial class RoleServer
+    {
+        /// <summary>Role shortName of location (the two-argument form of SelectByShortName(string[])).</summary>
+        public static Ats.Message.ATSFeedMessage SelectByShortName(string shortName, string location) { return SelectByShortName(new[] { shortName, location }); }
+    }
+}

@@ -129,6 +129,7 @@ namespace Brivalin.DX.Common.Option
 
         public FxGreeks CalAll(FxArguments a)
         {
+            FillMarket(a);
             DateTime today = Day(a.TradeDate);
             double S = OnFutures(a) ? a.F : a.S, V = a.V, rd = a.rd, rf = OnFutures(a) ? a.rd : a.rf, K = a.K, h = S * 1e-4;
             Func<double, double, double, double, DateTime, double> f = (s, v, d, r, day) => Npv(a, s, v, d, r, day, K);
