@@ -433,6 +433,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
             {
                 noSide.DeliveryDate = tmpDateTime.ToString("yyyyMMdd");
             }
+            noSide.MaturityMonthYear = noSide.DeliveryDate;
             noSide.StrikePrice = pric.Strike;
             // Price is signed: the premium is negated for a B quote and positive otherwise. N4
             // gives four decimals with group separators, which decimal.Parse reads back under the
