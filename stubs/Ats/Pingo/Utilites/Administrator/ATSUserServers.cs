@@ -5,17 +5,17 @@ using Condition = Ats.Foundation.Condition.Condition;
 
 namespace Ats.Pingo.Utilites.Administrator.ATSUser
 {
-    /// <summary>Parent/child links between users (table Atsuserlink: PARENT, CHILD).</summary>
+    /// <summary>Parent/child links between users (table Atsuserlink: ATSUSERSHORTNAMEPARENT, ATSUSERSHORTNAMECHILD, the fields the callers write and read).</summary>
     public static partial class ATSUserLinkServer
     {
-        static readonly string[] Keys = { "Parent", "Child" };
-        /// <summary>Adds the links of args[0] (&lt;ATSUSERLINK&gt; records with PARENT and CHILD).</summary>
+        static readonly string[] Keys = { "Atsusershortnameparent", "Atsusershortnamechild" };
+        /// <summary>Adds the links of args[0] (&lt;ATSUSERLINK&gt; records with ATSUSERSHORTNAMEPARENT and ATSUSERSHORTNAMECHILD).</summary>
         public static ATSFeedMessage Insert(string[] args) { return PingoFeed.InsertRecords("Atsuserlink", PingoFeed.Arg(args, 0), Keys); }
         public static ATSFeedMessage Delete(string[] args) { return PingoFeed.DeleteRecords("Atsuserlink", PingoFeed.Arg(args, 0), Keys); }
         /// <summary>The links whose child is args[0].</summary>
-        public static ATSFeedMessage SelectParent(string[] args) { return PingoFeed.RowsWhere("Atsuserlink", "Child", PingoFeed.Arg(args, 0) ?? ""); }
+        public static ATSFeedMessage SelectParent(string[] args) { return PingoFeed.RowsWhere("Atsuserlink", "Atsusershortnamechild", PingoFeed.Arg(args, 0) ?? ""); }
         /// <summary>The links whose parent is args[0].</summary>
-        public static ATSFeedMessage SelectChildren(string[] args) { return PingoFeed.RowsWhere("Atsuserlink", "Parent", PingoFeed.Arg(args, 0) ?? ""); }
+        public static ATSFeedMessage SelectChildren(string[] args) { return PingoFeed.RowsWhere("Atsuserlink", "Atsusershortnameparent", PingoFeed.Arg(args, 0) ?? ""); }
     }
 }
 
