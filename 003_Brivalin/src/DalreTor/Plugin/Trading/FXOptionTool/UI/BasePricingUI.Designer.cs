@@ -13,7 +13,6 @@ using Brivalin.Quariro.Utils.Constants;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model;
 using Ats.Foundation.Common.FxOptionPricing.Model;
 using Ats.Foundation.Utils;
-using Ats.Model;
 using Ats.Model.DataManager.StaticData;
 using Ats.Model.DX;
 
