@@ -1,5 +1,4 @@
 using Brivalin.Common.Core;
-using Brivalin.Fxc.Common;
 using Brivalin.Quariro.Utils.Constants;
 using Ats.Pingo.DataManager.StaticData.InstrumentRiskFactoryGroup;
 using Brivalin.Quariro.Utils.Public.Objects;
