@@ -805,7 +805,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// </summary>
         /// <param name="i"></param>
         /// <param name="Value"></param>
-        public virtual void setStrike(int i, Object Value = null)
+        public virtual void setStrike(int i, Object Value)
         {
             int bandCount = this.bandedGridView1.Bands.Count;
 

@@ -692,7 +692,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// 通常 在行权价格有更新的时候
         /// </summary>
         /// <param name="calBool"></param>
-        public virtual void setAllDeltaAmountByDeltaAndNotional(bool calBool = true)
+        public virtual void setAllDeltaAmountByDeltaAndNotional(bool calBool)
         {
 
             int Count = bandedGridView1.Bands.Count;
@@ -733,7 +733,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// </summary>
         /// <param name="bandIndex"></param>
         /// <param name="sumBool"></param>
-        public virtual void setDeltaAmountByDeltaAndNotional(int bandIndex, bool sumBool = true)
+        public virtual void setDeltaAmountByDeltaAndNotional(int bandIndex, bool sumBool)
         {
             DataRow[] drPricData = dt.Select(string.Format("name='{0}' or name='{1}' or name='{2}'", colNotional, colDelta, colPayOff));
             DataRow[] drDeltaAmou = dt.Select(string.Format("name='{0}'", colDeltaAmount));
@@ -787,7 +787,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// </summary>
         /// <param name="bandIndex"></param>
         /// <param name="sumBool"></param>
-        public virtual void setDeltaByDeltaAmountAndNotional(int bandIndex, bool sumBool = true)
+        public virtual void setDeltaByDeltaAmountAndNotional(int bandIndex, bool sumBool)
         {
             DataRow[] drPricData = dt.Select(string.Format("name='{0}' or name='{1}' or name='{2}'", colNotional, colDeltaAmount, colPayOff));
             DataRow[] drDelta = dt.Select(string.Format("name='{0}'", colDelta));

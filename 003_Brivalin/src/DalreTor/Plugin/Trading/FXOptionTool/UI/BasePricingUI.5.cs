@@ -212,7 +212,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// 设置价格，当切换pips/% 的时候会触发
         /// </summary>
         /// <param name="ccy"></param>
-        public virtual void setPrice(string ccy = "")
+        public virtual void setPrice(string ccy)
         {
             DataRow[] srPrice = dt.Select("name='Spot' or name ='Price' or name ='Strike' or name='Direction'");
             DataRow[] srP = dt.Select(string.Format("name='{0}'", colPrice));
@@ -470,7 +470,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// 数量计价模式(选择买卖币种/选择非买卖币种)
         /// </summary>
         /// <param name="ccy"></param>
-        public virtual void setPremium(string ccy = "")//计算Premium
+        public virtual void setPremium(string ccy)//计算Premium
         {
             DataRow[] srLs = dt.Select($"name ='{colSpot}' or name = '{colStrike}' or name ='{colNotional}' or name='{colDirection}' or name='{colPremium}' or name='{colPayOff}'");
             DataRow[] srP = dt.Select($"name='{colPremium}'");

@@ -19,7 +19,7 @@ using Ats.Model.DX;
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 {
     /// <summary>
-    /// 定价表格基类: 上方一行按钮(求解目标、刷新行情、发送到组合、保存、另存为、发布), 下方一张横向分组的表格。
+    /// 定价表格基类: 上方一行按钮(求解目标、刷新行情、发送到组合、保存、另存为), 下方一张横向分组的表格。
     /// 表格每一行是一个要素(name 列为要素名, 见 col* 常量), 每个 band 是一条腿(Leg{i}/NGridColumn{i} 两列)。
     /// </summary>
     public partial class BasePricingUI : UserControl
@@ -170,7 +170,6 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         public virtual SimpleButton SendToCombined { get { return btnSendToCombined; } }
         public virtual SimpleButton Save { get { return btnSave; } }
         public virtual SimpleButton SaveAs { get { return btnSaveAs; } }
-        public virtual SimpleButton Publish { get { return btnPublish; } }
         public virtual TableLayoutPanel LayoutPanel { get { return tableLayoutPanel1; } }
         #endregion
 
@@ -327,7 +326,6 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         private SimpleButton btnSendToCombined;
         private SimpleButton btnSave;
         private SimpleButton btnSaveAs;
-        private SimpleButton btnPublish;
         private DevExpress.XtraGrid.GridControl gridControl1;
         protected internal DevExpress.XtraGrid.Views.BandedGrid.BandedGridView bandedGridView1;
 
@@ -341,7 +339,6 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             this.btnSendToCombined = new SimpleButton();
             this.btnSave = new SimpleButton();
             this.btnSaveAs = new SimpleButton();
-            this.btnPublish = new SimpleButton();
             this.gridControl1 = new DevExpress.XtraGrid.GridControl();
             this.bandedGridView1 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
@@ -351,12 +348,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             // 
             // tableLayoutPanel1
             // 
-            this.tableLayoutPanel1.ColumnCount = 7;
+            this.tableLayoutPanel1.ColumnCount = 6;
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 80F));
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 130F));
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 90F));
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 70F));
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 70F));
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 70F));
             this.tableLayoutPanel1.Controls.Add(this.labelSolveTarget, 0, 0);
@@ -365,7 +361,6 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             this.tableLayoutPanel1.Controls.Add(this.btnSendToCombined, 3, 0);
             this.tableLayoutPanel1.Controls.Add(this.btnSave, 4, 0);
             this.tableLayoutPanel1.Controls.Add(this.btnSaveAs, 5, 0);
-            this.tableLayoutPanel1.Controls.Add(this.btnPublish, 6, 0);
             this.tableLayoutPanel1.Dock = DockStyle.Top;
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             this.tableLayoutPanel1.RowCount = 1;
@@ -409,13 +404,6 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             this.btnSaveAs.Name = "btnSaveAs";
             this.btnSaveAs.Text = "Save As";
             this.btnSaveAs.Visible = false;
-            // 
-            // btnPublish
-            // 
-            this.btnPublish.Dock = DockStyle.Fill;
-            this.btnPublish.Name = "btnPublish";
-            this.btnPublish.Text = "Publish";
-            this.btnPublish.Visible = false;
             // 
             // gridControl1
             // 

@@ -709,7 +709,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// <summary>
         /// 转为自定义小数位数
         /// </summary>
-        public virtual double toDouble(object o, int len = 5)
+        public virtual double toDouble(object o, int len)
         {
             double val = 0;
             double.TryParse(o?.ToString() ?? "", out val);
