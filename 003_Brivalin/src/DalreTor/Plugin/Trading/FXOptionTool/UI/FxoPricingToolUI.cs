@@ -19,18 +19,20 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         private TreeView tvProduct = new TreeView();
         private Panel pnlDeal = new Panel();
         private TreeNode customNode;
+        private SplitContainer split = new SplitContainer();
 
         public IFxoPricingToolBLLService IFxoPricingToolBLLService { get; set; }
 
         /// <summary>Bank 或 Client.</summary>
         public string CustomerType { get; set; }
 
+        /// <summary>The product opened when the tool opens (its type name in the tree), or none.</summary>
+        public string OptionType { get; set; }
+
         public FxoPricingToolUI()
         {
-            SplitContainer split = new SplitContainer();
             split.Dock = DockStyle.Fill;
             split.FixedPanel = FixedPanel.Panel1;
-            split.SplitterDistance = 200;
             tvProduct.Dock = DockStyle.Fill;
             tvProduct.HideSelection = false;
             pnlDeal.Dock = DockStyle.Fill;
@@ -43,6 +45,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
         private void FxoPricingToolUI_Load(object sender, EventArgs e)
         {
+            split.SplitterDistance = 200;
             foreach (AssetType at in IFxoPricingToolBLLService.selectAssetType())
             {
                 TreeNode group = Find(tvProduct.Nodes, at.FxoGroupShortname);
@@ -52,6 +55,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             customNode = tvProduct.Nodes.Add(customCombine);
             LoadCombinations();
             tvProduct.ExpandAll();
+            TreeNode start = string.IsNullOrEmpty(OptionType) ? null : Find(tvProduct.Nodes, OptionType);
+            if (start != null) tvProduct.SelectedNode = start;
         }
 
         /// <summary>The combinations the combined sheet saved (module configs of this tool).</summary>
