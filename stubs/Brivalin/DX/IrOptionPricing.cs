@@ -122,8 +122,8 @@ namespace Brivalin.DX.Common.IrOption
             }
             if (l.Exchange)
             {
-                if (l.Start > today) pv += Exchange(l, l.Start, -1, list);
-                if (l.End > today) pv += Exchange(l, l.End, 1, list);
+                if (l.Start >= today) pv += Exchange(l, l.Start, -1, list);
+                if (l.End >= today) pv += Exchange(l, l.End, 1, list);
             }
             return pv;
         }

@@ -7,8 +7,8 @@ using Brivalin.DX.Common.IrOption;
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 {
     /// <summary>
-    /// 现金流: the cash-flow view beside a swaption, cap/floor or IRS/CRS sheet. Each time the sheet it is given (baseSwapUI)
-    /// reports a change (UIChangeEvent), the deal is priced and its cash flows shown.
+    /// 现金流: the cash-flow view beside a swaption, cap/floor or IRS/CRS sheet. When it is given the sheet (baseSwapUI) and
+    /// each time the sheet reports a change (UIChangeEvent), the deal is priced and its cash flows shown.
     /// </summary>
     public class CashFlowUI : FX.IrsCrs.UI.CashFlowUI
     {
@@ -23,6 +23,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 if (swapUI != null) swapUI.UIChangeEvent -= swapUI_UIChangeEvent;
                 swapUI = value;
                 if (swapUI != null) swapUI.UIChangeEvent += swapUI_UIChangeEvent;
+                // a sheet already filled shows its cash flows at once
+                if (swapUI != null && swapUI.dt != null && swapUI.dt.Rows.Count > 0) swapUI_UIChangeEvent(swapUI.getCashFlowPo());
             }
         }
 
