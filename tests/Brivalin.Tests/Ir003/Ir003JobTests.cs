@@ -1,0 +1,54 @@
+using System.Linq;
+using Ats.Foundation.Common.FxOptionPricing.Model;
+using Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs;
+using Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Model;
+using Xunit;
+
+namespace Brivalin.Tests.Ir003
+{
+    /// <summary>003's IRS/CRS quotes, through the swap service as the shell wires it.</summary>
+    public class Ir003JobTests
+    {
+        [Fact]
+        public void The_quote_of_the_starting_swap_is_the_fixed_rate_at_which_it_is_worth_nothing()
+        {
+            IIrsCrsBLLService service = TestHost.Get<IIrsCrsBLLService>("IrsCrsBLLService");
+            NoSideIrsCrs deal = service.selectOriginalOrder("IRS20261201001").NoSides[0];
+            Assert.Equal(10000000m, deal.Amount1);
+
+            IrArgument quote = Argument(deal);
+            quote.QuoteTarget = 1;
+            IrResult result = service.Cal(quote);
+            Assert.InRange(quote.Leg1Coupon, 0.03, 0.05);
+            Assert.InRange(result.NPV, -1, 1);
+            Assert.Equal(10, result.CashFlows.Count(f => f.Leg == 1));
+
+            IrArgument dearer = Argument(deal);
+            dearer.Leg1Coupon = quote.Leg1Coupon + 0.0001;
+            Assert.True(service.Cal(dearer).NPV < 0);
+        }
+
+        /// <summary>The deal's legs as the quote panels pass them: leg 1 fixed paid semi-annually, leg 2 floating received quarterly.</summary>
+        private static IrArgument Argument(NoSideIrsCrs deal)
+        {
+            IrArgument a = new IrArgument();
+            a.Type = "IRS";
+            a.SwapStart = deal.EffectiveDate;
+            a.SwapEnd = deal.EndDate;
+            a.Leg1Type = 1;
+            a.Leg1Coupon = (double)deal.FixedRate;
+            a.Leg1RP = "pay";
+            a.Leg1Notional = (double)deal.Amount1;
+            a.Leg1PayFreq = 2;
+            a.Leg1DayCount = "acturl/360";
+            a.Leg1DfCurve = a.Leg1FwdCurve = deal.Index;
+            a.Leg2Type = 0;
+            a.Leg2RP = "receive";
+            a.Leg2Notional = (double)deal.Amount2;
+            a.Leg2PayFreq = 4;
+            a.Leg2DayCount = "acturl/360";
+            a.Leg2DfCurve = a.Leg2FwdCurve = deal.Index;
+            return a;
+        }
+    }
+}
