@@ -7,8 +7,8 @@ using DevExpress.XtraCharts;
 namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 {
     /// <summary>
-    /// 收益结构: the payoff chart beside a pricing sheet. Each time the sheet it is given (BasePricingUI) reports its legs
-    /// (UIValueChanged), the structure's value (bought legs +, sold legs -, times their notional) is drawn against the spot,
+    /// 收益结构: the payoff chart beside a pricing sheet. When it is given the sheet (BasePricingUI) and each time the sheet
+    /// reports its legs (UIValueChanged), the structure's value (bought legs +, sold legs -, times their notional) is drawn against the spot,
     /// 15% either side of the first leg's spot: today ("Today") and at expiry ("Expiry").
     /// </summary>
     public class PayOffUI : DevExpress.XtraEditors.XtraUserControl
@@ -37,6 +37,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 if (basePricingUI != null) basePricingUI.UIValueChanged -= basePricingUI_UIValueChanged;
                 basePricingUI = value;
                 if (basePricingUI != null) basePricingUI.UIValueChanged += basePricingUI_UIValueChanged;
+                // a sheet already filled is drawn at once
+                if (basePricingUI != null && basePricingUI.dt != null && basePricingUI.dt.Rows.Count > 0) basePricingUI_UIValueChanged(basePricingUI.getPayoffPo());
             }
         }
 
