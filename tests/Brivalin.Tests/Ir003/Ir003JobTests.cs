@@ -1,7 +1,10 @@
+using System.Collections;
 using System.Linq;
+using System.Windows.Forms;
 using Ats.Foundation.Common.FxOptionPricing.Model;
 using Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs;
 using Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Model;
+using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI;
 using Xunit;
 
 namespace Brivalin.Tests.Ir003
@@ -26,6 +29,31 @@ namespace Brivalin.Tests.Ir003
             IrArgument dearer = Argument(deal);
             dearer.Leg1Coupon = quote.Leg1Coupon + 0.0001;
             Assert.True(service.Cal(dearer).NPV < 0);
+        }
+
+        [Fact]
+        public void The_pricing_tool_opens_a_swaption_valued_on_the_starting_curve_with_its_cash_flows()
+        {
+            FxoPricingToolUI tool = TestHost.Get<FxoPricingToolUI>("IrPricingToolUI");
+            tool.OptionType = "Swaption";
+            using (TestHost.Show(tool))
+            {
+                IrsSwaptionUI sheet = Find<IrsSwaptionUI>(tool);
+                Assert.InRange(double.Parse(sheet.dt.Select("Name0='ATM Strike'")[0]["Name1"].ToString()), 3, 5);
+                Assert.True(double.Parse(sheet.dt.Select("Name0='NPV'")[0]["Name1"].ToString()) > 0);
+                IList flows = (IList)Find<DevExpress.XtraGrid.GridControl>(Find<Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI.CashFlowUI>(tool)).DataSource;
+                Assert.NotEmpty(flows);
+            }
+        }
+
+        private static T Find<T>(Control c) where T : Control
+        {
+            foreach (Control x in c.Controls)
+            {
+                T found = x as T ?? Find<T>(x);
+                if (found != null) return found;
+            }
+            return null;
         }
 
         /// <summary>The deal's legs as the quote panels pass them: leg 1 fixed paid semi-annually, leg 2 floating received quarterly.</summary>
