@@ -19,8 +19,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.IRSRateMonitor
     public class IRSRateMonitorUI : Brivalin.Plugin.Imp.IPluginDevImpl, ISubScribeExtPrice
     {
         public IExtPrice IExtPrice { get; set; }
-        public string[] Indexes { get; set; } = { "FR007", "SHIBOR3M" };
-        public string[] Tenors { get; set; } = { "1Y", "2Y", "5Y" };
+        /// <summary>The floating indexes shown (one row each) and the three tenors (objects.xml).</summary>
+        public string[] Indexes { get; set; } = new string[0];
+        public string[] Tenors { get; set; } = new string[0];
         public string PriceType { get; set; } = "IRS";
 
         private GridControl gridControl1 = new GridControl();
