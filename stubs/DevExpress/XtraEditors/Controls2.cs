@@ -87,7 +87,9 @@ namespace DevExpress.XtraEditors
         }
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); AdjustSize(); Invalidate(); }
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); AdjustSize(); Invalidate(); }
-        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (autoSizeMode == LabelAutoSizeMode.Vertical) AdjustSize(); }
+        int adjustedWidth = -1;
+        // only a new width changes the wrapped text's height (a docked label would otherwise resize without end)
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (autoSizeMode == LabelAutoSizeMode.Vertical && Width != adjustedWidth) { adjustedWidth = Width; AdjustSize(); } }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

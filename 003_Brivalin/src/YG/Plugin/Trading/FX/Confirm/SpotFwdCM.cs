@@ -6,6 +6,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.YG.Plugin.Trading.FX.Spot.Model;
+using Brivalin.Common;
+using Brivalin.YG.Plugin.Trading.Utils;
+using Ats.DAL.Interface.YG;
+using Ats.Foundation.Condition;
 
 namespace Brivalin.YG.Plugin.Trading.FX.Confirm
 {
@@ -15,6 +19,23 @@ namespace Brivalin.YG.Plugin.Trading.FX.Confirm
     public partial class SpotFwdCM : XtraForm
     {
         public IInquiryOrder InquiryOrder { get; set; }
+
+        /// <summary>打开时没有成交单，则按此成交编号从持仓明细读取</summary>
+        public string ExecId { get; set; }
+
+        public IYgPositiondetailViewDALServer IYgPositiondetailViewDALServer { get; set; }
+
+        /// <summary>持仓明细中该成交编号的成交单（没有时为 null）</summary>
+        internal static IInquiryOrder LoadOrder(IYgPositiondetailViewDALServer dal, string execId)
+        {
+            if (dal == null || string.IsNullOrEmpty(execId)) return null;
+            Condition co = new Condition();
+            co.TableName = "YgPositiondetailView";
+            co.AndCondition("Execid", execId, ConditionOperator.Equal);
+            var msg = dal.Select(co);
+            if (!WebServicesHelper.CheckResult(msg.Header, false) || msg.Body == null || msg.Body.Count == 0) return null;
+            return DealConvertUtil.ViewConvertToOrder(msg.Body[0]);
+        }
 
         public SpotFwdCM()
         {
@@ -63,6 +84,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Confirm
 
         private void CM_Load(object sender, EventArgs e)
         {
+            if (InquiryOrder == null) InquiryOrder = LoadOrder(IYgPositiondetailViewDALServer, ExecId);
             listView1.Items.Clear();
             foreach (string[] row in GetRows())
             {

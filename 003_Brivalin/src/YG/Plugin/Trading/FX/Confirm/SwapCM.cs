@@ -15,6 +15,11 @@ namespace Brivalin.YG.Plugin.Trading.FX.Confirm
 
         public IInquiryOrder InquiryOrder { get; set; }
 
+        /// <summary>打开时没有成交单，则按此成交编号从持仓明细读取</summary>
+        public string ExecId { get; set; }
+
+        public Ats.DAL.Interface.YG.IYgPositiondetailViewDALServer IYgPositiondetailViewDALServer { get; set; }
+
         public SwapCM()
         {
             InitializeComponent();
@@ -22,6 +27,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Confirm
 
         private void SwapCM_Load(object sender, EventArgs e)
         {
+            if (InquiryOrder == null) InquiryOrder = SpotFwdCM.LoadOrder(IYgPositiondetailViewDALServer, ExecId);
             report = new SwapReport();
             report.InitReport(InquiryOrder as FXCSwapOrder);
             report.CreateDocument();

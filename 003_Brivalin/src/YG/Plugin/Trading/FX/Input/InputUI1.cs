@@ -123,7 +123,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
         /// <summary>
         /// 交易币对
         /// </summary>
-        public string pair;
+        public string pair { get; set; }
         /// <summary>
         /// 近端tenor
         /// </summary>
