@@ -15,18 +15,19 @@ namespace Brivalin.YG.Plugin.Trading.FX.Confirm
 
         private void InitializeComponent()
         {
-            this.printPreviewControl1 = new System.Windows.Forms.PrintPreviewControl();
+            this.pictureReport = new System.Windows.Forms.PictureBox();
             this.panelButtons = new System.Windows.Forms.FlowLayoutPanel();
             this.btnClose = new DevExpress.XtraEditors.SimpleButton();
             this.btnPrint = new DevExpress.XtraEditors.SimpleButton();
             this.panelButtons.SuspendLayout();
             this.SuspendLayout();
             // 
-            // printPreviewControl1
+            // pictureReport
             // 
-            this.printPreviewControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.printPreviewControl1.Name = "printPreviewControl1";
-            this.printPreviewControl1.Zoom = 0.8D;
+            this.pictureReport.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pictureReport.Name = "pictureReport";
+            this.pictureReport.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureReport.BackColor = System.Drawing.Color.White;
             // 
             // panelButtons
             // 
@@ -54,7 +55,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Confirm
             // SwapCM
             // 
             this.ClientSize = new System.Drawing.Size(760, 620);
-            this.Controls.Add(this.printPreviewControl1);
+            this.Controls.Add(this.pictureReport);
             this.Controls.Add(this.panelButtons);
             this.Name = "SwapCM";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
@@ -64,7 +65,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Confirm
             this.ResumeLayout(false);
         }
 
-        private System.Windows.Forms.PrintPreviewControl printPreviewControl1;
+        private System.Windows.Forms.PictureBox pictureReport;
         private System.Windows.Forms.FlowLayoutPanel panelButtons;
         private DevExpress.XtraEditors.SimpleButton btnClose;
         private DevExpress.XtraEditors.SimpleButton btnPrint;

@@ -7,7 +7,7 @@ using Brivalin.YG.Plugin.Trading.FX.Swap.Model;
 namespace Brivalin.YG.Plugin.Trading.FX.Confirm
 {
     /// <summary>
-    /// 掉期成交确认单：用 SwapReport 生成确认单并预览，可打印。
+    /// 掉期成交确认单：用 SwapReport 生成确认单并显示其页面，可打印。
     /// </summary>
     public partial class SwapCM : XtraForm
     {
@@ -31,7 +31,11 @@ namespace Brivalin.YG.Plugin.Trading.FX.Confirm
             report = new SwapReport();
             report.InitReport(InquiryOrder as FXCSwapOrder);
             report.CreateDocument();
-            printPreviewControl1.Document = report.PrintingSystem.Document;
+            using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
+            {
+                report.ExportToImage(stream, System.Drawing.Imaging.ImageFormat.Png);
+                pictureReport.Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(stream.ToArray()));
+            }
         }
 
         private void btnPrint_Click(object sender, EventArgs e)
