@@ -120,6 +120,7 @@ namespace DevExpress.XtraTab
                     base.TabPages.Insert(i, want[i]);
                 }
                 if (sel != null && base.TabPages.Contains(sel)) SelectedTab = sel;
+                if (SelectedTab != null) SelectedTab.Show(); // Mono leaves the page that follows a removed selected page hidden
                 ResumeLayout();
             }
             finally { syncingPages = false; }
