@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Brivalin.Common;
 using Brivalin.Plugin.Quariro.Utilities.Organization.GroupProperties;
+using Brivalin.Plugin.Quariro.Utilities.Organization.NewFrame;
 using Brivalin.Plugin.Quariro.Utilities.Organization.TradeParasSet;
 using Brivalin.Plugin.Quariro.Utilities.Organization.UserProperties;
 using Brivalin.Quariro.Utils.Public.Objects;
@@ -19,7 +20,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization
 
         private BarManager barManager1;
         private Bar bar1;
-        private BarButtonItem btnSave, btnRefresh;
+        private BarButtonItem btnNewLocation, btnNewGroup, btnNewUser, btnDelete, btnSave, btnRefresh;
         private SplitContainer splitContainer1;
         private TreeView tvOrganization;
         private XtraTabControl xtcProperties;
@@ -115,6 +116,58 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization
             ShowPages(e.Node.Tag);
         }
 
+        private void btnNewLocation_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            NewLcoation dialog = new NewLcoation();
+            if (dialog.ShowDialog(this) != DialogResult.OK) return;
+            string name = dialog.LocationShortName;
+            // 每个机构有一个同名的 L 类组
+            dataSource.AddLocation(new Location { SHORTNAME = name, NAME = name, ACTIVE = "1", ATSGROUP_SHORTNAME = name },
+                new ATSGroup { SHORTNAME = name, NAME = name, GROUPTYPE = ATSGroup.GROUPTYPE_L, LOCATION = name });
+            LoadTree();
+        }
+
+        /// <summary>新组挂在选中的组下（选中机构或用户时挂在机构下）</summary>
+        private void btnNewGroup_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            TreeNode node = tvOrganization.SelectedNode;
+            if (LocationOf(node) == null) return;
+            NewBGroup dialog = new NewBGroup();
+            dialog.BindGroupType(dataSource.GetAdbchoicesvalues("GROUPTYPE"), 0);
+            if (dialog.ShowDialog(this) != DialogResult.OK) return;
+            ATSGroup group = dialog.GroupBO;
+            group.LOCATION = LocationOf(node);
+            group.PARENTSHORTNAME = node.Tag is ATSGroup ? ((ATSGroup)node.Tag).SHORTNAME : null;
+            dataSource.AddGroup(group);
+            LoadTree();
+        }
+
+        /// <summary>新用户属于选中的组（选中机构或用户时不属于任何组）</summary>
+        private void btnNewUser_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            TreeNode node = tvOrganization.SelectedNode;
+            if (LocationOf(node) == null) return;
+            NewUser dialog = new NewUser();
+            if (dialog.ShowDialog(this) != DialogResult.OK) return;
+            ATSUser user = new ATSUser { SHORTNAME = dialog.UserShortName, LOCATION = LocationOf(node) };
+            user.ATSGROUP_SHORTNAME = node.Tag is ATSGroup ? ((ATSGroup)node.Tag).SHORTNAME : null;
+            if (dataSource.AddUser(user, user.LOCATION) && dialog.IsSysAdmin)
+            {
+                dataSource.AddAdminUser(user, user.LOCATION);
+            }
+            LoadTree();
+        }
+
+        private void btnDelete_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            TreeNode node = tvOrganization.SelectedNode;
+            if (node == null || new DeleteDialog().ShowDialog(this) != DialogResult.OK) return;
+            if (node.Tag is ATSGroup) dataSource.DeleteGroup((ATSGroup)node.Tag);
+            else if (node.Tag is ATSUser) dataSource.DeleteUser((ATSUser)node.Tag);
+            else dataSource.DeleteLocation((string)node.Tag);
+            LoadTree();
+        }
+
         /// <summary>组：组设置 + 交易组价格设置（保留组的 filter）；用户：用户设置</summary>
         private void btnSave_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -175,6 +228,10 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization
 
             this.barManager1 = new BarManager();
             this.bar1 = new Bar(this.barManager1, "Tools") { DockStyle = BarDockStyle.Top };
+            this.btnNewLocation = NewButton("新建机构", this.btnNewLocation_ItemClick);
+            this.btnNewGroup = NewButton("新建组", this.btnNewGroup_ItemClick);
+            this.btnNewUser = NewButton("新建用户", this.btnNewUser_ItemClick);
+            this.btnDelete = NewButton("删除", this.btnDelete_ItemClick);
             this.btnSave = NewButton("保存", this.btnSave_ItemClick);
             this.btnRefresh = NewButton("刷新", this.btnRefresh_ItemClick);
             this.barManager1.Form = this;
