@@ -3,8 +3,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Brivalin.Plugin.Quariro.Utilities.Organization;
 using Brivalin.Plugin.Quariro.Utilities.Organization.GroupProperties;
+using Brivalin.Plugin.Quariro.Utilities.Organization.NewFrame;
 using Brivalin.Plugin.Quariro.Utilities.Organization.UserProperties;
 using Brivalin.YG.Common.TradeParas.SymbolGroup;
+using DevExpress.XtraEditors;
 using Xunit;
 
 namespace Brivalin.Tests.Org006Host
@@ -46,6 +48,65 @@ namespace Brivalin.Tests.Org006Host
                 Assert.Equal("系统管理员", Find<UserPropertiesGUI>(screen).Single().ATSUserBo.NAME);
                 TreeView children = Find<TreeView>(Find<ChildrenForm>(screen).Single()).Single();
                 Assert.Equal("trader1", Node(Node(children.Nodes, "admin").Nodes, "trader1").Text);
+            }
+        }
+
+        /// <summary>Clicks the screen's toolbar button; act works on the dialog it opens and must close it.</summary>
+        static void WithDialog(Control screen, string caption, System.Action<Form> act)
+        {
+            System.Exception failed = null;
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (dialog == null) return;
+                    timer.Stop();
+                    try { act(dialog); }
+                    catch (System.Exception ex) { failed = ex; dialog.DialogResult = DialogResult.Cancel; }
+                };
+                timer.Start();
+                Find<ToolStrip>(screen).SelectMany(b => b.Items.Cast<ToolStripItem>()).Single(i => i.Text == caption).PerformClick();
+            }
+            if (failed != null) throw failed;
+        }
+
+        static void NewGroup(Form dialog, string shortName, string type)
+        {
+            Assert.IsType<NewBGroup>(dialog);
+            RadioGroup types = Find<RadioGroup>(dialog).Single();
+            types.SelectedIndex = types.Properties.Items.GetItemIndexByValue(type);
+            Find<TextEdit>(dialog).Single(t => t.Name == "teGroupShortname").Text = shortName;
+            Click(dialog, "m_ckbOK");
+        }
+
+        static void Click(Form dialog, string button)
+        {
+            Find<CheckButton>(dialog).Single(b => b.Name == button).PerformClick();
+        }
+
+        [Fact]
+        public void A_group_added_through_the_new_group_dialog_is_stored_under_the_selected_group_and_shown()
+        {
+            OrganizationUI screen = TestHost.Get<OrganizationUI>("OrganizationUI");
+            OrganizationDataSource data = new OrganizationDataSource();
+            using (Form form = TestHost.Show(screen))
+            {
+                TreeView tree = Find<TreeView>(screen).First();
+                tree.SelectedNode = Node(Node(tree.Nodes, "SH").Nodes, "SHBR");
+                int groups = data.GetAllGroupByLocation().Count;
+
+                // an empty short name: OK leaves the dialog open and nothing is stored
+                bool stayedOpen = false;
+                WithDialog(screen, "新建组", d => { NewGroup(d, "", "D"); stayedOpen = d.Visible; Click(d, "m_ckbCancel"); });
+                Assert.True(stayedOpen);
+                Assert.Equal(groups, data.GetAllGroupByLocation().Count);
+
+                WithDialog(screen, "新建组", d => NewGroup(d, "FXD", "D"));
+                ATSGroup stored = data.GetAtsGroupInfoByShortName("FXD", "SH");
+                Assert.Equal("D", stored.GROUPTYPE);
+                Assert.Equal("SHBR", stored.PARENTSHORTNAME);
+                Assert.NotNull(Node(Node(Node(tree.Nodes, "SH").Nodes, "SHBR").Nodes, "FXD"));
             }
         }
     }
