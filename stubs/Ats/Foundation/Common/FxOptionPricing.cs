@@ -10,8 +10,8 @@ namespace Ats.Foundation.Common.FxOptionPricing.Model
         DoubleKnockOut, DoubleBarrierKnockOutEuropean = DoubleKnockOut, DoubleKnockIn, DoubleBarrierKnockInEuropean = DoubleKnockIn,
         KiKo, KnockInKnockOut = KiKo, KnockInOut = KiKo, KnockinKnockout = KiKo, KICODoubleBarrier = KiKo,
         OneTouch, NoTouch, DoubleNoTouch, DoubleNotouch = DoubleNoTouch, DoubleKnockOutDigital = DoubleNoTouch, DTOUCH,
-        Digital, DigitalOption = Digital, EuropeanDigital = Digital, COMMODITY_DIGITAL_OPTION = Digital,
-        VanillaCombinedStock, Access, MarketPrice, Payout, Printing
+        Digital, DigitalOption = Digital, EuropeanDigital = Digital, COMMODITY_DIGITAL_OPTION = Digital, Payout = Digital,
+        VanillaCombinedStock, Access, MarketPrice, Printing
     }
     public enum ExType { European, EUROPEAN = European, NO = European, American, AMERICAN = American, YES = American }
     public enum DealDirection { Buy, BUY = Buy, buy = Buy, BOUGHT = Buy, Sell, SELL = Sell, sell = Sell, Bid, BID = Bid, Bide = Bid, Ask, ASK = Ask, Offer = Ask, Mid, MidPrice = Mid, BID_ASK, All, Forward, Spot, None, BANK_BUY, BANK_SELL }
