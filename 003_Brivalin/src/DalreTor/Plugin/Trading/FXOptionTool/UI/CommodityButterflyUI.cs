@@ -2148,11 +2148,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
         private void initAsset()
         {
-            // Keeps the service calls off the UI thread. setDepo, setForward and setAllStrike2
-            // write dt from the pool thread, while setHisvol marshals itself through Invoke.
-            // setGreeks2 runs last so it sees the rates, forwards, strikes and vols written before
-            // it.
-            ThreadPoolHelper.QueueUserWorkItem(new WaitCallback(delegate(object o)
+            // Runs after the caller returns, on the UI thread: dt must not be written from two
+            // threads. setGreeks2 runs last so it sees the rates, forwards, strikes and vols
+            // written before it.
+            BeginInvoke(new MethodInvoker(delegate()
                     {
 
                         this.setDepo();

@@ -892,8 +892,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             else
             {
                 this.setBroker(this.FuMap.GetAllT1());
-                // initAsset fills depo, forward, strikes, vol and Greeks on a worker thread, so
-                // those cells may arrive after this method returns.
+                // initAsset fills depo, forward, strikes, vol and Greeks once this method has
+                // returned (posted to the UI thread), so those cells arrive after it.
                 this.initAsset();
                 this.setAsset(this.FuturesMap.GetAllT1());
                 this.setComboxTenors(this.TenorsList);
@@ -2261,20 +2261,20 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         }
 
         /// <summary>
-        /// Runs off the UI thread in this order: deposit rate, forwards, strikes, vol labels,
-        /// Greeks, so each step reads what the earlier ones wrote. setHisvol marshals itself back
-        /// to the UI thread.
+        /// Runs after the caller returns, on the UI thread (the table must not be written from two
+        /// threads), in this order: deposit rate, forwards, strikes, vol labels, Greeks, so each
+        /// step reads what the earlier ones wrote.
         /// </summary>
         private void initAsset()
         {
-            ThreadPoolHelper.QueueUserWorkItem(o =>
+            BeginInvoke(new Action(() =>
             {
                 setDepo();
                 setForward("");
                 setAllStrike2();
                 setHisvol();
                 setGreeks2("");
-            });
+            }));
         }
 
         /// <summary>

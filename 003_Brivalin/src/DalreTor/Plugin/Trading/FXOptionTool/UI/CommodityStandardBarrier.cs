@@ -1443,8 +1443,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             if (futuresdata != null)
                 drsForwrd[0]["Leg0"] = (futuresdata.Spotbid + futuresdata.Spotask) / leg0;
             initAsset();
-            // The work queued by initAsset reads PublicFuturesCode and may run before or after
-            // this assignment. When it is null, setForward returns without writing.
+            // The work posted by initAsset reads PublicFuturesCode after this assignment. When it
+            // is null, setForward returns without writing.
             if (FuturesMap.Count > 0) PublicFuturesCode = FuturesMap.GetAllT2()[0]; else { PublicFuturesCode = null; }
             drsvol[0][gc1.FieldName] = toFormat(getVol(""), 4);
             gridControl1.RefreshDataSource();
@@ -1645,18 +1645,18 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
         private void initAsset()
         {
-            // This work is queued on the thread pool and runs after the caller returns. Depo and
-            // forward are written before strikes because the strike step reads the Forward row.
-            // Greeks come last because they price from every row written before them. Only
-            // setHisvol marshals itself onto the UI thread.
-            ThreadPoolHelper.QueueUserWorkItem((o) =>
+            // This work is posted to the UI thread (dt must not be written from two threads) and
+            // runs after the caller returns. Depo and forward are written before strikes because
+            // the strike step reads the Forward row. Greeks come last because they price from
+            // every row written before them.
+            BeginInvoke(new Action(() =>
             {
                 setDepo();
                 setForward();
                 setAllStrike();
                 setHisvol();
                 setGreeks("");
-            });
+            }));
         }
 
         private void setDepo()
