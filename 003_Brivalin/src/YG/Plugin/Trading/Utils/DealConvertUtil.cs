@@ -509,6 +509,8 @@ namespace Brivalin.YG.Plugin.Trading.Utils
         {
             DalreTorFXDeal deal = new DalreTorFXDeal();
             deal.Gid = view.Execid;
+            deal.ExecID = view.Execid;
+            deal.TradeTime = view.Tradetime;
             deal.SecurityType=view.Securitytype;
             deal.ExecInst = view.Execinst;
             // Maps the ExecInst code to an inquiry action. Codes not listed leave Action at its
