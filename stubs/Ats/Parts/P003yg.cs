@@ -97,3 +97,22 @@ namespace Ats.DAL.Interface.Organization
         AtsMsg<StatusQuery> ReqStatusInfo(StatusQueryRequest request);
     }
 }
+
+namespace Ats.Model.MarginSvr
+{
+    /// <summary>客户额度: one client's credit and margin figures.</summary>
+    public partial class YgLimitInfo
+    {
+        public string Account { get; set; }
+        public decimal Total { get; set; }
+        public decimal FxexCredit { get; set; }
+        public decimal MarginSum { get; set; }
+        public decimal AccountValue { get; set; }
+        public decimal AvailableMargin { get; set; }
+        public decimal UsedMargin { get; set; }
+        public decimal ForcedUnwindValue { get; set; }
+        public decimal FreezedMargin { get; set; }
+        public decimal MaxTradingLimit { get; set; }
+        public decimal PL { get; set; }
+    }
+}
