@@ -119,7 +119,7 @@ namespace Brivalin.YG.Plugin.Trading.AcctInfo
                     // Each swap leg becomes its own row, and only legs whose date falls in the
                     // window are added. Swap rows skip the non-zero amount check that spot and
                     // forward rows need.
-                    if ("03".Equals(deal.SecurityType))//掉期
+                    if ("FXSWAP".Equals(deal.SecurityType))//掉期
                     {
                         if (IsDate(deal.SettlDate))
                         {
@@ -144,12 +144,12 @@ namespace Brivalin.YG.Plugin.Trading.AcctInfo
                     }
                     else
                     {
-                        if ("01".Equals(deal.SecurityType))   //即期
+                        if ("FXSPOT".Equals(deal.SecurityType))   //即期
                         {
                             if (IsDate(deal.SpotDate))
                                 ar = FxDealHelper.SwapFarElse(deal, deal.SpotDate);
                         }
-                        else if ("02".Equals(deal.SecurityType))    //远期
+                        else if ("FXFWD".Equals(deal.SecurityType) || "NDF".Equals(deal.SecurityType))    //远期
                         {
                             if (IsDate(deal.SettlDate))
                                 ar = FxDealHelper.SwapFarElse(deal, deal.SettlDate);
