@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Ats.Model.QuotationAnalysis;
@@ -13,45 +14,42 @@ using Easychart.Finance.DataProvider;
 namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart
 {
     /// <summary>
-    /// 行情分析图: 选一个货币对, 取历史数据后画日K线
+    /// 行情分析图: 在工具栏选货币对和买卖方向, 取历史数据后画日K线
     /// </summary>
     public class EasyChartUI : Brivalin.Plugin.Imp.IPluginDevImpl
     {
         public IAnalysisHandler IAnalysisHandler { get; set; }
         public IYGSymbolRtCache IYGSymbolRtCache { get; set; }
 
-        private ComboBoxEdit comSymbol = new ComboBoxEdit();
+        private TitleUI title = new TitleUI();
         private Panel chart = new Panel();
         private IDataProvider data;
 
         public EasyChartUI()
         {
-            FlowLayoutPanel top = new FlowLayoutPanel();
-            top.Dock = DockStyle.Top;
-            top.Height = 32;
-            LabelControl label = new LabelControl();
-            label.Text = "货币对：";
-            label.Margin = new Padding(3, 8, 3, 3);
-            comSymbol.Width = 120;
-            top.Controls.Add(label);
-            top.Controls.Add(comSymbol);
+            title.Dock = DockStyle.Top;
+            title.SetVisable(false);
             chart.Dock = DockStyle.Fill;
             chart.BackColor = Color.Black;
             chart.Paint += chart_Paint;
             chart.Resize += delegate { chart.Invalidate(); };
             Controls.Add(chart);
-            Controls.Add(top);
+            Controls.Add(title);
             Load += EasyChartUI_Load;
-            comSymbol.SelectedIndexChanged += delegate { show(comSymbol.Text); };
+            title.cbeSymbolEditValueChanged += delegate { show(title.getSymbol()); };
+            title.cbeSideEditValueChanged += delegate { show(title.getSymbol()); };
+            title.btnRefashClick += delegate { show(title.getSymbol()); };
         }
 
         private void EasyChartUI_Load(object sender, EventArgs e)
         {
+            List<string> symbols = new List<string>();
             foreach (YgSymbolRt rt in IYGSymbolRtCache.selectAllSymbolOfPerssion())
             {
-                comSymbol.Properties.Items.Add(rt.Symbol);
+                symbols.Add(rt.Symbol);
             }
-            if (comSymbol.Properties.Items.Count > 0) comSymbol.SelectedIndex = 0;
+            title.setSymbol(symbols);
+            show(title.getSymbol());
         }
 
         private void show(string symbol)
@@ -63,7 +61,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart
             con.INR_DATA_IDF = symbol;
             con.Instrument = rt.OfrGrpgId.ToString();
             con.PriceType = "01";
-            con.TEXT = "BID";
+            con.TEXT = title.getSide();
             IAnalysisHandler.requestHistory(con);
             HistoryPriceDataManager manager = new HistoryPriceDataManager(con, IAnalysisHandler, new DataCycle());
             // the manager hands out its cached bars first and loads on the next call
