@@ -216,9 +216,11 @@ namespace DevExpress.XtraEditors
             if (position < 0) return;
             int size = Orientation == Orientation.Vertical ? Width : Height;
             int d = FixedPanel == SplitFixedPanel.Panel2 && IsHandleCreated ? size - position - SplitterWidth : position;
-            if (d > Panel1MinSize && d < size - Panel2MinSize - SplitterWidth) try { SplitterDistance = d; } catch (InvalidOperationException) { }
+            if (d > Panel1MinSize && d < size - Panel2MinSize - SplitterWidth) try { SplitterDistance = d; applied = true; } catch (InvalidOperationException) { }
         }
-        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (!IsHandleCreated) ApplyPosition(); }
+        // a position set while the control was still too small is applied once it has grown enough
+        bool applied;
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (!IsHandleCreated || !applied) ApplyPosition(); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyPosition(); }
     }
 
