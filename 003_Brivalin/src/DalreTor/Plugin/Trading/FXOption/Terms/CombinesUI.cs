@@ -112,8 +112,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
                 isSubmit = false;
                 // Unless an accept is in progress, every read copies the on-screen settings into
                 // the order and reprices all legs through getOrder. IsAccept is not reset here, so
-                // it stays in force until a caller clears it.
-                if (!isAccept)
+                // it stays in force until a caller clears it. With no order yet there is nothing to copy into.
+                if (!isAccept && order != null)
                 {
                     isAccept = false;
                     getOrder();
