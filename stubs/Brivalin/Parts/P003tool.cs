@@ -15,7 +15,7 @@ namespace Brivalin.DX.Common.Option.HisVolCurve
 
         /// <summary>
         /// Annualised (252 days) standard deviation of the daily log returns of the last VolDays[0] returns of the contract,
-        /// with FuturesNewPrice as the latest price when set; a fraction (0.2 = 20%), 0 with fewer than two returns.
+        /// with FuturesNewPrice as the latest price when set; in percent (20 = 20%, as the sheets show it in the Vol % cell beside the 5% implied default), 0 with fewer than two returns.
         /// </summary>
         public double GetHisVol(HisVolArgument args)
         {
@@ -28,7 +28,7 @@ namespace Brivalin.DX.Common.Option.HisVolCurve
             for (int i = Math.Max(1, prices.Count - days); i < prices.Count; i++) returns.Add(Math.Log(prices[i] / prices[i - 1]));
             if (returns.Count < 2) return 0;
             double mean = returns.Average();
-            return Math.Sqrt(returns.Sum(r => (r - mean) * (r - mean)) / (returns.Count - 1) * 252);
+            return Math.Sqrt(returns.Sum(r => (r - mean) * (r - mean)) / (returns.Count - 1) * 252) * 100;
         }
     }
 }

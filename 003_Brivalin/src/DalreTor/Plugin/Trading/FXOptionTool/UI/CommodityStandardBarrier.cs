@@ -2335,12 +2335,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         break;
 
                     case "Vol":
-                        // Vol is read from the label column of Leg0's band. Text that does not
+                        // Vol is read from the label column of Leg0's band, in percent like the
+                        // historical vol written there: "16.9" prices at 0.169. Text that does not
                         // parse prices with a vol of 0.
                         string Vol = dr["NGridColumn0"]?.ToString() ?? "";
                         double VolV = 0;
                         if (double.TryParse(Vol, out VolV))
-                            pricingData.V = Convert.ToDouble(VolV);
+                            pricingData.V = Convert.ToDouble(VolV) / 100;
                         else
                         {
                             pricingData.V = 0;
