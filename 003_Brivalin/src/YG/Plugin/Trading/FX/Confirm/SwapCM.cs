@@ -7,13 +7,18 @@ using Brivalin.YG.Plugin.Trading.FX.Swap.Model;
 namespace Brivalin.YG.Plugin.Trading.FX.Confirm
 {
     /// <summary>
-    /// 掉期成交确认单：用 SwapReport 生成确认单并预览，可打印。
+    /// 掉期成交确认单：用 SwapReport 生成确认单并显示其页面，可打印。
     /// </summary>
     public partial class SwapCM : XtraForm
     {
         private SwapReport report;
 
         public IInquiryOrder InquiryOrder { get; set; }
+
+        /// <summary>打开时没有成交单，则按此成交编号从持仓明细读取</summary>
+        public string ExecId { get; set; }
+
+        public Ats.DAL.Interface.YG.IYgPositiondetailViewDALServer IYgPositiondetailViewDALServer { get; set; }
 
         public SwapCM()
         {
@@ -22,10 +27,15 @@ namespace Brivalin.YG.Plugin.Trading.FX.Confirm
 
         private void SwapCM_Load(object sender, EventArgs e)
         {
+            if (InquiryOrder == null) InquiryOrder = SpotFwdCM.LoadOrder(IYgPositiondetailViewDALServer, ExecId);
             report = new SwapReport();
             report.InitReport(InquiryOrder as FXCSwapOrder);
             report.CreateDocument();
-            printPreviewControl1.Document = report.PrintingSystem.Document;
+            using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
+            {
+                report.ExportToImage(stream, System.Drawing.Imaging.ImageFormat.Png);
+                pictureReport.Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(stream.ToArray()));
+            }
         }
 
         private void btnPrint_Click(object sender, EventArgs e)
