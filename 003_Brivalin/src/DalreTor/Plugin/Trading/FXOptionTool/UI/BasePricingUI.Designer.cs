@@ -84,14 +84,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         public const string colWindowStart = "Window Start";
         public const string colWindowEnd = "Window End";
         public const string colStyle = "Style";
-        public const string colAsset = "Asset";
-        public const string colBroker = "Broker";
+        public const string colAsset = "Contract";
+        public const string colBroker = "Instrument";
         public const string colProduct = "Product";
         public const string colDelivery = "Delivery";
         public const string colQuote = "Quote";
         public const string colImpliedVol = "Implied Vol(bp)";
         public const string colHistorical = " Historical Vol";
-        public const string colUnitmetrictonne = "Unit";
+        public const string colUnitmetrictonne = "Unit metric tonne";
         public const string colQuantoFwd = "Quanto Fwd";
         public const string colFXVol = "FX Vol %";
         public const string colCorr = "Corr";
