@@ -19,7 +19,7 @@ namespace Brivalin.Tests.Commodity003
             CommodityOptionUI ui = TestHost.Get<CommodityOptionUI>("CommodityOptionUI");
             using (TestHost.Show(ui))
             {
-                Assert.Equal("CU2706", Cell(ui.dt, "Asset"));
+                Assert.Equal("CU2706", Cell(ui.dt, "Contract"));
                 Assert.Equal(79190d, double.Parse(Cell(ui.dt, "Forward")));
                 double premium = double.Parse(Cell(ui.dt, "Premium"));
                 Assert.True(premium > 0);
