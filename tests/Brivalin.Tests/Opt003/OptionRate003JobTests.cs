@@ -16,6 +16,9 @@ namespace Brivalin.Tests.Opt003
         public void The_board_quotes_puts_and_calls_of_the_first_option_pair_by_tenor_and_strike_from_the_stored_market()
         {
             OptionRateUI ui = TestHost.Get<OptionRateUI>("OptionRateUI");
+            // the board may first load once before its pair is set and warn that no spot came back: that box is closed
+            TestHost.Answering(DialogResult.OK, () =>
+            {
             using (TestHost.Show(ui))
             {
                 Stopwatch sw = Stopwatch.StartNew();
@@ -38,6 +41,7 @@ namespace Brivalin.Tests.Opt003
                     Assert.Equal(expected, byStrike);
                 }
             }
+            });
         }
 
         private static System.Collections.Generic.IEnumerable<Control> All(Control c)
