@@ -5,10 +5,10 @@ using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Model
 {
     /// <summary>
-    /// 期权询价单 (FX option inquiry); Legss holds the legs of a combined strategy. Per-side data lives in NoSides; Side, Dps and AmountDps read and write the first side.
+    /// 期权询价单 (FX option inquiry); Legss holds the legs of a combined strategy.
     /// </summary>
     [Serializable]
-    public class FXOptionOrder : BaseInquiryOrder
+    public class FXOptionOrder : SidedInquiryOrder<NoSideOption>
     {
         private string _securityType = "OPT";
         public override string SecurityType
@@ -17,58 +17,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Model
             set { _securityType = value; }
         }
 
-        public List<NoSideOption> NoSides { get; set; }
-
         public bool IsPips { get; set; }
         public List<Legs> Legss { get; set; }
         public string combinedName { get; set; }
         public bool isCombined { get; set; }
-
-        public override int Side
-        {
-            get { return NoSides == null || NoSides.Count == 0 ? 0 : NoSides[0].Side; }
-            set { if (NoSides != null && NoSides.Count > 0) NoSides[0].Side = value; }
-        }
-
-        public override int Dps
-        {
-            get { return NoSides == null || NoSides.Count == 0 ? 0 : NoSides[0].Dps; }
-            set { if (NoSides != null && NoSides.Count > 0) NoSides[0].Dps = value; }
-        }
-
-        public override int AmountDps
-        {
-            get { return NoSides == null || NoSides.Count == 0 ? 0 : NoSides[0].AmountDps; }
-            set { if (NoSides != null && NoSides.Count > 0) NoSides[0].AmountDps = value; }
-        }
-
-        /// <summary>Bank side of the order: the bank sells what the client (Side 1) buys.</summary>
-        public override string MakerDescription
-        {
-            get
-            {
-                if (NoSides == null || NoSides.Count == 0 || Symbol == null) return "";
-                return string.Format("Bank {0} {1} {2:N2} {3}", Side == 1 ? "Sells" : "Buys", Symbol, NoSides[0].OrderQty, NoSides[0].MaturityMonthYear);
-            }
-        }
-
-        public override string TakerDescription
-        {
-            get
-            {
-                if (NoSides == null || NoSides.Count == 0 || Symbol == null) return "";
-                return string.Format("I {0} {1} {2:N2} {3}", Side == 1 ? "Buy" : "Sell", Symbol, NoSides[0].OrderQty, NoSides[0].MaturityMonthYear);
-            }
-        }
-
-        public override IInquiryOrder ConvertTo()
-        {
-            return this;
-        }
     }
 
     [Serializable]
-    public class NoSideOption
+    public class NoSideOption : INoSide
     {
         public int AmountDps { get; set; }
         public decimal Barrier { get; set; }

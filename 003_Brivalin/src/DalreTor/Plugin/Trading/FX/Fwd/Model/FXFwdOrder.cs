@@ -5,10 +5,10 @@ using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Model
 {
     /// <summary>
-    /// 远期询价单 (FX forward inquiry). Per-side data lives in NoSides; Side, Dps and AmountDps read and write the first side.
+    /// 远期询价单 (FX forward inquiry).
     /// </summary>
     [Serializable]
-    public class FXFwdOrder : BaseInquiryOrder
+    public class FXFwdOrder : SidedInquiryOrder<NoSideFwd>
     {
         private string _securityType = "FXFWD";
         public override string SecurityType
@@ -16,54 +16,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Model
             get { return _securityType; }
             set { _securityType = value; }
         }
-
-        public List<NoSideFwd> NoSides { get; set; }
-
-        public override int Side
-        {
-            get { return NoSides == null || NoSides.Count == 0 ? 0 : NoSides[0].Side; }
-            set { if (NoSides != null && NoSides.Count > 0) NoSides[0].Side = value; }
-        }
-
-        public override int Dps
-        {
-            get { return NoSides == null || NoSides.Count == 0 ? 0 : NoSides[0].Dps; }
-            set { if (NoSides != null && NoSides.Count > 0) NoSides[0].Dps = value; }
-        }
-
-        public override int AmountDps
-        {
-            get { return NoSides == null || NoSides.Count == 0 ? 0 : NoSides[0].AmountDps; }
-            set { if (NoSides != null && NoSides.Count > 0) NoSides[0].AmountDps = value; }
-        }
-
-        /// <summary>Bank side of the order: the bank sells what the client (Side 1) buys.</summary>
-        public override string MakerDescription
-        {
-            get
-            {
-                if (NoSides == null || NoSides.Count == 0 || Symbol == null) return "";
-                return string.Format("Bank {0} {1} {2:N2} {3}", Side == 1 ? "Sells" : "Buys", Symbol, NoSides[0].OrderQty, NoSides[0].MaturityMonthYear);
-            }
-        }
-
-        public override string TakerDescription
-        {
-            get
-            {
-                if (NoSides == null || NoSides.Count == 0 || Symbol == null) return "";
-                return string.Format("I {0} {1} {2:N2} {3}", Side == 1 ? "Buy" : "Sell", Symbol, NoSides[0].OrderQty, NoSides[0].MaturityMonthYear);
-            }
-        }
-
-        public override IInquiryOrder ConvertTo()
-        {
-            return this;
-        }
     }
 
     [Serializable]
-    public class NoSideFwd
+    public class NoSideFwd : INoSide
     {
         public int AmountDps { get; set; }
         public decimal AskAllIn { get; set; }

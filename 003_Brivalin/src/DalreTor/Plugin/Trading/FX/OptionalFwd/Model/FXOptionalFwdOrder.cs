@@ -5,10 +5,10 @@ using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Model
 {
     /// <summary>
-    /// 择期远期询价单 (optional-date forward inquiry). Per-side data lives in NoSides; Side, Dps and AmountDps read and write the first side.
+    /// 择期远期询价单 (optional-date forward inquiry).
     /// </summary>
     [Serializable]
-    public class FXOptionalFwdOrder : BaseInquiryOrder
+    public class FXOptionalFwdOrder : SidedInquiryOrder<NoSideOptionalFwd>
     {
         private string _securityType = "FXOPTFWD";
         public override string SecurityType
@@ -16,54 +16,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Model
             get { return _securityType; }
             set { _securityType = value; }
         }
-
-        public List<NoSideOptionalFwd> NoSides { get; set; }
-
-        public override int Side
-        {
-            get { return NoSides == null || NoSides.Count == 0 ? 0 : NoSides[0].Side; }
-            set { if (NoSides != null && NoSides.Count > 0) NoSides[0].Side = value; }
-        }
-
-        public override int Dps
-        {
-            get { return NoSides == null || NoSides.Count == 0 ? 0 : NoSides[0].Dps; }
-            set { if (NoSides != null && NoSides.Count > 0) NoSides[0].Dps = value; }
-        }
-
-        public override int AmountDps
-        {
-            get { return NoSides == null || NoSides.Count == 0 ? 0 : NoSides[0].AmountDps; }
-            set { if (NoSides != null && NoSides.Count > 0) NoSides[0].AmountDps = value; }
-        }
-
-        /// <summary>Bank side of the order: the bank sells what the client (Side 1) buys.</summary>
-        public override string MakerDescription
-        {
-            get
-            {
-                if (NoSides == null || NoSides.Count == 0 || Symbol == null) return "";
-                return string.Format("Bank {0} {1} {2:N2} {3}", Side == 1 ? "Sells" : "Buys", Symbol, NoSides[0].OrderQty, NoSides[0].MaturityMonthYear);
-            }
-        }
-
-        public override string TakerDescription
-        {
-            get
-            {
-                if (NoSides == null || NoSides.Count == 0 || Symbol == null) return "";
-                return string.Format("I {0} {1} {2:N2} {3}", Side == 1 ? "Buy" : "Sell", Symbol, NoSides[0].OrderQty, NoSides[0].MaturityMonthYear);
-            }
-        }
-
-        public override IInquiryOrder ConvertTo()
-        {
-            return this;
-        }
     }
 
     [Serializable]
-    public class NoSideOptionalFwd
+    public class NoSideOptionalFwd : INoSide
     {
         public int AmountDps { get; set; }
         public decimal AskAllIn { get; set; }
