@@ -547,7 +547,8 @@ namespace Brivalin.YG.Plugin.Settlement.PostingAdj
 
         /// <summary>
         /// Matches on both short name and the local location parameter, so the same short name
-        /// under another location is not returned.
+        /// under another location is not returned. A null or empty name adds no short-name
+        /// filter, so every currency of the location is returned.
         /// </summary>
         public List<YgCurrency> SelectYgCurrencyName(string name)
         {
@@ -556,7 +557,10 @@ namespace Brivalin.YG.Plugin.Settlement.PostingAdj
             {
                 Condition condition = new Condition();
                 condition.TableName = "YgCurrency";
-                condition.AndCondition("Shortname", name);
+                if (!string.IsNullOrEmpty(name))
+                {
+                    condition.AndCondition("Shortname", name);
+                }
                 condition.AndCondition("Location", LocalParams.LOCATION_PARAM);
                 var resp = iYgCurrencyDALServer.Select(condition);
                 if (WebServicesHelper.CheckResult(resp.Header, true))
