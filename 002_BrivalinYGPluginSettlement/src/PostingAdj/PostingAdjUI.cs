@@ -101,6 +101,10 @@ namespace Brivalin.YG.Plugin.Settlement.PostingAdj
                         if (o.Internalvalue == "A" || o.Internalvalue == "F")
                         {
                             this.bidygFee.Add(o.Internalvalue, o.Itemdisplayname);
+                            if (!dicFeeType.ContainsKey(o.Itemdisplayname))
+                            {
+                                dicFeeType.Add(o.Itemdisplayname, o.Internalvalue);
+                            }
                         }
                     }
                     this.cbfeeType.Properties.Items.AddRange(bidygFee.GetAllT2());
@@ -114,6 +118,10 @@ namespace Brivalin.YG.Plugin.Settlement.PostingAdj
                         if (o.Internalvalue == "D" || o.Internalvalue == "G")
                         {
                             this.bidygFee.Add(o.Internalvalue, o.Itemdisplayname);
+                            if (!dicFeeType.ContainsKey(o.Itemdisplayname))
+                            {
+                                dicFeeType.Add(o.Itemdisplayname, o.Internalvalue);
+                            }
                         }
                     }
                     this.cbfeeType.Properties.Items.AddRange(bidygFee.GetAllT2());
