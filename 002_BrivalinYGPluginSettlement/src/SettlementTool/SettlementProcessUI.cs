@@ -466,8 +466,7 @@ namespace Brivalin.YG.Plugin.Settlement.SettlementTool {
             // Clears the log so it shows only this run.
             Clear();
             Batch batch = new Batch();
-            // The trade date sent is the local machine date, not the one shown in llTradingDate.
-            batch.tradedate = DateTime.Now.ToString("yyyyMMdd");
+            batch.tradedate = iYmStlTaskControlBLLService.Get().TradeDate;
             // This try only covers queuing the work item. An exception thrown inside the worker is
             // not caught here.
             try {

@@ -31,6 +31,22 @@ namespace Brivalin.Tests.Settlement002
         }
 
         [Fact]
+        public void A_posting_with_the_account_type_and_currency_chosen_is_saved()
+        {
+            PostingAdjUI ui = TestHost.Get<PostingAdjUI>("PostingAdjUI");
+            using (TestHost.Show(ui))
+            {
+                Ui.PickAccount(ui, "C8001");
+                Ui.Find<ComboBoxEdit>(ui, "comboBoxEdit2").EditValue = "结算账户";
+                ComboBoxEdit currency = Ui.Find<ComboBoxEdit>(ui, "comboBoxEdit1");
+                currency.SelectedIndex = currency.Properties.Items.IndexOf("USD");
+                Assert.Equal("USD", currency.Text);
+                Assert.Contains(Ui.Post(ui, "结算资金调整", true, "300", "", "checker", "Check123"), s => s.EndsWith("保存成功。"));
+                Assert.Equal(20300m, Balance("C8001"));
+            }
+        }
+
+        [Fact]
         public void History_lists_the_postings_with_names_a_page_at_a_time()
         {
             PostingAdjHistoryUI ui = TestHost.Get<PostingAdjHistoryUI>("PostingAdjHistoryUI");
@@ -69,6 +85,21 @@ namespace Brivalin.Tests.Settlement002
                 Assert.Equal(new[] { "成功", "成功", "成功" }, new[] { Status(ui, 1), Status(ui, 2), Status(ui, 3) });
                 Assert.True(Ui.Find<SimpleButton>(ui, "btnBegin").Enabled);
                 Assert.Equal("S", service.SelectMax().Single().StlBatchStatus);
+            }
+        }
+
+        [Fact]
+        public void A_run_settles_the_trade_date_shown_and_moves_to_the_next()
+        {
+            SettlementProcessUI ui = TestHost.Get<SettlementProcessUI>("SettlementProcessUI");
+            IYmStlTaskControlBLLService service = ui.iYmStlTaskControlBLLService;
+            using (TestHost.Show(ui))
+            {
+                Assert.Equal("2024/01/02", Ui.Find<LabelControl>(ui, "llTradingDate").Text);
+                Ui.Find<SimpleButton>(ui, "btnBegin").PerformClick();
+                Ui.Until(() => Ui.Find<MemoEdit>(ui, "memoEdit1").Text.Contains("结算成功"));
+                Assert.Equal("20240102", service.SelectMax().Single().TradeDate);
+                Assert.Equal("20240103", service.Get().TradeDate);
             }
         }
 
