@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Brivalin.Quariro.Utils.UI.Dialog;
 using Brivalin.UI.PTabControl;
@@ -9,8 +8,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-
-[assembly: InternalsVisibleTo("Brivalin.Tests")]
 
 namespace Brivalin.RN.Plugin.DataManager.Symbol
 {

@@ -10,8 +10,8 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
     /// </summary>
     public class SymbolPropertiesUI : RnTabUI
     {
-        internal TextEdit txtShortName;
-        internal TextEdit txtDescription;
+        private TextEdit txtShortName;
+        private TextEdit txtDescription;
 
         public ISymbolBLLService ISymbolBLLService { get; set; }
 
@@ -33,14 +33,14 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             txtShortName.Properties.ReadOnly = po != null;
         }
 
-        internal void New()
+        private void New()
         {
             PTabVo = null;
             ReloadData();
             txtShortName.Focus();
         }
 
-        internal bool Save()
+        private bool Save()
         {
             if (!CheckRequired(txtShortName, "短名"))
             {
@@ -72,7 +72,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return true;
         }
 
-        internal bool Delete()
+        private bool Delete()
         {
             string shortName = CurrentShortName;
             if (string.IsNullOrEmpty(shortName) || !Confirm("确定删除品种 " + shortName + " 及其在各交易目标的配置？"))

@@ -9,8 +9,8 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
     /// </summary>
     public class TargetDestPropertiesUI : RnTabUI
     {
-        internal TextEdit txtShortName;
-        internal TextEdit txtDescription;
+        private TextEdit txtShortName;
+        private TextEdit txtDescription;
 
         public ISymbolBLLService ISymbolBLLService { get; set; }
 
@@ -31,14 +31,14 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             txtShortName.Properties.ReadOnly = po != null;
         }
 
-        internal void New()
+        private void New()
         {
             PTabVo = null;
             ReloadData();
             txtShortName.Focus();
         }
 
-        internal bool Save()
+        private bool Save()
         {
             if (!CheckRequired(txtShortName, "短名"))
             {
@@ -70,7 +70,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return true;
         }
 
-        internal bool Delete()
+        private bool Delete()
         {
             string dest = CurrentShortName;
             if (string.IsNullOrEmpty(dest) || !Confirm("确定删除交易目标 " + dest + " 及其渠道、账户、算法、TIF 和品种？"))

@@ -9,7 +9,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
     /// </summary>
     public class TargetdestAccoutUI : TargetdestItemUI
     {
-        internal TextEdit txtCustomer;
+        private TextEdit txtCustomer;
 
         public TargetdestAccoutUI() : base("账户", "Accout", "账户", null)
         {

@@ -12,9 +12,9 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
     /// </summary>
     public abstract class TargetdestItemUI : RnTabUI
     {
-        internal ComboBoxEdit cboKey;
-        internal TextEdit txtDescription;
-        internal GridView view;
+        private ComboBoxEdit cboKey;
+        private TextEdit txtDescription;
+        protected GridView view;
         private readonly string keyCaption;
         private readonly string keyName;
 
@@ -92,7 +92,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return CheckRequired(cboKey, keyCaption) && CheckOthers();
         }
 
-        internal bool Add()
+        private bool Add()
         {
             if (!CheckInput())
             {
@@ -107,7 +107,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return Done(Insert(key, txtDescription.Text.Trim(), CurrentShortName));
         }
 
-        internal bool Modify()
+        private bool Modify()
         {
             if (!CheckInput())
             {
@@ -122,7 +122,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return Done(Update(key, txtDescription.Text.Trim(), CurrentShortName));
         }
 
-        internal bool Remove()
+        private bool Remove()
         {
             object row = view.GetFocusedRow();
             if (row == null)

@@ -11,8 +11,8 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
     /// </summary>
     public class TargetdestSymbolUI : RnTabUI
     {
-        internal GridView viewAll;
-        internal GridView viewDest;
+        private GridView viewAll;
+        private GridView viewDest;
 
         public ISymbolBLLService ISymbolBLLService { get; set; }
 
@@ -52,7 +52,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             Show(viewDest, destSymbols);
         }
 
-        internal bool AddSymbol()
+        private bool AddSymbol()
         {
             RonaSymbol symbol = viewAll.GetFocusedRow() as RonaSymbol;
             if (string.IsNullOrEmpty(CurrentShortName) || symbol == null)
@@ -68,7 +68,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
             return Done(ISymbolBLLService.SaveBatch_RonaTargetdestSymbol(list, CurrentShortName));
         }
 
-        internal bool RemoveSymbol()
+        private bool RemoveSymbol()
         {
             RonaTargetdestSymbol po = viewDest.GetFocusedRow() as RonaTargetdestSymbol;
             if (po == null)

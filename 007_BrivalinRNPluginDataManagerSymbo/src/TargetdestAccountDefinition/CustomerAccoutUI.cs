@@ -12,11 +12,11 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol.TargetdestAccountDefinition
     /// </summary>
     public class CustomerAccoutUI : RnTabUI
     {
-        internal TextEdit txtAccout;
-        internal ComboBoxEdit cboTargetdest;
-        internal TextEdit txtDescription;
-        internal LabelControl lblTargetdest;
-        internal GridView view;
+        private TextEdit txtAccout;
+        private ComboBoxEdit cboTargetdest;
+        private TextEdit txtDescription;
+        private LabelControl lblTargetdest;
+        private GridView view;
 
         public ITargetdestAccountDefinitionBLLService ITargetdestAccountDefinitionBLLService { get; set; }
 
@@ -98,7 +98,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol.TargetdestAccountDefinition
             return po;
         }
 
-        internal bool Add()
+        private bool Add()
         {
             if (!CheckInput())
             {
@@ -116,7 +116,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol.TargetdestAccountDefinition
         /// <summary>
         /// 按账户名修改该客户的账户（可改交易目标和描述）
         /// </summary>
-        internal bool Modify()
+        private bool Modify()
         {
             if (!CheckInput())
             {
@@ -131,7 +131,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol.TargetdestAccountDefinition
             return Done(ITargetdestAccountDefinitionBLLService.Update_RonaTargetdestAccout(po));
         }
 
-        internal bool Remove()
+        private bool Remove()
         {
             RonaTargetdestAccout row = view.GetFocusedRow() as RonaTargetdestAccout;
             if (row == null)

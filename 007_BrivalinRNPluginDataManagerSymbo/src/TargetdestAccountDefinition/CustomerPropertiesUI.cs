@@ -9,8 +9,8 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol.TargetdestAccountDefinition
     /// </summary>
     public class CustomerPropertiesUI : RnTabUI
     {
-        internal TextEdit txtShortname;
-        internal TextEdit txtDescription;
+        private TextEdit txtShortname;
+        private TextEdit txtDescription;
 
         public ITargetdestAccountDefinitionBLLService ITargetdestAccountDefinitionBLLService { get; set; }
 
@@ -31,14 +31,14 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol.TargetdestAccountDefinition
             txtShortname.Properties.ReadOnly = po != null;
         }
 
-        internal void New()
+        private void New()
         {
             PTabVo = null;
             ReloadData();
             txtShortname.Focus();
         }
 
-        internal bool Save()
+        private bool Save()
         {
             if (!CheckRequired(txtShortname, "客户短名"))
             {
@@ -70,7 +70,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol.TargetdestAccountDefinition
             return true;
         }
 
-        internal bool Delete()
+        private bool Delete()
         {
             string customer = CurrentShortName;
             if (string.IsNullOrEmpty(customer) || !Confirm("确定删除客户 " + customer + " 及其交易目标账户？"))

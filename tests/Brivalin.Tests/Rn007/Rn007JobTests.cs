@@ -1,12 +1,18 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Ats.Model.RN;
 using Brivalin.RN.Plugin.DataManager.Symbol;
 using Brivalin.RN.Plugin.DataManager.Symbol.TargetdestAccountDefinition;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
 using Xunit;
 
 namespace Brivalin.Tests.Rn007
 {
-    /// <summary>007's three screens, created and shown as the shell does, driven through their tab pages.</summary>
+    /// <summary>007's three screens, created and shown as the shell does, driven through their tab pages' boxes and buttons.</summary>
     public class Rn007JobTests
     {
         [Fact]
@@ -15,18 +21,18 @@ namespace Brivalin.Tests.Rn007
             SymbolGUI gui = TestHost.Get<SymbolGUI>("SymbolGUI");
             using (TestHost.Show(gui))
             {
-                SymbolPropertiesUI tab = (SymbolPropertiesUI)gui.PropertiesUI[0];
+                Control tab = Open(gui.PropertiesUI[0]);
                 Assert.Equal("XAUUSD", gui.SelectedPTabVo.ShortName);
-                tab.New();
-                tab.txtShortName.Text = "XPTUSD";
-                tab.txtDescription.Text = "铂金";
-                Assert.True(tab.Save());
+                Press(tab, "新增");
+                Type(tab, "短名", "XPTUSD");
+                Type(tab, "描述", "铂金");
+                Press(tab, "保存");
                 Assert.Equal("XPTUSD", gui.SelectedPTabVo.ShortName);
-                tab.txtDescription.Text = "铂金/美元";
-                Assert.True(tab.Save());
-                Assert.Equal("铂金/美元", tab.ISymbolBLLService.SelectRonaSymbolByShortName("XPTUSD").Description);
-                TestHost.Answering(DialogResult.Yes, () => Assert.True(tab.Delete()));
-                Assert.Null(tab.ISymbolBLLService.SelectRonaSymbolByShortName("XPTUSD"));
+                Type(tab, "描述", "铂金/美元");
+                Press(tab, "保存");
+                Assert.Equal("铂金/美元", gui.ISymbolBLLService.SelectRonaSymbolByShortName("XPTUSD").Description);
+                TestHost.Answering(DialogResult.Yes, () => Press(tab, "删除"));
+                Assert.Null(gui.ISymbolBLLService.SelectRonaSymbolByShortName("XPTUSD"));
                 Assert.Equal("XAUUSD", gui.SelectedPTabVo.ShortName);
             }
         }
@@ -37,10 +43,10 @@ namespace Brivalin.Tests.Rn007
             SymbolGUI gui = TestHost.Get<SymbolGUI>("SymbolGUI");
             using (TestHost.Show(gui))
             {
-                SymbolPropertiesUI tab = (SymbolPropertiesUI)gui.PropertiesUI[0];
-                tab.New();
-                Assert.Contains(TestHost.Answering(DialogResult.OK, () => Assert.False(tab.Save())), s => s.Contains("短名不能为空"));
-                Assert.Equal(3, tab.ISymbolBLLService.SelectRonaSymbol().Count);
+                Control tab = Open(gui.PropertiesUI[0]);
+                Press(tab, "新增");
+                Assert.Contains(TestHost.Answering(DialogResult.OK, () => Press(tab, "保存")), s => s.Contains("短名不能为空"));
+                Assert.Equal(3, gui.ISymbolBLLService.SelectRonaSymbol().Count);
             }
         }
 
@@ -51,34 +57,32 @@ namespace Brivalin.Tests.Rn007
             using (TestHost.Show(gui))
             {
                 ISymbolBLLService service = gui.ISymbolBLLService;
-                TargetDestPropertiesUI properties = (TargetDestPropertiesUI)gui.PropertiesUI[0];
-                properties.New();
-                properties.txtShortName.Text = "DEST3";
-                Assert.True(properties.Save());
+                Control properties = Open(gui.PropertiesUI[0]);
+                Press(properties, "新增");
+                Type(properties, "短名", "DEST3");
+                Press(properties, "保存");
                 Assert.Equal("DEST3", gui.SelectedPTabVo.ShortName);
 
-                TargetdestVenueUI venues = (TargetdestVenueUI)gui.PropertiesUI[1];
-                venues.PTabVo = gui.SelectedPTabVo;
-                venues.ReloadData();
-                venues.cboKey.Text = "VENUE_A";
-                venues.txtDescription.Text = "A";
-                Assert.True(venues.Add());
-                Assert.Contains(TestHost.Answering(DialogResult.OK, () => Assert.False(venues.Add())), s => s.Contains("已存在"));
-                venues.txtDescription.Text = "渠道A";
-                Assert.True(venues.Modify());
+                Control venues = Open(gui.PropertiesUI[1]);
+                Type(venues, "渠道", "VENUE_A");
+                Type(venues, "描述", "A");
+                Press(venues, "新增");
+                Type(venues, "渠道", "VENUE_A");
+                Assert.Contains(TestHost.Answering(DialogResult.OK, () => Press(venues, "新增")), s => s.Contains("已存在"));
+                Type(venues, "描述", "渠道A");
+                Press(venues, "修改");
                 Assert.Equal("渠道A", service.CheckRonaTargetdestVenue("VENUE_A", "DEST3").Description);
 
-                TargetdestSymbolUI symbols = (TargetdestSymbolUI)gui.PropertiesUI[5];
-                symbols.PTabVo = gui.SelectedPTabVo;
-                symbols.ReloadData();
-                symbols.viewAll.FocusedRowHandle = 1;
-                Assert.True(symbols.AddSymbol());
+                Control symbols = Open(gui.PropertiesUI[5]);
+                Grid(symbols, 0).FocusedRowHandle = 1;
+                Press(symbols, "添加 →");
                 Assert.Equal("XAGUSD", service.SelectRonaTargetdestSymbolByTargetDest("DEST3")[0].SymbolShortName);
-                symbols.viewDest.FocusedRowHandle = 0;
-                Assert.True(symbols.RemoveSymbol());
+                Grid(symbols, 1).FocusedRowHandle = 0;
+                Press(symbols, "← 移除");
                 Assert.Empty(service.SelectRonaTargetdestSymbolByTargetDest("DEST3"));
 
-                TestHost.Answering(DialogResult.Yes, () => Assert.True(properties.Delete()));
+                Open(properties);
+                TestHost.Answering(DialogResult.Yes, () => Press(properties, "删除"));
                 Assert.Null(service.CheckRonaTargetdestVenue("VENUE_A", "DEST3"));
                 Assert.Null(service.SelectRonaTargetDestinationByShortName("DEST3"));
             }
@@ -91,24 +95,59 @@ namespace Brivalin.Tests.Rn007
             using (TestHost.Show(gui))
             {
                 ITargetdestAccountDefinitionBLLService service = gui.ITargetdestAccountDefinitionBLLService;
-                CustomerPropertiesUI customer = (CustomerPropertiesUI)gui.PropertiesUI[0];
-                customer.New();
-                customer.txtShortname.Text = "CUST2";
-                Assert.True(customer.Save());
+                Control customer = Open(gui.PropertiesUI[0]);
+                Press(customer, "新增");
+                Type(customer, "客户短名", "CUST2");
+                Press(customer, "保存");
 
-                CustomerAccoutUI accounts = (CustomerAccoutUI)gui.PropertiesUI[1];
-                accounts.PTabVo = gui.SelectedPTabVo;
-                accounts.ReloadData();
-                accounts.txtAccout.Text = "ACC002";
-                accounts.cboTargetdest.Text = "DEST1";
-                Assert.True(accounts.Add());
-                Assert.Contains(TestHost.Answering(DialogResult.OK, () => Assert.False(accounts.Add())), s => s.Contains("已存在"));
-                accounts.cboTargetdest.Text = "DEST2";
-                Assert.True(accounts.Modify());
+                Control accounts = Open(gui.PropertiesUI[1]);
+                Type(accounts, "账户", "ACC002");
+                Type(accounts, "交易目标", "DEST1");
+                Press(accounts, "新增");
+                Type(accounts, "账户", "ACC002");
+                Type(accounts, "交易目标", "DEST1");
+                Assert.Contains(TestHost.Answering(DialogResult.OK, () => Press(accounts, "新增")), s => s.Contains("已存在"));
+                Type(accounts, "交易目标", "DEST2");
+                Press(accounts, "修改");
                 Assert.Equal("DEST2", service.SelectRonaTargetdestAccoutByCustomer("CUST2")[0].TargetdestShortName);
-                accounts.view.FocusedRowHandle = 0;
-                TestHost.Answering(DialogResult.Yes, () => Assert.True(accounts.Remove()));
+                Grid(accounts, 0).FocusedRowHandle = 0;
+                TestHost.Answering(DialogResult.Yes, () => Press(accounts, "删除"));
                 Assert.Empty(service.SelectRonaTargetdestAccoutByCustomer("CUST2"));
+            }
+        }
+
+        /// <summary>Clicks the tab page that holds the page, as a user picks it; returns the page.</summary>
+        static Control Open(object page)
+        {
+            Control tabPage = (Control)page;
+            while (!(tabPage is XtraTabPage)) tabPage = tabPage.Parent;
+            ((XtraTabControl)tabPage.Parent).SelectedTabPage = (XtraTabPage)tabPage;
+            Application.DoEvents();
+            return (Control)page;
+        }
+
+        /// <summary>Types into the box beside the caption.</summary>
+        static void Type(Control page, string caption, string text)
+        {
+            page.Controls.Find(caption, true).OfType<BaseEdit>().Single().Text = text;
+        }
+
+        static void Press(Control page, string caption)
+        {
+            All(page).OfType<SimpleButton>().Single(b => b.Text == caption).PerformClick();
+        }
+
+        static GridView Grid(Control page, int index)
+        {
+            return (GridView)All(page).OfType<GridControl>().ElementAt(index).MainView;
+        }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control k in c.Controls)
+            {
+                yield return k;
+                foreach (Control d in All(k)) yield return d;
             }
         }
     }
