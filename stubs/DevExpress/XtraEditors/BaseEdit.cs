@@ -40,6 +40,7 @@ namespace DevExpress.XtraEditors
         readonly RepositoryItem properties;
         object editValue;
         internal bool typing;
+        internal bool fromText;
         public BaseEdit()
         {
             properties = CreateRepositoryItem();
@@ -190,8 +191,8 @@ namespace DevExpress.XtraEditors
         }
         protected virtual void OnUserText(string text)
         {
-            typing = true;
-            try { if (TryParse(text, out var v)) SetEditValue(v); } finally { typing = false; }
+            typing = fromText = true;
+            try { if (TryParse(text, out var v)) SetEditValue(v); } finally { typing = fromText = false; }
         }
         internal void CommitText() { if (!typing && textBox.Text != EditText(EditValue) && TextEditable && !Properties.ReadOnly) OnUserText(textBox.Text); }
         protected internal virtual bool TryParse(string text, out object value)
@@ -209,7 +210,7 @@ namespace DevExpress.XtraEditors
         }
         protected internal override void UpdateDisplay()
         {
-            if (typing) { base.UpdateDisplay(); return; }
+            if (fromText) { base.UpdateDisplay(); return; }
             var t = textBox.Focused && TextEditable ? EditText(EditValue) : DisplayText;
             if (textBox.Text != t) { syncing = true; try { textBox.Text = t; } finally { syncing = false; } }
             base.UpdateDisplay();
