@@ -291,14 +291,14 @@ namespace Brivalin.YG.Plugin.Trading.ClientAcctInfo
                 Invoke(a);
                 return;
             }
-            // The message is informational only. The empty or null list is still bound so the grid
-            // clears.
+            // The list is bound before the message, so the grid never draws rows the new list
+            // no longer holds while the box is open. The empty or null list clears the grid.
+            gridControl1.DataSource = list;
+            gridControl1.RefreshDataSource();
             if (list == null || list.Count==0)
             {
                 MsgBox.InfoMsgBox("未查到相应数据");
             }
-            gridControl1.DataSource = list;
-            gridControl1.RefreshDataSource();
         }
 
 
