@@ -226,9 +226,13 @@ namespace Brivalin.YG.Plugin.Trading.LimitDeal.LimitOrderLog
             condit.TableName = "Yg_Limitorder_View";
             if (LastTime.Text != "" && NowTime.Text != null)
             {
-                condit.AndCondition("Orderdate", NowTime.Text.Replace("/", ""), ConditionOperator.GreaterOrEqual);
-                condit.AndCondition("Orderdate", LastTime.Text.Replace("/", ""), ConditionOperator.LessOrEqual);
+                // LastTime holds the start of the range and NowTime its end.
+                condit.AndCondition("Orderdate", LastTime.Text.Replace("/", ""), ConditionOperator.GreaterOrEqual);
+                condit.AndCondition("Orderdate", NowTime.Text.Replace("/", ""), ConditionOperator.LessOrEqual);
             }
+            // The same order types and taker as the listing, so the count matches its rows.
+            condit.AndCondition("Ordtype", new List<string> { "L", "S" }, ConditionOperator.In);
+            condit.AndCondition("Takerid", LocalEnv.UserInfo.UserName, ConditionOperator.Equal);
             return condit;
         }
 
