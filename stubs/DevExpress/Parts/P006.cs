@@ -33,7 +33,7 @@ namespace DevExpress.XtraEditors
         /// <summary>The selected item's value (the item itself when no ValueMember is set); setting it selects the item with that value.</summary>
         public new object SelectedValue
         {
-            get { return base.SelectedValue; }
+            get { return DataManager == null ? SelectedItem : base.SelectedValue; }
             set
             {
                 if (string.IsNullOrEmpty(ValueMember)) SelectedItem = value;
