@@ -5,17 +5,22 @@ using System.Windows.Forms;
 using Ats.Model.Pricing;
 using Ats.Model.YG;
 using Brivalin.Common;
+using Brivalin.Common.Calender;
+using Brivalin.Common.Core;
 using Brivalin.Common.Price;
 using Brivalin.Common.Price.ExtPrice;
 using Brivalin.Common.YG.BaseData;
+using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
 using Brivalin.YG.Common.Model;
 using Brivalin.YG.Plugin.Crossing.RatePanel.Model;
 using Brivalin.YG.Plugin.Trading.Crossing.RatePanel.ComControl;
+using Brivalin.YG.Plugin.Trading.Crossing.RatePanel.Model;
+using Brivalin.YG.Plugin.Trading.FX.Spot.Model;
 
 namespace Brivalin.YG.Plugin.Crossing.RatePanel
 {
     /// <summary>
-    /// 交叉盘报价面板: 当前用户设置的货币对各一个报价块, 随价格刷新
+    /// 交叉盘报价面板: 当前用户设置的货币对各一个报价块, 随价格刷新; 选期限带出起息日, 点击报价在询价窗口开即期/远期询价单
     /// </summary>
     public class CRatePanelUI : Brivalin.Plugin.Imp.IPluginDevImpl, ISubScribeExtPrice
     {
@@ -23,6 +28,7 @@ namespace Brivalin.YG.Plugin.Crossing.RatePanel
         public IExtPrice IExtPrice { get; set; }
         public IYGPair IYGPair { get; set; }
         public IYGSymbolRtCache IYGSymbolRtCache { get; set; }
+        public ICalender ICalender { get; set; }
 
         private FlowLayoutPanel panel = new FlowLayoutPanel();
         private Dictionary<string, ZRate> tiles = new Dictionary<string, ZRate>();
@@ -38,6 +44,11 @@ namespace Brivalin.YG.Plugin.Crossing.RatePanel
         private void CRatePanelUI_Load(object sender, EventArgs e)
         {
             List<PriceParas> paras = new List<PriceParas>();
+            List<string> terms = new List<string>();
+            foreach (YgTerm term in ICRatePanelBLLService.selectTerm())
+            {
+                terms.Add(term.Shortname);
+            }
             foreach (Symbol symbol in ICRatePanelBLLService.selectRatepanel(LocalEnv.UserInfo.UserName))
             {
                 try
@@ -61,6 +72,11 @@ namespace Brivalin.YG.Plugin.Crossing.RatePanel
                     tile.CRateEntity = entity;
                     tiles[symbol.Shortname] = tile;
                     panel.Controls.Add(tile);
+                    tile.setTerm(terms);
+                    tile.SendTerm += term => tile_SendTerm(tile, term);
+                    tile.DateValueChange += date => tile_DateValueChange(tile, date);
+                    tile.ClickDeal += param => tile_ClickDeal(tile, param);
+                    tile.setTern(string.IsNullOrEmpty(symbol.Tenor) ? "SPOT" : symbol.Tenor);
                     OnPrice(IExtPrice.GetNewPrice(pp));
                     paras.Add(pp);
                 }
@@ -70,6 +86,75 @@ namespace Brivalin.YG.Plugin.Crossing.RatePanel
                 }
             }
             if (paras.Count > 0) IExtPrice.SubScribePrices(paras, this);
+        }
+
+        /// <summary>
+        /// 期限的起息日(yyyy/MM/dd): 服务器交易日按货币对日历推算
+        /// </summary>
+        private string valueDate(string pair, string term)
+        {
+            int tradeDate = int.Parse(DateTimeEx.ServerTime.ToString("yyyyMMdd"));
+            return ICalender.AdvanceDateSimple(pair, tradeDate, term, 2).ToString("yyyy/MM/dd", System.Globalization.DateTimeFormatInfo.InvariantInfo);
+        }
+
+        /// <summary>
+        /// 选了期限: 报价块显示该期限的起息日 (Broken 为手选日期, 不改)
+        /// </summary>
+        private void tile_SendTerm(ZRate tile, string term)
+        {
+            if (string.IsNullOrEmpty(term) || term == "Broken") return;
+            try
+            {
+                tile.setMaturityDate(valueDate(tile.CRateEntity.SymbolCode, term));
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Error(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 手选的起息日不是所选期限的起息日时, 期限改为 Broken
+        /// </summary>
+        private void tile_DateValueChange(ZRate tile, string date)
+        {
+            string term = tile.getTerm();
+            if (string.IsNullOrEmpty(term) || term == "Broken") return;
+            try
+            {
+                if (valueDate(tile.CRateEntity.SymbolCode, term) != date)
+                    tile.setTern("Broken");
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Error(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 点击报价: 以报价块的方向(点 OFFER 为 B 我方买)、交易货币、金额、期限和起息日开即期/远期询价单
+        /// </summary>
+        private void tile_ClickDeal(ZRate tile, RateParam param)
+        {
+            CRateEntityEx entity = tile.CRateEntity;
+            // 所点格子的价格: OFFER 格画的是 Bid
+            decimal price = param.Side == "B" ? entity.Bid : entity.Ask;
+            decimal amount = decimal.Parse(param.Amount);
+            NoSideSpot noSide = new NoSideSpot();
+            noSide.Side = param.Side == "B" ? 1 : 2;
+            noSide.DealCCY = param.DealCcy == entity.SymbolCode.Split('/')[0] ? "1" : "2";
+            noSide.Amount1 = noSide.DealCCY == "1" ? amount : amount / price;
+            noSide.Amount2 = noSide.DealCCY == "1" ? amount * price : amount;
+            noSide.ValueDateTenor = param.Tern;
+            noSide.ValueDate = (param.MaturityDate ?? "").Replace("/", "");
+            FXCSpotOrder order = new FXCSpotOrder();
+            order.SecurityType = "FXSPOT/FXFWD";
+            order.Symbol = entity.SymbolCode;
+            order.OrdType = "M";
+            order.NoSides = new List<NoSideSpot> { noSide };
+            TakerForm takerForm = SpringHelper.GetObject<Control>("TakerForm") as TakerForm;
+            takerForm.AddTakerPanel(order);
+            takerForm.Show();
         }
 
         public void OnPrice(ExtOfrPrice price)
@@ -82,10 +167,11 @@ namespace Brivalin.YG.Plugin.Crossing.RatePanel
             }
             ZRate tile = tiles[price.Ccypair_Engshtnm];
             CRateEntityEx entity = tile.CRateEntity;
-            entity.Bid = price.Spot_Buy_Prc ?? 0;
-            entity.Ask = price.Spot_Sell_Prc ?? 0;
-            entity.BidIsVaild = price.Spot_Buy_Prc.HasValue;
-            entity.AskIsVaild = price.Spot_Sell_Prc.HasValue;
+            // 报价块左格(BID)画 Ask, 右格(OFFER)画 Bid: 买入价放 Ask, 卖出价放 Bid
+            entity.Ask = price.Spot_Buy_Prc ?? 0;
+            entity.Bid = price.Spot_Sell_Prc ?? 0;
+            entity.AskIsVaild = price.Spot_Buy_Prc.HasValue;
+            entity.BidIsVaild = price.Spot_Sell_Prc.HasValue;
             entity.H = price.HGST_BUY_PRC ?? 0;
             entity.L = price.LWST_BUY_PRC ?? 0;
             tile.Invalidate();
