@@ -44,17 +44,19 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Data
         public void addNewPrice(ExtOfrPrice price)
         {
             // A live price is added only to keys that a history load has already created. Ticks
-            // for other instruments are dropped.
+            // for other instruments are dropped. The time is kept as digits (a quote time may
+            // come as HH:mm:ss), the form the data managers parse.
             string key = PriceHelper.GetKey(price.Exrt_Txn_Tpcd, price.Ofr_Grpg_Id, price.Ccypair_Engshtnm, "");
             string ric = IRic.GetRicByKey(key);
             string keyS = PriceConvertHelper.getConditionKey(ric, "","S");
             string keyB = PriceConvertHelper.getConditionKey(ric, "", "B");
+            string time = (price.Ofr_Dt + price.Ofr_Tm).Replace(":", "");
             lock (dic)
             {
                 if (dic.ContainsKey(keyS))
-                    dic[keyS].Add(getPriceString(price.Ofr_Dt + price.Ofr_Tm, (!price.Spot_Sell_Prc.HasValue ? "0": price.Spot_Sell_Prc.Value.ToString())));
+                    dic[keyS].Add(getPriceString(time, (!price.Spot_Sell_Prc.HasValue ? "0": price.Spot_Sell_Prc.Value.ToString())));
                 if (dic.ContainsKey(keyB))
-                    dic[keyB].Add(getPriceString(price.Ofr_Dt + price.Ofr_Tm, (!price.Spot_Buy_Prc.HasValue ? "0" : price.Spot_Buy_Prc.Value.ToString())));
+                    dic[keyB].Add(getPriceString(time, (!price.Spot_Buy_Prc.HasValue ? "0" : price.Spot_Buy_Prc.Value.ToString())));
             }
         }
 
@@ -83,8 +85,9 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Data
             {
                 if (dic.ContainsKey(key))
                 {
-                    // The live list is returned, not a copy, so callers read it outside the lock.
-                    lData = dic[key];
+                    // A copy is returned: live prices are appended on pool threads while callers
+                    // read the rows outside the lock.
+                    lData = new List<string>(dic[key]);
                 }
             }
             return lData;
@@ -133,8 +136,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Data
             string key = PriceConvertHelper.getConditionKey(con);
             lock (dic)
             {
-                // The existing list is cleared in place, so lists already handed out see the new
-                // contents.
+                // The existing list is cleared in place and refilled.
                 if (dic.ContainsKey(key))
                 {
                     dic[key].Clear();

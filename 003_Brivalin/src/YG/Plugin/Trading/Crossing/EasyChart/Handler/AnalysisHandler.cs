@@ -103,7 +103,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Handler
                 subDic.Add(key, priceParas);
                 IExtPrice.SubScribePrice(priceParas, this);
             }
-            // The returned list is the cache's own list, so later ticks appear in it.
+            // The returned list is a copy of the cache's rows; later ticks need another call.
             return lData;
         }
 
