@@ -68,7 +68,7 @@ namespace Brivalin.YG.Plugin.Crossing.RatePanel
                     entity.PriceType = "01";
                     entity.SymbolStatus = true;
                     ZRate tile = new ZRate();
-                    tile.Size = new Size(380, 160);
+                    tile.Size = new Size(384, 200);
                     tile.CRateEntity = entity;
                     tiles[symbol.Shortname] = tile;
                     panel.Controls.Add(tile);
@@ -145,6 +145,9 @@ namespace Brivalin.YG.Plugin.Crossing.RatePanel
             noSide.DealCCY = param.DealCcy == entity.SymbolCode.Split('/')[0] ? "1" : "2";
             noSide.Amount1 = noSide.DealCCY == "1" ? amount : amount / price;
             noSide.Amount2 = noSide.DealCCY == "1" ? amount * price : amount;
+            // 询价单以报价块的市场价起价: 买入价在 Ask, 卖出价在 Bid
+            noSide.MKBidSpot = entity.Ask;
+            noSide.MKAskSpot = entity.Bid;
             noSide.ValueDateTenor = param.Tern;
             noSide.ValueDate = (param.MaturityDate ?? "").Replace("/", "");
             FXCSpotOrder order = new FXCSpotOrder();
