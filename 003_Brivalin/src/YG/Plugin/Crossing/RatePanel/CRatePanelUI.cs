@@ -86,6 +86,7 @@ namespace Brivalin.YG.Plugin.Crossing.RatePanel
                 }
             }
             if (paras.Count > 0) IExtPrice.SubScribePrices(paras, this);
+            Disposed += delegate { IExtPrice.UnSubScribePrices(paras, this); };
         }
 
         /// <summary>

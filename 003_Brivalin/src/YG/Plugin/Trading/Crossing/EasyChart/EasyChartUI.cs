@@ -65,9 +65,9 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart
             {
                 symbols.Add(rt.Symbol);
             }
-            title.setSymbol(symbols);
             IAnalysisHandler.sendNewPrice += onNewPrice;
-            show(title.getSymbol());
+            // picking the first pair shows it (a second load would drop the prices cached since the first)
+            title.setSymbol(symbols);
         }
 
         /// <summary>
@@ -76,7 +76,14 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart
         private void onNewPrice(ExtOfrPrice price)
         {
             if (price == null || price.Ccypair_Engshtnm != symbol || IsDisposed || !IsHandleCreated) return;
-            BeginInvoke(new Action(setBars));
+            try
+            {
+                BeginInvoke(new Action(setBars));
+            }
+            catch (InvalidOperationException)
+            {
+                // the screen closed meanwhile
+            }
         }
 
         private void show(string symbol)
