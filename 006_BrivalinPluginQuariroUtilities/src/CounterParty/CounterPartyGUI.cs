@@ -267,7 +267,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.CounterParty
             this.linkL.Clear();
             var condition = new Ats.Foundation.Condition.Condition { TableName = "Atsgroup" };
             condition.AndCondition("Location", Brivalin.Quariro.Utils.Constants.LocalParams.LOCATION_PARAM, Ats.Foundation.Condition.ConditionOperator.Equals);
-            condition.AndCondition("Grouptype", CacheType.GROUPTYPE_P, Ats.Foundation.Condition.ConditionOperator.Equals);
+            condition.AndCondition("Grouptype", "P", Ats.Foundation.Condition.ConditionOperator.Equals);
             var msg = IATSGroupDALServer.Select(condition);
             if (Brivalin.Common.WebServicesHelper.CheckResult(msg.Header))
             {

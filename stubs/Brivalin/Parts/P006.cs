@@ -26,7 +26,12 @@ namespace Brivalin.Quariro.Utilities.Administrator.ATSUser
         /// <summary>The users of location args[0] (all when empty).</summary>
         public static ATSFeedMessage Select(string[] args) { return PingoFeed.RowsWhere("Atsuser", "Location", PingoFeed.Arg(args, 0)); }
         public static ATSFeedMessage SelectFullUserByGroup() { return PingoFeed.Rows("Atsuser", null); }
-        public static ATSFeedMessage SelectByShortName(string[] args) { return PingoFeed.RowsWhere("Atsuser", "Shortname", PingoFeed.Arg(args, 0) ?? ""); }
+        /// <summary>The user args[0]; code 3101 when there is none.</summary>
+        public static ATSFeedMessage SelectByShortName(string[] args)
+        {
+            var m = PingoFeed.RowsWhere("Atsuser", "Shortname", PingoFeed.Arg(args, 0) ?? "");
+            return m.IsSuccess && m.Components.Count == 0 ? new ATSFeedMessage("3101", "No user " + PingoFeed.Arg(args, 0)) : m;
+        }
         /// <summary>Adds the user of args[0] (&lt;ATSUSER&gt; record); fails when the short name exists.</summary>
         public static ATSFeedMessage Insert(string[] args) { return PingoFeed.InsertRecords("Atsuser", PingoFeed.Arg(args, 0), Keys); }
         public static ATSFeedMessage Update(string[] args) { return PingoFeed.UpdateRecords("Atsuser", PingoFeed.Arg(args, 0), Keys); }

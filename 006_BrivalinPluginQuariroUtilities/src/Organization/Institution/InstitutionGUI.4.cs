@@ -58,6 +58,8 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
             // Fields are copied only for "0000"; any other code returns with only the clearing
             // above applied.
             code = feedMessge.GetHeaderField("Code").GetFieldValue();
+            // 3101: 未找到该交易对手，可新增
+            m_propertiesToolBar.m_barInsert.Enabled = code.Equals("3101");
             if (code.Equals("0000"))
             {
                 IField field = null;

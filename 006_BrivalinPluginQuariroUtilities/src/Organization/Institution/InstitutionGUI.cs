@@ -231,6 +231,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
             m_propertiesToolBar.m_barDelete.Enabled = false;
             m_propertiesToolBar.m_barInsert.Enabled = false;
             m_propertiesToolBar.m_barUpdate.Enabled = true;
+            m_propertiesToolBar.m_barInsert.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(PropertiesToolBarInsertButton_Click);
             m_propertiesToolBar.m_barDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(PropertiesToolBarDeleteButton_Click);
             m_propertiesToolBar.m_barUpdate.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(PropertiesToolBarUpdateButton_Click);
 

@@ -103,6 +103,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Scheduler.Impl
                     && !dateNavigator1.InvokeRequired
                     && !resourcesPopupCheckedListBoxControl1.InvokeRequired)
                 {
+                    MDTHolidayLoader.LoadHoliday(_schedulerStorage, m_holidays);
                 }
             }
             catch (System.Exception exc)
