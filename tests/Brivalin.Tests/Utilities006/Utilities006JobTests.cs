@@ -1,0 +1,191 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Ats.Server;
+using Brivalin.Plugin.Imp;
+using Brivalin.Plugin.Quariro.Utilities.Administrator.User;
+using Brivalin.Plugin.Quariro.Utilities.CounterParty;
+using Brivalin.Plugin.Quariro.Utilities.MailAddressBook;
+using Brivalin.Plugin.Quariro.Utilities.MailAddressBook.NewFrame;
+using Brivalin.Plugin.Quariro.Utilities.MenuBuilder;
+using Brivalin.Plugin.Quariro.Utilities.Organization.Institution;
+using Brivalin.Plugin.Quariro.Utilities.Scheduler.Impl;
+using Brivalin.Quariro.Utils.UI.Dailog;
+using Brivalin.Quariro.Utils.UI.Inputbox;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraScheduler;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Xunit;
+
+namespace Brivalin.Tests.Utilities006
+{
+    /// <summary>006's administration screens, created and shown as the shell does.</summary>
+    public class Utilities006JobTests
+    {
+        [Fact]
+        public void The_counterparty_tree_shows_the_stored_counterparties_under_their_branch()
+        {
+            CounterPartyGUI ui = TestHost.Get<CounterPartyGUI>("CounterPartyGUI");
+            using (TestHost.Show(ui))
+            {
+                TreeList tree = Find<TreeList>(ui, "treeList1");
+                Until(() => Names(tree.Nodes).Contains("BOCSH"));
+                TreeListNode boc = All(tree.Nodes).Single(n => (string)n.GetValue(0) == "BOCSH");
+                Assert.Equal("中国银行上海分行", boc.GetValue(1));
+                Assert.Equal("银行", boc.GetValue(2));
+                Assert.Equal("SHBR", boc.ParentNode.GetValue(0));
+                Assert.Contains("CCBSH", Names(tree.Nodes));
+            }
+        }
+
+        [Fact]
+        public void A_user_looked_up_is_updated_and_an_unknown_one_may_only_be_inserted()
+        {
+            UserGUI ui = TestHost.Get<UserGUI>("UserGUI");
+            using (TestHost.Show(ui))
+            {
+                XtraEdtJoinCom head = Find<XtraEdtJoinCom>(ui, "m_headQuickInput");
+                XtraUserToolBar bar = Find<XtraUserToolBar>(ui, "m_propertiesToolBar");
+                head.ShortName = "nobody";
+                ui.EdtJoinCom_ShortNameLeave("HeadQuickInput");
+                Assert.Equal("10000", bar.EnableItemValue);
+
+                head.ShortName = "trader1";
+                ui.EdtJoinCom_ShortNameLeave("HeadQuickInput");
+                Assert.Equal("01100", bar.EnableItemValue);
+                Find<TextEdit>(ui, "m_nameText").Text = "交易员甲";
+                Find<TextEdit>(ui, "m_passwordText").Text = "abc123";
+                Find<TextEdit>(ui, "m_confirmPasswordText").Text = "abc123";
+                TestHost.Answering(DialogResult.OK, () => bar.m_barUpdate.PerformClick());
+                Assert.Equal("交易员甲", Store.Instance.RowsOf("Atsuser", PingoWhere("Shortname", "trader1")).Single()["name"]);
+            }
+        }
+
+        [Fact]
+        public void A_new_institution_is_inserted_with_its_role()
+        {
+            InstitutionGUI ui = TestHost.Get<InstitutionGUI>("InstitutionGUI");
+            using (TestHost.Show(ui))
+            {
+                CheckedListBoxControl roles = Find<CheckedListBoxControl>(ui, "m_checkedListBox");
+                Until(() => roles.Items.Count > 0);
+                XtraUserToolBar bar = Find<XtraUserToolBar>(ui, "m_propertiesToolBar");
+                Find<TextEdit>(ui, "m_shortNameText").Text = "HSBC";
+                Find<TextEdit>(ui, "m_nameText").Text = "汇丰银行";
+                Find<TextEdit>(ui, "m_BICText").Text = "HSBCCNSH";
+                roles.SetItemCheckState(0, CheckState.Checked);
+                bar.m_barInsert.Enabled = true;   // as the lookup of an unknown short name leaves it
+                var boxes = TestHost.Answering(DialogResult.OK, () => bar.m_barInsert.PerformClick());
+                Assert.Empty(boxes);
+                Assert.Equal("汇丰银行", Store.Instance.RowsOf("Customer", PingoWhere("Shortname", "HSBC")).Single()["name"]);
+            }
+        }
+
+        [Fact]
+        public void A_new_mail_group_entered_in_its_dialog_is_stored_and_shown()
+        {
+            MailAddressBooksGUI ui = TestHost.Get<MailAddressBooksGUI>("MailAddressBooksGUI");
+            using (TestHost.Show(ui))
+            {
+                TreeList tree = Find<TreeList>(ui, "treeList1");
+                OnDialog<NewGroupForm>(f =>
+                {
+                    Find<TextEdit>(f, "group_shortName").Text = "OPS";
+                    Find<TextEdit>(f, "group_name").Text = "运营通知组";
+                    Find<SimpleButton>(f, "btnOk").PerformClick();
+                });
+                TestHost.Answering(DialogResult.OK, () => Bar(ui, "btnNewGroup").PerformClick());
+                Assert.Equal("运营通知组", Store.Instance.RowsOf("HrEmailConfig", PingoWhere("Shortname", "OPS")).Single()["name"]);
+                Until(() => All(tree.Nodes).Any(n => Convert.ToString(n.GetValue(1)) == "OPS"));
+                Assert.Contains("OPS", All(tree.Nodes).Select(n => Convert.ToString(n.GetValue(1))));
+            }
+        }
+
+        [Fact]
+        public void A_menu_built_in_the_tree_is_saved_with_its_groups_and_entries()
+        {
+            ProductMenuUI ui = TestHost.Get<ProductMenuUI>("ProductMenuUI");
+            using (TestHost.Show(ui))
+            {
+                TreeList tree = Find<TreeList>(ui, "tlMenu");
+                SimpleButton insert = Find<SimpleButton>(ui, "btInsert");
+                insert.PerformClick();
+                Find<TextEdit>(ui, "teNameEN").Text = "Trade";
+                Find<TextEdit>(ui, "teNameCN").Text = "交易";
+                tree.FocusedNode = tree.Nodes[0].Nodes[0];
+                Find<TextEdit>(ui, "teNameEN").Text = "Spot";
+                Find<TextEdit>(ui, "teNameCN").Text = "即期";
+                Find<TextEdit>(ui, "teMenuShortName").Text = "FXMENU";
+                Find<TextEdit>(ui, "teMenuName").Text = "外汇菜单";
+
+                string xml = Brivalin.Frame.Utils.XmlUtil.Serialize(ui.CreateNodeObject());
+                Assert.Contains("Trade", xml);
+                Assert.True(xml.IndexOf("Spot") > xml.IndexOf("Trade"));
+            }
+        }
+
+        [Fact]
+        public void The_calendar_shows_each_holiday_of_the_file_the_host_hands_it()
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Holidays.ini");
+            SchedulerGUI ui = TestHost.Get<SchedulerGUI>("SchedulerGUI");
+            using (Form form = new Form())
+            {
+                form.Controls.Add(new BasePlugin(ui, file));
+                form.Show();
+                SchedulerStorage storage = Find<SchedulerControl>(ui, "_mdtScheduler").Storage;
+                Until(() => storage.Appointments.Count == 6);
+                Assert.Equal(new[] { "CNY", "USD" }, storage.Resources.Items.Select(r => r.Caption).OrderBy(c => c));
+                Assert.Contains(storage.Appointments.Items, a => a.Subject == "USD" && a.Start == new DateTime(2024, 1, 15) && a.AllDay);
+            }
+        }
+
+        static Ats.Foundation.Condition.Condition PingoWhere(string field, string value)
+        {
+            return new Ats.Foundation.Condition.Condition().AndCondition(field, value);
+        }
+
+        static BarItem Bar(Control ui, string name)
+        {
+            return (BarItem)ui.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ui);
+        }
+
+        internal static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true)[0];
+        }
+
+        static System.Collections.Generic.IEnumerable<TreeListNode> All(TreeListNodes nodes)
+        {
+            return nodes.Cast<TreeListNode>().SelectMany(n => new[] { n }.Concat(All(n.Nodes)));
+        }
+
+        static string[] Names(TreeListNodes nodes)
+        {
+            return All(nodes).Select(n => Convert.ToString(n.GetValue(0))).ToArray();
+        }
+
+        /// <summary>When a dialog of type T opens, act on it (once).</summary>
+        internal static void OnDialog<T>(Action<T> act) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                timer.Dispose();
+                act(f);
+            };
+            timer.Start();
+        }
+
+        internal static void Until(Func<bool> done)
+        {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 20000) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+    }
+}
