@@ -59,6 +59,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface
             new ExcelFXDealImport.FxOptionImportHdl();
             new ExcelFXDealImport.StructureImportHdl();
             new ExcelFXDealImport.RiskReversalImportHdl();
+            new ExcelBERatesImport.ImportGuideRateHdl();
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelBERatesImport
     /// <summary>
     /// Loads the guide-rate sheet, checks its headers and turns each data row into an HrGuideRate.
     /// </summary>
-    public class ImportGuideRateHdl
+    public class ImportGuideRateHdl : IImportPlugin
     {
         /// <summary>
         /// Gets the parameter after completing the data verification list
@@ -46,6 +46,57 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelBERatesImport
         /// Guide rate list
         /// </summary>
         private List<HrGuideRate> hrGuideRateList = new List<HrGuideRate>();
+
+        /// <summary>
+        /// Registers itself with the import system, as the other import handlers do
+        /// </summary>
+        public ImportGuideRateHdl()
+        {
+            ImportHandler.Instance().RegisterPlugin(this);
+        }
+
+        #region IImportPlugin
+        public string GetDataType()
+        {
+            return "GuideRate";
+        }
+
+        public IList<string> GetUnavailableColumns()
+        {
+            return new List<string>();
+        }
+
+        /// <summary>
+        /// The headers are checked, then the rows become the guide-rate list
+        /// </summary>
+        bool IImportPlugin.CheckData(object obj)
+        {
+            if (!GetColumns(obj))
+            {
+                return false;
+            }
+            CheckData(obj);
+            return hrGuideRateList.Count > 0;
+        }
+
+        bool IImportPlugin.CheckData(object obj, int start, int end)
+        {
+            return ((IImportPlugin)this).CheckData(obj);
+        }
+
+        /// <summary>
+        /// Stores the checked guide rates of the year
+        /// </summary>
+        public bool ExportDB(object obj)
+        {
+            return hrGuideRateList.Count > 0 && Brivalin.Common.Core.SpringHelper.GetObject<IHrGuideRateBLLService>("IHrGuideRateBLLService").Insert_Batch(hrGuideRateList);
+        }
+
+        public bool ExportDB(object obj, int start, int end)
+        {
+            return ExportDB(obj);
+        }
+        #endregion
         /// <summary>
         /// Import Data Source
         /// </summary>

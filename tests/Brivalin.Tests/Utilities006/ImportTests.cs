@@ -1,0 +1,42 @@
+using System;
+using System.Data;
+using System.Linq;
+using Ats.Server;
+using Brivalin.Plugin.Quariro.Utilities.DataInterface;
+using Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelBERatesImport;
+using Xunit;
+
+namespace Brivalin.Tests.Utilities006
+{
+    /// <summary>006's guide-rate import, fed the sheet table the OLE DB provider reads from the Excel file.</summary>
+    public class ImportTests
+    {
+        [Fact]
+        public void The_guide_rates_of_a_year_sheet_are_stored()
+        {
+            TestHost.Start();
+            DataSet sheet = Sheet(new[] { "货币对", "第一季度", "第二季度", "第三季度", "第四季度", "年度平均" },
+                new object[] { "2024年指导汇率", "", "", "", "", "" },
+                new object[] { "单位", "", "", "", "", "" },
+                new object[] { "USD/CNY", "7.10", "7.12", "7.15", "7.18", "7.1375" });
+            ImportGuideRateHdl handler = new ImportGuideRateHdl();
+            Assert.True(handler.GetColumns(sheet));
+            handler.CheckData(sheet);
+            Assert.True(handler.ExportDB(sheet));
+            var row = Store.Instance.RowsOf("HrGuideRate", null).Single();
+            Assert.Equal("2024", row["year"]);
+            Assert.Equal("USD/CNY", row["pair"]);
+            Assert.Equal(7.1375m, Convert.ToDecimal(row["yearavg"]));
+        }
+
+        static DataSet Sheet(string[] columns, params object[][] rows)
+        {
+            DataTable table = new DataTable("Sheet1$");
+            foreach (string c in columns) table.Columns.Add(c);
+            foreach (object[] r in rows) table.Rows.Add(r);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(table);
+            return ds;
+        }
+    }
+}
