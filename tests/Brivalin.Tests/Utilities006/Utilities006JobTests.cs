@@ -143,6 +143,31 @@ namespace Brivalin.Tests.Utilities006
             }
         }
 
+        [Fact]
+        public void A_new_workspace_template_is_inserted_and_found_again()
+        {
+            var ui = TestHost.Get<Brivalin.Plugin.Quariro.Utilities.Administrator.WorkspaceTemplate.WorkspaceTemplateGUI>("WorkspaceTemplateGUI");
+            using (TestHost.Show(ui))
+            {
+                XtraEdtJoinCom pick = Find<XtraEdtJoinCom>(ui, "_xjcAppTemplate");
+                XtraUserToolBar bar = Find<XtraUserToolBar>(ui, "_xtbAppTemplate");
+                pick.ShortName = "DEALER";
+                ui.EdtJoinCom_ShortNameLeave("TemplateDataSource");
+                Assert.Equal("10000", bar.EnableItemValue);
+                Find<TextEdit>(ui, "_teditShortName").Text = "DEALER";
+                Find<TextEdit>(ui, "_teditName").Text = "交易员工作区";
+                Find<TextEdit>(ui, "_mmeWorkTmpl").Text = "<Workspace><Page Name=\"Spot\" /></Workspace>";
+                Find<TextEdit>(ui, "_mmeParameter").Text = "Pair=USD/CNY";
+                TestHost.Answering(DialogResult.OK, () => bar.m_barInsert.PerformClick());
+
+                pick.ShortName = "DEALER";
+                ui.EdtJoinCom_ShortNameLeave("TemplateDataSource");
+                Assert.Equal("01100", bar.EnableItemValue);
+                Assert.Equal("交易员工作区", pick.FullName);
+                Assert.Equal("Pair=USD/CNY", Find<TextEdit>(ui, "_mmeParameter").Text);
+            }
+        }
+
         static Ats.Foundation.Condition.Condition PingoWhere(string field, string value)
         {
             return new Ats.Foundation.Condition.Condition().AndCondition(field, value);
