@@ -156,8 +156,14 @@ namespace DevExpress.XtraScheduler
         public SchedulerOptionsBehavior OptionsBehavior { get; } = new SchedulerOptionsBehavior();
         public SchedulerOptionsView OptionsView { get; } = new SchedulerOptionsView();
         public SchedulerColorSchemaCollection ResourceColorSchemas { get; } = new SchedulerColorSchemaCollection();
-        public SchedulerStorage Storage { get => storage; set { if (storage != null) storage.StorageChanged -= OnStorageChanged; storage = value; if (value != null) value.StorageChanged += OnStorageChanged; Invalidate(); } }
-        void OnStorageChanged(object s, EventArgs e) { if (IsHandleCreated && InvokeRequired) BeginInvoke(new Action(Invalidate)); else Invalidate(); }
+        public SchedulerStorage Storage { get => storage; set { if (storage != null) storage.StorageChanged -= OnStorageChanged; storage = value; if (value != null) value.StorageChanged += OnStorageChanged; OnStorageChanged(this, EventArgs.Empty); } }
+        /// <summary>Raised (on the control's thread once it has a handle) when the storage is set or its rows change.</summary>
+        internal event EventHandler StorageContentChanged;
+        void OnStorageChanged(object s, EventArgs e)
+        {
+            Action changed = () => { Invalidate(); StorageContentChanged?.Invoke(this, EventArgs.Empty); };
+            if (IsHandleCreated && InvokeRequired) BeginInvoke(changed); else changed();
+        }
         public DateTime Start { get => start; set { start = value.Date; Invalidate(); VisibleIntervalChanged?.Invoke(this, EventArgs.Empty); } }
         public event EventHandler VisibleIntervalChanged;
         internal readonly HashSet<object> hiddenResources = new HashSet<object>();
@@ -261,13 +267,19 @@ namespace DevExpress.XtraScheduler.UI
     public partial class ResourcesPopupCheckedListBoxControl : CheckedComboBoxEdit
     {
         SchedulerControl scheduler;
+        bool filled;
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); if (!filled) Fill(); }
         public SchedulerControl SchedulerControl
         {
             get => scheduler;
-            set { scheduler = value; if (value?.Storage != null) value.Storage.StorageChanged += (s, e) => Fill(); Fill(); }
+            set { scheduler = value; if (value != null) value.StorageContentChanged += (s, e) => Fill(); Fill(); }
         }
+        /// <summary>Lists the storage's resources on the control's thread (once its handle exists).</summary>
         void Fill()
         {
+            if (!IsHandleCreated) { filled = false; return; }
+            if (InvokeRequired) { BeginInvoke(new Action(Fill)); return; }
+            filled = true;
             if (scheduler?.Storage == null) return;
             Properties.Items.Clear();
             foreach (var r in scheduler.Storage.Resources.Items) Properties.Items.Add(new CheckedListBoxItem(r.Id, r.Caption, scheduler.hiddenResources.Contains(r.Id) ? CheckState.Unchecked : CheckState.Checked));

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Ats.Server;
-using Brivalin.Plugin.Imp;
 using Brivalin.Plugin.Quariro.Utilities.Administrator.User;
 using Brivalin.Plugin.Quariro.Utilities.CounterParty;
 using Brivalin.Plugin.Quariro.Utilities.MailAddressBook;
@@ -132,14 +131,16 @@ namespace Brivalin.Tests.Utilities006
         {
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Holidays.ini");
             SchedulerGUI ui = TestHost.Get<SchedulerGUI>("SchedulerGUI");
-            using (Form form = new Form())
+            using (TestHost.Show(ui))
             {
-                form.Controls.Add(new BasePlugin(ui, file));
-                form.Show();
+                ui.SetParameter(file);
                 SchedulerStorage storage = Find<SchedulerControl>(ui, "_mdtScheduler").Storage;
                 Until(() => storage.Appointments.Count == 6);
                 Assert.Equal(new[] { "CNY", "USD" }, storage.Resources.Items.Select(r => r.Caption).OrderBy(c => c));
                 Assert.Contains(storage.Appointments.Items, a => a.Subject == "USD" && a.Start == new DateTime(2024, 1, 15) && a.AllDay);
+                var filter = Find<DevExpress.XtraScheduler.UI.ResourcesPopupCheckedListBoxControl>(ui, "resourcesPopupCheckedListBoxControl1");
+                Until(() => filter.Properties.Items.Count == 2);
+                Assert.Equal(2, filter.Properties.Items.Count);
             }
         }
 

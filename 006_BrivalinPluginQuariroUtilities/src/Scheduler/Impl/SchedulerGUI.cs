@@ -83,18 +83,18 @@ namespace Brivalin.Plugin.Quariro.Utilities.Scheduler.Impl
         {
             try
             {
-                // When called off the UI thread, each control that reports InvokeRequired posts
-                // Init back to its own thread, where all three checks are false.
+                // When called off the UI thread, the first control that reports InvokeRequired
+                // posts Init back to its own thread (once), where all three checks are false.
                 InitScheduler d = new InitScheduler(Init);
                 if (_mdtScheduler.InvokeRequired)
                 {
                     _mdtScheduler.BeginInvoke(d);
                 }
-                if (dateNavigator1.InvokeRequired)
+                else if (dateNavigator1.InvokeRequired)
                 {
                     dateNavigator1.BeginInvoke(d);
                 }
-                if (resourcesPopupCheckedListBoxControl1.InvokeRequired)
+                else if (resourcesPopupCheckedListBoxControl1.InvokeRequired)
                 {
                     resourcesPopupCheckedListBoxControl1.BeginInvoke(d);
                 }
