@@ -48,7 +48,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface
             _CheckDic.Add("交易日期", new ExcelFXDealImport.CheckObj(-1, "101000"));
             _CheckDic.Add("交易对手", new ExcelFXDealImport.CheckObj(-1, "100010"));
             _CheckDic.Add("交易状态", new ExcelFXDealImport.CheckObj(-1, "100100"));
-            _CheckDic.Add("业务单元", new ExcelFXDealImport.CheckObj(-1, "100101"));
+            _CheckDic.Add("业务单元", new ExcelFXDealImport.CheckObj(-1, "100001"));
             _CheckDic.Add("客户即期价格", new ExcelFXDealImport.CheckObj(-1, "110000"));
 
             // Registering in the constructor means that creating an instance is enough to make

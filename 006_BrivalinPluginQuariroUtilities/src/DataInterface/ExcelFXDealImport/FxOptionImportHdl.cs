@@ -64,7 +64,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport
             _CheckDic.Add("交割日期", new CheckObj(-1, "101000"));
             _CheckDic.Add("交易对手", new CheckObj(-1, "100010"));
             _CheckDic.Add("交易状态", new CheckObj(-1, "100100"));
-            _CheckDic.Add("业务单元", new CheckObj(-1, "100101"));
+            _CheckDic.Add("业务单元", new CheckObj(-1, "100001"));
 
         }
 

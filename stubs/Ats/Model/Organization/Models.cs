@@ -31,4 +31,24 @@ namespace Ats.Model.Organization
         public string rgsAddr { get; set; }
         public string status { get; set; }
     }
+
+    /// <summary>The branches the deal imports accept as business units (table PI_BRANCH).</summary>
+    public partial class PiBranch
+    {
+        public string Shortname { get; set; }
+        public string Location { get; set; }
+    }
+    /// <summary>The pairs the deal imports accept (table PI_PAIR): points digits and quotation.</summary>
+    public partial class PiPair
+    {
+        public string Shortname { get; set; }
+        public string Pointsdigit { get; set; }
+        public string Quotation { get; set; }
+    }
+    /// <summary>The currencies the deal imports accept (table PI_CURRENCY) with their decimals.</summary>
+    public partial class PiCurrency
+    {
+        public string Shortname { get; set; }
+        public string Nodecimal { get; set; }
+    }
 }
