@@ -27,6 +27,9 @@ namespace Brivalin.Tests.Utilities006Role
                 // the users load on a worker thread: wait until it is through (ToArray copies without enumerating)
                 var loading = typeof(RoleGUI).GetField("isLoadingAtsUser", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                 Until(() => users.ToArray().Any(u => u.ShortName == "dealer2") && !(bool)loading.GetValue(ui));
+                // a second load may start after the first: let it start and wait until it is through too
+                System.Threading.Thread.Sleep(300);
+                Until(() => users.ToArray().Any(u => u.ShortName == "dealer2") && !(bool)loading.GetValue(ui));
                 Assert.DoesNotContain(users, u => u.ShortName == "admin");
                 Assert.False(users.Single(u => u.ShortName == "dealer2").Key);
 
