@@ -104,6 +104,19 @@ namespace Brivalin.Tests.Utilities006
         }
 
         [Fact]
+        public void A_mail_group_left_empty_is_not_taken_from_its_dialog()
+        {
+            TestHost.Start();
+            using (NewGroupForm form = new NewGroupForm())
+            {
+                form.Show();
+                Find<SimpleButton>(form, "btnOk").PerformClick();
+                Assert.True(form.Visible);
+                Assert.Null(form.GroupBo.Shortname);
+            }
+        }
+
+        [Fact]
         public void A_menu_built_in_the_tree_is_saved_with_its_groups_and_entries()
         {
             ProductMenuUI ui = TestHost.Get<ProductMenuUI>("ProductMenuUI");
@@ -141,6 +154,23 @@ namespace Brivalin.Tests.Utilities006
                 var filter = Find<DevExpress.XtraScheduler.UI.ResourcesPopupCheckedListBoxControl>(ui, "resourcesPopupCheckedListBoxControl1");
                 Until(() => filter.Properties.Items.Count == 2);
                 Assert.Equal(2, filter.Properties.Items.Count);
+            }
+        }
+
+        [Fact]
+        public void The_value_date_skips_weekends_and_the_holidays_of_either_currency()
+        {
+            SchedulerGUI ui = TestHost.Get<SchedulerGUI>("SchedulerGUI");
+            using (TestHost.Show(ui))
+            {
+                ui.SetParameter(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Holidays.ini"));
+                var calendar = Find<Brivalin.Plugin.Quariro.Utilities.Scheduler.Utils.MDTScheduler>(ui, "_mdtScheduler");
+                Until(() => calendar.Storage.Appointments.Count == 6);
+                // Friday 12 Jan 2024 + 1: the weekend, then Monday 15 Jan (a USD holiday)
+                Assert.Equal(new DateTime(2024, 1, 16), calendar.GetTplusX(new DateTime(2024, 1, 12), 1, "USD", "CNY"));
+                Assert.Equal(new DateTime(2024, 1, 15), calendar.GetTplusX(new DateTime(2024, 1, 12), 1, "EUR", "CNY"));
+                // Friday 29 Dec 2023 + 3: Monday 1 Jan, a CNY holiday
+                Assert.Equal(new DateTime(2024, 1, 2), calendar.GetTplusX(new DateTime(2023, 12, 29), 3, "EUR", "CNY"));
             }
         }
 
