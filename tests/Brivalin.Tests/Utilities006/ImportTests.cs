@@ -29,6 +29,14 @@ namespace Brivalin.Tests.Utilities006
             Assert.Equal(7.1375m, Convert.ToDecimal(row["yearavg"]));
         }
 
+        [Fact]
+        public void A_sheet_without_the_template_columns_is_refused()
+        {
+            TestHost.Start();
+            DataSet sheet = Sheet(new[] { "货币对", "第一季度" }, new object[] { "2024年", "" });
+            Assert.False(new ImportGuideRateHdl().GetColumns(sheet));
+        }
+
         static DataSet Sheet(string[] columns, params object[][] rows)
         {
             DataTable table = new DataTable("Sheet1$");
