@@ -1,4 +1,4 @@
-// Stand-in for the Ats server's risk services (005): the event blotter web service and the batch jobs
+// Stand-in for the Ats server's risk services (005): the event blotter web service, the batch jobs and the position pushes
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,11 +17,12 @@ namespace Ats.Server
 {
     public static partial class RkServices
     {
-        /// <summary>Runs when Ats loads: the batch services get their jobs, the web services are served.</summary>
+        /// <summary>Runs when Ats loads: the batch services get their jobs, the web services are served, positions are pushed.</summary>
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void Start()
         {
             RkBatchJobs.Register();
+            Ats.Pingo.RiskManager.Position.PositionMonitorServer.Start();
             ServersHelper.Register("IEventService", "selectCashFlowEventBlotter", a => CashFlowEvents(MsgHelper.Deserialize<Dictionary<string, string>>(a[0])));
         }
 

@@ -11,5 +11,12 @@ namespace Ats.Model.Position
         public decimal currentOpenPosition { get; set; }
         public string id { get; set; }
         public decimal minDiffOpenPosition { get; set; }
+        public string name { get; set; }
+        public string folder { get; set; }
+        public string positionType { get; set; }
+        public string ccyPair { get; set; }
+        public string positionCcy { get; set; }
+        public string warnTime { get; set; }
+        public string isWarning { get; set; }
     }
 }

@@ -9,6 +9,9 @@ namespace Ats.Pingo.RiskManager.LimitMonitor.CollateralLimit
     /// Limits are rows of table CollateralLimit (one per ID and CounterParty, with their Location);
     /// the deals using them rows of CollateralLimitDetail (LimitId = the limit's ID, CounterParty, User).
     /// Every record carries ACTION: "I" on a full load, "U" for a changed limit pushed, "D" for a removed one.
+    /// Credit-control limits are a user's (field USER1, with USERMODE; no counterparty): their pushes go
+    /// apart from the counterparty limits' (the credit-limit monitor skips messages carrying USER1, the
+    /// credit-control monitor reads only those).
     /// </summary>
     public static partial class CollateralLimitMonitorServer
     {
@@ -16,16 +19,17 @@ namespace Ats.Pingo.RiskManager.LimitMonitor.CollateralLimit
 
         static CollateralLimitMonitorServer()
         {
-            PingoFeed.Watch(Limits, new[] { "ID", "CounterParty", "Location" }, (changed, removed) =>
+            PingoFeed.Watch(Limits, new[] { "ID", "CounterParty", "Location", "User1" }, (changed, removed) =>
             {
-                foreach (var g in changed.Select(r => Mark(r, "U")).Concat(removed.Select(r => Mark(r, "D"))).GroupBy(r => PingoFeed.Text(r, "Location")))
-                    PingoFeed.Publish("ATS." + g.Key + ".RM.COLLATERALLIMIT", PingoFeed.Message(Limits, g));
+                foreach (var g in changed.Select(r => Mark(r, "U")).Concat(removed.Select(r => Mark(r, "D"))).GroupBy(r => new { Location = PingoFeed.Text(r, "Location"), User = PingoFeed.Text(r, "User1") != "" }))
+                    PingoFeed.Publish("ATS." + g.Key.Location + ".RM.COLLATERALLIMIT", PingoFeed.Message(Limits, g));
             });
         }
 
         static System.Collections.Generic.Dictionary<string, object> Mark(System.Collections.Generic.Dictionary<string, object> row, string action)
         {
             row["action"] = action;
+            if (PingoFeed.Text(row, "User1") == "") row.Remove("user1");
             return row;
         }
 

@@ -174,6 +174,7 @@ namespace DevExpress.XtraGrid.Views.Base
         readonly Dictionary<(int, GridColumn), string> columnErrors = new Dictionary<(int, GridColumn), string>();
         PropertyDescriptorCollection props;
         int focusedHandle = GridControl.InvalidRowHandle;
+        object newRow; // the row AddNewRow made: kept apart (handle NewItemRowHandle) until committed
         GridColumn focusedColumn;
         bool raisingFocus;
         protected bool dataDirty = true;
@@ -230,6 +231,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var newList = GridControl?.ResolvedList;
             if (replaced) { props = null; unbound.Clear(); columnErrors.Clear(); }
+            CancelNewRow();
             list = newList;
             if (list != null && Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
             dataDirty = true;
@@ -275,6 +277,7 @@ namespace DevExpress.XtraGrid.Views.Base
             BuildOrder();
             if (oldCount != order.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
             int target = focusedHandle;
+            if (target == GridControl.NewItemRowHandle && newRow != null) return;
             if (order.Count == 0) target = GridControl.InvalidRowHandle;
             else if (replaced || target < 0 && !IsGroupRow(target) || target >= order.Count) target = replaced || target < 0 ? FirstHandle() : order.Count - 1;
             SetFocusedRowCore(target, replaced && target >= 0 && target == focusedHandle);
@@ -284,7 +287,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             order = new List<int>();
             if (list == null) return;
-            for (int i = 0; i < list.Count; i++) order.Add(i);
+            for (int i = 0; i < list.Count; i++) if (newRow == null || !ReferenceEquals(list[i], newRow)) order.Add(i);
             var keys = SortColumns();
             if (keys.Count == 0) return;
             var cache = new Dictionary<(int, GridColumn), object>();
@@ -320,7 +323,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public int GetFocusedDataSourceRowIndex() => GetDataSourceRowIndex(FocusedRowHandle);
         public int GetVisibleIndex(int rowHandle) => rowHandle;
         public int GetVisibleRowHandle(int visibleIndex) => visibleIndex;
-        public virtual object GetRow(int rowHandle) => IsDataRow(rowHandle) ? list[order[rowHandle]] : null;
+        public virtual object GetRow(int rowHandle) => IsDataRow(rowHandle) ? list[order[rowHandle]] : IsNewItemRow(rowHandle) ? newRow : null;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row ?? GetRow(rowHandle) as DataRow;
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
@@ -333,7 +336,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (CustomUnboundColumnData != null) { var e = new CustomColumnDataEventArgs(col, listIndex, row, null, true); CustomUnboundColumnData(this, e); return e.Value; }
             return unbound.TryGetValue((listIndex, col), out var v) ? v : null;
         }
-        public object GetRowCellValue(int rowHandle, GridColumn column) => IsDataRow(rowHandle) ? GetListValue(order[rowHandle], column) : IsGroupRow(rowHandle) ? GetGroupRowValue(rowHandle, column) : null;
+        public object GetRowCellValue(int rowHandle, GridColumn column) => IsDataRow(rowHandle) ? GetListValue(order[rowHandle], column) : IsGroupRow(rowHandle) ? GetGroupRowValue(rowHandle, column)
+            : IsNewItemRow(rowHandle) && newRow != null && column != null ? Prop(newRow, column.FieldName)?.GetValue(newRow) : null;
         public object GetRowCellValue(int rowHandle, string fieldName) => GetRowCellValue(rowHandle, ColumnFor(fieldName));
         internal GridColumn ColumnFor(string fieldName) => Columns[fieldName] ?? new GridColumn { FieldName = fieldName };
         public virtual object GetGroupRowValue(int rowHandle, GridColumn column) => null;
@@ -364,9 +368,9 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
-            if (!IsDataRow(rowHandle) || column == null) return;
-            int li = order[rowHandle];
-            var row = list[li];
+            if (!IsDataRow(rowHandle) && !(IsNewItemRow(rowHandle) && newRow != null) || column == null) return;
+            int li = IsDataRow(rowHandle) ? order[rowHandle] : -1;
+            var row = li >= 0 ? list[li] : newRow;
             var pd = Prop(row, column.FieldName);
             if (pd != null)
             {
@@ -407,7 +411,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public int FocusedRowHandle
         {
             get { EnsureData(); return focusedHandle; }
-            set { EnsureData(); if (IsValidRowHandle(value) || value == GridControl.InvalidRowHandle) SetFocusedRowCore(value, false); }
+            set
+            {
+                EnsureData();
+                if (newRow != null && value != GridControl.NewItemRowHandle && focusedHandle == GridControl.NewItemRowHandle && !UpdateCurrentRow()) return;
+                if (IsValidRowHandle(value) || value == GridControl.InvalidRowHandle || IsNewItemRow(value) && newRow != null) SetFocusedRowCore(value, false);
+            }
         }
         internal void SetFocusedRowCore(int handle, bool forceEvent)
         {
@@ -465,34 +474,61 @@ namespace DevExpress.XtraGrid.Views.Base
             OnDataChanged();
         }
         public void DeleteSelectedRows() { foreach (var h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h); }
+        /// <summary>
+        /// A new row, focused under NewItemRowHandle and kept out of the rows (and, for a plain list, out of
+        /// the list) until UpdateCurrentRow or a focus move commits it; a new data source drops it.
+        /// </summary>
         public virtual void AddNewRow()
         {
             if (list == null || list.IsReadOnly || list.IsFixedSize) return;
-            if (list is IBindingList bl && bl.AllowNew) { bl.AddNew(); (list as ICancelAddNew)?.EndNew(list.Count - 1); }
+            if (newRow != null && !UpdateCurrentRow()) return;
+            if (list is IBindingList bl && bl.AllowNew) newRow = bl.AddNew();
             else
             {
                 var t = ListBindingHelper.GetListItemType(list);
                 if (t == null || t.IsAbstract || t.GetConstructor(Type.EmptyTypes) == null) return;
-                list.Add(Activator.CreateInstance(t));
+                newRow = Activator.CreateInstance(t);
             }
             OnDataChanged();
-            int h = GetRowHandle(list.Count - 1);
-            FocusedRowHandle = h;
-            InitNewRow?.Invoke(this, new InitNewRowEventArgs(h));
+            SetFocusedRowCore(GridControl.NewItemRowHandle, false);
+            InitNewRow?.Invoke(this, new InitNewRowEventArgs(GridControl.NewItemRowHandle));
         }
         public bool UpdateCurrentRow()
         {
             if (!PostEditor()) return false;
-            if (ValidateRow == null || !IsDataRow(FocusedRowHandle)) return true;
+            if (ValidateRow == null || !IsDataRow(FocusedRowHandle) && !(IsNewItemRow(FocusedRowHandle) && newRow != null)) return CommitNewRow();
             var e = new ValidateRowEventArgs(FocusedRowHandle, GetFocusedRow());
             ValidateRow(this, e);
-            return e.Valid;
+            return e.Valid && CommitNewRow();
+        }
+        /// <summary>The new row joins the rows and keeps the focus under its handle there.</summary>
+        bool CommitNewRow()
+        {
+            if (newRow == null || FocusedRowHandle != GridControl.NewItemRowHandle) return true;
+            var row = newRow;
+            newRow = null;
+            if (list is ICancelAddNew can && list.Contains(row)) can.EndNew(list.IndexOf(row));
+            else if (!list.Contains(row)) list.Add(row);
+            OnDataChanged();
+            int i = list.IndexOf(row);
+            int h = GetRowHandle(i >= 0 ? i : list.Count - 1);
+            SetFocusedRowCore(h, false);
+            RowUpdated?.Invoke(this, new RowEventArgs(h));
+            return true;
+        }
+        void CancelNewRow()
+        {
+            if (newRow == null) return;
+            var row = newRow;
+            newRow = null;
+            if (list is ICancelAddNew can && list.Contains(row)) can.CancelNew(list.IndexOf(row));
+            if (focusedHandle == GridControl.NewItemRowHandle) focusedHandle = GridControl.InvalidRowHandle;
         }
 
         public object EditingValue { get => ActiveEditor?.EditValue; set { if (ActiveEditor != null) ActiveEditor.EditValue = value; } }
         public bool IsEditing => ActiveEditor != null || GridControl?.IsNativeEditing == true;
         public override void ShowEditor() { GridControl?.ShowEditorAt(FocusedRowHandle, FocusedColumn); }
-        public void CancelUpdateCurrentRow() { HideEditor(); }
+        public void CancelUpdateCurrentRow() { HideEditor(); if (FocusedRowHandle == GridControl.NewItemRowHandle) { CancelNewRow(); dataDirty = true; EnsureData(); } }
         internal bool RaiseShowingEditor() { var e = new CancelEventArgs(); ShowingEditor?.Invoke(this, e); return !e.Cancel; }
         internal void RaiseShownEditor() { ShownEditor?.Invoke(this, EventArgs.Empty); }
         internal void RaiseHiddenEditor() { HiddenEditor?.Invoke(this, EventArgs.Empty); }
