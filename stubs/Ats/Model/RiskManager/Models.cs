@@ -70,7 +70,7 @@ namespace Ats.Model.RiskManager
         public decimal? Cashflowloc { get; set; }
         public string Ccy1pv01 { get; set; }
         public string Ccy2pv01 { get; set; }
-        public string ContractId { get; set; }
+        public decimal? ContractId { get; set; }
         public string Counterparty { get; set; }
         public string CurrencyLiq { get; set; }
         public string DealId { get; set; }
