@@ -10,18 +10,17 @@ namespace Ats.Server
 {
     public partial class HrMiddleReportDALServer : DALServer<HrMiddleReport>, IHrMiddleReportDALServer
     {
-        /// <summary>Stores the parameters: each one replaces the parameter of the same Name and Type (rows of HrMiddleParameter).</summary>
+        /// <summary>Stores the parameters: those of each Name in the batch replace every stored one of that Name (rows of HrMiddleParameter; a name may hold several, e.g. SIMULATION_RATIO).</summary>
         public AtsMsg<HrMiddleParameter> InsertBatchHrMiddleParameter(List<HrMiddleParameter> list)
         {
             return Run(() =>
             {
                 lock (Store.SyncRoot)
                 {
+                    foreach (var name in (list ?? new List<HrMiddleParameter>()).Select(p => p.Name).Distinct())
+                        Store.Delete("HrMiddleParameter", new Condition().AndCondition("Name", name), typeof(HrMiddleParameter));
                     foreach (var p in list ?? new List<HrMiddleParameter>())
-                    {
-                        Store.Delete("HrMiddleParameter", new Condition().AndCondition("Name", p.Name).AndCondition("Type", p.Type), typeof(HrMiddleParameter));
                         Store.Insert("HrMiddleParameter", p);
-                    }
                 }
                 return Ok(list == null ? null : list.LastOrDefault(), (list == null ? 0 : list.Count) + " parameter(s) saved");
             });

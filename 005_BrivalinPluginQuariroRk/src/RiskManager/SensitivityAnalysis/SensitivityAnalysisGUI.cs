@@ -504,7 +504,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.SensitivityAnalysis
             if (InvokeRequired)
             {
                 Ats.Foundation.Utils.SimpleStrs handle = setCustomerDel;
-                Invoke(handle, str);
+                Invoke(handle, new object[] { str });
 
             }
             else

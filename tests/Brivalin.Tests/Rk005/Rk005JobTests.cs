@@ -1,0 +1,109 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Ats.Model.Position;
+using Ats.Model.RiskManager;
+using Ats.Server;
+using Brivalin.Plugin.Quariro.Rk.MiddleManage;
+using Brivalin.Plugin.Quariro.Rk.Monitor.CreditControl;
+using Brivalin.Plugin.Quariro.Rk.Monitor.Position;
+using Brivalin.Plugin.Quariro.Rk.RiskManager.ForecastRate;
+using Brivalin.Plugin.Quariro.Rk.RiskManager.OverallPosition;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using Condition = Ats.Foundation.Condition.Condition;
+using Row = System.Collections.Generic.Dictionary<string, object>;
+
+namespace Brivalin.Tests.Rk005
+{
+    /// <summary>005's screens, created and shown as the shell does, on the server stand-in's rows.</summary>
+    public class Rk005JobTests
+    {
+        [Fact]
+        public void Credit_control_shows_the_users_limits_and_their_pushed_changes()
+        {
+            Brivalin.Frame.Handler.AppFormHandler.MainForm = new Form(); // the shell's window, which the monitor follows
+            var ui = TestHost.Get<CreditControlGUI>("CreditControlGUI");
+            using (TestHost.Show(ui))
+            {
+                var grid = Ui.Find<GridControl>(ui, "gridControl1");
+                Ui.Until(() => grid.DataSource is DataTable t && t.Rows.Count == 2);
+                var table = (DataTable)grid.DataSource;
+                Assert.Equal(new[] { "admin", "trader1" }, table.Rows.Cast<DataRow>().Select(r => (string)r["User"]).OrderBy(u => u));
+                Store.Instance.UpdateRows("CollateralLimit", new Row { { "PrincipalAmount", "800000" } }, new Condition().AndCondition("ID", "201"));
+                Ui.Until(() => (double)table.Rows.Find(new object[] { "201", "" })["PrincipalAmount"] == 800000);
+                Assert.Equal(800000d, table.Rows.Find(new object[] { "201", "" })["PrincipalAmount"]);
+            }
+        }
+
+        [Fact]
+        public void Position_monitor_shows_the_positions_and_their_pushed_changes()
+        {
+            var ui = TestHost.Get<PositionMonitorGUI>("PositionMonitorGUI");
+            using (TestHost.Show(ui))
+            {
+                var grid = Ui.Find<GridControl>(ui, "gridControl1");
+                Ui.Until(() => grid.DataSource is List<PositionMonitorEntity> l && l.Count == 2);
+                var first = ((List<PositionMonitorEntity>)grid.DataSource).Single(p => p.id == "1");
+                Assert.Equal(new[] { "美元兑人民币即期", "FX01", "USDCNY", "USD", "Y" }, new[] { first.name, first.folder, first.ccyPair, first.positionCcy, first.isWarning });
+                Store.Instance.UpdateRows("PositionMonitorEntity", new Row { { "currentOpenPosition", "1500000" } }, new Condition().AndCondition("id", "1"));
+                Ui.Until(() => ((List<PositionMonitorEntity>)grid.DataSource).Single(p => p.id == "1").currentOpenPosition == 1500000m);
+                Assert.Equal(1500000m, ((List<PositionMonitorEntity>)grid.DataSource).Single(p => p.id == "1").currentOpenPosition);
+            }
+        }
+
+        [Fact]
+        public void A_forecast_rate_added_in_the_grid_is_stored()
+        {
+            var ui = TestHost.Get<ForecastRateGUI>("ForecastRateGUI");
+            using (TestHost.Show(ui))
+            {
+                var grid = Ui.Find<GridControl>(ui, "gridControl1");
+                var view = (GridView)grid.MainView;
+                Ui.Until(() => view.RowCount == 2 && Ui.Find<SimpleButton>(ui, "sbAdd").Enabled);
+                Ui.Find<SimpleButton>(ui, "sbAdd").PerformClick();
+                Assert.Equal(3, view.RowCount);
+                view.FocusedRowHandle = 2;
+                view.SetRowCellValue(2, "Pair", "USDKRW");
+                view.SetRowCellValue(2, "OneMonth", 1.5m);
+                TestHost.Answering(DialogResult.OK, () => Ui.Find<SimpleButton>(ui, "sbUpdate").PerformClick());
+                var stored = Store.Instance.RowsOf("Forecastrate", new Condition().AndCondition("Pair", "USDKRW")).Single();
+                Assert.Equal("1.5", Ats.Pingo.PingoFeed.Text(stored, "OneMonth"));
+            }
+        }
+
+        [Fact]
+        public void Position_details_show_the_rows_of_the_stored_report()
+        {
+            var ui = TestHost.Get<showDetials>("showDetials");
+            using (ui)
+            {
+                ui.Show();
+                var grid = Ui.Find<GridControl>(ui, "gridControl1");
+                Ui.Until(() => grid.DataSource is List<DataPosition> l && l.Count == 2);
+                Assert.Equal(new[] { "5001", "5002" }, ((List<DataPosition>)grid.DataSource).Select(d => d.DealId).OrderBy(d => d));
+            }
+        }
+
+        [Fact]
+        public void Middle_office_limit_and_ratios_are_saved()
+        {
+            var form = TestHost.Get<SetParamForm>("SetParamForm");
+            using (form)
+            {
+                form.Show();
+                Ui.Find<Control>(form, "maxinput").Text = "8,000,000";
+                Ui.Find<SimpleButton>(form, "addBtn").PerformClick();
+                Ui.Find<Control>(form, "te1").Text = "12.5";
+                var boxes = TestHost.Answering(DialogResult.OK, () => Ui.Find<SimpleButton>(form, "saveBtn").PerformClick());
+                Assert.Contains(boxes, b => b.Contains("修改成功"));
+            }
+            var stored = Store.Instance.RowsOf("HrMiddleParameter", null);
+            Assert.Equal("8000000", Ats.Pingo.PingoFeed.Text(stored.Single(r => Ats.Pingo.PingoFeed.Text(r, "Name") == "LIMIT_AMOUNT"), "Value"));
+            Assert.Equal(new[] { "0.05", "0.125" }, stored.Where(r => Ats.Pingo.PingoFeed.Text(r, "Name") == "SIMULATION_RATIO").Select(r => Ats.Pingo.PingoFeed.Text(r, "Value")).OrderBy(v => v));
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Diagnostics;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Brivalin.Tests.Rk005
+{
+    /// <summary>What a user does on 005's screens: find a control by name, wait for the screen's own threads.</summary>
+    static class Ui
+    {
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true)[0];
+        }
+
+        public static void Until(Func<bool> done, int ms = 30000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(20); }
+        }
+    }
+}
