@@ -316,7 +316,18 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ScenarioAnalysis
             if (log != null && log.LogType == "F")
             {
                 ExecTimer(false);
-                ThreadPool.QueueUserWorkItem(o => InitReports());
+                ThreadPool.QueueUserWorkItem(o =>
+                {
+                    try
+                    {
+                        InitReports();
+                    }
+                    catch (Exception ex)
+                    {
+                        // the screen may be closed meanwhile
+                        LogHelper.Error(ex);
+                    }
+                });
             }
         }
 
@@ -342,7 +353,18 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ScenarioAnalysis
             if (WebServicesHelper.CheckResult(msg.Header, false) && msg.Body != null && msg.Body.Count > 0 && "E".Equals(msg.Body[0].Controlstatus))
             {
                 ExecTimer(false);
-                ThreadPool.QueueUserWorkItem(o => InitReports());
+                ThreadPool.QueueUserWorkItem(o =>
+                {
+                    try
+                    {
+                        InitReports();
+                    }
+                    catch (Exception ex)
+                    {
+                        // the screen may be closed meanwhile
+                        LogHelper.Error(ex);
+                    }
+                });
             }
         }
         #endregion

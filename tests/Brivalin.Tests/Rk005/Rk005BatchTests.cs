@@ -1,0 +1,133 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Ats.Pingo;
+using Ats.Server;
+using Brivalin.Plugin.Quariro.Rk.FixingProgress;
+using Brivalin.Plugin.Quariro.Rk.RiskManager.ScenarioAnalysis;
+using Brivalin.Plugin.Quariro.Rk.RiskManager.SensitivityAnalysis;
+using Brivalin.Plugin.Quariro.Rk.RiskManager.Var;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using Xunit;
+using Condition = Ats.Foundation.Condition.Condition;
+
+namespace Brivalin.Tests.Rk005
+{
+    /// <summary>005's screens that run a manual batch: the job's rows are in the store when its dialog closes.</summary>
+    public class Rk005BatchTests
+    {
+        static void Click(Control screen, string barItem)
+        {
+            ((BarItem)screen.GetType().GetField(barItem, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen)).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs act answering every box Yes until done; for a screen that polls its batch (timer _RefreshSearch),
+        /// then waits for the poll's end, answering No to the screen's offer to reload. Then until no box is open.
+        /// A box is answered on its own thread (the screens show some from their workers).
+        /// </summary>
+        static void Run(Action act, Func<bool> done, Control polling = null)
+        {
+            var answer = DialogResult.Yes;
+            var timer = new Timer { Interval = 50 };
+            var boxes = new System.Collections.Generic.HashSet<Form>();
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    boxes.Add(f);
+                    var a = answer;
+                    if (f.InvokeRequired) f.BeginInvoke((MethodInvoker)(() => f.DialogResult = a)); else f.DialogResult = a;
+                }
+            };
+            timer.Start();
+            try
+            {
+                act();
+                Ui.Until(done);
+                answer = DialogResult.No;
+                if (polling != null)
+                {
+                    var poll = (Timer)polling.GetType().GetField("_RefreshSearch", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(polling);
+                    Ui.Until(() => poll.Enabled, 5000);
+                    Ui.Until(() => !poll.Enabled);
+                }
+                Ui.Until(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible));
+            }
+            finally
+            {
+                timer.Dispose();
+                // boxes a worker thread showed are never disposed by it; left to the finalizer they fail at unload
+                foreach (Form f in boxes.Where(f => f.InvokeRequired)) f.Dispose();
+            }
+        }
+
+        static int Reports(string type)
+        {
+            return Store.Instance.RowsOf("Varposreport", new Condition().AndCondition("ReportType", type)).Count;
+        }
+
+        [Fact]
+        public void Fixing_takes_the_checked_rate_of_the_fixing_date()
+        {
+            var ui = TestHost.Get<FixingRateProcessUI>("FixingRateProcessUI");
+            using (TestHost.Show(ui))
+            {
+                Ui.Find<DateEdit>(ui, "dateEdit_FixDate").DateTime = new DateTime(2024, 1, 2);
+                Ui.Find<DateEdit>(ui, "dateEdit_DealDateStart").DateTime = new DateTime(2023, 10, 1);
+                Run(() => Ui.Find<SimpleButton>(ui, "Btn_Search").PerformClick(), () => ((DevExpress.XtraGrid.Views.Base.ColumnView)Ui.Find<DevExpress.XtraGrid.GridControl>(ui, "gridControl2").MainView).RowCount == 2);
+                Run(() => Ui.Find<SimpleButton>(ui, "btn_Excute").PerformClick(), () => Ui.Find<LabelControl>(ui, "lb_LastExeTime").Text.StartsWith(DateTime.Now.ToString("yyyy-MM-dd")));
+                var events = Store.Instance.RowsOf("CashFlowEvent", null);
+                Assert.Equal("5.59", PingoFeed.Text(events.Single(r => PingoFeed.Text(r, "DEAL_ID") == "7002"), "FIXED_RATE"));
+                Assert.Equal("", PingoFeed.Text(events.Single(r => PingoFeed.Text(r, "DEAL_ID") == "7001"), "FIXED"));
+            }
+        }
+
+        [Fact]
+        public void Scenario_run_revalues_every_deal_under_every_scenario()
+        {
+            // created as the shell does, not shown: the screen's window leaves undisposed parts that fail at unload under Mono
+            var ui = TestHost.Get<ScenarioAnalysisGUI>("ScenarioAnalysisGUI");
+            using (ui)
+            {
+                Run(() => Click(ui, "barButtonItem1"), () => Store.Instance.RowsOf("SCEN_ANAL", null).Count == 6);
+                var report = Store.Instance.RowsOf("Varposreport", new Condition().AndCondition("ReportType", "S")).Max(r => PingoFeed.Number(r, "ReportId"));
+                var moved = Store.Instance.RowsOf("SCEN_ANAL", new Condition().AndCondition("ReportId", report.ToString()).AndCondition("ScenarioShortname", "CNY_UP").AndCondition("DealId", "5001")).Single();
+                Assert.Equal(-40000m, PingoFeed.Number(moved, "Npv")); // -50000 + 2% of a 500000 delta
+            }
+        }
+
+        [Fact]
+        public void Sensitivity_report_saves_the_set_and_steps_through_its_range()
+        {
+            // through the services the shell wires into the screen, as its generate button calls them (the screen
+            // itself, once loaded, leaves undisposed parts that fail at unload under Mono)
+            var ui = TestHost.Get<SensitivityAnalysisGUI>("SensitivityAnalysisGUI");
+            using (ui)
+            {
+                var set = ui.ISensitivityAnalysisBLLService.SelectMultipossensitivityByShortName("Spot Ladder");
+                set.Variable1Max = 3;
+                Assert.True(ui.ISensitivityAnalysisBLLService.Update_Multipossensitivity(set));
+                var request = new Ats.Model.Admin.ManualServiceBatchRequest { PARAMETER = "Spot Ladder;admin", SERVICENAME = "MARSensitivityTask", UPDATEDATE = DateTime.Now.ToString("yyyy-MM-dd") };
+                Assert.Equal("0000", ui.IManualServiceBatchDALServer.ReqServiceBatch(request).Header.Code);
+                Ui.Until(() => Reports("E") == 2 && Store.Instance.RowsOf("SENS_ANAL", null).Count == 15);
+                Assert.Equal(3m, PingoFeed.Number(Store.Instance.RowsOf("Multipossensitivity", null).Single(), "Variable1Max"));
+                Assert.Equal(15, Store.Instance.RowsOf("SENS_ANAL", null).Count); // -2 .. 3 by 1, two deals, and the stored 3
+            }
+        }
+
+        [Fact]
+        public void Var_execution_writes_a_report_from_the_rate_history()
+        {
+            var ui = TestHost.Get<VarGUI>("VarGUI");
+            using (TestHost.Show(ui))
+            {
+                Run(() => Click(ui, "barButtonItem1"), () => Reports("V") == 2, ui);
+                Assert.Equal(2, Reports("V"));
+                Assert.True(Store.Instance.RowsOf("VarposOverviewView", null).Count > 3);
+            }
+        }
+    }
+}
