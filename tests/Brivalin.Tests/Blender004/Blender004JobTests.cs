@@ -1,0 +1,105 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Ats.Model.Blender;
+using Ats.Pingo;
+using Ats.Server;
+using Brivalin.Quariro.Plugin.Blender.Monitor.FeedStatus;
+using Brivalin.Quariro.Plugin.Blender.SetUp.Group.FeedProcess;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using Condition = Ats.Foundation.Condition.Condition;
+
+namespace Brivalin.Tests.Blender004
+{
+    /// <summary>004's group setup pages and feed status service, created as the shell wires them, on the stand-in's rows.</summary>
+    public class Blender004JobTests
+    {
+        static void Until(System.Func<bool> done, int ms = 30000)
+        {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(20); }
+        }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control k in c.Controls) { yield return k; foreach (Control d in All(k)) yield return d; }
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static Ats.Foundation.Utils.BidirectionalMapping<string, string> Methods(Process process, string param)
+        {
+            var map = new Ats.Foundation.Utils.BidirectionalMapping<string, string>();
+            foreach (var item in process.IGroupBLLService.GetStmCdParvalTblByParam(param)) map.Add(item.Parval, item.ParmNm);
+            return map;
+        }
+
+        [Fact]
+        public void Weighted_average_weights_of_a_scene_are_saved()
+        {
+            var process = TestHost.Get<Process>("Process");
+            process.SceneID = "1";
+            using (TestHost.Show(process))
+            {
+                // as the feed processing page does once the control is shown: the blend methods, then the scene
+                process.TypeSpot = Methods(process, "SpotOfrIntegMtdcd");
+                process.TypeForward = Methods(process, "FwdOfrIntegMtdcd");
+                process.InitType();
+                process.Init("EUR/USD", "1", "101");
+                var save = Field<BarItem>(process, "btSave");
+                Until(() => save.Enabled);
+                All(process).OfType<CheckEdit>().Single(c => c.Properties.Caption == "weighted average").Checked = true;
+                var grid = (GridControl)All(process).Single(c => c.Name == "gridControl2");
+                Until(() => grid.DataSource is DataTable t && t.Rows.Count == 2);
+                var view = (GridView)grid.MainView;
+                view.SetRowCellValue(0, "OfrBldWtagCeft", "60");
+                view.SetRowCellValue(1, "OfrBldWtagCeft", "40");
+                TestHost.Answering(DialogResult.OK, () =>
+                {
+                    save.PerformClick();
+                    Until(() => !save.Enabled);
+                    Until(() => save.Enabled);
+                });
+            }
+            var weights = Store.Instance.RowsOf("OfrBldWgtPrmtbl", new Condition().AndCondition("ScnId", "1"));
+            Assert.Equal(new[] { 0.4m, 0.6m }, weights.Select(w => PingoFeed.Number(w, "OfrBldWtagCeft")).OrderBy(w => w));
+            Assert.Equal("4", PingoFeed.Text(Store.Instance.RowsOf("OfrBldAlgrCfgTbl", new Condition().AndCondition("ScnId", "1")).Single(), "SpotOfrIntegMtdcd"));
+        }
+
+        [Fact]
+        public void Feed_status_rows_are_read_updated_and_pushed_to_a_subscriber()
+        {
+            var service = TestHost.Get<IFeedStatusMonitorBLLService>("IFeedStatusMonitorBLLService");
+            Assert.Equal(new[] { 1m, 2m }, service.GetDtsrStTblByParams().Select(s => s.DtsrSn).OrderBy(s => s));
+            var pushed = new List<string>();
+            System.Action<com.adaptiveMQ2.message.Message> take = m => { lock (pushed) pushed.Add(((com.adaptiveMQ2.message.MessageRecord)m.MessageBody).getString(3)); };
+            com.adaptiveMQ2.LocalBus.Subscribe("BFS.TEST", take);
+            try
+            {
+                service.SubScribe("BFS", "BFS.TEST");
+                Until(() => { lock (pushed) return pushed.Count == 1; });
+                Assert.True(service.Update_DtsrStTbl(new DtsrStTbl { OfrGrpgId = "101", DtsrSn = 2 }));
+                Until(() => { lock (pushed) return pushed.Count == 2; });
+                service.UnSubScribe("BFS", new[] { "BFS.TEST" });
+                Assert.True(service.Update_DtsrStTbl(new DtsrStTbl { OfrGrpgId = "101", DtsrSn = 1 }));
+                com.adaptiveMQ2.LocalBus.Flush();
+                lock (pushed) Assert.Equal(2, pushed.Count);
+                Assert.Contains("DTSRSN", pushed[0].ToUpperInvariant());
+            }
+            finally
+            {
+                com.adaptiveMQ2.LocalBus.Unsubscribe("BFS.TEST", take);
+            }
+        }
+    }
+}
