@@ -59,8 +59,10 @@ namespace Brivalin.Tests.Blender004
                 var save = Field<BarItem>(process, "btSave");
                 Until(() => save.Enabled);
                 All(process).OfType<CheckEdit>().Single(c => c.Properties.Caption == "weighted average").Checked = true;
+                Until(() => !save.Enabled, 3000);
+                Until(() => save.Enabled && !Field<bool>(process, "focuse")); // the weights of the method are loaded
                 var grid = (GridControl)All(process).Single(c => c.Name == "gridControl2");
-                Until(() => grid.DataSource is DataTable t && t.Rows.Count == 2);
+                Assert.Equal(2, ((DataTable)grid.DataSource).Rows.Count);
                 var view = (GridView)grid.MainView;
                 view.SetRowCellValue(0, "OfrBldWtagCeft", "60");
                 view.SetRowCellValue(1, "OfrBldWtagCeft", "40");
@@ -74,6 +76,31 @@ namespace Brivalin.Tests.Blender004
             var weights = Store.Instance.RowsOf("OfrBldWgtPrmtbl", new Condition().AndCondition("ScnId", "1"));
             Assert.Equal(new[] { 0.4m, 0.6m }, weights.Select(w => PingoFeed.Number(w, "OfrBldWtagCeft")).OrderBy(w => w));
             Assert.Equal("4", PingoFeed.Text(Store.Instance.RowsOf("OfrBldAlgrCfgTbl", new Condition().AndCondition("ScnId", "1")).Single(), "SpotOfrIntegMtdcd"));
+        }
+
+        [Fact]
+        public void Spot_spreads_of_a_published_scene_are_saved()
+        {
+            var spot = TestHost.Get<Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition.SpotControl>("SpotControl");
+            spot.GroupId = "101";
+            using (TestHost.Show(spot))
+            {
+                spot.Init("EUR/USD", "6", "101");
+                var save = Field<BarItem>(spot, "btSave");
+                Until(() => save.Enabled);
+                ((ComboBoxEdit)All(spot).Single(c => c.Name == "cbBidAsk")).SelectedIndex = 0;
+                ((ComboBoxEdit)All(spot).Single(c => c.Name == "cbRound")).SelectedIndex = 0;
+                foreach (var v in new[] { new[] { "spTrigger", "5" }, new[] { "spMin", "1" }, new[] { "tEMove", "10" }, new[] { "tEMaxTime", "1000" }, new[] { "tEStaleTime", "2000" }, new[] { "spBid1", "2" }, new[] { "spAsk1", "3" } })
+                    All(spot).Single(c => c.Name == v[0]).Text = v[1];
+                TestHost.Answering(DialogResult.OK, () =>
+                {
+                    save.PerformClick();
+                    Until(() => !save.Enabled, 3000);
+                    Until(() => save.Enabled);
+                });
+            }
+            var spread = Store.Instance.RowsOf("SpotOfrPntdifSetTbl", new Condition().AndCondition("ScnId", "6")).First();
+            Assert.Equal("EUR/USD", PingoFeed.Text(spread, "CcypairEngshtnm"));
         }
 
         [Fact]
