@@ -104,6 +104,37 @@ namespace Brivalin.Tests.Blender004
         }
 
         [Fact]
+        public void Direct_calculation_of_a_published_pair_is_saved_and_another_pair_refused()
+        {
+            var calc = TestHost.Get<Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition.Calculation>("Calculation");
+            calc.GroupId = "101";
+            using (TestHost.Show(calc))
+            {
+                calc.Reload();
+                calc.Init("EUR/USD", "6", "101");
+                var save = Field<BarItem>(calc, "btSave");
+                Until(() => save.Enabled);
+                ((CheckEdit)All(calc).Single(c => c.Name == "ckDirect")).Checked = true;
+                var symbol = All(calc).Single(c => c.Name == "cbSymbol");
+                System.Func<string, List<string>> saveAs = pair =>
+                {
+                    symbol.Text = pair;
+                    return TestHost.Answering(DialogResult.OK, () =>
+                    {
+                        save.PerformClick();
+                        Until(() => !save.Enabled, 3000);
+                        Until(() => save.Enabled);
+                    });
+                };
+                Assert.NotEmpty(saveAs("USD/JPY"));
+                Assert.Equal("", PingoFeed.Text(Store.Instance.RowsOf("OfrAcrsClcSetTbl", new Condition().AndCondition("ScnId", "6")).Single(), "Ccypair1Engshtnm"));
+                saveAs("EUR/USD");
+            }
+            var stored = Store.Instance.RowsOf("OfrAcrsClcSetTbl", new Condition().AndCondition("ScnId", "6")).Single();
+            Assert.Equal(new[] { "EUR/USD", "01" }, new[] { PingoFeed.Text(stored, "Ccypair1Engshtnm"), PingoFeed.Text(stored, "SpotPrcAcqMtdcd") });
+        }
+
+        [Fact]
         public void Feed_status_rows_are_read_updated_and_pushed_to_a_subscriber()
         {
             var service = TestHost.Get<IFeedStatusMonitorBLLService>("IFeedStatusMonitorBLLService");
