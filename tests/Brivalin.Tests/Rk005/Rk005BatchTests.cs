@@ -86,6 +86,21 @@ namespace Brivalin.Tests.Rk005
         }
 
         [Fact]
+        public void Ndf_fixing_takes_the_pair_quote_of_the_fixing_date()
+        {
+            var ui = TestHost.Get<Brivalin.Plugin.Quariro.Rk.NdfFixing.FixingRateProcessUI>("NdfFixingRateProcessUI");
+            using (TestHost.Show(ui))
+            {
+                Ui.Until(() => ((DevExpress.XtraGrid.Views.Base.ColumnView)Ui.Find<DevExpress.XtraGrid.GridControl>(ui, "gridControlSpotQuotes").MainView).RowCount == 1);
+                Ui.Find<DateEdit>(ui, "dateEdit_FixDate").DateTime = new DateTime(2024, 1, 2);
+                Ui.Find<DateEdit>(ui, "dateEdit_DealDateStart").DateTime = new DateTime(2023, 9, 1);
+                Run(() => Ui.Find<SimpleButton>(ui, "btn_Excute").PerformClick(), () => Ui.Find<LabelControl>(ui, "lb_LastExeTime").Text.StartsWith(DateTime.Now.ToString("yyyy-MM-dd")));
+            }
+            var ndf = Store.Instance.RowsOf("CashFlowEvent", new Condition().AndCondition("DEAL_ID", "7003")).Single();
+            Assert.Equal(1298.5m, PingoFeed.Number(ndf, "FIXED_RATE"));
+        }
+
+        [Fact]
         public void Scenario_run_revalues_every_deal_under_every_scenario()
         {
             // created as the shell does, not shown: the screen's window leaves undisposed parts that fail at unload under Mono
