@@ -134,6 +134,41 @@ namespace Brivalin.Tests.Rk005
         }
 
         [Fact]
+        public void Var_configuration_saved_from_its_dialog_becomes_the_current_one()
+        {
+            var ui = TestHost.Get<VarGUI>("VarGUI");
+            using (TestHost.Show(ui))
+            {
+                bool filled = false;
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        if (!(f is VarConfig)) { f.DialogResult = DialogResult.OK; continue; }
+                        if (filled) continue;
+                        filled = true;
+                        var levels = new[] { "99", "97", "95", "90" };
+                        for (int i = 0; i < 4; i++) Ui.Find<Control>(f, "txlevel" + (i + 1)).Text = levels[i];
+                        Click(f, "barButtonItem1");
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    Click(ui, "barButtonItem2");
+                }
+                finally
+                {
+                    timer.Dispose();
+                }
+            }
+            var current = Store.Instance.RowsOf("Varposconfig", new Condition().AndCondition("Iscurrent", "Y")).Single();
+            Assert.Equal("99|97|95|90", PingoFeed.Text(current, "VarConfidencelevel"));
+            Assert.Equal(2, Store.Instance.RowsOf("Varposconfig", null).Count);
+        }
+
+        [Fact]
         public void Var_execution_writes_a_report_from_the_rate_history()
         {
             var ui = TestHost.Get<VarGUI>("VarGUI");

@@ -330,7 +330,8 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
                             // successful insert. They receive the object that was sent for saving.
                             ConfigChanged?.Invoke(input);
                             MsgBox.InfoMsgBox("Info",new string[] { "Update Success!", "更新成功!" });
-                            Close();
+                            // the save runs on a worker thread; the window is closed on its own
+                            Invoke(new Action(Close));
                         }
                         else
                         {
