@@ -115,6 +115,41 @@ namespace Brivalin.Tests.Rk005
         }
 
         [Fact]
+        public void A_scenario_added_in_the_manager_is_stored()
+        {
+            var ui = TestHost.Get<ScenarioAnalysisGUI>("ScenarioAnalysisGUI");
+            using (ui)
+            {
+                bool saved = false;
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        if (!(f is SenarioManagerUI)) { f.DialogResult = DialogResult.OK; continue; }
+                        if (Store.Instance.RowsOf("Multiposscenario", new Condition().AndCondition("Shortname", "CNY_DOWN")).Count > 0) { f.DialogResult = DialogResult.Cancel; continue; }
+                        if (saved) continue;
+                        saved = true;
+                        Ui.Find<TextEdit>(f, "teShortName").Text = "CNY_DOWN";
+                        Ui.Find<TextEdit>(f, "teName").Text = "人民币升值";
+                        Click(f, "barSave");
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    Click(ui, "barButtonItem2");
+                }
+                finally
+                {
+                    timer.Dispose();
+                }
+            }
+            var stored = Store.Instance.RowsOf("Multiposscenario", new Condition().AndCondition("Shortname", "CNY_DOWN")).Single();
+            Assert.Equal("人民币升值", PingoFeed.Text(stored, "Name"));
+        }
+
+        [Fact]
         public void Sensitivity_report_saves_the_set_and_steps_through_its_range()
         {
             // through the services the shell wires into the screen, as its generate button calls them (the screen

@@ -269,7 +269,18 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ScenarioAnalysis
             manager.ShowDialog();
             if (manager.changeConfig)
             {
-                ThreadPool.QueueUserWorkItem(o => InitFilters());
+                ThreadPool.QueueUserWorkItem(o =>
+                {
+                    try
+                    {
+                        InitFilters();
+                    }
+                    catch (Exception ex)
+                    {
+                        // the screen may be closed meanwhile
+                        LogHelper.Error(ex);
+                    }
+                });
             }
         }
 
