@@ -269,7 +269,18 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ScenarioAnalysis
             manager.ShowDialog();
             if (manager.changeConfig)
             {
-                ThreadPool.QueueUserWorkItem(o => InitFilters());
+                ThreadPool.QueueUserWorkItem(o =>
+                {
+                    try
+                    {
+                        InitFilters();
+                    }
+                    catch (Exception ex)
+                    {
+                        // the screen may be closed meanwhile
+                        LogHelper.Error(ex);
+                    }
+                });
             }
         }
 
@@ -316,7 +327,18 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ScenarioAnalysis
             if (log != null && log.LogType == "F")
             {
                 ExecTimer(false);
-                ThreadPool.QueueUserWorkItem(o => InitReports());
+                ThreadPool.QueueUserWorkItem(o =>
+                {
+                    try
+                    {
+                        InitReports();
+                    }
+                    catch (Exception ex)
+                    {
+                        // the screen may be closed meanwhile
+                        LogHelper.Error(ex);
+                    }
+                });
             }
         }
 
@@ -342,7 +364,18 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ScenarioAnalysis
             if (WebServicesHelper.CheckResult(msg.Header, false) && msg.Body != null && msg.Body.Count > 0 && "E".Equals(msg.Body[0].Controlstatus))
             {
                 ExecTimer(false);
-                ThreadPool.QueueUserWorkItem(o => InitReports());
+                ThreadPool.QueueUserWorkItem(o =>
+                {
+                    try
+                    {
+                        InitReports();
+                    }
+                    catch (Exception ex)
+                    {
+                        // the screen may be closed meanwhile
+                        LogHelper.Error(ex);
+                    }
+                });
             }
         }
         #endregion
