@@ -1,20 +1,53 @@
-// Stand-in for the Ats bilateral order servers: order topic subscriptions and quote status requests
+// Stand-in for the Ats bilateral order servers: order topic subscriptions, quote status requests and the RFQ orders between takers and dealers
+using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 using Ats.DAL.Interface.BilateralOrderSvr;
 using Ats.Foundation.Condition;
 using Ats.Foundation.Message;
+using Ats.Model.DalreTor;
 using Ats.Model.MO.Message;
+using Ats.Model.YG;
+using com.adaptiveMQ2.message;
+
+namespace Ats.DAL.Interface.BilateralOrderSvr
+{
+    public partial interface IBilateralOrderSvrDALServer
+    {
+        /// <summary>An order (any product's inquiry or limit order) sent to the server; the reply's body is the order as the server took it.</summary>
+        AtsMsg<object> SendOrder(object order);
+    }
+}
 
 namespace Ats.Server
 {
     /// <summary>
     /// Holds the order topics a client subscribed (unsubscribing with no topic drops them all); a quote
     /// status request is kept as the QuoteStatusReport row of its QuoteReqID and answered with it.
+    /// SendOrder does the server's part of an RFQ on a copy of the order (as it would arrive over the wire) and
+    /// pushes that copy, as field 0 of a MessageRecord, on every subscribed order topic (takers and dealers alike):
+    /// Submit/New gives the request its Gid and trade date and hands it to the dealers; Pickup, Price (holding QuoteSeconds unless
+    /// it says how long), Hold and the others pass between the sides; Reject, Withdraw (pushed as Withdrawn) and Close end it; Accept or Complete
+    /// completes the deal (Action Complete, ExecInst 36), storing it as a YgPositiondetailView and an FXDealLog row
+    /// built from the order by field name; Cancelled ends a stored limit order (its YgLimitorderView rows get
+    /// ExecInst 40). An action on a request that has ended is refused with "0107|No MemDealObject".
     /// </summary>
     public partial class BilateralOrderSvrDALServer : DALServer<QuoteStatusReport>, IBilateralOrderSvrDALServer
     {
+        /// <summary>The field of the pushed MessageRecord that carries the order.</summary>
+        public const int OrderField = 0;
+
+        /// <summary>How long a dealer's price holds when the dealer gives no time (seconds).</summary>
+        public const int QuoteSeconds = 30;
+
         readonly HashSet<string> topics = new HashSet<string>();
+        /// <summary>The requests still open (by Gid): not yet rejected, withdrawn, closed or dealt.</summary>
+        readonly HashSet<string> open = new HashSet<string>();
+        static long sequence;
 
         /// <summary>The topics subscribed so far.</summary>
         public string[] Topics { get { lock (topics) return topics.ToArray(); } }
@@ -46,6 +79,210 @@ namespace Ats.Server
                     return Ok(Store.Select<QuoteStatusReport>("QuoteStatusReport", c).First());
                 }
             });
+        }
+
+        public AtsMsg<object> SendOrder(object order)
+        {
+            return Run(() =>
+            {
+                if (order == null) return Fail<object>("no order");
+                object o = Copy(order);
+                string action = Convert.ToString(Get(o, "Action"));
+                string gid = Get(o, "Gid") as string;
+                DateTime now = DateTime.Now;
+                lock (open)
+                {
+                    switch (action)
+                    {
+                        case "Submit":
+                        case "New":
+                            if (string.IsNullOrEmpty(gid))
+                            {
+                                gid = now.ToString("yyyyMMddHHmmss") + (System.Threading.Interlocked.Increment(ref sequence) % 100000).ToString("00000");
+                                Set(o, "Gid", gid);
+                            }
+                            Set(o, "TradeDate", now.ToString("yyyyMMdd"));
+                            Set(o, "TransactTime", now.ToString("HH:mm:ss"));
+                            open.Add(gid);
+                            break;
+                        case "Cancelled":
+                            CancelLimitOrder(o, gid, now);
+                            break;
+                        case "Pickup":
+                        case "Price":
+                        case "Hold":
+                        case "Confirm":
+                        case "Accept":
+                        case "Complete":
+                        case "Reject":
+                        case "Withdraw":
+                        case "Close":
+                            if (string.IsNullOrEmpty(gid) || !open.Contains(gid)) return Fail<object>("0107|No MemDealObject");
+                            if (action == "Accept" || action == "Complete")
+                            {
+                                Set(o, "Action", "Complete");
+                                Set(o, "ExecInst", "36");
+                                Set(o, "TradeDate", now.ToString("yyyyMMdd"));
+                                Set(o, "TradeTime", now.ToString("HH:mm:ss"));
+                                Set(o, "TransactTime", now.ToString("HH:mm:ss"));
+                                StoreDeal(o, now);
+                                open.Remove(gid);
+                            }
+                            else if (action == "Withdraw")
+                            {
+                                Set(o, "Action", "Withdrawn");
+                                open.Remove(gid);
+                            }
+                            else if (action == "Reject" || action == "Close")
+                            {
+                                open.Remove(gid);
+                            }
+                            else if (action == "Price" && Convert.ToInt32(Get(o, "TimeOut")) <= 0)
+                            {
+                                // a price holds for the taker 30 seconds (the ticket's countdown)
+                                Set(o, "TimeOut", QuoteSeconds);
+                            }
+                            break;
+                    }
+                }
+                Set(o, "UpdateTime", now.ToString("HH:mm:ss"));
+                Push(o);
+                return Ok(o, action);
+            });
+        }
+
+        /// <summary>Pushes an order on every subscribed order topic.</summary>
+        void Push(object order)
+        {
+            foreach (string topic in Topics)
+            {
+                var body = new MessageRecord();
+                body.set(OrderField, Copy(order));
+                com.adaptiveMQ2.LocalBus.Publish(new com.adaptiveMQ2.message.Message(topic, body));
+            }
+        }
+
+        /// <summary>A limit order's cancel: its stored rows (by Execid = Gid) and the order get ExecInst 40.</summary>
+        void CancelLimitOrder(object order, string gid, DateTime now)
+        {
+            if (string.IsNullOrEmpty(gid)) throw new InvalidOperationException("0107|No MemDealObject");
+            var c = new Condition { TableName = "YgLimitorderView" };
+            c.AndCondition("Execid", gid, ConditionOperator.Equal);
+            lock (Store.SyncRoot)
+            {
+                var rows = Store.Select<YgLimitorderView>("YgLimitorderView", c);
+                if (rows.Count == 0) throw new InvalidOperationException("0107|No MemDealObject");
+                foreach (var row in rows)
+                {
+                    Set(row, "Execinst", "40");
+                    Set(row, "Lastmodifydate", now.ToString("yyyyMMdd HH:mm:ss"));
+                    Store.Update("YgLimitorderView", row, c);
+                }
+            }
+            Set(order, "ExecInst", "40");
+            Set(order, "LastModifyDate", now.ToString("yyyyMMdd HH:mm:ss"));
+        }
+
+        /// <summary>
+        /// The completed deal as the position (YgPositiondetailView) and deal-log (FXDealLog) rows: each field is taken by
+        /// name, ignoring case and underscores, from the deal the order converts to (ConvertTo), the order, then its first
+        /// side (NoSides[0]); a few fields have the order's other names (Execid: Gid, Lastqty: OrderQty/Amount1 ...).
+        /// </summary>
+        void StoreDeal(object order, DateTime now)
+        {
+            MethodInfo convert = order.GetType().GetMethod("ConvertTo", Type.EmptyTypes);
+            object deal = convert == null ? null : convert.Invoke(order, null);
+            IList sides = Get(order, "NoSides") as IList;
+            object[] sources = new[] { deal, order, sides != null && sides.Count > 0 ? sides[0] : null }.Where(s => s != null).Distinct().ToArray();
+
+            var view = Row<YgPositiondetailView>(sources);
+            view.Execinst = "36";
+            view.Tradedate = now.ToString("yyyyMMdd");
+            view.Tradetime = now.ToString("HH:mm:ss");
+            view.Transacttime = now.ToString("yyyyMMdd-HH:mm:ss");
+            Store.Insert("YgPositiondetailView", view);
+
+            var log = Row<FXDealLog>(sources);
+            log.EXECINST = "36";
+            log.TRADEDATE = view.Tradedate;
+            log.TRADETIME = view.Tradetime;
+            Store.Insert("FXDealLog", log);
+        }
+
+        static readonly Dictionary<string, string[]> otherNames = new Dictionary<string, string[]>
+        {
+            { "execid", new[] { "ExecID", "Gid" } },
+            { "side", new[] { "SideType", "Side" } },
+            { "lastqty", new[] { "LastQty", "OrderQty", "Amount1", "NearAmount1" } },
+            { "calculatedccylastqty", new[] { "CalculatedCcyLastQty", "OrderQty2", "Amount2", "NearAmount2" } },
+            { "remaininglastqty", new[] { "LastQty", "OrderQty", "Amount1" } },
+            { "remainingcallastqty", new[] { "CalculatedCcyLastQty", "OrderQty2", "Amount2" } },
+            { "lastpx", new[] { "LastPx", "Price" } },
+            { "settldate", new[] { "SettlDate", "ValueDate", "NearDate" } },
+            { "maturitymonthyear", new[] { "MaturityMonthYear", "ValueDateTenor", "NearDateTenor" } },
+        };
+
+        static T Row<T>(object[] sources) where T : new()
+        {
+            var row = new T();
+            foreach (var p in Store.Props(typeof(T)).Where(x => x.CanWrite))
+            {
+                string key = Store.Key(p.Name);
+                string[] names;
+                if (!otherNames.TryGetValue(key, out names)) names = new[] { p.Name };
+                foreach (object source in sources)
+                {
+                    object v = names.Select(n => Store.Prop(source.GetType(), n)).Where(sp => sp != null && sp.CanRead)
+                        .Select(sp => sp.GetValue(source, null)).FirstOrDefault(x => x != null && !(x is string && (string)x == "") && !IsZero(x));
+                    if (v == null) continue;
+                    // a side given as a number: 1 is the client buying ("B"), else selling ("A")
+                    if (key == "side" && p.PropertyType == typeof(string) && v is int) v = (int)v == 1 ? "B" : "A";
+                    try
+                    {
+                        p.SetValue(row, Store.ConvertTo(v, p.PropertyType), null);
+                        break;
+                    }
+                    catch (Exception) { }
+                }
+            }
+            return row;
+        }
+
+        static bool IsZero(object v)
+        {
+            return (v is decimal && (decimal)v == 0m) || (v is int && (int)v == 0);
+        }
+
+        /// <summary>A deep copy of a serializable order (as the wire would carry it); an order that isn't serializable is passed as it is.</summary>
+        static object Copy(object order)
+        {
+            if (order == null || !order.GetType().IsSerializable) return order;
+            try
+            {
+                using (var ms = new MemoryStream())
+                {
+                    var f = new BinaryFormatter();
+                    f.Serialize(ms, order);
+                    ms.Position = 0;
+                    return f.Deserialize(ms);
+                }
+            }
+            catch (Exception)
+            {
+                return order;
+            }
+        }
+
+        static object Get(object o, string name)
+        {
+            PropertyInfo p = o == null ? null : Store.Prop(o.GetType(), name);
+            return p == null || !p.CanRead ? null : p.GetValue(o, null);
+        }
+
+        static void Set(object o, string name, object value)
+        {
+            PropertyInfo p = o == null ? null : Store.Prop(o.GetType(), name);
+            if (p != null && p.CanWrite) p.SetValue(o, Store.ConvertTo(value, p.PropertyType), null);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Seqence
         private const string sequenceFormat = "{0:0000}{1:00}{2:00}{3:00}{4:00}{5:00}";
 		private long _count = 0;
 		private int _number = 5;
-		private string _numberFormat = "";
+		private string _numberFormat = "{6:00000}";
         #endregion
 
         #region Properties
@@ -61,14 +61,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.Seqence
 			DateTime dt = DateTime.Now;
 
 			// The counter is global and never resets, so it keeps IDs within the same second
-			// distinct. _count is read again after the increment, not taken from Increment's
-			// return value.
-			Interlocked.Increment( ref _count );
+			// distinct.
+			long count = Interlocked.Increment( ref _count );
 
-			// _numberFormat stays empty until Number is set, and then the counter is left out of
-			// the ID.
+			// The counter is padded to Number digits (5 until Number is set).
 			return String.Format( sequenceFormat + _numberFormat,
-				dt.Year, dt.Month, dt.Day, dt.Hour, dt.Minute, dt.Second, _count );
+				dt.Year, dt.Month, dt.Day, dt.Hour, dt.Minute, dt.Second, count );
         }
         #endregion
 

@@ -1,6 +1,7 @@
 using Brivalin.Common;
 using Brivalin.YG.Plugin.Trading.FX.ComControl;
 using Brivalin.DalreTor.Plugin.Trading.Order;
+using Brivalin.DalreTor.Plugin.Trading.Order.Handler;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using DevExpress.LookAndFeel;
@@ -165,6 +166,21 @@ namespace Brivalin.Plugin.Quariro.Trading.Incoming
         }
 
         public MakerForm MakerForm { get; set; }
+
+        private InquiryOrderHandler inquiryOrderHandler;
+
+        /// <summary>
+        /// The handler lists new deals here and sends this form's pick-ups.
+        /// </summary>
+        public InquiryOrderHandler InquiryOrderHandler
+        {
+            get { return inquiryOrderHandler; }
+            set
+            {
+                inquiryOrderHandler = value;
+                if (value != null) value.RegisterIncoming(this);
+            }
+        }
 
         public void OnPickup(IInquiryOrder inquiryOrder)
         {

@@ -48,7 +48,50 @@ namespace Brivalin.DalreTor.Plugin.Trading.DealLog.FX
 
         private DalreTorFXDeal changeToFX(IOrder order)
         {
-            var tradeInfo = new DalreTorFXDeal();
+            IInquiryOrder inquiryOrder = (IInquiryOrder)order;
+            // 能自行转换为成交的询价单(YG 即期/远期/掉期)用其转换结果
+            var tradeInfo = inquiryOrder.ConvertTo() as DalreTorFXDeal;
+            if (tradeInfo != null)
+            {
+                return tradeInfo;
+            }
+            tradeInfo = new DalreTorFXDeal();
+            tradeInfo.Gid = inquiryOrder.Gid;
+            tradeInfo.ExecID = inquiryOrder.Gid;
+            tradeInfo.SubmitId = inquiryOrder.SubmitId;
+            tradeInfo.Action = inquiryOrder.Action;
+            tradeInfo.SecurityType = inquiryOrder.SecurityType;
+            tradeInfo.Symbol = inquiryOrder.Symbol;
+            tradeInfo.TradeDate = inquiryOrder.TradeDate;
+            tradeInfo.TradeTime = inquiryOrder.TransactTime;
+            tradeInfo.TransactTime = inquiryOrder.TransactTime;
+            tradeInfo.ExecInst = inquiryOrder.ExecInst;
+            tradeInfo.TakerID = inquiryOrder.TakerID;
+            tradeInfo.MakerID = inquiryOrder.MakerID;
+            tradeInfo.TakerAccount = inquiryOrder.TakerAccount;
+            tradeInfo.Account = inquiryOrder.TakerAccount;
+            tradeInfo.TypeOfEvent = inquiryOrder.TypeOfEvent;
+            tradeInfo.FatherExecId = inquiryOrder.FatherExecId;
+            tradeInfo.Side = inquiryOrder.Side;
+            tradeInfo.SideType = inquiryOrder.Side == 1 ? "B" : "A";
+            decimal price;
+            if (decimal.TryParse(inquiryOrder.Price, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out price))
+            {
+                tradeInfo.LastPx = price;
+            }
+            // 远期: 金额与日期在第一腿
+            Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Model.FXFwdOrder fwdOrder = order as Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Model.FXFwdOrder;
+            if (fwdOrder != null && fwdOrder.NoSides != null && fwdOrder.NoSides.Count > 0)
+            {
+                Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Model.NoSideFwd noSide = fwdOrder.NoSides[0];
+                tradeInfo.Currency = noSide.Currency;
+                tradeInfo.Currency2 = noSide.Currency2;
+                tradeInfo.LastQty = noSide.OrderQty;
+                tradeInfo.CalculatedCcyLastQty = noSide.OrderQty2;
+                tradeInfo.SpotDate = noSide.SpotDate;
+                tradeInfo.SettlDate = noSide.SettlDate;
+                tradeInfo.MaturityMonthYear = noSide.MaturityMonthYear;
+            }
             return tradeInfo;
         }
 

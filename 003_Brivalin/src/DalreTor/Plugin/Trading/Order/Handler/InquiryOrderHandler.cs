@@ -1,4 +1,7 @@
 using System;
+using System.Collections;
+using System.Reflection;
+using Brivalin.Common;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Seqence;
 
@@ -7,7 +10,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Handler
     /// <summary>
     /// 询价指令处理: registers the taker and maker windows, sends what their buttons ask through IMsgHander,
     /// and hands each incoming inquiry order to the window it belongs to (takers by SubmitId, makers by Gid)
-    /// and to the incoming list.
+    /// and to the incoming list the dealer opened (RegisterIncoming). The window's own order takes the values of
+    /// the one that arrived first, so its panel reads the new state (prices, Gid, action) from the order it holds.
     /// </summary>
     public class InquiryOrderHandler : IOrderHandler
     {
@@ -21,7 +25,25 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Handler
 
         public IInquiryOrderManager IInquiryOrderManager { get; set; }
 
-        public IIncoming IIncoming { get; set; }
+        public IIncoming IIncoming { get; private set; }
+
+        /// <summary>The incoming list the dealer sees: it lists new requests and its pick-up is sent for the dealer.</summary>
+        public void RegisterIncoming(IIncoming incoming)
+        {
+            if (IIncoming != null)
+                IIncoming.PickupClicked -= incoming_PickupClicked;
+            IIncoming = incoming;
+            if (incoming != null)
+                incoming.PickupClicked += incoming_PickupClicked;
+        }
+
+        private CheckResult incoming_PickupClicked(object sender, IInquiryOrder order)
+        {
+            if (order == null) return new CheckResult { Code = "9999", Comment = "no order" };
+            order.MakerID = LocalEnv.UserInfo.UserName;
+            order.MakerGroup = LocalEnv.UserInfo.GroupName;
+            return Send(order, InquiryOrderAction.Pickup);
+        }
 
         #region IOrderHandler Members
 
@@ -40,17 +62,53 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Handler
 
             IInquiryTaker taker = IInquiryTakerManager == null || string.IsNullOrEmpty(inquiryOrder.SubmitId) ? null : IInquiryTakerManager.Get(inquiryOrder.SubmitId);
             if (taker != null)
-                ToTaker(taker, inquiryOrder);
+            {
+                CopyValues(taker.InquiryOrder, inquiryOrder);
+                ToTaker(taker, taker.InquiryOrder ?? inquiryOrder);
+            }
 
             IInquiryMaker maker = IInquiryMakerManager == null || string.IsNullOrEmpty(inquiryOrder.Gid) ? null : IInquiryMakerManager.Get(inquiryOrder.Gid);
             if (maker != null)
-                ToMaker(maker, inquiryOrder);
+            {
+                CopyValues(maker.InquiryOrder, inquiryOrder);
+                ToMaker(maker, maker.InquiryOrder ?? inquiryOrder);
+            }
 
             if (IIncoming != null)
                 ToIncoming(inquiryOrder);
         }
 
         #endregion
+
+        /// <summary>
+        /// Sets the public properties of target (an order of the same kind) to those of source; a list of the same
+        /// length has its items set one by one, so the window keeps its own objects.
+        /// </summary>
+        private static void CopyValues(object target, object source)
+        {
+            if (target == null || source == null || ReferenceEquals(target, source) || target.GetType() != source.GetType()) return;
+            foreach (PropertyInfo p in target.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (!p.CanRead || !p.CanWrite || p.GetIndexParameters().Length > 0) continue;
+                object value = p.GetValue(source, null);
+                IList targetList = p.GetValue(target, null) as IList;
+                IList sourceList = value as IList;
+                if (targetList != null && sourceList != null && targetList.Count == sourceList.Count && !(value is Array))
+                {
+                    for (int i = 0; i < targetList.Count; i++)
+                    {
+                        if (targetList[i] != null && sourceList[i] != null && !targetList[i].GetType().IsValueType && !(targetList[i] is string))
+                            CopyValues(targetList[i], sourceList[i]);
+                        else
+                            targetList[i] = sourceList[i];
+                    }
+                }
+                else
+                {
+                    p.SetValue(target, value, null);
+                }
+            }
+        }
 
         private void ToTaker(IInquiryTaker taker, IInquiryOrder inquiryOrder)
         {
@@ -142,6 +200,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Handler
 
         public void RegisterMaker(IInquiryMaker inquiryMaker)
         {
+            inquiryMaker.SendPriceClicked -= maker_SendPriceClicked;
+            inquiryMaker.AcceptClicked -= maker_AcceptClicked;
+            inquiryMaker.HoldClicked -= maker_HoldClicked;
+            inquiryMaker.WithdrawClicked -= maker_WithdrawClicked;
+            inquiryMaker.StopClicked -= maker_StopClicked;
             inquiryMaker.SendPriceClicked += maker_SendPriceClicked;
             inquiryMaker.AcceptClicked += maker_AcceptClicked;
             inquiryMaker.HoldClicked += maker_HoldClicked;

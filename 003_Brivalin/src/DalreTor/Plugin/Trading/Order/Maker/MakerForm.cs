@@ -2,25 +2,42 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Brivalin.Common.Core;
+using Brivalin.DalreTor.Plugin.Trading.Order.Handler;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 
 namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
 {
     /// <summary>
-    /// 响应窗口: one tab per inquiry order (by Gid), holding the maker panel whose SecurityType
-    /// is the order's. Closing hides the window so it can be reused.
+    /// 响应窗口: one tab per inquiry order (by Gid), holding a MakerPanel around the maker panel whose
+    /// SecurityType is the order's, registered with InquiryOrderHandler so its buttons reach the server and
+    /// the server's answers reach it. Closing unregisters the tabs and hides the window so it can be reused.
     /// </summary>
     public partial class MakerForm : DevExpress.XtraEditors.XtraForm
     {
         private Dictionary<string, DevExpress.XtraTab.XtraTabPage> dic = new Dictionary<string, DevExpress.XtraTab.XtraTabPage>();
         private DevExpress.XtraTab.XtraTabControl xtcMakerPanel = new DevExpress.XtraTab.XtraTabControl();
 
+        public InquiryOrderHandler InquiryOrderHandler { get; set; }
+
         public MakerForm()
         {
             xtcMakerPanel.Dock = DockStyle.Fill;
             this.Controls.Add(xtcMakerPanel);
             this.Text = "响应";
-            this.FormClosing += (s, e) => { e.Cancel = true; this.Hide(); };
+            this.Size = new System.Drawing.Size(900, 560);
+            this.FormClosing += (s, e) => { e.Cancel = true; Close(); };
+        }
+
+        /// <summary>Unregisters every tab's maker, clears the tabs and hides the window.</summary>
+        public new void Close()
+        {
+            foreach (DevExpress.XtraTab.XtraTabPage page in dic.Values)
+            {
+                InquiryOrderHandler.UnRegisterMaker(page.Controls[0] as IInquiryMaker);
+            }
+            dic.Clear();
+            xtcMakerPanel.TabPages.Clear();
+            this.Hide();
         }
 
         public void AddMakerPanel(IInquiryOrder inquiryOrder)
@@ -46,14 +63,16 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
                 }
                 page = new DevExpress.XtraTab.XtraTabPage();
                 page.Text = inquiryOrder.Gid;
-                Control control = (Control)panel;
-                control.Dock = DockStyle.Fill;
-                page.Controls.Add(control);
-                panel.ChangeTitle += str => { if (this.InvokeRequired) this.BeginInvoke(new MethodInvoker(() => page.Text = str)); else page.Text = str; };
+                MakerPanel maker = new MakerPanel(panel);
+                page.Controls.Add(maker);
+                maker.ChangeTitle += str => { if (this.InvokeRequired) this.BeginInvoke(new MethodInvoker(() => page.Text = str)); else page.Text = str; };
                 xtcMakerPanel.TabPages.Add(page);
                 dic[inquiryOrder.Gid] = page;
             }
-            ((IMakerPanel)page.Controls[0]).InquiryOrder = inquiryOrder;
+            MakerPanel inquiryMaker = (MakerPanel)page.Controls[0];
+            inquiryMaker.InquiryOrder = inquiryOrder;
+            InquiryOrderHandler.RegisterMaker(inquiryMaker);
+            inquiryMaker.OnPickup(inquiryOrder);
             xtcMakerPanel.SelectedTabPage = page;
             this.Show();
             this.Activate();

@@ -1,5 +1,7 @@
 using System;
+using Ats.DAL.Interface.BilateralOrderSvr;
 using Brivalin.Common;
+using Brivalin.Common.Core;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Seqence;
 using Brivalin.MQ;
@@ -9,11 +11,11 @@ using com.adaptiveMQ2.message;
 namespace Brivalin.DalreTor.Plugin.Trading.Order.MsgHandler
 {
     /// <summary>
-    /// 双边报价消息处理: sends orders on the session's order topic "YK.ORDER.&lt;SessionId&gt;" (the topic the
-    /// bilateral order server is subscribed to in ReflectionPlugin) and passes every order arriving on it to
-    /// IOrderHandler (the OrderHandlers chain).
+    /// 双边报价消息处理: sends orders to the bilateral order server and passes every order the server pushes
+    /// on the session's order topic "YK.ORDER.&lt;SessionId&gt;" (the topic ReflectionPlugin subscribes it to)
+    /// to IOrderHandler (the OrderHandlers chain). Load (run with the plug-in's base data) subscribes the topic.
     /// </summary>
-    public class BilateralMsgHandler : IMsgHander, IMessageProcessor
+    public class BilateralMsgHandler : IMsgHander, IMessageProcessor, IBaseData
     {
         /// <summary>订单在消息体中的字段</summary>
         public const int OrderField = 0;
@@ -21,6 +23,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.MsgHandler
         public IOrderHandler IOrderHandler { get; set; }
 
         public ISequence ISequence { get; set; }
+
+        public IBilateralOrderSvrDALServer IBilateralOrderSvrDALServer { get; set; }
 
         private string Topic
         {
@@ -30,6 +34,16 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.MsgHandler
         public void Initialize()
         {
             MQManager.GetInstance().SubScribe(Topic, this);
+        }
+
+        public void Load()
+        {
+            Initialize();
+        }
+
+        public void UnLoad()
+        {
+            MQManager.GetInstance().UnsubScribe(Topic, this);
         }
 
         public void OnOrder(IOrder order)
@@ -49,15 +63,20 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.MsgHandler
                     result.Comment = "no order";
                     return result;
                 }
-                // 后台生成全局Id: the first message of an order gets its Gid here.
-                if (string.IsNullOrEmpty(order.Gid) && ISequence != null)
-                    order.Gid = ISequence.GetId();
                 IInquiryOrder inquiryOrder = order as IInquiryOrder;
                 if (inquiryOrder != null)
                     inquiryOrder.UpdateTime = DateTime.Now.ToString("HH:mm:ss");
-                MessageRecord body = new MessageRecord();
-                body.set(OrderField, order);
-                com.adaptiveMQ2.LocalBus.Publish(new Message(Topic, body));
+                var msg = IBilateralOrderSvrDALServer.SendOrder(order);
+                if (!WebServicesHelper.CheckResult(msg.Header, false))
+                {
+                    result.Code = "9999";
+                    result.Comment = msg.Header.Message;
+                    return result;
+                }
+                // 后台生成全局Id: the reply of a new request carries the Gid the server gave it.
+                IOrder reply = msg.Body as IOrder;
+                if (string.IsNullOrEmpty(order.Gid) && reply != null)
+                    order.Gid = reply.Gid;
                 result.Code = "0000";
                 result.Comment = order.Gid;
             }

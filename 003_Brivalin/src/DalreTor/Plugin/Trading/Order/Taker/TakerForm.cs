@@ -30,9 +30,25 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
            
         }
 
+        /// <summary>
+        /// A new ticket the window opens with once shown (the shell's entry of a kind of ticket gives an
+        /// empty order of its kind).
+        /// </summary>
+        public IOrder NewOrder { get; set; }
+
         public void Initialize()
         {
             TakerPanelPool.Initialize();
+            if (NewOrder != null)
+            {
+                this.Shown += delegate
+                {
+                    AddTakerPanel(NewOrder);
+                    // a new ticket starts from the market price of its pair
+                    TakerPanel takerModel = this.xtcTakerPanel.SelectedTabPage == null ? null : this.xtcTakerPanel.SelectedTabPage.Controls[0] as TakerPanel;
+                    if (takerModel != null) takerModel.RefreshPrice();
+                };
+            }
         }
 
         /// <summary>
@@ -154,8 +170,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
                                     takerModel.TakerFromClose();
                     }
                        
-                    this.TakerPanelPool.freeTakerPanel(taker);
+                    // Unregistered while the taker still holds its order (freeing clears it).
                     InquiryOrderHandler.UnRegisterTaker(taker);
+                    this.TakerPanelPool.freeTakerPanel(taker);
                 }
                 dic.Clear();
                 this.xtcTakerPanel.TabPages.Clear();
@@ -217,9 +234,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
                         }
                         catch (Exception e)
                         {
-                            TakerPanelPool.freeTakerPanel(takerModel);
-                            InquiryOrderHandler.UnRegisterTaker(takerModel);
                             Brivalin.Common.LogHelper.Error("taker form exception:" + e);
+                            TakerPanelPool.freeTakerPanel(takerModel);
                             return;
                         }
                                                 
@@ -334,14 +350,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
             {
                 if (!string.IsNullOrEmpty(submitId) && dic.ContainsKey(submitId))
                 {
-                    // The taker goes back to the pool before the page is removed and is
-                    // unregistered last. Removing the final tab hides the whole form through
-                    // Close().
+                    // The taker is unregistered while it still holds its order, then goes back
+                    // to the pool (which clears it) before the page is removed. Removing the
+                    // final tab hides the whole form through Close().
                     IInquiryTaker taker = dic[submitId].Controls[0] as IInquiryTaker;
+                    InquiryOrderHandler.UnRegisterTaker(taker);
                     TakerPanelPool.freeTakerPanel(taker);       
                     this.xtcTakerPanel.TabPages.Remove(dic[submitId]);
                     dic.Remove(submitId);
-                    InquiryOrderHandler.UnRegisterTaker(taker);
                 }
                  this.xtcTakerPanel.Refresh();
                 // This also runs when submitId was unknown or empty, so an empty form hides

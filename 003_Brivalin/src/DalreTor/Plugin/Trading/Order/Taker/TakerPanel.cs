@@ -751,6 +751,17 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
             cbeTradeType.SelectedIndexChanged += cbeTradeType_SelectedIndexChanged;
         }
 
+        /// <summary>
+        /// Reloads the current panel's price (as a converted order gets it).
+        /// </summary>
+        public void RefreshPrice()
+        {
+            if (_currentTakerPanel != null)
+            {
+                _currentTakerPanel.RefreshPrice();
+            }
+        }
+
         private IInquiryOrder getInquiryOrder()
         {
             // Every outgoing order gets ExecInst "S" and the selected account. This changes the

@@ -7,6 +7,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
 {
     /// <summary>
     /// Pool of quote panels sized by Num; a panel with Status 0 is free and Status 1 is handed out.
+    /// Initialize fills the pool up to Num, so every ticket window sharing it keeps the size.
     /// </summary>
     public class TakerPanelPool
     {
@@ -16,7 +17,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
 
         public void Initialize()
         {
-            for (int i = 0; i < Num; i++)
+            for (int i = lt.Count; i < Num; i++)
             {
                 IInquiryTaker it = Brivalin.Common.Core.SpringHelper.GetObject<IInquiryTaker>("TakerPanel");
                 lt.Add(it);
