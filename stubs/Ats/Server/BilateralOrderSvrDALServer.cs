@@ -31,7 +31,7 @@ namespace Ats.Server
     /// SendOrder does the server's part of an RFQ on a copy of the order (as it would arrive over the wire) and
     /// pushes that copy, as field 0 of a MessageRecord, on every subscribed order topic (takers and dealers alike):
     /// Submit/New gives the request its Gid and trade date and hands it to the dealers; Pickup, Price (holding QuoteSeconds unless
-    /// it says how long), Hold and the others pass between the sides; Reject, Withdraw (pushed as Withdrawn) and Close end it; Accept or Complete
+    /// it says how long), Hold and the others pass between the sides; Reject, Withdraw and Close end it; Accept or Complete
     /// completes the deal (Action Complete, ExecInst 36), storing it as a YgPositiondetailView and an FXDealLog row
     /// built from the order by field name; Cancelled ends a stored limit order (its YgLimitorderView rows get
     /// ExecInst 40). An action on a request that has ended is refused with "0107|No MemDealObject".
@@ -128,12 +128,7 @@ namespace Ats.Server
                                 StoreDeal(o, now);
                                 open.Remove(gid);
                             }
-                            else if (action == "Withdraw")
-                            {
-                                Set(o, "Action", "Withdrawn");
-                                open.Remove(gid);
-                            }
-                            else if (action == "Reject" || action == "Close")
+                            else if (action == "Reject" || action == "Withdraw" || action == "Close")
                             {
                                 open.Remove(gid);
                             }

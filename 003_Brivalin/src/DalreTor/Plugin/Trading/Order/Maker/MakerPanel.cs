@@ -138,7 +138,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
 
         public void OnClose(IInquiryOrder inquiryOrder)
         {
-            end((inquiryOrder.Action == InquiryOrderAction.Withdrawn ? "询价方已撤回" : "已关闭") + " (ID:" + inquiryOrder.Gid + ")");
+            end((inquiryOrder.Action == InquiryOrderAction.Withdraw ? "询价方已撤回" : "已关闭") + " (ID:" + inquiryOrder.Gid + ")");
         }
 
         public void OnReject(IInquiryOrder inquiryOrder)
@@ -151,8 +151,16 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
             end("已成交 " + inquiryOrder.Price + " (ID:" + inquiryOrder.Gid + ")");
         }
 
+        /// <summary>Picked up (again, when the taker asks anew): the dealer can price it.</summary>
         public void OnPickup(IInquiryOrder inquiryOrder)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new Action<IInquiryOrder>(OnPickup), inquiryOrder);
+                return;
+            }
+            makerPanel.SetEnable(true);
+            btnLastest.Enabled = btnSendPrice.Enabled = btnAccept.Enabled = btnHold.Enabled = btnWithdraw.Enabled = btnStop.Enabled = true;
             setStatus("已拿起 (ID:" + inquiryOrder.Gid + ")");
         }
 
