@@ -100,6 +100,22 @@ namespace Brivalin.Tests.Rfq003
             return ((IList<IncomingPo>)Field(incoming, "lt")).Count;
         }
 
+        /// <summary>The dealer picks the listed request up and sends the maker panel's price.</summary>
+        private static MakerPanel PickUpAndPrice(IncomingForm incoming, TCSpotUI taker)
+        {
+            Click((Control)Field(incoming, "btnDeal"));
+            Until(() => Listed(incoming) == 0 && incoming.MakerForm.Visible, "picked up");
+            MakerPanel maker = All(incoming.MakerForm).OfType<MakerPanel>().Single(m => m.InquiryOrder.Gid == taker.InquiryOrder.Gid);
+            Click(Button(maker, "报价"));
+            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
+            return maker;
+        }
+
+        private static bool Ended(MakerPanel maker)
+        {
+            return !((Button)Field(maker, "btnSendPrice")).Enabled;
+        }
+
         [Fact]
         public void A_spot_request_is_listed_picked_up_priced_accepted_and_stored_as_the_deal()
         {
@@ -111,13 +127,8 @@ namespace Brivalin.Tests.Rfq003
             string gid = taker.InquiryOrder.Gid;
             Assert.False(string.IsNullOrEmpty(gid));
 
-            Click((Control)Field(incoming, "btnDeal"));
-            Until(() => Listed(incoming) == 0 && incoming.MakerForm.Visible, "picked up");
-            MakerPanel maker = All(incoming.MakerForm).OfType<MakerPanel>().Single();
+            MakerPanel maker = PickUpAndPrice(incoming, taker);
             Assert.Equal(gid, maker.InquiryOrder.Gid);
-
-            Click(Button(maker, "报价"));
-            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
             string price = maker.InquiryOrder.Price;
             Assert.False(string.IsNullOrEmpty(price));
 
@@ -136,7 +147,40 @@ namespace Brivalin.Tests.Rfq003
             logById.AndCondition("EXECID", gid, ConditionOperator.Equal);
             Assert.Single(Store.Instance.Select<FXDealLog>(logById));
             Until(() => SpringHelper.GetObject<CompleteOrderHandler>("CompleteOrderHandler").GetAllOrders().Any(d => d.ExecID == gid), "completed order handler");
-            Until(() => Field(maker, "btnSendPrice") is Button && !((Button)Field(maker, "btnSendPrice")).Enabled, "maker ended");
+            Until(() => Ended(maker), "maker ended");
+        }
+
+        [Fact]
+        public void An_empty_amount_is_refused_and_a_reject_or_a_withdraw_ends_the_request_on_both_sides()
+        {
+            IncomingForm incoming = Open<IncomingForm>("IncomingForm");
+            List<string> boxes;
+            TCSpotUI taker = Submit("", out boxes);
+            Assert.Contains(boxes, b => b.Contains("9518"));
+            Assert.Equal(InquiryOrderAction.Submit, Action(taker, "btn1"));
+
+            // the taker rejects the dealer's price
+            ((Control)Field(taker, "inputAmount1")).Text = "50000";
+            Click((Control)Field(taker, "btn1"));
+            Until(() => Listed(incoming) == 1, "listed");
+            MakerPanel maker = PickUpAndPrice(incoming, taker);
+            Click((Control)Field(taker, "btn2"));
+            Until(() => Ended(maker) && Action(taker, "btn1") == InquiryOrderAction.Submit, "rejected");
+            Assert.Equal(InquiryOrderAction.Close, Action(taker, "btn2"));
+
+            // asked again, then withdrawn before the dealer picks it up
+            Click((Control)Field(taker, "btn1"));
+            Until(() => Listed(incoming) == 1, "listed again");
+            Assert.Equal(InquiryOrderAction.Withdraw, Action(taker, "btn1"));
+            Click((Control)Field(taker, "btn1"));
+            Until(() => Listed(incoming) == 0 && Action(taker, "btn1") == InquiryOrderAction.Submit, "withdrawn");
+            Assert.Equal("9999", SpringHelper.GetObject<Brivalin.DalreTor.Plugin.Trading.Order.IMsgHander>("BilateralMsgHandler").SendOrder(WithAction(taker.InquiryOrder, InquiryOrderAction.Pickup)).Code);
+        }
+
+        private static IInquiryOrder WithAction(IInquiryOrder order, InquiryOrderAction action)
+        {
+            order.Action = action;
+            return order;
         }
     }
 }
