@@ -38,6 +38,10 @@ namespace Brivalin.Tests.Rfq003
 
         public void Dispose()
         {
+            // the windows closed as the user closes them (tickets and maker tabs unregistered), then the plug-in unloaded
+            foreach (TakerForm ticket in forms.OfType<TakerForm>()) ticket.Close();
+            foreach (MakerForm makers in Application.OpenForms.OfType<MakerForm>().ToList()) makers.Close();
+            com.adaptiveMQ2.LocalBus.Flush();
             foreach (IReflectionPlugin plugin in plugins) plugin.UnLoad();
             foreach (Form form in forms.Concat(Application.OpenForms.OfType<MakerForm>()).Distinct().ToList()) form.Dispose();
         }
@@ -107,7 +111,11 @@ namespace Brivalin.Tests.Rfq003
             Until(() => Listed(incoming) == 0 && incoming.MakerForm.Visible, "picked up");
             MakerPanel maker = All(incoming.MakerForm).OfType<MakerPanel>().Single(m => m.InquiryOrder.Gid == taker.InquiryOrder.Gid);
             Click(Button(maker, "报价"));
-            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
+            // the ticket has shown the price once its countdown runs
+            Control ticket = taker;
+            while (!(ticket is TakerPanel)) ticket = ticket.Parent;
+            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept && Action(taker, "btn2") == InquiryOrderAction.Reject
+                && ((System.Windows.Forms.Timer)Field(ticket, "timerTimeOut")).Enabled, "priced");
             return maker;
         }
 
@@ -165,8 +173,7 @@ namespace Brivalin.Tests.Rfq003
             Until(() => Listed(incoming) == 1, "listed");
             MakerPanel maker = PickUpAndPrice(incoming, taker);
             Click((Control)Field(taker, "btn2"));
-            Until(() => Ended(maker) && Action(taker, "btn1") == InquiryOrderAction.Submit, "rejected");
-            Assert.Equal(InquiryOrderAction.Close, Action(taker, "btn2"));
+            Until(() => Ended(maker) && Action(taker, "btn1") == InquiryOrderAction.Submit && Action(taker, "btn2") == InquiryOrderAction.Close, "rejected");
 
             // asked again, then withdrawn before the dealer picks it up
             Click((Control)Field(taker, "btn1"));

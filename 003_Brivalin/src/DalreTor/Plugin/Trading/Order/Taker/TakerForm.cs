@@ -172,6 +172,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
                        
                     // Unregistered while the taker still holds its order (freeing clears it).
                     InquiryOrderHandler.UnRegisterTaker(taker);
+                    DetachTakerPanel(taker);
                     this.TakerPanelPool.freeTakerPanel(taker);
                 }
                 dic.Clear();
@@ -268,6 +269,17 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
             }          
         }
 
+        /// <summary>
+        /// A pooled panel goes to other ticket windows later: it stops reporting to this one.
+        /// </summary>
+        private void DetachTakerPanel(IInquiryTaker takerModel)
+        {
+            takerModel.ChangeTitle -= takerPanel_ChangeTitle;
+            takerModel.NewMsgReceive -= takerPanel_NewMsgReceive;
+            takerModel.Close -= takerPanel_Close;
+            takerModel.TradeTypeChanged -= takerPanel_TradeTypeChanged;
+        }
+
         void takerPanel_TradeTypeChanged()
         {
             xtcTakerPanel_SelectedPageChanged(null,null);
@@ -355,6 +367,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
                     // final tab hides the whole form through Close().
                     IInquiryTaker taker = dic[submitId].Controls[0] as IInquiryTaker;
                     InquiryOrderHandler.UnRegisterTaker(taker);
+                    DetachTakerPanel(taker);
                     TakerPanelPool.freeTakerPanel(taker);       
                     this.xtcTakerPanel.TabPages.Remove(dic[submitId]);
                     dic.Remove(submitId);
