@@ -22,10 +22,10 @@ namespace Ats.Server
             return Run(() => End(s => s.SessionId == sessionId));
         }
 
-        /// <summary>Ends the sessions under the given members/institutions (Inf1 "code,..."), all of them when parents is null.</summary>
+        /// <summary>Ends the sessions under the given members/institutions (Inf1 "code|..."), all of them when parents is null.</summary>
         public AtsMsg<Dictionary<string, object>> ForceLogout2(string roleType, List<string> parents)
         {
-            return Run(() => End(s => parents == null || parents.Any(p => s.Inf1 != null && s.Inf1.StartsWith(p + ","))));
+            return Run(() => End(s => parents == null || parents.Any(p => s.Inf1 != null && s.Inf1.StartsWith(p + "|"))));
         }
 
         AtsMsg<Dictionary<string, object>> End(Func<Usersessioncontrol, bool> which)

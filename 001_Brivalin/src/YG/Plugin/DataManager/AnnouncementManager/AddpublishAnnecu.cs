@@ -288,6 +288,7 @@ namespace Brivalin.YG.Plugin.DataManager.AnnouncementManager
             YmAnnouncement model = new YmAnnouncement();
             // Stored as eight digits, year then month then day, with no separators.
             model.ExpiryDate = txExpirydate.DateTime.ToString("yyyyMMdd");
+            model.ExpiryDate2 = txExpirydate.DateTime.ToString("yyyy-MM-dd");
             model.Subject = txsuject.Text.Trim();
             model.Content = txcontent.Text.Trim();
             model.AnnouncementType = "M";
@@ -307,6 +308,7 @@ namespace Brivalin.YG.Plugin.DataManager.AnnouncementManager
             // Adds the tick offset held in LocalParams.ADD_ServerTimeTicks before formatting as
             // "yyyyMMdd HH:mm:ss".
             model.PublishTime = DateTime.Now.AddTicks(LocalParams.ADD_ServerTimeTicks).ToString("yyyyMMdd HH:mm:ss");
+            model.PublishTime2 = DateTime.ParseExact(model.PublishTime, "yyyyMMdd HH:mm:ss", null).ToString("yyyy-MM-dd HH:mm:ss");
             string receiverValue = "";
             // Checked terminals are mapped from caption to key through terminalMap.GetT1 and
             // joined with "|". For example, keys X and Y give "X|Y". If nothing is checked,

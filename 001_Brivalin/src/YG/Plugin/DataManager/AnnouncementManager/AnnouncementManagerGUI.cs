@@ -166,8 +166,9 @@ namespace Brivalin.YG.Plugin.DataManager.AnnouncementManager
             }
             else
             {
-                // The list is only cleared, so jigouu stays empty.
+                // The publisher types the search knows (see PublisherType); an empty box searches all.
                 jigouu.Properties.Items.Clear();
+                jigouu.Properties.Items.AddRange(new object[] { "交易中心", "经纪会员", "风险提示" });
             }
         }
 
@@ -194,13 +195,19 @@ namespace Brivalin.YG.Plugin.DataManager.AnnouncementManager
                 endDate = endDateTime.AddDays(1).ToString("yyyyMMdd 00:00:00");
             }
 
-            string isValid = "M";
+            string isValid = PublisherType();
             string strSubject = comSubject.Text.Trim();
             // A new search always starts at page 1. The pager is rebuilt afterwards through the
             // InitPage callback with the total row count.
             announcementDetail.search(startDate, endDate, isValid, _pageSize, 1, strSubject);
         }
 
+        //机构类型：与导出相同
+        private string PublisherType()
+        {
+            string ins = jigouu.Text.Trim();
+            return ins.Equals("交易中心") ? "E" : ins.Equals("经纪会员") ? "B" : ins.Equals("风险提示") ? "R" : "";
+        }
   
         private void announcementDetail_RefreshData()
         {
@@ -239,7 +246,7 @@ namespace Brivalin.YG.Plugin.DataManager.AnnouncementManager
             string ins = jigouu.Text.Trim();
             string isValid = "";
      
-                isValid = "M";
+                isValid = PublisherType();
          
 
             string strSubject = comSubject.Text.Trim();

@@ -352,10 +352,12 @@ namespace Brivalin.YG.Plugin.DataManager.DayOff
 
         /// <summary>
         /// Raises the end time to the start time whenever start passes it, so end is never earlier
-        /// than start in the editors.
+        /// than start in the editors. Nothing is compared while either time is empty.
         /// </summary>
         private void starttimeEd_EditValueChanged(object sender, EventArgs e)
         {
+            if (this.starttimeEd.EditValue == null || this.endtimeEd.EditValue == null)
+                return;
             TimeSpan starttime = DateTime.Parse((this.starttimeEd.EditValue).ToString(), CultureInfo.InvariantCulture).TimeOfDay;
             TimeSpan endtime = DateTime.Parse(this.endtimeEd.EditValue.ToString(), CultureInfo.InvariantCulture).TimeOfDay;
             if (starttime > endtime)

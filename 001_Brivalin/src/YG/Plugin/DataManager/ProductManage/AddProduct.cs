@@ -605,6 +605,10 @@ namespace  Brivalin.YG.Plugin.DataManager.ProductManage
 
             List<OfrGrpgTbl> ofrGrpgTblList = iYgSymbolBLLService.SelectOfrGrpgTbl();
 
+            BindTradingStyleMap();
+
+            BindSymbolGroupIDMap();
+
             BindResourceGroupCBE(ofrGrpgTblList);
 
             BindtermCBE(ygTermList);

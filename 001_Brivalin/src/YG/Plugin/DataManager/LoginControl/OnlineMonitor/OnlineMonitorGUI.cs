@@ -187,7 +187,7 @@ namespace Brivalin.YG.Plugin.DataManager.LoginControl.OnlineMonitor
             if (!string.IsNullOrEmpty(this.btSuper.Text.Trim()) && this.btSuper.Text.Trim() != "")
             {
                 List<string> account = new List<string>();
-                //这块逻辑不再作用。保留
+                //这块账户列表未用于查询。保留
                 if (this.btSuper.Text.Trim() == "IXRIDEX")
                 {
                    
@@ -206,9 +206,8 @@ namespace Brivalin.YG.Plugin.DataManager.LoginControl.OnlineMonitor
                     }
                 }
 
-                // The filter value is the chosen account plus ",B", so an account "A01" matches
-                // Inf1 = "A01,B".
-                co.AndCondition("Inf1", (this.btSuper.Text.Trim() + ",B"));
+                // Inf1 holds "parent|type|...", so an account "A01" matches Inf1 = "A01|B|...".
+                co.AndCondition("Inf1", (this.btSuper.Text.Trim() + "|B|%"), ConditionOperator.Like);
 
                 // The text is cleared once the condition is built, so a later search without
                 // picking again runs without this filter. search() reads the text before calling
