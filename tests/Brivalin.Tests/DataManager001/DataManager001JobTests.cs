@@ -1,0 +1,200 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Ats.Foundation.Condition;
+using Ats.Model.DataManager.StaticData;
+using Ats.Model.YG;
+using Ats.Server;
+using Brivalin.YG.Common.ComControl.AccountControl;
+using Brivalin.YG.Plugin.DataManager.AnnouncementManager;
+using Brivalin.YG.Plugin.DataManager.ClientManage;
+using Brivalin.YG.Plugin.DataManager.DayOff;
+using Brivalin.YG.Plugin.DataManager.LoginControl.OnlineMonitor;
+using Brivalin.YG.Plugin.DataManager.ProductManage;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Xunit;
+
+namespace Brivalin.Tests.DataManager001
+{
+    /// <summary>001's jobs, one a job, on the screens and services as the shell creates them.</summary>
+    public class DataManager001JobTests
+    {
+        internal static List<T> Rows<T>(string table, string field = null, object value = null) where T : new()
+        {
+            var c = new Condition { TableName = table };
+            if (field != null) c.AndCondition(field, value);
+            return Store.Instance.Select<T>(table, c);
+        }
+
+        /// <summary>Picks the account in the account dialog (AccountControlFrom) and confirms it.</summary>
+        internal static bool PickAccount(Form f, string account)
+        {
+            var picker = f as AccountControlFrom;
+            if (picker == null) return false;
+            Ui.All<ListView>(picker).Single().Items.Cast<ListViewItem>().Single(i => i.Text == account).Selected = true;
+            picker.DialogResult = DialogResult.OK;
+            return true;
+        }
+
+        [Fact]
+        public void A_published_announcement_is_listed_under_its_publisher_type()
+        {
+            AnnouncementManagerGUI ui = TestHost.Get<AnnouncementManagerGUI>("AnnouncementManagerGUI");
+            using (TestHost.Show(ui))
+            {
+                GridControl grid = Ui.Find<GridControl>(ui, "gridControl1");
+                Ui.Until(() => grid.DataSource != null);
+                List<string> boxes = Ui.Dialogs(() => Ui.Click(ui, "btn_New"), f =>
+                {
+                    if (!(f is AddpublishAnnecu)) return false;
+                    Ui.Find<TextEdit>(f, "txpubliser").Text = "ADMIN";
+                    Ui.Find<TextEdit>(f, "txsuject").Text = "年末休市";
+                    Ui.Find<MemoEdit>(f, "txcontent").Text = "12月31日提前收市。";
+                    Ui.Find<DateEdit>(f, "txExpirydate").EditValue = System.DateTime.Today.AddMonths(1);
+                    Ui.Find<CheckEdit>(f, "receiver1").Checked = true;
+                    Ui.Click(f, "btOk");
+                    return true;
+                }, 1);
+                Assert.Equal(new[] { "发布成功！" }, boxes);
+
+                ComboBoxEdit type = ui.GetJigouu;
+                Assert.Equal(new object[] { "交易中心", "经纪会员", "风险提示" }, type.Properties.Items.Cast<object>());
+                type.EditValue = "交易中心";
+                ExportPo shown = Ui.Search<List<ExportPo>>(ui, grid, () => Ui.Click(ui, "btSearch")).Single();
+                Assert.Equal("年末休市", shown.Subject);
+                Assert.Equal(System.DateTime.Today.AddMonths(1).ToString("yyyy-MM-dd"), shown.ExpiryDate2);
+                Assert.StartsWith(System.DateTime.Today.ToString("yyyy-MM-dd"), shown.PublishTime2);
+
+                type.EditValue = "经纪会员";
+                Assert.Empty(Ui.Search<List<ExportPo>>(ui, grid, () => Ui.Click(ui, "btSearch")));
+            }
+        }
+
+        [Fact]
+        public void A_client_added_under_a_client_group_is_stored_and_then_edited()
+        {
+            ClientManagerGUI ui = TestHost.Get<ClientManagerGUI>("ClientManagerGUI");
+            using (TestHost.Show(ui))
+            {
+                ClientDetail detail = Ui.All<ClientDetail>(ui).Single();
+                List<string> boxes = Ui.Dialogs(() => Ui.Bar(detail, "btAdd").PerformClick(), f =>
+                {
+                    if (PickAccount(f, "M001G01")) return true;
+                    var add = f as AddClient;
+                    if (add == null) return false;
+                    Ui.Press(Ui.Find<ButtonEdit>(add, "btSuper"));
+                    Ui.Until(() => Ui.Find<TextEdit>(add, "txAccount").Text == "M0010000");
+                    Assert.Equal("贵金属", Ui.Find<ComboBoxEdit>(add, "cbSymbolGroup").Text);
+                    Ui.Find<TextEdit>(add, "txAccount2").Text = "0000123";
+                    Ui.Find<TextEdit>(add, "txClient").Text = "王五";
+                    Ui.Find<CheckEdit>(add, "ckClientType1").Checked = true;
+                    Ui.Find<CheckEdit>(add, "ckClientW").Checked = true;
+                    Ui.Find<TextEdit>(add, "txShortname").Text = "王五";
+                    Ui.Find<ComboBoxEdit>(add, "cdnationality").EditValue = "CN";
+                    Ui.Find<ComboBoxEdit>(add, "cbIDtype").EditValue = "身份证";
+                    Ui.Find<TextEdit>(add, "txIdNm").Text = "110101199003071233";
+                    Ui.Find<TextEdit>(add, "txEmail").Text = "wangwu@example.com";
+                    Ui.Find<TextEdit>(add, "txMobile").Text = "13800000123";
+                    Ui.Click(add, "btOK");
+                    Ui.Until(() => Ui.Find<SimpleButton>(add, "btOK").Enabled);
+                    add.DialogResult = DialogResult.Cancel;
+                    return true;
+                }, 1);
+                Assert.Equal(new[] { "新建客户成功！" }, boxes);
+                YmClient stored = Rows<YmClient>("YmClient", "Account", "M00100000000123").Single();
+                Assert.Equal(new[] { "M001G01", "M001", "1", "1" }, new[] { stored.ParentCode, stored.MemberCode, stored.SymbolGroupId, stored.IdType });
+
+                GridControl grid = Ui.Find<GridControl>(detail, "gridControl1");
+                List<YmClient> listed = Ui.Search<List<YmClient>>(ui, grid, () => Ui.Click(ui, "btSearch"), l => l.Any(c => c.Account == "M00100000000123"));
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                view.ClearSelection();
+                view.FocusedRowHandle = listed.FindIndex(c => c.Account == "M00100000000123");
+                view.SelectRow(view.FocusedRowHandle);
+                boxes = Ui.Dialogs(() => Ui.Bar(detail, "btUpdate").PerformClick(), f =>
+                {
+                    var edit = f as AddClient;
+                    if (edit == null) return false;
+                    Assert.Equal("0000123", Ui.Find<TextEdit>(edit, "txAccount2").Text);
+                    Ui.Find<TextEdit>(edit, "txEmail").Text = "wang.wu@example.com";
+                    Ui.Click(edit, "btOK");
+                    Ui.Until(() => Ui.Find<SimpleButton>(edit, "btOK").Enabled);
+                    edit.DialogResult = DialogResult.Cancel;
+                    return true;
+                }, 1);
+                Assert.Equal(new[] { "修改客户成功！" }, boxes);
+                Assert.Equal("wang.wu@example.com", Rows<YmClient>("YmClient", "Account", "M00100000000123").Single().Email);
+            }
+        }
+
+        [Fact]
+        public void A_product_added_through_the_dialog_is_stored_in_its_group()
+        {
+            ProductManageGUI ui = TestHost.Get<ProductManageGUI>("ProductManageGUI");
+            using (TestHost.Show(ui))
+            {
+                ProductDetail detail = Ui.All<ProductDetail>(ui).Single();
+                Ui.Dialogs(() => Ui.Bar(detail, "btAdd").PerformClick(), f =>
+                {
+                    if (f is Tradetime)
+                    {
+                        Ui.Find<TextEdit>(f, "teDay0").Text = "09:00-12:00,13:00-17:00";
+                        Ui.All<SimpleButton>(f).Single(b => b.Text == "确定").PerformClick();
+                        return true;
+                    }
+                    if (!(f is AddProduct)) return false;
+                    Assert.Equal(new object[] { "做市交易", "撮合交易" }, Ui.Find<ComboBoxEdit>(f, "TradingStyleCBE").Properties.Items.Cast<object>());
+                    Ui.Find<ComboBoxEdit>(f, "ResourceGroupCBE").EditValue = "默认报价组";
+                    Assert.Equal("贵金属", Ui.Find<ComboBoxEdit>(f, "SymbolGroupIDCBE").Text);
+                    Assert.Equal("做市交易", Ui.Find<ComboBoxEdit>(f, "TradingStyleCBE").Text);
+                    Ui.Find<ComboBoxEdit>(f, "RelePairCBE").EditValue = "XPTUSD";
+                    Ui.Find<TextEdit>(f, "SymbolCNTE").Text = "伦敦铂金";
+                    Ui.Find<TextEdit>(f, "SymbolENTE").Text = "Platinum";
+                    foreach (string n in new[] { "BilateralLimitTE", "OrderMaxTE", "OrderMinTE", "LmtOrdPriceSpreadTE", "OneclickPriceLimitTE" })
+                        Ui.Find<TextEdit>(f, n).Text = n == "OrderMinTE" ? "1" : "100";
+                    Ui.Click(f, "btnTradetime");
+                    Ui.Click(f, "simpleButton1");
+                    return true;
+                }, 1);
+                GridControl grid = Ui.Find<GridControl>(detail, "gridControl1");
+                Ui.Until(() => grid.DataSource is List<YgSymbolpo> l && l.Any(p => p.Symbol == "XPTUSD") && !Ui.All<Label>(ui).Any(b => b.Text == "Loading..."));
+                YgSymbol added = Rows<YgSymbol>("YgSymbol", "Symbol", "XPTUSD").Single();
+                Assert.Equal(new object[] { 1m, "A", 4m }, new object[] { added.SymbolGroupId, added.TradingStyle, added.SymbolId });
+                Assert.Equal("1,2,4", Rows<YgSymbolGroup>("YgSymbolGroup", "SymbolGroupId", 1).Single().SymbolList);
+            }
+        }
+
+        [Fact]
+        public void The_member_filter_finds_the_sessions_under_the_chosen_account()
+        {
+            OnlineMonitorGUI ui = TestHost.Get<OnlineMonitorGUI>("OnlineMonitorGUI");
+            using (TestHost.Show(ui))
+            {
+                GridControl grid = Ui.Find<GridControl>(ui, "gridControl1");
+                Ui.Dialogs(() => Ui.Press(Ui.Find<ButtonEdit>(ui, "btSuper")), f => PickAccount(f, "M001I01"));
+                Assert.Equal("M001I01", Ui.Find<ButtonEdit>(ui, "btSuper").Text);
+                DisplayPo session = Ui.Search<List<DisplayPo>>(ui, grid, () => Ui.Click(ui, "btSearch")).Single();
+                Assert.Equal(new[] { "M001I0100001", "张三", "S0001" }, new[] { session.Account, session.AccountName, session.SessionId });
+            }
+        }
+
+        [Fact]
+        public void A_yearly_holiday_is_edited_and_stays_yearly_with_its_times()
+        {
+            SetDayOffUI ui = TestHost.Get<SetDayOffUI>("SetDayOffUI");
+            ui.Id = "1";
+            using (ui)
+            {
+                ui.Show();
+                Application.DoEvents();
+                Assert.True((bool)Ui.Find<CheckEdit>(ui, "IsEveryYearCE").EditValue);
+                Assert.Equal("23:59:59", Ui.Find<TimeEdit>(ui, "endtimeEd").EditValue.ToString());
+                Ui.Find<TextEdit>(ui, "CommentsTE").Text = "元旦休市";
+                Ui.Click(ui, "OKButton");
+                Assert.Equal(DialogResult.OK, ui.DialogResult);
+            }
+            YmCalender kept = Rows<YmCalender>("YmCalender", "CalenderId", "1").Single();
+            Assert.Equal(new[] { "0101", "Y", "00:00:00", "23:59:59", "元旦休市" }, new[] { kept.Holiday, kept.IsEveryyear, kept.TimeFrom, kept.TimeTo, kept.Comments });
+        }
+    }
+}
