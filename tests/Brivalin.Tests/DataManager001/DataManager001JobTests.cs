@@ -6,13 +6,23 @@ using Ats.Model.DataManager.StaticData;
 using Ats.Model.YG;
 using Ats.Server;
 using Brivalin.YG.Common.ComControl.AccountControl;
+using Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters;
+using Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters.Filters;
+using Brivalin.Dalretor.Plugin.DataManager.Modifiers;
+using Brivalin.Dalretor.Plugin.DataManager.PermissionFilters;
+using Brivalin.YG.Common.ComControl.AccountSelect;
 using Brivalin.YG.Plugin.DataManager.AnnouncementManager;
+using Brivalin.YG.Plugin.DataManager.BankCard;
+using Brivalin.YG.Plugin.DataManager.DiscrepancyGold;
+using Brivalin.YG.Plugin.DataManager.MemFlowFeeManager;
+using Brivalin.YG.Plugin.DataManager.RiskLimit;
 using Brivalin.YG.Plugin.DataManager.ClientManage;
 using Brivalin.YG.Plugin.DataManager.DayOff;
 using Brivalin.YG.Plugin.DataManager.LoginControl.OnlineMonitor;
 using Brivalin.YG.Plugin.DataManager.ProductManage;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraTab;
 using Xunit;
 
 namespace Brivalin.Tests.DataManager001
@@ -195,6 +205,139 @@ namespace Brivalin.Tests.DataManager001
             }
             YmCalender kept = Rows<YmCalender>("YmCalender", "CalenderId", "1").Single();
             Assert.Equal(new[] { "0101", "Y", "00:00:00", "23:59:59", "元旦休市" }, new[] { kept.Holiday, kept.IsEveryyear, kept.TimeFrom, kept.TimeTo, kept.Comments });
+        }
+
+        /// <summary>The stored rows of a table (fields by lower-case name without underscores).</summary>
+        internal static List<Dictionary<string, object>> Stored(string table, string field, object value)
+        {
+            var c = new Condition { TableName = table };
+            c.AndCondition(field, value);
+            return Store.Instance.RowsOf(table, c).ToList();
+        }
+
+        /// <summary>Whether some row the grid shows has a field with that text.</summary>
+        internal static bool Shows(GridControl grid, string text)
+        {
+            var rows = grid.DataSource as System.Collections.IEnumerable;
+            return rows != null && rows.Cast<object>().Any(r => r.GetType().GetProperties().Any(p => p.GetIndexParameters().Length == 0 && System.Convert.ToString(p.GetValue(r, null)) == text));
+        }
+
+        [Fact]
+        public void A_risk_warning_ratio_is_saved_for_its_trading_style()
+        {
+            RiskLimitGUI ui = TestHost.Get<RiskLimitGUI>("RiskLimitGUI");
+            using (TestHost.Show(ui))
+            {
+                RiskLimitUI first = Ui.All<RiskLimitUI>(ui).First();
+                Ui.Until(() => Ui.Find<SpinEdit>(first, "spWarn").Text == "80");
+                Ui.Find<SpinEdit>(first, "spWarn").Text = "85";
+                Assert.Equal(new[] { "保存成功。" }, Ui.Dialogs(() => Ui.Click(first, "btSave"), null, 1));
+                Assert.Equal(0.85m, Rows<YgRiskWarnSet>("YgRiskWarnSet", "TradingStyle", "A").Single().WarnValue);
+            }
+        }
+
+        [Fact]
+        public void A_banks_manual_withdraw_switch_is_saved()
+        {
+            DiscrepancyGoldControlGUI ui = TestHost.Get<DiscrepancyGoldControlGUI>("DiscrepancyGoldControlGUI");
+            using (TestHost.Show(ui))
+            {
+                XtraTabControl tabs = Ui.All<XtraTabControl>(ui).First();
+                DiscrepancyGoldUI bank = (DiscrepancyGoldUI)tabs.TabPages.Cast<XtraTabPage>().Single(p => (string)p.Tag == "C").Controls[0];
+                tabs.SelectedTabPage = tabs.TabPages.Cast<XtraTabPage>().Single(p => (string)p.Tag == "C");
+                Ui.Until(() => Ui.Find<CheckEdit>(bank, "ckWithdrawN").Checked);
+                Ui.Find<CheckEdit>(bank, "ckWithdrawY").Checked = true;
+                Assert.Equal(new[] { "保存成功。" }, Ui.Dialogs(() => Ui.Click(bank, "btnSave"), null, 1));
+                Assert.Equal("Y", Stored("YmBkCashStatus", "Bank", "C").Single()["withdrawindicator"]);
+            }
+        }
+
+        [Fact]
+        public void A_clients_deposit_and_withdraw_fees_are_added()
+        {
+            ClientFlowFeeManagerGUI ui = TestHost.Get<ClientFlowFeeManagerGUI>("ClientFlowFeeManagerGUI");
+            using (TestHost.Show(ui))
+            {
+                Ui.All<AccountUI>(ui).First().setAccount(new Ats.Model.Order.YmAccount { Account = "M001I0100002", AccountName = "李四" });
+                Ui.Find<ComboBoxEdit>(ui, "cbBorderType").EditValue = "跨境";
+                Ui.Find<ComboBoxEdit>(ui, "cbBank1").EditValue = "工商银行";
+                Ui.Find<ComboBoxEdit>(ui, "cbCurrency").EditValue = "USD";
+                Ui.Find<CheckEdit>(ui, "CommissionTypeR1").Checked = true;
+                Ui.Find<CheckEdit>(ui, "CommissionTypeF2").Checked = true;
+                foreach (var v in new[] { new[] { "spCommissionValue1", "0.2" }, new[] { "spMaxCommission1", "20" }, new[] { "spMinCommission1", "2" }, new[] { "spCommissionValue2", "3" }, new[] { "spMaxCommission2", "3" }, new[] { "spMinCommission2", "3" } })
+                    Ui.Find<SpinEdit>(ui, v[0]).EditValue = decimal.Parse(v[1]);
+                GridControl grid = Ui.Find<GridControl>(ui, "gridControl1");
+                List<string> boxes = null;
+                Ui.Search<object>(ui, grid, () => boxes = Ui.Dialogs(() => Ui.Click(ui, "btSave"), null, 1), l => Shows(grid, "M001I0100002"));
+                Assert.Equal(new[] { "操作成功！" }, boxes);
+                YgCltFlowFee fee = Rows<YgCltFlowFee>("YgCltFlowFee", "Account", "M001I0100002").Single();
+                Assert.Equal(new object[] { "I", "Y", "R", 0.002m, "F", 3m }, new object[] { fee.Bank, fee.BorderType, fee.DCommissionType, fee.DCommissionValue, fee.WCommissionType, fee.WCommissionValue });
+            }
+        }
+
+        [Fact]
+        public void A_bank_card_is_added_for_a_client()
+        {
+            BankPendingGUI ui = TestHost.Get<BankPendingGUI>("BankPendingGUI");
+            using (TestHost.Show(ui))
+            {
+                BankPendingform form = Ui.All<BankPendingform>(ui).Single();
+                Ui.Find<TextEdit>(form, "txAccount").Text = "M001I0100002";
+                Ui.Find<ComboBoxEdit>(form, "cbBank").EditValue = "建设银行";
+                Ui.Find<TextEdit>(form, "txCardNo").Text = "6217000000000002";
+                Ui.Find<TextEdit>(form, "txAccountName").Text = "李四";
+                Ui.Find<ComboBoxEdit>(form, "cbCcy").EditValue = "CNY";
+                Assert.Equal(new[] { "新增成功。" }, Ui.Dialogs(() => Ui.Click(form, "btAdd"), null, 1));
+                Assert.Equal("CCB", Stored("YmPpBankinfo", "CardNo", "6217000000000002").Single()["bankcode"]);
+                Assert.True(Shows(Ui.Find<GridControl>(form, "gridControl1"), "6217000000000002"));
+            }
+        }
+
+        [Fact]
+        public void An_archive_filter_added_to_a_group_is_saved()
+        {
+            ArchiveFiltersGUI ui = TestHost.Get<ArchiveFiltersGUI>("ArchiveFiltersGUI");
+            using (TestHost.Show(ui))
+            {
+                ui.RefreshList("ARCH1");
+                XtraTabControl tabs = Ui.All<XtraTabControl>(ui).First();
+                tabs.SelectedTabPageIndex = 1;
+                AFiltersUI filters = Ui.All<AFiltersUI>(ui).Single();
+                Assert.Equal("FG_MAIN", filters.List.Single().FeedGroup);
+                Ui.All<Button>(filters).Single(b => b.Text == "新增").PerformClick();
+                filters.List.Last().FeedGroup = "FG_BACKUP";
+                Assert.Equal(new[] { "保存成功！" }, Ui.Dialogs(() => Ui.All<Button>(filters).Single(b => b.Text == "保存").PerformClick(), null, 1));
+                Assert.Equal(new[] { "FG_MAIN", "FG_BACKUP" }, Stored("DalreTorAFilters", "AfiltersgroupShortname", "ARCH1").OrderBy(r => System.Convert.ToInt32(r["seq"])).Select(r => (string)r["feedgroup"]));
+            }
+        }
+
+        [Fact]
+        public void A_price_filter_groups_rules_are_shown()
+        {
+            PermissionFiltersGUI ui = TestHost.Get<PermissionFiltersGUI>("PermissionFiltersGUI");
+            using (TestHost.Show(ui))
+            {
+                ui.RefreshList("PF1");
+                Ui.All<XtraTabControl>(ui).First().SelectedTabPageIndex = 1;
+                var filters = Ui.All<Brivalin.Dalretor.Plugin.DataManager.PermissionFilters.Filters.PFiltersUI>(ui).Single();
+                Ui.Until(() => Ui.All<GridControl>(filters).Any(g => Shows(g, "美元即期")));
+                Assert.Contains(Ui.All<GridControl>(filters), g => Shows(g, "美元即期"));
+            }
+        }
+
+        [Fact]
+        public void A_price_modifier_groups_spreads_are_shown()
+        {
+            ModifiersControl ui = TestHost.Get<ModifiersControl>("ModifiersControl");
+            using (TestHost.Show(ui))
+            {
+                ModifiersGUI prices = Ui.All<ModifiersGUI>(ui).First();
+                prices.RefreshList("MODB1");
+                Ui.All<XtraTabControl>(prices).First().SelectedTabPageIndex = 1;
+                GridControl grid = Ui.All<GridControl>(Ui.All<Brivalin.Dalretor.Plugin.DataManager.Modifiers.Modifier.MModifierUI>(prices).Single()).First();
+                Ui.Until(() => Shows(grid, "XAUUSD"));
+                Assert.True(Shows(grid, "XAUUSD"));
+            }
         }
     }
 }
