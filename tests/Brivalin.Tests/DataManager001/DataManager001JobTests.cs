@@ -154,15 +154,9 @@ namespace Brivalin.Tests.DataManager001
                     }
                     if (!(f is AddProduct)) return false;
                     Assert.Equal(new object[] { "做市交易", "撮合交易" }, Ui.Find<ComboBoxEdit>(f, "TradingStyleCBE").Properties.Items.Cast<object>());
-                    Ui.Find<ComboBoxEdit>(f, "ResourceGroupCBE").EditValue = "默认报价组";
+                    FillProduct(f, "XPTUSD", "伦敦铂金");
                     Assert.Equal("贵金属", Ui.Find<ComboBoxEdit>(f, "SymbolGroupIDCBE").Text);
                     Assert.Equal("做市交易", Ui.Find<ComboBoxEdit>(f, "TradingStyleCBE").Text);
-                    Ui.Find<ComboBoxEdit>(f, "RelePairCBE").EditValue = "XPTUSD";
-                    Ui.Find<TextEdit>(f, "SymbolCNTE").Text = "伦敦铂金";
-                    Ui.Find<TextEdit>(f, "SymbolENTE").Text = "Platinum";
-                    foreach (string n in new[] { "BilateralLimitTE", "OrderMaxTE", "OrderMinTE", "LmtOrdPriceSpreadTE", "OneclickPriceLimitTE" })
-                        Ui.Find<TextEdit>(f, n).Text = n == "OrderMinTE" ? "1" : "100";
-                    Ui.Click(f, "btnTradetime");
                     Ui.Click(f, "simpleButton1");
                     return true;
                 }, 1);
@@ -172,6 +166,18 @@ namespace Brivalin.Tests.DataManager001
                 Assert.Equal(new object[] { 1m, "A", 4m }, new object[] { added.SymbolGroupId, added.TradingStyle, added.SymbolId });
                 Assert.Equal("1,2,4", Rows<YgSymbolGroup>("YgSymbolGroup", "SymbolGroupId", 1).Single().SymbolList);
             }
+        }
+
+        /// <summary>Fills the product dialog for a pair of the default offer group and sets its trading times.</summary>
+        internal static void FillProduct(Form f, string pair, string name)
+        {
+            Ui.Find<ComboBoxEdit>(f, "ResourceGroupCBE").EditValue = "默认报价组";
+            Ui.Find<ComboBoxEdit>(f, "RelePairCBE").EditValue = pair;
+            Ui.Find<TextEdit>(f, "SymbolCNTE").Text = name;
+            Ui.Find<TextEdit>(f, "SymbolENTE").Text = pair;
+            foreach (string n in new[] { "BilateralLimitTE", "OrderMaxTE", "OrderMinTE", "LmtOrdPriceSpreadTE", "OneclickPriceLimitTE" })
+                Ui.Find<TextEdit>(f, n).Text = n == "OrderMinTE" ? "1" : "100";
+            Ui.Click(f, "btnTradetime");
         }
 
         [Fact]
