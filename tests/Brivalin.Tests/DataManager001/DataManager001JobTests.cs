@@ -107,6 +107,7 @@ namespace Brivalin.Tests.DataManager001
                     Ui.Find<TextEdit>(add, "txEmail").Text = "wangwu@example.com";
                     Ui.Find<TextEdit>(add, "txMobile").Text = "13800000123";
                     Ui.Click(add, "btOK");
+                    Ui.Quiet(() => Ui.Shown >= 1);
                     Ui.Until(() => Ui.Find<SimpleButton>(add, "btOK").Enabled);
                     add.DialogResult = DialogResult.Cancel;
                     return true;
@@ -128,6 +129,7 @@ namespace Brivalin.Tests.DataManager001
                     Assert.Equal("0000123", Ui.Find<TextEdit>(edit, "txAccount2").Text);
                     Ui.Find<TextEdit>(edit, "txEmail").Text = "wang.wu@example.com";
                     Ui.Click(edit, "btOK");
+                    Ui.Quiet(() => Ui.Shown >= 1);
                     Ui.Until(() => Ui.Find<SimpleButton>(edit, "btOK").Enabled);
                     edit.DialogResult = DialogResult.Cancel;
                     return true;

@@ -62,23 +62,38 @@ namespace Brivalin.Tests.DataManager001
             return (T)grid.DataSource;
         }
 
+        static StringWriter log = new StringWriter();
+
+        /// <summary>How many message boxes were shown so far in the running Dialogs.</summary>
+        public static int Shown { get { return Boxes(log).Count; } }
+
+        /// <summary>
+        /// Waits without pumping this thread's messages: a box a worker thread shows meanwhile is the only window
+        /// at work (Mono's X11 driver is not safe for two threads creating windows at once).
+        /// </summary>
+        public static void Quiet(Func<bool> done, int ms = 20000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < ms) Thread.Sleep(20);
+        }
+
         /// <summary>
         /// Runs act; each modal form that opens meanwhile is given once to handle (which fills it and closes it,
-        /// and returns true); a form it leaves (a message box) is answered OK on its own thread. Waits until
-        /// at least boxes message boxes were shown and every modal form is closed. Returns the boxes' texts.
+        /// and returns true); message boxes are answered OK on their own thread. Waits until at least boxes
+        /// message boxes were shown and every modal form is closed. Returns the boxes' texts.
         /// </summary>
         public static List<string> Dialogs(Action act, Func<Form, bool> handle = null, int boxes = 0)
         {
-            var log = new StringWriter();
+            log = new StringWriter();
             TextWriter console = Console.Out;
             var seen = new HashSet<Form>();
             Exception failed = null;
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f.GetType().Name == "MessageBoxForm")).ToList())
                 {
-                    if (!seen.Add(f)) continue;
+                    lock (seen) if (!seen.Add(f)) continue;
                     // worked on from the form's own loop, so that a dialog it opens is worked on too
                     Form form = f;
                     form.BeginInvoke(new Action(() =>
@@ -90,12 +105,23 @@ namespace Brivalin.Tests.DataManager001
                     }));
                 }
             };
+            // boxes, on whatever thread they are shown, are answered from the thread pool
+            var boxTimer = new System.Threading.Timer(delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated).ToList())
+                {
+                    lock (seen) if (!seen.Add(f)) continue;
+                    Form box = f;
+                    box.BeginInvoke(new Action(() => box.DialogResult = DialogResult.OK));
+                }
+            }, null, 50, 50);
             Console.SetOut(log);
             timer.Start();
             try
             {
                 act();
-                Until(() => Boxes(log).Count >= boxes && !Application.OpenForms.Cast<Form>().Any(f => f.Modal));
+                Quiet(() => Shown >= boxes && !Application.OpenForms.Cast<Form>().Any(f => f.Modal));
+                Until(() => Shown >= boxes && !Application.OpenForms.Cast<Form>().Any(f => f.Modal));
                 // Under Mono a box shown from a worker thread while a dialog closes can leave the windows it
                 // disabled disabled; the platform's own host enables them again, so the test does that here
                 Until(() => false, 500);
@@ -104,6 +130,7 @@ namespace Brivalin.Tests.DataManager001
             finally
             {
                 timer.Dispose();
+                boxTimer.Dispose();
                 Console.SetOut(console);
             }
             if (failed != null) throw failed;
@@ -112,7 +139,9 @@ namespace Brivalin.Tests.DataManager001
 
         static List<string> Boxes(StringWriter log)
         {
-            return log.ToString().Split('\n').Where(l => l.Contains(" MsgBox [")).Select(l => l.Substring(l.IndexOf("] ") + 2).Trim()).ToList();
+            string text;
+            lock (Console.Out) text = log.ToString();
+            return text.Split('\n').Where(l => l.Contains(" MsgBox [")).Select(l => l.Substring(l.IndexOf("] ") + 2).Trim()).ToList();
         }
     }
 }
