@@ -39,7 +39,8 @@ namespace Brivalin.DX.Common.Option
 
     /// <summary>
     /// Vanilla (European: analytic; American: Barone-Adesi-Whaley), single barriers (analytic, rebate), double barriers, one-touch/no-touch
-    /// (American digital), double no-touch/touch, KIKO, European digitals, all from QLNet with flat curves. Rates are simple Actual/365 rates,
+    /// (American digital), double no-touch/touch, KIKO (binomial tree), European digitals, all from QLNet with flat curves;
+    /// PricingModel BLACK_PDE prices vanillas and single barriers on QLNet's finite-difference engines instead. Rates are simple Actual/365 rates,
     /// volatilities fractions. Greeks: delta and gamma per unit spot, vega and rho per 1%, volga per 1% squared, theta per day.
     /// </summary>
     public partial class FxOptionPricing : IFxOptionPricing
@@ -70,7 +71,7 @@ namespace Brivalin.DX.Common.Option
                 var type = IsCall(a.Type) ? QLNet.Option.Type.Call : QLNet.Option.Type.Put;
                 var ed = new Date(exp);
                 var ot = a.OptionType;
-                bool american = a.ExType == ExType.American;
+                bool american = a.ExType == ExType.American, pde = a.PricingModel == Ats.Foundation.Common.FxOptionPricing.Model.PricingModel.BLACK_PDE;
                 double H = a.H, L = a.L;
                 Instrument opt;
                 if (ot == OptionType.DoubleNoTouch || ot == OptionType.DTOUCH)
@@ -86,9 +87,17 @@ namespace Brivalin.DX.Common.Option
                     touch.setPricingEngine(new AnalyticDigitalAmericanEngine(process));
                     return ot == OptionType.NoTouch ? Math.Exp(-Cont(rd, t) * t) - touch.NPV() : touch.NPV();
                 }
-                else if (ot == OptionType.DoubleKnockOut || ot == OptionType.DoubleKnockIn || ot == OptionType.KiKo)
+                else if (ot == OptionType.KiKo)
                 {
-                    var bt = ot == OptionType.KiKo ? DoubleBarrier.Type.KIKO : ot == OptionType.DoubleKnockIn ? DoubleBarrier.Type.KnockIn : DoubleBarrier.Type.KnockOut;
+                    // H is the knock-out barrier, L the knock-in one: KIKO when the knock-in lies below, else KOKI; the analytic engine takes neither
+                    var bt = L < H ? DoubleBarrier.Type.KIKO : DoubleBarrier.Type.KOKI;
+                    opt = new DoubleBarrierOption(bt, Math.Min(L, H), Math.Max(L, H), a.Rebate, new PlainVanillaPayoff(type, K), new EuropeanExercise(ed));
+                    opt.setPricingEngine(new BinomialDoubleBarrierEngine((p, end, steps, k) => new CoxRossRubinstein(p, end, steps, k),
+                        (args, p, grid) => new DiscretizedDoubleBarrierOption(args, p, grid), process, 400));
+                }
+                else if (ot == OptionType.DoubleKnockOut || ot == OptionType.DoubleKnockIn)
+                {
+                    var bt = ot == OptionType.DoubleKnockIn ? DoubleBarrier.Type.KnockIn : DoubleBarrier.Type.KnockOut;
                     opt = new DoubleBarrierOption(bt, Math.Min(L, H), Math.Max(L, H), a.Rebate, new PlainVanillaPayoff(type, K), new EuropeanExercise(ed));
                     opt.setPricingEngine(new AnalyticDoubleBarrierEngine(process, 5));
                 }
@@ -97,7 +106,7 @@ namespace Brivalin.DX.Common.Option
                     bool knockIn = ot == OptionType.KnockIn || ot == OptionType.ReverseKnockIn, up = H > S;
                     var bt = up ? (knockIn ? Barrier.Type.UpIn : Barrier.Type.UpOut) : (knockIn ? Barrier.Type.DownIn : Barrier.Type.DownOut);
                     opt = new BarrierOption(bt, H, a.Rebate, new PlainVanillaPayoff(type, K), new EuropeanExercise(ed));
-                    opt.setPricingEngine(new AnalyticBarrierEngine(process));
+                    opt.setPricingEngine(pde ? (IPricingEngine)new FdBlackScholesBarrierEngine(process) : new AnalyticBarrierEngine(process));
                 }
                 else if (ot == OptionType.Digital)
                 {
@@ -107,12 +116,12 @@ namespace Brivalin.DX.Common.Option
                 else if (american)
                 {
                     opt = new VanillaOption(new PlainVanillaPayoff(type, K), new AmericanExercise(d, ed));
-                    opt.setPricingEngine(new BaroneAdesiWhaleyApproximationEngine(process));
+                    opt.setPricingEngine(pde ? (IPricingEngine)new FdBlackScholesVanillaEngine(process, 100, 100) : new BaroneAdesiWhaleyApproximationEngine(process));
                 }
                 else
                 {
                     opt = new VanillaOption(new PlainVanillaPayoff(type, K), new EuropeanExercise(ed));
-                    opt.setPricingEngine(new AnalyticEuropeanEngine(process));
+                    opt.setPricingEngine(pde ? (IPricingEngine)new FdBlackScholesVanillaEngine(process, 100, 100) : new AnalyticEuropeanEngine(process));
                 }
                 return opt.NPV();
             }

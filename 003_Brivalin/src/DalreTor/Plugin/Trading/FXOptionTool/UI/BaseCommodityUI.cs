@@ -285,7 +285,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     case colModel:
                         try
                         {
-                            pricingData.PricingModel = (PricingModel)Enum.Parse(typeof(PricingModel), dr[gc1.FieldName]?.ToString() ?? "");
+                            pricingData.PricingModel = (PricingModel)Enum.Parse(typeof(PricingModel), (dr[gc1.FieldName]?.ToString() ?? "").Replace("-", "").Replace(" ", ""));
                         }
                         catch (Exception ex)
                         {
@@ -736,7 +736,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         case colModel:
                             try
                             {
-                                leg.PricingModel = (PricingModel)Enum.Parse(typeof(PricingModel), drS[newCol.FieldName]?.ToString() ?? "");
+                                leg.PricingModel = (PricingModel)Enum.Parse(typeof(PricingModel), (drS[newCol.FieldName]?.ToString() ?? "").Replace("-", "").Replace(" ", ""));
 
                             }
                             catch (Exception ex)

@@ -334,7 +334,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     case colModel:
                         try
                         {
-                            pricingData.PricingModel = (PricingModel)Enum.Parse(typeof(PricingModel), dr[gc1.FieldName]?.ToString()??"");
+                            // the model combo shows "Black-Scholes", "Black PDE": without the dash or space they are PricingModel names
+                            pricingData.PricingModel = (PricingModel)Enum.Parse(typeof(PricingModel), (dr[gc1.FieldName]?.ToString()??"").Replace("-", "").Replace(" ", ""));
                         }
                         catch (Exception ex)
                         {

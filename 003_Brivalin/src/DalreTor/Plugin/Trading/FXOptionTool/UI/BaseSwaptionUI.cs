@@ -787,6 +787,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         drs[0]["Name4"] = toFormat(result.P, 4);
                     }
                 }
+                // Par Coupon: the fixed coupon at which the swap is worth nothing (P, in percent).
+                drs = dt.Select("Name0='" + colParCoupon + "'");
+                if (drs != null && drs.Count() > 0)
+                {
+                    drs[0]["Name1"] = result.P.ToString("N4");
+                }
                 // For the Coupon row, the earlier rows are scanned. Whichever side (name1 or
                 // name4) reads "Fixed" receives P minus the Scoup modifier for that side, written
                 // to 4 decimals.

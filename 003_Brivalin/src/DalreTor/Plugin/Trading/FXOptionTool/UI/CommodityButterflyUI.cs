@@ -662,13 +662,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     else if (colName == colStrike)
                     {
                         List<String> ls = new List<string>();
-                        // Leg0 shows colForward. Leg1 and Leg2 get a numeric part, NGridColumn1
-                        // and NGridColumn3 share one strike type, and NGridColumn2 and
-                        // NGridColumn4 share the other.
+                        // Leg0 shows colForward. Leg1 and Leg2 get a numeric part. A box: the
+                        // bought call (Leg1) and the sold put (Leg2) strike below the forward,
+                        // the sold call (Leg3) and the bought put (Leg4) as far above it.
                         drow[2] = colForward;
                         drow[4] = drow[6] = "2";
-                        drow[5] = drow[9] = "2%OTMF";
-                        drow[7] = drow[11] = "1%OTMF";
+                        drow[5] = drow[11] = "1%ITMF";
+                        drow[7] = drow[9] = "1%OTMF";
                         // Strike is editable in both columns of each leg because the value and its
                         // type are entered separately.
                         ls.Add("Leg1");

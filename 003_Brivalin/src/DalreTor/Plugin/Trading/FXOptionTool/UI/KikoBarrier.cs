@@ -41,8 +41,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
     public class KikoBarrier : BasePricingUI
     {
         /// <summary>
-        /// These two strings must match OptionType member names exactly, because UIOptionType
-        /// parses knocktype with Enum.Parse.
+        /// The knock types the Type row offers; they choose the rebate rows (the option is a KIKO
+        /// either way).
         /// </summary>
         private const string KnockIn = "KnockIn";
         private const string KnockOut = "KnockOut";
@@ -232,10 +232,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         {
             get
             {
-                // UIOptionType is always derived from knocktype, so a value written through the
-                // setter is replaced at the next read. Enum.Parse is case-sensitive and throws on
-                // any text that is not an OptionType name.
-                base.UIOptionType = (OptionType)Enum.Parse(typeof(OptionType), knocktype);
+                // The sheet prices a KIKO (KO and KI barrier rows) whatever knock type the Type row
+                // shows, so a value written through the setter is replaced at the next read.
+                base.UIOptionType = Ats.Foundation.Common.FxOptionPricing.Model.OptionType.KiKo;
                 return base.UIOptionType;
             }
             set
@@ -1203,8 +1202,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 PricingData data = this.getPricingData(drs, gridColumnGBP, gridColumnVALUE, null);
                 FxArguments options = new FxArguments();
 
-                // Reading UIOptionType parses knocktype, which throws on an empty string.
-                // knocktype is restored to its KnockIn default first.
+                // An empty knocktype is restored to its KnockIn default first.
                 if (string.IsNullOrEmpty(knocktype))
                 {
                     knocktype = "KnockIn";
@@ -1234,7 +1232,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 options.RebateL = data.LRebate;
 
                 IFxOptionPricing iFxOptionPricing = SpringHelper.GetObject<IFxOptionPricing>("FxOptionPricing");
-                FxGreeks fxGreeks = new FxGreeks();
+                FxGreeks fxGreeks = iFxOptionPricing.CalAll(options);
                 if (param.ToUpper() != "P")
                 {
                     this.calP(data, data.Strike, j);
@@ -1320,7 +1318,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             options.L = pd.LBarrier;
             options.RebateL = pd.LRebate;
 
-            double bidPrice = 1;
+            double bidPrice = iFxOptionPricing.CalAll(options).P;
 
             options.DealDirection = DealDirection.Sell;
             ddT = "Sell";
@@ -1329,7 +1327,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             options.rd = this.getPricByName(ccy2 + colDepo, ddT, pd.CPType) / 100;
             options.rf = this.getPricByRf(ccy1 + colDepo, ddT, pd.CPType) / 100;
 
-            double askPrice = 1;
+            double askPrice = iFxOptionPricing.CalAll(options).P;
 
             po.Bid = bidPrice;
             po.Ask = askPrice;
