@@ -189,6 +189,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption
                     if (tags[i] == "Expire Date")
                     {
                         bb.DeliveryDate = data.DT.Rows[i][3].ToString().Replace("/", "");
+                        // the expiry the ticket's terms read
+                        bb.MaturityMonthYear = bb.DeliveryDate;
                     }
                     // Percent is converted to a fraction, so 12.5 becomes 0.125. A buy reads the
                     // even column of each leg pair and a sell reads the odd one.
@@ -467,6 +469,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption
                     if (tags[i] == "Expire Date")
                     {
                         bb.DeliveryDate = data.DT.Rows[i][3].ToString().Replace("/", "");
+                        // the expiry the ticket's terms read
+                        bb.MaturityMonthYear = bb.DeliveryDate;
                     }
                     if (tags[i] == "Vol %")
                     {
@@ -658,6 +662,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption
                     if (tags[i] == "Expire Date")
                     {
                         bb.DeliveryDate = data.DT.Rows[i][3].ToString().Replace("/", "");
+                        // the expiry the ticket's terms read
+                        bb.MaturityMonthYear = bb.DeliveryDate;
                     }
                     if (tags[i] == "Vol %")
                     {

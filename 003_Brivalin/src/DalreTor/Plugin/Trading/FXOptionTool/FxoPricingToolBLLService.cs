@@ -77,6 +77,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool
 
         public ICurrencyDALServer ICurrencyDALServer { get; set; }
 
+        /// <summary>Opens a priced option as an RFQ ticket (SendFxoPriceData).</summary>
+        public Brivalin.DalreTor.Plugin.Trading.FXOption.ISendFxoPricData ISendFxoPricData { get; set; }
+
         /// <summary>
         /// 地区
         /// </summary>
@@ -456,10 +459,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool
         {
         }
         /// <summary>
-        /// The body is empty, so calling this sends nothing.
+        /// Hands the priced option to the ticket side, which opens it as an option RFQ.
         /// </summary>
         public void SendFxoPriceData(FxOptionPriceData data)
         {
+            ISendFxoPricData.PriceDataShow(data);
         }
 
         /// <summary>

@@ -11,7 +11,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
     /// <summary>
     /// 定价工具: the product tree (the asset types of the service, each group a folder; a type named as a group holds that
     /// group's types; the saved combinations under "Custom Combine") and the pricing sheet (DealUI) of the product picked.
-    /// A sheet sent to the combined sheet opens there; a saved combination refreshes the tree.
+    /// A sheet sent to the combined sheet opens there; a saved combination refreshes the tree; Send to Ticket opens the
+    /// priced sheet as an option RFQ in the ticket window.
     /// </summary>
     public class FxoPricingToolUI : IPluginDevImpl
     {
@@ -20,6 +21,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         private Panel pnlDeal = new Panel();
         private TreeNode customNode;
         private SplitContainer split = new SplitContainer();
+        private Button btnSendToTicket = new Button();
 
         public IFxoPricingToolBLLService IFxoPricingToolBLLService { get; set; }
 
@@ -36,7 +38,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             tvProduct.Dock = DockStyle.Fill;
             tvProduct.HideSelection = false;
             pnlDeal.Dock = DockStyle.Fill;
+            btnSendToTicket.Name = "btnSendToTicket";
+            btnSendToTicket.Text = "询价 (Send to Ticket)";
+            btnSendToTicket.Dock = DockStyle.Bottom;
+            btnSendToTicket.Click += btnSendToTicket_Click;
             split.Panel1.Controls.Add(tvProduct);
+            split.Panel1.Controls.Add(btnSendToTicket);
             split.Panel2.Controls.Add(pnlDeal);
             Controls.Add(split);
             tvProduct.AfterSelect += tvProduct_AfterSelect;
@@ -90,6 +97,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             // a type that is also a group is a folder
             if (at == null || e.Node.Nodes.Count > 0) return;
             ShowDeal(at, at.FxoTypeShortname, null);
+        }
+
+        /// <summary>The priced sheet shown goes out as an option RFQ ticket (its strategy name and quote table).</summary>
+        private void btnSendToTicket_Click(object sender, EventArgs e)
+        {
+            DealUI deal = pnlDeal.Controls.OfType<DealUI>().FirstOrDefault();
+            if (deal == null || deal.getDataTable == null) return;
+            IFxoPricingToolBLLService.SendFxoPriceData(new Brivalin.DX.Common.Option.FxOptionPriceData { AssetType = deal.OptionType, DT = deal.getDataTable });
         }
 
         private void ShowDeal(AssetType assetType, string optionType, CombinedPo combinedPo)
