@@ -1468,8 +1468,17 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
 
             }
             // Setting cbPair.Text changes its edit value, which starts a load through
-            // cbPair_EditValueChanged.
-            cbPair.Text = DataMemoryHelper.GetData("OptionRateUI_Pair");
+            // cbPair_EditValueChanged. With no remembered pair, the first listed pair is chosen
+            // here, so the first load waits for its pair.
+            string pair = DataMemoryHelper.GetData("OptionRateUI_Pair");
+            if (string.IsNullOrEmpty(pair) && cbPair.Properties.Items.Count > 0)
+            {
+                cbPair.SelectedIndex = 0;
+            }
+            else
+            {
+                cbPair.Text = pair;
+            }
             teAmount.Text = DataMemoryHelper.GetData("OptionRateUI_Amount");
             string OptionFeeType = DataMemoryHelper.GetData("OptionRateUI_OptionFeeType");
             if (OptionFeeType == "P")
