@@ -595,11 +595,66 @@ namespace Brivalin.DalreTor.Plugin.Trading.DealLog.FX
         /// <returns></returns>
         public IInquiryOrder changeToIInquiryOrder(Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model.DalreTorFXDeal FXDeal)
         {
-            // Always returns null, whatever is passed in.
             IInquiryOrder inquiryOrder = null;
             if (FXDeal != null)
             {
-                
+                // an option deal (the lifecycle tickets and maker panels read it as the original
+                // order): the common fields as the FX converters copy them, the option's terms into its side
+                Brivalin.DalreTor.Plugin.Trading.FXOption.Model.FXOptionOrder order = new Brivalin.DalreTor.Plugin.Trading.FXOption.Model.FXOptionOrder();
+                Brivalin.DalreTor.Plugin.Trading.FXOption.Model.NoSideOption side = new Brivalin.DalreTor.Plugin.Trading.FXOption.Model.NoSideOption();
+                order.NoSides = new List<Brivalin.DalreTor.Plugin.Trading.FXOption.Model.NoSideOption>();
+                order.NoSides.Add(side);
+                order.Gid = FXDeal.ExecID;
+                order.MDGroup = FXDeal.MDGroup;
+                order.SecurityType = FXDeal.SecurityType;
+                order.Action = FXDeal.Action;
+                order.ExecInst = FXDeal.ExecInst;
+                order.TakerAccount = FXDeal.TakerAccount;
+                order.TakerID = FXDeal.TakerID;
+                order.TakerGroup = FXDeal.TakerGroup;
+                order.MakerAccount = FXDeal.MakerAccount;
+                order.MakerID = FXDeal.MakerID;
+                order.MakerGroup = FXDeal.MakerGroup;
+                order.ProxyID = FXDeal.ProxyID;
+                order.Location = FXDeal.Location;
+                order.Symbol = FXDeal.Symbol;
+                order.OrdType = FXDeal.OrdType;
+                order.TradeDate = (FXDeal.TradeDate ?? "").Replace("/", "");
+                order.TradeTime = FXDeal.TradeTime;
+                order.TransactTime = FXDeal.TransactTime;
+                order.ExecRefID = FXDeal.ExecRefID;
+                order.FatherExecId = FXDeal.FatherExecId;
+                order.TypeOfEvent = FXDeal.TypeOfEvent;
+                order.Comments = FXDeal.Comments;
+                order.IsFromDealLog = FXDeal.IsFromDealLog;
+                order.Price = toDecimal(FXDeal.LastPx).ToString();
+                side.Side = FXDeal.Side;
+                side.Dps = FXDeal.Dps;
+                side.AmountDps = FXDeal.AmountDps;
+                side.Currency = FXDeal.Currency;
+                side.Currency2 = FXDeal.Currency2;
+                side.LastQtyCurrency = FXDeal.Currency;
+                side.OrderQty = FXDeal.LastQty;
+                side.OrderQty2 = FXDeal.CalculatedCcyLastQty;
+                side.RemainLastQty = FXDeal.REMAININGLASTQTY;
+                side.RemainCalLastQty = FXDeal.REMAININGCALLASTQTY;
+                side.PutOrCall = "Put".Equals(FXDeal.PUTORCALL) ? "P" : "Call".Equals(FXDeal.PUTORCALL) ? "C" : FXDeal.PUTORCALL;
+                side.StrikePrice = FXDeal.STRIKEPRICE;
+                side.StrikeValue = FXDeal.STRIKEVALUE;
+                side.Volatility = FXDeal.VOLATILITY;
+                side.LastSpotRate = FXDeal.OPTLASTSPOTRATE != 0 ? FXDeal.OPTLASTSPOTRATE : FXDeal.LastSpotRate;
+                side.SpotDate = (FXDeal.SpotDate ?? "").Replace("/", "");
+                // the expiry (yyyyMMdd, as the option terms read it)
+                side.MaturityMonthYear = (string.IsNullOrEmpty(FXDeal.MATURITYDATE) ? FXDeal.MaturityMonthYear ?? "" : FXDeal.MATURITYDATE).Replace("/", "");
+                side.DeliveryDate = (string.IsNullOrEmpty(FXDeal.DELIVERYDATE) ? FXDeal.SettlDate ?? "" : FXDeal.DELIVERYDATE).Replace("/", "");
+                side.PremiumDate = (FXDeal.PREMIUMDATE ?? "").Replace("/", "");
+                side.CutTime = FXDeal.CUTOFFTIME;
+                side.Barrier = FXDeal.BARRIER;
+                side.BarrierDown = FXDeal.BARRIERDOWN;
+                side.SettlMethod = FXDeal.SETTLMETHOD;
+                side.IsDeltaHedge = toBool(FXDeal.ISDELTAHEDGE);
+                side.Pl = FXDeal.PL;
+                inquiryOrder = order;
             }
             return inquiryOrder;
         }
