@@ -97,7 +97,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption
 
         /// <summary>
         /// Every pair other than "USD/CNY" gets the second entry. ReferenceMkt holds the literal
-        /// text "Null" or "IsNull", not a null reference.
+        /// text "Null" or "IsNull", not a null reference. Time is the cut-off as HHmm, as the
+        /// option terms read it.
         /// </summary>
         public List<PairMark> getPairMark(string pair)
         {
@@ -106,14 +107,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption
             if (pair == "USD/CNY")
             {
                 m.Address = "Beijing";
-                m.Time = "15:00";
+                m.Time = "1500";
                 m.ReferenceMkt = "Null";
                 l.Add(m);
             }
             else
             {
                 m.Address = "Shanghai";
-                m.Time = "16:00";
+                m.Time = "1600";
                 m.ReferenceMkt = "IsNull";
                 l.Add(m);
             }
@@ -121,17 +122,31 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption
         }
 
         /// <summary>
-        /// The inputs are not read; the figures returned are fixed.
+        /// The market quote of the option po describes, per unit: Bid the engine's premium at the bid side (Buy), Ask at
+        /// the ask side (Sell); Spot and Volatility the engine used for po's side (market inputs po leaves NaN are taken
+        /// for its pair and written back into po).
         /// </summary>
         public List<CCYMkrt> getCCYMark(FxArguments po, FxGreeks greek)
         {
             List<CCYMkrt> l = new List<CCYMkrt>();
             CCYMkrt m = new CCYMkrt();
 
-            m.Ask = 0.0123M;
-            m.Bid = 0.0099M;
-            m.Spot = 6.6666M;
-            m.Volatility = 1.48M;
+            DealDirection direction = po.DealDirection;
+            double v = po.V;
+            po.DealDirection = DealDirection.Buy;
+            FxGreeks bid = FxOptionPricing.CalAll(po);
+            double bidV = po.V;
+            po.V = v;
+            po.DealDirection = DealDirection.Sell;
+            FxGreeks ask = FxOptionPricing.CalAll(po);
+            po.DealDirection = direction;
+            if (direction == DealDirection.Buy) po.V = bidV;
+
+            // a figure the engine could not compute (NaN) is shown as 0, as getGreeks does
+            m.Ask = double.IsNaN(ask.P) ? 0 : (decimal)ask.P;
+            m.Bid = double.IsNaN(bid.P) ? 0 : (decimal)bid.P;
+            m.Spot = double.IsNaN(po.S) ? 0 : (decimal)po.S;
+            m.Volatility = double.IsNaN(po.V) ? 0 : (decimal)po.V;
             l.Add(m);
 
             return l;

@@ -1,0 +1,156 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Ats.Foundation.Condition;
+using Ats.Model.DalreTor;
+using Ats.Server;
+using Brivalin.Common.Core;
+using Brivalin.DalreTor.Plugin.Trading.DealLog.FX;
+using Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model;
+using Brivalin.DalreTor.Plugin.Trading.FXOption.Maker;
+using Brivalin.DalreTor.Plugin.Trading.FXOption.Model;
+using Brivalin.DalreTor.Plugin.Trading.FXOption.Taker;
+using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI;
+using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
+using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
+using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
+using Brivalin.Plugin.Quariro.Trading.Incoming;
+using Brivalin.YG.Plugin.Trading.Order.Handler;
+using Xunit;
+
+namespace Brivalin.Tests.Option003
+{
+    /// <summary>An option priced in the pricing tool, sent to the ticket window and taken through the RFQ loop as the shell wires it.</summary>
+    public class OptionRfq003Tests : IDisposable
+    {
+        private readonly IList<IReflectionPlugin> plugins;
+        private readonly List<Form> forms = new List<Form>();
+
+        public OptionRfq003Tests()
+        {
+            TestHost.Start();
+            plugins = SpringHelper.GetObjectsOfType<IReflectionPlugin>();
+            foreach (IReflectionPlugin plugin in plugins) plugin.Load();
+        }
+
+        public void Dispose()
+        {
+            foreach (IReflectionPlugin plugin in plugins) plugin.UnLoad();
+            foreach (Form form in forms.Concat(Application.OpenForms.OfType<MakerForm>()).Concat(Application.OpenForms.OfType<TakerForm>()).Distinct().ToList()) form.Dispose();
+        }
+
+        private static void Until(Func<bool> done, string what)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 20000) { Application.DoEvents(); Thread.Sleep(20); }
+            Assert.True(done(), "timed out waiting: " + what);
+        }
+
+        private static object Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return f.GetValue(o);
+            }
+            return null;
+        }
+
+        private static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        private static IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
+        }
+
+        private static InquiryOrderAction Action(Control panel, string button)
+        {
+            return (InquiryOrderAction)Field(panel, button).GetType().GetProperty("InquiryOrderAction").GetValue(Field(panel, button));
+        }
+
+        [Fact]
+        public void An_option_priced_in_the_tool_is_sent_to_a_ticket_quoted_by_the_dealer_accepted_and_stored_as_an_option_deal()
+        {
+            IncomingForm incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
+            forms.Add(incoming);
+            incoming.Show();
+            FxoPricingToolUI tool = TestHost.Get<FxoPricingToolUI>("FxoPricingToolUI");
+            Form host = TestHost.Show(tool);
+            forms.Add(host);
+            VanillaUI sheet = All(tool).OfType<VanillaUI>().Single();
+            string strike = sheet.dt.Select("Name='Strike'")[0]["Leg0"].ToString();
+
+            Click(All(tool).OfType<Button>().Single(b => b.Name == "btnSendToTicket"));
+            TakerForm ticket = Application.OpenForms.OfType<TakerForm>().Single(f => f.Visible);
+            OTakerUI taker = All(ticket).OfType<OTakerUI>().Single();
+            Assert.Equal("USD/CNY", taker.InquiryOrder.Symbol);
+            Assert.Equal(decimal.Parse(strike), ((FXOptionOrder)taker.InquiryOrder).NoSides[0].StrikePrice);
+
+            // the ticket shows the vanilla on the first terms panel (a knock-in): the user sets a barrier below spot and strike and a premium date from today
+            object terms = Field(taker, "_currentOptionTerms");
+            ((Control)Field(terms, "spinBarrier")).Text = "6.9";
+            ((Control)Field(terms, "mdtInputDateEx3")).Text = DateTime.Today.AddDays(2).ToString("yyyy/MM/dd");
+            Application.DoEvents();
+            List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click((Control)Field(taker, "btn1")));
+            Assert.Empty(boxes);
+            Until(() => ((System.Collections.IList)Field(incoming, "lt")).Count == 1, "listed");
+            string gid = taker.InquiryOrder.Gid;
+
+            Click((Control)Field(incoming, "btnDeal"));
+            Until(() => incoming.MakerForm.Visible && All(incoming.MakerForm).OfType<MakerPanel>().Any(), "picked up");
+            MakerPanel maker = All(incoming.MakerForm).OfType<MakerPanel>().Single();
+            Assert.IsType<OMakerPanelUI>(maker.Panel);
+
+            boxes = TestHost.Answering(DialogResult.OK, () => Click(All(maker).OfType<Button>().Single(b => b.Text == "报价")));
+            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
+            Click((Control)Field(taker, "btn1"));
+            Until(() => Action(taker, "btn1") == InquiryOrderAction.Print, "dealt");
+
+            Condition byId = new Condition { TableName = "FXDealLog" };
+            byId.AndCondition("EXECID", gid, ConditionOperator.Equal);
+            FXDealLog deal = Store.Instance.Select<FXDealLog>(byId).Single();
+            Assert.Equal("OPT", deal.SECURITYTYPE);
+            Assert.Equal(decimal.Parse(strike), deal.STRIKEPRICE);
+            Assert.Equal("C", deal.PUTORCALL);
+            Assert.Equal(1000000m, deal.LASTQTY);
+            Assert.Equal(6.9m, deal.BARRIER);
+            Assert.Equal("Knock In", deal.ORDTYPE);
+        }
+
+        [Fact]
+        public void A_deal_from_the_deal_log_turns_back_into_its_option_order_for_the_lifecycle_tickets()
+        {
+            IDealLogBLLService log = TestHost.Get<IDealLogBLLService>("IDealLogBLLService");
+            // as the deal log shows it: dates yyyy/MM/dd, call/put spelled out
+            DalreTorFXDeal deal = new DalreTorFXDeal
+            {
+                ExecID = "OPT001", SecurityType = "OPT", Symbol = "USD/CNY", OrdType = "Knock In", Side = 2, LastPx = 0.0321m, LastQty = 1000000m,
+                Currency = "USD", Currency2 = "CNY", PUTORCALL = "Put", STRIKEPRICE = 7.05m, MATURITYDATE = "2027/06/11", DELIVERYDATE = "2027/06/15",
+                PREMIUMDATE = "2026/12/15", BARRIER = 6.9m, VOLATILITY = 0.052m
+            };
+            FXOptionOrder order = (FXOptionOrder)log.changeToIInquiryOrder(deal);
+            Assert.Equal("OPT001", order.Gid);
+            Assert.Equal("Knock In", order.OrdType);
+            Assert.Equal(0.0321m, decimal.Parse(order.Price));
+            NoSideOption side = order.NoSides[0];
+            Assert.Equal(2, order.Side);
+            Assert.Equal("P", side.PutOrCall);
+            Assert.Equal(7.05m, side.StrikePrice);
+            Assert.Equal(1000000m, side.OrderQty);
+            // the terms read the dates as yyyyMMdd
+            Assert.Equal("20270611", side.MaturityMonthYear);
+            Assert.Equal("20270615", side.DeliveryDate);
+            Assert.Equal("20261215", side.PremiumDate);
+            Assert.Equal(6.9m, side.Barrier);
+            Assert.Null(log.changeToIInquiryOrder(null));
+        }
+    }
+}
