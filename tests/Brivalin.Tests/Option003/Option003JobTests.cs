@@ -1,0 +1,139 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace Brivalin.Tests.Option003
+{
+    /// <summary>003's option pricing sheets, created and shown as the shell does, edited as a user edits their cells.</summary>
+    public class Option003JobTests
+    {
+        private static DataRow Row(DataTable dt, string name)
+        {
+            return dt.Rows.Cast<DataRow>().First(r => (r[0]?.ToString() ?? "") == name);
+        }
+
+        private static double Number(object cell)
+        {
+            return double.Parse((cell?.ToString() ?? "").Replace(",", ""), CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>Types a value into the cell of the named row: the cell's editor opened, its value committed (validated, then stored).</summary>
+        private static void Edit(BasePricingUI ui, string name, string field, object value)
+        {
+            GridView view = (GridView)ui.GridCongrol.MainView;
+            DataRow row = Row(ui.dt, name);
+            int handle = Enumerable.Range(0, view.RowCount).First(h => view.GetDataRow(h) == row);
+            GridColumn column = view.Columns.Cast<GridColumn>().First(c => c.FieldName == field);
+            view.FocusedRowHandle = handle;
+            view.FocusedColumn = column;
+            view.ShowEditor();
+            if (view.ActiveEditor != null)
+            {
+                view.ActiveEditor.EditValue = value;
+                view.ActiveEditor.IsModified = true;
+                view.CloseEditor();
+            }
+            else
+            {
+                DataGridView grid = Find<DataGridView>(ui.GridCongrol);
+                grid.CurrentCell.Value = value;
+                grid.EndEdit();
+            }
+            Application.DoEvents();
+        }
+
+        private static T Find<T>(Control c) where T : Control
+        {
+            foreach (Control x in c.Controls)
+            {
+                T found = x as T ?? Find<T>(x);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void A_vanilla_call_is_repriced_cheaper_when_its_strike_is_raised()
+        {
+            VanillaUI ui = TestHost.Get<VanillaUI>("VanillaUI");
+            using (TestHost.Show(ui))
+            {
+                double strike = Number(Row(ui.dt, BasePricingUI.colStrike)["Leg0"]);
+                double bid = Number(Row(ui.dt, BasePricingUI.colPremium)["Leg0"]), ask = Number(Row(ui.dt, BasePricingUI.colPremium)["NGridColumn0"]);
+                Edit(ui, BasePricingUI.colStrike, "Leg0", (strike + 0.1).ToString("0.0000", CultureInfo.InvariantCulture));
+                Assert.Equal(strike + 0.1, Number(Row(ui.dt, BasePricingUI.colStrike)["Leg0"]), 4);
+                double bid2 = Number(Row(ui.dt, BasePricingUI.colPremium)["Leg0"]), ask2 = Number(Row(ui.dt, BasePricingUI.colPremium)["NGridColumn0"]);
+                Assert.True(bid2 > 0 && bid2 < bid && ask2 < ask, bid + "/" + ask + " -> " + bid2 + "/" + ask2);
+            }
+        }
+
+        [Fact]
+        public void The_KIKO_sheet_prices_below_the_vanilla_and_follows_its_knock_out_barrier()
+        {
+            KikoBarrier ui = TestHost.Get<KikoBarrier>("KikoBarrier");
+            using (TestHost.Show(ui))
+            {
+                double notional = Number(Row(ui.dt, BasePricingUI.colNotional)["NGridColumn0"]);
+                double bid = Number(Row(ui.dt, BasePricingUI.colPremium)["Leg0"]), ask = Number(Row(ui.dt, BasePricingUI.colPremium)["NGridColumn0"]);
+                // a premium per unit well below 1 (it was the notional itself), bid below ask
+                Assert.True(bid > 0 && bid < ask && ask < notional * 0.05, bid + " / " + ask + " on " + notional);
+                // the call knocks out below: a knock-out barrier nearer the spot kills it sooner
+                double ko = Number(Row(ui.dt, BasePricingUI.colKoBarrier)["Leg0"]), spot = Number(Row(ui.dt, BasePricingUI.colSpot)["NGridColumn0"]);
+                Edit(ui, BasePricingUI.colKoBarrier, "Leg0", ((ko + spot) / 2).ToString("0.0000", CultureInfo.InvariantCulture));
+                Assert.True(Number(Row(ui.dt, BasePricingUI.colPremium)["Leg0"]) < bid);
+            }
+        }
+
+        [Fact]
+        public void Picking_KIKO_in_the_pricing_tool_opens_a_priced_double_barrier_sheet()
+        {
+            FxoPricingToolUI tool = TestHost.Get<FxoPricingToolUI>("FxoPricingToolUI");
+            tool.OptionType = "KIKO Barrier";
+            using (TestHost.Show(tool))
+            {
+                DoubleBarrier sheet = Find<DoubleBarrier>(tool);
+                Assert.NotNull(sheet);
+                Assert.True(Number(Row(sheet.dt, BasePricingUI.colPremium)["Leg0"]) > 0);
+            }
+        }
+
+        [Fact]
+        public void The_box_spread_costs_the_discounted_distance_between_its_strikes()
+        {
+            CommodityButterflyUI ui = TestHost.Get<CommodityButterflyUI>("CommodityButterflyUI");
+            using (TestHost.Show(ui))
+            {
+                DataRow strikes = Row(ui.dt, "Strike"), callPut = Row(ui.dt, "Call/Put");
+                // bought call and sold put at the lower strike, sold call and bought put at the upper
+                Assert.Equal(new[] { "Call", "Put", "Call", "Put" }, new[] { "Leg1", "Leg2", "Leg3", "Leg4" }.Select(l => callPut[l].ToString()));
+                Assert.Equal(Number(strikes["Leg1"]), Number(strikes["Leg2"]));
+                Assert.Equal(Number(strikes["Leg3"]), Number(strikes["Leg4"]));
+                double width = Number(strikes["Leg3"]) - Number(strikes["Leg1"]);
+                Assert.True(width > 0);
+                // the bank buys the box: it pays the width discounted to today
+                double total = Number(Row(ui.dt, "Premium")["Leg0"]);
+                Assert.InRange(-total, width * 0.97, width);
+            }
+        }
+
+        [Fact]
+        public void The_IRS_sheet_shows_its_solved_coupon_as_the_par_coupon()
+        {
+            FxoPricingToolUI tool = TestHost.Get<FxoPricingToolUI>("IrPricingToolUI");
+            tool.OptionType = "IRS";
+            using (TestHost.Show(tool))
+            {
+                IRSUI sheet = Find<IRSUI>(tool);
+                double coupon = Number(sheet.dt.Select("Name0='Coupon(%)'")[0]["Name1"]);
+                Assert.InRange(coupon, 1, 10);
+                Assert.Equal(coupon, Number(sheet.dt.Select("Name0='Par Coupon'")[0]["Name1"]), 3);
+            }
+        }
+    }
+}
