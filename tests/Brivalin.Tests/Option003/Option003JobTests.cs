@@ -135,5 +135,40 @@ namespace Brivalin.Tests.Option003
                 Assert.Equal(coupon, Number(sheet.dt.Select("Name0='Par Coupon'")[0]["Name1"]), 3);
             }
         }
+
+        private static int Legs(BasePricingUI ui)
+        {
+            return ui.dt.Columns.Cast<DataColumn>().Count(c => c.ColumnName.StartsWith("Leg")) - 1;
+        }
+
+        [Fact]
+        public void The_combined_sheet_adds_a_leg_priced_into_its_total_and_removes_it_again()
+        {
+            FxoPricingToolUI tool = TestHost.Get<FxoPricingToolUI>("FxoPricingToolUI");
+            tool.OptionType = "Combined";
+            using (TestHost.Show(tool))
+            {
+                CombinedUI sheet = Find<CombinedUI>(tool);
+                int legs = Legs(sheet);
+                double total = Number(Row(sheet.dt, BasePricingUI.colPremium)["Leg0"]);
+                var bands = ((DevExpress.XtraGrid.Views.BandedGrid.BandedGridView)sheet.GridCongrol.MainView).Bands;
+                // the user right-clicks the last leg's header and picks Add Leg, then Delete Leg on the new one
+                Menu(sheet, bands[bands.Count - 1], "btnadd");
+                Assert.Equal(legs + 1, Legs(sheet));
+                double added = Number(Row(sheet.dt, BasePricingUI.colPremium)["Leg" + (legs + 1)]);
+                Assert.True(added > 0);
+                Assert.NotEqual(total, Number(Row(sheet.dt, BasePricingUI.colPremium)["Leg0"]));
+                Menu(sheet, bands[bands.Count - 1], "btndel");
+                Assert.Equal(legs, Legs(sheet));
+            }
+        }
+
+        private static void Menu(CombinedUI sheet, DevExpress.XtraGrid.Views.BandedGrid.GridBand band, string item)
+        {
+            const System.Reflection.BindingFlags field = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            typeof(CombinedUI).GetField("selectGridBand", field).SetValue(sheet, band);
+            ((DevExpress.XtraBars.BarItem)typeof(CombinedUI).GetField(item, field).GetValue(sheet)).PerformClick();
+            Application.DoEvents();
+        }
     }
 }

@@ -989,6 +989,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 bgc2.OptionsFilter.AllowFilter = false;
 
                 gb1.Width = 213;
+                // the band is named as its leg columns: its prices are kept under the band's name
+                gb1.Name = name;
                 GridColumn gc = selectGridBand.Columns[0];
                 // The new columns are placed right after the selected band's first column, and the
                 // band right after the selected band.
