@@ -140,7 +140,9 @@ namespace Brivalin.DX.Common.Option
         {
             FillMarket(a);
             DateTime today = Day(a.TradeDate);
-            double S = OnFutures(a) ? a.F : a.S, V = a.V, rd = a.rd, rf = OnFutures(a) ? a.rd : a.rf, K = a.K, h = S * 1e-4;
+            double S = OnFutures(a) ? a.F : a.S, V = a.V, rd = a.rd, rf = OnFutures(a) ? a.rd : a.rf, K = a.K;
+            // a tree's price steps between its nodes: its spot greeks take a wider bump
+            double h = S * (a.OptionType == OptionType.KiKo ? 1e-2 : 1e-4);
             Func<double, double, double, double, DateTime, double> f = (s, v, d, r, day) => Npv(a, s, v, d, r, day, K);
             double p = f(S, V, rd, rf, today);
             double up = f(S + h, V, rd, rf, today), dn = f(S - h, V, rd, rf, today);
