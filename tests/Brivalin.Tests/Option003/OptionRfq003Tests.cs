@@ -39,6 +39,10 @@ namespace Brivalin.Tests.Option003
 
         public void Dispose()
         {
+            // the windows closed as the user closes them (tickets and maker tabs unregistered), then the plug-in unloaded
+            foreach (TakerForm ticket in Application.OpenForms.OfType<TakerForm>().ToList()) ticket.Close();
+            foreach (MakerForm makers in Application.OpenForms.OfType<MakerForm>().ToList()) makers.Close();
+            com.adaptiveMQ2.LocalBus.Flush();
             foreach (IReflectionPlugin plugin in plugins) plugin.UnLoad();
             foreach (Form form in forms.Concat(Application.OpenForms.OfType<MakerForm>()).Concat(Application.OpenForms.OfType<TakerForm>()).Distinct().ToList()) form.Dispose();
         }
