@@ -201,6 +201,7 @@ namespace Ats.Server
             log.EXECINST = "36";
             log.TRADEDATE = view.Tradedate;
             log.TRADETIME = view.Tradetime;
+            log.TRANSACTTIME = now.ToString("yyyyMMddHHmmssfff");
             Store.Insert("FXDealLog", log);
         }
 
