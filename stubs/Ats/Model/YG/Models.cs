@@ -118,6 +118,7 @@ namespace Ats.Model.YG
     {
         public decimal? Calculatedccylastqty { get; set; }
         public string Currency { get; set; }
+        public string Execid { get; set; }
         public decimal? Lastpx { get; set; }
         public decimal? Lastqty { get; set; }
         public string Maturitymonthyear { get; set; }
@@ -126,7 +127,26 @@ namespace Ats.Model.YG
         public string Settldate { get; set; }
     }
     public partial class YgDealFxspot { }
-    public partial class YgDealFxswap { }
+    public partial class YgDealFxswap
+    {
+        public decimal? Calculatedccylastqty { get; set; }
+        public string Currency { get; set; }
+        public string Currency2 { get; set; }
+        public string Execid { get; set; }
+        public decimal? Farcalculatedccylastqty { get; set; }
+        public decimal? Farlastpx { get; set; }
+        public decimal? Farlastqty { get; set; }
+        public string Farmaturitymonthyear { get; set; }
+        public string Farsettldate { get; set; }
+        public decimal? Lastpx { get; set; }
+        public decimal? Lastqty { get; set; }
+        public string Maturitymonthyear { get; set; }
+        public decimal? Remainingcallastqty { get; set; }
+        public decimal? Remaininglastqty { get; set; }
+        public string Settldate { get; set; }
+        public string Side { get; set; }
+        public string Symbol { get; set; }
+    }
     public partial class YgExtCashLog { }
     public partial class YgFilterkey { }
     public partial class YgFlowFee

@@ -21,7 +21,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel
     /// <summary>
     /// 静态数据管理
     /// </summary>
-    public class RatePanelStaticData
+    public class RatePanelStaticData : IBaseData
     {
         /// <summary>
         /// 报价指示列表
@@ -309,6 +309,18 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel
             initInstrGrpList();
             initModifierDic();
             initDalreTorAccount();
+        }
+
+        /// <summary>
+        /// 插件加载时读取静态数据(询价单、报价单直接使用)
+        /// </summary>
+        public void Load()
+        {
+            init();
+        }
+
+        public void UnLoad()
+        {
         }
     }
 }

@@ -1143,11 +1143,19 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
         }
 
         /// <summary>
-        /// Returns the value date text stored for a tenor in ValueDateDic and tenorUtil.
+        /// Returns the value date (yyyy/MM/dd) of a tenor of the pair; Broken and Today give today.
         /// </summary>
         string ValueDate(string pair, string period)
         {
             string str = "";
+            if ("Broken".Equals(period) || "Today".Equals(period))
+            {
+                str = DateTime.Now.ToString("yyyy/MM/dd");
+            }
+            else
+            {
+                str = ifwdBLLService.AdvanceDate(pair, int.Parse(DateTime.Now.ToString("yyyyMMdd")), period).ToString("yyyy/MM/dd", System.Globalization.DateTimeFormatInfo.InvariantInfo);
+            }
             return str;
         }
 

@@ -824,8 +824,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Taker
             this.changeTitle(string.Format("I {0} {1} vs {2} {3}", this.order.NoSides[0].Side == 1 ? "Buy" : "Sell", order.Symbol.Split('/')[0], order.Symbol.Split('/')[1], order.NoSides[0].MaturityMonthYear));
 
             // The quote fetch runs off the UI thread so that selecting a tenor does not wait on
-            // pricing. Its display updates come back through Invoke.
-            ThreadPool.QueueUserWorkItem(o => { RefreshPrice(); });
+            // pricing. Its display updates come back through Invoke, which needs the handle: before
+            // the ticket is shown (cal setting the tenor) cal refreshes the price itself.
+            if (this.IsHandleCreated) ThreadPool.QueueUserWorkItem(o => { RefreshPrice(); });
 
             isSelected = false;
         }
@@ -899,6 +900,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Taker
         private string ValueDate(string pair, string period)
         {
             string result = "";
+            if ("Broken".Equals(period) || "Today".Equals(period))
+            {
+                result = DateTime.Now.ToString("yyyy/MM/dd");
+            }
+            else
+            {
+                result = ifwdBLLService.AdvanceDate(pair, int.Parse(DateTime.Now.ToString("yyyyMMdd")), period).ToString("yyyy/MM/dd", System.Globalization.DateTimeFormatInfo.InvariantInfo);
+            }
             return result;
         }
 

@@ -2114,13 +2114,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
                         case colSpreed:
                             if (ns.Leg == colLeg1 && ns.FixedFloating1 == FixedFloating.Floating)
                             {
-                                if (dicTarget.ContainsKey(colCoupon)) dr[dicTarget[name0]] = toDec(ir.Leg1Spread, 4);
-                                ns.bps = toDec(ir.Leg1Spread, 4);
+                                if (dicTarget.ContainsKey(colCoupon)) dr[dicTarget[name0]] = toDec(ir.Leg1Spread * 10000, 4);
+                                ns.bps = toDec(ir.Leg1Spread * 10000, 4);
                             }
                             else if (ns.Leg == colLeg2 && ns.FixedFloating2 == FixedFloating.Floating)
                             {
-                                if (dicTarget.ContainsKey(colCoupon)) dr[dicTarget[name0]] = toDec(ir.Leg2Spread, 4);
-                                ns.bps = toDec(ir.Leg2Spread, 4);
+                                if (dicTarget.ContainsKey(colCoupon)) dr[dicTarget[name0]] = toDec(ir.Leg2Spread * 10000, 4);
+                                ns.bps = toDec(ir.Leg2Spread * 10000, 4);
                             }
                             break;
                         case colNPV:

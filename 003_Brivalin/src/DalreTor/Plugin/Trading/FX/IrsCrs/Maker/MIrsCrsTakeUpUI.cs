@@ -2580,12 +2580,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
                                     bl = false;
                                 }
                                 if (bl) {
-                                    drs["Name7"] = toDec(ia.Leg1Coupon, 4);
-                                    n.FixedRate = toDec(ia.Leg1Coupon, 4);
+                                    drs["Name7"] = toDec(ia.Leg1Coupon * 100, 4);
+                                    n.FixedRate = toDec(ia.Leg1Coupon * 100, 4);
                                     
                                 } else if (n.Leg == colLeg2 && n.FixedFloating2 == FixedFloating.Fixed) {
-                                    drs["Name10"] = toDec(ia.Leg2Coupon, 4);
-                                    n.FixedRate = toDec(ia.Leg2Coupon, 4);
+                                    drs["Name10"] = toDec(ia.Leg2Coupon * 100, 4);
+                                    n.FixedRate = toDec(ia.Leg2Coupon * 100, 4);
                                 }
                                 break;
                             case colSpreed:
@@ -2595,11 +2595,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
                                     bds = false;
                                 }
                                 if (bds) {
-                                    drs["Name7"] = toDec(ia.Leg1Spread, 4);
-                                    n.bps = toDec(ia.Leg1Spread, 4);
+                                    drs["Name7"] = toDec(ia.Leg1Spread * 10000, 4);
+                                    n.bps = toDec(ia.Leg1Spread * 10000, 4);
                                 } else if (n.Leg == colLeg2 && n.FixedFloating2 == FixedFloating.Floating) {
-                                    drs["Name10"] = toDec(ia.Leg2Spread, 4);
-                                    n.bps = toDec(ia.Leg2Spread, 4);
+                                    drs["Name10"] = toDec(ia.Leg2Spread * 10000, 4);
+                                    n.bps = toDec(ia.Leg2Spread * 10000, 4);
                                 }
                                 break;
                             case colNPV:
@@ -2630,11 +2630,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
                                     bl = false;
                                 }
                                 if (bl) {
-                                    if (dicTarget.ContainsKey(colCoupon))drs[dicTarget[name0]] = toDec(ia.Leg1Coupon, 4);
-                                    n.FixedRate = toDec(ia.Leg1Coupon, 4);
+                                    if (dicTarget.ContainsKey(colCoupon))drs[dicTarget[name0]] = toDec(ia.Leg1Coupon * 100, 4);
+                                    n.FixedRate = toDec(ia.Leg1Coupon * 100, 4);
                                 } else if (n.Leg == colLeg2 && n.FixedFloating2 == FixedFloating.Fixed) {
-                                    if (dicTarget.ContainsKey(colCoupon)) drs[dicTarget[name0]] = toDec(ia.Leg2Coupon, 4);
-                                    n.FixedRate = toDec(ia.Leg2Coupon, 4);
+                                    if (dicTarget.ContainsKey(colCoupon)) drs[dicTarget[name0]] = toDec(ia.Leg2Coupon * 100, 4);
+                                    n.FixedRate = toDec(ia.Leg2Coupon * 100, 4);
                                 }
                                 break;
 
@@ -2645,11 +2645,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
                                     bds = false;
                                 }
                                 if (bds) {
-                                    if (dicTarget.ContainsKey(colSpreed)) drs[dicTarget[name0]] = toDec(ia.Leg1Spread, 4);
-                                    n.bps = toDec(ia.Leg1Spread, 4);
+                                    if (dicTarget.ContainsKey(colSpreed)) drs[dicTarget[name0]] = toDec(ia.Leg1Spread * 10000, 4);
+                                    n.bps = toDec(ia.Leg1Spread * 10000, 4);
                                 } else if (n.Leg == colLeg2 && n.FixedFloating2 == FixedFloating.Floating) {
-                                    if (dicTarget.ContainsKey(colSpreed)) drs[dicTarget[name0]] = toDec(ia.Leg2Spread, 4);
-                                    n.bps = toDec(ia.Leg2Spread, 4);
+                                    if (dicTarget.ContainsKey(colSpreed)) drs[dicTarget[name0]] = toDec(ia.Leg2Spread * 10000, 4);
+                                    n.bps = toDec(ia.Leg2Spread * 10000, 4);
                                 }
                                 break;
                             case colNPV:

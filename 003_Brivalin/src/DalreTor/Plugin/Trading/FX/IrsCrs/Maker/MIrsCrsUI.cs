@@ -2120,25 +2120,25 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
                             {
                                 // The solved value is read from ir, the argument that was sent,
                                 // and not from result.
-                                if (dicTarget.ContainsKey(colCoupon)) dr[dicTarget[s]] = toDec(ir.Leg1Coupon, 4);
-                                side.FixedRate = toDec(ir.Leg1Coupon, 4);
+                                if (dicTarget.ContainsKey(colCoupon)) dr[dicTarget[s]] = toDec(ir.Leg1Coupon * 100, 4);
+                                side.FixedRate = toDec(ir.Leg1Coupon * 100, 4);
                             }
                             else if (side.Leg == colLeg2 && side.FixedFloating2 == FixedFloating.Fixed)
                             {
-                                if (dicTarget.ContainsKey(colCoupon)) dr[dicTarget[s]] = toDec(ir.Leg2Coupon, 4);
-                                side.FixedRate = toDec(ir.Leg2Coupon, 4);
+                                if (dicTarget.ContainsKey(colCoupon)) dr[dicTarget[s]] = toDec(ir.Leg2Coupon * 100, 4);
+                                side.FixedRate = toDec(ir.Leg2Coupon * 100, 4);
                             }
                             break;
                         case colSpreed:
                             if ((side.Leg == colLeg1 && side.FixedFloating1 == FixedFloating.Floating))
                             {
-                                if (dicTarget.ContainsKey(colSpreed)) dr[dicTarget[s]] = toDec(ir.Leg1Spread, 4);
-                                side.bps = toDec(ir.Leg1Spread, 4);
+                                if (dicTarget.ContainsKey(colSpreed)) dr[dicTarget[s]] = toDec(ir.Leg1Spread * 10000, 4);
+                                side.bps = toDec(ir.Leg1Spread * 10000, 4);
                             }
                             else if (side.Leg == colLeg2 && side.FixedFloating2 == FixedFloating.Floating)
                             {
-                                if (dicTarget.ContainsKey(colSpreed)) dr[dicTarget[s]] = toDec(ir.Leg2Spread, 4);
-                                side.bps = toDec(ir.Leg2Spread, 4);
+                                if (dicTarget.ContainsKey(colSpreed)) dr[dicTarget[s]] = toDec(ir.Leg2Spread * 10000, 4);
+                                side.bps = toDec(ir.Leg2Spread * 10000, 4);
                             }
                             break;
                         case colNPV:

@@ -1068,6 +1068,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
             NoSideFwd nosideFxfwd = new NoSideFwd();
             fxfwdOrder.NoSides.Add(nosideFxfwd);
             nosideFxfwd.SettlDate = inquiryOrder.NoSides[0].SettlDate;
+            nosideFxfwd.MaturityMonthYear = inquiryOrder.NoSides[0].MaturityMonthYear;
             List<decimal> pointList = spUtils.SetFwdPoints(fxfwdOrder, instrGrp, tenorUtil, ValueDateDic);
             order.NoSides[0].BidForwardPoint2 = pointList[0];
             order.NoSides[0].OfferForwardPoint2 = pointList[1];

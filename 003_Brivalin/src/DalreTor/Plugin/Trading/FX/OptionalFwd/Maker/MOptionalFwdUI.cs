@@ -230,7 +230,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
             RefreshPrice(priceControl2, order.NoSides[0].MktOfferPx.ToString("N4"), dps);
 
             #region Point
-            // This builds a temporary plain forward order carrying only the symbol and settlement
+            // This builds a temporary plain forward order carrying the symbol, tenor and settlement
             // date, so the shared forward-point lookup can be reused for this optional forward.
             // fwdPoints[0] is the bid and fwdPoints[1] is the offer.
             FXFwdOrder fxfwd = new FXFwdOrder();
@@ -239,6 +239,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
             NoSideFwd fnos = new NoSideFwd();
             fxfwd.NoSides.Add(fnos);
             fnos.SettlDate = alast.NoSides[0].SettlDate;
+            fnos.MaturityMonthYear = alast.NoSides[0].MaturityMonthYear;
             var fwdPoints = spUtils.SetFwdPoints(fxfwd, instrument, tenorUtil, ValueDateDic);
             alast.NoSides[0].BidForwardPoint = decimal.Round(fwdPoints[0], 2, MidpointRounding.AwayFromZero);//Set Bid
             alast.NoSides[0].OfferForwardPoint = decimal.Round(fwdPoints[1], 2, MidpointRounding.AwayFromZero);//Set Ask

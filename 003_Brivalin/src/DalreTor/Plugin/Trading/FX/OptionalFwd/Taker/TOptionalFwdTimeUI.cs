@@ -1109,7 +1109,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
             NoSideFwd no = new NoSideFwd();
             fwdOrder.NoSides.Add(no);
             no.SettlDate = orders.NoSides[0].SettlDate;
-            // The temporary forward order carries only the symbol and SettlDate. Element 0 of the
+            no.MaturityMonthYear = orders.NoSides[0].MaturityMonthYear;
+            // The temporary forward order carries the symbol, tenor and SettlDate. Element 0 of the
             // result is the bid point and element 1 is the offer point.
             List<decimal> forwards = spUtils.SetFwdPoints(fwdOrder, tbl, tenorUtil, ValueDateDic);
             orders.NoSides[0].BidForwardPoint2 = forwards[0];

@@ -861,7 +861,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
         /// <param name="orders"></param>
         private void RefreshFwdPoint(FXOptionalFwdOrder orders, OfrGrpgTbl tbl)
         {
-            // A throwaway forward order carrying only the symbol and settlement date is built so
+            // A throwaway forward order carrying the symbol, tenor and settlement date is built so
             // the forward utility can price the points. Index 0 of the result is used as bid and
             // index 1 as offer.
             FXFwdOrder forward = new FXFwdOrder();
@@ -871,6 +871,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
             NoSideFwd noside = new NoSideFwd();
             forward.NoSides.Add(noside);
             noside.SettlDate = orders.NoSides[0].SettlDate;
+            noside.MaturityMonthYear = orders.NoSides[0].MaturityMonthYear;
 
             List<decimal> fwdPoints = spUtils.SetFwdPoints(forward, tbl, tenorUtil, ValueDateDic);
 
