@@ -76,6 +76,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.ComControl
                     case InquiryOrderAction.Print:
                         this.Text = m_language == 0 ? "打印" : "Print";
                         break;
+                    case InquiryOrderAction.Confirm:
+                        this.Text = m_language == 0 ? "确认" : "Confirm";
+                        break;
                     case InquiryOrderAction.Exercised:
                         this.Text = "Exercised";
                         break;

@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Brivalin.Common.Core;
+using Brivalin.YG.Plugin.Trading.FX.Input;
+using Xunit;
+
+namespace Brivalin.Tests.FxProducts003
+{
+    /// <summary>003 deal input (手工录入): the dealer books a deal for a client account.</summary>
+    public class DealInput003Tests
+    {
+        private static void Click(object button)
+        {
+            button.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        private static void Choose(object accountUI, string account)
+        {
+            accountUI.GetType().GetMethod("Choose", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(accountUI, new object[] { account });
+        }
+
+        [Fact]
+        public void Confirming_asks_for_a_client_first_and_a_client_account_opens_its_pairs()
+        {
+            FxTicket003Tests.LoadPlugin();
+            InputUI1 form = SpringHelper.GetObject<InputUI1>("InputUI1");
+            try
+            {
+                List<string> boxes = TestHost.Answering(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    FxTicket003Tests.Pump();
+                    Click(FxTicket003Tests.Field(form, "btn2"));
+                });
+                Assert.Contains(boxes, b => b.Contains("请选择对应客户"));
+
+                object accountUI = FxTicket003Tests.Field(form, "accountUI");
+                boxes = TestHost.Answering(DialogResult.OK, () => Choose(accountUI, "M001I0100003"));
+                Assert.Empty(boxes);
+                Assert.Equal("N", FxTicket003Tests.Field(form, "accountType"));
+                Assert.Equal("USD/CNY", FxTicket003Tests.Text(form, "comboBoxPair"));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+    }
+}

@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Brivalin.Common.Core;
+using Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Model;
+using Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Taker;
+using Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Model;
+using Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker;
+using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Brivalin.Tests.FxProducts003
+{
+    /// <summary>003 FX tickets: the forward and optional-forward tickets price a new RFQ from the stored rates and the calendar.</summary>
+    public class FxTicket003Tests
+    {
+        internal static object Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return f.GetValue(o);
+            }
+            return null;
+        }
+
+        internal static string Text(object o, string name)
+        {
+            return ((Control)Field(o, name)).Text;
+        }
+
+        private static bool loaded;
+
+        /// <summary>The plug-in loaded once, as the shell loads it (its base data, the rate panel's static data among them).</summary>
+        internal static void LoadPlugin()
+        {
+            TestHost.Start();
+            if (loaded) return;
+            loaded = true;
+            foreach (IReflectionPlugin plugin in SpringHelper.GetObjectsOfType<IReflectionPlugin>())
+            {
+                plugin.Load();
+            }
+        }
+
+        /// <summary>A ticket panel shown in a window and given its order, as the ticket window does.</summary>
+        internal static Form Open(ITakerPanel panel, Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder.IInquiryOrder order)
+        {
+            Form form = new Form();
+            ((Control)panel).Dock = DockStyle.Fill;
+            form.Controls.Add((Control)panel);
+            form.Show();
+            Application.DoEvents();
+            panel.InquiryOrder = order;
+            Pump();
+            return form;
+        }
+
+        internal static void Pump()
+        {
+            for (int i = 0; i < 20; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(25);
+            }
+        }
+
+        private static DateTime Shown(object panel, string name)
+        {
+            return DateTime.ParseExact(Text(panel, name), "yyyy/MM/dd", CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public void A_forward_ticket_prices_its_tenor_from_the_stored_spot_and_points_and_dates_it_by_the_calendar()
+        {
+            LoadPlugin();
+            TFwdUI panel = SpringHelper.GetObject<TFwdUI>("TFwdUI");
+            FXFwdOrder order = new FXFwdOrder { Symbol = "USD/CNY", MDGroup = "STANDARD", NoSides = new List<NoSideFwd> { new NoSideFwd { Side = 1, MaturityMonthYear = "1M", Dps = 4 } } };
+            using (Open(panel, order))
+            {
+                Assert.Equal("7.1040", Text(panel, "txspotRate"));
+                Assert.Equal("280.00", Text(panel, "txFwds"));
+                Assert.Equal(7.132m, decimal.Parse(Text(panel, "txAllin"), CultureInfo.InvariantCulture));
+                DateTime oneMonth = Shown(panel, "InputDate");
+                Assert.InRange((oneMonth - DateTime.Today).TotalDays, 28, 36);
+                Assert.NotEqual(DayOfWeek.Saturday, oneMonth.DayOfWeek);
+                Assert.NotEqual(DayOfWeek.Sunday, oneMonth.DayOfWeek);
+                Assert.Equal(oneMonth.ToString("yyyyMMdd"), order.NoSides[0].SettlDate);
+
+                ComboBoxEdit tenor = (ComboBoxEdit)Field(panel, "cobBoxType");
+                tenor.SelectedIndex = tenor.Properties.Items.IndexOf("3M");
+                Pump();
+                Assert.Equal("800.00", Text(panel, "txFwds"));
+                Assert.True(Shown(panel, "InputDate") > oneMonth.AddMonths(1));
+
+                ((Control)Field(panel, "inputAmount1")).Text = "100000";
+                Assert.Equal(718400m, decimal.Parse(Text(panel, "inputAmount2"), CultureInfo.InvariantCulture));
+            }
+        }
+
+        [Fact]
+        public void An_optional_forward_ticket_prices_the_window_to_its_end_tenor()
+        {
+            LoadPlugin();
+            TOptionalFwdUI panel = SpringHelper.GetObject<TOptionalFwdUI>("TOptionalFwdUI");
+            FXOptionalFwdOrder order = new FXOptionalFwdOrder { Symbol = "USD/CNY", MDGroup = "STANDARD", NoSides = new List<NoSideOptionalFwd> { new NoSideOptionalFwd { Side = 1, Dps = 4 } } };
+            using (Open(panel, order))
+            {
+                Assert.Equal("7.1040", Text(panel, "txspotRate"));
+                Assert.Equal("1M", order.NoSides[0].MaturityMonthYear);
+                Assert.Equal("280.00", Text(panel, "txFwds"));
+            }
+        }
+    }
+}
