@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Ats.Foundation.Condition;
+using Ats.Model.YG;
+using Ats.Server;
+using Brivalin.Common.Core;
+using Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Taker;
+using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
+using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
+using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
+using Brivalin.Plugin.Quariro.Trading.Incoming;
+using Xunit;
+
+namespace Brivalin.Tests.FxProducts003
+{
+    /// <summary>
+    /// 003 FX products through the RFQ loop as the shell wires it: the plug-in loaded, the dealer's incoming list and a
+    /// product's ticket open, the taker's and the dealer's buttons pressed, the deal read back from the store.
+    /// </summary>
+    public class FxDeal003Tests : IDisposable
+    {
+        private readonly IList<IReflectionPlugin> plugins;
+        private readonly List<Form> forms = new List<Form>();
+
+        public FxDeal003Tests()
+        {
+            TestHost.Start();
+            plugins = SpringHelper.GetObjectsOfType<IReflectionPlugin>();
+            foreach (IReflectionPlugin plugin in plugins) plugin.Load();
+        }
+
+        public void Dispose()
+        {
+            foreach (IReflectionPlugin plugin in plugins) plugin.UnLoad();
+            foreach (Form form in forms.Concat(Application.OpenForms.OfType<MakerForm>()).Distinct().ToList()) form.Dispose();
+        }
+
+        internal static void Until(Func<bool> done, string what)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 20000) { Application.DoEvents(); Thread.Sleep(20); }
+            Assert.True(done(), "timed out waiting: " + what);
+        }
+
+        internal static void Click(object c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        internal static IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
+        }
+
+        private T Open<T>(string id) where T : Form
+        {
+            T form = SpringHelper.GetObject<T>(id);
+            forms.Add(form);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static InquiryOrderAction Action(object panel, string button)
+        {
+            object b = FxTicket003Tests.Field(panel, button);
+            return (InquiryOrderAction)b.GetType().GetProperty("InquiryOrderAction").GetValue(b);
+        }
+
+        private static int Listed(IncomingForm incoming)
+        {
+            return ((IList<IncomingPo>)FxTicket003Tests.Field(incoming, "lt")).Count;
+        }
+
+        /// <summary>Picks up the one listed request and sends the maker panel's price.</summary>
+        private static MakerPanel PickUpAndPrice(IncomingForm incoming)
+        {
+            Until(() => Listed(incoming) == 1, "listed");
+            Click(FxTicket003Tests.Field(incoming, "btnDeal"));
+            Until(() => Listed(incoming) == 0 && incoming.MakerForm.Visible, "picked up");
+            MakerPanel maker = All(incoming.MakerForm).OfType<MakerPanel>().Last();
+            Click(All(maker).OfType<Button>().Single(b => b.Text == "报价"));
+            return maker;
+        }
+
+        private static YgPositiondetailView Stored(string gid)
+        {
+            Condition byId = new Condition { TableName = "YgPositiondetailView" };
+            byId.AndCondition("Execid", gid, ConditionOperator.Equal);
+            return Store.Instance.Select<YgPositiondetailView>(byId).SingleOrDefault();
+        }
+
+        [Fact]
+        public void A_forward_request_is_priced_by_the_dealer_accepted_and_stored_as_a_forward_deal()
+        {
+            IncomingForm incoming = Open<IncomingForm>("IncomingForm");
+            TakerForm ticket = Open<TakerForm>("TFwdTicket");
+            Until(() => All(ticket).OfType<TFwdUI>().Any(), "the ticket");
+            TFwdUI taker = All(ticket).OfType<TFwdUI>().Single();
+            DevExpress.XtraEditors.ComboBoxEdit tenor = (DevExpress.XtraEditors.ComboBoxEdit)FxTicket003Tests.Field(taker, "cobBoxType");
+            tenor.SelectedIndex = tenor.Properties.Items.IndexOf("1M");
+            FxTicket003Tests.Pump();
+            ((Control)FxTicket003Tests.Field(taker, "inputAmount1")).Text = "100000";
+            List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click(FxTicket003Tests.Field(taker, "btn1")));
+            Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
+            string gid = taker.InquiryOrder.Gid;
+
+            MakerPanel maker = PickUpAndPrice(incoming);
+            Assert.Equal("FXFWD", maker.InquiryOrder.SecurityType);
+            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
+            Click(FxTicket003Tests.Field(taker, "btn1"));
+            Until(() => Stored(gid) != null, "dealt");
+
+            YgPositiondetailView deal = Stored(gid);
+            Assert.Equal("FXFWD", deal.Securitytype);
+            Assert.Equal("USD/CNY", deal.Symbol);
+            Assert.Equal(100000m, deal.Lastqty.Value);
+            Assert.Equal("1M", deal.Maturitymonthyear);
+        }
+    }
+}
