@@ -14,6 +14,8 @@ using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
 using Brivalin.Plugin.Quariro.Trading.Incoming;
+using Brivalin.YG.Plugin.Trading.FX.NDF.Taker;
+using Brivalin.YG.Plugin.Trading.FX.Swap.Taker;
 using Xunit;
 
 namespace Brivalin.Tests.FxProducts003
@@ -94,6 +96,58 @@ namespace Brivalin.Tests.FxProducts003
             Condition byId = new Condition { TableName = "YgPositiondetailView" };
             byId.AndCondition("Execid", gid, ConditionOperator.Equal);
             return Store.Instance.Select<YgPositiondetailView>(byId).SingleOrDefault();
+        }
+
+        /// <summary>Opens the shell's ticket entry, lets fill set it up, submits, has the dealer price it, accepts: the stored deal.</summary>
+        private YgPositiondetailView Deal<T>(string ticketId, string makerType, Action<T> fill) where T : Control
+        {
+            IncomingForm incoming = Open<IncomingForm>("IncomingForm");
+            TakerForm ticket = Open<TakerForm>(ticketId);
+            Until(() => All(ticket).OfType<T>().Any(), "the ticket");
+            T taker = All(ticket).OfType<T>().Single();
+            fill(taker);
+            List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click(FxTicket003Tests.Field(taker, "btn1")));
+            Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
+            string gid = ((ITakerPanel)taker).InquiryOrder.Gid;
+
+            MakerPanel maker = PickUpAndPrice(incoming);
+            Assert.Equal(makerType, maker.Panel.GetType().Name);
+            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
+            Click(FxTicket003Tests.Field(taker, "btn1"));
+            Until(() => Stored(gid) != null, "dealt");
+            return Stored(gid);
+        }
+
+        private static void Pick(object panel, string combo, string item)
+        {
+            DevExpress.XtraEditors.ComboBoxEdit box = (DevExpress.XtraEditors.ComboBoxEdit)FxTicket003Tests.Field(panel, combo);
+            box.SelectedIndex = box.Properties.Items.IndexOf(item);
+            FxTicket003Tests.Pump();
+        }
+
+        [Fact]
+        public void A_swap_request_is_dealt_through_the_swap_maker_and_stored_with_its_far_leg()
+        {
+            YgPositiondetailView deal = Deal<TCSwapUI>("TCSwapTicket", "MCSwapUI1", taker =>
+                ((Control)FxTicket003Tests.Field(taker, "inputAmount1Near")).Text = "200000");
+            Assert.Equal("FXSWAP", deal.Securitytype);
+            Assert.Equal(200000m, deal.Lastqty.Value);
+            Assert.Equal("SPOT", deal.Maturitymonthyear);
+            Assert.Equal("1M", deal.Farmaturitymonthyear);
+        }
+
+        [Fact]
+        public void An_NDF_request_is_dealt_through_the_NDF_maker_and_stored_with_its_fixing_date()
+        {
+            YgPositiondetailView deal = Deal<NDFUI>("NDFTicket", "MCNDFUI1", taker =>
+            {
+                Pick(taker, "comboBoxDT1", "1M");
+                ((Control)FxTicket003Tests.Field(taker, "inputAmount1")).Text = "80000";
+            });
+            Assert.Equal("NDF", deal.Securitytype);
+            Assert.Equal(80000m, deal.Lastqty.Value);
+            Assert.Equal("1M", deal.Maturitymonthyear);
+            Assert.False(string.IsNullOrEmpty(deal.Fixingdate));
         }
 
         [Fact]

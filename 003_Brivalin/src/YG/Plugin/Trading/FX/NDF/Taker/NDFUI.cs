@@ -1027,6 +1027,13 @@ namespace Brivalin.YG.Plugin.Trading.FX.NDF.Taker
                 if (side.MKAskForwardPoint.HasValue)
                     AskForwardPoint = side.MKAskForwardPoint + side.MKAskFwdSpread;
 
+                // A new request without a value date starts at SPOT, as the spot ticket does.
+                if (string.IsNullOrEmpty(side.ValueDate) || string.IsNullOrEmpty(side.ValueDateTenor))
+                {
+                    side.ValueDateTenor = "SPOT";
+                    side.ValueDate = ValueDateDic["SPOT"].Replace("/", "");
+                }
+
                 isTenor = true;
                 isDate = true;
                 comboBoxDT1.Text = side.ValueDateTenor;
