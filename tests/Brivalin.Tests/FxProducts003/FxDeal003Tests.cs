@@ -10,6 +10,7 @@ using Ats.Model.YG;
 using Ats.Server;
 using Brivalin.Common.Core;
 using Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Taker;
+using Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
@@ -148,6 +149,51 @@ namespace Brivalin.Tests.FxProducts003
             Assert.Equal(80000m, deal.Lastqty.Value);
             Assert.Equal("1M", deal.Maturitymonthyear);
             Assert.False(string.IsNullOrEmpty(deal.Fixingdate));
+
+            // the ticket's Print opens the NDF confirmation of the new deal
+            NDFUI ticket = All(Application.OpenForms.OfType<TakerForm>().Single(f => f.Visible)).OfType<NDFUI>().Single();
+            Dictionary<string, string> rows = Printed(ticket);
+            Assert.Equal(deal.Execid, rows["Deal ID"]);
+            Assert.Equal(DateTime.ParseExact(deal.Fixingdate, "yyyyMMdd", null).ToString("yyyyMMdd"), rows["Fixing Date"]);
+            Assert.Equal("CNY=SAEC", rows["Fixing Source"]);
+            Assert.Equal("CNY", rows["Settlement Currency"]);
+        }
+
+        /// <summary>Presses a dealt ticket's Print and reads the rows of the confirmation it shows.</summary>
+        private static Dictionary<string, string> Printed(Control ticket)
+        {
+            Dictionary<string, string> rows = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                Form cm = Application.OpenForms.OfType<Brivalin.YG.Plugin.Trading.FX.Confirm.SpotFwdCM>().FirstOrDefault(f => f.Modal);
+                if (cm == null) return;
+                ListView list = All(cm).OfType<ListView>().Single();
+                rows = list.Items.Cast<ListViewItem>().ToDictionary(i => i.SubItems[0].Text, i => i.SubItems[1].Text);
+                cm.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+            try
+            {
+                Assert.Equal(InquiryOrderAction.Print, Action(ticket, "btn1"));
+                Click(FxTicket003Tests.Field(ticket, "btn1"));
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            Assert.NotNull(rows);
+            return rows;
+        }
+
+        [Fact]
+        public void An_optional_forward_request_is_dealt_through_its_maker_and_stored()
+        {
+            YgPositiondetailView deal = Deal<TOptionalFwdUI>("TOptionalFwdTicket", "MOptionalFwdUI", taker =>
+                ((Control)FxTicket003Tests.Field(taker, "inputAmount1")).Text = "50000");
+            Assert.Equal("FXOPTFWD", deal.Securitytype);
+            Assert.Equal(50000m, deal.Lastqty.Value);
+            Assert.Equal("1M", deal.Maturitymonthyear);
         }
 
         [Fact]

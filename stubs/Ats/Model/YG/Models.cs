@@ -215,6 +215,9 @@ namespace Ats.Model.YG
     }
     public partial class YgPairkeys
     {
+        public string AuditCurrent { get; set; }
+        public string Keytype { get; set; }
+        public string PairShortname { get; set; }
         public string Quoteinstrument { get; set; }
     }
     public partial class YgPfilters { }

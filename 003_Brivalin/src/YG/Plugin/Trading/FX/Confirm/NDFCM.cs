@@ -18,7 +18,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.Confirm
                 AddSide(rows, order.Symbol, side.ValueDateTenor, side.ValueDate, side.Amount1, side.Amount2);
                 rows.Add(new[] { "Fixing Date", side.FixingDate });
                 rows.Add(new[] { "Fixing Source", side.FixingSource });
-                rows.Add(new[] { "Settlement Currency", side.SettlementCCY });
+                // SettlementCCY "1" settles in the pair's first currency, else the second (as the NDF ticket shows it)
+                string[] ccy = (order.Symbol ?? "").Split('/');
+                rows.Add(new[] { "Settlement Currency", side.SettlementCCY == "1" ? ccy[0] : ccy[ccy.Length - 1] });
             }
             return rows;
         }
