@@ -10,6 +10,7 @@ using Ats.Model.YG;
 using Ats.Server;
 using Brivalin.Common.Core;
 using Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Taker;
+using Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Taker;
 using Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
@@ -184,6 +185,21 @@ namespace Brivalin.Tests.FxProducts003
             }
             Assert.NotNull(rows);
             return rows;
+        }
+
+        [Fact]
+        public void An_IRS_take_up_opens_in_the_ticket_window_and_its_request_reaches_the_dealer()
+        {
+            IncomingForm incoming = Open<IncomingForm>("IncomingForm");
+            TakerForm ticket = Open<TakerForm>("TIrsCrsTakeUpUI");
+            Until(() => All(ticket).OfType<TIrsCrsTakeUpUI>().Any(), "the ticket");
+            TIrsCrsTakeUpUI taker = All(ticket).OfType<TIrsCrsTakeUpUI>().Single();
+            Assert.Equal("IRS20261201001", FxTicket003Tests.Text(taker, "llDealID"));
+            Assert.Equal("3.9500", FxTicket003Tests.Text(taker, "teFixedRate1"));
+            List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click(FxTicket003Tests.Field(taker, "btn1")));
+            Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
+            Until(() => Listed(incoming) == 1, "listed");
+            Assert.Equal(InquiryOrderAction.Withdraw, Action(taker, "btn1"));
         }
 
         [Fact]
