@@ -16,7 +16,9 @@ using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
 using Brivalin.Plugin.Quariro.Trading.Incoming;
+using Brivalin.YG.Plugin.Trading.Crossing.Position.Detail;
 using Brivalin.YG.Plugin.Trading.FX.NDF.Taker;
+using Brivalin.YG.Plugin.Trading.FX.Spot.Taker;
 using Brivalin.YG.Plugin.Trading.FX.Swap.Taker;
 using Xunit;
 
@@ -200,6 +202,40 @@ namespace Brivalin.Tests.FxProducts003
             Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
             Until(() => Listed(incoming) == 1, "listed");
             Assert.Equal(InquiryOrderAction.Withdraw, Action(taker, "btn1"));
+        }
+
+        [Fact]
+        public void A_take_up_of_a_held_forward_from_the_position_screen_is_dealt_and_stored_under_its_father_deal()
+        {
+            IncomingForm incoming = Open<IncomingForm>("IncomingForm");
+            PositionDetailUI positions = SpringHelper.GetObject<PositionDetailUI>("PositionDetailUI");
+            using (TestHost.Show(positions))
+            {
+                System.Collections.IList rows = (System.Collections.IList)FxTicket003Tests.Field(positions, "dealExShow");
+                DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)FxTicket003Tests.Field(positions, "gridView1");
+                view.FocusedRowHandle = rows.Cast<object>().ToList().FindIndex(r => (string)r.GetType().GetProperty("ExecID").GetValue(r) == "YG0002");
+                ((ToolStripMenuItem)FxTicket003Tests.Field(positions, "meFinish")).PerformClick();
+            }
+            TakerForm ticket = Application.OpenForms.OfType<TakerForm>().Single(f => f.Visible);
+            forms.Add(ticket);
+            TFwdTakeUpUI taker = All(ticket).OfType<TFwdTakeUpUI>().Single();
+            // the dealer-side check wants a take-up date after today and before the deal's maturity: a month ahead
+            DateTime date = DateTime.Today.AddMonths(1);
+            while (date.DayOfWeek == DayOfWeek.Saturday || date.DayOfWeek == DayOfWeek.Sunday) date = date.AddDays(1);
+            ((DevExpress.XtraEditors.BaseEdit)FxTicket003Tests.Field(taker, "InputDate")).EditValue = date.ToString("yyyy/MM/dd");
+            FxTicket003Tests.Pump();
+            List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click(FxTicket003Tests.Field(taker, "btn1")));
+            Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
+            string gid = taker.InquiryOrder.Gid;
+
+            MakerPanel maker = PickUpAndPrice(incoming);
+            Assert.Equal("FXFWDTakeUp", maker.InquiryOrder.SecurityType);
+            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
+            Click(FxTicket003Tests.Field(taker, "btn1"));
+            Until(() => Stored(gid) != null, "dealt");
+            YgPositiondetailView deal = Stored(gid);
+            Assert.Equal("YG0002", deal.Fatherexecid);
+            Assert.Equal(50000m, deal.Lastqty.Value);
         }
 
         [Fact]
