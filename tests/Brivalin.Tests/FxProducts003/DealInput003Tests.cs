@@ -10,8 +10,15 @@ using Xunit;
 namespace Brivalin.Tests.FxProducts003
 {
     /// <summary>003 deal input (手工录入): the dealer books a deal for a client account.</summary>
-    public class DealInput003Tests
+    public class DealInput003Tests : IDisposable
     {
+        private readonly IList<IReflectionPlugin> plugins = FxTicket003Tests.LoadPlugin();
+
+        public void Dispose()
+        {
+            foreach (IReflectionPlugin plugin in plugins) plugin.UnLoad();
+        }
+
         private static void Click(object button)
         {
             button.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
@@ -25,7 +32,6 @@ namespace Brivalin.Tests.FxProducts003
         [Fact]
         public void Confirming_asks_for_a_client_first_and_a_client_account_opens_its_pairs()
         {
-            FxTicket003Tests.LoadPlugin();
             InputUI1 form = SpringHelper.GetObject<InputUI1>("InputUI1");
             try
             {
@@ -42,6 +48,14 @@ namespace Brivalin.Tests.FxProducts003
                 Assert.Empty(boxes);
                 Assert.Equal("N", FxTicket003Tests.Field(form, "accountType"));
                 Assert.Equal("USD/CNY", FxTicket003Tests.Text(form, "comboBoxPair"));
+
+                // an amount for the client at the market spot, confirmed: the deal goes out through BilateralMsgHandler
+                Fwds entry = FxDeal003Tests.All(form).OfType<Fwds>().Single();
+                ((Control)FxTicket003Tests.Field(entry, "inputAmount1")).Text = "100000";
+                FxTicket003Tests.Pump();
+                boxes = TestHost.Answering(DialogResult.Yes, () => Click(FxTicket003Tests.Field(form, "btn2")));
+                Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
+                Assert.StartsWith("Deal logged", FxTicket003Tests.Text(form, "lcMsg"));
             }
             finally
             {

@@ -35,15 +35,16 @@ namespace Brivalin.Tests.FxProducts003
 
         public FxDeal003Tests()
         {
-            TestHost.Start();
-            plugins = SpringHelper.GetObjectsOfType<IReflectionPlugin>();
-            foreach (IReflectionPlugin plugin in plugins) plugin.Load();
+            plugins = FxTicket003Tests.LoadPlugin();
         }
 
         public void Dispose()
         {
             foreach (IReflectionPlugin plugin in plugins) plugin.UnLoad();
-            foreach (Form form in forms.Concat(Application.OpenForms.OfType<MakerForm>()).Distinct().ToList()) form.Dispose();
+            // a ticket window closes as the user closes it: hidden, its panels back in the pool (of five), which keep
+            // listening to it
+            foreach (TakerForm ticket in forms.OfType<TakerForm>()) ticket.Close();
+            foreach (Form form in forms.Where(f => !(f is TakerForm)).Concat(Application.OpenForms.OfType<MakerForm>()).Distinct().ToList()) form.Dispose();
         }
 
         internal static void Until(Func<bool> done, string what)

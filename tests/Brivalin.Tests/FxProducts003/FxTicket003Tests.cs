@@ -16,7 +16,7 @@ using Xunit;
 namespace Brivalin.Tests.FxProducts003
 {
     /// <summary>003 FX tickets: the forward and optional-forward tickets price a new RFQ from the stored rates and the calendar.</summary>
-    public class FxTicket003Tests
+    public class FxTicket003Tests : IDisposable
     {
         internal static object Field(object o, string name)
         {
@@ -33,18 +33,25 @@ namespace Brivalin.Tests.FxProducts003
             return ((Control)Field(o, name)).Text;
         }
 
-        private static bool loaded;
+        private readonly IList<IReflectionPlugin> plugins;
 
-        /// <summary>The plug-in loaded once, as the shell loads it (its base data, the rate panel's static data among them).</summary>
-        internal static void LoadPlugin()
+        /// <summary>The plug-in loaded as the shell loads it (its base data, the rate panel's static data among them).</summary>
+        public FxTicket003Tests()
+        {
+            plugins = LoadPlugin();
+        }
+
+        public void Dispose()
+        {
+            foreach (IReflectionPlugin plugin in plugins) plugin.UnLoad();
+        }
+
+        internal static IList<IReflectionPlugin> LoadPlugin()
         {
             TestHost.Start();
-            if (loaded) return;
-            loaded = true;
-            foreach (IReflectionPlugin plugin in SpringHelper.GetObjectsOfType<IReflectionPlugin>())
-            {
-                plugin.Load();
-            }
+            IList<IReflectionPlugin> plugins = SpringHelper.GetObjectsOfType<IReflectionPlugin>();
+            foreach (IReflectionPlugin plugin in plugins) plugin.Load();
+            return plugins;
         }
 
         /// <summary>A ticket panel shown in a window and given its order, as the ticket window does.</summary>
@@ -77,7 +84,6 @@ namespace Brivalin.Tests.FxProducts003
         [Fact]
         public void A_forward_ticket_prices_its_tenor_from_the_stored_spot_and_points_and_dates_it_by_the_calendar()
         {
-            LoadPlugin();
             TFwdUI panel = SpringHelper.GetObject<TFwdUI>("TFwdUI");
             FXFwdOrder order = new FXFwdOrder { Symbol = "USD/CNY", MDGroup = "STANDARD", NoSides = new List<NoSideFwd> { new NoSideFwd { Side = 1, MaturityMonthYear = "1M", Dps = 4 } } };
             using (Open(panel, order))
@@ -105,7 +111,6 @@ namespace Brivalin.Tests.FxProducts003
         [Fact]
         public void An_optional_forward_ticket_prices_the_window_to_its_end_tenor()
         {
-            LoadPlugin();
             TOptionalFwdUI panel = SpringHelper.GetObject<TOptionalFwdUI>("TOptionalFwdUI");
             FXOptionalFwdOrder order = new FXOptionalFwdOrder { Symbol = "USD/CNY", MDGroup = "STANDARD", NoSides = new List<NoSideOptionalFwd> { new NoSideOptionalFwd { Side = 1, Dps = 4 } } };
             using (Open(panel, order))
