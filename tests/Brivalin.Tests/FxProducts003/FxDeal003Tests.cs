@@ -41,10 +41,10 @@ namespace Brivalin.Tests.FxProducts003
         public void Dispose()
         {
             foreach (IReflectionPlugin plugin in plugins) plugin.UnLoad();
-            // a ticket window closes as the user closes it: hidden, its panels back in the pool (of five), which keep
-            // listening to it
-            foreach (TakerForm ticket in forms.OfType<TakerForm>()) ticket.Close();
-            foreach (Form form in forms.Where(f => !(f is TakerForm)).Concat(Application.OpenForms.OfType<MakerForm>()).Distinct().ToList()) form.Dispose();
+            foreach (Form form in forms.Concat(Application.OpenForms.OfType<MakerForm>()).Distinct().ToList()) form.Dispose();
+            // the pool (of five) lets go of the tickets' panels, as a ticket window does when it closes with none open;
+            // the next ticket window fills it again
+            SpringHelper.GetObject<TakerPanelPool>("TakerPanelPool").CloseOneTakerPanel();
         }
 
         internal static void Until(Func<bool> done, string what)
