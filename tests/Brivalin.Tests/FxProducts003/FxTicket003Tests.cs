@@ -85,7 +85,7 @@ namespace Brivalin.Tests.FxProducts003
         public void A_forward_ticket_prices_its_tenor_from_the_stored_spot_and_points_and_dates_it_by_the_calendar()
         {
             TFwdUI panel = SpringHelper.GetObject<TFwdUI>("TFwdUI");
-            FXFwdOrder order = new FXFwdOrder { Symbol = "USD/CNY", MDGroup = "STANDARD", NoSides = new List<NoSideFwd> { new NoSideFwd { Side = 1, MaturityMonthYear = "1M", Dps = 4 } } };
+            FXFwdOrder order = new FXFwdOrder { Symbol = "USD/CNY", MDGroup = "默认报价组", NoSides = new List<NoSideFwd> { new NoSideFwd { Side = 1, MaturityMonthYear = "1M", Dps = 4 } } };
             using (Open(panel, order))
             {
                 Assert.Equal("7.1040", Text(panel, "txspotRate"));
@@ -112,7 +112,7 @@ namespace Brivalin.Tests.FxProducts003
         public void An_optional_forward_ticket_prices_the_window_to_its_end_tenor()
         {
             TOptionalFwdUI panel = SpringHelper.GetObject<TOptionalFwdUI>("TOptionalFwdUI");
-            FXOptionalFwdOrder order = new FXOptionalFwdOrder { Symbol = "USD/CNY", MDGroup = "STANDARD", NoSides = new List<NoSideOptionalFwd> { new NoSideOptionalFwd { Side = 1, Dps = 4 } } };
+            FXOptionalFwdOrder order = new FXOptionalFwdOrder { Symbol = "USD/CNY", MDGroup = "默认报价组", NoSides = new List<NoSideOptionalFwd> { new NoSideOptionalFwd { Side = 1, Dps = 4 } } };
             using (Open(panel, order))
             {
                 Assert.Equal("7.1040", Text(panel, "txspotRate"));

@@ -38,6 +38,10 @@ namespace Brivalin.Tests.Rfq003
 
         public void Dispose()
         {
+            // the windows closed as the user closes them (tickets and maker tabs unregistered), then the plug-in unloaded
+            foreach (TakerForm ticket in forms.OfType<TakerForm>()) ticket.Close();
+            foreach (MakerForm makers in Application.OpenForms.OfType<MakerForm>().ToList()) makers.Close();
+            com.adaptiveMQ2.LocalBus.Flush();
             foreach (IReflectionPlugin plugin in plugins) plugin.UnLoad();
             foreach (Form form in forms.Concat(Application.OpenForms.OfType<MakerForm>()).Distinct().ToList()) form.Dispose();
         }
@@ -100,6 +104,26 @@ namespace Brivalin.Tests.Rfq003
             return ((IList<IncomingPo>)Field(incoming, "lt")).Count;
         }
 
+        /// <summary>The dealer picks the listed request up and sends the maker panel's price.</summary>
+        private static MakerPanel PickUpAndPrice(IncomingForm incoming, TCSpotUI taker)
+        {
+            Click((Control)Field(incoming, "btnDeal"));
+            Until(() => Listed(incoming) == 0 && incoming.MakerForm.Visible, "picked up");
+            MakerPanel maker = All(incoming.MakerForm).OfType<MakerPanel>().Single(m => m.InquiryOrder.Gid == taker.InquiryOrder.Gid);
+            Click(Button(maker, "报价"));
+            // the ticket has shown the price once its countdown runs
+            Control ticket = taker;
+            while (!(ticket is TakerPanel)) ticket = ticket.Parent;
+            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept && Action(taker, "btn2") == InquiryOrderAction.Reject
+                && ((System.Windows.Forms.Timer)Field(ticket, "timerTimeOut")).Enabled, "priced");
+            return maker;
+        }
+
+        private static bool Ended(MakerPanel maker)
+        {
+            return !((Button)Field(maker, "btnSendPrice")).Enabled;
+        }
+
         [Fact]
         public void A_spot_request_is_listed_picked_up_priced_accepted_and_stored_as_the_deal()
         {
@@ -111,13 +135,8 @@ namespace Brivalin.Tests.Rfq003
             string gid = taker.InquiryOrder.Gid;
             Assert.False(string.IsNullOrEmpty(gid));
 
-            Click((Control)Field(incoming, "btnDeal"));
-            Until(() => Listed(incoming) == 0 && incoming.MakerForm.Visible, "picked up");
-            MakerPanel maker = All(incoming.MakerForm).OfType<MakerPanel>().Single();
+            MakerPanel maker = PickUpAndPrice(incoming, taker);
             Assert.Equal(gid, maker.InquiryOrder.Gid);
-
-            Click(Button(maker, "报价"));
-            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
             string price = maker.InquiryOrder.Price;
             Assert.False(string.IsNullOrEmpty(price));
 
@@ -136,7 +155,39 @@ namespace Brivalin.Tests.Rfq003
             logById.AndCondition("EXECID", gid, ConditionOperator.Equal);
             Assert.Single(Store.Instance.Select<FXDealLog>(logById));
             Until(() => SpringHelper.GetObject<CompleteOrderHandler>("CompleteOrderHandler").GetAllOrders().Any(d => d.ExecID == gid), "completed order handler");
-            Until(() => Field(maker, "btnSendPrice") is Button && !((Button)Field(maker, "btnSendPrice")).Enabled, "maker ended");
+            Until(() => Ended(maker), "maker ended");
+        }
+
+        [Fact]
+        public void An_empty_amount_is_refused_and_a_reject_or_a_withdraw_ends_the_request_on_both_sides()
+        {
+            IncomingForm incoming = Open<IncomingForm>("IncomingForm");
+            List<string> boxes;
+            TCSpotUI taker = Submit("", out boxes);
+            Assert.Contains(boxes, b => b.Contains("9518"));
+            Assert.Equal(InquiryOrderAction.Submit, Action(taker, "btn1"));
+
+            // the taker rejects the dealer's price
+            ((Control)Field(taker, "inputAmount1")).Text = "50000";
+            Click((Control)Field(taker, "btn1"));
+            Until(() => Listed(incoming) == 1, "listed");
+            MakerPanel maker = PickUpAndPrice(incoming, taker);
+            Click((Control)Field(taker, "btn2"));
+            Until(() => Ended(maker) && Action(taker, "btn1") == InquiryOrderAction.Submit && Action(taker, "btn2") == InquiryOrderAction.Close, "rejected");
+
+            // asked again, then withdrawn before the dealer picks it up
+            Click((Control)Field(taker, "btn1"));
+            Until(() => Listed(incoming) == 1, "listed again");
+            Assert.Equal(InquiryOrderAction.Withdraw, Action(taker, "btn1"));
+            Click((Control)Field(taker, "btn1"));
+            Until(() => Listed(incoming) == 0 && Action(taker, "btn1") == InquiryOrderAction.Submit, "withdrawn");
+            Assert.Equal("9999", SpringHelper.GetObject<Brivalin.DalreTor.Plugin.Trading.Order.IMsgHander>("BilateralMsgHandler").SendOrder(WithAction(taker.InquiryOrder, InquiryOrderAction.Pickup)).Code);
+        }
+
+        private static IInquiryOrder WithAction(IInquiryOrder order, InquiryOrderAction action)
+        {
+            order.Action = action;
+            return order;
         }
     }
 }
