@@ -1,0 +1,280 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Ats.Foundation.Condition;
+using Ats.Model.YG;
+using Ats.Server;
+using Brivalin.Common.Core;
+using Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Taker;
+using Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Taker;
+using Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker;
+using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
+using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
+using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
+using Brivalin.Plugin.Quariro.Trading.Incoming;
+using Brivalin.YG.Plugin.Trading.Crossing.Position.Detail;
+using Brivalin.YG.Plugin.Trading.FX.NDF.Taker;
+using Brivalin.YG.Plugin.Trading.FX.Spot.Taker;
+using Brivalin.YG.Plugin.Trading.FX.Swap.Taker;
+using Xunit;
+
+namespace Brivalin.Tests.FxProducts003
+{
+    /// <summary>
+    /// 003 FX products through the RFQ loop as the shell wires it: the plug-in loaded, the dealer's incoming list and a
+    /// product's ticket open, the taker's and the dealer's buttons pressed, the deal read back from the store.
+    /// </summary>
+    public class FxDeal003Tests : IDisposable
+    {
+        private readonly IList<IReflectionPlugin> plugins;
+        private readonly List<Form> forms = new List<Form>();
+
+        public FxDeal003Tests()
+        {
+            plugins = FxTicket003Tests.LoadPlugin();
+        }
+
+        public void Dispose()
+        {
+            foreach (IReflectionPlugin plugin in plugins) plugin.UnLoad();
+            foreach (Form form in forms.Concat(Application.OpenForms.OfType<MakerForm>()).Distinct().ToList()) form.Dispose();
+            // the pool (of five) lets go of the tickets' panels, as a ticket window does when it closes with none open;
+            // the next ticket window fills it again
+            SpringHelper.GetObject<TakerPanelPool>("TakerPanelPool").CloseOneTakerPanel();
+        }
+
+        internal static void Until(Func<bool> done, string what)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 20000) { Application.DoEvents(); Thread.Sleep(20); }
+            Assert.True(done(), "timed out waiting: " + what);
+        }
+
+        internal static void Click(object c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        internal static IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
+        }
+
+        private T Open<T>(string id) where T : Form
+        {
+            T form = SpringHelper.GetObject<T>(id);
+            forms.Add(form);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static InquiryOrderAction Action(object panel, string button)
+        {
+            object b = FxTicket003Tests.Field(panel, button);
+            return (InquiryOrderAction)b.GetType().GetProperty("InquiryOrderAction").GetValue(b);
+        }
+
+        private static int Listed(IncomingForm incoming)
+        {
+            return ((IList<IncomingPo>)FxTicket003Tests.Field(incoming, "lt")).Count;
+        }
+
+        /// <summary>Picks up the one listed request and sends the maker panel's price.</summary>
+        private static MakerPanel PickUpAndPrice(IncomingForm incoming)
+        {
+            Until(() => Listed(incoming) == 1, "listed");
+            Click(FxTicket003Tests.Field(incoming, "btnDeal"));
+            Until(() => Listed(incoming) == 0 && incoming.MakerForm.Visible, "picked up");
+            MakerPanel maker = All(incoming.MakerForm).OfType<MakerPanel>().Last();
+            Click(All(maker).OfType<Button>().Single(b => b.Text == "报价"));
+            return maker;
+        }
+
+        private static YgPositiondetailView Stored(string gid)
+        {
+            Condition byId = new Condition { TableName = "YgPositiondetailView" };
+            byId.AndCondition("Execid", gid, ConditionOperator.Equal);
+            return Store.Instance.Select<YgPositiondetailView>(byId).SingleOrDefault();
+        }
+
+        /// <summary>Opens the shell's ticket entry, lets fill set it up, submits, has the dealer price it, accepts: the stored deal.</summary>
+        private YgPositiondetailView Deal<T>(string ticketId, string makerType, Action<T> fill) where T : Control
+        {
+            IncomingForm incoming = Open<IncomingForm>("IncomingForm");
+            TakerForm ticket = Open<TakerForm>(ticketId);
+            Until(() => All(ticket).OfType<T>().Any(), "the ticket");
+            T taker = All(ticket).OfType<T>().Single();
+            fill(taker);
+            List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click(FxTicket003Tests.Field(taker, "btn1")));
+            Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
+            string gid = ((ITakerPanel)taker).InquiryOrder.Gid;
+
+            MakerPanel maker = PickUpAndPrice(incoming);
+            Assert.Equal(makerType, maker.Panel.GetType().Name);
+            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
+            Click(FxTicket003Tests.Field(taker, "btn1"));
+            Until(() => Stored(gid) != null, "dealt");
+            return Stored(gid);
+        }
+
+        private static void Pick(object panel, string combo, string item)
+        {
+            DevExpress.XtraEditors.ComboBoxEdit box = (DevExpress.XtraEditors.ComboBoxEdit)FxTicket003Tests.Field(panel, combo);
+            box.SelectedIndex = box.Properties.Items.IndexOf(item);
+            FxTicket003Tests.Pump();
+        }
+
+        [Fact]
+        public void A_swap_request_is_dealt_through_the_swap_maker_and_stored_with_its_far_leg()
+        {
+            YgPositiondetailView deal = Deal<TCSwapUI>("TCSwapTicket", "MCSwapUI1", taker =>
+                ((Control)FxTicket003Tests.Field(taker, "inputAmount1Near")).Text = "200000");
+            Assert.Equal("FXSWAP", deal.Securitytype);
+            Assert.Equal(200000m, deal.Lastqty.Value);
+            Assert.Equal("SPOT", deal.Maturitymonthyear);
+            Assert.Equal("1M", deal.Farmaturitymonthyear);
+        }
+
+        [Fact]
+        public void An_NDF_request_is_dealt_through_the_NDF_maker_and_stored_with_its_fixing_date()
+        {
+            YgPositiondetailView deal = Deal<NDFUI>("NDFTicket", "MCNDFUI1", taker =>
+            {
+                Pick(taker, "comboBoxDT1", "1M");
+                ((Control)FxTicket003Tests.Field(taker, "inputAmount1")).Text = "80000";
+            });
+            Assert.Equal("NDF", deal.Securitytype);
+            Assert.Equal(80000m, deal.Lastqty.Value);
+            Assert.Equal("1M", deal.Maturitymonthyear);
+            Assert.False(string.IsNullOrEmpty(deal.Fixingdate));
+
+            // the ticket's Print opens the NDF confirmation of the new deal
+            NDFUI ticket = All(Application.OpenForms.OfType<TakerForm>().Single(f => f.Visible)).OfType<NDFUI>().Single();
+            Dictionary<string, string> rows = Printed(ticket);
+            Assert.Equal(deal.Execid, rows["Deal ID"]);
+            Assert.Equal(DateTime.ParseExact(deal.Fixingdate, "yyyyMMdd", null).ToString("yyyyMMdd"), rows["Fixing Date"]);
+            Assert.Equal("CNY=SAEC", rows["Fixing Source"]);
+            Assert.Equal("CNY", rows["Settlement Currency"]);
+        }
+
+        /// <summary>Presses a dealt ticket's Print and reads the rows of the confirmation it shows.</summary>
+        private static Dictionary<string, string> Printed(Control ticket)
+        {
+            Dictionary<string, string> rows = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                Form cm = Application.OpenForms.OfType<Brivalin.YG.Plugin.Trading.FX.Confirm.SpotFwdCM>().FirstOrDefault(f => f.Modal);
+                if (cm == null) return;
+                ListView list = All(cm).OfType<ListView>().Single();
+                rows = list.Items.Cast<ListViewItem>().ToDictionary(i => i.SubItems[0].Text, i => i.SubItems[1].Text);
+                cm.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+            try
+            {
+                Assert.Equal(InquiryOrderAction.Print, Action(ticket, "btn1"));
+                Click(FxTicket003Tests.Field(ticket, "btn1"));
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            Assert.NotNull(rows);
+            return rows;
+        }
+
+        [Fact]
+        public void An_IRS_take_up_opens_in_the_ticket_window_and_its_request_reaches_the_dealer()
+        {
+            IncomingForm incoming = Open<IncomingForm>("IncomingForm");
+            TakerForm ticket = Open<TakerForm>("TIrsCrsTakeUpUI");
+            Until(() => All(ticket).OfType<TIrsCrsTakeUpUI>().Any(), "the ticket");
+            TIrsCrsTakeUpUI taker = All(ticket).OfType<TIrsCrsTakeUpUI>().Single();
+            Assert.Equal("IRS20261201001", FxTicket003Tests.Text(taker, "llDealID"));
+            Assert.Equal("3.9500", FxTicket003Tests.Text(taker, "teFixedRate1"));
+            List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click(FxTicket003Tests.Field(taker, "btn1")));
+            Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
+            Until(() => Listed(incoming) == 1, "listed");
+            Assert.Equal(InquiryOrderAction.Withdraw, Action(taker, "btn1"));
+        }
+
+        [Fact]
+        public void A_take_up_of_a_held_forward_from_the_position_screen_is_dealt_and_stored_under_its_father_deal()
+        {
+            IncomingForm incoming = Open<IncomingForm>("IncomingForm");
+            PositionDetailUI positions = SpringHelper.GetObject<PositionDetailUI>("PositionDetailUI");
+            using (TestHost.Show(positions))
+            {
+                System.Collections.IList rows = (System.Collections.IList)FxTicket003Tests.Field(positions, "dealExShow");
+                DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)FxTicket003Tests.Field(positions, "gridView1");
+                view.FocusedRowHandle = rows.Cast<object>().ToList().FindIndex(r => (string)r.GetType().GetProperty("ExecID").GetValue(r) == "YG0002");
+                ((ToolStripMenuItem)FxTicket003Tests.Field(positions, "meFinish")).PerformClick();
+            }
+            TakerForm ticket = Application.OpenForms.OfType<TakerForm>().Single(f => f.Visible);
+            forms.Add(ticket);
+            TFwdTakeUpUI taker = All(ticket).OfType<TFwdTakeUpUI>().Single();
+            // the dealer-side check wants a take-up date after today and before the deal's maturity: a month ahead
+            DateTime date = DateTime.Today.AddMonths(1);
+            while (date.DayOfWeek == DayOfWeek.Saturday || date.DayOfWeek == DayOfWeek.Sunday) date = date.AddDays(1);
+            ((DevExpress.XtraEditors.BaseEdit)FxTicket003Tests.Field(taker, "InputDate")).EditValue = date.ToString("yyyy/MM/dd");
+            FxTicket003Tests.Pump();
+            List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click(FxTicket003Tests.Field(taker, "btn1")));
+            Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
+            string gid = taker.InquiryOrder.Gid;
+
+            MakerPanel maker = PickUpAndPrice(incoming);
+            Assert.Equal("FXFWDTakeUp", maker.InquiryOrder.SecurityType);
+            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
+            Click(FxTicket003Tests.Field(taker, "btn1"));
+            Until(() => Stored(gid) != null, "dealt");
+            YgPositiondetailView deal = Stored(gid);
+            Assert.Equal("YG0002", deal.Fatherexecid);
+            Assert.Equal(50000m, deal.Lastqty.Value);
+        }
+
+        [Fact]
+        public void An_optional_forward_request_is_dealt_through_its_maker_and_stored()
+        {
+            YgPositiondetailView deal = Deal<TOptionalFwdUI>("TOptionalFwdTicket", "MOptionalFwdUI", taker =>
+                ((Control)FxTicket003Tests.Field(taker, "inputAmount1")).Text = "50000");
+            Assert.Equal("FXOPTFWD", deal.Securitytype);
+            Assert.Equal(50000m, deal.Lastqty.Value);
+            Assert.Equal("1M", deal.Maturitymonthyear);
+        }
+
+        [Fact]
+        public void A_forward_request_is_priced_by_the_dealer_accepted_and_stored_as_a_forward_deal()
+        {
+            IncomingForm incoming = Open<IncomingForm>("IncomingForm");
+            TakerForm ticket = Open<TakerForm>("TFwdTicket");
+            Until(() => All(ticket).OfType<TFwdUI>().Any(), "the ticket");
+            TFwdUI taker = All(ticket).OfType<TFwdUI>().Single();
+            DevExpress.XtraEditors.ComboBoxEdit tenor = (DevExpress.XtraEditors.ComboBoxEdit)FxTicket003Tests.Field(taker, "cobBoxType");
+            tenor.SelectedIndex = tenor.Properties.Items.IndexOf("1M");
+            FxTicket003Tests.Pump();
+            ((Control)FxTicket003Tests.Field(taker, "inputAmount1")).Text = "100000";
+            List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click(FxTicket003Tests.Field(taker, "btn1")));
+            Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
+            string gid = taker.InquiryOrder.Gid;
+
+            MakerPanel maker = PickUpAndPrice(incoming);
+            Assert.Equal("FXFWD", maker.InquiryOrder.SecurityType);
+            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
+            Click(FxTicket003Tests.Field(taker, "btn1"));
+            Until(() => Stored(gid) != null, "dealt");
+
+            YgPositiondetailView deal = Stored(gid);
+            Assert.Equal("FXFWD", deal.Securitytype);
+            Assert.Equal("USD/CNY", deal.Symbol);
+            Assert.Equal(100000m, deal.Lastqty.Value);
+            Assert.Equal("1M", deal.Maturitymonthyear);
+        }
+    }
+}
