@@ -17,6 +17,8 @@ namespace Shell
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // the host runs in its own folder, the plug-ins' folder: paths the objects files give (the calendar's holiday file) are relative to it
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Start(AppDomain.CurrentDomain.BaseDirectory);
             ShellForm form = new ShellForm();
             if (args.Length > 0)

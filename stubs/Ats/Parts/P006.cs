@@ -134,9 +134,13 @@ namespace Ats.Pingo.DataManager.StaticData.Customer
         static readonly string[] Keys = { "Shortname" };
         static readonly string[] LinkKeys = { "Customershortnameparent", "Customershortnamechild" };
         public static ATSFeedMessage Select() { return PingoFeed.Rows("Customer", null); }
-        /// <summary>The counterparty args[0] (of location args[1] when given).</summary>
-        public static ATSFeedMessage SelectByShortName(string[] args) { return PingoFeed.RowsWhere("Customer", "Shortname", PingoFeed.Arg(args, 0) ?? ""); }
-        public static ATSFeedMessage SelectByShortName(string shortName) { return PingoFeed.RowsWhere("Customer", "Shortname", shortName ?? ""); }
+        /// <summary>The counterparty args[0] (of location args[1] when given); code 3101 when there is none.</summary>
+        public static ATSFeedMessage SelectByShortName(string[] args) { return SelectByShortName(PingoFeed.Arg(args, 0)); }
+        public static ATSFeedMessage SelectByShortName(string shortName)
+        {
+            var m = PingoFeed.RowsWhere("Customer", "Shortname", shortName ?? "");
+            return m.IsSuccess && m.Components.Count == 0 ? new ATSFeedMessage("3101", "No counterparty " + shortName) : m;
+        }
         public static ATSFeedMessage Insert(string[] args) { return PingoFeed.InsertRecords("Customer", PingoFeed.Arg(args, 0), Keys); }
         /// <summary>Updates the counterparty of args[0] (location args[1]).</summary>
         public static ATSFeedMessage Update(string[] args) { return PingoFeed.UpdateRecords("Customer", PingoFeed.Arg(args, 0), Keys); }
@@ -176,7 +180,7 @@ namespace Ats.Pingo.DataManager.StaticData.Customer
         }
         /// <summary>The instructions of counterparty args[0]; args[1] "Y" the security ones, "N" the cash ones.</summary>
         public static ATSFeedMessage SelectSsiByShortName(string[] args) { return PingoFeed.RowsWhere("Ssi", "Custshortname", PingoFeed.Arg(args, 0) ?? "", "Isscuritity", PingoFeed.Arg(args, 1)); }
-        /// <summary>Adds the instruction of args[0], numbering it (ID) when it has none.</summary>
+        /// <summary>Adds the instruction of args[0], numbering it (ID) when it has none, at audit version 1; the reply carries the ID in its header and the stored record.</summary>
         public static ATSFeedMessage InsertSsi(string[] args)
         {
             return PingoFeed.Run(() =>
@@ -186,12 +190,21 @@ namespace Ats.Pingo.DataManager.StaticData.Customer
                 {
                     if (string.IsNullOrEmpty(PingoFeed.Text(r, "Id")))
                         r["id"] = (PingoFeed.Store.RowsOf("Ssi", null).Select(x => PingoFeed.Number(x, "Id")).DefaultIfEmpty(0).Max() + 1).ToString();
+                    r["auditversion"] = "1";
                     PingoFeed.Store.InsertRow("Ssi", r);
                 }
-                return PingoFeed.Message("Ssi", records);
+                var m = PingoFeed.Message("Ssi", records);
+                if (records.Count > 0) m.SetHeaderField("ID", PingoFeed.Text(records[records.Count - 1], "Id"));
+                return m;
             });
         }
-        public static ATSFeedMessage UpdateSsi(string[] args) { return PingoFeed.UpdateRecords("Ssi", PingoFeed.Arg(args, 0), new[] { "Id" }); }
+        /// <summary>Changes the instruction of args[0] (by ID), raising its audit version; the reply carries the record with its new version.</summary>
+        public static ATSFeedMessage UpdateSsi(string[] args)
+        {
+            string xml = PingoFeed.Arg(args, 0);
+            var stored = PingoFeed.Records(xml).Select(r => PingoFeed.Store.RowsOf("Ssi", PingoFeed.Where("Id", PingoFeed.Text(r, "Id"))).FirstOrDefault()).FirstOrDefault();
+            return PingoFeed.UpdateRecords("Ssi", xml, new[] { "Id" }, "Auditversion", stored == null ? null : (PingoFeed.Number(stored, "Auditversion") + 1).ToString());
+        }
         public static ATSFeedMessage DeleteSsi(string[] args) { return PingoFeed.DeleteRecords("Ssi", PingoFeed.Arg(args, 0), new[] { "Id" }); }
     }
 }

@@ -34,13 +34,23 @@ namespace Brivalin.Plugin.Imp
             body.Controls.Add(plugin);
             var dev = plugin as IPluginDevImpl;
             if (dev != null) { dev.BasePlugin = this; if (parameter != null) dev.Parameter = parameter; }
-            if (parameter != null) Call("SetParameter", parameter);
+            this.parameter = parameter;
         }
 
+        readonly string parameter;
+
+        /// <summary>Once shown: hands the screen its parameter (the one given, else the one its objects file set), then starts it.</summary>
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            if (!started && Plugin != null) { started = true; Call("Start"); }
+            if (!started && Plugin != null)
+            {
+                started = true;
+                var dev = Plugin as IPluginDevImpl;
+                string p = parameter ?? (dev != null ? dev.Parameter : null);
+                if (p != null) Call("SetParameter", p);
+                Call("Start");
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -72,14 +72,41 @@ namespace Brivalin.Tests.Utilities006
                 CheckedListBoxControl roles = Find<CheckedListBoxControl>(ui, "m_checkedListBox");
                 Until(() => roles.Items.Count > 0);
                 XtraUserToolBar bar = Find<XtraUserToolBar>(ui, "m_propertiesToolBar");
+                Find<XtraEdtJoinCom>(ui, "m_headQuickInput").ShortName = "HSBC";
+                ui.EdtJoinCom_ShortNameLeave("HeadQuickInput");
+                Assert.True(bar.m_barInsert.Enabled);
                 Find<TextEdit>(ui, "m_shortNameText").Text = "HSBC";
                 Find<TextEdit>(ui, "m_nameText").Text = "汇丰银行";
                 Find<TextEdit>(ui, "m_BICText").Text = "HSBCCNSH";
                 roles.SetItemCheckState(0, CheckState.Checked);
-                bar.m_barInsert.Enabled = true;   // as the lookup of an unknown short name leaves it
                 var boxes = TestHost.Answering(DialogResult.OK, () => bar.m_barInsert.PerformClick());
                 Assert.Empty(boxes);
                 Assert.Equal("汇丰银行", Store.Instance.RowsOf("Customer", PingoWhere("Shortname", "HSBC")).Single()["name"]);
+            }
+        }
+
+        [Fact]
+        public void A_cash_settlement_instruction_is_refused_empty_then_inserted_and_listed()
+        {
+            var ui = TestHost.Get<Brivalin.Plugin.Quariro.Utilities.Organization.Ssi.SsiGUI>("SsiGUI");
+            using (TestHost.Show(ui))
+            {
+                XtraUserToolBar bar = Find<XtraUserToolBar>(ui, "m_ssicashToolBar");
+                ComboBoxEdit msgType = Find<ComboBoxEdit>(ui, "m_cashMessageTypeComBox");
+                Until(() => msgType.Properties.Items.Count > 1);
+                TestHost.Answering(DialogResult.OK, () => bar.m_barInsert.PerformClick());
+                Assert.Empty(Store.Instance.RowsOf("Ssi", null));
+
+                Find<XtraEdtJoinCom>(ui, "m_xtrECQuickInput").ShortName = "BOCSH";
+                ui.EdtJoinCom_ShortNameLeave("UserControl1");
+                Find<MdtInputDateEx>(ui, "m_cashDateEdit").Text = "2024/01/03";
+                Find<ComboBoxEdit>(ui, "m_cashCurrencyComBox").Text = "USD";
+                msgType.SelectedIndex = 1;
+                var boxes = TestHost.Answering(DialogResult.OK, () => bar.m_barInsert.PerformClick());
+                Assert.Empty(boxes);
+                var row = Store.Instance.RowsOf("Ssi", PingoWhere("Custshortname", "BOCSH")).Single();
+                Assert.Equal("USD", row["ccy"]);
+                Assert.Equal(1, ((DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(ui, "m_ssiCashGridCtrl").MainView).RowCount);
             }
         }
 
@@ -130,12 +157,17 @@ namespace Brivalin.Tests.Utilities006
                 tree.FocusedNode = tree.Nodes[0].Nodes[0];
                 Find<TextEdit>(ui, "teNameEN").Text = "Spot";
                 Find<TextEdit>(ui, "teNameCN").Text = "即期";
+                insert.PerformClick();                 // a second entry, left unnamed
+                tree.FocusedNode = tree.Nodes[0];
+                insert.PerformClick();                 // a second group with its entry, both unnamed
                 Find<TextEdit>(ui, "teMenuShortName").Text = "FXMENU";
                 Find<TextEdit>(ui, "teMenuName").Text = "外汇菜单";
+                Find<XtraUserToolBar>(ui, "xtraUserToolBar1").m_barInsert.PerformClick();
 
-                string xml = Brivalin.Frame.Utils.XmlUtil.Serialize(ui.CreateNodeObject());
-                Assert.Contains("Trade", xml);
+                Until(() => ui.Enabled);               // enabled again once the server took the menu
+                string xml = (string)Store.Instance.RowsOf("Productmenu", PingoWhere("Shortname", "FXMENU")).Single()["xml"];
                 Assert.True(xml.IndexOf("Spot") > xml.IndexOf("Trade"));
+                Assert.Equal(3, System.Text.RegularExpressions.Regex.Matches(xml, "<English>Node</English>").Count);
             }
         }
 
@@ -144,9 +176,9 @@ namespace Brivalin.Tests.Utilities006
         {
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Holidays.ini");
             SchedulerGUI ui = TestHost.Get<SchedulerGUI>("SchedulerGUI");
+            ui.Parameter = file;                   // the file objects.xml names, found where the host runs
             using (TestHost.Show(ui))
             {
-                ui.SetParameter(file);
                 SchedulerStorage storage = Find<SchedulerControl>(ui, "_mdtScheduler").Storage;
                 Until(() => storage.Appointments.Count == 6);
                 Assert.Equal(new[] { "CNY", "USD" }, storage.Resources.Items.Select(r => r.Caption).OrderBy(c => c));
@@ -161,9 +193,9 @@ namespace Brivalin.Tests.Utilities006
         public void The_value_date_skips_weekends_and_the_holidays_of_either_currency()
         {
             SchedulerGUI ui = TestHost.Get<SchedulerGUI>("SchedulerGUI");
+            ui.Parameter = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Holidays.ini");
             using (TestHost.Show(ui))
             {
-                ui.SetParameter(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Holidays.ini"));
                 var calendar = Find<Brivalin.Plugin.Quariro.Utilities.Scheduler.Utils.MDTScheduler>(ui, "_mdtScheduler");
                 Until(() => calendar.Storage.Appointments.Count == 6);
                 // Friday 12 Jan 2024 + 1: the weekend, then Monday 15 Jan (a USD holiday)

@@ -28,8 +28,6 @@ namespace Brivalin.Quariro.Utils.Public.Objects
         [XmlIgnore] public string DisplayName { get { return DisplayCaption; } }
 
         public override string ToString() { return DisplayCaption; }
-        public override bool Equals(object obj) { var o = obj as LanguageObject; return o != null && o.English == English && o.Chinese == Chinese; }
-        public override int GetHashCode() { return (English ?? "").GetHashCode() ^ (Chinese ?? "").GetHashCode(); }
     }
 }
 
