@@ -57,7 +57,7 @@ namespace Ats.Pingo
         public static List<Dictionary<string, object>> Records(string xml)
         {
             var m = new ATSFeedMessage();
-            m.FromXml(xml);
+            m.FromXml(xml == null ? null : System.Text.RegularExpressions.Regex.Replace(xml, @"^\s*<\?xml[^>]*\?>", ""));
             return m.Components.Select(c => c.Fields.ToDictionary(f => Store.Key(f.GetFieldName()), f => (object)f.GetFieldValue())).ToList();
         }
 
