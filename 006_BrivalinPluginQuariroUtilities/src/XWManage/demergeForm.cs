@@ -387,9 +387,8 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
                 {
                     item.Custrole = "独立法人";
                 }
-                // This maps Tag1 from display name to internal value, while the reload gives
-                // stored internal values; a value that is not also a display name throws here.
-                item.Tag1 = this.xwtypedic[item.Tag1];
+                // The reload gives the stored internal value; the grid shows its display name.
+                item.Tag1 = this.xwtypedic.FirstOrDefault(d => d.Value == item.Tag1).Key;
             }
             // Codes of rows that exist in storage are locked in the grid through
             // gridView1_FocusedRowChanged; rows added since the last reload can still be edited.
@@ -564,10 +563,10 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
                                 this.newDeList = collListMsg.Body;
                             }
                         }
-                        // Unlike the save path, Tag1 is not mapped here, so after a delete the
-                        // grid shows Tag1 as it is stored.
+                        // As on the save path, the stored Tag1 is shown as its display name.
                         foreach (var item in this.newDeList)
                         {
+                            item.Tag1 = this.xwtypedic.FirstOrDefault(d => d.Value == item.Tag1).Key;
                             if (item.Custrole.Equals("Xiaowei"))
                             {
                                 item.Custrole = "小微";

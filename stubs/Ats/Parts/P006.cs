@@ -297,6 +297,8 @@ namespace Ats.DAL.WebService.XW
             try
             {
                 var s = Store.Instance;
+                if (what == 0 && customers != null)
+                    foreach (var c in customers.Where(c => string.IsNullOrEmpty(c.AuditId))) c.AuditId = System.Guid.NewGuid().ToString("N");
                 Each(groups, (t, po, c) => Do(s, t, po, c, what), "Atsgroup", "Shortname");
                 Each(customers, (t, po, c) => Do(s, t, po, c, what), "Customer", "Shortname");
                 Each(extends, (t, po, c) => Do(s, t, po, c, what), "HrCustomerExtend", "Shortname");
@@ -317,29 +319,35 @@ namespace Ats.DAL.WebService.XW
         public static AtsMsg<HrCustomerRelationship> demergeUpdate(List<Atsgroup> g, List<Customer> c, List<Custrolelink> l, List<HrCustomerExtend> e) { return Apply(g, c, l, e, 1); }
         public static AtsMsg<HrCustomerRelationship> demergeDelete(List<Atsgroup> g, List<Customer> c, List<Custrolelink> l, List<HrCustomerExtend> e) { return Apply(g, c, l, e, 2); }
 
-        /// <summary>Moves the group under the managing customer (Parentshortname) and stores both.</summary>
-        public static AtsMsg<HrCustomerRelationship> changeManage(Atsgroup group, Customer manager)
+        /// <summary>Stores the customer's group (its new Parentshortname) and the customer (its new Branchname) as given.</summary>
+        public static AtsMsg<HrCustomerRelationship> changeManage(Atsgroup group, Customer customer)
         {
-            if (group == null || manager == null) return Fail<HrCustomerRelationship>("No group or managing branch given");
-            group.Parentshortname = manager.Shortname;
-            return Apply(new List<Atsgroup> { group }, null, null, null, 1);
+            if (group == null || customer == null) return Fail<HrCustomerRelationship>("No group or customer given");
+            return Apply(new List<Atsgroup> { group }, new List<Customer> { customer }, null, null, 1);
         }
     }
 
     /// <summary>Stand-in for the customer extension service: the members of a customer group with their names and roles.</summary>
     public static partial class HrCustomerExtendDALServer
     {
-        /// <summary>The customers of group args[0] at location args[1] (Atsgroup rows whose Parentshortname is the group), with Customer, role and extension fields.</summary>
+        /// <summary>
+        /// The companies of customer args[0] at location args[1] (HrCustomerExtend rows whose ParentShortname is the customer), with
+        /// their group, Customer, role and extension fields, and Bname the name of the branch their group belongs to.
+        /// </summary>
         public static AtsMsg<List<CustPlus>> selectCustPlus(string[] args)
         {
             var s = Store.Instance;
             var list = new List<CustPlus>();
-            foreach (var g in s.RowsOf("Atsgroup", PingoFeed.Where("Parentshortname", PingoFeed.Arg(args, 0) ?? "", "Location", PingoFeed.Arg(args, 1))))
+            foreach (var e in s.RowsOf("HrCustomerExtend", PingoFeed.Where("ParentShortname", PingoFeed.Arg(args, 0) ?? "")))
             {
-                string sn = PingoFeed.Text(g, "Shortname");
-                var row = new Dictionary<string, object>(g);
-                foreach (var t in new[] { "Customer", "HrCustomerExtend" })
-                    foreach (var kv in s.RowsOf(t, PingoFeed.Where("Shortname", sn)).SelectMany(r => r)) row[kv.Key] = kv.Value;
+                string sn = PingoFeed.Text(e, "Shortname");
+                var row = new Dictionary<string, object>();
+                foreach (var t in new[] { "Atsgroup", "Customer" })
+                    foreach (var kv in s.RowsOf(t, PingoFeed.Where("Shortname", sn, "Location", PingoFeed.Arg(args, 1))).SelectMany(r => r)) row[kv.Key] = kv.Value;
+                if (!row.ContainsKey("location")) continue;
+                var branch = s.RowsOf("Customer", PingoFeed.Where("Shortname", PingoFeed.Text(row, "Parentshortname"))).FirstOrDefault();
+                if (branch != null) row["bname"] = PingoFeed.Text(branch, "Name");
+                foreach (var kv in e) row[kv.Key] = kv.Value;
                 var link = s.RowsOf("Custrolelink", PingoFeed.Where("Cust", sn)).FirstOrDefault();
                 if (link != null) row["custrole"] = PingoFeed.Text(link, "Custrole");
                 var po = new CustPlus();

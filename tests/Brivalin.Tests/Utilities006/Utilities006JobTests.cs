@@ -231,6 +231,52 @@ namespace Brivalin.Tests.Utilities006
             }
         }
 
+        [Fact]
+        public void A_customer_is_moved_to_another_area_branch()
+        {
+            var form = TestHost.Get<Brivalin.Plugin.Quariro.Utilities.XWManage.manageareaForm>("manageareaForm");
+            using (form)
+            {
+                form.Show();
+                ComboBoxEdit area = Find<ComboBoxEdit>(form, "manageBoxEdit");
+                Until(() => Find<TextEdit>(form, "comName").Text == "小微集团甲" && area.Text == "浦东区域");
+                Assert.Equal(2, area.Properties.Items.Count);
+                area.Text = "浦西区域";
+                TestHost.Answering(DialogResult.OK, () => Find<SimpleButton>(form, "saveBtn").PerformClick());
+                Assert.Equal("AREAW", Store.Instance.RowsOf("Atsgroup", PingoWhere("Shortname", "XWCO")).Single()["parentshortname"]);
+                Assert.Equal("AREAW", Store.Instance.RowsOf("Customer", PingoWhere("Shortname", "XWCO")).Single()["branchname"]);
+            }
+        }
+
+        [Fact]
+        public void A_company_split_off_a_customer_is_stored_and_listed()
+        {
+            var form = TestHost.Get<Brivalin.Plugin.Quariro.Utilities.XWManage.demergeForm>("demergeForm");
+            using (form)
+            {
+                form.Show();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(form, "gridControl1").MainView;
+                Find<SimpleButton>(form, "addBtn").PerformClick();
+                Assert.Equal(1, view.RowCount);
+                view.SetRowCellValue(0, "Shortname", "XWSUB");
+                view.SetRowCellValue(0, "Name", "小微子公司");
+                view.SetRowCellValue(0, "Custrole", "小微");
+                view.SetRowCellValue(0, "Segment", "SME");
+                view.SetRowCellValue(0, "Bname", "浦西区域");
+                view.SetRowCellValue(0, "Tag1", "微型企业");
+                TestHost.Answering(DialogResult.OK, () => Find<SimpleButton>(form, "saveBtn").PerformClick());
+
+                Assert.Equal("AREAW", Store.Instance.RowsOf("Customer", PingoWhere("Shortname", "XWSUB")).Single()["branchname"]);
+                var extend = Store.Instance.RowsOf("HrCustomerExtend", PingoWhere("Shortname", "XWSUB")).Single();
+                Assert.Equal("XWCO", extend["parentshortname"]);
+                Assert.Equal("M", extend["tag1"]);
+                Assert.Equal("Xiaowei", Store.Instance.RowsOf("Custrolelink", PingoWhere("Cust", "XWSUB")).Single()["custrole"]);
+                Assert.Equal(1, view.RowCount);
+                Assert.Equal("微型企业", view.GetRowCellValue(0, "Tag1"));
+                Assert.Equal("浦西区域", view.GetRowCellValue(0, "Bname"));
+            }
+        }
+
         static Ats.Foundation.Condition.Condition PingoWhere(string field, string value)
         {
             return new Ats.Foundation.Condition.Condition().AndCondition(field, value);
