@@ -58,7 +58,8 @@ namespace Ats.Pingo
         {
             var m = new ATSFeedMessage();
             m.FromXml(xml == null ? null : System.Text.RegularExpressions.Regex.Replace(xml, @"^\s*<\?xml[^>]*\?>", ""));
-            return m.Components.Select(c => c.Fields.ToDictionary(f => Store.Key(f.GetFieldName()), f => (object)f.GetFieldValue())).ToList();
+            // a field a record names twice keeps its last value
+            return m.Components.Select(c => c.Fields.GroupBy(f => Store.Key(f.GetFieldName())).ToDictionary(g => g.Key, g => (object)g.Last().GetFieldValue())).ToList();
         }
 
         public static string Text(object v)
