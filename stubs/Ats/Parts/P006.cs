@@ -134,9 +134,13 @@ namespace Ats.Pingo.DataManager.StaticData.Customer
         static readonly string[] Keys = { "Shortname" };
         static readonly string[] LinkKeys = { "Customershortnameparent", "Customershortnamechild" };
         public static ATSFeedMessage Select() { return PingoFeed.Rows("Customer", null); }
-        /// <summary>The counterparty args[0] (of location args[1] when given).</summary>
-        public static ATSFeedMessage SelectByShortName(string[] args) { return PingoFeed.RowsWhere("Customer", "Shortname", PingoFeed.Arg(args, 0) ?? ""); }
-        public static ATSFeedMessage SelectByShortName(string shortName) { return PingoFeed.RowsWhere("Customer", "Shortname", shortName ?? ""); }
+        /// <summary>The counterparty args[0] (of location args[1] when given); code 3101 when there is none.</summary>
+        public static ATSFeedMessage SelectByShortName(string[] args) { return SelectByShortName(PingoFeed.Arg(args, 0)); }
+        public static ATSFeedMessage SelectByShortName(string shortName)
+        {
+            var m = PingoFeed.RowsWhere("Customer", "Shortname", shortName ?? "");
+            return m.IsSuccess && m.Components.Count == 0 ? new ATSFeedMessage("3101", "No counterparty " + shortName) : m;
+        }
         public static ATSFeedMessage Insert(string[] args) { return PingoFeed.InsertRecords("Customer", PingoFeed.Arg(args, 0), Keys); }
         /// <summary>Updates the counterparty of args[0] (location args[1]).</summary>
         public static ATSFeedMessage Update(string[] args) { return PingoFeed.UpdateRecords("Customer", PingoFeed.Arg(args, 0), Keys); }
@@ -176,7 +180,7 @@ namespace Ats.Pingo.DataManager.StaticData.Customer
         }
         /// <summary>The instructions of counterparty args[0]; args[1] "Y" the security ones, "N" the cash ones.</summary>
         public static ATSFeedMessage SelectSsiByShortName(string[] args) { return PingoFeed.RowsWhere("Ssi", "Custshortname", PingoFeed.Arg(args, 0) ?? "", "Isscuritity", PingoFeed.Arg(args, 1)); }
-        /// <summary>Adds the instruction of args[0], numbering it (ID) when it has none.</summary>
+        /// <summary>Adds the instruction of args[0], numbering it (ID) when it has none, at audit version 1; the reply carries the ID in its header and the stored record.</summary>
         public static ATSFeedMessage InsertSsi(string[] args)
         {
             return PingoFeed.Run(() =>
@@ -186,12 +190,21 @@ namespace Ats.Pingo.DataManager.StaticData.Customer
                 {
                     if (string.IsNullOrEmpty(PingoFeed.Text(r, "Id")))
                         r["id"] = (PingoFeed.Store.RowsOf("Ssi", null).Select(x => PingoFeed.Number(x, "Id")).DefaultIfEmpty(0).Max() + 1).ToString();
+                    r["auditversion"] = "1";
                     PingoFeed.Store.InsertRow("Ssi", r);
                 }
-                return PingoFeed.Message("Ssi", records);
+                var m = PingoFeed.Message("Ssi", records);
+                if (records.Count > 0) m.SetHeaderField("ID", PingoFeed.Text(records[records.Count - 1], "Id"));
+                return m;
             });
         }
-        public static ATSFeedMessage UpdateSsi(string[] args) { return PingoFeed.UpdateRecords("Ssi", PingoFeed.Arg(args, 0), new[] { "Id" }); }
+        /// <summary>Changes the instruction of args[0] (by ID), raising its audit version; the reply carries the record with its new version.</summary>
+        public static ATSFeedMessage UpdateSsi(string[] args)
+        {
+            string xml = PingoFeed.Arg(args, 0);
+            var stored = PingoFeed.Records(xml).Select(r => PingoFeed.Store.RowsOf("Ssi", PingoFeed.Where("Id", PingoFeed.Text(r, "Id"))).FirstOrDefault()).FirstOrDefault();
+            return PingoFeed.UpdateRecords("Ssi", xml, new[] { "Id" }, "Auditversion", stored == null ? null : (PingoFeed.Number(stored, "Auditversion") + 1).ToString());
+        }
         public static ATSFeedMessage DeleteSsi(string[] args) { return PingoFeed.DeleteRecords("Ssi", PingoFeed.Arg(args, 0), new[] { "Id" }); }
     }
 }
@@ -284,6 +297,8 @@ namespace Ats.DAL.WebService.XW
             try
             {
                 var s = Store.Instance;
+                if (what == 0 && customers != null)
+                    foreach (var c in customers.Where(c => string.IsNullOrEmpty(c.AuditId))) c.AuditId = System.Guid.NewGuid().ToString("N");
                 Each(groups, (t, po, c) => Do(s, t, po, c, what), "Atsgroup", "Shortname");
                 Each(customers, (t, po, c) => Do(s, t, po, c, what), "Customer", "Shortname");
                 Each(extends, (t, po, c) => Do(s, t, po, c, what), "HrCustomerExtend", "Shortname");
@@ -304,29 +319,35 @@ namespace Ats.DAL.WebService.XW
         public static AtsMsg<HrCustomerRelationship> demergeUpdate(List<Atsgroup> g, List<Customer> c, List<Custrolelink> l, List<HrCustomerExtend> e) { return Apply(g, c, l, e, 1); }
         public static AtsMsg<HrCustomerRelationship> demergeDelete(List<Atsgroup> g, List<Customer> c, List<Custrolelink> l, List<HrCustomerExtend> e) { return Apply(g, c, l, e, 2); }
 
-        /// <summary>Moves the group under the managing customer (Parentshortname) and stores both.</summary>
-        public static AtsMsg<HrCustomerRelationship> changeManage(Atsgroup group, Customer manager)
+        /// <summary>Stores the customer's group (its new Parentshortname) and the customer (its new Branchname) as given.</summary>
+        public static AtsMsg<HrCustomerRelationship> changeManage(Atsgroup group, Customer customer)
         {
-            if (group == null || manager == null) return Fail<HrCustomerRelationship>("No group or managing branch given");
-            group.Parentshortname = manager.Shortname;
-            return Apply(new List<Atsgroup> { group }, null, null, null, 1);
+            if (group == null || customer == null) return Fail<HrCustomerRelationship>("No group or customer given");
+            return Apply(new List<Atsgroup> { group }, new List<Customer> { customer }, null, null, 1);
         }
     }
 
     /// <summary>Stand-in for the customer extension service: the members of a customer group with their names and roles.</summary>
     public static partial class HrCustomerExtendDALServer
     {
-        /// <summary>The customers of group args[0] at location args[1] (Atsgroup rows whose Parentshortname is the group), with Customer, role and extension fields.</summary>
+        /// <summary>
+        /// The companies of customer args[0] at location args[1] (HrCustomerExtend rows whose ParentShortname is the customer), with
+        /// their group, Customer, role and extension fields, and Bname the name of the branch their group belongs to.
+        /// </summary>
         public static AtsMsg<List<CustPlus>> selectCustPlus(string[] args)
         {
             var s = Store.Instance;
             var list = new List<CustPlus>();
-            foreach (var g in s.RowsOf("Atsgroup", PingoFeed.Where("Parentshortname", PingoFeed.Arg(args, 0) ?? "", "Location", PingoFeed.Arg(args, 1))))
+            foreach (var e in s.RowsOf("HrCustomerExtend", PingoFeed.Where("ParentShortname", PingoFeed.Arg(args, 0) ?? "")))
             {
-                string sn = PingoFeed.Text(g, "Shortname");
-                var row = new Dictionary<string, object>(g);
-                foreach (var t in new[] { "Customer", "HrCustomerExtend" })
-                    foreach (var kv in s.RowsOf(t, PingoFeed.Where("Shortname", sn)).SelectMany(r => r)) row[kv.Key] = kv.Value;
+                string sn = PingoFeed.Text(e, "Shortname");
+                var row = new Dictionary<string, object>();
+                foreach (var t in new[] { "Atsgroup", "Customer" })
+                    foreach (var kv in s.RowsOf(t, PingoFeed.Where("Shortname", sn, "Location", PingoFeed.Arg(args, 1))).SelectMany(r => r)) row[kv.Key] = kv.Value;
+                if (!row.ContainsKey("location")) continue;
+                var branch = s.RowsOf("Customer", PingoFeed.Where("Shortname", PingoFeed.Text(row, "Parentshortname"))).FirstOrDefault();
+                if (branch != null) row["bname"] = PingoFeed.Text(branch, "Name");
+                foreach (var kv in e) row[kv.Key] = kv.Value;
                 var link = s.RowsOf("Custrolelink", PingoFeed.Where("Cust", sn)).FirstOrDefault();
                 if (link != null) row["custrole"] = PingoFeed.Text(link, "Custrole");
                 var po = new CustPlus();
@@ -447,9 +468,16 @@ namespace Ats.Pingo.DealManager.DealCapture
     /// <summary>Batch import of deals from a spreadsheet: insert adds each record of the XML to the deal table; trial reads the records without storing them.</summary>
     public static partial class ImportHandlerService
     {
-        public static ATSFeedMessage BatchInsert_Spot(string[] args) { return PingoFeed.InsertRecords("Spotdeals", PingoFeed.Arg(args, 0), null); }
-        public static ATSFeedMessage BatchInsert_Forward(string[] args) { return PingoFeed.InsertRecords("Forwarddeals", PingoFeed.Arg(args, 0), null); }
-        public static ATSFeedMessage BatchInsert_Swap(string[] args) { return PingoFeed.InsertRecords("Fxswapdeals", PingoFeed.Arg(args, 0), null); }
+        public static ATSFeedMessage BatchInsert_Spot(string[] args) { return Commented(PingoFeed.InsertRecords("Spotdeals", PingoFeed.Arg(args, 0), null)); }
+        public static ATSFeedMessage BatchInsert_Forward(string[] args) { return Commented(PingoFeed.InsertRecords("Forwarddeals", PingoFeed.Arg(args, 0), null)); }
+        public static ATSFeedMessage BatchInsert_Swap(string[] args) { return Commented(PingoFeed.InsertRecords("Fxswapdeals", PingoFeed.Arg(args, 0), null)); }
+
+        /// <summary>A failed insert names its cause in the header's Comment, which the import handlers show.</summary>
+        private static ATSFeedMessage Commented(ATSFeedMessage m)
+        {
+            if (!m.IsSuccess) m.SetHeaderField("Comment", m.GetHeaderField("Message").GetFieldValue());
+            return m;
+        }
         public static ATSFeedMessage BatchTrial_Spot(string[] args) { return Trial("Spotdeals", args); }
         public static ATSFeedMessage BatchTrial_Forward(string[] args) { return Trial("Forwarddeals", args); }
         public static ATSFeedMessage BatchTrial_Swap(string[] args) { return Trial("Fxswapdeals", args); }

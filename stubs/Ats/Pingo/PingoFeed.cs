@@ -57,8 +57,9 @@ namespace Ats.Pingo
         public static List<Dictionary<string, object>> Records(string xml)
         {
             var m = new ATSFeedMessage();
-            m.FromXml(xml);
-            return m.Components.Select(c => c.Fields.ToDictionary(f => Store.Key(f.GetFieldName()), f => (object)f.GetFieldValue())).ToList();
+            m.FromXml(xml == null ? null : System.Text.RegularExpressions.Regex.Replace(xml, @"^\s*<\?xml[^>]*\?>", ""));
+            // a field a record names twice keeps its last value
+            return m.Components.Select(c => c.Fields.GroupBy(f => Store.Key(f.GetFieldName())).ToDictionary(g => g.Key, g => (object)g.Last().GetFieldValue())).ToList();
         }
 
         public static string Text(object v)
