@@ -478,7 +478,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "Moduleconfig";
+                condition.TableName = "DxModuleconfig";
                 // With a null or empty key no filter is added, so every module config row is
                 // returned.
                 if (!string.IsNullOrEmpty(key))
@@ -511,7 +511,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "Moduleconfig";
+                condition.TableName = "DxModuleconfig";
                 // A null or empty type adds no filter, so every row comes back.
                 if (!string.IsNullOrEmpty(Type))
                     condition.AndCondition(new ConditionInfo("Type", Type));
@@ -541,7 +541,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "Moduleconfig";
+                condition.TableName = "DxModuleconfig";
                 if (!string.IsNullOrEmpty(location))
                     condition.AndCondition(new ConditionInfo("Location", location));
 
@@ -572,7 +572,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool
                 // The condition built here is never passed to Insert; only the record itself
                 // decides what is written.
                 Condition condition = new Condition();
-                condition.TableName = "Moduleconfig";
+                condition.TableName = "DxModuleconfig";
                 AtsMsg<DxModuleconfig> atsmsg = IModuleconfigDALServer.Insert(moduleconfig);
                 if (WebServicesHelper.CheckResult(atsmsg.Header, true))
                 {
@@ -601,7 +601,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool
             try
             {
                 Condition condition = new Condition();
-                condition.TableName = "Moduleconfig";
+                condition.TableName = "DxModuleconfig";
                 // The Key filter is always added, even when Key is null or empty, so this is the
                 // only guard on how many rows are updated.
                 condition.AndCondition(new ConditionInfo("Key", Key));
