@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI;
 using DevExpress.XtraGrid.Columns;
@@ -161,6 +164,54 @@ namespace Brivalin.Tests.Option003
                 Menu(sheet, bands[bands.Count - 1], "btndel");
                 Assert.Equal(legs, Legs(sheet));
             }
+        }
+
+        [Fact]
+        public void A_combined_sheet_saved_under_a_name_reopens_from_the_tree_with_its_legs()
+        {
+            FxoPricingToolUI tool = TestHost.Get<FxoPricingToolUI>("FxoPricingToolUI");
+            tool.OptionType = "Combined";
+            using (TestHost.Show(tool))
+            {
+                CombinedUI sheet = Find<CombinedUI>(tool);
+                int legs = Legs(sheet);
+                string[] callPut = Enumerable.Range(1, legs).Select(l => Row(sheet.dt, BasePricingUI.colCallPut)["NGridColumn" + l].ToString()).ToArray();
+                // Save asks a name (OK on an empty one does nothing), then stores the sheet and says so; the tree lists it under Custom Combine
+                int answered = 0;
+                System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
+                user.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        ModuleKey dialog = form as ModuleKey;
+                        if (dialog == null) { form.DialogResult = DialogResult.OK; answered++; continue; }
+                        dialog.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                        if (dialog.DialogResult == DialogResult.None) Find<TextBox>(dialog).Text = "My Strangle";
+                    }
+                };
+                user.Start();
+                try
+                {
+                    sheet.Save.PerformClick();
+                    Until(() => answered == 1 && Find<TreeView>(tool).Nodes.Cast<TreeNode>().Last().Nodes.Count == 1);
+                }
+                finally { user.Dispose(); }
+                TreeView tree = Find<TreeView>(tool);
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Last().Nodes[0];
+                Application.DoEvents();
+                CombinedUI reopened = Find<CombinedUI>(tool);
+                Assert.NotSame(sheet, reopened);
+                Assert.Equal(legs, Legs(reopened));
+                Assert.Equal(callPut, Enumerable.Range(1, legs).Select(l => Row(reopened.dt, BasePricingUI.colCallPut)["NGridColumn" + l].ToString()).ToArray());
+                Assert.True(Number(Row(reopened.dt, BasePricingUI.colPremium)["Leg1"]) > 0);
+            }
+        }
+
+        private static void Until(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 20000) { Application.DoEvents(); Thread.Sleep(20); }
+            Assert.True(done(), "timed out");
         }
 
         private static void Menu(CombinedUI sheet, DevExpress.XtraGrid.Views.BandedGrid.GridBand band, string item)

@@ -243,10 +243,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// <summary>求解规则; 单一产品没有规则</summary>
         public virtual Rules GetRules() { return null; }
 
-        /// <summary>band 的报价前缀: 组合(Combined)按 band 名称区分各腿的报价, 其它产品各腿共用一套报价, 不加前缀</summary>
+        /// <summary>band 的报价前缀: 组合(Combined 及保存的组合)按 band 名称区分各腿的报价, 其它产品各腿共用一套报价, 不加前缀</summary>
         public virtual string getBandKey(int bandIndex)
         {
-            if (OptionType != "Combined" || bandIndex < 0 || bandIndex >= bandedGridView1.Bands.Count) return "";
+            if (!(this is CombinedUI) || bandIndex < 0 || bandIndex >= bandedGridView1.Bands.Count) return "";
             return bandedGridView1.Bands[bandIndex].Name;
         }
 
