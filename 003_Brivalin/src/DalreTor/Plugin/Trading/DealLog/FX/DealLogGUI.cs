@@ -5,6 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model;
 using Brivalin.DalreTor.Plugin.Trading.DealLog.Model;
+using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
+using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
+using Brivalin.Common.Core;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -14,7 +17,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.DealLog.FX
 {
     /// <summary>
     /// 成交查询: the desk's deals a page at a time through IDealLogBLLService (columns from DisplayFieldNames), the deals
-    /// DealLogOrderHandler raises put on top; a double-click opens the deal with its child deals (option, IRS/CRS or FX overview).
+    /// DealLogOrderHandler raises put on top; a double-click opens the deal with its child deals (option, IRS/CRS or FX overview);
+    /// on an option deal the right-click menu opens its lifecycle tickets (extension, hedge, change date, advance stop) in the ticket window.
     /// </summary>
     public class DealLogGUI : Brivalin.Plugin.Imp.IPluginDevImpl
     {
@@ -34,6 +38,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.DealLog.FX
         private GridView gridView1 = new GridView();
         private BindingList<DalreTorFXDeal> deals = new BindingList<DalreTorFXDeal>();
         private int page = 1, pages = 1;
+        private ContextMenuStrip cmsOption = new ContextMenuStrip();
 
         public DealLogGUI()
         {
@@ -55,6 +60,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.DealLog.FX
             btnPrev.Click += (s, e) => { if (page > 1) { page--; Query(); } };
             btnNext.Click += (s, e) => { if (page < pages) { page++; Query(); } };
             gridView1.DoubleClick += (s, e) => ShowOverView(gridView1.GetFocusedRow() as DalreTorFXDeal);
+            foreach (string[] item in new[] { new[] { "期权展期", "OPTExtension" }, new[] { "期权对冲", "OPTHedge" }, new[] { "调整到期日", "OPTChangeDate" }, new[] { "提前终止", "OPTStop" } })
+            {
+                string securityType = item[1];
+                cmsOption.Items.Add(item[0], null, (s, e) => ShowTicket(gridView1.GetFocusedRow() as DalreTorFXDeal, securityType));
+            }
+            cmsOption.Opening += (s, e) => e.Cancel = !(gridView1.GetFocusedRow() is DalreTorFXDeal deal && deal.SecurityType == Ats.Model.MO.MessageDictionary.FieldsEnum.SecurityType.Option);
+            gridControl1.ContextMenuStrip = cmsOption;
             Load += (s, e) => Init();
             Disposed += (s, e) => { if (DealLogOrderHandler != null) DealLogOrderHandler.OrderEvent -= OnOrder; };
         }
@@ -100,6 +112,22 @@ namespace Brivalin.DalreTor.Plugin.Trading.DealLog.FX
         {
             if (InvokeRequired) { BeginInvoke(new OnOrderDel(OnOrder), order); return; }
             deals.Insert(0, order);
+        }
+
+        /// <summary>
+        /// A lifecycle request on the option deal: the deal as its order (the original deal the ticket and the maker panel
+        /// read through FatherExecId), a new request of the kind, added to the ticket window.
+        /// </summary>
+        private void ShowTicket(DalreTorFXDeal deal, string securityType)
+        {
+            if (deal == null) return;
+            IInquiryOrder order = IDealLogBLLService.changeToIInquiryOrder(deal);
+            order.FatherExecId = deal.ExecID;
+            order.Gid = null;
+            order.SecurityType = securityType;
+            TakerForm takerForm = SpringHelper.GetObject<Control>("TakerForm") as TakerForm;
+            takerForm.Show();
+            takerForm.AddTakerPanel(order);
         }
 
         /// <summary>The deal and its children in the overview of its kind.</summary>
