@@ -130,6 +130,38 @@ namespace Brivalin.Tests.Option003
         }
 
         [Fact]
+        public void An_option_deal_extended_from_the_deal_log_goes_to_the_dealer_as_an_extension_of_the_deal()
+        {
+            IncomingForm incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
+            forms.Add(incoming);
+            incoming.Show();
+            DealLogGUI log = TestHost.Get<DealLogGUI>("DealLogGUI");
+            forms.Add(TestHost.Show(log));
+            // the user picks the stored option deal and 期权展期 from its right-click menu
+            DevExpress.XtraGrid.GridControl grid = All(log).OfType<DevExpress.XtraGrid.GridControl>().Single();
+            DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(h => ((DalreTorFXDeal)view.GetRow(h)).SecurityType == "OPT");
+            grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "期权展期").PerformClick();
+            Application.DoEvents();
+            TakerForm ticket = Application.OpenForms.OfType<TakerForm>().Single(f => f.Visible);
+            TOptExtensionUI taker = All(ticket).OfType<TOptExtensionUI>().Single();
+            Assert.Equal("OPT20261201001", taker.InquiryOrder.FatherExecId);
+
+            // the whole amount, the new expiry three months on, the premium rate of the extension
+            ((Control)Field(taker, "inputAmount1")).Text = "1000000";
+            Application.DoEvents();
+            ((Control)Field(taker, "InputDate")).Text = "2027/09/01";
+            ((Control)Field(taker, "tx2")).Text = "0.0100";
+            Application.DoEvents();
+            List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click((Control)Field(taker, "btn1")));
+            Assert.Empty(boxes);
+            Until(() => ((System.Collections.IList)Field(incoming, "lt")).Count == 1, "listed");
+            // the dealer's window lists it as an extension of the deal
+            Assert.Equal("OPTExtension", taker.InquiryOrder.SecurityType);
+            Assert.Equal(InquiryOrderAction.Withdraw, Action(taker, "btn1"));
+        }
+
+        [Fact]
         public void A_deal_from_the_deal_log_turns_back_into_its_option_order_for_the_lifecycle_tickets()
         {
             IDealLogBLLService log = TestHost.Get<IDealLogBLLService>("IDealLogBLLService");

@@ -124,6 +124,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.DealLog.FX
             IInquiryOrder order = IDealLogBLLService.changeToIInquiryOrder(deal);
             order.FatherExecId = deal.ExecID;
             order.Gid = null;
+            order.Action = InquiryOrderAction.None;
             order.SecurityType = securityType;
             TakerForm takerForm = SpringHelper.GetObject<Control>("TakerForm") as TakerForm;
             takerForm.Show();
