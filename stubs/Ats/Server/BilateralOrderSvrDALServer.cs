@@ -102,7 +102,7 @@ namespace Ats.Server
                                 Set(o, "Gid", gid);
                             }
                             Set(o, "TradeDate", now.ToString("yyyyMMdd"));
-                            Set(o, "TransactTime", now.ToString("HH:mm:ss"));
+                            Set(o, "TransactTime", TransactTime(o, now));
                             open.Add(gid);
                             break;
                         case "Cancelled":
@@ -124,7 +124,7 @@ namespace Ats.Server
                                 Set(o, "ExecInst", "36");
                                 Set(o, "TradeDate", now.ToString("yyyyMMdd"));
                                 Set(o, "TradeTime", now.ToString("HH:mm:ss"));
-                                Set(o, "TransactTime", now.ToString("HH:mm:ss"));
+                                Set(o, "TransactTime", TransactTime(o, now));
                                 StoreDeal(o, now);
                                 open.Remove(gid);
                             }
@@ -144,6 +144,12 @@ namespace Ats.Server
                 Push(o);
                 return Ok(o, action);
             });
+        }
+
+        /// <summary>An option order's (SecurityType OPT...) transact time is yyyyMMddHHmmssfff, as its maker panels read it; the others' HH:mm:ss.</summary>
+        static string TransactTime(object order, DateTime now)
+        {
+            return Convert.ToString(Get(order, "SecurityType")).StartsWith("OPT") ? now.ToString("yyyyMMddHHmmssfff") : now.ToString("HH:mm:ss");
         }
 
         /// <summary>Pushes an order on every subscribed order topic.</summary>
