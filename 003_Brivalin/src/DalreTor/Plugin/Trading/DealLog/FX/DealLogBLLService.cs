@@ -621,7 +621,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.DealLog.FX
                 order.OrdType = FXDeal.OrdType;
                 order.TradeDate = (FXDeal.TradeDate ?? "").Replace("/", "");
                 order.TradeTime = FXDeal.TradeTime;
-                order.TransactTime = FXDeal.TransactTime;
+                order.TransactTime = order.TradeDate + (FXDeal.TradeTime ?? "").Replace(":", "").PadRight(9, '0');
                 order.ExecRefID = FXDeal.ExecRefID;
                 order.FatherExecId = FXDeal.FatherExecId;
                 order.TypeOfEvent = FXDeal.TypeOfEvent;
