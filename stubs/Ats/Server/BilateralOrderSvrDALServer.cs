@@ -32,7 +32,8 @@ namespace Ats.Server
     /// pushes that copy, as field 0 of a MessageRecord, on every subscribed order topic (takers and dealers alike):
     /// Submit/New gives the request its Gid and trade date and hands it to the dealers; Pickup, Price (holding QuoteSeconds unless
     /// it says how long), Hold and the others pass between the sides; Reject, Withdraw and Close end it; Accept or Complete
-    /// completes the deal (Action Complete, ExecInst 36), storing it as a YgPositiondetailView and an FXDealLog row
+    /// completes the deal (Action Complete, ExecInst 36; SubmitInput, a deal entered by the dealer, is given its Gid and
+    /// completed at once), storing it as a YgPositiondetailView and an FXDealLog row
     /// built from the order by field name; Cancelled ends a stored limit order (its YgLimitorderView rows get
     /// ExecInst 40). An action on a request that has ended is refused with "0107|No MemDealObject".
     /// </summary>
@@ -104,6 +105,20 @@ namespace Ats.Server
                             Set(o, "TradeDate", now.ToString("yyyyMMdd"));
                             Set(o, "TransactTime", now.ToString("HH:mm:ss"));
                             open.Add(gid);
+                            break;
+                        case "SubmitInput":
+                            // a deal the dealer enters (deal input, forced hedge) is dealt as it is sent
+                            if (string.IsNullOrEmpty(gid))
+                            {
+                                gid = now.ToString("yyyyMMddHHmmss") + (System.Threading.Interlocked.Increment(ref sequence) % 100000).ToString("00000");
+                                Set(o, "Gid", gid);
+                            }
+                            Set(o, "Action", "Complete");
+                            Set(o, "ExecInst", "36");
+                            Set(o, "TradeDate", now.ToString("yyyyMMdd"));
+                            Set(o, "TradeTime", now.ToString("HH:mm:ss"));
+                            Set(o, "TransactTime", now.ToString("HH:mm:ss"));
+                            StoreDeal(o, now);
                             break;
                         case "Cancelled":
                             CancelLimitOrder(o, gid, now);

@@ -56,6 +56,15 @@ namespace Brivalin.Tests.FxProducts003
                 boxes = TestHost.Answering(DialogResult.Yes, () => Click(FxTicket003Tests.Field(form, "btn2")));
                 Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
                 Assert.StartsWith("Deal logged", FxTicket003Tests.Text(form, "lcMsg"));
+
+                // the server deals it at once: stored for the client under the id the form shows
+                Ats.Foundation.Condition.Condition byId = new Ats.Foundation.Condition.Condition { TableName = "YgPositiondetailView" };
+                byId.AndCondition("Execid", (string)FxTicket003Tests.Field(form, "dealId"), Ats.Foundation.Condition.ConditionOperator.Equal);
+                Ats.Model.YG.YgPositiondetailView deal = Ats.Server.Store.Instance.Select<Ats.Model.YG.YgPositiondetailView>(byId).Single();
+                Assert.Equal("M001I0100003", deal.Takerid);
+                Assert.Equal("USD/CNY", deal.Symbol);
+                Assert.Equal(100000m, deal.Lastqty.Value);
+                Assert.Equal("36", deal.Execinst);
             }
             finally
             {
