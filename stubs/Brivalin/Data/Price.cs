@@ -207,13 +207,13 @@ namespace Brivalin.Common.Price
         int GetFwdswaptospotadjPctg(string symbol);
     }
 
-    /// <summary>Pair precision as the YG pair service gives it (the YgPair table).</summary>
+    /// <summary>Pair precision as the YG pair service gives it (the YgPair table); GetDps of a pair not there (none chosen yet) is 0.</summary>
     public partial class PairSymbol : ISymbol
     {
         public Brivalin.Common.YG.BaseData.IYGPair IYGPair { get; set; }
 
         public List<string> GetAllSymbol() { return IYGPair.GetPairs().Select(p => p.Shortname).ToList(); }
-        public int GetDps(string symbol) { return IYGPair.GetDps(symbol); }
+        public int GetDps(string symbol) { return IYGPair.GetPairByShortName((symbol ?? "").Replace(".", "/")) == null ? 0 : IYGPair.GetDps(symbol); }
         public int GetFwdDps(string symbol) { return IYGPair.GetFwdDps(symbol); }
         public int GetFwdswaptospotadjPctg(string symbol) { return IYGPair.GetFwdswaptospotadjPctg(symbol); }
     }

@@ -191,7 +191,7 @@ namespace Brivalin.Tests.FxProducts003
         }
 
         [Fact]
-        public void An_IRS_take_up_opens_in_the_ticket_window_and_its_request_reaches_the_dealer()
+        public void An_IRS_take_up_opens_in_the_ticket_window_and_is_dealt_through_its_maker_and_stored()
         {
             IncomingForm incoming = Open<IncomingForm>("IncomingForm");
             TakerForm ticket = Open<TakerForm>("TIrsCrsTakeUpUI");
@@ -201,8 +201,16 @@ namespace Brivalin.Tests.FxProducts003
             Assert.Equal("3.9500", FxTicket003Tests.Text(taker, "teFixedRate1"));
             List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click(FxTicket003Tests.Field(taker, "btn1")));
             Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
-            Until(() => Listed(incoming) == 1, "listed");
             Assert.Equal(InquiryOrderAction.Withdraw, Action(taker, "btn1"));
+            string gid = taker.InquiryOrder.Gid;
+
+            MakerPanel maker = PickUpAndPrice(incoming);
+            // the take-up goes out as an IRS request (TypeOfEvent H), priced on the IRS maker panel
+            Assert.Equal("MIrsCrsUI", maker.Panel.GetType().Name);
+            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
+            Click(FxTicket003Tests.Field(taker, "btn1"));
+            Until(() => Stored(gid) != null, "dealt");
+            Assert.Equal("IRS20261201001", Stored(gid).Fatherexecid);
         }
 
         [Fact]
