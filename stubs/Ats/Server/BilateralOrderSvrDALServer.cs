@@ -196,7 +196,7 @@ namespace Ats.Server
         /// <summary>
         /// The completed deal as the position (YgPositiondetailView) and deal-log (FXDealLog) rows: each field is taken by
         /// name, ignoring case and underscores, from the deal the order converts to (ConvertTo), the order, then its first
-        /// side (NoSides[0]); a few fields have the order's other names (Execid: Gid, Lastqty: OrderQty/Amount1 ...).
+        /// side (NoSides[0]); a few fields have the order's other names (Execid: Gid, Lastqty: OrderQty/Amount1, Settleccy: FixingCCY ...).
         /// </summary>
         void StoreDeal(object order, DateTime now)
         {
@@ -231,6 +231,7 @@ namespace Ats.Server
             { "lastpx", new[] { "LastPx", "Price" } },
             { "settldate", new[] { "SettlDate", "ValueDate", "NearDate" } },
             { "maturitymonthyear", new[] { "MaturityMonthYear", "ValueDateTenor", "NearDateTenor" } },
+            { "settleccy", new[] { "Settleccy", "FixingCCY" } },
         };
 
         static T Row<T>(object[] sources) where T : new()

@@ -161,6 +161,17 @@ namespace Brivalin.Tests.FxProducts003
             Assert.Equal(DateTime.ParseExact(deal.Fixingdate, "yyyyMMdd", null).ToString("yyyyMMdd"), rows["Fixing Date"]);
             Assert.Equal("CNY=SAEC", rows["Fixing Source"]);
             Assert.Equal("CNY", rows["Settlement Currency"]);
+
+            // the confirmation of the stored deal (by its id) shows them as well
+            Brivalin.YG.Plugin.Trading.FX.Confirm.NDFCM stored = SpringHelper.GetObject<Brivalin.YG.Plugin.Trading.FX.Confirm.NDFCM>("NDFCM");
+            forms.Add(stored);
+            stored.ExecId = deal.Execid;
+            stored.Show();
+            Application.DoEvents();
+            rows = All(stored).OfType<ListView>().Single().Items.Cast<ListViewItem>().ToDictionary(i => i.SubItems[0].Text, i => i.SubItems[1].Text);
+            Assert.Equal(deal.Fixingdate, rows["Fixing Date"]);
+            Assert.False(string.IsNullOrEmpty(deal.Settleccy));
+            Assert.Equal(deal.Settleccy, rows["Settlement Currency"]);
         }
 
         /// <summary>Presses a dealt ticket's Print and reads the rows of the confirmation it shows.</summary>

@@ -772,6 +772,9 @@ namespace Brivalin.YG.Plugin.Trading.Utils
             subdeal.SpotDate = (view.Spotdate);
             subdeal.ValueDate = (view.Settldate);
             subdeal.ValueDateTenor = view.Maturitymonthyear;
+            subdeal.FixingDate = view.Fixingdate;
+            // Settleccy holds the settlement currency itself; the order names its leg ("1" first, "2" second) as DealCCY does.
+            subdeal.SettlementCCY = view.Symbol.Split('/')[0].Equals(view.Settleccy) ? "1" : "2";
             subdeal.DealCCY = view.Currency.Equals(view.Symbol.Split('/')[0]) ? "1" : "2";
             subdeal.Side = view.Side == "B" ? 1 : 2;
             subdeal.Amount1 = subdeal.DealCCY == "2" ? toDecimal(view.Calculatedccylastqty) : toDecimal(view.Lastqty);
