@@ -21,15 +21,15 @@ namespace Shell
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Start(AppDomain.CurrentDomain.BaseDirectory);
             ShellForm form = new ShellForm();
-            if (args.Length > 0)
-            {
-                form.Open(args[0]);
-            }
-            // the plug-ins' start-up objects (003's ReflectionPlugin), as the host runs them
+            // the plug-ins' start-up objects (003's ReflectionPlugin), as the host runs them, before any screen opens
             var plugins = SpringHelper.GetObjectsOfType<IReflectionPlugin>();
             foreach (IReflectionPlugin plugin in plugins)
             {
                 plugin.Load();
+            }
+            if (args.Length > 0)
+            {
+                form.Open(args[0]);
             }
             Application.Run(form);
             foreach (IReflectionPlugin plugin in plugins)
