@@ -161,6 +161,17 @@ namespace Brivalin.Tests.FxProducts003
             Assert.Equal(DateTime.ParseExact(deal.Fixingdate, "yyyyMMdd", null).ToString("yyyyMMdd"), rows["Fixing Date"]);
             Assert.Equal("CNY=SAEC", rows["Fixing Source"]);
             Assert.Equal("CNY", rows["Settlement Currency"]);
+
+            // the confirmation of the stored deal (by its id) shows them as well
+            Brivalin.YG.Plugin.Trading.FX.Confirm.NDFCM stored = SpringHelper.GetObject<Brivalin.YG.Plugin.Trading.FX.Confirm.NDFCM>("NDFCM");
+            forms.Add(stored);
+            stored.ExecId = deal.Execid;
+            stored.Show();
+            Application.DoEvents();
+            rows = All(stored).OfType<ListView>().Single().Items.Cast<ListViewItem>().ToDictionary(i => i.SubItems[0].Text, i => i.SubItems[1].Text);
+            Assert.Equal(deal.Fixingdate, rows["Fixing Date"]);
+            Assert.False(string.IsNullOrEmpty(deal.Settleccy));
+            Assert.Equal(deal.Settleccy, rows["Settlement Currency"]);
         }
 
         /// <summary>Presses a dealt ticket's Print and reads the rows of the confirmation it shows.</summary>
@@ -191,7 +202,7 @@ namespace Brivalin.Tests.FxProducts003
         }
 
         [Fact]
-        public void An_IRS_take_up_opens_in_the_ticket_window_and_its_request_reaches_the_dealer()
+        public void An_IRS_take_up_opens_in_the_ticket_window_and_is_dealt_through_its_maker_and_stored()
         {
             IncomingForm incoming = Open<IncomingForm>("IncomingForm");
             TakerForm ticket = Open<TakerForm>("TIrsCrsTakeUpUI");
@@ -201,8 +212,16 @@ namespace Brivalin.Tests.FxProducts003
             Assert.Equal("3.9500", FxTicket003Tests.Text(taker, "teFixedRate1"));
             List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click(FxTicket003Tests.Field(taker, "btn1")));
             Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
-            Until(() => Listed(incoming) == 1, "listed");
             Assert.Equal(InquiryOrderAction.Withdraw, Action(taker, "btn1"));
+            string gid = taker.InquiryOrder.Gid;
+
+            MakerPanel maker = PickUpAndPrice(incoming);
+            // the take-up goes out as an IRS request (TypeOfEvent H), priced on the IRS maker panel
+            Assert.Equal("MIrsCrsUI", maker.Panel.GetType().Name);
+            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
+            Click(FxTicket003Tests.Field(taker, "btn1"));
+            Until(() => Stored(gid) != null, "dealt");
+            Assert.Equal("IRS20261201001", Stored(gid).Fatherexecid);
         }
 
         [Fact]
@@ -237,6 +256,33 @@ namespace Brivalin.Tests.FxProducts003
             YgPositiondetailView deal = Stored(gid);
             Assert.Equal("YG0002", deal.Fatherexecid);
             Assert.Equal(50000m, deal.Lastqty.Value);
+        }
+
+        [Fact]
+        public void A_hedge_of_a_held_NDF_is_priced_on_the_forced_NDF_hedge_panel_and_stored_under_its_father_deal()
+        {
+            IncomingForm incoming = Open<IncomingForm>("IncomingForm");
+            PositionDetailUI positions = SpringHelper.GetObject<PositionDetailUI>("PositionDetailUI");
+            using (TestHost.Show(positions))
+            {
+                System.Collections.IList rows = (System.Collections.IList)FxTicket003Tests.Field(positions, "dealExShow");
+                DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)FxTicket003Tests.Field(positions, "gridView1");
+                view.FocusedRowHandle = rows.Cast<object>().ToList().FindIndex(r => (string)r.GetType().GetProperty("ExecID").GetValue(r) == "YG0004");
+                ((ToolStripMenuItem)FxTicket003Tests.Field(positions, "meCancel")).PerformClick();
+            }
+            TakerForm ticket = Application.OpenForms.OfType<TakerForm>().Single(f => f.Visible);
+            forms.Add(ticket);
+            NDFHedgeUI taker = All(ticket).OfType<NDFHedgeUI>().Single();
+            List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click(FxTicket003Tests.Field(taker, "btn1")));
+            Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
+            string gid = taker.InquiryOrder.Gid;
+
+            MakerPanel maker = PickUpAndPrice(incoming);
+            Assert.Equal("ForceNDFHedgeUI", maker.Panel.GetType().Name);
+            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
+            Click(FxTicket003Tests.Field(taker, "btn1"));
+            Until(() => Stored(gid) != null, "dealt");
+            Assert.Equal("YG0004", Stored(gid).Fatherexecid);
         }
 
         [Fact]
