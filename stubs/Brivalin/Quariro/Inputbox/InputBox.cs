@@ -53,8 +53,14 @@ namespace Brivalin.Quariro.Utils.UI.Inputbox
             if (ValueType == InputType.Digital) return;
             string f = ValueType == InputType.Integer ? "0" : (IsAmount ? "N" : "F") + Precision;
             string s = v.ToString(f, CultureInfo.CurrentCulture);
-            if (s != MaskBox.Text) Text = s;
+            if (s == MaskBox.Text) return;
+            // The same number only shown formatted is no change of value: no change events.
+            sameValue = decimal.TryParse(Convert.ToString(EditValue, CultureInfo.CurrentCulture), NumberStyles.Number, CultureInfo.CurrentCulture, out decimal old) && old == v;
+            try { Text = s; } finally { sameValue = false; }
         }
+
+        bool sameValue;
+        protected override void OnEditValueChanged() { if (!sameValue) base.OnEditValueChanged(); }
     }
 
     /// <summary>A date box: text yyyy/MM/dd (EditValue the same text), a calendar on its button; with IsTenor a tenor (ON, TN, SN, 1D, 2W, 3M, 1Y) counts from BaseTime's date.</summary>
