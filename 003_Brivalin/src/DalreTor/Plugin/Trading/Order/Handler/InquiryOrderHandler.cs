@@ -231,7 +231,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Handler
         private CheckResult taker_ExercisedClicked(IInquiryTaker taker, IInquiryOrder order) { return Send(order, InquiryOrderAction.Exercised); }
         private CheckResult taker_ExpiryClicked(IInquiryTaker taker, IInquiryOrder order) { return Send(order, InquiryOrderAction.Expiry); }
 
-        private CheckResult maker_SendPriceClicked(IInquiryMaker maker, IInquiryOrder order) { return Send(order, InquiryOrderAction.Price); }
+        /// <summary>A price; a panel that marked the order SubmitInput (the forced hedges) deals it at once, as the dealer enters it.</summary>
+        private CheckResult maker_SendPriceClicked(IInquiryMaker maker, IInquiryOrder order) { return Send(order, order != null && order.Action == InquiryOrderAction.SubmitInput ? InquiryOrderAction.SubmitInput : InquiryOrderAction.Price); }
         private CheckResult maker_AcceptClicked(IInquiryMaker maker, IInquiryOrder order) { return Send(order, InquiryOrderAction.Complete); }
         private CheckResult maker_HoldClicked(IInquiryMaker maker, IInquiryOrder order) { return Send(order, InquiryOrderAction.Hold); }
         private CheckResult maker_WithdrawClicked(IInquiryMaker maker, IInquiryOrder order) { return Send(order, InquiryOrderAction.Reject); }
