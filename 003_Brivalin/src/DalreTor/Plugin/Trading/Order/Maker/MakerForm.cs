@@ -9,7 +9,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
 {
     /// <summary>
     /// 响应窗口: one tab per inquiry order (by Gid), holding a MakerPanel around the maker panel whose
-    /// SecurityType is the order's, registered with InquiryOrderHandler so its buttons reach the server and
+    /// SecurityType is the order's (the first defined; where several answer it, the dealer picks one), registered with InquiryOrderHandler so its buttons reach the server and
     /// the server's answers reach it. Closing unregisters the tabs and hides the window so it can be reused.
     /// </summary>
     public partial class MakerForm : DevExpress.XtraEditors.XtraForm
@@ -51,31 +51,88 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
             if (!dic.TryGetValue(inquiryOrder.Gid, out page))
             {
                 IList<IMakerPanel> panels = SpringHelper.GetObjectsOfType<IMakerPanel>();
-                IMakerPanel panel = panels.FirstOrDefault(p => p.SecurityType == inquiryOrder.SecurityType);
+                List<IMakerPanel> choices = panels.Where(p => Answers(p, inquiryOrder)).ToList();
                 foreach (IMakerPanel p in panels)
                 {
-                    if (p != panel) ((Control)p).Dispose();
+                    if (!choices.Contains(p)) ((Control)p).Dispose();
                 }
-                if (panel == null)
+                if (choices.Count == 0)
                 {
                     MessageBox.Show(this, "没有 " + inquiryOrder.SecurityType + " 的响应页面", "提示");
                     return;
                 }
                 page = new DevExpress.XtraTab.XtraTabPage();
                 page.Text = inquiryOrder.Gid;
-                MakerPanel maker = new MakerPanel(panel);
-                page.Controls.Add(maker);
-                maker.ChangeTitle += str => { if (this.InvokeRequired) this.BeginInvoke(new MethodInvoker(() => page.Text = str)); else page.Text = str; };
+                page.Controls.Add(NewMaker(page, choices[0]));
+                if (choices.Count > 1) page.Controls.Add(Chooser(page, choices, Copy(inquiryOrder)));
                 xtcMakerPanel.TabPages.Add(page);
                 dic[inquiryOrder.Gid] = page;
             }
-            MakerPanel inquiryMaker = (MakerPanel)page.Controls[0];
-            inquiryMaker.InquiryOrder = inquiryOrder;
-            InquiryOrderHandler.RegisterMaker(inquiryMaker);
-            inquiryMaker.OnPickup(inquiryOrder);
+            ShowOrder((MakerPanel)page.Controls[0], inquiryOrder);
             xtcMakerPanel.SelectedTabPage = page;
             this.Show();
             this.Activate();
+        }
+
+        /// <summary>
+        /// A panel answers the orders of its SecurityType; the forced spot/forward hedge panels also the hedge of a held
+        /// forward (FXFWDHedge, traded as FXSPOT/FXFWD, their SecurityType), which they close out the same day.
+        /// </summary>
+        private static bool Answers(IMakerPanel panel, IInquiryOrder order)
+        {
+            return panel.SecurityType == order.SecurityType
+                || (order.SecurityType == FX.FXType.FwdHedge && !string.IsNullOrEmpty(order.FatherExecId)
+                    && (panel is Brivalin.YG.Plugin.Trading.FX.Force.ForceSpotHedgeUI || panel is Brivalin.YG.Plugin.Trading.FX.Force.ForceSpotHedgeUI1));
+        }
+
+        private MakerPanel NewMaker(DevExpress.XtraTab.XtraTabPage page, IMakerPanel panel)
+        {
+            MakerPanel maker = new MakerPanel(panel);
+            maker.ChangeTitle += str => { if (this.InvokeRequired) this.BeginInvoke(new MethodInvoker(() => page.Text = str)); else page.Text = str; };
+            return maker;
+        }
+
+        private void ShowOrder(MakerPanel inquiryMaker, IInquiryOrder inquiryOrder)
+        {
+            inquiryMaker.InquiryOrder = inquiryOrder;
+            InquiryOrderHandler.RegisterMaker(inquiryMaker);
+            inquiryMaker.OnPickup(inquiryOrder);
+        }
+
+        /// <summary>
+        /// An order more than one panel answers (a hedge of a held deal: the dealer's price, or the forced hedge that deals it
+        /// at once): the dealer picks the panel; the tab then holds it, given the order as it was picked up.
+        /// </summary>
+        private Control Chooser(DevExpress.XtraTab.XtraTabPage page, IList<IMakerPanel> choices, IInquiryOrder picked)
+        {
+            ComboBox box = new ComboBox();
+            box.Dock = DockStyle.Top;
+            box.DropDownStyle = ComboBoxStyle.DropDownList;
+            foreach (IMakerPanel p in choices) box.Items.Add(p.GetType().Name);
+            box.SelectedIndex = 0;
+            box.SelectedIndexChanged += delegate
+            {
+                MakerPanel old = (MakerPanel)page.Controls[0];
+                InquiryOrderHandler.UnRegisterMaker(old);
+                page.Controls.Remove(old);
+                MakerPanel maker = NewMaker(page, choices[box.SelectedIndex]);
+                page.Controls.Add(maker);
+                page.Controls.SetChildIndex(maker, 0);
+                ShowOrder(maker, Copy(picked));
+            };
+            return box;
+        }
+
+        /// <summary>A copy of an order (they are serializable), so each panel starts from the order as it came.</summary>
+        private static IInquiryOrder Copy(IInquiryOrder order)
+        {
+            using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+            {
+                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter f = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                f.Serialize(ms, order);
+                ms.Position = 0;
+                return (IInquiryOrder)f.Deserialize(ms);
+            }
         }
     }
 }
