@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Ats.Foundation.Condition;
+using Ats.Model.YG;
+using Ats.Server;
+using Brivalin.Common.Core;
+using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
+using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
+using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
+using Brivalin.Plugin.Quariro.Trading.Incoming;
+using Brivalin.YG.Plugin.Trading.Crossing.Position.Detail;
+using Xunit;
+
+namespace Brivalin.Tests.FxProducts003
+{
+    /// <summary>
+    /// 003 forced hedges as the shell wires them: a held deal's 平仓 from the position screen asks its hedge, the dealer picks
+    /// it up, picks the forced hedge panel in the maker window and sends it: the hedge is dealt at once (no taker's accept)
+    /// and stored under its father deal.
+    /// </summary>
+    public class ForceHedge003Tests : IDisposable
+    {
+        private readonly IList<IReflectionPlugin> plugins;
+        private readonly List<Form> forms = new List<Form>();
+
+        public ForceHedge003Tests()
+        {
+            plugins = FxTicket003Tests.LoadPlugin();
+        }
+
+        public void Dispose()
+        {
+            foreach (IReflectionPlugin plugin in plugins) plugin.UnLoad();
+            foreach (Form form in forms.Concat(Application.OpenForms.OfType<MakerForm>()).Distinct().ToList()) form.Dispose();
+            SpringHelper.GetObject<TakerPanelPool>("TakerPanelPool").CloseOneTakerPanel();
+        }
+
+        /// <summary>平仓 of a held deal, submitted, picked up, forced on the named panel: the stored hedge.</summary>
+        private YgPositiondetailView Force(string execId, string panel)
+        {
+            IncomingForm incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
+            forms.Add(incoming);
+            incoming.Show();
+            PositionDetailUI positions = SpringHelper.GetObject<PositionDetailUI>("PositionDetailUI");
+            using (TestHost.Show(positions))
+            {
+                System.Collections.IList rows = (System.Collections.IList)FxTicket003Tests.Field(positions, "dealExShow");
+                DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)FxTicket003Tests.Field(positions, "gridView1");
+                // the screen fills its rows from the completed orders as they arrive: read them once they are in
+                int row = -1;
+                FxDeal003Tests.Until(() =>
+                {
+                    try { row = rows.Cast<object>().ToList().FindIndex(r => (string)r.GetType().GetProperty("ExecID").GetValue(r) == execId); }
+                    catch (InvalidOperationException) { row = -1; }
+                    return row >= 0;
+                }, "the held deal");
+                view.FocusedRowHandle = row;
+                ((ToolStripMenuItem)FxTicket003Tests.Field(positions, "meCancel")).PerformClick();
+            }
+            TakerForm ticket = Application.OpenForms.OfType<TakerForm>().Single(f => f.Visible);
+            forms.Add(ticket);
+            ITakerPanel taker = FxDeal003Tests.All(ticket).OfType<ITakerPanel>().Single();
+            List<string> boxes = TestHost.Answering(DialogResult.OK, () => FxDeal003Tests.Click(FxTicket003Tests.Field(taker, "btn1")));
+            Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
+            string gid = taker.InquiryOrder.Gid;
+
+            FxDeal003Tests.Until(() => ((IList<IncomingPo>)FxTicket003Tests.Field(incoming, "lt")).Count == 1, "listed");
+            FxDeal003Tests.Click(FxTicket003Tests.Field(incoming, "btnDeal"));
+            FxDeal003Tests.Until(() => incoming.MakerForm.Visible, "picked up");
+            // the dealer picks the forced hedge among the panels that answer the hedge
+            ComboBox choice = FxDeal003Tests.All(incoming.MakerForm).OfType<ComboBox>().Single();
+            choice.SelectedIndex = choice.Items.IndexOf(panel);
+            Application.DoEvents();
+            MakerPanel maker = FxDeal003Tests.All(incoming.MakerForm).OfType<MakerPanel>().Single();
+            Assert.Equal(panel, maker.Panel.GetType().Name);
+            FxDeal003Tests.Click(FxDeal003Tests.All(maker).OfType<Button>().Single(b => b.Text == "报价"));
+
+            Condition byId = new Condition { TableName = "YgPositiondetailView" };
+            byId.AndCondition("Execid", gid, ConditionOperator.Equal);
+            FxDeal003Tests.Until(() => Store.Instance.Select<YgPositiondetailView>(byId).Any(), "dealt");
+            // both sides see the deal done: the ticket offers its print, the maker's buttons are off
+            FxDeal003Tests.Until(() => (InquiryOrderAction)FxTicket003Tests.Field(taker, "btn1").GetType().GetProperty("InquiryOrderAction").GetValue(FxTicket003Tests.Field(taker, "btn1")) == InquiryOrderAction.Print, "ticket dealt");
+            YgPositiondetailView deal = Store.Instance.Select<YgPositiondetailView>(byId).Single();
+            Assert.Equal(execId, deal.Fatherexecid);
+            Assert.Equal("h", deal.Typeofevent);
+            Assert.Equal("W", deal.Ordtype);
+            return deal;
+        }
+
+        [Fact]
+        public void A_forward_hedge_forced_by_the_dealer_is_dealt_at_once_the_same_day_under_its_father_deal()
+        {
+            YgPositiondetailView deal = Force("YG0002", "ForceSpotHedgeUI1");
+            Assert.Equal("TOD", deal.Maturitymonthyear);
+        }
+
+        [Fact]
+        public void A_swap_hedge_forced_by_the_dealer_is_dealt_at_once_under_its_father_deal()
+        {
+            Force("YG0003", "ForceSwapHedgeUI1");
+        }
+
+        [Fact]
+        public void An_NDF_hedge_is_forced_on_the_newer_NDF_panel_and_dealt_at_once_under_its_father_deal()
+        {
+            YgPositiondetailView deal = Force("YG0004", "ForceNDFHedgeUI1");
+            Assert.Equal("TOD", deal.Maturitymonthyear);
+        }
+    }
+}
