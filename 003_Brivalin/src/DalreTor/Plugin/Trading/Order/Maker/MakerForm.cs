@@ -75,14 +75,15 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
         }
 
         /// <summary>
-        /// A panel answers the orders of its SecurityType; the forced spot/forward hedge panels also the hedge of a held
-        /// forward (FXFWDHedge, traded as FXSPOT/FXFWD, their SecurityType), which they close out the same day.
+        /// A panel answers the orders of its SecurityType, but the forced spot/forward hedge panels read a held deal
+        /// (FatherExecId): they answer the hedge of a held forward (FXFWDHedge, traded as FXSPOT/FXFWD, their SecurityType),
+        /// not a new spot/forward request.
         /// </summary>
         private static bool Answers(IMakerPanel panel, IInquiryOrder order)
         {
-            return panel.SecurityType == order.SecurityType
-                || (order.SecurityType == FX.FXType.FwdHedge && !string.IsNullOrEmpty(order.FatherExecId)
-                    && (panel is Brivalin.YG.Plugin.Trading.FX.Force.ForceSpotHedgeUI || panel is Brivalin.YG.Plugin.Trading.FX.Force.ForceSpotHedgeUI1));
+            if (panel is Brivalin.YG.Plugin.Trading.FX.Force.ForceSpotHedgeUI || panel is Brivalin.YG.Plugin.Trading.FX.Force.ForceSpotHedgeUI1)
+                return order.SecurityType == FX.FXType.FwdHedge && !string.IsNullOrEmpty(order.FatherExecId);
+            return panel.SecurityType == order.SecurityType;
         }
 
         private MakerPanel NewMaker(DevExpress.XtraTab.XtraTabPage page, IMakerPanel panel)
