@@ -114,6 +114,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
             box.SelectedIndexChanged += delegate
             {
                 MakerPanel old = (MakerPanel)page.Controls[0];
+                if (old.Ended)
+                {
+                    // the request ended on the panel shown: it stays
+                    box.Enabled = false;
+                    box.SelectedIndex = choices.IndexOf(old.Panel);
+                    return;
+                }
                 InquiryOrderHandler.UnRegisterMaker(old);
                 page.Controls.Remove(old);
                 MakerPanel maker = NewMaker(page, choices[box.SelectedIndex]);

@@ -127,6 +127,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
                 return;
             }
             setStatus(str);
+            Ended = true;
             makerPanel.SetEnable(false);
             btnLastest.Enabled = btnSendPrice.Enabled = btnAccept.Enabled = btnHold.Enabled = btnWithdraw.Enabled = btnStop.Enabled = false;
         }
@@ -189,5 +190,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
         }
 
         public string fromChace { get; set; }
+
+        /// <summary>The request ended (dealt, rejected or closed): nothing more can be sent for it.</summary>
+        public bool Ended { get; private set; }
     }
 }
