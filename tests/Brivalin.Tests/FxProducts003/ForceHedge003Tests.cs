@@ -80,8 +80,13 @@ namespace Brivalin.Tests.FxProducts003
             Condition byId = new Condition { TableName = "YgPositiondetailView" };
             byId.AndCondition("Execid", gid, ConditionOperator.Equal);
             FxDeal003Tests.Until(() => Store.Instance.Select<YgPositiondetailView>(byId).Any(), "dealt");
-            // both sides see the deal done: the ticket offers its print, the maker's buttons are off
+            // the ticket sees the deal done: it offers its print
             FxDeal003Tests.Until(() => (InquiryOrderAction)FxTicket003Tests.Field(taker, "btn1").GetType().GetProperty("InquiryOrderAction").GetValue(FxTicket003Tests.Field(taker, "btn1")) == InquiryOrderAction.Print, "ticket dealt");
+            FxDeal003Tests.Until(() => maker.Ended, "maker ended");
+            // dealt: the tab keeps the forced panel, another can't be picked to send it again
+            choice.SelectedIndex = choice.SelectedIndex == 0 ? 1 : 0;
+            Assert.Same(maker, FxDeal003Tests.All(incoming.MakerForm).OfType<MakerPanel>().Single());
+            Assert.False(choice.Enabled);
             YgPositiondetailView deal = Store.Instance.Select<YgPositiondetailView>(byId).Single();
             Assert.Equal(execId, deal.Fatherexecid);
             Assert.Equal("h", deal.Typeofevent);
