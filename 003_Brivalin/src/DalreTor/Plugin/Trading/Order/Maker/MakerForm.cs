@@ -9,8 +9,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
 {
     /// <summary>
     /// 响应窗口: one tab per inquiry order (by Gid), holding a MakerPanel around the maker panel whose
-    /// SecurityType is the order's (the first defined; where several answer it, the dealer picks one), registered with InquiryOrderHandler so its buttons reach the server and
-    /// the server's answers reach it. Closing unregisters the tabs and hides the window so it can be reused.
+    /// SecurityType is the order's (the first defined; for a hedge of a held deal the dealer may pick a forced hedge),
+    /// registered with InquiryOrderHandler so its buttons reach the server and the server's answers reach it. Closing unregisters the tabs and hides the window so it can be reused.
     /// </summary>
     public partial class MakerForm : DevExpress.XtraEditors.XtraForm
     {
@@ -52,6 +52,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
             {
                 IList<IMakerPanel> panels = SpringHelper.GetObjectsOfType<IMakerPanel>();
                 List<IMakerPanel> choices = panels.Where(p => Answers(p, inquiryOrder)).ToList();
+                // a new request goes to the first panel defined for it; a hedge of a held deal may be forced: the dealer picks
+                if (string.IsNullOrEmpty(inquiryOrder.FatherExecId)) choices = choices.Take(1).ToList();
                 foreach (IMakerPanel p in panels)
                 {
                     if (!choices.Contains(p)) ((Control)p).Dispose();
@@ -64,10 +66,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
                 page = new DevExpress.XtraTab.XtraTabPage();
                 page.Text = inquiryOrder.Gid;
                 page.Controls.Add(NewMaker(page, choices[0]));
-                if (choices.Count > 1) page.Controls.Add(Chooser(page, choices, Copy(inquiryOrder)));
+                if (choices.Count > 1) page.Controls.Add(Chooser(page, choices));
                 xtcMakerPanel.TabPages.Add(page);
                 dic[inquiryOrder.Gid] = page;
             }
+            // the order as picked up, for the panel the dealer may pick instead
+            if (page.Controls.Count > 1) page.Tag = Copy(inquiryOrder);
             ShowOrder((MakerPanel)page.Controls[0], inquiryOrder);
             xtcMakerPanel.SelectedTabPage = page;
             this.Show();
@@ -102,9 +106,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
 
         /// <summary>
         /// An order more than one panel answers (a hedge of a held deal: the dealer's price, or the forced hedge that deals it
-        /// at once): the dealer picks the panel; the tab then holds it, given the order as it was picked up.
+        /// at once): the dealer picks the panel; the tab then holds it, given the order as it was picked up (the page's Tag).
         /// </summary>
-        private Control Chooser(DevExpress.XtraTab.XtraTabPage page, IList<IMakerPanel> choices, IInquiryOrder picked)
+        private Control Chooser(DevExpress.XtraTab.XtraTabPage page, IList<IMakerPanel> choices)
         {
             ComboBox box = new ComboBox();
             box.Dock = DockStyle.Top;
@@ -126,7 +130,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
                 MakerPanel maker = NewMaker(page, choices[box.SelectedIndex]);
                 page.Controls.Add(maker);
                 page.Controls.SetChildIndex(maker, 0);
-                ShowOrder(maker, Copy(picked));
+                ShowOrder(maker, Copy((IInquiryOrder)page.Tag));
             };
             return box;
         }
