@@ -120,5 +120,24 @@ namespace Brivalin.Tests.FxProducts003
                 Assert.Equal("280.00", Text(panel, "txFwds"));
             }
         }
+
+        [Fact]
+        public void A_new_NDF_ticket_settles_in_the_currency_it_shows()
+        {
+            TakerForm form = SpringHelper.GetObject<TakerForm>("NDFTicket");
+            try
+            {
+                form.Show();
+                Pump();
+                Brivalin.YG.Plugin.Trading.FX.NDF.Taker.NDFUI panel = FxDeal003Tests.All(form).OfType<Brivalin.YG.Plugin.Trading.FX.NDF.Taker.NDFUI>().Single();
+                Assert.Equal("CNY", Text(panel, "comboBoxCCY"));
+                Assert.Equal("2", ((Brivalin.YG.Plugin.Trading.FX.NDF.Model.NDFOrder)panel.InquiryOrder).NoSides[0].SettlementCCY);
+            }
+            finally
+            {
+                form.Close();
+                form.Dispose();
+            }
+        }
     }
 }

@@ -1742,6 +1742,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.NDF.Taker
                 }
                 else
                     comboBoxCCY.SelectedIndex = 1;
+                // the order takes the currency shown even when the index was already there (no change event)
+                comboBoxCCY_SelectedIndexChanged(comboBoxCCY, EventArgs.Empty);
             }
         }
 
