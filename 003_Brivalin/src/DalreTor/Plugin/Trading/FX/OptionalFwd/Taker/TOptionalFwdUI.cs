@@ -460,7 +460,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
 
             }
             // Expects an FXOptionalFwdOrder. After recalculating, a price refresh is queued on the
-            // thread pool unless the order came from the deal log.
+            // thread pool unless the order came from the deal log or the ticket has no handle yet.
             set
             {
                 order = value as FXOptionalFwdOrder;
@@ -1069,7 +1069,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
         {
             if (order != null)
             {
-                if (order.IsFromDealLog != "Y")
+                // Before the ticket has a handle (the order set, cal refreshing the price itself)
+                // Invoke can't marshal, and a pool-thread refresh would write the boxes alongside the UI thread.
+                if (order.IsFromDealLog != "Y" && this.IsHandleCreated)
                 {
                     // RefreshPrice runs off the UI thread. The controls it touches are reached
                     // only through the Invoke-wrapped helpers.
