@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Ats.Foundation.Condition;
+using Ats.Model.YG;
+using Ats.Server;
+using Brivalin.Common.Core;
+using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
+using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
+using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
+using Brivalin.Plugin.Quariro.Trading.Incoming;
+using Brivalin.YG.Plugin.Trading.Crossing.Position.Detail;
+using Xunit;
+
+namespace Brivalin.Tests.FxProducts003
+{
+    /// <summary>003 deal events on a held forward or swap, opened from the position screen's menu, dealt through their makers.</summary>
+    public class DealEvent003Tests : IDisposable
+    {
+        private readonly IList<IReflectionPlugin> plugins = FxTicket003Tests.LoadPlugin();
+        private readonly List<Form> forms = new List<Form>();
+
+        public void Dispose()
+        {
+            foreach (IReflectionPlugin plugin in plugins) plugin.UnLoad();
+            foreach (Form form in forms.Concat(Application.OpenForms.OfType<MakerForm>()).Distinct().ToList()) form.Dispose();
+            SpringHelper.GetObject<TakerPanelPool>("TakerPanelPool").CloseOneTakerPanel();
+        }
+
+        private static InquiryOrderAction Action(object panel)
+        {
+            object b = FxTicket003Tests.Field(panel, "btn1");
+            return (InquiryOrderAction)b.GetType().GetProperty("InquiryOrderAction").GetValue(b);
+        }
+
+        [Theory]
+        [InlineData("YG0002", "meExtension", "FXFWDExtension")]
+        [InlineData("YG0002", "meCancel", "FXFWDHedge")]
+        [InlineData("YG0003", "meExtension", "FXSWAPExtension")]
+        [InlineData("YG0003", "meCancel", "FXSWAPHedge")]
+        public void A_deal_event_from_the_position_screen_is_dealt_and_stored_under_its_father_deal(string execId, string menu, string type)
+        {
+            IncomingForm incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
+            forms.Add(incoming);
+            incoming.Show();
+            PositionDetailUI positions = SpringHelper.GetObject<PositionDetailUI>("PositionDetailUI");
+            using (TestHost.Show(positions))
+            {
+                System.Collections.IList rows = (System.Collections.IList)FxTicket003Tests.Field(positions, "dealExShow");
+                DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)FxTicket003Tests.Field(positions, "gridView1");
+                view.FocusedRowHandle = rows.Cast<object>().ToList().FindIndex(r => (string)r.GetType().GetProperty("ExecID").GetValue(r) == execId);
+                ((ToolStripMenuItem)FxTicket003Tests.Field(positions, menu)).PerformClick();
+            }
+            TakerForm ticket = Application.OpenForms.OfType<TakerForm>().Single(f => f.Visible);
+            forms.Add(ticket);
+            ITakerPanel taker = FxDeal003Tests.All(ticket).OfType<ITakerPanel>().Single(p => !(p is TakerPanel));
+            Assert.Equal(type, taker.InquiryOrder.SecurityType);
+            if (menu == "meExtension")
+            {
+                // an extension goes past the held deal's maturity (2030/12/31 near or far)
+                ((DevExpress.XtraEditors.BaseEdit)FxTicket003Tests.Field(taker, "InputDate")).EditValue = "2031/03/31";
+            }
+            FxTicket003Tests.Pump();
+            List<string> boxes = TestHost.Answering(DialogResult.OK, () => FxDeal003Tests.Click(FxTicket003Tests.Field(taker, "btn1")));
+            Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
+            string gid = taker.InquiryOrder.Gid;
+
+            FxDeal003Tests.Until(() => ((IList<IncomingPo>)FxTicket003Tests.Field(incoming, "lt")).Count == 1, "listed");
+            FxDeal003Tests.Click(FxTicket003Tests.Field(incoming, "btnDeal"));
+            FxDeal003Tests.Until(() => incoming.MakerForm.Visible, "picked up");
+            MakerPanel maker = FxDeal003Tests.All(incoming.MakerForm).OfType<MakerPanel>().Last();
+            boxes = TestHost.Answering(DialogResult.OK, () => FxDeal003Tests.Click(FxDeal003Tests.All(maker).OfType<Button>().Single(b => b.Text == "报价")));
+            Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
+            FxDeal003Tests.Until(() => Action(taker) == InquiryOrderAction.Accept, "priced");
+            FxDeal003Tests.Click(FxTicket003Tests.Field(taker, "btn1"));
+            Condition byId = new Condition { TableName = "YgPositiondetailView" };
+            byId.AndCondition("Execid", gid, ConditionOperator.Equal);
+            FxDeal003Tests.Until(() => Store.Instance.Select<YgPositiondetailView>(byId).Any(), "dealt");
+            YgPositiondetailView deal = Store.Instance.Select<YgPositiondetailView>(byId).Single();
+            Assert.Equal(execId, deal.Fatherexecid);
+        }
+    }
+}
