@@ -133,12 +133,21 @@ namespace Brivalin.Tests.FxProducts003
         [Fact]
         public void A_swap_request_is_dealt_through_the_swap_maker_and_stored_with_its_far_leg()
         {
+            TCSwapUI ticket = null;
             YgPositiondetailView deal = Deal<TCSwapUI>("TCSwapTicket", "MCSwapUI1", taker =>
-                ((Control)FxTicket003Tests.Field(taker, "inputAmount1Near")).Text = "200000");
+                ((Control)FxTicket003Tests.Field(ticket = taker, "inputAmount1Near")).Text = "200000");
             Assert.Equal("FXSWAP", deal.Securitytype);
             Assert.Equal(200000m, deal.Lastqty.Value);
             Assert.Equal("SPOT", deal.Maturitymonthyear);
             Assert.Equal("1M", deal.Farmaturitymonthyear);
+
+            // the position screen's row of the new deal and its confirmation show the time it was dealt
+            Until(() => SpringHelper.GetObject<Brivalin.YG.Plugin.Trading.Order.Handler.CompleteOrderHandler>("CompleteOrderHandler").GetAllOrders().Any(d => d.Gid == deal.Execid), "the position row");
+            string time = SpringHelper.GetObject<Brivalin.YG.Plugin.Trading.Order.Handler.CompleteOrderHandler>("CompleteOrderHandler").GetAllOrders().Single(d => d.Gid == deal.Execid).TradeTime;
+            Assert.Matches(@"^\d\d:\d\d:\d\d$", time);
+            Brivalin.YG.Plugin.Trading.FX.Confirm.SwapReport report = new Brivalin.YG.Plugin.Trading.FX.Confirm.SwapReport();
+            report.InitReport((Brivalin.YG.Plugin.Trading.FX.Swap.Model.FXCSwapOrder)ticket.InquiryOrder);
+            Assert.Equal(((Brivalin.YG.Plugin.Trading.FX.Swap.Model.FXCSwapOrder)ticket.InquiryOrder).TransactTime, ((DevExpress.XtraReports.UI.XRTableCell)FxTicket003Tests.Field(report, "tcDealtime")).Text);
         }
 
         [Fact]

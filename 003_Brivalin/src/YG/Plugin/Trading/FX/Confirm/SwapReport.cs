@@ -170,6 +170,11 @@ namespace Brivalin.YG.Plugin.Trading.FX.Confirm
                 {
                     return "";
                 }
+                // A new deal's TransactTime is already a time (HH:mm:ss, as the order descriptions join it to TradeDate)
+                if (date.Contains(":"))
+                {
+                    return date;
+                }
                 // Separators are removed first so that "yyyy-MM-dd" and "yyyy/MM/dd" both reach
                 // the eight-digit branch.
                 date = date.Replace("/", "");
