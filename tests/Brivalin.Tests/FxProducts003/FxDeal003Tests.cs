@@ -179,6 +179,7 @@ namespace Brivalin.Tests.FxProducts003
             Application.DoEvents();
             rows = All(stored).OfType<ListView>().Single().Items.Cast<ListViewItem>().ToDictionary(i => i.SubItems[0].Text, i => i.SubItems[1].Text);
             Assert.Equal(deal.Fixingdate, rows["Fixing Date"]);
+            Assert.Equal("CNY=SAEC", rows["Fixing Source"]);
             Assert.False(string.IsNullOrEmpty(deal.Settleccy));
             Assert.Equal(deal.Settleccy, rows["Settlement Currency"]);
         }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Brivalin.YG.Plugin.Trading.FX.NDF.Model;
 
 namespace Brivalin.YG.Plugin.Trading.FX.Confirm
@@ -8,6 +9,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Confirm
     /// </summary>
     public class NDFCM : SpotFwdCM
     {
+        public IFXCDealBLLService IFXCDealBLLService { get; set; }
+
         protected override List<string[]> GetRows()
         {
             List<string[]> rows = BaseRows();
@@ -17,7 +20,11 @@ namespace Brivalin.YG.Plugin.Trading.FX.Confirm
                 NoSideNDF side = order.NoSides[0];
                 AddSide(rows, order.Symbol, side.ValueDateTenor, side.ValueDate, side.Amount1, side.Amount2);
                 rows.Add(new[] { "Fixing Date", side.FixingDate });
-                rows.Add(new[] { "Fixing Source", side.FixingSource });
+                string source = side.FixingSource;
+                // the position view keeps no fixing source: a deal read back by its id shows the pair's, the one the NDF ticket offers first
+                if (string.IsNullOrEmpty(source) && IFXCDealBLLService != null)
+                    source = IFXCDealBLLService.SelectYgPairkeysByPair(order.Symbol).Select(k => k.Quoteinstrument).FirstOrDefault();
+                rows.Add(new[] { "Fixing Source", source });
                 // SettlementCCY "1" settles in the pair's first currency, else the second (as the NDF ticket shows it)
                 string[] ccy = (order.Symbol ?? "").Split('/');
                 rows.Add(new[] { "Settlement Currency", side.SettlementCCY == "1" ? ccy[0] : ccy[ccy.Length - 1] });
