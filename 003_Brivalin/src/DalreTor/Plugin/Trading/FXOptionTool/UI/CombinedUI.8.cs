@@ -673,6 +673,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             }
             NewProductUI npUI = new NewProductUI(psp);
             npUI.ShowDialog();
+            // the product it saved is one of the saved modules: listeners reload their list
+            if (ModuleKey != null) ModuleKey();
         }
         #endregion
         #region MyRegion

@@ -441,7 +441,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                                 dtRow[col.FieldName] = SpotDate_Pair;
                                 break;
                             case colType:
-                                dtRow[col.FieldName] = oc.baseDatas.Type;
+                                // a product template (NewProductUI) keeps no exercise type: the sheet's default, European
+                                dtRow[col.FieldName] = oc.baseDatas.Type ?? "European";
                                 if (a <= 1) dtRow[col2.FieldName] = "Combined";
                                 else
                                 {
