@@ -1331,7 +1331,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
             }
         }
         /// <summary>
-        /// Used until the amount is first edited.
+        /// Used until the amount box is read (SetHistoryData) or edited.
         /// </summary>
         double Amount = 1;
         /// <summary>
@@ -1480,6 +1480,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
                 cbPair.Text = pair;
             }
             teAmount.Text = DataMemoryHelper.GetData("OptionRateUI_Amount");
+            // the amount shown is the one quoted: a remembered amount equal to the box's own raises no change
+            double.TryParse(teAmount.Text, out Amount);
             string OptionFeeType = DataMemoryHelper.GetData("OptionRateUI_OptionFeeType");
             if (OptionFeeType == "P")
             {
