@@ -36,12 +36,7 @@ namespace Brivalin.Tests.Option003
             {
             using (TestHost.Show(ui))
             {
-                Stopwatch sw = Stopwatch.StartNew();
-                // loaded when both quote grids show the three tenors and the pair box is enabled again
-                while (!(Grids(ui).Count(g => g.dic.Count == 3) == 2 && All(ui).First(c => c.Name == "cbPair").Enabled) && sw.Elapsed < TimeSpan.FromSeconds(30))
-                {
-                    Application.DoEvents();
-                }
+                Loaded(ui);
                 Assert.Equal(new[] { "1M", "3M", "6M" }, ui.dicPut.Values.Select(r => r.Tenor));
                 foreach (OptionRate rate in ui.dicPut.Values.Concat(ui.dicCall.Values))
                 {
