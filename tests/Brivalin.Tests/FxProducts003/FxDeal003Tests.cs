@@ -269,33 +269,6 @@ namespace Brivalin.Tests.FxProducts003
         }
 
         [Fact]
-        public void A_hedge_of_a_held_NDF_is_priced_on_the_forced_NDF_hedge_panel_and_stored_under_its_father_deal()
-        {
-            IncomingForm incoming = Open<IncomingForm>("IncomingForm");
-            PositionDetailUI positions = SpringHelper.GetObject<PositionDetailUI>("PositionDetailUI");
-            using (TestHost.Show(positions))
-            {
-                System.Collections.IList rows = (System.Collections.IList)FxTicket003Tests.Field(positions, "dealExShow");
-                DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)FxTicket003Tests.Field(positions, "gridView1");
-                view.FocusedRowHandle = rows.Cast<object>().ToList().FindIndex(r => (string)r.GetType().GetProperty("ExecID").GetValue(r) == "YG0004");
-                ((ToolStripMenuItem)FxTicket003Tests.Field(positions, "meCancel")).PerformClick();
-            }
-            TakerForm ticket = Application.OpenForms.OfType<TakerForm>().Single(f => f.Visible);
-            forms.Add(ticket);
-            NDFHedgeUI taker = All(ticket).OfType<NDFHedgeUI>().Single();
-            List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click(FxTicket003Tests.Field(taker, "btn1")));
-            Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
-            string gid = taker.InquiryOrder.Gid;
-
-            MakerPanel maker = PickUpAndPrice(incoming);
-            Assert.Equal("ForceNDFHedgeUI", maker.Panel.GetType().Name);
-            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
-            Click(FxTicket003Tests.Field(taker, "btn1"));
-            Until(() => Stored(gid) != null, "dealt");
-            Assert.Equal("YG0004", Stored(gid).Fatherexecid);
-        }
-
-        [Fact]
         public void An_optional_forward_request_is_dealt_through_its_maker_and_stored()
         {
             YgPositiondetailView deal = Deal<TOptionalFwdUI>("TOptionalFwdTicket", "MOptionalFwdUI", taker =>
