@@ -821,7 +821,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
         /// <summary>
         /// 定价工具
         /// </summary>
-        public IFxoPricingToolBLLService iFxoPricingToolBLLService;
+        public IFxoPricingToolBLLService iFxoPricingToolBLLService { get; set; }
     /// <summary>
     /// 交易员数据处理
     /// </summary>

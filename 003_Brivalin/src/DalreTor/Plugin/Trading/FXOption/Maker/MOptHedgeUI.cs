@@ -79,7 +79,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
             }
         }
 
-        public IFxoPricingToolBLLService iFxoPricingToolBLLService;
+        public IFxoPricingToolBLLService iFxoPricingToolBLLService { get; set; }
 
         public IDealLogBLLService IDealLogBLLService { get; set; }
 
