@@ -202,7 +202,7 @@ namespace Ats.Server
         /// <summary>
         /// The completed deal as the position (YgPositiondetailView) and deal-log (FXDealLog) rows: each field is taken by
         /// name, ignoring case and underscores, from the deal the order converts to (ConvertTo), the order, then its first
-        /// side (NoSides[0]); a few fields have the order's other names (Execid: Gid, Lastqty: OrderQty/Amount1, Settleccy: FixingCCY ...).
+        /// side (NoSides[0]); a few fields have the order's other names (Execid: Gid, Currency: the currency LastQty is in (an option's notional, LastQtyCurrency), Lastqty: OrderQty/Amount1, Settleccy: FixingCCY ...).
         /// </summary>
         void StoreDeal(object order, DateTime now)
         {
@@ -229,6 +229,7 @@ namespace Ats.Server
         static readonly Dictionary<string, string[]> otherNames = new Dictionary<string, string[]>
         {
             { "execid", new[] { "ExecID", "Gid" } },
+            { "currency", new[] { "LastQtyCurrency", "Currency" } },
             { "side", new[] { "SideType", "Side" } },
             { "lastqty", new[] { "LastQty", "OrderQty", "Amount1", "NearAmount1" } },
             { "calculatedccylastqty", new[] { "CalculatedCcyLastQty", "OrderQty2", "Amount2", "NearAmount2" } },

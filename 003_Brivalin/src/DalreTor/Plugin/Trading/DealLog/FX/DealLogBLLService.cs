@@ -633,7 +633,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.DealLog.FX
                 side.AmountDps = FXDeal.AmountDps;
                 side.Currency = FXDeal.Currency;
                 side.Currency2 = FXDeal.Currency2;
+                // the deal currency (the one LastQty is in) is the option's notional and premium currency
                 side.LastQtyCurrency = FXDeal.Currency;
+                side.StrikeCurrency = FXDeal.Currency;
                 side.OrderQty = FXDeal.LastQty;
                 side.OrderQty2 = FXDeal.CalculatedCcyLastQty;
                 side.RemainLastQty = FXDeal.REMAININGLASTQTY;
