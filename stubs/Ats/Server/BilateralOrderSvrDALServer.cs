@@ -223,6 +223,8 @@ namespace Ats.Server
             log.TRADEDATE = view.Tradedate;
             log.TRADETIME = view.Tradetime;
             log.TRANSACTTIME = now.ToString("yyyyMMddHHmmssfff");
+            // an option's expiry (its side's MaturityMonthYear, yyyyMMdd) is the MATURITYDATE the deal log shows and reads back
+            if (Convert.ToString(Get(order, "SecurityType")).StartsWith("OPT") && string.IsNullOrEmpty(log.MATURITYDATE)) log.MATURITYDATE = log.MATURITYMONTHYEAR;
             Store.Insert("FXDealLog", log);
         }
 

@@ -130,7 +130,7 @@ namespace Brivalin.Tests.Option003
         }
 
         [Fact]
-        public void An_option_deal_extended_from_the_deal_log_goes_to_the_dealer_as_an_extension_of_the_deal()
+        public void An_option_deal_extended_from_the_deal_log_is_priced_by_the_dealer_accepted_and_stored_under_the_deal()
         {
             IncomingForm incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
             forms.Add(incoming);
@@ -150,6 +150,8 @@ namespace Brivalin.Tests.Option003
             // the whole amount, the new expiry three months on, the premium rate of the extension
             ((Control)Field(taker, "inputAmount1")).Text = "1000000";
             Application.DoEvents();
+            // the other currency's amount at the deal's strike (USD notional: 1M x 7.15 CNY)
+            Assert.Equal(7150000m, decimal.Parse(((Control)Field(taker, "inputAmount2")).Text));
             ((Control)Field(taker, "InputDate")).Text = "2027/09/01";
             ((Control)Field(taker, "tx2")).Text = "0.0100";
             Application.DoEvents();
@@ -159,6 +161,34 @@ namespace Brivalin.Tests.Option003
             // the dealer's window lists it as an extension of the deal
             Assert.Equal("OPTExtension", taker.InquiryOrder.SecurityType);
             Assert.Equal(InquiryOrderAction.Withdraw, Action(taker, "btn1"));
+
+            // the dealer picks it up: the extension panel prices it against the original deal
+            boxes = TestHost.Answering(DialogResult.OK, () =>
+            {
+                Click((Control)Field(incoming, "btnDeal"));
+                Until(() => incoming.MakerForm.Visible && All(incoming.MakerForm).OfType<MakerPanel>().Any(), "picked up");
+            });
+            Assert.Empty(boxes);
+            MakerPanel maker = All(incoming.MakerForm).OfType<MakerPanel>().Single();
+            Assert.NotNull(((MOptExtensionUI)maker.Panel).basePriceUI);
+            string gid = taker.InquiryOrder.Gid;
+
+            Click(All(maker).OfType<Button>().Single(b => b.Text == "报价"));
+            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
+            Click((Control)Field(taker, "btn1"));
+            Until(() => Action(taker, "btn1") == InquiryOrderAction.Print, "dealt");
+
+            Condition byId = new Condition { TableName = "FXDealLog" };
+            byId.AndCondition("EXECID", gid, ConditionOperator.Equal);
+            FXDealLog deal = Store.Instance.Select<FXDealLog>(byId).Single();
+            Assert.Equal("OPTExtension", deal.SECURITYTYPE);
+            Assert.Equal("OPT20261201001", deal.FATHEREXECID);
+            Assert.Equal("USD", deal.CURRENCY);
+            Assert.Equal(1000000m, deal.LASTQTY);
+            Assert.Equal("20270901", deal.MATURITYDATE);
+            // the deal log lists it under its father deal
+            Click(All(log).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "查询"));
+            Assert.Contains(Enumerable.Range(0, view.RowCount).Select(h => (DalreTorFXDeal)view.GetRow(h)), d => d.ExecID == gid && d.FatherExecId == "OPT20261201001");
         }
 
         [Fact]
@@ -179,6 +209,7 @@ namespace Brivalin.Tests.Option003
             NoSideOption side = order.NoSides[0];
             Assert.Equal(2, order.Side);
             Assert.Equal("P", side.PutOrCall);
+            Assert.Equal("USD", side.StrikeCurrency);
             Assert.Equal(7.05m, side.StrikePrice);
             Assert.Equal(1000000m, side.OrderQty);
             // the terms read the dates as yyyyMMdd

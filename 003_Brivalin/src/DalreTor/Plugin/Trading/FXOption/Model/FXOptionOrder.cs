@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Model
@@ -8,7 +10,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Model
     /// 期权询价单 (FX option inquiry); Legss holds the legs of a combined strategy.
     /// </summary>
     [Serializable]
-    public class FXOptionOrder : SidedInquiryOrder<NoSideOption>
+    public class FXOptionOrder : SidedInquiryOrder<NoSideOption>, ICloneable
     {
         private string _securityType = "OPT";
         public override string SecurityType
@@ -21,6 +23,21 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Model
         public List<Legs> Legss { get; set; }
         public string combinedName { get; set; }
         public bool isCombined { get; set; }
+
+        /// <summary>
+        /// A deep copy, its sides and legs too: the maker panels price a clone (the other side, another expiry)
+        /// as an order of its own, leaving the order they answer as it is.
+        /// </summary>
+        object ICloneable.Clone()
+        {
+            using (MemoryStream memStream = new MemoryStream())
+            {
+                BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Serialize(memStream, this);
+                memStream.Seek(0, SeekOrigin.Begin);
+                return formatter.Deserialize(memStream);
+            }
+        }
     }
 
     [Serializable]
