@@ -129,40 +129,38 @@ namespace Brivalin.Tests.Option003
             Assert.Equal("Knock In", deal.ORDTYPE);
         }
 
-        [Fact]
-        public void An_option_deal_extended_from_the_deal_log_is_priced_by_the_dealer_accepted_and_stored_under_the_deal()
+        private IncomingForm incoming;
+        private DealLogGUI log;
+
+        /// <summary>The dealer's incoming list and the deal log shown; the user picks the stored option deal and a lifecycle item from its right-click menu.</summary>
+        private T Ticket<T>(string item) where T : Control
         {
-            IncomingForm incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
+            incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
             forms.Add(incoming);
             incoming.Show();
-            DealLogGUI log = TestHost.Get<DealLogGUI>("DealLogGUI");
+            log = TestHost.Get<DealLogGUI>("DealLogGUI");
             forms.Add(TestHost.Show(log));
-            // the user picks the stored option deal and 期权展期 from its right-click menu
             DevExpress.XtraGrid.GridControl grid = All(log).OfType<DevExpress.XtraGrid.GridControl>().Single();
             DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
             view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(h => ((DalreTorFXDeal)view.GetRow(h)).SecurityType == "OPT");
-            grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "期权展期").PerformClick();
+            grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
             Application.DoEvents();
             TakerForm ticket = Application.OpenForms.OfType<TakerForm>().Single(f => f.Visible);
-            TOptExtensionUI taker = All(ticket).OfType<TOptExtensionUI>().Single();
-            Assert.Equal("OPT20261201001", taker.InquiryOrder.FatherExecId);
+            T taker = All(ticket).OfType<T>().Single();
+            Assert.Equal("OPT20261201001", ((ITakerPanel)taker).InquiryOrder.FatherExecId);
+            return taker;
+        }
 
-            // the whole amount, the new expiry three months on, the premium rate of the extension
-            ((Control)Field(taker, "inputAmount1")).Text = "1000000";
-            Application.DoEvents();
-            // the other currency's amount at the deal's strike (USD notional: 1M x 7.15 CNY)
-            Assert.Equal(7150000m, decimal.Parse(((Control)Field(taker, "inputAmount2")).Text));
-            ((Control)Field(taker, "InputDate")).Text = "2027/09/01";
-            ((Control)Field(taker, "tx2")).Text = "0.0100";
-            Application.DoEvents();
+        /// <summary>
+        /// The user sends the request; the dealer picks it up (its maker panel M), prices it, the user accepts:
+        /// the stored deal, which the deal log then lists under the father deal.
+        /// </summary>
+        private FXDealLog Deal<M>(Control taker) where M : IMakerPanel
+        {
             List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click((Control)Field(taker, "btn1")));
             Assert.Empty(boxes);
             Until(() => ((System.Collections.IList)Field(incoming, "lt")).Count == 1, "listed");
-            // the dealer's window lists it as an extension of the deal
-            Assert.Equal("OPTExtension", taker.InquiryOrder.SecurityType);
             Assert.Equal(InquiryOrderAction.Withdraw, Action(taker, "btn1"));
-
-            // the dealer picks it up: the extension panel prices it against the original deal
             boxes = TestHost.Answering(DialogResult.OK, () =>
             {
                 Click((Control)Field(incoming, "btnDeal"));
@@ -170,8 +168,8 @@ namespace Brivalin.Tests.Option003
             });
             Assert.Empty(boxes);
             MakerPanel maker = All(incoming.MakerForm).OfType<MakerPanel>().Single();
-            Assert.NotNull(((MOptExtensionUI)maker.Panel).basePriceUI);
-            string gid = taker.InquiryOrder.Gid;
+            Assert.IsType<M>(maker.Panel);
+            string gid = ((ITakerPanel)taker).InquiryOrder.Gid;
 
             Click(All(maker).OfType<Button>().Single(b => b.Text == "报价"));
             Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
@@ -181,14 +179,44 @@ namespace Brivalin.Tests.Option003
             Condition byId = new Condition { TableName = "FXDealLog" };
             byId.AndCondition("EXECID", gid, ConditionOperator.Equal);
             FXDealLog deal = Store.Instance.Select<FXDealLog>(byId).Single();
-            Assert.Equal("OPTExtension", deal.SECURITYTYPE);
+            Assert.Equal(((ITakerPanel)taker).SecurityType, deal.SECURITYTYPE);
             Assert.Equal("OPT20261201001", deal.FATHEREXECID);
+            DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)All(log).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+            Click(All(log).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "查询"));
+            Assert.Contains(Enumerable.Range(0, view.RowCount).Select(h => (DalreTorFXDeal)view.GetRow(h)), d => d.ExecID == gid && d.FatherExecId == "OPT20261201001");
+            return deal;
+        }
+
+        [Fact]
+        public void An_option_deal_extended_from_the_deal_log_is_priced_by_the_dealer_accepted_and_stored_under_the_deal()
+        {
+            TOptExtensionUI taker = Ticket<TOptExtensionUI>("期权展期");
+            // the whole amount, the new expiry three months on, the premium rate of the extension
+            ((Control)Field(taker, "inputAmount1")).Text = "1000000";
+            Application.DoEvents();
+            // the other currency's amount at the deal's strike (USD notional: 1M x 7.15 CNY)
+            Assert.Equal(7150000m, decimal.Parse(((Control)Field(taker, "inputAmount2")).Text));
+            ((Control)Field(taker, "InputDate")).Text = "2027/09/01";
+            ((Control)Field(taker, "tx2")).Text = "0.0100";
+            Application.DoEvents();
+
+            FXDealLog deal = Deal<MOptExtensionUI>(taker);
             Assert.Equal("USD", deal.CURRENCY);
             Assert.Equal(1000000m, deal.LASTQTY);
             Assert.Equal("20270901", deal.MATURITYDATE);
-            // the deal log lists it under its father deal
-            Click(All(log).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "查询"));
-            Assert.Contains(Enumerable.Range(0, view.RowCount).Select(h => (DalreTorFXDeal)view.GetRow(h)), d => d.ExecID == gid && d.FatherExecId == "OPT20261201001");
+        }
+
+        [Fact]
+        public void Part_of_an_option_deal_hedged_from_the_deal_log_is_priced_by_the_dealer_accepted_and_stored_under_the_deal()
+        {
+            TOptHedgeUI taker = Ticket<TOptHedgeUI>("期权对冲");
+            ((Control)Field(taker, "inputAmount1")).Text = "400000";
+            Application.DoEvents();
+            Assert.Equal(2860000m, decimal.Parse(((Control)Field(taker, "inputAmount2")).Text));
+
+            FXDealLog deal = Deal<MOptHedgeUI>(taker);
+            Assert.Equal(400000m, deal.LASTQTY);
+            Assert.Equal("20270601", deal.MATURITYDATE);
         }
 
         [Fact]

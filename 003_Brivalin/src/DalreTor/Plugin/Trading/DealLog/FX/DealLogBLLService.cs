@@ -644,6 +644,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.DealLog.FX
                 side.StrikePrice = FXDeal.STRIKEPRICE;
                 side.StrikeValue = FXDeal.STRIKEVALUE;
                 side.Volatility = FXDeal.VOLATILITY;
+                // the deal log keeps no Greeks: the order carries them as 0 (the maker panels parse them as numbers)
+                side.delta = side.gamma = side.theta = side.vega = side.rhod = side.rhof = "0";
                 side.LastSpotRate = FXDeal.OPTLASTSPOTRATE != 0 ? FXDeal.OPTLASTSPOTRATE : FXDeal.LastSpotRate;
                 side.SpotDate = (FXDeal.SpotDate ?? "").Replace("/", "");
                 // the expiry (yyyyMMdd, as the option terms read it)
