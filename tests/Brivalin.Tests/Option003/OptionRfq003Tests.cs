@@ -245,6 +245,11 @@ namespace Brivalin.Tests.Option003
             Assert.Equal("20270615", side.DeliveryDate);
             Assert.Equal("20261215", side.PremiumDate);
             Assert.Equal(6.9m, side.Barrier);
+            // its one leg, as the bank holds it (the client sold: the bank bought the put)
+            Legs leg = order.Legss.Single();
+            Assert.Equal("Buy", leg.Direction);
+            Assert.Equal("Put", leg.CallPut);
+            Assert.Equal("20270611", leg.ExpireDate);
             Assert.Null(log.changeToIInquiryOrder(null));
         }
     }

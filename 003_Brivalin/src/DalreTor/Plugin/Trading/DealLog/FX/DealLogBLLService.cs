@@ -658,6 +658,28 @@ namespace Brivalin.DalreTor.Plugin.Trading.DealLog.FX
                 side.SettlMethod = FXDeal.SETTLMETHOD;
                 side.IsDeltaHedge = toBool(FXDeal.ISDELTAHEDGE);
                 side.Pl = FXDeal.PL;
+                // the deal as its one leg, as the maker's vanilla panel makes one from a side (the bank sells
+                // what the client buys); the advance-stop ticket and its maker grid work on the legs
+                Brivalin.DalreTor.Plugin.Trading.FXOption.Model.Legs leg = new Brivalin.DalreTor.Plugin.Trading.FXOption.Model.Legs();
+                leg.LegNum = "1";
+                leg.Direction = side.Side == 1 ? "Sell" : "Buy";
+                leg.CallPutCcy = side.Currency;
+                leg.CallPut = side.PutOrCall == "P" ? "Put" : "Call";
+                leg.OptionType = order.OrdType;
+                leg.Notionals = side.OrderQty;
+                leg.RemainLastQty = side.RemainLastQty;
+                leg.RemainCalLastQty = side.RemainCalLastQty;
+                leg.Strike = side.StrikePrice.ToString("N4");
+                leg.StrikeValue = side.StrikeValue;
+                leg.price = order.Price;
+                // the premium as the bank's cash: received on a sold leg, paid on a bought one
+                leg.premium = (double)(leg.Direction == "Buy" ? -side.StrikeValue : side.StrikeValue);
+                leg.TradeDate = order.TradeDate;
+                leg.ExpireDate = side.MaturityMonthYear;
+                leg.DeliveryDate = side.DeliveryDate;
+                leg.spot = (double)side.LastSpotRate;
+                leg.Vol = (double)side.Volatility;
+                order.Legss = new List<Brivalin.DalreTor.Plugin.Trading.FXOption.Model.Legs> { leg };
                 inquiryOrder = order;
             }
             return inquiryOrder;
