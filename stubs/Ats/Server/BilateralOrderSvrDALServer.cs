@@ -202,7 +202,7 @@ namespace Ats.Server
         /// <summary>
         /// The completed deal as the position (YgPositiondetailView) and deal-log (FXDealLog) rows: each field is taken by
         /// name, ignoring case and underscores, from the deal the order converts to (ConvertTo), the order, then its first
-        /// side (NoSides[0]); a few fields have the order's other names (Execid: Gid, Currency: the currency LastQty is in (an option's notional, LastQtyCurrency), Lastqty: OrderQty/Amount1, Settleccy: FixingCCY ...).
+        /// side (NoSides[0]); a few fields have the order's other names (Execid: Gid, Currency: the currency LastQty is in (an option's notional, LastQtyCurrency), Lastqty: OrderQty/Amount1, Settldate: an option's DeliveryDate, Settleccy: FixingCCY ...).
         /// </summary>
         void StoreDeal(object order, DateTime now)
         {
@@ -238,7 +238,7 @@ namespace Ats.Server
             { "remaininglastqty", new[] { "LastQty", "OrderQty", "Amount1" } },
             { "remainingcallastqty", new[] { "CalculatedCcyLastQty", "OrderQty2", "Amount2" } },
             { "lastpx", new[] { "LastPx", "Price" } },
-            { "settldate", new[] { "SettlDate", "ValueDate", "NearDate" } },
+            { "settldate", new[] { "SettlDate", "ValueDate", "NearDate", "DeliveryDate" } },
             { "maturitymonthyear", new[] { "MaturityMonthYear", "ValueDateTenor", "NearDateTenor" } },
             { "settleccy", new[] { "Settleccy", "FixingCCY" } },
         };
