@@ -152,15 +152,15 @@ namespace Brivalin.Tests.Option003
         }
 
         /// <summary>
-        /// The user sends the request; the dealer picks it up (its maker panel M), prices it, the user accepts:
-        /// the stored deal, which the deal log then lists under the father deal.
+        /// The user sends the request (its submit button); the dealer picks it up (its maker panel M), prices it, the
+        /// user accepts (the ticket's main button): the stored deal, which the deal log then lists under the father deal.
         /// </summary>
-        private FXDealLog Deal<M>(Control taker) where M : IMakerPanel
+        private FXDealLog Deal<M>(Control taker, string submit = "btn1", string btn1 = "btn1") where M : IMakerPanel
         {
-            List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click((Control)Field(taker, "btn1")));
+            List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click((Control)Field(taker, submit)));
             Assert.Empty(boxes);
             Until(() => ((System.Collections.IList)Field(incoming, "lt")).Count == 1, "listed");
-            Assert.Equal(InquiryOrderAction.Withdraw, Action(taker, "btn1"));
+            Assert.Equal(InquiryOrderAction.Withdraw, Action(taker, btn1));
             boxes = TestHost.Answering(DialogResult.OK, () =>
             {
                 Click((Control)Field(incoming, "btnDeal"));
@@ -172,9 +172,9 @@ namespace Brivalin.Tests.Option003
             string gid = ((ITakerPanel)taker).InquiryOrder.Gid;
 
             Click(All(maker).OfType<Button>().Single(b => b.Text == "报价"));
-            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
-            Click((Control)Field(taker, "btn1"));
-            Until(() => Action(taker, "btn1") == InquiryOrderAction.Print, "dealt");
+            Until(() => Action(taker, btn1) == InquiryOrderAction.Accept, "priced");
+            Click((Control)Field(taker, btn1));
+            Until(() => Action(taker, btn1) == InquiryOrderAction.Print, "dealt");
 
             Condition byId = new Condition { TableName = "FXDealLog" };
             byId.AndCondition("EXECID", gid, ConditionOperator.Equal);
@@ -217,6 +217,18 @@ namespace Brivalin.Tests.Option003
             FXDealLog deal = Deal<MOptHedgeUI>(taker);
             Assert.Equal(400000m, deal.LASTQTY);
             Assert.Equal("20270601", deal.MATURITYDATE);
+        }
+
+        [Fact]
+        public void An_option_deal_stopped_early_from_the_deal_log_is_priced_by_the_dealer_accepted_and_stored_under_the_deal()
+        {
+            OptAdvanceStopUI taker = Ticket<OptAdvanceStopUI>("提前终止");
+            // the deal's remainders and the break cost of buying it back today
+            Assert.Equal("1000000", ((Control)Field(taker, "teMoney")).Text);
+            Assert.NotEqual(0m, decimal.Parse(((Control)Field(taker, "teDamage")).Text));
+
+            FXDealLog deal = Deal<MOptStopUI>(taker, "btnSubmit", "btnClose");
+            Assert.Equal(1000000m, deal.LASTQTY);
         }
 
         [Fact]

@@ -140,6 +140,31 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
         /// CustomerType. The empty arguments make price and premium take their unit and currency
         /// from each band's own pricing data.
         /// </summary>
+        /// <summary>
+        /// The band's Name (OLD, HEDGE): setDataTable files each band's spot and depo quotes under it, so
+        /// getPricingData finds them by this key.
+        /// </summary>
+        public override string getBandKey(int bandIndex)
+        {
+            return bandIndex < 0 || bandIndex >= bandedGridView1.Bands.Count ? "" : bandedGridView1.Bands[bandIndex].Name;
+        }
+
+        /// <summary>
+        /// The band holding the column: a band here has a pair of columns for each leg of the order, not
+        /// just its first two. 0 when no leg band holds it.
+        /// </summary>
+        public override int getBandIndex(DevExpress.XtraGrid.Columns.GridColumn gc)
+        {
+            for (int i = 1; i < bandedGridView1.Bands.Count; i++)
+            {
+                foreach (DevExpress.XtraGrid.Columns.GridColumn column in bandedGridView1.Bands[i].Columns)
+                {
+                    if (column == gc) return i;
+                }
+            }
+            return 0;
+        }
+
         public override string CustomerType
         {
             get
