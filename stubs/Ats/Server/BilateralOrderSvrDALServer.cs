@@ -119,6 +119,7 @@ namespace Ats.Server
                             Set(o, "TradeTime", now.ToString("HH:mm:ss"));
                             Set(o, "TransactTime", now.ToString("HH:mm:ss"));
                             StoreDeal(o, now);
+                            open.Remove(gid);
                             break;
                         case "Cancelled":
                             CancelLimitOrder(o, gid, now);
@@ -217,6 +218,8 @@ namespace Ats.Server
             view.Tradetime = now.ToString("HH:mm:ss");
             view.Transacttime = now.ToString("yyyyMMdd-HH:mm:ss");
             Store.Insert("YgPositiondetailView", view);
+            // a forward or NDF deal also has its row in the forward deals, which its hedges read as their father
+            if (view.Securitytype == "FXFWD" || view.Securitytype == "NDF") Store.Insert("YgDealFxfwd", Row<YgDealFxfwd>(sources));
 
             var log = Row<FXDealLog>(sources);
             log.EXECINST = "36";

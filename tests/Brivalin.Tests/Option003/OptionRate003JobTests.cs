@@ -115,6 +115,7 @@ namespace Brivalin.Tests.Option003
                 Application.DoEvents();
                 TakerForm ticket = Application.OpenForms.OfType<TakerForm>().Single(f => f.Visible);
                 OTakerUI taker = All(ticket).OfType<OTakerUI>().Single();
+                Assert.True(((Control)Field(taker, "btn1")).Visible && ((Control)Field(taker, "btn1")).Enabled, "the new ticket offers Submit");
                 NoSideOption side = ((FXOptionOrder)taker.InquiryOrder).NoSides[0];
                 Assert.Equal("USD/CNY", taker.InquiryOrder.Symbol);
                 Assert.Equal("P", side.PutOrCall);

@@ -724,6 +724,16 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
                         {
                             _currentOptionTerms.FXOptionOrder = order;
                         }
+                        // A new request starts on Submit and Close (a new ticket's panel was first refreshed through
+                        // OnExercised, which locks it and offers exercise).
+                        if (order.Action == InquiryOrderAction.None)
+                        {
+                            initBtn();
+                            setbtnVisible(btn1, true);
+                            setbtnVisible(btn2, true);
+                            setbtnVisible(btn3, false);
+                            setbtnVisible(btn4, false);
+                        }
                     }
                 }
             }
