@@ -121,6 +121,14 @@ namespace DevExpress.XtraEditors
         public ImageLocation ImageLocation { get => ImageOptions.Location; set => ImageOptions.Location = value; }
         void ApplyIndex() { var img = ImageCollection.GetImageListImage(ImageOptions.Images, ImageOptions.ImageIndex); if (img != null) base.Image = img; }
         protected override void OnCreateControl() { if (ImageOptions.Image != null) base.Image = ImageOptions.Image; else ApplyIndex(); if (base.Image != null) { TextImageRelation = TextImageRelation.ImageBeforeText; } base.OnCreateControl(); }
+        static readonly bool mono = Type.GetType("Mono.Runtime") != null;
+        /// <summary>Mono leaves out a caption taller than the button less its 4-pixel margins (a 21-pixel button at 9pt); the caption is drawn here then.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (mono && !string.IsNullOrEmpty(Text) && ClientSize.Height - 8 < Font.Height)
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+        }
     }
     public partial class SimpleButtonImageOptions : ImageOptions
     {
