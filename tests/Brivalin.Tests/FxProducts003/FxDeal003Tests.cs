@@ -133,6 +133,9 @@ namespace Brivalin.Tests.FxProducts003
         [Fact]
         public void A_swap_request_is_dealt_through_the_swap_maker_and_stored_with_its_far_leg()
         {
+            // the position screen is open as the deal comes in
+            PositionDetailUI positions = SpringHelper.GetObject<PositionDetailUI>("PositionDetailUI");
+            forms.Add(TestHost.Show(positions));
             TCSwapUI ticket = null;
             YgPositiondetailView deal = Deal<TCSwapUI>("TCSwapTicket", "MCSwapUI1", taker =>
                 ((Control)FxTicket003Tests.Field(ticket = taker, "inputAmount1Near")).Text = "200000");
@@ -145,6 +148,10 @@ namespace Brivalin.Tests.FxProducts003
             Until(() => SpringHelper.GetObject<Brivalin.YG.Plugin.Trading.Order.Handler.CompleteOrderHandler>("CompleteOrderHandler").GetAllOrders().Any(d => d.Gid == deal.Execid), "the position row");
             string time = SpringHelper.GetObject<Brivalin.YG.Plugin.Trading.Order.Handler.CompleteOrderHandler>("CompleteOrderHandler").GetAllOrders().Single(d => d.Gid == deal.Execid).TradeTime;
             Assert.Matches(@"^\d\d:\d\d:\d\d$", time);
+            // both legs' rows on the open position screen carry the deal number
+            System.Collections.IList rows = (System.Collections.IList)FxTicket003Tests.Field(positions, "dealExShow");
+            Until(() => rows.Cast<Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model.DalreTorFXDeal>().Count(r => r.Gid == deal.Execid) == 2, "the position screen's rows");
+            Assert.All(rows.Cast<Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model.DalreTorFXDeal>().Where(r => r.Gid == deal.Execid), r => Assert.Equal(deal.Execid, r.ExecID));
             Brivalin.YG.Plugin.Trading.FX.Confirm.SwapReport report = new Brivalin.YG.Plugin.Trading.FX.Confirm.SwapReport();
             report.InitReport((Brivalin.YG.Plugin.Trading.FX.Swap.Model.FXCSwapOrder)ticket.InquiryOrder);
             Assert.Equal(((Brivalin.YG.Plugin.Trading.FX.Swap.Model.FXCSwapOrder)ticket.InquiryOrder).TransactTime, ((DevExpress.XtraReports.UI.XRTableCell)FxTicket003Tests.Field(report, "tcDealtime")).Text);

@@ -183,6 +183,7 @@ namespace Brivalin.YG.Plugin.Trading.Utils
             BaseConvert(order, deal);
             // the deal's own TradeTime (the position screen's 成交时间) hides the one BaseConvert sets
             deal.TradeTime = order.TradeTime;
+            deal.ExecID = order.Gid;
             if (order.NoSides != null && order.NoSides.Count > 0)
             {
                 NoSideSwap no = order.NoSides[0];
