@@ -24,6 +24,7 @@ namespace Brivalin.Tests.FxProducts003
     {
         private readonly IList<IReflectionPlugin> plugins;
         private readonly List<Form> forms = new List<Form>();
+        private Control forced;
 
         public ForceHedge003Tests()
         {
@@ -75,6 +76,7 @@ namespace Brivalin.Tests.FxProducts003
             Application.DoEvents();
             MakerPanel maker = FxDeal003Tests.All(incoming.MakerForm).OfType<MakerPanel>().Single();
             Assert.Equal(panel, maker.Panel.GetType().Name);
+            forced = (Control)maker.Panel;
             FxDeal003Tests.Click(FxDeal003Tests.All(maker).OfType<Button>().Single(b => b.Text == "报价"));
 
             Condition byId = new Condition { TableName = "YgPositiondetailView" };
@@ -99,6 +101,8 @@ namespace Brivalin.Tests.FxProducts003
         {
             YgPositiondetailView deal = Force("YG0002", "ForceSpotHedgeUI1");
             Assert.Equal("TOD", deal.Maturitymonthyear);
+            // the hedge (the father's side 2) is stored at the all-in the panel shows
+            Assert.Equal(decimal.Parse(FxTicket003Tests.Text(forced, "lbAskAllIn")), deal.Lastpx.Value);
         }
 
         [Fact]

@@ -1671,6 +1671,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 				noSide.offsetAskFwdPoint = decimal.Parse((pointControl7.PointValue != null ? pointControl7.PointValue : pointControl7.Value));
 				noSide.offsetAskFwdSpread = decimal.Parse((pointControl9.PointValue != null ? pointControl9.PointValue : pointControl9.Value));
 				noSide.BidPrice = decimal.Parse(priceControl4.Price) + (decimal.Parse((pointControl5.PointValue != null ? pointControl5.PointValue : pointControl5.Value)) / multuall);
+				// the side 2 handlers price on the bid row, which this panel doesn't fill: the order takes the all-in shown
+				order.Price = noSide.BidPrice.ToString();
 			}
 			// spotRate = spot + margin / 10^PointToSpotDps, and fwdPoint = points + spread, for
 			// the side being dealt.
