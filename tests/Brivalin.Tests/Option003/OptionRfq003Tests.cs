@@ -229,6 +229,9 @@ namespace Brivalin.Tests.Option003
 
             FXDealLog deal = Deal<MOptStopUI>(taker, "btnSubmit", "btnClose");
             Assert.Equal(1000000m, deal.LASTQTY);
+            // at the dealer's quote (its premium and that per unit), not the deal's own 0.0150
+            Assert.NotEqual(15000m, deal.STRIKEVALUE);
+            Assert.Equal(Math.Round(deal.STRIKEVALUE / 1000000m, 4), deal.LASTPX);
         }
 
         [Fact]
