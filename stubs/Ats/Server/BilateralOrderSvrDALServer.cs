@@ -229,6 +229,26 @@ namespace Ats.Server
             // an option's expiry (its side's MaturityMonthYear, yyyyMMdd) is the MATURITYDATE the deal log shows and reads back
             if (Convert.ToString(Get(order, "SecurityType")).StartsWith("OPT") && string.IsNullOrEmpty(log.MATURITYDATE)) log.MATURITYDATE = log.MATURITYMONTHYEAR;
             Store.Insert("FXDealLog", log);
+            // a deal on a father deal (take-up, hedge, extension, stop) takes its amounts off the father's remaining amounts
+            if (!string.IsNullOrEmpty(view.Fatherexecid))
+            {
+                Remains<YgPositiondetailView>("YgPositiondetailView", view);
+                Remains<YgDealFxfwd>("YgDealFxfwd", view);
+                Remains<FXDealLog>("FXDealLog", view);
+            }
+        }
+
+        /// <summary>The child's LastQty and CalculatedCcyLastQty taken off the remaining amounts of the table's rows of its father (by ExecId).</summary>
+        void Remains<T>(string table, YgPositiondetailView child) where T : new()
+        {
+            var c = new Condition { TableName = table };
+            c.AndCondition("Execid", child.Fatherexecid, ConditionOperator.Equal);
+            foreach (T father in Store.Select<T>(table, c))
+            {
+                Set(father, "Remaininglastqty", Convert.ToDecimal(Get(father, "Remaininglastqty")) - (child.Lastqty ?? 0m));
+                Set(father, "Remainingcallastqty", Convert.ToDecimal(Get(father, "Remainingcallastqty")) - (child.Calculatedccylastqty ?? 0m));
+                Store.Update(table, father, c);
+            }
         }
 
         static readonly Dictionary<string, string[]> otherNames = new Dictionary<string, string[]>

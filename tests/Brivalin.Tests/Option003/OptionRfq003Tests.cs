@@ -217,6 +217,10 @@ namespace Brivalin.Tests.Option003
             FXDealLog deal = Deal<MOptHedgeUI>(taker);
             Assert.Equal(400000m, deal.LASTQTY);
             Assert.Equal("20270601", deal.MATURITYDATE);
+            // what is left of the deal for the next ticket
+            Condition father = new Condition { TableName = "FXDealLog" };
+            father.AndCondition("EXECID", "OPT20261201001", ConditionOperator.Equal);
+            Assert.Equal(new[] { 600000m, 4290000m }, Store.Instance.Select<FXDealLog>(father).Select(d => new[] { d.REMAININGLASTQTY, d.REMAININGCALLASTQTY }).Single());
         }
 
         [Fact]
