@@ -117,7 +117,7 @@ namespace Brivalin.Tests.FxProducts003
             {
                 Assert.Equal("7.1040", Text(panel, "txspotRate"));
                 Assert.Equal("1M", order.NoSides[0].MaturityMonthYear);
-                Assert.Equal("280.00", Text(panel, "txFwds"));
+                FxDeal003Tests.Until(() => Text(panel, "txFwds") == "280.00", "the end tenor's forward points 280.00");
             }
         }
 
