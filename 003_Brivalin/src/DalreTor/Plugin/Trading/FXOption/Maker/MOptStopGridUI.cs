@@ -134,13 +134,6 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
         private string SpotDate_Pair = "";
 
         /// <summary>
-        /// Setting the side perspective ("Bank" or "Client") repaints the side combo at once. The
-        /// grid is only recalculated once the table holds rows. Directions are rewritten before
-        /// price and premium because setSumPremium reads the Direction text together with
-        /// CustomerType. The empty arguments make price and premium take their unit and currency
-        /// from each band's own pricing data.
-        /// </summary>
-        /// <summary>
         /// The band's Name (OLD, HEDGE): setDataTable files each band's spot and depo quotes under it, so
         /// getPricingData finds them by this key.
         /// </summary>
@@ -165,6 +158,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
             return 0;
         }
 
+        /// <summary>
+        /// Setting the side perspective ("Bank" or "Client") repaints the side combo at once. The
+        /// grid is only recalculated once the table holds rows. Directions are rewritten before
+        /// price and premium because setSumPremium reads the Direction text together with
+        /// CustomerType. The empty arguments make price and premium take their unit and currency
+        /// from each band's own pricing data.
+        /// </summary>
         public override string CustomerType
         {
             get
