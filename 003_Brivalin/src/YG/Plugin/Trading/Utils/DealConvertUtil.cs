@@ -61,8 +61,6 @@ namespace Brivalin.YG.Plugin.Trading.Utils
         {
             DalreTorFXDeal deal = new DalreTorFXDeal();
             BaseConvert(order, deal);
-            // the deal's own TradeTime (the position screen's 成交时间) hides the one BaseConvert sets
-            deal.TradeTime = order.TradeTime;
             deal.ExecID = order.Gid;
             // A missing or empty NoSides list returns a deal that holds only the common fields and
             // ExecID. Only the first side is read, and any later sides are ignored.
@@ -181,8 +179,6 @@ namespace Brivalin.YG.Plugin.Trading.Utils
         {
             DalreTorFXDeal deal = new DalreTorFXDeal();
             BaseConvert(order, deal);
-            // the deal's own TradeTime (the position screen's 成交时间) hides the one BaseConvert sets
-            deal.TradeTime = order.TradeTime;
             deal.ExecID = order.Gid;
             if (order.NoSides != null && order.NoSides.Count > 0)
             {
@@ -281,8 +277,6 @@ namespace Brivalin.YG.Plugin.Trading.Utils
         {
             DalreTorFXDeal deal = new DalreTorFXDeal();
             BaseConvert(order, deal);
-            // the deal's own TradeTime (the position screen's 成交时间) hides the one BaseConvert sets
-            deal.TradeTime = order.TradeTime;
             deal.ExecID = order.Gid;
             if (order.NoSides != null && order.NoSides.Count > 0)
             {

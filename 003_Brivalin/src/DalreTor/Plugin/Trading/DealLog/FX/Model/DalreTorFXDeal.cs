@@ -25,7 +25,6 @@ namespace Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model
             }
         }
         public String Account { get; set; }
-        public String TradeTime { get; set; }
 
         public String OptionType { get; set; }
 
