@@ -548,6 +548,15 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
 
         #region 属性
 
+        /// <summary>
+        /// The band's Name (OLD, HEDGE, NEW): setDataTable files each band's spot and depo quotes under it, so
+        /// getPricingData finds them by this key.
+        /// </summary>
+        public override string getBandKey(int bandIndex)
+        {
+            return bandIndex < 0 || bandIndex >= bandedGridView1.Bands.Count ? "" : bandedGridView1.Bands[bandIndex].Name;
+        }
+
         GridControl gridControl1
         {
             get { return this.GridCongrol; }
@@ -980,13 +989,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
                         int r = 0;
                         // Writes across all three bands by position. Odd j is the second cell of a
                         // pair and j + 1 the first cell of the next pair. Positions from 2n + 3 up
-                        // to 4n + 3 take the hedge legs' directions and the rest take the new
+                        // to 4n + 1 take the hedge legs' directions and the rest take the new
                         // order's. e restarts at 0 after the hedge span, so the next band begins
                         // again at leg 0.
                         for (int j = 3; j < 6 * leg1 + 4; j += 2)
                         {
                             dr[j] = ccy1;
-                            if (j < 2 * leg1 + 3 || j > 4 * leg1 + 3)
+                            if (j < 2 * leg1 + 3 || j > 4 * leg1 + 1)
                             {
                                 if (e < newOrder.Legss.Count)
                                     dr[j + 1] = newOrder.Legss[e].Direction == "Buy" ? CustomerType + "Buy" : CustomerType + "Sell";
@@ -1391,9 +1400,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
                         ccy = pd.PriceType;
                     double valu = 0;
                     string where = bandedGridView1.Bands[n].Name;
-                    where += colSpot;
                     Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model.PricPo mid = getPricPo(where);
-                    // A band whose spot lookup yields null ends the whole method, so setSumPrice
+                    // A band with no premium priced (calP) ends the whole method, so setSumPrice
                     // is skipped as well.
                     if(mid==null)return;
                     double ret = 0;
@@ -1588,7 +1596,6 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
                     if (string.IsNullOrEmpty(ccy))
                         ccy = pd.PremiumCcy;
                     string where = bandedGridView1.Bands[n].Name;
-                    where += colSpot;
                     Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model.PricPo mid = getPricPo(where);
                     if (mid == null) return;
                     double ret = 0;

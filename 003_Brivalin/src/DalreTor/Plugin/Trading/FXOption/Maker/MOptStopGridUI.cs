@@ -1359,8 +1359,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
                         ccy = pricingData.PriceType;
                     double did = 0;
                     string key = bandedGridView1.Bands[i].Name;
-                    key = key + colSpot;
-                    // A band with no stored spot ends the whole pass here, including setSumPrice.
+                    // A band with no premium priced (calP) ends the whole pass here, including setSumPrice.
                     PricPo pricPo = getPricPo(key);
                     if (pricPo == null)
                         return;
@@ -1531,9 +1530,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
                     if (string.IsNullOrEmpty(ccy))
                         ccy = pricingData.PremiumCcy;
                     string key = bandedGridView1.Bands[i].Name;
-                    key = key + colSpot;
                     PricPo pricPo = getPricPo(key);
-                    // A band with no stored spot ends the pass here, so setSumPremium does not
+                    // A band with no premium priced (calP) ends the pass here, so setSumPremium does not
                     // run.
                     if (pricPo == null)
                         return;
