@@ -144,7 +144,8 @@ namespace Brivalin.DX.Common.Option
             // a tree's price steps between its nodes: its spot greeks take a wider bump
             double h = S * (a.OptionType == OptionType.KiKo ? 1e-2 : 1e-4);
             Func<double, double, double, double, DateTime, double> f = (s, v, d, r, day) => Npv(a, s, v, d, r, day, K);
-            double p = f(S, V, rd, rf, today);
+            // the premium also written back into the arguments, where the lifecycle tickets read it
+            double p = a.P = f(S, V, rd, rf, today);
             double up = f(S + h, V, rd, rf, today), dn = f(S - h, V, rd, rf, today);
             double vu = f(S, V + 0.01, rd, rf, today), vd = f(S, Math.Max(V - 0.01, 1e-6), rd, rf, today);
             double delta = (up - dn) / (2 * h);
