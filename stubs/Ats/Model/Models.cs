@@ -38,6 +38,7 @@ namespace Ats.Model
     public partial class DalretorDealFxoption { }
     public partial class DalretorDealFxoptionLegs
     {
+        public string Masterexecid { get; set; }
         public string Legnum { get; set; }
         public string Maturitydate { get; set; }
         public decimal? Premium { get; set; }

@@ -229,6 +229,9 @@ namespace Ats.Server
             // an option's expiry (its side's MaturityMonthYear, yyyyMMdd) is the MATURITYDATE the deal log shows and reads back
             if (Convert.ToString(Get(order, "SecurityType")).StartsWith("OPT") && string.IsNullOrEmpty(log.MATURITYDATE)) log.MATURITYDATE = log.MATURITYMONTHYEAR;
             Store.Insert("FXDealLog", log);
+            // an option's legs, each a row under the deal (Masterexecid), as the change-date maker panel reads them back
+            foreach (object leg in (Get(order, "Legss") as IList) ?? new object[0])
+                Store.Insert("DalretorDealFxoptionLegs", new Ats.Model.DalretorDealFxoptionLegs { Masterexecid = view.Execid, Legnum = Convert.ToString(Get(leg, "LegNum")), Maturitydate = Convert.ToString(Get(leg, "ExpireDate")), Premium = Convert.ToDecimal(Get(leg, "premium")), Strikevalue = Convert.ToDecimal(Get(leg, "StrikeValue")) });
             // a deal on a father deal (take-up, hedge, extension, stop) takes its amounts off the father's remaining amounts
             if (!string.IsNullOrEmpty(view.Fatherexecid))
             {

@@ -239,6 +239,22 @@ namespace Brivalin.Tests.Option003
         }
 
         [Fact]
+        public void An_option_deal_given_a_new_expiry_from_the_deal_log_is_priced_by_the_dealer_accepted_and_stored_under_the_deal()
+        {
+            OptChangeDateUI taker = Ticket<OptChangeDateUI>("调整到期日");
+            Assert.Equal("2027/06/01", ((Control)Field(taker, "teMaturityDate")).Text);
+            // the premium of moving the expiry, priced again for the date the user picks
+            string premium = ((Control)Field(taker, "tePremium")).Text;
+            ((DevExpress.XtraEditors.DateEdit)Field(taker, "deDate")).DateTime = new DateTime(2027, 9, 1);
+            Application.DoEvents();
+            Assert.NotEqual(premium, ((Control)Field(taker, "tePremium")).Text);
+
+            FXDealLog deal = Deal<MOptChangeDateUI>(taker, "btnSubmit", "btnClose");
+            Assert.Equal(1000000m, deal.LASTQTY);
+            Assert.Equal("20270901", deal.MATURITYDATE);
+        }
+
+        [Fact]
         public void A_deal_from_the_deal_log_turns_back_into_its_option_order_for_the_lifecycle_tickets()
         {
             IDealLogBLLService log = TestHost.Get<IDealLogBLLService>("IDealLogBLLService");

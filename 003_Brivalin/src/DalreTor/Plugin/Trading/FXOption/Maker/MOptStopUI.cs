@@ -214,16 +214,23 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
 
         public bool ValidateValues(bool flag)
         {
-            // 报价: the summary band's premium (the bid column when the bank buys, else the ask, as MOptHedgeUI reads its
-            // quote) is the order's premium, and per unit of its notional its price
-            DataRow[] premium = getDataTable == null || order == null || order.NoSides == null || order.NoSides.Count == 0 || order.NoSides[0].OrderQty == 0 ? new DataRow[0] : getDataTable.Select("Name='Premium'");
+            setQuote(order, getDataTable);
+            return true;
+        }
+
+        /// <summary>
+        /// 报价: the summary band's premium in the grid's table (the bid column when the bank buys, else the ask, as
+        /// MOptHedgeUI reads its quote) is the order's premium, and per unit of its notional its price.
+        /// </summary>
+        internal static void setQuote(FXOptionOrder order, DataTable dataTable)
+        {
+            DataRow[] premium = dataTable == null || order == null || order.NoSides == null || order.NoSides.Count == 0 || order.NoSides[0].OrderQty == 0 ? new DataRow[0] : dataTable.Select("Name='Premium'");
             decimal value;
             if (premium.Length > 0 && decimal.TryParse(Convert.ToString(premium[0][order.Side == 2 ? "Leg0" : "NGridColumn0"]), System.Globalization.NumberStyles.Any, null, out value))
             {
                 order.NoSides[0].StrikeValue = value;
                 order.Price = Math.Round(value / order.NoSides[0].OrderQty, 4).ToString();
             }
-            return true;
         }
 
         public void SetEnable(bool flag)
