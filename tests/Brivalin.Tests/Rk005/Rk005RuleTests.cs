@@ -39,6 +39,9 @@ namespace Brivalin.Tests.Rk005
                 Assert.Equal(3, ((DataTable)parties.DataSource).Rows.Count);
                 Assert.DoesNotContain(((DataTable)users.DataSource).Rows.Cast<DataRow>(), r => (string)r["ID"] == "101");
                 Assert.DoesNotContain(((DataTable)parties.DataSource).Rows.Cast<DataRow>(), r => (string)r["ID"] == "201");
+                // each screen also gets the other's push: delivered while the screens are up and pumped (a screen's
+                // delivery waits on its window's thread, which after the last test nothing pumps)
+                Ui.Until(() => com.adaptiveMQ2.LocalBus.Flush(0));
             }
         }
 
