@@ -176,11 +176,13 @@ namespace Brivalin.Tests.Rk005
             {
                 bool filled = false;
                 var timer = new Timer { Interval = 100 };
+                var boxes = new System.Collections.Generic.HashSet<Form>();
                 timer.Tick += delegate
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                     {
-                        if (!(f is VarConfig)) { f.DialogResult = DialogResult.OK; continue; }
+                        // the save's box is shown on its worker thread: answered on that thread, as Run does
+                        if (!(f is VarConfig)) { boxes.Add(f); if (f.InvokeRequired) f.BeginInvoke((MethodInvoker)(() => f.DialogResult = DialogResult.OK)); else f.DialogResult = DialogResult.OK; continue; }
                         if (filled) continue;
                         filled = true;
                         var levels = new[] { "99", "97", "95", "90" };
@@ -196,6 +198,7 @@ namespace Brivalin.Tests.Rk005
                 finally
                 {
                     timer.Dispose();
+                    foreach (Form f in boxes.Where(f => f.InvokeRequired)) f.Dispose();
                 }
             }
             var current = Store.Instance.RowsOf("Varposconfig", new Condition().AndCondition("Iscurrent", "Y")).Single();
