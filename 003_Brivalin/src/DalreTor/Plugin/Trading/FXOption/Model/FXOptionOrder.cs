@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 
 namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Model
@@ -30,13 +28,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Model
         /// </summary>
         object ICloneable.Clone()
         {
-            using (MemoryStream memStream = new MemoryStream())
-            {
-                BinaryFormatter formatter = new BinaryFormatter();
-                formatter.Serialize(memStream, this);
-                memStream.Seek(0, SeekOrigin.Begin);
-                return formatter.Deserialize(memStream);
-            }
+            return DeepCopy(this);
         }
     }
 

@@ -58,5 +58,17 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder
             ICloneable cloneable = this as ICloneable;
             return cloneable != null ? cloneable.Clone() : MemberwiseClone();
         }
+
+        /// <summary>A deep copy of a serializable order, its sides and legs copied too (as the wire would carry it).</summary>
+        public static T DeepCopy<T>(T order)
+        {
+            using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+            {
+                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter f = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                f.Serialize(ms, order);
+                ms.Position = 0;
+                return (T)f.Deserialize(ms);
+            }
+        }
     }
 }

@@ -71,7 +71,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
                 dic[inquiryOrder.Gid] = page;
             }
             // the order as picked up, for the panel the dealer may pick instead
-            if (page.Controls.Count > 1) page.Tag = Copy(inquiryOrder);
+            if (page.Controls.Count > 1) page.Tag = BaseInquiryOrder.DeepCopy(inquiryOrder);
             ShowOrder((MakerPanel)page.Controls[0], inquiryOrder);
             xtcMakerPanel.SelectedTabPage = page;
             this.Show();
@@ -130,21 +130,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
                 MakerPanel maker = NewMaker(page, choices[box.SelectedIndex]);
                 page.Controls.Add(maker);
                 page.Controls.SetChildIndex(maker, 0);
-                ShowOrder(maker, Copy((IInquiryOrder)page.Tag));
+                ShowOrder(maker, BaseInquiryOrder.DeepCopy((IInquiryOrder)page.Tag));
             };
             return box;
-        }
-
-        /// <summary>A copy of an order (they are serializable), so each panel starts from the order as it came.</summary>
-        private static IInquiryOrder Copy(IInquiryOrder order)
-        {
-            using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
-            {
-                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter f = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                f.Serialize(ms, order);
-                ms.Position = 0;
-                return (IInquiryOrder)f.Deserialize(ms);
-            }
         }
     }
 }
