@@ -26,9 +26,10 @@ namespace Brivalin.Tests.Rk005
         /// <summary>
         /// Runs act answering every box Yes until done; for a screen that polls its batch (timer _RefreshSearch),
         /// then waits for the poll's end, answering No to the screen's offer to reload. Then until no box is open.
-        /// A box is answered on its own thread (the screens show some from their workers).
+        /// A box is answered on its own thread (the screens show some from their workers); a dialog the test fills itself
+        /// (fill true) is left to it.
         /// </summary>
-        static void Run(Action act, Func<bool> done, Control polling = null)
+        static void Run(Action act, Func<bool> done, Control polling = null, Func<Form, bool> fill = null)
         {
             var answer = DialogResult.Yes;
             var timer = new Timer { Interval = 50 };
@@ -37,6 +38,7 @@ namespace Brivalin.Tests.Rk005
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
+                    if (fill != null && fill(f)) continue;
                     boxes.Add(f);
                     var a = answer;
                     if (f.InvokeRequired) f.BeginInvoke((MethodInvoker)(() => f.DialogResult = a)); else f.DialogResult = a;
@@ -175,31 +177,16 @@ namespace Brivalin.Tests.Rk005
             using (TestHost.Show(ui))
             {
                 bool filled = false;
-                var timer = new Timer { Interval = 100 };
-                var boxes = new System.Collections.Generic.HashSet<Form>();
-                timer.Tick += delegate
+                Run(() => Click(ui, "barButtonItem2"), () => true, null, f =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                    {
-                        // the save's box is shown on its worker thread: answered on that thread, as Run does
-                        if (!(f is VarConfig)) { boxes.Add(f); if (f.InvokeRequired) f.BeginInvoke((MethodInvoker)(() => f.DialogResult = DialogResult.OK)); else f.DialogResult = DialogResult.OK; continue; }
-                        if (filled) continue;
-                        filled = true;
-                        var levels = new[] { "99", "97", "95", "90" };
-                        for (int i = 0; i < 4; i++) Ui.Find<Control>(f, "txlevel" + (i + 1)).Text = levels[i];
-                        Click(f, "barButtonItem1");
-                    }
-                };
-                timer.Start();
-                try
-                {
-                    Click(ui, "barButtonItem2");
-                }
-                finally
-                {
-                    timer.Dispose();
-                    foreach (Form f in boxes.Where(f => f.InvokeRequired)) f.Dispose();
-                }
+                    if (!(f is VarConfig)) return false;
+                    if (filled || !f.Visible) return true;
+                    filled = true;
+                    var levels = new[] { "99", "97", "95", "90" };
+                    for (int i = 0; i < 4; i++) Ui.Find<Control>(f, "txlevel" + (i + 1)).Text = levels[i];
+                    Click(f, "barButtonItem1");
+                    return true;
+                });
             }
             var current = Store.Instance.RowsOf("Varposconfig", new Condition().AndCondition("Iscurrent", "Y")).Single();
             Assert.Equal("99|97|95|90", PingoFeed.Text(current, "VarConfidencelevel"));
