@@ -195,6 +195,7 @@ namespace DevExpress.XtraEditors.Controls
         public void Add(object value, string description) { Add(new CheckedListBoxItem(value, description)); }
         public void Add(object value, string description, System.Windows.Forms.CheckState state, bool enabled) { Add(new CheckedListBoxItem(value, description, state, enabled)); }
         public CheckedListBoxItem this[object value] { get { foreach (var i in this) if (Equals(i.Value, value)) return i; return null; } }
+        public new CheckedListBoxItem this[int index] { get { return base[index]; } set { base[index] = value; } }
     }
 
     public partial class ChangingEventArgs : CancelEventArgs

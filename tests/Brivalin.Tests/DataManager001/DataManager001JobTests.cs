@@ -106,6 +106,7 @@ namespace Brivalin.Tests.DataManager001
                     Ui.Find<TextEdit>(add, "txIdNm").Text = "110101199003071233";
                     Ui.Find<TextEdit>(add, "txEmail").Text = "wangwu@example.com";
                     Ui.Find<TextEdit>(add, "txMobile").Text = "13800000123";
+                    Ui.Find<CheckedListBoxControl>(add, "rgTerminal").SetItemChecked(2, true);
                     Ui.Click(add, "btOK");
                     Ui.Quiet(() => Ui.Shown >= 1);
                     Ui.Until(() => Ui.Find<SimpleButton>(add, "btOK").Enabled);
@@ -114,7 +115,7 @@ namespace Brivalin.Tests.DataManager001
                 }, 1);
                 Assert.Equal(new[] { "新建客户成功！" }, boxes);
                 YmClient stored = Rows<YmClient>("YmClient", "Account", "M00100000000123").Single();
-                Assert.Equal(new[] { "M001G01", "M001", "1", "1" }, new[] { stored.ParentCode, stored.MemberCode, stored.SymbolGroupId, stored.IdType });
+                Assert.Equal(new[] { "M001G01", "M001", "1", "1", "C,A" }, new[] { stored.ParentCode, stored.MemberCode, stored.SymbolGroupId, stored.IdType, stored.TerminalType });
 
                 GridControl grid = Ui.Find<GridControl>(detail, "gridControl1");
                 List<YmClient> listed = Ui.Search<List<YmClient>>(ui, grid, () => Ui.Click(ui, "btSearch"), l => l.Any(c => c.Account == "M00100000000123"));
@@ -127,6 +128,7 @@ namespace Brivalin.Tests.DataManager001
                     var edit = f as AddClient;
                     if (edit == null) return false;
                     Assert.Equal("0000123", Ui.Find<TextEdit>(edit, "txAccount2").Text);
+                    Assert.Equal(new[] { 0, 2 }, Ui.Find<CheckedListBoxControl>(edit, "rgTerminal").CheckedIndices);
                     Ui.Find<TextEdit>(edit, "txEmail").Text = "wang.wu@example.com";
                     Ui.Click(edit, "btOK");
                     Ui.Quiet(() => Ui.Shown >= 1);
