@@ -138,10 +138,29 @@ namespace Ats.Pingo.DataManager.StaticData.Customer
         public static ATSFeedMessage SelectByShortName(string[] args) { return SelectByShortName(PingoFeed.Arg(args, 0)); }
         public static ATSFeedMessage SelectByShortName(string shortName)
         {
-            var m = PingoFeed.RowsWhere("Customer", "Shortname", shortName ?? "");
+            var m = PingoFeed.Run(() => PingoFeed.Message("CUSTOMER", PingoFeed.Store.RowsOf("Customer", PingoFeed.Where("Shortname", shortName ?? ""))));
             return m.IsSuccess && m.Components.Count == 0 ? new ATSFeedMessage("3101", "No counterparty " + shortName) : m;
         }
-        public static ATSFeedMessage Insert(string[] args) { return PingoFeed.InsertRecords("Customer", PingoFeed.Arg(args, 0), Keys); }
+        /// <summary>Adds the counterparty of args[0] (component CUSTOMER), then its role links (CUSTROLELINK) and external-application keys (CUSTEXTAPP).</summary>
+        public static ATSFeedMessage Insert(string[] args)
+        {
+            var m = PingoFeed.InsertRecords("Customer", Part(PingoFeed.Arg(args, 0), "CUSTOMER"), Keys);
+            if (m.IsSuccess)
+            {
+                PingoFeed.InsertRecords("Custrolelink", Part(PingoFeed.Arg(args, 0), "CUSTROLELINK"), null);
+                PingoFeed.InsertRecords("Custextapp", Part(PingoFeed.Arg(args, 0), "CUSTEXTAPP"), null);
+            }
+            return m;
+        }
+        /// <summary>The request's XML with only its components of the given name.</summary>
+        static string Part(string xml, string component)
+        {
+            var all = new ATSFeedMessage();
+            all.FromXml(xml);
+            var part = new ATSFeedMessage("0000", "OK");
+            foreach (var c in all.Components.Where(c => c.Name == component)) part.AddComponent(c);
+            return part.ToXML();
+        }
         /// <summary>Updates the counterparty of args[0] (location args[1]).</summary>
         public static ATSFeedMessage Update(string[] args) { return PingoFeed.UpdateRecords("Customer", PingoFeed.Arg(args, 0), Keys); }
         /// <summary>Removes the counterparty of args[0] (location args[1]), its role and ownership links.</summary>
@@ -168,7 +187,7 @@ namespace Ats.Pingo.DataManager.StaticData.Customer
         public static ATSFeedMessage SelectCustrole() { return PingoFeed.Rows("Custrole", null); }
         /// <summary>The roles of counterparty args[0] (table Custrolelink).</summary>
         public static ATSFeedMessage SelectCustroleByShorName(string[] args) { return PingoFeed.RowsWhere("Custrolelink", "Cust", PingoFeed.Arg(args, 0) ?? ""); }
-        public static ATSFeedMessage SelectCustextappByShortname(string[] args) { return PingoFeed.RowsWhere("Custextapp", "Custshortname", PingoFeed.Arg(args, 0) ?? ""); }
+        public static ATSFeedMessage SelectCustextappByShortname(string[] args) { return PingoFeed.RowsWhere("Custextapp", "Cust", PingoFeed.Arg(args, 0) ?? ""); }
         /// <summary>The choice values of list args[0] (table Adbchoicesvalues by Shortname).</summary>
         public static ATSFeedMessage SelectADBChoicesValuesByChoiceName(string[] args) { return PingoFeed.RowsWhere("Adbchoicesvalues", "Shortname", PingoFeed.Arg(args, 0) ?? ""); }
         public static AtsMsg<List<Country>> SelectCountry(Condition condition)

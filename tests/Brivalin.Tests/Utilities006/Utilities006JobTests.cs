@@ -64,7 +64,7 @@ namespace Brivalin.Tests.Utilities006
         }
 
         [Fact]
-        public void A_new_institution_is_inserted_with_its_role()
+        public void New_institutions_are_inserted_with_their_roles_and_found_again()
         {
             InstitutionGUI ui = TestHost.Get<InstitutionGUI>("InstitutionGUI");
             using (TestHost.Show(ui))
@@ -72,16 +72,28 @@ namespace Brivalin.Tests.Utilities006
                 CheckedListBoxControl roles = Find<CheckedListBoxControl>(ui, "m_checkedListBox");
                 Until(() => roles.Items.Count > 0);
                 XtraUserToolBar bar = Find<XtraUserToolBar>(ui, "m_propertiesToolBar");
-                Find<XtraEdtJoinCom>(ui, "m_headQuickInput").ShortName = "HSBC";
-                ui.EdtJoinCom_ShortNameLeave("HeadQuickInput");
-                Assert.True(bar.m_barInsert.Enabled);
-                Find<TextEdit>(ui, "m_shortNameText").Text = "HSBC";
-                Find<TextEdit>(ui, "m_nameText").Text = "汇丰银行";
-                Find<TextEdit>(ui, "m_BICText").Text = "HSBCCNSH";
-                roles.SetItemCheckState(0, CheckState.Checked);
-                var boxes = TestHost.Answering(DialogResult.OK, () => bar.m_barInsert.PerformClick());
-                Assert.Empty(boxes);
-                Assert.Equal("汇丰银行", Store.Instance.RowsOf("Customer", PingoWhere("Shortname", "HSBC")).Single()["name"]);
+                XtraEdtJoinCom head = Find<XtraEdtJoinCom>(ui, "m_headQuickInput");
+                var added = new[] { new[] { "HSBC", "汇丰银行", "BANK" }, new[] { "SINOCORP", "中化企业", "CORP" } };
+                for (int i = 0; i < added.Length; i++)
+                {
+                    head.ShortName = added[i][0];
+                    ui.EdtJoinCom_ShortNameLeave("HeadQuickInput");
+                    Assert.True(bar.m_barInsert.Enabled);
+                    Find<TextEdit>(ui, "m_shortNameText").Text = added[i][0];
+                    Find<TextEdit>(ui, "m_nameText").Text = added[i][1];
+                    Find<TextEdit>(ui, "m_BICText").Text = "HSBCCNSH";
+                    roles.SetItemCheckState(i, CheckState.Checked);
+                    Assert.Empty(TestHost.Answering(DialogResult.OK, () => bar.m_barInsert.PerformClick()));
+                    Assert.Equal(added[i][2], Store.Instance.RowsOf("Custrolelink", PingoWhere("Cust", added[i][0])).Single()["custrole"]);
+                }
+                for (int i = 0; i < added.Length; i++)
+                {
+                    Find<SimpleButton>(ui, "m_clearButton").PerformClick();
+                    head.ShortName = added[i][0];
+                    ui.EdtJoinCom_ShortNameLeave("HeadQuickInput");
+                    Assert.Equal(added[i][1], Find<TextEdit>(ui, "m_nameText").Text);
+                    Assert.Equal(new[] { i }, roles.CheckedIndices);
+                }
             }
         }
 
