@@ -161,14 +161,28 @@ namespace Ats.Pingo.DataManager.StaticData.Customer
             foreach (var c in all.Components.Where(c => c.Name == component)) part.AddComponent(c);
             return part.ToXML();
         }
-        /// <summary>Updates the counterparty of args[0] (location args[1]).</summary>
-        public static ATSFeedMessage Update(string[] args) { return PingoFeed.UpdateRecords("Customer", PingoFeed.Arg(args, 0), Keys); }
+        /// <summary>Updates the counterparty of args[0] (location args[1]); its role links and external-application keys become the request's.</summary>
+        public static ATSFeedMessage Update(string[] args)
+        {
+            var m = PingoFeed.UpdateRecords("Customer", Part(PingoFeed.Arg(args, 0), "CUSTOMER"), Keys);
+            if (m.IsSuccess)
+            {
+                foreach (var r in PingoFeed.Records(Part(PingoFeed.Arg(args, 0), "CUSTOMER")))
+                {
+                    PingoFeed.DeleteWhere("Custrolelink", "Cust", PingoFeed.Text(r, "Shortname"));
+                    PingoFeed.DeleteWhere("Custextapp", "Cust", PingoFeed.Text(r, "Shortname"));
+                }
+                PingoFeed.InsertRecords("Custrolelink", Part(PingoFeed.Arg(args, 0), "CUSTROLELINK"), null);
+                PingoFeed.InsertRecords("Custextapp", Part(PingoFeed.Arg(args, 0), "CUSTEXTAPP"), null);
+            }
+            return m;
+        }
         /// <summary>Removes the counterparty of args[0] (location args[1]), its role and ownership links.</summary>
         public static ATSFeedMessage Delete(string[] args)
         {
-            var m = PingoFeed.DeleteRecords("Customer", PingoFeed.Arg(args, 0), Keys);
+            var m = PingoFeed.DeleteRecords("Customer", Part(PingoFeed.Arg(args, 0), "CUSTOMER"), Keys);
             if (m.IsSuccess)
-                foreach (var r in PingoFeed.Records(PingoFeed.Arg(args, 0)))
+                foreach (var r in PingoFeed.Records(Part(PingoFeed.Arg(args, 0), "CUSTOMER")))
                 {
                     string sn = PingoFeed.Text(r, "Shortname");
                     PingoFeed.DeleteWhere("Custrolelink", "Cust", sn);

@@ -94,6 +94,10 @@ namespace Brivalin.Tests.Utilities006
                     Assert.Equal(added[i][1], Find<TextEdit>(ui, "m_nameText").Text);
                     Assert.Equal(new[] { i }, roles.CheckedIndices);
                 }
+                roles.SetItemCheckState(1, CheckState.Unchecked);
+                roles.SetItemCheckState(0, CheckState.Checked);
+                Assert.Empty(TestHost.Answering(DialogResult.OK, () => bar.m_barUpdate.PerformClick()));
+                Assert.Equal("BANK", Store.Instance.RowsOf("Custrolelink", PingoWhere("Cust", "SINOCORP")).Single()["custrole"]);
             }
         }
 

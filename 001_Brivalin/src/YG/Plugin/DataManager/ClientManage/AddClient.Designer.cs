@@ -713,6 +713,7 @@ partial class AddClient
             this.btCancel.ImageList = this.imageCollection1;
             resources.ApplyResources(this.btCancel, "btCancel");
             this.btCancel.Name = "btCancel";
+            this.btCancel.Click += new System.EventHandler(this.btCancel_Click);
             // 
             // imageCollection1
             // 
