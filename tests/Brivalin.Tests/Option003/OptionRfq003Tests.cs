@@ -98,8 +98,9 @@ namespace Brivalin.Tests.Option003
             Assert.Equal("USD/CNY", taker.InquiryOrder.Symbol);
             Assert.Equal(decimal.Parse(strike), ((FXOptionOrder)taker.InquiryOrder).NoSides[0].StrikePrice);
 
-            // the ticket shows the vanilla on the first terms panel (a knock-in): the user sets a barrier below spot and strike and a premium date from today
+            // the ticket shows the vanilla on the first terms panel (a knock-in): the user types a strike, a barrier below spot and strike and a premium date from today
             object terms = Field(taker, "_currentOptionTerms");
+            ((Control)Field(terms, "spinStrike")).Text = "7.02";
             ((Control)Field(terms, "spinBarrier")).Text = "6.9";
             ((Control)Field(terms, "mdtInputDateEx3")).Text = DateTime.Today.AddDays(2).ToString("yyyy/MM/dd");
             Application.DoEvents();
@@ -122,7 +123,7 @@ namespace Brivalin.Tests.Option003
             byId.AndCondition("EXECID", gid, ConditionOperator.Equal);
             FXDealLog deal = Store.Instance.Select<FXDealLog>(byId).Single();
             Assert.Equal("OPT", deal.SECURITYTYPE);
-            Assert.Equal(decimal.Parse(strike), deal.STRIKEPRICE);
+            Assert.Equal(7.02m, deal.STRIKEPRICE);
             Assert.Equal("C", deal.PUTORCALL);
             Assert.Equal(1000000m, deal.LASTQTY);
             Assert.Equal(6.9m, deal.BARRIER);

@@ -125,7 +125,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
             }
             //Notional
             decimal notional = 0;
-            // Unparsable notional or rebate text leaves the order's previous value.
+            // Unparsable notional, rebate or strike text leaves the order's previous value.
             if (decimal.TryParse(ibNotional.Text, out notional))
             {
                 order.NoSides[0].OrderQty = notional;
@@ -135,6 +135,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
             if (decimal.TryParse(inputRebate.Text, out rebate))
             {
                 order.NoSides[0].BarrierRebate = rebate;
+            }
+            //Strike
+            decimal strike = 0;
+            if (decimal.TryParse(spinStrike.EditValue.ToString(), out strike))
+            {
+                order.NoSides[0].StrikePrice = strike;
             }
             //Barrier
             order.NoSides[0].Barrier = decimal.Parse(spinUpBarrier.EditValue.ToString());

@@ -136,7 +136,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
 
 			decimal OrderQty;
 
-			// Unparseable notional text keeps the previous OrderQty.
+			// Unparseable notional text keeps the previous OrderQty (rebates and strike alike).
 			if (decimal.TryParse(this.ibNotional.Text, out OrderQty))
 			{
                 this.order.NoSides[0].OrderQty = OrderQty;
@@ -153,6 +153,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
 			if (decimal.TryParse(this.inputDownRebate.Text, out BarrierDownRebate))
 			{
                 this.order.NoSides[0].BarrierDownRebate = BarrierDownRebate;
+			}
+
+			decimal StrikePrice;
+			if (decimal.TryParse(this.spinStrike.EditValue.ToString(), out StrikePrice))
+			{
+                this.order.NoSides[0].StrikePrice = StrikePrice;
 			}
 
             // decimal.Parse throws when the spin value is not numeric or EditValue is null, so

@@ -238,8 +238,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
             {
                 order.NoSides[0].LastQtyCurrency = order.NoSides[0].QuantoCurrency;
             }
-            // A value that does not parse leaves the order's earlier OrderQty, BarrierRebate or
-            // BarrierDownRebate in place.
+            // A value that does not parse leaves the order's earlier OrderQty, BarrierRebate,
+            // BarrierDownRebate or StrikePrice in place.
             decimal dec1 = 0;
             if (decimal.TryParse(ibNotional.Text, out dec1))
             {
@@ -254,6 +254,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
             if (decimal.TryParse(inputDownRebate.Text, out dec3))
             {
                 order.NoSides[0].BarrierDownRebate = dec3;
+            }
+            if (decimal.TryParse(spinStrike.EditValue.ToString(), out dec1))
+            {
+                order.NoSides[0].StrikePrice = dec1;
             }
             // Barriers use Parse, so a non-numeric or null EditValue throws here rather than being
             // skipped like the amounts above.

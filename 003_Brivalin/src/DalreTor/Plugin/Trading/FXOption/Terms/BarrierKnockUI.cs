@@ -334,8 +334,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
 
             decimal temp;
             temp = 0;
-            // Unparsable notional or rebate text leaves the previous OrderQty or BarrierRebate
-            // unchanged rather than zeroing it.
+            // Unparsable notional, rebate or strike text leaves the previous OrderQty,
+            // BarrierRebate or StrikePrice unchanged rather than zeroing it.
             if (decimal.TryParse(this.ibNotional.Text, out temp))
             {
                 this.order.NoSides[0].OrderQty = temp;
@@ -343,6 +343,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
             if (decimal.TryParse(this.inputRebate.Text, out temp))
             {
                 this.order.NoSides[0].BarrierRebate = temp;
+            }
+            if (decimal.TryParse(this.spinStrike.EditValue.ToString(), out temp))
+            {
+                this.order.NoSides[0].StrikePrice = temp;
             }
 
             // Unlike the two fields above, Barrier is parsed without a fallback, so the spin edit
