@@ -3616,7 +3616,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             String pName = SelectPair.Split('/')[1];
             FxArguments fxa1 = new FxArguments();
             fxa1.ExType = ExType.American;
-            fxa1.OptionType = FxOptionType.OneTouch;
+            fxa1.OptionType = fxa.OptionType;
             fxa1.Type = pd.CPType;
             fxa1.TradeDate = DateTime.Now.ToString("yyyyMMdd");
             fxa1.ExpiryDate = (pd.ExpireDate).Replace("/", "").Replace("-", "");
