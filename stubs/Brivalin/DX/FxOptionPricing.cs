@@ -98,8 +98,12 @@ namespace Brivalin.DX.Common.Option
                 else if (ot == OptionType.DoubleKnockOut || ot == OptionType.DoubleKnockIn)
                 {
                     var bt = ot == OptionType.DoubleKnockIn ? DoubleBarrier.Type.KnockIn : DoubleBarrier.Type.KnockOut;
-                    opt = new DoubleBarrierOption(bt, Math.Min(L, H), Math.Max(L, H), a.Rebate, new PlainVanillaPayoff(type, K), new EuropeanExercise(ed));
-                    opt.setPricingEngine(new AnalyticDoubleBarrierEngine(process, 5));
+                    // a spot on or past a barrier has touched it: knocked out the option is its rebate, knocked in the plain option
+                    bool touched = S <= Math.Min(L, H) || S >= Math.Max(L, H);
+                    if (touched && bt == DoubleBarrier.Type.KnockOut) return a.Rebate;
+                    opt = touched ? new VanillaOption(new PlainVanillaPayoff(type, K), new EuropeanExercise(ed))
+                        : (Instrument)new DoubleBarrierOption(bt, Math.Min(L, H), Math.Max(L, H), a.Rebate, new PlainVanillaPayoff(type, K), new EuropeanExercise(ed));
+                    opt.setPricingEngine(touched ? new AnalyticEuropeanEngine(process) : (IPricingEngine)new AnalyticDoubleBarrierEngine(process, 5));
                 }
                 else if (ot == OptionType.KnockOut || ot == OptionType.KnockIn || ot == OptionType.ReverseKnockOut || ot == OptionType.ReverseKnockIn)
                 {
@@ -113,7 +117,8 @@ namespace Brivalin.DX.Common.Option
                     opt = new VanillaOption(new CashOrNothingPayoff(type, K, 1), new EuropeanExercise(ed));
                     opt.setPricingEngine(new AnalyticEuropeanEngine(process));
                 }
-                else if (american)
+                // without a positive domestic rate an American put is never exercised early (Barone-Adesi-Whaley fails there): it prices as the European
+                else if (american && (IsCall(a.Type) || rd > 0))
                 {
                     opt = new VanillaOption(new PlainVanillaPayoff(type, K), new AmericanExercise(d, ed));
                     opt.setPricingEngine(pde ? (IPricingEngine)new FdBlackScholesVanillaEngine(process, 100, 100) : new BaroneAdesiWhaleyApproximationEngine(process));

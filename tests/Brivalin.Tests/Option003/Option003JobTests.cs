@@ -94,7 +94,7 @@ namespace Brivalin.Tests.Option003
         }
 
         [Fact]
-        public void Picking_KIKO_in_the_pricing_tool_opens_a_priced_double_barrier_sheet()
+        public void Picking_KIKO_in_the_pricing_tool_opens_a_priced_double_barrier_sheet_and_the_other_products_open_with_their_charts()
         {
             FxoPricingToolUI tool = TestHost.Get<FxoPricingToolUI>("FxoPricingToolUI");
             tool.OptionType = "KIKO Barrier";
@@ -103,7 +103,29 @@ namespace Brivalin.Tests.Option003
                 DoubleBarrier sheet = Find<DoubleBarrier>(tool);
                 Assert.NotNull(sheet);
                 Assert.True(Number(Row(sheet.dt, BasePricingUI.colPremium)["Leg0"]) > 0);
+                // the charts run across the barriers and around the strikes the sheets priced
+                Pick<DoubleBarrier>(tool, "Double Barrier", "Leg0");
+                Pick<CommodityButterflyUI>(tool, "Box Spread(Otc)", "Leg1");
+                // the client buys: No Touch pays (discounted) what One Touch does not
+                double oneTouch = Number(Row(Pick<OneTouchUI>(tool, "One Touch", null).dt, BasePricingUI.colPremium)["Leg0"]);
+                OneTouchUI noTouch = Pick<OneTouchUI>(tool, "No Touch", null);
+                double notional = Number(Row(noTouch.dt, BasePricingUI.colNotional)["NGridColumn0"]);
+                Assert.InRange(oneTouch + Number(Row(noTouch.dt, BasePricingUI.colPremium)["Leg0"]), notional * 0.95, notional);
             }
+        }
+
+        /// <summary>The user picks the product in the tool's tree: its sheet, once its chart is drawn (around the strike in the named cell).</summary>
+        private static T Pick<T>(FxoPricingToolUI tool, string product, string strikeCell) where T : BasePricingUI
+        {
+            TreeView tree = Find<TreeView>(tool);
+            Func<TreeNodeCollection, IEnumerable<TreeNode>> all = null;
+            all = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
+            tree.SelectedNode = all(tree.Nodes).First(n => n.Text == product && n.Nodes.Count == 0);
+            T sheet = Find<T>(tool);
+            DevExpress.XtraCharts.SeriesPointCollection points = Find<DevExpress.XtraCharts.ChartControl>(tool).Series[0].Points;
+            Until(() => points.Count == 41 && (strikeCell == null || Convert.ToDouble(points[0].Argument) < Number(Row(sheet.dt, BasePricingUI.colStrike)[strikeCell])
+                && Convert.ToDouble(points[40].Argument) > Number(Row(sheet.dt, BasePricingUI.colStrike)[strikeCell])));
+            return sheet;
         }
 
         [Fact]
@@ -119,7 +141,8 @@ namespace Brivalin.Tests.Option003
                 Assert.Equal(Number(strikes["Leg3"]), Number(strikes["Leg4"]));
                 double width = Number(strikes["Leg3"]) - Number(strikes["Leg1"]);
                 Assert.True(width > 0);
-                // the bank buys the box: it pays the width discounted to today
+                // the bank buys the box: it pays the width discounted to today, at the stored CNY curve's rate (SHIBOR3M, 2.45%)
+                Assert.Equal(2.45, Number(Row(ui.dt, "CNY Depo%")["Leg0"]));
                 double total = Number(Row(ui.dt, "Premium")["Leg0"]);
                 Assert.InRange(-total, width * 0.97, width);
             }

@@ -2160,6 +2160,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         this.setHisvol();
 
                         this.setGreeks2("");
+                        // the chart drawn again from the filled sheet
+                        if (UIValueChanged != null)
+                            UIValueChanged(getPayoffPo());
                     }));
         }
 
@@ -2191,9 +2194,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             int EndDate = 0;
             double Depovalue = 0.0;
             DataRow[] drows2 = dt.Select("Name= 'Expiry'");
-            // The rate horizon runs from today to the summary expiry (NGridColumn0 of Expiry).
-            // Both dates become yyyyMMdd integers, and an unparsable expiry leaves EndDate at 0.
-            String Exdate = drows2[0]["NGridColumn0"]?.ToString() ?? "";
+            // The rate horizon runs from today to the first leg's expiry (NGridColumn1 of Expiry;
+            // the summary band has none). Both dates become yyyyMMdd integers, and an unparsable
+            // expiry leaves EndDate at 0.
+            String Exdate = drows2[0]["NGridColumn1"]?.ToString() ?? "";
 
             int.TryParse(DateTime.Now.ToString("yyyyMMdd"), out StartDate);
             int.TryParse(Exdate.Replace("/", "").Replace("-", ""), out EndDate);

@@ -2274,12 +2274,15 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 setAllStrike2();
                 setHisvol();
                 setGreeks2("");
+                // the chart drawn again from the filled sheet
+                if (UIValueChanged != null)
+                    UIValueChanged(getPayoffPo());
             }));
         }
 
         /// <summary>
-        /// Uses the first curve whose currency matches, and the rate from today to the NGridColumn0
-        /// expiry, both passed as yyyyMMdd integers. Any failure, including no matching curve,
+        /// Uses the first curve whose currency matches, and the rate from today to the first leg's
+        /// expiry (NGridColumn1; the summary band has none), both passed as yyyyMMdd integers. Any failure, including no matching curve,
         /// leaves the row as it was.
         /// </summary>
         private void setDepo()
@@ -2305,7 +2308,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 int dt2 = 0;
                 double depotp = 0.0;
                 DataRow[] rowdeo = dt.Select("Name= 'Expiry'");
-                string expireDate = rowdeo[0]["NGridColumn0"]?.ToString() ?? "";
+                string expireDate = rowdeo[0]["NGridColumn1"]?.ToString() ?? "";
                 int.TryParse(DateTime.Now.ToString("yyyyMMdd"), out dt1);
                 int.TryParse(expireDate.Replace("/", "").Replace("-", ""), out dt2);
 

@@ -60,7 +60,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 double now = 0, end = 0;
                 foreach (Leg leg in po.Legs)
                 {
-                    if (string.IsNullOrEmpty(leg.TradeDate) || string.IsNullOrEmpty(leg.ExpireDate)) continue;
+                    // a leg the sheet has not filled yet (no dates, no strike) has nothing to draw
+                    if (string.IsNullOrEmpty(leg.TradeDate) || string.IsNullOrEmpty(leg.ExpireDate) || leg.K <= 0) continue;
                     double sign = leg.DealDirection == DealDirection.Sell ? -1 : 1;
                     now += sign * leg.NotionalAmount * iFxOptionPricing.CalAll(ToArguments(leg, po.Pair, s, leg.TradeDate)).P;
                     end += sign * leg.NotionalAmount * iFxOptionPricing.CalAll(ToArguments(leg, po.Pair, s, leg.ExpireDate)).P;
