@@ -15,7 +15,9 @@ namespace DevExpress.XtraGrid.Columns
 
     public partial class OptionsColumn
     {
-        public bool AllowEdit { get; set; } = true;
+        internal Action changed;
+        bool allowEdit = true, readOnly;
+        public bool AllowEdit { get => allowEdit; set { allowEdit = value; changed?.Invoke(); } }
         public bool AllowFocus { get; set; } = true;
         public DefaultBoolean AllowGroup { get; set; }
         public bool AllowMove { get; set; } = true;
@@ -24,7 +26,7 @@ namespace DevExpress.XtraGrid.Columns
         public DefaultBoolean AllowSort { get; set; }
         public DefaultBoolean AllowMerge { get; set; }
         public bool FixedWidth { get; set; }
-        public bool ReadOnly { get; set; }
+        public bool ReadOnly { get => readOnly; set { readOnly = value; changed?.Invoke(); } }
         public bool ShowCaption { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
         public bool TabStop { get; set; } = true;
@@ -42,7 +44,7 @@ namespace DevExpress.XtraGrid.Columns
         string caption, fieldName = "";
         ColumnSortOrder sortOrder;
         RepositoryItem columnEdit;
-        public GridColumn() { AppearanceCell.Changed += (s, e) => Changed(); AppearanceHeader.Changed += (s, e) => Changed(); }
+        public GridColumn() { AppearanceCell.Changed += (s, e) => Changed(); AppearanceHeader.Changed += (s, e) => Changed(); OptionsColumn.changed = () => view?.GridControl?.SyncReadOnly(this); }
         void Changed() { view?.OnColumnsChanged(); }
         public ColumnView View => view;
         public string Name { get; set; }

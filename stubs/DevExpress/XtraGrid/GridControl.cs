@@ -215,7 +215,7 @@ namespace DevExpress.XtraGrid
                 dc.Name = c.Name ?? c.FieldName;
                 dc.Tag = c;
                 dc.SortMode = DataGridViewColumnSortMode.Programmatic;
-                dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
+                dc.ReadOnly = IsReadOnly(c);
                 dc.Resizable = c.OptionsColumn.AllowSize && !c.OptionsColumn.FixedWidth ? DataGridViewTriState.True : DataGridViewTriState.False;
                 dc.MinimumWidth = Math.Max(2, c.MinWidth);
                 dc.Width = Math.Max(dc.MinimumWidth, c.Width);
@@ -232,6 +232,9 @@ namespace DevExpress.XtraGrid
             int h = Font.Height + 9;
             dgv.ColumnHeadersHeight = HasBands ? h * 2 : h;
         }
+        static bool IsReadOnly(GridColumn c) => !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
+        /// <summary>A column's AllowEdit/ReadOnly switched after the columns were built (a sheet opens a cell at the click).</summary>
+        internal void SyncReadOnly(GridColumn c) { int i = shownColumns.IndexOf(c); if (i >= 0 && i < dgv.Columns.Count && dgv.Columns[i].Tag == c) dgv.Columns[i].ReadOnly = IsReadOnly(c); }
         bool IsBoolColumn(GridColumn c) { var t = ColumnValueType(c); return t == typeof(bool) || t == typeof(bool?); }
         bool IsNumericColumn(GridColumn c)
         {

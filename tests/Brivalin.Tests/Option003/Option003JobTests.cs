@@ -2,13 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
 namespace Brivalin.Tests.Option003
@@ -26,28 +27,24 @@ namespace Brivalin.Tests.Option003
             return double.Parse((cell?.ToString() ?? "").Replace(",", ""), CultureInfo.InvariantCulture);
         }
 
-        /// <summary>Types a value into the cell of the named row: the cell's editor opened, its value committed (validated, then stored).</summary>
+        /// <summary>Types a value into the cell of the named row as a user does: a click on the cell opens its editor, closing it (Enter) commits (validated, then stored).</summary>
         private static void Edit(BasePricingUI ui, string name, string field, object value)
         {
-            GridView view = (GridView)ui.GridCongrol.MainView;
-            DataRow row = Row(ui.dt, name);
-            int handle = Enumerable.Range(0, view.RowCount).First(h => view.GetDataRow(h) == row);
-            GridColumn column = view.Columns.Cast<GridColumn>().First(c => c.FieldName == field);
-            view.FocusedRowHandle = handle;
-            view.FocusedColumn = column;
-            view.ShowEditor();
-            if (view.ActiveEditor != null)
+            DataGridView grid = Find<DataGridView>(ui.GridCongrol);
+            int row = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[0].FormattedValue, name)).Index;
+            int column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == field).Index;
+            Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string step in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
             {
-                view.ActiveEditor.EditValue = value;
-                view.ActiveEditor.IsModified = true;
-                view.CloseEditor();
+                typeof(DataGridView).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
             }
-            else
-            {
-                DataGridView grid = Find<DataGridView>(ui.GridCongrol);
-                grid.CurrentCell.Value = value;
-                grid.EndEdit();
-            }
+            Application.DoEvents();
+            // the grid's own cell editor, or the editor the sheet gives that cell, shown over it
+            Control editor = grid.EditingControl ?? ui.GridCongrol.MainView.ActiveEditor;
+            Assert.True(editor != null && editor.Visible, name + " takes no typing");
+            (editor as TextBox ?? Find<TextBox>(editor)).Text = value.ToString();
+            ui.GridCongrol.MainView.CloseEditor();
             Application.DoEvents();
         }
 
