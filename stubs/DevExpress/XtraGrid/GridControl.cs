@@ -169,7 +169,7 @@ namespace DevExpress.XtraGrid
             var v = CView;
             dgv.RowHeadersVisible = v.OptionsView.ShowIndicator;
             if (View != null && View.IndicatorWidth > 0) dgv.RowHeadersWidth = Math.Max(4, View.IndicatorWidth);
-            dgv.ColumnHeadersVisible = v.OptionsView.ShowColumnHeaders;
+            dgv.ColumnHeadersVisible = v.OptionsView.ShowColumnHeaders || HasBands;
             dgv.MultiSelect = v.OptionsSelection.MultiSelect;
             dgv.SelectionMode = v.OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
             dgv.ReadOnly = !v.OptionsBehavior.Editable || v.OptionsBehavior.ReadOnly;
@@ -195,6 +195,8 @@ namespace DevExpress.XtraGrid
         }
 
         bool HasBands => mainView is BandedGridView bv && bv.OptionsView.ShowBands && bv.Bands.Count > 0 && bv.Bands.Any(b => b.OptionsBand.ShowCaption && !string.IsNullOrEmpty(b.Caption));
+        /// <summary>Height of the band panel atop the column headers: all of the header when the column headers are hidden.</summary>
+        int BandHeight => !HasBands ? 0 : CView.OptionsView.ShowColumnHeaders ? dgv.ColumnHeadersHeight / 2 : dgv.ColumnHeadersHeight;
         void BuildColumns()
         {
             columnsDirty = false;
@@ -230,7 +232,7 @@ namespace DevExpress.XtraGrid
                 dgv.Columns.Add(dc);
             }
             int h = Font.Height + 9;
-            dgv.ColumnHeadersHeight = HasBands ? h * 2 : h;
+            dgv.ColumnHeadersHeight = HasBands && v.OptionsView.ShowColumnHeaders ? h * 2 : h;
         }
         static bool IsReadOnly(GridColumn c) => !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
         /// <summary>A column's AllowEdit/ReadOnly switched after the columns were built (a sheet opens a cell at the click).</summary>
@@ -413,7 +415,7 @@ namespace DevExpress.XtraGrid
             dgv.ColumnHeaderMouseClick += (s, e) =>
             {
                 var v = CView; var col = ColumnAt(e.ColumnIndex);
-                if (v == null || col == null || e.Button != MouseButtons.Left || !v.OptionsCustomization.AllowSort || col.OptionsColumn.AllowSort == DefaultBoolean.False) return;
+                if (v == null || col == null || e.Button != MouseButtons.Left || e.Y < BandHeight || !v.OptionsCustomization.AllowSort || col.OptionsColumn.AllowSort == DefaultBoolean.False) return;
                 var next = col.SortOrder == Data.ColumnSortOrder.Ascending ? Data.ColumnSortOrder.Descending : Data.ColumnSortOrder.Ascending;
                 if ((ModifierKeys & Keys.Shift) == 0) foreach (var c in v.Columns) if (c != col && c.GroupIndex < 0) c.SortOrder = Data.ColumnSortOrder.None;
                 col.SortOrder = next;
@@ -610,12 +612,15 @@ namespace DevExpress.XtraGrid
             var bv = (BandedGridView)mainView;
             var col = ColumnAt(e.ColumnIndex) as BandedGridColumn;
             var r = e.CellBounds;
-            int half = r.Height / 2;
+            int half = BandHeight;
             e.Paint(new Rectangle(r.X, r.Y + half, r.Width, r.Height - half), DataGridViewPaintParts.Background);
             var lower = new Rectangle(r.X, r.Y + half, r.Width, r.Height - half);
             e.Graphics.FillRectangle(SystemBrushes.Control, r);
-            ControlPaint.DrawBorder(e.Graphics, lower, SystemColors.ControlDark, ButtonBorderStyle.Solid);
-            TextRenderer.DrawText(e.Graphics, System.Convert.ToString(e.Value), dgv.ColumnHeadersDefaultCellStyle.Font ?? dgv.Font, lower, SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter | TextFormatFlags.EndEllipsis);
+            if (lower.Height > 0)
+            {
+                ControlPaint.DrawBorder(e.Graphics, lower, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+                TextRenderer.DrawText(e.Graphics, System.Convert.ToString(e.Value), dgv.ColumnHeadersDefaultCellStyle.Font ?? dgv.Font, lower, SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter | TextFormatFlags.EndEllipsis);
+            }
             var band = col?.OwnerBand;
             if (band != null)
             {
@@ -661,7 +666,7 @@ namespace DevExpress.XtraGrid
             {
                 case DataGridViewHitTestType.Cell: hi.RowHandle = HandleAt(t.RowIndex); hi.HitTest = hi.RowHandle < 0 ? GridHitTest.Row : GridHitTest.RowCell; break;
                 case DataGridViewHitTestType.RowHeader: hi.RowHandle = HandleAt(t.RowIndex); hi.HitTest = GridHitTest.RowIndicator; break;
-                case DataGridViewHitTestType.ColumnHeader: hi.HitTest = HasBands && p.Y < dgv.ColumnHeadersHeight / 2 ? GridHitTest.Band : GridHitTest.Column; break;
+                case DataGridViewHitTestType.ColumnHeader: hi.HitTest = p.Y < BandHeight ? GridHitTest.Band : GridHitTest.Column; break;
                 case DataGridViewHitTestType.TopLeftHeader: hi.HitTest = GridHitTest.ColumnPanel; break;
                 case DataGridViewHitTestType.HorizontalScrollBar: hi.HitTest = GridHitTest.HScrollBar; break;
                 case DataGridViewHitTestType.VerticalScrollBar: hi.HitTest = GridHitTest.VScrollBar; break;
