@@ -220,6 +220,8 @@ namespace Ats.Server
             Store.Insert("YgPositiondetailView", view);
             // a forward or NDF deal also has its row in the forward deals, which its hedges read as their father
             if (view.Securitytype == "FXFWD" || view.Securitytype == "NDF") Store.Insert("YgDealFxfwd", Row<YgDealFxfwd>(sources));
+            // a swap deal also has its row (with its far leg) in the swap deals, looked up by its deal number
+            if (view.Securitytype == "FXSWAP") Store.Insert("YgDealFxswap", Row<YgDealFxswap>(sources));
 
             var log = Row<FXDealLog>(sources);
             log.EXECINST = "36";
@@ -264,7 +266,8 @@ namespace Ats.Server
             { "remaininglastqty", new[] { "LastQty", "OrderQty", "Amount1" } },
             { "remainingcallastqty", new[] { "CalculatedCcyLastQty", "OrderQty2", "Amount2" } },
             { "lastpx", new[] { "LastPx", "Price" } },
-            { "settldate", new[] { "SettlDate", "ValueDate", "NearDate", "DeliveryDate" } },
+            { "settldate", new[] { "SettlDate", "ValueDate", "NearDate", "DeliveryDate", "EndDate" } },
+            { "maturitydate", new[] { "MaturityDate", "EndDate" } },
             { "maturitymonthyear", new[] { "MaturityMonthYear", "ValueDateTenor", "NearDateTenor" } },
             { "settleccy", new[] { "Settleccy", "FixingCCY" } },
         };

@@ -143,6 +143,8 @@ namespace Brivalin.Tests.FxProducts003
             Assert.Equal(200000m, deal.Lastqty.Value);
             Assert.Equal("SPOT", deal.Maturitymonthyear);
             Assert.Equal("1M", deal.Farmaturitymonthyear);
+            // the swap's far leg is found by its deal number
+            Assert.Equal(200000m, SpringHelper.GetObject<Brivalin.DalreTor.Plugin.Trading.FX.Swap.ISwapBLLService>("SwapBLLService").SelectYgDealFxswapByFatherID(deal.Execid).Farlastqty);
 
             // the position screen's row of the new deal and its confirmation show the time it was dealt
             Until(() => SpringHelper.GetObject<Brivalin.YG.Plugin.Trading.Order.Handler.CompleteOrderHandler>("CompleteOrderHandler").GetAllOrders().Any(d => d.Gid == deal.Execid), "the position row");
@@ -222,12 +224,24 @@ namespace Brivalin.Tests.FxProducts003
         public void An_IRS_take_up_opens_in_the_ticket_window_and_is_dealt_through_its_maker_and_stored()
         {
             IncomingForm incoming = Open<IncomingForm>("IncomingForm");
+            // a forward ticket opened and closed first: the take-up gets its pooled panel
+            TakerForm fwd = Open<TakerForm>("TFwdTicket");
+            Until(() => All(fwd).OfType<TFwdUI>().Any(), "the forward ticket");
+            Click(FxTicket003Tests.Field(All(fwd).OfType<TFwdUI>().Single(), "btn2"));
             TakerForm ticket = Open<TakerForm>("TIrsCrsTakeUpUI");
             Until(() => All(ticket).OfType<TIrsCrsTakeUpUI>().Any(), "the ticket");
             TIrsCrsTakeUpUI taker = All(ticket).OfType<TIrsCrsTakeUpUI>().Single();
             Assert.Equal("IRS20261201001", FxTicket003Tests.Text(taker, "llDealID"));
             Assert.Equal("3.9500", FxTicket003Tests.Text(taker, "teFixedRate1"));
+            // a take-up on the deal's own end date is refused
+            DevExpress.XtraEditors.DateEdit date = (DevExpress.XtraEditors.DateEdit)FxTicket003Tests.Field(taker, "deTakeUpDate");
+            object takeUp = date.EditValue;
+            date.EditValue = new DateTime(2031, 12, 3);
             List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click(FxTicket003Tests.Field(taker, "btn1")));
+            Assert.Contains(boxes, b => b.Contains("调整到期日期不等于原始交易到期日期"));
+            Assert.Equal(InquiryOrderAction.Submit, Action(taker, "btn1"));
+            date.EditValue = takeUp;
+            boxes = TestHost.Answering(DialogResult.OK, () => Click(FxTicket003Tests.Field(taker, "btn1")));
             Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
             Assert.Equal(InquiryOrderAction.Withdraw, Action(taker, "btn1"));
             string gid = taker.InquiryOrder.Gid;
@@ -239,6 +253,7 @@ namespace Brivalin.Tests.FxProducts003
             Click(FxTicket003Tests.Field(taker, "btn1"));
             Until(() => Stored(gid) != null, "dealt");
             Assert.Equal("IRS20261201001", Stored(gid).Fatherexecid);
+            Assert.Equal(((DateTime)takeUp).ToString("yyyyMMdd"), Stored(gid).Settldate);
         }
 
         [Fact]

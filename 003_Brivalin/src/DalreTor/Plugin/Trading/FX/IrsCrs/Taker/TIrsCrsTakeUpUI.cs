@@ -373,10 +373,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Taker
                 // below reads NoSides[0].
                 if (order != null && order.NoSides.Count > 0)
                 {
-                    // init and InitPeriod run only before Load or after OnClose has reset
-                    // loadStatus. Later assignments reuse the loaded reference data and only
-                    // refresh the view.
-                    if (loadStatus)
+                    // init and InitPeriod run before Load, after OnClose has reset loadStatus, or
+                    // when a new take-up's father deal is not loaded yet (a pooled ticket loads the
+                    // panel before its order). Later assignments reuse the loaded reference data
+                    // and only refresh the view.
+                    if (loadStatus || (oldOrder == null && String.IsNullOrEmpty(order.Gid)))
                     {
                         init();
                         InitPeriod();
@@ -2392,6 +2393,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Taker
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.deTakeUpDate.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.deTakeUpDate.Properties.Mask.EditMask = "yyyy/MM/dd";
+            this.deTakeUpDate.Properties.Mask.UseMaskAsDisplayFormat = true;
             this.deTakeUpDate.Size = new System.Drawing.Size(98, 20);
             this.deTakeUpDate.TabIndex = 2;
             this.deTakeUpDate.EditValueChanged += new System.EventHandler(this.deTakeUpDate_EditValueChanged);
