@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Ats.Model.DalreTor;
 using Brivalin.DalreTor.Plugin.Trading.DealLog.FX;
+using Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model;
 using Brivalin.DalreTor.Plugin.Trading.StoplossLimit.Handler;
 using Xunit;
 
@@ -23,6 +24,24 @@ namespace Brivalin.Tests.DalreTor003
             Assert.Equal("2024/04/04", deals[0].SettlDate);
             var children = bll.SelectChild(new Dictionary<string, string> { { "EXECID", "D20240102002" } });
             Assert.Equal("Extension", children.Single().TypeOfEvent);
+
+            // on the screen: the pair filter offers the deals' names; USD/JPY and 查询 list its two deals
+            DealLogGUI log = TestHost.Get<DealLogGUI>("DealLogGUI");
+            using (TestHost.Show(log))
+            {
+                var pair = All(log).OfType<DevExpress.XtraEditors.ComboBoxEdit>().Single();
+                Assert.Contains("USD/CNY", pair.Properties.Items.Cast<object>());
+                pair.SelectedIndex = pair.Properties.Items.IndexOf("USD/JPY");
+                All(log).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "查询").PerformClick();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)All(log).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+                Assert.Equal(2, view.RowCount);
+                Assert.All(Enumerable.Range(0, 2), h => Assert.Equal("USD/JPY", ((DalreTorFXDeal)view.GetRow(h)).Symbol));
+            }
+        }
+
+        private static IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control c)
+        {
+            return c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(k => new[] { k }.Concat(All(k)));
         }
 
         [Fact]

@@ -128,6 +128,9 @@ namespace Brivalin.Tests.Rfq003
         public void A_spot_request_is_listed_picked_up_priced_accepted_and_stored_as_the_deal()
         {
             IncomingForm incoming = Open<IncomingForm>("IncomingForm");
+            // the deal log is open while the deal is made
+            Brivalin.DalreTor.Plugin.Trading.DealLog.FX.DealLogGUI log = TestHost.Get<Brivalin.DalreTor.Plugin.Trading.DealLog.FX.DealLogGUI>("DealLogGUI");
+            forms.Add(TestHost.Show(log));
             List<string> boxes;
             TCSpotUI taker = Submit("100000", out boxes);
             Assert.Empty(boxes);
@@ -156,6 +159,9 @@ namespace Brivalin.Tests.Rfq003
             Assert.Single(Store.Instance.Select<FXDealLog>(logById));
             Until(() => SpringHelper.GetObject<CompleteOrderHandler>("CompleteOrderHandler").GetAllOrders().Any(d => d.ExecID == gid), "completed order handler");
             Until(() => Ended(maker), "maker ended");
+            // the open deal log lists the new deal without 查询
+            DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)All(log).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+            Until(() => Enumerable.Range(0, view.RowCount).Any(h => ((Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model.DalreTorFXDeal)view.GetRow(h)).ExecID == gid), "the deal log's row");
         }
 
         [Fact]

@@ -534,17 +534,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.DealLog.FX
         /// <returns></returns>
         public string[] RetrievePairs()
         {
-            
-            ATSFeedMessage feedMessage = PairServer.Select();
-            IList<Ats.Model.Pair> result = DSKHelper.ATSFeedMessageToObject<Ats.Model.Pair>(feedMessage);
-            // Keeps the order in which the pair server returned them.
-            string[] pairNames = new string[result.Count];
-
-            for (int i = 0; i < result.Count; i++)
-            {
-                pairNames[i] = result[i].Shortname;
-            }
-            return pairNames;
+            // The names the deals carry (SYMBOL, "USD/CNY"), which the pair filter matches; the pair
+            // server's short names ("USDCNY") match no deal.
+            Condition condition = new Condition();
+            condition.TableName = "FXDealLog";
+            AtsMsg<List<FXDealLog>> returnMsg = IFXDealLogDALService.Select(condition);
+            if (!Brivalin.Common.WebServicesHelper.CheckResult(returnMsg.Header, false) || returnMsg.Body == null)
+                return new string[0];
+            return returnMsg.Body.Select(d => d.SYMBOL).Where(s => !string.IsNullOrEmpty(s)).Distinct().OrderBy(s => s).ToArray();
         }
 
         /// <summary>

@@ -32,9 +32,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.DealLog.FX
                 switch (this.DealLogType)
                 {
                     case DealLogType.FX:
-                        // The security type match is exact and case-sensitive. Only these three
-                        // codes raise an event for the FX log type.
-                        if (inquiryOrder.SecurityType == "FXSPOT" || inquiryOrder.SecurityType == "FXFWD" || inquiryOrder.SecurityType == "FXSWAP")
+                        // The security type match is exact and case-sensitive. Only these codes
+                        // raise an event for the FX log type (the spot ticket's orders carry
+                        // "FXSPOT/FXFWD", the NDF ticket's "NDF").
+                        if (inquiryOrder.SecurityType == "FXSPOT" || inquiryOrder.SecurityType == "FXFWD" || inquiryOrder.SecurityType == "FXSWAP" || inquiryOrder.SecurityType == "FXSPOT/FXFWD" || inquiryOrder.SecurityType == "NDF")
                         {
                             onOrder(changeToFX(order));
                         }
