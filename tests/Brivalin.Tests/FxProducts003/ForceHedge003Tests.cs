@@ -93,6 +93,8 @@ namespace Brivalin.Tests.FxProducts003
             Assert.Equal(execId, deal.Fatherexecid);
             Assert.Equal("h", deal.Typeofevent);
             Assert.Equal("W", deal.Ordtype);
+            // the hedge settles on the day it is dealt: the host's system date is the server's trading day
+            Assert.Equal(deal.Tradedate, deal.Settldate);
             return deal;
         }
 

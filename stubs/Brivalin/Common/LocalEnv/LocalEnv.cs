@@ -11,7 +11,7 @@ namespace Brivalin.Common
     /// Host settings, one small XML file (the shell's Shell.settings.xml; read from the program folder unless Load is called):
     /// &lt;settings&gt;
     ///   &lt;user UserName="admin" RoleName="ADMIN" GroupName="G1" ... /&gt;   (any UserInfo property, by name)
-    ///   &lt;env name="SystemDate" value="20240102" /&gt;                     (SystemEnv.GetEnvironment; also Location, Language CN/EN, Theme white/black, MainColor, MYCONFIGPATH)
+    ///   &lt;env name="Language" value="CN" /&gt;                             (SystemEnv.GetEnvironment; also Location, SystemDate (else the server's trading day), Theme white/black, MainColor, MYCONFIGPATH)
     ///   &lt;param name="LOCATION_PARAM" value="SH" /&gt;                       (LocalParams; also ADD_ServerTimeTicks, ExportPageSize, ExportSleepTime, PasswordKey)
     ///   &lt;server name="MQ" protocol="PROTOCOL_TCP" host="127.0.0.1" port="5000" /&gt;   (GetServerInfo)
     ///   &lt;permission module="AnnouncementManagerGUI" action="Insert" /&gt;   (IModuleActionPermission, AuthorisedConstants; optional condition="XPath predicate" for data filters)
@@ -88,10 +88,10 @@ namespace Brivalin.Common
             public static string SessionId { get { return Get("SessionId"); } }
         }
 
-        /// <summary>System environment values (SystemDate yyyyMMdd, Location ...), from the settings' env elements.</summary>
+        /// <summary>System environment values (Location ...), from the settings' env elements; SystemDate (yyyyMMdd), unless set there, is the server's trading day: the date of its clock.</summary>
         public static partial class SystemEnv
         {
-            public static string GetEnvironment(string name) { return Value("env", name); }
+            public static string GetEnvironment(string name) { return Value("env", name) ?? (name == "SystemDate" ? DateTimeEx.ServerTime.ToString("yyyyMMdd") : null); }
         }
     }
 
