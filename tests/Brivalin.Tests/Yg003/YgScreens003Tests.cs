@@ -13,6 +13,7 @@ using Ats.Model.YG;
 using Ats.Server;
 using Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model;
 using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
+using Brivalin.Common.Core;
 using Brivalin.YG.Plugin.Crossing.RatePanel;
 using Brivalin.YG.Plugin.Crossing.RateTable;
 using Brivalin.YG.Plugin.Trading.ClientAcctInfo;
@@ -24,6 +25,9 @@ using Brivalin.YG.Plugin.Trading.FX.Spot.Model;
 using Brivalin.YG.Plugin.Trading.FX.Spot.Taker;
 using Brivalin.YG.Plugin.Trading.LimitDeal.ClientLimitOrderLog;
 using Brivalin.YG.Plugin.Trading.LimitDeal.LimitOrderLog;
+using Brivalin.YG.Plugin.Trading.LimitDeal.LimitOrderMonitor;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
 using Xunit;
 
@@ -186,6 +190,45 @@ namespace Brivalin.Tests.Yg003
                 {
                     ticket.Dispose();
                 }
+            }
+        }
+
+        [Fact]
+        public void Inquiry_on_a_buy_limit_order_in_the_limit_order_monitor_opens_a_buy_ticket_with_its_price_range()
+        {
+            TestHost.Start();
+            IList<IReflectionPlugin> plugins = SpringHelper.GetObjectsOfType<IReflectionPlugin>();
+            foreach (IReflectionPlugin plugin in plugins) plugin.Load();
+            LimitOrderMonitorGUI screen = SpringHelper.GetObject<LimitOrderMonitorGUI>("LimitOrderMonitorGUI");
+            try
+            {
+                using (Form host = TestHost.Show(screen))
+                {
+                    var list = (List<DalreTorFXDeal>)Field(screen, "list");
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)Field(screen, "gridView3")).FocusedRowHandle = list.FindIndex(d => d.ExecID == "LO0001");
+                    // the 询价 button of the row's operation cell, as the grid's cell editor presses it
+                    var buttons = (RepositoryItemButtonEdit)Field(screen, "repositoryItemButtonEdit1");
+                    using (ButtonEdit cell = (ButtonEdit)buttons.CreateEditor())
+                        cell.PerformClick(buttons.Buttons.Cast<EditorButton>().Single(b => b.Caption == "询价"));
+
+                    TakerForm ticket = Application.OpenForms.OfType<TakerForm>().Single();
+                    try
+                    {
+                        TCSpotUI panel = Descendants(ticket).OfType<TCSpotUI>().Single();
+                        Assert.Equal(1, ((FXCSpotOrder)panel.InquiryOrder).NoSides[0].Side);
+                        Assert.True(((RadioButton)Field(panel, "radioBuy")).Checked);
+                        // the offer 7.1040 less the pair's LmtOrdPriceSpread (20 points)
+                        Assert.Equal("<7.1020", ((Control)Field(panel, "labelPriceRange")).Text);
+                    }
+                    finally
+                    {
+                        ticket.Dispose();
+                    }
+                }
+            }
+            finally
+            {
+                foreach (IReflectionPlugin plugin in plugins) plugin.UnLoad();
             }
         }
 

@@ -620,7 +620,7 @@ namespace Brivalin.YG.Plugin.Trading.Utils
             deal.TradeTime = view.Tradetime;
             deal.TakerID = view.Takerid;
             deal.Symbol = view.Symbol;
-            deal.SideType = view.Side;
+            deal.SideType = view.Side == "1" ? "B" : "A";
             deal.Currency = view.Currency;
             deal.Currency2 = view.Currency2;
             deal.LastQty = view.Lastqty.HasValue ? view.Lastqty.Value : 0;

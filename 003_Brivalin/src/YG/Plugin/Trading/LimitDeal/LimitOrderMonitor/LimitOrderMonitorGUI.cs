@@ -474,7 +474,7 @@ namespace Brivalin.YG.Plugin.Trading.LimitDeal.LimitOrderMonitor
                 DalreTorFXDeal deal = list[i];
                 if (e.Column.Equals(gcSide))
                 {
-                    e.DisplayText = ordersideMap.GetT2(deal.SideType);
+                    e.DisplayText = ordersideMap.GetT2(deal.SideType == "B" ? "1" : "2");
                 }
 
                 if (e.Column.Equals(gcPairQuotes))
