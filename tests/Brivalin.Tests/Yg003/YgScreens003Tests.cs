@@ -172,8 +172,9 @@ namespace Brivalin.Tests.Yg003
                 tile.Refresh();
                 Assert.Equal("SPOT", tile.getTerm());
 
-                typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                Action click = () => typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(tile, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 290, 100, 0) });
+                click();
 
                 TakerForm ticket = Application.OpenForms.OfType<TakerForm>().Single();
                 try
@@ -185,6 +186,23 @@ namespace Brivalin.Tests.Yg003
                     Assert.Equal(7.1040m, order.NoSides[0].MKAskSpot);
                     Assert.Equal(1000000m, decimal.Parse(((Control)Field(panel, "inputAmount1")).Text));
                     Assert.Equal("SPOT", order.NoSides[0].ValueDateTenor);
+                }
+                finally
+                {
+                    ticket.Dispose();
+                }
+
+                // at a picked forward term the ticket deals at the offer plus the term's points (1M: 280)
+                tile.setTern("1M");
+                Application.DoEvents();
+                click();
+                ticket = Application.OpenForms.OfType<TakerForm>().Single();
+                try
+                {
+                    TCSpotUI panel = Descendants(ticket).OfType<TCSpotUI>().Single();
+                    Assert.Equal(280m, ((FXCSpotOrder)panel.InquiryOrder).NoSides[0].MKAskForwardPoint);
+                    Assert.Equal("7.132000", ((Control)Field(panel, "labelBidPrice")).Text);
+                    Assert.Equal(1000000m, decimal.Parse(((Control)Field(panel, "inputAmount1")).Text));
                 }
                 finally
                 {

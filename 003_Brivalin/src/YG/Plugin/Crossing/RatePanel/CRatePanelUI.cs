@@ -138,10 +138,24 @@ namespace Brivalin.YG.Plugin.Crossing.RatePanel
         private void tile_ClickDeal(ZRate tile, RateParam param)
         {
             CRateEntityEx entity = tile.CRateEntity;
-            // 所点格子的价格: OFFER 格画的是 Bid
-            decimal price = param.Side == "B" ? entity.Bid : entity.Ask;
-            decimal amount = decimal.Parse(param.Amount);
             NoSideSpot noSide = new NoSideSpot();
+            // 远期: 询价单带所选期限(Broken 为其起息日)的远期点和全价
+            if (param.Tern != "SPOT")
+            {
+                YgTerm term = ICRatePanelBLLService.selectTerm().Find(t => t.Shortname == param.Tern);
+                ExtOfrPrice fwd = IExtPrice.GetNewPrice(new PriceParas { Symbol = entity.SymbolCode, Instrument = IYGSymbolRtCache.selectBySymbol_C(entity.SymbolCode).OfrGrpgId.ToString(), Type = "02", Tenor = term == null ? null : term.TrmCd, Date = (param.MaturityDate ?? "").Replace("/", "") });
+                decimal adj = (decimal)Math.Pow(10, IYGPair.GetFwdswaptospotadjPctg(entity.SymbolCode));
+                if (fwd != null)
+                {
+                    noSide.MKBidForwardPoint = fwd.Buy_Swppt_Num;
+                    noSide.MKAskForwardPoint = fwd.Sell_Swppt_Num;
+                    noSide.BidPrice = entity.Ask + fwd.Buy_Swppt_Num / adj;
+                    noSide.AskPrice = entity.Bid + fwd.Sell_Swppt_Num / adj;
+                }
+            }
+            // 所点格子的价格: OFFER 格画的是 Bid (远期为其全价)
+            decimal price = (param.Side == "B" ? noSide.AskPrice : noSide.BidPrice) ?? (param.Side == "B" ? entity.Bid : entity.Ask);
+            decimal amount = decimal.Parse(param.Amount);
             noSide.Side = param.Side == "B" ? 1 : 2;
             noSide.DealCCY = param.DealCcy == entity.SymbolCode.Split('/')[0] ? "1" : "2";
             noSide.Amount1 = noSide.DealCCY == "1" ? amount : amount / price;
