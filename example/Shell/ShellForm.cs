@@ -31,7 +31,8 @@ namespace Shell
             tabs.Dock = DockStyle.Fill;
             ContextMenuStrip menu = new ContextMenuStrip();
             menu.Items.Add("关闭 Close", null, delegate { CloseSelected(); });
-            tabs.ContextMenuStrip = menu;
+            // on the tab headers only: a right-click inside a screen opens that screen's own menu
+            tabs.MouseUp += delegate (object sender, MouseEventArgs e) { if (e.Button == MouseButtons.Right) menu.Show(tabs, e.Location); };
             Controls.Add(tabs);
             Controls.Add(new Splitter { Dock = DockStyle.Left });
             Controls.Add(screens);
@@ -87,6 +88,8 @@ namespace Shell
             TabPage page = tabs.SelectedTab;
             if (page != null)
             {
+                // Mono's TabControl throws when its last page is removed while selected
+                if (tabs.TabPages.Count == 1) tabs.SelectedIndex = -1;
                 tabs.TabPages.Remove(page);
                 page.Dispose();
             }
