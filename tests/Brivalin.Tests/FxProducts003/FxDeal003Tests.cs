@@ -158,6 +158,21 @@ namespace Brivalin.Tests.FxProducts003
         }
 
         [Fact]
+        public void A_forward_through_the_spot_dealer_is_stored_with_its_counter_amount_at_the_all_in_price()
+        {
+            TCSpotUI ticket = null;
+            YgPositiondetailView deal = Deal<TCSpotUI>("TCSpotTicket", "MCSpotUI", taker =>
+            {
+                Pick(ticket = taker, "comboBoxDT1", "1M");
+                ((Control)FxTicket003Tests.Field(taker, "inputAmount1")).Text = "250000";
+            });
+            // the spot 7.1040 plus the 1M points 280: the counter amount at the all-in, on the ticket and stored
+            Assert.Equal(7.132m, deal.Lastpx.Value);
+            Assert.Equal(1783000m, deal.Calculatedccylastqty.Value);
+            Assert.Equal(1783000m, decimal.Parse(FxTicket003Tests.Text(ticket, "inputAmount2")));
+        }
+
+        [Fact]
         public void An_NDF_request_is_dealt_through_the_NDF_maker_and_stored_with_its_fixing_date()
         {
             YgPositiondetailView deal = Deal<NDFUI>("NDFTicket", "MCNDFUI1", taker =>

@@ -245,6 +245,13 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
                     (spot.Side == 1 ? spot.AskSpot + spot.AskVolumeMargin / hundredpoint : spot.BidSpot + spot.BidVolumeMargin / hundredpoint);
                 order.Price = (spot.Side == 1 ? spot.AskSpot + spot.AskVolumeMargin / hundredpoint : spot.BidSpot + spot.BidVolumeMargin / hundredpoint).ToString();
             }
+            // A forward tenor deals at the all-in: the client spot plus the client's forward points
+            // (fwdPoint, scaled by 10^FwdToAllinDps), so the title and the amounts below use it.
+            if (spot.ValueDateTenor != "SPOT")
+            {
+                order.Price = (decimal.Parse(order.Price) + spot.fwdPoint / decimal.Parse(Math.Pow(10, FwdToAllinDps).ToString())).ToString();
+                currentTitle = currentTitle.Split('@')[0] + "@" + order.Price;
+            }
 
             // DealCCY "1" means Amount1 is the dealt amount and Amount2 is derived. Amount2 =
             // Amount1 * price / Quotation, rounded to 2 decimals through the N2 format. For

@@ -277,6 +277,13 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
                 currentTitle = currentTitle.Split('@')[0] + "@" + (noSideSpot.Side != (int)FXOrderSide.Sell ? (noSideSpot.BidSpot + noSideSpot.BidVolumeMargin / factor).ToString() : (noSideSpot.AskSpot + noSideSpot.AskVolumeMargin / factor).ToString());
                 order.Price = (noSideSpot.Side != (int)FXOrderSide.Sell ? (noSideSpot.BidSpot + noSideSpot.BidVolumeMargin / factor).ToString() : (noSideSpot.AskSpot + noSideSpot.AskVolumeMargin / factor).ToString());
             }
+            // A forward tenor deals at the all-in: the client spot plus the client's forward points
+            // (fwdPoint, scaled by 10^FwdToAllinDps), so the title and the amounts below use it.
+            if (noSideSpot.ValueDateTenor != "SPOT")
+            {
+                order.Price = (decimal.Parse(order.Price) + noSideSpot.fwdPoint / decimal.Parse(Math.Pow(10, this.FwdToAllinDps).ToString())).ToString();
+                currentTitle = currentTitle.Split('@')[0] + "@" + order.Price;
+            }
             string dps = "{0:N2}";
             // When DealCCY is "1", Amount1 is the dealt amount and Amount2 is derived as Amount1 *
             // price / Quotation, rounded to 2 places. For example, 1,000,000 * 6.1259 / 1 gives
