@@ -267,6 +267,12 @@ namespace Ats.Server
             { "settldate", new[] { "SettlDate", "ValueDate", "NearDate", "DeliveryDate" } },
             { "maturitymonthyear", new[] { "MaturityMonthYear", "ValueDateTenor", "NearDateTenor" } },
             { "settleccy", new[] { "Settleccy", "FixingCCY" } },
+            // the client's and the market's rates the deal was dealt at, as the deal events on a held deal read them back
+            { "clientbid", new[] { "BidSpot" } }, { "clientask", new[] { "AskSpot" } }, { "clientbidspread", new[] { "BidVolumeMargin" } }, { "clientaskspread", new[] { "AskVolumeMargin" } },
+            { "clientbidfwdpoints", new[] { "BidForwardPoint" } }, { "clientaskfwdpoints", new[] { "AskForwardPoint" } }, { "clientbidfwdpoints2", new[] { "BidForwardPoint2" } }, { "clientaskfwdpoints2", new[] { "AskForwardPoint2" } },
+            { "clientfwdbidspread", new[] { "BidFwdSpread" } }, { "clientfwdaskspread", new[] { "AskFwdSpread" } }, { "clientfwdbidspread2", new[] { "BidFwdSpread2" } }, { "clientfwdaskspread2", new[] { "AskFwdSpread2" } },
+            { "marketbid", new[] { "MKBidSpot" } }, { "marketask", new[] { "MKAskSpot" } }, { "marketbidfwdpoints2", new[] { "MKBidForwardPoint2" } }, { "marketaskfwdpoints2", new[] { "MKAskForwardPoint2" } },
+            { "marketbidfwdpoints", new[] { "MKBidForwardPoint" } }, { "marketaskfwdpoints", new[] { "MKAskForwardPoint" } },
         };
 
         static T Row<T>(object[] sources) where T : new()
@@ -279,8 +285,9 @@ namespace Ats.Server
                 if (!otherNames.TryGetValue(key, out names)) names = new[] { p.Name };
                 foreach (object source in sources)
                 {
+                    // a 0 is passed over for the next source, but for a client's or market's rate (a spot leg's 0 points)
                     object v = names.Select(n => Store.Prop(source.GetType(), n)).Where(sp => sp != null && sp.CanRead)
-                        .Select(sp => sp.GetValue(source, null)).FirstOrDefault(x => x != null && !(x is string && (string)x == "") && !IsZero(x));
+                        .Select(sp => sp.GetValue(source, null)).FirstOrDefault(x => x != null && !(x is string && (string)x == "") && (!IsZero(x) || key.StartsWith("client") || key.StartsWith("market")));
                     if (v == null) continue;
                     // a side given as a number: 1 is the client buying ("B"), else selling ("A")
                     if (key == "side" && p.PropertyType == typeof(string) && v is int) v = (int)v == 1 ? "B" : "A";
