@@ -35,11 +35,12 @@ namespace Brivalin.Tests.FxProducts003
         }
 
         [Theory]
-        [InlineData("YG0002", "meExtension", "FXFWDExtension")]
-        [InlineData("YG0002", "meCancel", "FXFWDHedge")]
-        [InlineData("YG0003", "meExtension", "FXSWAPExtension")]
-        [InlineData("YG0003", "meCancel", "FXSWAPHedge")]
-        public void A_deal_event_from_the_position_screen_is_dealt_and_stored_under_its_father_deal(string execId, string menu, string type)
+        [InlineData("YG0002", "meExtension", "FXFWDExtension", "7.1300")]
+        [InlineData("YG0002", "meCancel", "FXFWDHedge", "7.1280")]
+        [InlineData("YG0003", "meExtension", "FXSWAPExtension", "7.1300")]
+        [InlineData("YG0003", "meCancel", "FXSWAPHedge", "7.1310")]
+        [InlineData("YG0003", "meFinish", "FXSWAPTakeUp", "7.1300")]
+        public void A_deal_event_from_the_position_screen_is_dealt_and_stored_under_its_father_deal(string execId, string menu, string type, string price)
         {
             IncomingForm incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
             forms.Add(incoming);
@@ -61,6 +62,10 @@ namespace Brivalin.Tests.FxProducts003
                 // an extension goes past the held deal's maturity (2030/12/31 near or far)
                 ((DevExpress.XtraEditors.BaseEdit)FxTicket003Tests.Field(taker, "InputDate")).EditValue = "2031/03/31";
             }
+            if (menu == "meFinish")
+            {
+                ((DevExpress.XtraEditors.BaseEdit)FxTicket003Tests.Field(taker, "InputDate")).EditValue = DateTime.Today.AddMonths(1).ToString("yyyy/MM/dd");
+            }
             FxTicket003Tests.Pump();
             List<string> boxes = TestHost.Answering(DialogResult.OK, () => FxDeal003Tests.Click(FxTicket003Tests.Field(taker, "btn1")));
             Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
@@ -79,6 +84,14 @@ namespace Brivalin.Tests.FxProducts003
             FxDeal003Tests.Until(() => Store.Instance.Select<YgPositiondetailView>(byId).Any(), "dealt");
             YgPositiondetailView deal = Store.Instance.Select<YgPositiondetailView>(byId).Single();
             Assert.Equal(execId, deal.Fatherexecid);
+            Assert.Equal(decimal.Parse(price), deal.Lastpx.Value);
+            if (type.StartsWith("FXSWAP"))
+            {
+                // the swap confirmation prints the near price the deal is stored at
+                Brivalin.YG.Plugin.Trading.FX.Confirm.SwapReport report = new Brivalin.YG.Plugin.Trading.FX.Confirm.SwapReport();
+                report.InitReport((Brivalin.YG.Plugin.Trading.FX.Swap.Model.FXCSwapOrder)taker.InquiryOrder);
+                Assert.Equal(deal.Lastpx.Value.ToString("N6"), ((DevExpress.XtraReports.UI.XRTableCell)FxTicket003Tests.Field(report, "tcPrice")).Text);
+            }
         }
     }
 }

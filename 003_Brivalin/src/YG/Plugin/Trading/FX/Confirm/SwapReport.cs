@@ -21,16 +21,17 @@ namespace Brivalin.YG.Plugin.Trading.FX.Confirm
             this.tcDealtime.Text = toDateTime(Order.TransactTime);
             this.tcInstrument.Text = Order.SecurityType;
 
-            // Side 1 shows the near ask and the far bid; any other value shows the near bid and
-            // the far ask. A missing price prints as zeros in the same six-decimal form.
+            // The near price is the order's Price, the near all-in every swap deal (a hedge,
+            // extension or take-up too) is dealt and stored at. Side 1 shows the far bid; any
+            // other value shows the far ask. A missing price prints as zeros in the same
+            // six-decimal form.
+            this.tcPrice.Text = string.IsNullOrEmpty(Order.Price) ? "0.000000" : decimal.Parse(Order.Price).ToString("N6");
             if (sideSwap.Side == 1)
             {
-                this.tcPrice.Text = sideSwap.AskPrice.HasValue ? sideSwap.AskPrice.Value.ToString("N6") : "0.000000";
                 this.tcPricey.Text = sideSwap.BidPrice2.HasValue ? sideSwap.BidPrice2.Value.ToString("N6") : "0.000000";
             }
             else
             {
-                this.tcPrice.Text = sideSwap.BidPrice.HasValue ? sideSwap.BidPrice.Value.ToString("N6") : "0.000000";
                 this.tcPricey.Text = sideSwap.AskPrice2.HasValue ? sideSwap.AskPrice2.Value.ToString("N6") : "0.000000";
             }
             this.tcPair.Text = Order.Symbol;
