@@ -39,7 +39,7 @@ namespace Brivalin.Tests.FxProducts003
         }
 
         /// <summary>平仓 of a held deal, submitted, picked up, forced on the named panel: the stored hedge.</summary>
-        private YgPositiondetailView Force(string execId, string panel)
+        private YgPositiondetailView Force(string execId, string panel, Action<Control> price = null)
         {
             IncomingForm incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
             forms.Add(incoming);
@@ -77,6 +77,7 @@ namespace Brivalin.Tests.FxProducts003
             MakerPanel maker = FxDeal003Tests.All(incoming.MakerForm).OfType<MakerPanel>().Single();
             Assert.Equal(panel, maker.Panel.GetType().Name);
             forced = (Control)maker.Panel;
+            if (price != null) price(forced);
             FxDeal003Tests.Click(FxDeal003Tests.All(maker).OfType<Button>().Single(b => b.Text == "报价"));
 
             Condition byId = new Condition { TableName = "YgPositiondetailView" };
@@ -114,8 +115,24 @@ namespace Brivalin.Tests.FxProducts003
         [Fact]
         public void An_NDF_hedge_is_forced_on_the_newer_NDF_panel_and_dealt_at_once_under_its_father_deal()
         {
-            YgPositiondetailView deal = Force("YG0004", "ForceNDFHedgeUI1");
+            // a held NDF the client sold (YG0004 bought): its hedge is the panel's side 2
+            Condition byId = new Condition { TableName = "YgPositiondetailView" };
+            byId.AndCondition("Execid", "YG0004", ConditionOperator.Equal);
+            YgPositiondetailView held = Store.Instance.Select<YgPositiondetailView>(byId).Single();
+            held.Execid = "YG0005";
+            held.Side = "A";
+            Store.Instance.Insert("YgPositiondetailView", held);
+            Store.Instance.Insert("YgDealFxfwd", new YgDealFxfwd { Execid = "YG0005", Currency = "USD", Lastqty = 80000, Calculatedccylastqty = 570400, Remaininglastqty = 80000, Remainingcallastqty = 570400, Lastpx = 7.13m, Settldate = "20301231", Maturitymonthyear = "1M" });
+            // the plug-in starts again, as the shell does, and reads the held deals
+            foreach (IReflectionPlugin plugin in plugins) { plugin.UnLoad(); plugin.Load(); }
+            // the dealer types a margin of 50 points: the hedge is stored at the all-in the panel then shows
+            YgPositiondetailView deal = Force("YG0005", "ForceNDFHedgeUI1", panel =>
+            {
+                ((Control)FxTicket003Tests.Field(FxTicket003Tests.Field(panel, "marginControl2"), "spinEdit1")).Text = "50";
+                FxTicket003Tests.Pump();
+            });
             Assert.Equal("TOD", deal.Maturitymonthyear);
+            Assert.Equal(decimal.Parse(FxTicket003Tests.Text(forced, "lbAskAllIn")), deal.Lastpx.Value);
         }
     }
 }

@@ -1434,6 +1434,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 noSide.offsetAskFwdPoint = decimal.Parse(pointControl7.PointValue != null ? pointControl7.PointValue : pointControl7.Value);
                 noSide.offsetAskFwdSpread = decimal.Parse(pointControl9.PointValue != null ? pointControl9.PointValue : pointControl9.Value);
                 noSide.BidPrice = decimal.Parse(priceControl4.Price) + (decimal.Parse(pointControl5.PointValue != null ? pointControl5.PointValue : pointControl5.Value) / tenT);
+                // the side 2 handlers price on the bid row, which this panel doesn't fill: the order takes the all-in shown
+                order.Price = noSide.BidPrice.ToString();
             }
             // The order spot includes the margin and the forward point includes the spread, so
             // spotRate and fwdPoint are client-side figures.
