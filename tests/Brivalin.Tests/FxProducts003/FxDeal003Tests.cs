@@ -86,12 +86,13 @@ namespace Brivalin.Tests.FxProducts003
         }
 
         /// <summary>Picks up the one listed request and sends the maker panel's price.</summary>
-        private static MakerPanel PickUpAndPrice(IncomingForm incoming)
+        private static MakerPanel PickUpAndPrice(IncomingForm incoming, Action<Control> price = null)
         {
             Until(() => Listed(incoming) == 1, "listed");
             Click(FxTicket003Tests.Field(incoming, "btnDeal"));
             Until(() => Listed(incoming) == 0 && incoming.MakerForm.Visible, "picked up");
             MakerPanel maker = All(incoming.MakerForm).OfType<MakerPanel>().Last();
+            if (price != null) price((Control)maker.Panel);
             Click(All(maker).OfType<Button>().Single(b => b.Text == "报价"));
             return maker;
         }
@@ -104,7 +105,7 @@ namespace Brivalin.Tests.FxProducts003
         }
 
         /// <summary>Opens the shell's ticket entry, lets fill set it up, submits, has the dealer price it, accepts: the stored deal.</summary>
-        private YgPositiondetailView Deal<T>(string ticketId, string makerType, Action<T> fill) where T : Control
+        private YgPositiondetailView Deal<T>(string ticketId, string makerType, Action<T> fill, Action<Control> price = null) where T : Control
         {
             IncomingForm incoming = Open<IncomingForm>("IncomingForm");
             TakerForm ticket = Open<TakerForm>(ticketId);
@@ -115,7 +116,7 @@ namespace Brivalin.Tests.FxProducts003
             Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
             string gid = ((ITakerPanel)taker).InquiryOrder.Gid;
 
-            MakerPanel maker = PickUpAndPrice(incoming);
+            MakerPanel maker = PickUpAndPrice(incoming, price);
             Assert.Equal(makerType, maker.Panel.GetType().Name);
             Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
             Click(FxTicket003Tests.Field(taker, "btn1"));
@@ -165,11 +166,16 @@ namespace Brivalin.Tests.FxProducts003
             {
                 Pick(ticket = taker, "comboBoxDT1", "1M");
                 ((Control)FxTicket003Tests.Field(taker, "inputAmount1")).Text = "250000";
+            }, maker =>
+            {
+                ((Control)FxTicket003Tests.Field(FxTicket003Tests.Field(maker, "marginControl2"), "spinEdit1")).Text = "10";
+                FxTicket003Tests.Pump();
             });
-            // the spot 7.1040 plus the 1M points 280: the counter amount at the all-in, on the ticket and stored
-            Assert.Equal(7.132m, deal.Lastpx.Value);
-            Assert.Equal(1783000m, deal.Calculatedccylastqty.Value);
-            Assert.Equal(1783000m, decimal.Parse(FxTicket003Tests.Text(ticket, "inputAmount2")));
+            // the spot 7.1040, the dealer's 10 points and the 1M points 280: the counter amount at the all-in, on the ticket and stored
+            Assert.Equal(7.133m, deal.Lastpx.Value);
+            Assert.Equal(1783250m, deal.Calculatedccylastqty.Value);
+            Assert.Equal(1783250m, decimal.Parse(FxTicket003Tests.Text(ticket, "inputAmount2")));
+            Assert.Equal("7.133000", FxTicket003Tests.Text(ticket, "labelBidPrice"));
         }
 
         [Fact]

@@ -251,6 +251,11 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
             {
                 order.Price = (decimal.Parse(order.Price) + spot.fwdPoint / decimal.Parse(Math.Pow(10, FwdToAllinDps).ToString())).ToString();
                 currentTitle = currentTitle.Split('@')[0] + "@" + order.Price;
+                // the ticket shows and deals its side's all-in: AskPrice for side 1, else BidPrice
+                if (spot.Side == 1)
+                    spot.AskPrice = decimal.Parse(order.Price);
+                else
+                    spot.BidPrice = decimal.Parse(order.Price);
             }
 
             // DealCCY "1" means Amount1 is the dealt amount and Amount2 is derived. Amount2 =

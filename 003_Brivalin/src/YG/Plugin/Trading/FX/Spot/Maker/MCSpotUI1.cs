@@ -283,6 +283,11 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
             {
                 order.Price = (decimal.Parse(order.Price) + noSideSpot.fwdPoint / decimal.Parse(Math.Pow(10, this.FwdToAllinDps).ToString())).ToString();
                 currentTitle = currentTitle.Split('@')[0] + "@" + order.Price;
+                // the ticket shows and deals its side's all-in: AskPrice for side 1, else BidPrice
+                if (noSideSpot.Side == 1)
+                    noSideSpot.AskPrice = decimal.Parse(order.Price);
+                else
+                    noSideSpot.BidPrice = decimal.Parse(order.Price);
             }
             string dps = "{0:N2}";
             // When DealCCY is "1", Amount1 is the dealt amount and Amount2 is derived as Amount1 *
