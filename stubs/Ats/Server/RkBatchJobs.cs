@@ -151,7 +151,7 @@ namespace Ats.Server
                 return h.Skip(1).Select((r, i) => new { Date = T(r, "RateDate"), Return = N(h[i], "Rate") == 0 ? 0 : N(r, "Rate") / N(h[i], "Rate") - 1 }).ToList();
             });
             int days = returns.Count == 0 ? 0 : returns.Values.Min(l => l.Count);
-            int size = (int)Math.Min(days, N(config, "VarSamplesize") > 0 ? N(config, "VarSamplesize") : days);
+            int size = days;
             if (size < 2) throw new InvalidOperationException("Too few rate history days for a VaR");
             var dates = returns.Values.First().Skip(returns.Values.First().Count - size).Select(x => x.Date).ToList();
             Func<IEnumerable<Row>, List<decimal>> simulate = set => Enumerable.Range(0, size).Select(k => set.Sum(d =>
@@ -165,8 +165,13 @@ namespace Ats.Server
                 Store.InsertRow("VarposSource", new Row { { "VarposreportId", id }, { "Location", location }, { "Portfolio", location }, { "ObsSequenceid", k + 1 }, { "ObsDate", dates[k] }, { "Plportccy", Math.Round(total[k], 2) } });
             var levels = T(config, "VarConfidencelevel").Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
             var books = new[] { location }.Concat(Store.RowsOf("Branches", null).Select(b => T(b, "Shortname"))).Concat(Store.RowsOf("Portfolios", null).Select(b => T(b, "Shortname"))).Distinct();
+            // each configured window (its code as VarConfig stores it: "5D", "20", "250") over its days, at most the history's
+            foreach (var window in T(config, "VarSamplesize").Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
             foreach (var level in levels)
             {
+                int w;
+                size = int.TryParse(new string(window.TakeWhile(char.IsDigit).ToArray()), out w) && w > 0 ? Math.Min(days, w) : days;
+                total = simulate(deals);
                 decimal c = decimal.Parse(level, CultureInfo.InvariantCulture) / 100m;
                 Func<List<decimal>, decimal[]> measure = pl =>
                 {
@@ -175,7 +180,7 @@ namespace Ats.Server
                     return new[] { Math.Round(-s[i], 2), Math.Round(-s.Take(i + 1).Average(), 2) };
                 };
                 var m = measure(total);
-                var common = new Row { { "VarposreportId", id }, { "Location", location }, { "RevalDate", T(basis, "RevalDate") }, { "VarSamplesize", size.ToString(CultureInfo.InvariantCulture) }, { "VarConfidencelevel", level } };
+                var common = new Row { { "VarposreportId", id }, { "Location", location }, { "RevalDate", T(basis, "RevalDate") }, { "VarSamplesize", window }, { "VarConfidencelevel", level } };
                 foreach (var book in books)
                     Store.InsertRow("VarposOverviewView", new Row(common) { { "Portfolio", book }, { "Var", m[0] }, { "Var2", m[0] }, { "Cvar", m[1] }, { "Cvar2", m[1] },
                         { "Notionalccy1", deals.Sum(d => Math.Abs(N(d, "Deltaportccy"))) }, { "Plportccy", deals.Sum(d => N(d, "Npv")) } });
@@ -189,10 +194,10 @@ namespace Ats.Server
                     var tm = measure(simulate(g));
                     Store.InsertRow("VarposPairandtypeofView", new Row(common) { { "Typeofinstrument", g.Key }, { "Var2", tm[0] }, { "Cvar2", tm[1] }, { "Notionalccy1", g.Sum(d => Math.Abs(N(d, "Deltaportccy"))) }, { "Plportccy", g.Sum(d => N(d, "Npv")) } });
                 }
-                Store.InsertRow("Varpos", new Row { { "Location", location }, { "Portfolio", location }, { "RevalDate", T(basis, "RevalDate") }, { "VarSamplesize", size.ToString(CultureInfo.InvariantCulture) },
+                Store.InsertRow("Varpos", new Row { { "Location", location }, { "Portfolio", location }, { "RevalDate", T(basis, "RevalDate") }, { "VarSamplesize", window },
                     { "VarConfidencelevel", level }, { "Var", m[0] }, { "Cvar", m[1] }, { "Plportccy", deals.Sum(d => N(d, "Npv")) } });
             }
-            return "Report " + id + ": VaR over " + size + " day(s)";
+            return "Report " + id + ": VaR over " + days + " day(s) at most";
         }
 
         /// <summary>Keeps today's forecast rates as history (table HrForecastrate, Forecastdate yyyyMMdd).</summary>
@@ -218,11 +223,8 @@ namespace Ats.Server
             string fixDate;
             if (!args.TryGetValue("FIXDATE", out fixDate)) throw new InvalidOperationException("No FIXDATE");
             int n = 0;
-            string folders;
-            var only = args.TryGetValue("FOLDER", out folders) ? folders.Split(',').Select(f => f.Trim()).ToList() : null;
-            foreach (var e in Store.RowsOf("CashFlowEvent", new Condition().AndCondition("FIXING_DATE", fixDate)))
+            foreach (var e in RkServices.CashFlowEvents(args)) // the events the screen's deal search lists for the same limits
             {
-                if (only != null && !only.Contains(T(e, "FOLDER"))) continue;
                 string name = T(e, "FLOATINGRATE_NAME");
                 var rate = Store.RowsOf("YieldcurveFrsvaluesAdj", new Condition().AndCondition("FloatingratesShortname", name).AndCondition("Frdate", fixDate).AndCondition("Status", "Validated")).FirstOrDefault();
                 string value = rate != null ? T(rate, "Rate") : (args.ContainsKey(name) ? args[name] : null);

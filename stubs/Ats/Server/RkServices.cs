@@ -31,7 +31,7 @@ namespace Ats.Server
         /// FLOATINGRATE_NAME, CCY, LOCATION) filtered as the blotter asks: FOLDER (comma list),
         /// DEALDATESTART/DEALDATEEND, DEALIDSTART/DEALIDEND, FIXDATE (the fixing date).
         /// </summary>
-        static List<Dictionary<string, object>> CashFlowEvents(Dictionary<string, string> q)
+        internal static List<Dictionary<string, object>> CashFlowEvents(Dictionary<string, string> q)
         {
             q = q ?? new Dictionary<string, string>();
             Func<string, string> arg = k => q.ContainsKey(k) && !string.IsNullOrEmpty(q[k]) ? q[k] : null;
