@@ -131,6 +131,7 @@ namespace Brivalin.Common.UI.ManualBatch.MessageProcessor
         public bool updateBatch(string controlStatus, string name)
         {
             if (name != ServerName) ServerName = name;
+            if (!IsHandleCreated) CreateHandle(); // closed after a run, the window has none; this run's messages need one
             var row = ServiceBatch ?? new Servicebatch();
             row.Controlstatus = controlStatus; row.Servicename = name; row.Processname = "MANUAL_BATCH"; row.Location = LocalParams.LOCATION_PARAM;
             row.Updatedate = DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
@@ -162,12 +163,6 @@ namespace Brivalin.Common.UI.ManualBatch.MessageProcessor
         }
 
         protected override void OnShown(EventArgs e) { base.OnShown(e); bar.Style = ProgressBarStyle.Marquee; }
-
-        protected override void OnFormClosing(FormClosingEventArgs e)
-        {
-            base.OnFormClosing(e);
-            if (e.CloseReason == CloseReason.UserClosing && Modal) { e.Cancel = true; Hide(); }
-        }
 
         protected override void Dispose(bool disposing)
         {
