@@ -17,17 +17,16 @@ namespace Ats.Foundation.Utils
     public delegate void SimpleInt(int i);
     public delegate void SimpleDec(decimal d);
 
-    /// <summary>A one-to-one map readable both ways.</summary>
+    /// <summary>A map readable both ways: each T1 keeps its T2; a T2 held by several reads back as the last added.</summary>
     public partial class BidirectionalMapping<T1, T2>
     {
         readonly Dictionary<T1, T2> forward = new Dictionary<T1, T2>();
         readonly Dictionary<T2, T1> backward = new Dictionary<T2, T1>();
 
-        /// <summary>Adds a pair; a pair already holding either value is replaced.</summary>
+        /// <summary>Adds a pair; a pair already holding t1 is replaced.</summary>
         public void Add(T1 t1, T2 t2)
         {
             RemoveByT1(t1);
-            RemoveByT2(t2);
             forward[t1] = t2;
             backward[t2] = t1;
         }
@@ -37,7 +36,7 @@ namespace Ats.Foundation.Utils
         public bool ContainsT2(T2 t2) { return t2 != null && backward.ContainsKey(t2); }
         public List<T1> GetAllT1() { return forward.Keys.ToList(); }
         public List<T2> GetAllT2() { return forward.Values.ToList(); }
-        public void RemoveByT1(T1 t1) { T2 v; if (t1 != null && forward.TryGetValue(t1, out v)) { forward.Remove(t1); backward.Remove(v); } }
+        public void RemoveByT1(T1 t1) { T2 v; if (t1 != null && forward.TryGetValue(t1, out v)) { forward.Remove(t1); T1 b; if (backward.TryGetValue(v, out b) && Equals(b, t1)) backward.Remove(v); } }
         public void RemoveByT2(T2 t2) { T1 v; if (t2 != null && backward.TryGetValue(t2, out v)) { backward.Remove(t2); forward.Remove(v); } }
         public void Clear() { forward.Clear(); backward.Clear(); }
         public int Count { get { return forward.Count; } }
