@@ -37,7 +37,7 @@ namespace Brivalin.Quariro.Utils.UI.Inputbox
         {
             switch (ValueType)
             {
-                case InputType.Digital: return "0123456789";
+                case InputType.Digital: return Precision > 0 ? "0123456789." : "0123456789";
                 case InputType.Integer: return "0123456789-";
                 case InputType.Positive: return "0123456789.";
                 case InputType.Amount: case InputType.Currency: return "0123456789.,-";
