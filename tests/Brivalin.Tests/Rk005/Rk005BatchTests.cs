@@ -80,7 +80,12 @@ namespace Brivalin.Tests.Rk005
                 Ui.Find<DateEdit>(ui, "dateEdit_FixDate").DateTime = new DateTime(2024, 1, 2);
                 Ui.Find<DateEdit>(ui, "dateEdit_DealDateStart").DateTime = new DateTime(2023, 10, 1);
                 Run(() => Ui.Find<SimpleButton>(ui, "Btn_Search").PerformClick(), () => ((DevExpress.XtraGrid.Views.Base.ColumnView)Ui.Find<DevExpress.XtraGrid.GridControl>(ui, "gridControl2").MainView).RowCount == 2);
+                Ui.Find<TextEdit>(ui, "textEdit_DealIdStart").Text = Ui.Find<TextEdit>(ui, "textEdit_DealIdEnd").Text = "7001";
                 Run(() => Ui.Find<SimpleButton>(ui, "btn_Excute").PerformClick(), () => Ui.Find<LabelControl>(ui, "lb_LastExeTime").Text.StartsWith(DateTime.Now.ToString("yyyy-MM-dd")));
+                Assert.Equal("", PingoFeed.Text(Store.Instance.RowsOf("CashFlowEvent", new Condition().AndCondition("DEAL_ID", "7002")).Single(), "FIXED"));
+                Assert.True(ui.FindForm().Enabled && ui.Enabled); // the shell is usable again after the batch
+                Ui.Find<TextEdit>(ui, "textEdit_DealIdStart").Text = Ui.Find<TextEdit>(ui, "textEdit_DealIdEnd").Text = "";
+                Run(() => Ui.Find<SimpleButton>(ui, "btn_Excute").PerformClick(), () => Ui.Find<LabelControl>(ui, "lb_PreExeTime").Text.StartsWith(DateTime.Now.ToString("yyyy-MM-dd")));
                 var events = Store.Instance.RowsOf("CashFlowEvent", null);
                 Assert.Equal("5.59", PingoFeed.Text(events.Single(r => PingoFeed.Text(r, "DEAL_ID") == "7002"), "FIXED_RATE"));
                 Assert.Equal("", PingoFeed.Text(events.Single(r => PingoFeed.Text(r, "DEAL_ID") == "7001"), "FIXED"));
@@ -122,14 +127,27 @@ namespace Brivalin.Tests.Rk005
             var ui = TestHost.Get<ScenarioAnalysisGUI>("ScenarioAnalysisGUI");
             using (ui)
             {
-                bool saved = false;
+                bool saved = false, shocked = false;
                 var timer = new Timer { Interval = 100 };
                 timer.Tick += delegate
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                     {
                         if (!(f is SenarioManagerUI)) { f.DialogResult = DialogResult.OK; continue; }
-                        if (Store.Instance.RowsOf("Multiposscenario", new Condition().AndCondition("Shortname", "CNY_DOWN")).Count > 0) { f.DialogResult = DialogResult.Cancel; continue; }
+                        if (Store.Instance.RowsOf("MultiposscenarioDetails", new Condition().AndCondition("ScenarioShortname", "CNY_DOWN")).Count > 0) { f.DialogResult = DialogResult.Cancel; continue; }
+                        if (Store.Instance.RowsOf("Multiposscenario", new Condition().AndCondition("Shortname", "CNY_DOWN")).Count > 0)
+                        {
+                            // the saved scenario's FX Rate page: a shift for its first pair, then the page's save
+                            var rate = f.Controls.Find("FXRate", true).SelectMany(p => p.Controls.OfType<IRUI>()).FirstOrDefault(r => r.edjShortName == "CNY_DOWN");
+                            if (rate == null || shocked) continue;
+                            Ui.Find<DevExpress.XtraTab.XtraTabControl>(f, "tabControl").SelectedTabPage = Ui.Find<DevExpress.XtraTab.XtraTabPage>(f, "tabFX");
+                            var view = (DevExpress.XtraGrid.Views.Grid.GridView)rate.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+                            if (view.RowCount == 0) continue;
+                            shocked = true;
+                            view.SetRowCellValue(0, "Shift", "2");
+                            f.BeginInvoke((MethodInvoker)(() => ((SimpleButton)rate.Controls.OfType<FlowLayoutPanel>().Single().Controls[0]).PerformClick()));
+                            continue;
+                        }
                         if (saved) continue;
                         saved = true;
                         Ui.Find<TextEdit>(f, "teShortName").Text = "CNY_DOWN";
@@ -149,6 +167,9 @@ namespace Brivalin.Tests.Rk005
             }
             var stored = Store.Instance.RowsOf("Multiposscenario", new Condition().AndCondition("Shortname", "CNY_DOWN")).Single();
             Assert.Equal("人民币升值", PingoFeed.Text(stored, "Name"));
+            var shock = Store.Instance.RowsOf("MultiposscenarioDetails", new Condition().AndCondition("ScenarioShortname", "CNY_DOWN")).Single();
+            Assert.Equal("EURUSD", PingoFeed.Text(shock, "UnderlyingSub"));
+            Assert.Equal(2m, PingoFeed.Number(shock, "ScenarioShift"));
         }
 
         [Fact]
@@ -202,6 +223,9 @@ namespace Brivalin.Tests.Rk005
                 Run(() => Click(ui, "barButtonItem1"), () => Reports("V") == 2, ui);
                 Assert.Equal(2, Reports("V"));
                 Assert.True(Store.Instance.RowsOf("VarposOverviewView", null).Count > 3);
+                // the overview's totals of the new report for the configured window (250) and level, as its combos ask
+                string id = Store.Instance.RowsOf("Varposreport", new Condition().AndCondition("ReportType", "V")).Max(r => PingoFeed.Number(r, "ReportId")).ToString();
+                Assert.NotNull(ui.IVarBLLService.getVarSum(id, "250", "99").Single().Var2);
             }
         }
     }

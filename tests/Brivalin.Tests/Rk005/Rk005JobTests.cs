@@ -97,13 +97,13 @@ namespace Brivalin.Tests.Rk005
                 form.Show();
                 Ui.Find<Control>(form, "maxinput").Text = "8,000,000";
                 Ui.Find<SimpleButton>(form, "addBtn").PerformClick();
-                Ui.Find<Control>(form, "te1").Text = "12.5";
+                Ui.Type(Ui.Find<Brivalin.Quariro.Utils.UI.Inputbox.InputBox>(form, "te1").MaskBox, "12.25"); // a ratio with the form's two decimals
                 var boxes = TestHost.Answering(DialogResult.OK, () => Ui.Find<SimpleButton>(form, "saveBtn").PerformClick());
                 Assert.Contains(boxes, b => b.Contains("修改成功"));
             }
             var stored = Store.Instance.RowsOf("HrMiddleParameter", null);
             Assert.Equal("8000000", Ats.Pingo.PingoFeed.Text(stored.Single(r => Ats.Pingo.PingoFeed.Text(r, "Name") == "LIMIT_AMOUNT"), "Value"));
-            Assert.Equal(new[] { "0.05", "0.125" }, stored.Where(r => Ats.Pingo.PingoFeed.Text(r, "Name") == "SIMULATION_RATIO").Select(r => Ats.Pingo.PingoFeed.Text(r, "Value")).OrderBy(v => v));
+            Assert.Equal(new[] { "0.05", "0.1225" }, stored.Where(r => Ats.Pingo.PingoFeed.Text(r, "Name") == "SIMULATION_RATIO").Select(r => Ats.Pingo.PingoFeed.Text(r, "Value")).OrderBy(v => v));
         }
     }
 }
