@@ -331,6 +331,7 @@ namespace DevExpress.XtraBars
         internal void Rebuild()
         {
             strip.SuspendLayout();
+            foreach (var old in strip.Items.Cast<ToolStripItem>().ToList()) old.Dispose(); // with the editors they host
             strip.Items.Clear();
             strip.Stretch = OptionsBar.UseWholeRow || manager?.MainMenu == this;
             var bc = BarAppearance.Normal.BackColor;
