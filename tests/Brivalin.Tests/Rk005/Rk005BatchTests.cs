@@ -175,8 +175,7 @@ namespace Brivalin.Tests.Rk005
         [Fact]
         public void Sensitivity_report_saves_the_set_and_steps_through_its_range()
         {
-            // through the services the shell wires into the screen, as its generate button calls them (the screen
-            // itself, once loaded, leaves undisposed parts that fail at unload under Mono)
+            // through the services the shell wires into the screen, as its generate button calls them; then the screen opened
             var ui = TestHost.Get<SensitivityAnalysisGUI>("SensitivityAnalysisGUI");
             using (ui)
             {
@@ -188,6 +187,13 @@ namespace Brivalin.Tests.Rk005
                 Ui.Until(() => Reports("E") == 2 && Store.Instance.RowsOf("SENS_ANAL", null).Count == 15);
                 Assert.Equal(3m, PingoFeed.Number(Store.Instance.RowsOf("Multipossensitivity", null).Single(), "Variable1Max"));
                 Assert.Equal(15, Store.Instance.RowsOf("SENS_ANAL", null).Count); // -2 .. 3 by 1, two deals, and the stored 3
+                // opened, the screen shows the new report, on the stored one's revaluation date, with its rows
+                using (TestHost.Show(ui))
+                {
+                    var view = (DevExpress.XtraGrid.Views.Base.ColumnView)Ui.Find<DevExpress.XtraGrid.GridControl>(ui, "gridControl1").MainView;
+                    Ui.Until(() => view.RowCount > 0);
+                    Assert.Equal(12, view.RowCount); // -2 .. 3, two deals
+                }
             }
         }
 
