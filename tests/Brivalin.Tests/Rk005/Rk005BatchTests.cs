@@ -128,13 +128,15 @@ namespace Brivalin.Tests.Rk005
             using (ui)
             {
                 bool saved = false, shocked = false;
+                var watch = System.Diagnostics.Stopwatch.StartNew();
                 var timer = new Timer { Interval = 100 };
                 timer.Tick += delegate
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                     {
                         if (!(f is SenarioManagerUI)) { f.DialogResult = DialogResult.OK; continue; }
-                        if (Store.Instance.RowsOf("MultiposscenarioDetails", new Condition().AndCondition("ScenarioShortname", "CNY_DOWN")).Count > 0) { f.DialogResult = DialogResult.Cancel; continue; }
+                        // closed once the shock is stored, or after 30 s (the asserts below then tell what is missing)
+                        if (watch.ElapsedMilliseconds > 30000 || Store.Instance.RowsOf("MultiposscenarioDetails", new Condition().AndCondition("ScenarioShortname", "CNY_DOWN")).Count > 0) { f.DialogResult = DialogResult.Cancel; continue; }
                         if (Store.Instance.RowsOf("Multiposscenario", new Condition().AndCondition("Shortname", "CNY_DOWN")).Count > 0)
                         {
                             // the saved scenario's FX Rate page: a shift for its first pair, then the page's save
