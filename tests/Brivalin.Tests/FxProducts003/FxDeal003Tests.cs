@@ -105,7 +105,7 @@ namespace Brivalin.Tests.FxProducts003
         }
 
         /// <summary>Opens the shell's ticket entry, lets fill set it up, submits, has the dealer price it, accepts: the stored deal.</summary>
-        private YgPositiondetailView Deal<T>(string ticketId, string makerType, Action<T> fill, Action<Control> price = null) where T : Control
+        private YgPositiondetailView Deal<T>(string ticketId, string makerType, Action<T> fill, Action<Control> price = null, Func<T, bool> shown = null) where T : Control
         {
             IncomingForm incoming = Open<IncomingForm>("IncomingForm");
             TakerForm ticket = Open<TakerForm>(ticketId);
@@ -119,6 +119,8 @@ namespace Brivalin.Tests.FxProducts003
             MakerPanel maker = PickUpAndPrice(incoming, price);
             Assert.Equal(makerType, maker.Panel.GetType().Name);
             Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
+            // the ticket shows the quote (its amounts follow the Accept button) before the user accepts
+            if (shown != null) Until(() => shown(taker), "quote shown");
             Click(FxTicket003Tests.Field(taker, "btn1"));
             Until(() => Stored(gid) != null, "dealt");
             return Stored(gid);
@@ -172,7 +174,7 @@ namespace Brivalin.Tests.FxProducts003
             {
                 ((Control)FxTicket003Tests.Field(FxTicket003Tests.Field(maker, "marginControl2"), "spinEdit1")).Text = "10";
                 FxTicket003Tests.Pump();
-            });
+            }, taker => decimal.TryParse(FxTicket003Tests.Text(taker, "inputAmount2"), out decimal shown) && shown == 1783250m);
             // the spot 7.1040, the dealer's 10 points and the 1M points 280: the counter amount at the all-in, on the ticket and stored
             Assert.Equal(7.133m, deal.Lastpx.Value);
             Assert.Equal(1783250m, deal.Calculatedccylastqty.Value);
