@@ -144,13 +144,16 @@ namespace Ats.Pingo.DataManager.StaticData.Customer
         /// <summary>Adds the counterparty of args[0] (component CUSTOMER), then its role links (CUSTROLELINK) and external-application keys (CUSTEXTAPP).</summary>
         public static ATSFeedMessage Insert(string[] args)
         {
-            var m = PingoFeed.InsertRecords("Customer", Part(PingoFeed.Arg(args, 0), "CUSTOMER"), Keys);
-            if (m.IsSuccess)
-            {
-                PingoFeed.InsertRecords("Custrolelink", Part(PingoFeed.Arg(args, 0), "CUSTROLELINK"), null);
-                PingoFeed.InsertRecords("Custextapp", Part(PingoFeed.Arg(args, 0), "CUSTEXTAPP"), null);
-            }
+            string xml = PingoFeed.Arg(args, 0);
+            var m = PingoFeed.InsertRecords("Customer", Part(xml, "CUSTOMER"), Keys);
+            if (m.IsSuccess) InsertLinks(xml);
             return m;
+        }
+        /// <summary>The role links (CUSTROLELINK) and external-application keys (CUSTEXTAPP) of a request, into their tables.</summary>
+        static void InsertLinks(string xml)
+        {
+            PingoFeed.InsertRecords("Custrolelink", Part(xml, "CUSTROLELINK"), null);
+            PingoFeed.InsertRecords("Custextapp", Part(xml, "CUSTEXTAPP"), null);
         }
         /// <summary>The request's XML with only its components of the given name.</summary>
         static string Part(string xml, string component)
@@ -164,25 +167,26 @@ namespace Ats.Pingo.DataManager.StaticData.Customer
         /// <summary>Updates the counterparty of args[0] (location args[1]); its role links and external-application keys become the request's.</summary>
         public static ATSFeedMessage Update(string[] args)
         {
-            var m = PingoFeed.UpdateRecords("Customer", Part(PingoFeed.Arg(args, 0), "CUSTOMER"), Keys);
+            string xml = PingoFeed.Arg(args, 0), customer = Part(xml, "CUSTOMER");
+            var m = PingoFeed.UpdateRecords("Customer", customer, Keys);
             if (m.IsSuccess)
             {
-                foreach (var r in PingoFeed.Records(Part(PingoFeed.Arg(args, 0), "CUSTOMER")))
+                foreach (var r in PingoFeed.Records(customer))
                 {
                     PingoFeed.DeleteWhere("Custrolelink", "Cust", PingoFeed.Text(r, "Shortname"));
                     PingoFeed.DeleteWhere("Custextapp", "Cust", PingoFeed.Text(r, "Shortname"));
                 }
-                PingoFeed.InsertRecords("Custrolelink", Part(PingoFeed.Arg(args, 0), "CUSTROLELINK"), null);
-                PingoFeed.InsertRecords("Custextapp", Part(PingoFeed.Arg(args, 0), "CUSTEXTAPP"), null);
+                InsertLinks(xml);
             }
             return m;
         }
         /// <summary>Removes the counterparty of args[0] (location args[1]), its role and ownership links.</summary>
         public static ATSFeedMessage Delete(string[] args)
         {
-            var m = PingoFeed.DeleteRecords("Customer", Part(PingoFeed.Arg(args, 0), "CUSTOMER"), Keys);
+            string customer = Part(PingoFeed.Arg(args, 0), "CUSTOMER");
+            var m = PingoFeed.DeleteRecords("Customer", customer, Keys);
             if (m.IsSuccess)
-                foreach (var r in PingoFeed.Records(Part(PingoFeed.Arg(args, 0), "CUSTOMER")))
+                foreach (var r in PingoFeed.Records(customer))
                 {
                     string sn = PingoFeed.Text(r, "Shortname");
                     PingoFeed.DeleteWhere("Custrolelink", "Cust", sn);

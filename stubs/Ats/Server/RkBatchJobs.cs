@@ -154,13 +154,14 @@ namespace Ats.Server
             int size = days;
             if (size < 2) throw new InvalidOperationException("Too few rate history days for a VaR");
             var dates = returns.Values.First().Skip(returns.Values.First().Count - size).Select(x => x.Date).ToList();
-            Func<IEnumerable<Row>, List<decimal>> simulate = set => Enumerable.Range(0, size).Select(k => set.Sum(d =>
+            // the P&L of a set of deals on each of the last n days
+            Func<IEnumerable<Row>, int, List<decimal>> simulate = (set, n) => Enumerable.Range(0, n).Select(k => set.Sum(d =>
             {
                 var pr = returns.ContainsKey(T(d, "Underlying")) ? returns[T(d, "Underlying")] : null;
-                return pr == null ? 0 : N(d, "Deltaportccy") * pr[pr.Count - size + k].Return;
+                return pr == null ? 0 : N(d, "Deltaportccy") * pr[pr.Count - n + k].Return;
             })).ToList();
             string id = NewReport("V", "VaR", parameter ?? "", basis);
-            var total = simulate(deals);
+            var total = simulate(deals, size);
             for (int k = 0; k < size; k++)
                 Store.InsertRow("VarposSource", new Row { { "VarposreportId", id }, { "Location", location }, { "Portfolio", location }, { "ObsSequenceid", k + 1 }, { "ObsDate", dates[k] }, { "Plportccy", Math.Round(total[k], 2) } });
             var levels = T(config, "VarConfidencelevel").Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
@@ -170,8 +171,7 @@ namespace Ats.Server
             foreach (var level in levels)
             {
                 int w;
-                size = int.TryParse(new string(window.TakeWhile(char.IsDigit).ToArray()), out w) && w > 0 ? Math.Min(days, w) : days;
-                total = simulate(deals);
+                int n = int.TryParse(new string(window.TakeWhile(char.IsDigit).ToArray()), out w) && w > 0 ? Math.Min(days, w) : days;
                 decimal c = decimal.Parse(level, CultureInfo.InvariantCulture) / 100m;
                 Func<List<decimal>, decimal[]> measure = pl =>
                 {
@@ -179,19 +179,19 @@ namespace Ats.Server
                     int i = Math.Max(0, (int)Math.Floor((1 - c) * s.Count) - 1);
                     return new[] { Math.Round(-s[i], 2), Math.Round(-s.Take(i + 1).Average(), 2) };
                 };
-                var m = measure(total);
+                var m = measure(simulate(deals, n));
                 var common = new Row { { "VarposreportId", id }, { "Location", location }, { "RevalDate", T(basis, "RevalDate") }, { "VarSamplesize", window }, { "VarConfidencelevel", level } };
                 foreach (var book in books)
                     Store.InsertRow("VarposOverviewView", new Row(common) { { "Portfolio", book }, { "Var", m[0] }, { "Var2", m[0] }, { "Cvar", m[1] }, { "Cvar2", m[1] },
                         { "Notionalccy1", deals.Sum(d => Math.Abs(N(d, "Deltaportccy"))) }, { "Plportccy", deals.Sum(d => N(d, "Npv")) } });
                 foreach (var g in deals.GroupBy(d => T(d, "Underlying")))
                 {
-                    var pm = measure(simulate(g));
+                    var pm = measure(simulate(g, n));
                     Store.InsertRow("VarposPairandtypeofView", new Row(common) { { "Underlying", g.Key }, { "Var2", pm[0] }, { "Cvar2", pm[1] }, { "Notionalccy1", g.Sum(d => Math.Abs(N(d, "Deltaportccy"))) }, { "Plportccy", g.Sum(d => N(d, "Npv")) } });
                 }
                 foreach (var g in deals.GroupBy(d => T(d, "Typeofinstrument")))
                 {
-                    var tm = measure(simulate(g));
+                    var tm = measure(simulate(g, n));
                     Store.InsertRow("VarposPairandtypeofView", new Row(common) { { "Typeofinstrument", g.Key }, { "Var2", tm[0] }, { "Cvar2", tm[1] }, { "Notionalccy1", g.Sum(d => Math.Abs(N(d, "Deltaportccy"))) }, { "Plportccy", g.Sum(d => N(d, "Npv")) } });
                 }
                 Store.InsertRow("Varpos", new Row { { "Location", location }, { "Portfolio", location }, { "RevalDate", T(basis, "RevalDate") }, { "VarSamplesize", window },
