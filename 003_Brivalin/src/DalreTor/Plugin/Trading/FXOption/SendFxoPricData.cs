@@ -424,8 +424,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption
                     if (tags[i] == "Call/Put")
                     {
                         // Only the vanilla branch sets PutOrCall on the side directly. The
-                        // multi-leg branches keep the flag in locals for their legs.
-                        aa.NoSides[0].Currency = data.DT.Rows[i][2].ToString();
+                        // multi-leg branches keep the flag in locals for their legs. The terms
+                        // panels select the Call/Put currency by UnderlyingCurrency.
+                        aa.NoSides[0].Currency = aa.NoSides[0].UnderlyingCurrency = data.DT.Rows[i][2].ToString();
                         if (data.DT.Rows[i][3].ToString().Equals("Call"))
                         {
                             bb.PutOrCall = "C";
