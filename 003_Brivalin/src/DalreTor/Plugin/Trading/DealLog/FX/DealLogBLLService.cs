@@ -663,7 +663,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.DealLog.FX
                 leg.CallPutCcy = side.Currency;
                 leg.CallPut = side.PutOrCall == "P" ? "Put" : "Call";
                 leg.OptionType = order.OrdType;
-                leg.Notionals = side.OrderQty;
+                // the amount the deal still holds, which the change-date and advance-stop tickets price
+                leg.Notionals = side.RemainLastQty;
                 leg.RemainLastQty = side.RemainLastQty;
                 leg.RemainCalLastQty = side.RemainCalLastQty;
                 leg.Strike = side.StrikePrice.ToString("N4");

@@ -509,6 +509,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
                 if (value != null)
                 {
                     order = value as FXOptionOrder;
+                    // the deal is stopped on what it still holds, as its legs are priced
+                    order.NoSides[0].OrderQty = order.NoSides[0].RemainLastQty;
+                    order.NoSides[0].OrderQty2 = order.NoSides[0].RemainCalLastQty;
                     // Appends an offsetting copy of every leg before the fields are filled.
                     // compute relies on this: the deal's legs are in the first half of Legss and
                     // the new priced legs are in the second half.

@@ -683,6 +683,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
                     // the deal id and symbol.
                     order = value as FXOptionOrder;
                     order.SecurityType = "OPTChangeDate";
+                    // the new expiry is dealt on what the deal still holds, as its legs are priced
+                    order.NoSides[0].OrderQty = order.NoSides[0].RemainLastQty;
+                    order.NoSides[0].OrderQty2 = order.NoSides[0].RemainCalLastQty;
 
                     setControlValue(order);
                 }
