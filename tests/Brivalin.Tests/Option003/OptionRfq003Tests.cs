@@ -100,6 +100,8 @@ namespace Brivalin.Tests.Option003
 
             // the ticket shows the vanilla on the first terms panel (a knock-in): the user types a strike, a barrier below spot and strike and a premium date from today
             object terms = Field(taker, "_currentOptionTerms");
+            // the sheet's USD call opens as a USD call (the title the dealer is sent)
+            Assert.Contains("USD Call", (string)terms.GetType().GetProperty("Title").GetValue(terms));
             ((Control)Field(terms, "spinStrike")).Text = "7.02";
             ((Control)Field(terms, "spinBarrier")).Text = "6.9";
             ((Control)Field(terms, "mdtInputDateEx3")).Text = DateTime.Today.AddDays(2).ToString("yyyy/MM/dd");
@@ -136,11 +138,14 @@ namespace Brivalin.Tests.Option003
         /// <summary>The dealer's incoming list and the deal log shown; the user picks the stored option deal and a lifecycle item from its right-click menu.</summary>
         private T Ticket<T>(string item) where T : Control
         {
-            incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
-            forms.Add(incoming);
-            incoming.Show();
-            log = TestHost.Get<DealLogGUI>("DealLogGUI");
-            forms.Add(TestHost.Show(log));
+            if (log == null)
+            {
+                incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
+                forms.Add(incoming);
+                incoming.Show();
+                log = TestHost.Get<DealLogGUI>("DealLogGUI");
+                forms.Add(TestHost.Show(log));
+            }
             DevExpress.XtraGrid.GridControl grid = All(log).OfType<DevExpress.XtraGrid.GridControl>().Single();
             DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
             view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(h => ((DalreTorFXDeal)view.GetRow(h)).SecurityType == "OPT");
@@ -165,11 +170,10 @@ namespace Brivalin.Tests.Option003
             boxes = TestHost.Answering(DialogResult.OK, () =>
             {
                 Click((Control)Field(incoming, "btnDeal"));
-                Until(() => incoming.MakerForm.Visible && All(incoming.MakerForm).OfType<MakerPanel>().Any(), "picked up");
+                Until(() => incoming.MakerForm.Visible && All(incoming.MakerForm).OfType<MakerPanel>().Any(p => p.Panel is M), "picked up");
             });
             Assert.Empty(boxes);
-            MakerPanel maker = All(incoming.MakerForm).OfType<MakerPanel>().Single();
-            Assert.IsType<M>(maker.Panel);
+            MakerPanel maker = All(incoming.MakerForm).OfType<MakerPanel>().Single(p => p.Panel is M);
             string gid = ((ITakerPanel)taker).InquiryOrder.Gid;
 
             Click(All(maker).OfType<Button>().Single(b => b.Text == "报价"));
@@ -242,8 +246,15 @@ namespace Brivalin.Tests.Option003
         [Fact]
         public void An_option_deal_given_a_new_expiry_from_the_deal_log_is_priced_by_the_dealer_accepted_and_stored_under_the_deal()
         {
+            // after a hedge of 400,000 the new expiry is priced and dealt on the 600,000 that remain
+            TOptHedgeUI hedge = Ticket<TOptHedgeUI>("期权对冲");
+            ((Control)Field(hedge, "inputAmount1")).Text = "400000";
+            Application.DoEvents();
+            Deal<MOptHedgeUI>(hedge);
+            hedge.FindForm().Close();
             OptChangeDateUI taker = Ticket<OptChangeDateUI>("调整到期日");
             Assert.Equal("2027/06/01", ((Control)Field(taker, "teMaturityDate")).Text);
+            Assert.Equal("600000", ((Control)Field(taker, "teMoney")).Text);
             // the premium of moving the expiry, priced again for the date the user picks
             string premium = ((Control)Field(taker, "tePremium")).Text;
             ((DevExpress.XtraEditors.DateEdit)Field(taker, "deDate")).DateTime = new DateTime(2027, 9, 1);
@@ -251,7 +262,7 @@ namespace Brivalin.Tests.Option003
             Assert.NotEqual(premium, ((Control)Field(taker, "tePremium")).Text);
 
             FXDealLog deal = Deal<MOptChangeDateUI>(taker, "btnSubmit", "btnClose");
-            Assert.Equal(1000000m, deal.LASTQTY);
+            Assert.Equal(600000m, deal.LASTQTY);
             Assert.Equal("20270901", deal.MATURITYDATE);
         }
 
