@@ -256,6 +256,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
             actionPara.ActionType = ActionType.StopAll;
 
             rateMangerHelper.Action(actionPara);
+            spotModifyPannel1.Stop(true);
             #endregion
         }
 
@@ -279,6 +280,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
             actionPara.ActionType = ActionType.StartAll;
 
             rateMangerHelper.Action(actionPara);
+            // The spot tables were registered stopped; starting all lets them take spread changes.
+            spotModifyPannel1.Stop(false);
 
             // Buttons are enabled even when showPairs is empty.
             setBtnEnable(true);

@@ -307,6 +307,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             bool isSuccess = false;
             try
             { 
+                isSuccess = this.DirectionFwdSpread(o, o.Tenor);
             }
             catch (Exception ex)
             {
@@ -327,6 +328,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             bool isSuccess = false;
             try
             {
+                // An empty tenor addresses every tenor of the pair.
+                isSuccess = this.DirectionFwdSpread(o, string.Empty);
             }
             catch (Exception ex)
             {
@@ -334,6 +337,23 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             }
 
             return isSuccess;
+        }
+
+        /// <summary>
+        /// 发送远期点差调整：the spot command's keys, OPTION 0 to 3 for top, bottom, left and right, forward symbol type.
+        /// </summary>
+        private bool DirectionFwdSpread(DirectionSpotSpread o, string tenor)
+        {
+            Dictionary<string, string> dic = new Dictionary<string, string>();
+            dic.Add("INSTRUMENT", o.PriceCategroyName);
+            dic.Add("PAIR", o.PairName);
+            dic.Add("OPTION", Array.IndexOf(new Direction[] { Direction.Top, Direction.Bottom, Direction.Left, Direction.Right }, o.SpotSpreadModifyDirection).ToString());
+            dic.Add("TYPE", "");
+            dic.Add("STEP", o.Unit);
+            dic.Add("TENOR", tenor);
+            dic.Add("SYMBOLTYPE", SpreadType.FWD);
+            dic.Add("VALUE", "");
+            return WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010103", dic));
         }
     }
 }

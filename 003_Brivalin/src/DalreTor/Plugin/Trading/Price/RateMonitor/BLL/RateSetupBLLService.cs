@@ -58,7 +58,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             IList<Arithmetic> resultlist = new List<Arithmetic>();
             try
             {
-              
+                ATSFeedMessage result = BaseCommonService.ExcuteTask("P46010104", new Dictionary<string, string> { { "INSTRUMENT_SHORTNAME", pricecategroyName } });
+                if (WebServicesUtils.CheckResult(result))
+                {
+                    resultlist = DSKHelper.ATSFeedMessageToObject<Arithmetic>(result);
+                }
             }
             catch (Exception ex)
             {
@@ -433,6 +437,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             }
             try
             {
+                // The shown pairs go as one comma-separated list in their order; the category's
+                // other pairs become hidden.
+                Dictionary<string, string> dic = new Dictionary<string, string>();
+                dic.Add("INSTRUMENT_SHORTNAME", pricecategroyName);
+                dic.Add("ARITHMETIC_SHORTNAME", arithmeticName);
+                dic.Add("PAIRS", string.Join(",", lt.Select(p => p.PairName)));
+                result = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010105", dic));
             }
             catch (Exception ex)
             {

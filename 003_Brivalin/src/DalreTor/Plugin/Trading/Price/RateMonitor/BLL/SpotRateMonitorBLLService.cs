@@ -49,6 +49,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 // The manual spread value travels as text in VALUE, while STEP stays empty. The
                 // directional change does the opposite, using STEP and leaving VALUE empty.
                 dic.Add("VALUE", o.Spread.ToString());
+                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010103", dic));
             }
             catch (Exception e)
             {
@@ -98,6 +99,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 // change, which takes SymbolType from the caller.
                 dic.Add("SYMBOLTYPE", SpreadType.SPOT);
                 dic.Add("VALUE", "");
+                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010103", dic));
             }
             catch (Exception e)
             {
@@ -120,6 +122,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 dic.Add("TENOR", feed.Tenor);
                 dic.Add("SYMBOLTYPE", feed.SpreadType);
                 dic.Add("VALUE", "");
+                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010103", dic));
             }
             catch (Exception e)
             {
@@ -148,6 +151,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                     dic.Add("TENOR", feedList[0].Tenor);
                     dic.Add("SYMBOLTYPE", "");
                     dic.Add("VALUE", "");
+                    rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010103", dic));
                 }
             }
             catch (Exception e)
@@ -299,6 +303,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 dic.Add("TENOR", tenor);
                 dic.Add("SYMBOLTYPE", spreadType);
                 dic.Add("VALUE", "");
+                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010103", dic));
 
                 // Writes the pair and tenor to the console to trace each stop request.
                 Console.WriteLine(pairName + tenor + " stop");
@@ -326,6 +331,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 dic.Add("TENOR", tenor);
                 dic.Add("SYMBOLTYPE", "");
                 dic.Add("VALUE", "");
+                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010103", dic));
             }
             catch (Exception e)
             {
@@ -348,6 +354,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 dic.Add("TENOR", tenor);
                 dic.Add("SYMBOLTYPE", spreadType);
                 dic.Add("VALUE", "");
+                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010103", dic));
 
                 // Writes the pair and tenor to the console to trace each start request.
                 Console.WriteLine(pairName + tenor + " Start");
@@ -373,6 +380,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 dic.Add("TENOR", tenor);
                 dic.Add("SYMBOLTYPE", "");
                 dic.Add("VALUE", "");
+                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010103", dic));
             }
             catch (Exception e)
             {
@@ -474,6 +482,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             IList<SymBol> lt = new List<SymBol> { };
             try
             {
+                ATSFeedMessage result = BaseCommonService.ExcuteTask("P46010102");
+                if (WebServicesUtils.CheckResult(result))
+                {
+                    lt = DSKHelper.ATSFeedMessageToObject<SymBol>(result);
+                }
             }
             catch (Exception e)
             {

@@ -125,6 +125,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.UserControls
             cell.Dsp_1 = dps;
             if (bo.BidHasValue) cell.SpotRateL = Math.Round(bo.Bid, dps).ToString("F" + dps);
             if (bo.AskHasValue) cell.SpotRateR = Math.Round(bo.Ask, dps).ToString("F" + dps);
+            if (bo.BidSpreadHasValue) cell.SpotRatePTL = bo.BidPt.ToString();
+            if (bo.AskSpreadHasValue) cell.SpotRatePTR = bo.AskPt.ToString();
             rateMonitorTuning.IsValid = bo.IsValid;
         }
     }
