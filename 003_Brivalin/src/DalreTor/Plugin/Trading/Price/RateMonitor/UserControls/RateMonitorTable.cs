@@ -123,8 +123,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.UserControls
             int dps = bo.Dps_1 > 0 ? bo.Dps_1 : 4;
             RateMonitorCell cell = rateMonitorTuning.RateModifyCell;
             cell.Dsp_1 = dps;
-            if (bo.BidHasValue) cell.SpotRateL = Math.Round(bo.Bid, dps).ToString("F" + dps);
-            if (bo.AskHasValue) cell.SpotRateR = Math.Round(bo.Ask, dps).ToString("F" + dps);
+            // the rate cells show the feed's rate (Bid2/Ask2 when the quote carries it), the spread cells the spreads on it
+            if (bo.BidHasValue || bo.Bid2HasValue) cell.SpotRateL = Math.Round(bo.Bid2HasValue ? bo.Bid2 : bo.Bid, dps).ToString("F" + dps);
+            if (bo.AskHasValue || bo.Ask2HasValue) cell.SpotRateR = Math.Round(bo.Ask2HasValue ? bo.Ask2 : bo.Ask, dps).ToString("F" + dps);
             if (bo.BidSpreadHasValue) cell.SpotRatePTL = bo.BidPt.ToString();
             if (bo.AskSpreadHasValue) cell.SpotRatePTR = bo.AskPt.ToString();
             rateMonitorTuning.IsValid = bo.IsValid;

@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Ats.DAL.Interface.Pricing;
+using Ats.Foundation.Condition;
+using Ats.Model.Pricing;
+using Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor;
+using Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.ControlParts;
+using Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.UserControls;
+using Xunit;
+
+namespace Brivalin.Tests.DalreTor003
+{
+    /// <summary>003 DalreTor: the rate monitor, as the shell opens it, against the server stand-in.</summary>
+    public class RateMonitor003Tests
+    {
+        [Fact]
+        public void The_rate_monitor_follows_the_servers_prices_and_its_spread_and_pair_settings_come_back_from_the_server()
+        {
+            RateMonitorUI screen = TestHost.Get<RateMonitorUI>("RateMonitorUI");
+            using (TestHost.Show(screen))
+            {
+                // the server quotes EUR/USD anew: its table shows the new rates
+                var c = new Condition { TableName = "ExtOfrPrice" };
+                c.AndCondition("Ccypair_Engshtnm", "EUR/USD", ConditionOperator.Equal);
+                c.AndCondition("Exrt_Txn_Tpcd", "01", ConditionOperator.Equal);
+                Brivalin.Common.Core.SpringHelper.GetObject<IExtOfrPriceDALServer>("IExtOfrPriceDALServer").Update(new ExtOfrPrice { Spot_Buy_Prc = 1.0881m, Spot_Sell_Prc = 1.0884m }, c);
+                Until(() => Cell(screen, "EUR.USD") != null && Cell(screen, "EUR.USD").SpotRateL == "1.0881" && Cell(screen, "EUR.USD").SpotRateR == "1.0884", "the new EUR/USD rates");
+
+                // 全部启动, then the table's up arrow: the server stores one point more on bid and ask and sends it back
+                All(screen).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "全部启动").PerformClick();
+                RateMonitorTuning tuning = All(Table(screen, "EUR.USD")).OfType<RateMonitorTuning>().Single();
+                Invoke(typeof(RateMonitorTuning).GetField("labelControl6", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tuning), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Until(() => Cell(screen, "EUR.USD").SpotRatePTL == "1" && Cell(screen, "EUR.USD").SpotRatePTR == "1", "the stored spreads");
+
+                // Setting: GBP/USD into the shown pairs and 更新; the monitor then shows its table
+                object tabs = Field(screen, "xtbRateMonitor");
+                tabs.GetType().GetProperty("SelectedTabPage").SetValue(tabs, Field(screen, "xtpSetting"));
+                Invoke(tabs, "OnClick", EventArgs.Empty);
+                var setting = All(screen).OfType<Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.RateSetup.RateMonitorSettingGUI>().Single();
+                var all = (ListBox)Field(setting, "lbAll");
+                Until(() => all.Items.Count == 1, "GBP/USD among the pairs not shown");
+                all.SelectedIndex = 0;
+                ((DevExpress.XtraEditors.SimpleButton)Field(setting, "btnLeft")).PerformClick();
+                List<string> boxes = TestHost.Answering(DialogResult.OK, () => ((DevExpress.XtraBars.BarItem)Field(setting, "btnUpdate")).PerformClick());
+                Assert.Contains(boxes, b => b.Contains("更新成功"));
+                Until(() => Table(screen, "GBP.USD") != null, "the GBP/USD table");
+            }
+        }
+
+        static RateMonitorTable Table(Control screen, string pair)
+        {
+            return All(screen).OfType<RateMonitorTable>().FirstOrDefault(t => !t.IsDisposed && t.RicKey.Pairs[0] == pair);
+        }
+
+        static RateMonitorCell Cell(Control screen, string pair)
+        {
+            RateMonitorTable table = Table(screen, pair);
+            return table == null ? null : All(table).OfType<RateMonitorCell>().Single();
+        }
+
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Invoke(object o, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { e });
+            Application.DoEvents();
+        }
+
+        static void Until(Func<bool> done, string what)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 20000) { Application.DoEvents(); Thread.Sleep(20); }
+            Assert.True(done(), "timed out waiting: " + what);
+        }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
+        }
+    }
+}
