@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -28,14 +27,14 @@ namespace Brivalin.Tests.DalreTor003
                 var c = new Condition { TableName = "ExtOfrPrice" };
                 c.AndCondition("Ccypair_Engshtnm", "EUR/USD", ConditionOperator.Equal);
                 c.AndCondition("Exrt_Txn_Tpcd", "01", ConditionOperator.Equal);
-                Brivalin.Common.Core.SpringHelper.GetObject<IExtOfrPriceDALServer>("IExtOfrPriceDALServer").Update(new ExtOfrPrice { Spot_Buy_Prc = 1.0881m, Spot_Sell_Prc = 1.0884m }, c);
-                Until(() => Cell(screen, "EUR.USD") != null && Cell(screen, "EUR.USD").SpotRateL == "1.0881" && Cell(screen, "EUR.USD").SpotRateR == "1.0884", "the new EUR/USD rates");
+                Action quote = () => Brivalin.Common.Core.SpringHelper.GetObject<IExtOfrPriceDALServer>("IExtOfrPriceDALServer").Update(new ExtOfrPrice { Spot_Buy_Prc = 1.0881m, Spot_Sell_Prc = 1.0884m }, c);
+                Until(() => Cell(screen, "EUR.USD") != null && Cell(screen, "EUR.USD").SpotRateL == "1.0881" && Cell(screen, "EUR.USD").SpotRateR == "1.0884", "the new EUR/USD rates", quote);
 
                 // 全部启动, then the table's up arrow: the server stores one point more on bid and ask and sends it back
                 All(screen).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "全部启动").PerformClick();
                 RateMonitorTuning tuning = All(Table(screen, "EUR.USD")).OfType<RateMonitorTuning>().Single();
                 Invoke(typeof(RateMonitorTuning).GetField("labelControl6", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tuning), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-                Until(() => Cell(screen, "EUR.USD").SpotRatePTL == "1" && Cell(screen, "EUR.USD").SpotRatePTR == "1", "the stored spreads");
+                Until(() => Cell(screen, "EUR.USD").SpotRatePTL == "1" && Cell(screen, "EUR.USD").SpotRatePTR == "1", "the stored spreads", quote);
 
                 // Setting: GBP/USD into the shown pairs and 更新; the monitor then shows its table
                 object tabs = Field(screen, "xtbRateMonitor");
@@ -74,10 +73,18 @@ namespace Brivalin.Tests.DalreTor003
             Application.DoEvents();
         }
 
-        static void Until(Func<bool> done, string what)
+        /// <summary>
+        /// Waits up to 20 s; quote (when given) runs every half second meanwhile: the monitor's bus reader subscribes once the
+        /// screen has loaded and can leave the last quote of a burst queued until the next one comes (MQMessageHelper.initDealMq).
+        /// </summary>
+        static void Until(Func<bool> done, string what, Action quote = null)
         {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 20000) { Application.DoEvents(); Thread.Sleep(20); }
+            for (int i = 1; !done() && i <= 1000; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+                if (quote != null && i % 25 == 0) quote();
+            }
             Assert.True(done(), "timed out waiting: " + what);
         }
 
