@@ -13,7 +13,7 @@ namespace Brivalin.Quariro.Utils.Public
     /// <summary>Keys of the server tasks run through BaseCommonService.</summary>
     public static partial class ServiceKey
     {
-        public const string GetAllPairs = "GetAllPairs", GetAllTenors = "GetAllTenors", P46010101 = "P46010101", P46010115 = "P46010115",
+        public const string GetAllPairs = "GetAllPairs", GetAllTenors = "GetAllTenors", P46010101 = "P46010101", P46010102 = "P46010102", P46010103 = "P46010103", P46010104 = "P46010104", P46010105 = "P46010105", P46010115 = "P46010115",
             QUERY_SEC_VALUE_GROUP_TYPE = "QUERY_SEC_VALUE_GROUP_TYPE";
     }
 

@@ -353,7 +353,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             dic.Add("TENOR", tenor);
             dic.Add("SYMBOLTYPE", SpreadType.FWD);
             dic.Add("VALUE", "");
-            return WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010103", dic));
+            return WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask(ServiceKey.P46010103, dic));
         }
     }
 }

@@ -58,7 +58,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             IList<Arithmetic> resultlist = new List<Arithmetic>();
             try
             {
-                ATSFeedMessage result = BaseCommonService.ExcuteTask("P46010104", new Dictionary<string, string> { { "INSTRUMENT_SHORTNAME", pricecategroyName } });
+                ATSFeedMessage result = BaseCommonService.ExcuteTask(ServiceKey.P46010104, new Dictionary<string, string> { { "INSTRUMENT_SHORTNAME", pricecategroyName } });
                 if (WebServicesUtils.CheckResult(result))
                 {
                     resultlist = DSKHelper.ATSFeedMessageToObject<Arithmetic>(result);
@@ -443,7 +443,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 dic.Add("INSTRUMENT_SHORTNAME", pricecategroyName);
                 dic.Add("ARITHMETIC_SHORTNAME", arithmeticName);
                 dic.Add("PAIRS", string.Join(",", lt.Select(p => p.PairName)));
-                result = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010105", dic));
+                result = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask(ServiceKey.P46010105, dic));
             }
             catch (Exception ex)
             {

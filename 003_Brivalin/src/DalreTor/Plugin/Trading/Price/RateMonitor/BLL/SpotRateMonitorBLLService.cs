@@ -49,7 +49,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 // The manual spread value travels as text in VALUE, while STEP stays empty. The
                 // directional change does the opposite, using STEP and leaving VALUE empty.
                 dic.Add("VALUE", o.Spread.ToString());
-                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010103", dic));
+                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask(ServiceKey.P46010103, dic));
             }
             catch (Exception e)
             {
@@ -99,7 +99,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 // change, which takes SymbolType from the caller.
                 dic.Add("SYMBOLTYPE", SpreadType.SPOT);
                 dic.Add("VALUE", "");
-                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010103", dic));
+                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask(ServiceKey.P46010103, dic));
             }
             catch (Exception e)
             {
@@ -122,7 +122,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 dic.Add("TENOR", feed.Tenor);
                 dic.Add("SYMBOLTYPE", feed.SpreadType);
                 dic.Add("VALUE", "");
-                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010103", dic));
+                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask(ServiceKey.P46010103, dic));
             }
             catch (Exception e)
             {
@@ -151,7 +151,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                     dic.Add("TENOR", feedList[0].Tenor);
                     dic.Add("SYMBOLTYPE", "");
                     dic.Add("VALUE", "");
-                    rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010103", dic));
+                    rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask(ServiceKey.P46010103, dic));
                 }
             }
             catch (Exception e)
@@ -303,7 +303,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 dic.Add("TENOR", tenor);
                 dic.Add("SYMBOLTYPE", spreadType);
                 dic.Add("VALUE", "");
-                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010103", dic));
+                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask(ServiceKey.P46010103, dic));
 
                 // Writes the pair and tenor to the console to trace each stop request.
                 Console.WriteLine(pairName + tenor + " stop");
@@ -331,7 +331,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 dic.Add("TENOR", tenor);
                 dic.Add("SYMBOLTYPE", "");
                 dic.Add("VALUE", "");
-                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010103", dic));
+                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask(ServiceKey.P46010103, dic));
             }
             catch (Exception e)
             {
@@ -354,7 +354,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 dic.Add("TENOR", tenor);
                 dic.Add("SYMBOLTYPE", spreadType);
                 dic.Add("VALUE", "");
-                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010103", dic));
+                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask(ServiceKey.P46010103, dic));
 
                 // Writes the pair and tenor to the console to trace each start request.
                 Console.WriteLine(pairName + tenor + " Start");
@@ -380,7 +380,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 dic.Add("TENOR", tenor);
                 dic.Add("SYMBOLTYPE", "");
                 dic.Add("VALUE", "");
-                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask("P46010103", dic));
+                rst = WebServicesUtils.CheckResult(BaseCommonService.ExcuteTask(ServiceKey.P46010103, dic));
             }
             catch (Exception e)
             {
@@ -482,7 +482,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
             IList<SymBol> lt = new List<SymBol> { };
             try
             {
-                ATSFeedMessage result = BaseCommonService.ExcuteTask("P46010102");
+                ATSFeedMessage result = BaseCommonService.ExcuteTask(ServiceKey.P46010102);
                 if (WebServicesUtils.CheckResult(result))
                 {
                     lt = DSKHelper.ATSFeedMessageToObject<SymBol>(result);
