@@ -216,11 +216,11 @@ namespace Brivalin.YG.Plugin.Trading.Utils
                         deal.FarCalculatedCcyLastQty = no.FarAmount2;
                     }
                 }
-                // The near-leg price is taken from the ask all-in when Side is 1, and from the bid
-                // all-in otherwise. The far leg on the next use of toDecimal takes the opposite
-                // side of the quote, because a swap's far leg runs in the reverse direction. A
-                // missing all-in price becomes 0 through toDecimal.
-                deal.LastPx = no.Side == 1 ? toDecimal(no.AskPrice) : toDecimal(no.BidPrice);
+                // The near-leg price is the order's Price, the near all-in the swap (a hedge,
+                // extension or take-up too) was dealt at; a missing Price becomes 0. The far leg
+                // takes the bid all-in when Side is 1 and the ask all-in otherwise, because a
+                // swap's far leg runs in the reverse direction.
+                deal.LastPx = string.IsNullOrEmpty(order.Price) ? 0 : decimal.Parse(order.Price);
                 deal.SpotDate = no.SpotDate;
                 deal.SettlDate = no.NearDate;
                 deal.MaturityMonthYear = no.NearDateTenor;
