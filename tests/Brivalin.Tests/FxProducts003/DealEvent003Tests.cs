@@ -78,6 +78,9 @@ namespace Brivalin.Tests.FxProducts003
             boxes = TestHost.Answering(DialogResult.OK, () => FxDeal003Tests.Click(FxDeal003Tests.All(maker).OfType<Button>().Single(b => b.Text == "报价")));
             Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
             FxDeal003Tests.Until(() => Action(taker) == InquiryOrderAction.Accept, "priced");
+            // a swap extension or take-up ticket shows the dealer's final price (side 1), from the points he quoted
+            string quoted = type == "FXSWAPExtension" || type == "FXSWAPTakeUp" ? FxTicket003Tests.Text(maker.Panel, "labelControl3") : null;
+            if (quoted != null) FxDeal003Tests.Until(() => FxTicket003Tests.Text(taker, "txAllin") == decimal.Parse(quoted).ToString("0.0000"), "quote shown");
             FxDeal003Tests.Click(FxTicket003Tests.Field(taker, "btn1"));
             Condition byId = new Condition { TableName = "YgPositiondetailView" };
             byId.AndCondition("Execid", gid, ConditionOperator.Equal);
@@ -85,6 +88,12 @@ namespace Brivalin.Tests.FxProducts003
             YgPositiondetailView deal = Store.Instance.Select<YgPositiondetailView>(byId).Single();
             Assert.Equal(execId, deal.Fatherexecid);
             Assert.Equal(decimal.Parse(price), deal.Lastpx.Value);
+            // the position screen lists the deal at the price it is stored at
+            Brivalin.YG.Plugin.Trading.Order.Handler.CompleteOrderHandler completed = SpringHelper.GetObject<Brivalin.YG.Plugin.Trading.Order.Handler.CompleteOrderHandler>("CompleteOrderHandler");
+            FxDeal003Tests.Until(() => completed.GetAllOrders().Any(d => d.Gid == gid), "the position row");
+            Assert.Equal(deal.Lastpx, completed.GetAllOrders().Single(d => d.Gid == gid).LastPx);
+            // the far counter amount is reckoned at the price the ticket showed
+            if (quoted != null) Assert.Equal(deal.Farlastqty.Value * decimal.Parse(quoted), deal.Farcalculatedccylastqty.Value);
             if (type.StartsWith("FXSWAP"))
             {
                 // the swap confirmation prints the near price the deal is stored at

@@ -918,10 +918,11 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                     // null, the sum is null and the ?. passes null on to RefreshPrice.
                     if (noside.BidSpot != null) RefreshPrice(priceControl3, (noside.BidSpot + noside.BidVolumeMargin / valspTemp)?.ToString(), SpotDps); else RefreshPrice(priceControl3, "0", SpotDps);
                     if (noside.AskSpot != null) RefreshPrice(priceControl4, (noside.AskSpot + noside.AskVolumeMargin / valspTemp)?.ToString(), SpotDps); else RefreshPrice(priceControl4, "0", SpotDps);
-                    if (noside.offsetBidFwdPoint != null) RefreshPoint(pointControl10, (noside.offsetBidFwdPoint + noside.offsetBidFwdSpread)?.ToString()); else RefreshPoint(pointControl10, "0");
-                    if (noside.offsetAskFwdPoint != null) RefreshPoint(pointControl11, (noside.offsetAskFwdPoint + noside.offsetAskFwdSpread)?.ToString()); else RefreshPoint(pointControl11, "0");
+                    // The new leg's points are filled first: the pointControl10/11 handlers read them into the offset point the ticket shows.
                     if (noside.BidForwardPoint != null) RefreshPoint(pointControl4, (noside.BidForwardPoint2 + noside.BidFwdSpread2)?.ToString()); else RefreshPoint(pointControl4, "0");
                     if (noside.AskForwardPoint != null) RefreshPoint(pointControl5, (noside.AskForwardPoint2 + noside.AskFwdSpread2)?.ToString()); else RefreshPoint(pointControl5, "0");
+                    if (noside.offsetBidFwdPoint != null) RefreshPoint(pointControl10, (noside.offsetBidFwdPoint + noside.offsetBidFwdSpread)?.ToString()); else RefreshPoint(pointControl10, "0");
+                    if (noside.offsetAskFwdPoint != null) RefreshPoint(pointControl11, (noside.offsetAskFwdPoint + noside.offsetAskFwdSpread)?.ToString()); else RefreshPoint(pointControl11, "0");
 
                 }
                 catch (Exception ex)

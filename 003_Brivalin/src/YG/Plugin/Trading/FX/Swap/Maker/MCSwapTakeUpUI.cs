@@ -928,6 +928,13 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 if (noSide.AskSpot != null)
                     RefreshPrice(priceControl4, (noSide.AskSpot + noSide.AskVolumeMargin / baseVol).ToString(), SpotDps);
                 else RefreshPrice(priceControl4, "0", SpotDps);
+                // The new leg's points are filled first: the pointControl10/11 handlers read them into the offset point the ticket shows.
+                if (noSide.BidForwardPoint != null)
+                    RefreshPoint(pointControl4, (noSide.BidForwardPoint2 + noSide.BidFwdSpread2).ToString());
+                else RefreshPoint(pointControl4, "0");
+                if (noSide.AskForwardPoint != null)
+                    RefreshPoint(pointControl5, (noSide.AskForwardPoint2 + noSide.AskFwdSpread2).ToString());
+                else RefreshPoint(pointControl5, "0");
                 // The earlier-leg client points are loaded as offset points + offset spread, which
                 // sets off the pointControl10 and pointControl11 handlers.
                 if (noSide.offsetBidFwdPoint != null)
@@ -936,12 +943,6 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 if (noSide.offsetAskFwdPoint != null)
                     RefreshPoint(pointControl11, (noSide.offsetAskFwdPoint + noSide.offsetAskFwdSpread).ToString());
                 else RefreshPoint(pointControl11, "0");
-                if (noSide.BidForwardPoint != null)
-                    RefreshPoint(pointControl4, (noSide.BidForwardPoint2 + noSide.BidFwdSpread2).ToString());
-                else RefreshPoint(pointControl4, "0");
-                if (noSide.AskForwardPoint != null)
-                    RefreshPoint(pointControl5, (noSide.AskForwardPoint2 + noSide.AskFwdSpread2).ToString());
-                else RefreshPoint(pointControl5, "0");
             }
         }
 
