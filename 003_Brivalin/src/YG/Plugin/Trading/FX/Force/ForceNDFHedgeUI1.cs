@@ -1424,6 +1424,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 noSide.offsetBidFwdPoint = decimal.Parse(pointControl7.PointValue != null ? pointControl7.PointValue : pointControl7.Value);
                 noSide.offsetBidFwdSpread = decimal.Parse(pointControl9.PointValue != null ? pointControl9.PointValue : pointControl9.Value);
                 noSide.AskPrice = decimal.Parse(priceControl4.Price) + (decimal.Parse(pointControl5.PointValue != null ? pointControl5.PointValue : pointControl5.Value) / tenT);
+                // the side 1 handlers add the margin again (the earlier leg's all-in already holds it): the order takes the all-in shown
+                order.Price = noSide.AskPrice.ToString();
             }
             else
             {
