@@ -99,40 +99,72 @@ namespace Brivalin.Tests.FxProducts003
             return deal;
         }
 
-        [Fact]
-        public void A_forward_hedge_forced_by_the_dealer_is_dealt_at_once_the_same_day_under_its_father_deal()
+        /// <summary>The dealer types a margin of 50 points.</summary>
+        private static void Margin(Control panel)
         {
-            YgPositiondetailView deal = Force("YG0002", "ForceSpotHedgeUI1");
+            ((Control)FxTicket003Tests.Field(FxTicket003Tests.Field(panel, "marginControl2"), "spinEdit1")).Text = "50";
+            FxTicket003Tests.Pump();
+        }
+
+        [Theory]
+        [InlineData("ForceSpotHedgeUI1")]
+        [InlineData("ForceSpotHedgeUI")]
+        public void A_forward_hedge_forced_by_the_dealer_is_dealt_at_once_the_same_day_under_its_father_deal(string panel)
+        {
+            // the panel's final price shows the all-in it sends, before and after the dealer types a margin
+            YgPositiondetailView deal = Force("YG0002", panel, p =>
+            {
+                Assert.Equal(FxTicket003Tests.Text(p, "lbAskAllIn"), FxTicket003Tests.Text(p, "labelControl5"));
+                Margin(p);
+            });
             Assert.Equal("TOD", deal.Maturitymonthyear);
             // the hedge (the father's side 2) is stored at the all-in the panel shows
+            Assert.Equal(FxTicket003Tests.Text(forced, "lbAskAllIn"), FxTicket003Tests.Text(forced, "labelControl5"));
             Assert.Equal(decimal.Parse(FxTicket003Tests.Text(forced, "lbAskAllIn")), deal.Lastpx.Value);
         }
 
-        [Fact]
-        public void A_swap_hedge_forced_by_the_dealer_is_dealt_at_once_under_its_father_deal()
+        [Theory]
+        [InlineData("ForceSwapHedgeUI1")]
+        [InlineData("ForceSwapHedgeUI")]
+        public void A_swap_hedge_forced_by_the_dealer_is_dealt_at_once_under_its_father_deal(string panel)
         {
-            Force("YG0003", "ForceSwapHedgeUI1");
+            // the held swap carries its near all-ins, as one dealt in the session does
+            Condition byId = new Condition { TableName = "YgPositiondetailView" };
+            byId.AndCondition("Execid", "YG0003", ConditionOperator.Equal);
+            YgPositiondetailView held = Store.Instance.Select<YgPositiondetailView>(byId).Single();
+            held.Askallin = 7.1040m;
+            held.Bidallin = 7.1020m;
+            Store.Instance.Update("YgPositiondetailView", held, byId);
+            foreach (IReflectionPlugin plugin in plugins) { plugin.UnLoad(); plugin.Load(); }
+            YgPositiondetailView deal = Force("YG0003", panel);
+            // the hedge (side 1) is stored and listed on the position screen at the near all-in the panel quotes
+            Assert.Equal(decimal.Parse(FxTicket003Tests.Text(forced, "lbAskAllInLast")), deal.Lastpx.Value);
+            Brivalin.YG.Plugin.Trading.Order.Handler.CompleteOrderHandler completed = SpringHelper.GetObject<Brivalin.YG.Plugin.Trading.Order.Handler.CompleteOrderHandler>("CompleteOrderHandler");
+            FxDeal003Tests.Until(() => completed.GetAllOrders().Any(d => d.Gid == deal.Execid), "the position row");
+            Assert.Equal(deal.Lastpx, completed.GetAllOrders().Single(d => d.Gid == deal.Execid).LastPx);
         }
 
-        [Fact]
-        public void An_NDF_hedge_is_forced_on_the_newer_NDF_panel_and_dealt_at_once_under_its_father_deal()
+        [Theory]
+        [InlineData("B")]
+        [InlineData("A")]
+        public void An_NDF_hedge_is_forced_on_the_newer_NDF_panel_and_dealt_at_once_under_its_father_deal(string side)
         {
-            // a held NDF the client sold (YG0004 bought): its hedge is the panel's side 2
-            Condition byId = new Condition { TableName = "YgPositiondetailView" };
-            byId.AndCondition("Execid", "YG0004", ConditionOperator.Equal);
-            YgPositiondetailView held = Store.Instance.Select<YgPositiondetailView>(byId).Single();
-            held.Execid = "YG0005";
-            held.Side = "A";
-            Store.Instance.Insert("YgPositiondetailView", held);
-            Store.Instance.Insert("YgDealFxfwd", new YgDealFxfwd { Execid = "YG0005", Currency = "USD", Lastqty = 80000, Calculatedccylastqty = 570400, Remaininglastqty = 80000, Remainingcallastqty = 570400, Lastpx = 7.13m, Settldate = "20301231", Maturitymonthyear = "1M" });
-            // the plug-in starts again, as the shell does, and reads the held deals
-            foreach (IReflectionPlugin plugin in plugins) { plugin.UnLoad(); plugin.Load(); }
-            // the dealer types a margin of 50 points: the hedge is stored at the all-in the panel then shows
-            YgPositiondetailView deal = Force("YG0005", "ForceNDFHedgeUI1", panel =>
+            // a held NDF the client bought (YG0004: its hedge is the panel's side 1) or sold (a copy: side 2)
+            string execId = "YG0004";
+            if (side == "A")
             {
-                ((Control)FxTicket003Tests.Field(FxTicket003Tests.Field(panel, "marginControl2"), "spinEdit1")).Text = "50";
-                FxTicket003Tests.Pump();
-            });
+                Condition byId = new Condition { TableName = "YgPositiondetailView" };
+                byId.AndCondition("Execid", "YG0004", ConditionOperator.Equal);
+                YgPositiondetailView held = Store.Instance.Select<YgPositiondetailView>(byId).Single();
+                held.Execid = execId = "YG0005";
+                held.Side = "A";
+                Store.Instance.Insert("YgPositiondetailView", held);
+                Store.Instance.Insert("YgDealFxfwd", new YgDealFxfwd { Execid = "YG0005", Currency = "USD", Lastqty = 80000, Calculatedccylastqty = 570400, Remaininglastqty = 80000, Remainingcallastqty = 570400, Lastpx = 7.13m, Settldate = "20301231", Maturitymonthyear = "1M" });
+                // the plug-in starts again, as the shell does, and reads the held deals
+                foreach (IReflectionPlugin plugin in plugins) { plugin.UnLoad(); plugin.Load(); }
+            }
+            // the dealer types a margin of 50 points: the hedge is stored at the all-in the panel then shows
+            YgPositiondetailView deal = Force(execId, "ForceNDFHedgeUI1", Margin);
             Assert.Equal("TOD", deal.Maturitymonthyear);
             Assert.Equal(decimal.Parse(FxTicket003Tests.Text(forced, "lbAskAllIn")), deal.Lastpx.Value);
         }

@@ -692,6 +692,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 				setInputPL1();
 
 			}
+			// side 2 sends the all-in shown (setOrder): the final price shows it
+			else labelControl5.Text = lbAskAllIn.Text;
 		}
 
 		/// <summary>

@@ -636,6 +636,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 }
                 setInputPL1();
             }
+            // side 2 sends the all-in shown (setOrder): the final price shows it
+            else this.labelControl5.Text = this.lbAskAllIn.Text;
         }
 
         /// <summary>

@@ -979,6 +979,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 noside.offsetAskFwdPoint = decimal.Parse(this.pointControl7.PointValue??this.pointControl7.Value);
                 noside.offsetAskFwdSpread =decimal.Parse(this.pointControl9.PointValue??this.pointControl9.Value);
                 noside.BidPrice = decimal.Parse(this.priceControl4.Price) +decimal.Parse(this.pointControl5.PointValue??this.pointControl5.Value)/pow;
+                // the side 2 handlers price on the bid row, which this panel doesn't fill: the order takes the all-in shown
+                order.Price = noside.BidPrice.ToString();
                             
                            
             }
