@@ -1,6 +1,7 @@
-// Stand-in for the Ats stop-loss limit service: subscriptions to limits, limit details and market prices, pushed as AtsMsg<object>
+// Stand-in for the Ats stop-loss limit service: subscriptions to limits, limit details and market prices, pushed as AtsMsg<object> on subscribing and after each change
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Ats.DAL.Interface.StoplosslimitSvr;
 using Ats.Foundation.Condition;
 using Ats.Foundation.Message;
@@ -12,7 +13,7 @@ namespace Ats.Server
     /// A topic is a table name (Stoplosslimit, Stoplosslimitdetail or MktPrice), optionally followed by "." and a key
     /// (the limit's Id, the detail's StoplosslimitId, the price's PAIR). Subscribing pushes the topic's current rows to
     /// the listeners of LimitPushed (limits, as StoplosslimitForJson), DetailPushed (as StoplosslimitdetailForJson) and
-    /// MktPricePushed; unsubscribing forgets the topic.
+    /// MktPricePushed, and again after each change of its table's rows; unsubscribing forgets the topic.
     /// </summary>
     public partial class StoplosslimitSvrDALServer : DALServer<Stoplosslimit>, IStoplosslimitSvrDALServer
     {
@@ -23,6 +24,16 @@ namespace Ats.Server
         public event PushHandler MktPricePushed;
 
         readonly HashSet<string> subscribed = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+        public StoplosslimitSvrDALServer()
+        {
+            Store.Changed += (table, what) =>
+            {
+                List<string> topics;
+                lock (subscribed) topics = subscribed.Where(t => Store.Key(t.Split('.')[0]) == Store.Key(table)).ToList();
+                foreach (string topic in topics) Send(topic);
+            };
+        }
 
         public void subscribeLimitSvr(string[] topics)
         {
