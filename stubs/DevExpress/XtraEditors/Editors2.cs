@@ -251,7 +251,7 @@ namespace DevExpress.XtraEditors
         public CheckedListBoxControl()
         {
             DrawMode = DrawMode.OwnerDrawFixed;
-            Items.CollectionChanged += (s, e) => { base.Items.Clear(); foreach (var i in Items) base.Items.Add(i); };
+            Items.CollectionChanged += (s, e) => { if (Bound) return; base.Items.Clear(); foreach (var i in Items) base.Items.Add(i); };
         }
         public new CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public bool CheckOnClick { get; set; }
