@@ -473,6 +473,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.RateSetup
             {
                 po.Symbol = symbolTenor.Symbol;
                 po.DealType = symbolTenor.TenorType;
+                po.DisplaySymbol = symbolTenor.ShortName;
             }
 
             GetCheckedTenor(po);
