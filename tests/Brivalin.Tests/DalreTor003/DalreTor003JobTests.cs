@@ -1,8 +1,13 @@
+using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using Ats.Model.DalreTor;
 using Brivalin.DalreTor.Plugin.Trading.DealLog.FX;
 using Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model;
+using Brivalin.DalreTor.Plugin.Trading.StoplossLimit;
 using Brivalin.DalreTor.Plugin.Trading.StoplossLimit.Handler;
 using Xunit;
 
@@ -68,6 +73,31 @@ namespace Brivalin.Tests.DalreTor003
                 handler.unSubscribeLimit(new[] { "Stoplosslimit" });
                 handler.unSubscribeLimitDetail(new[] { "Stoplosslimitdetail.1" });
             }
+
+            // the open screen follows the server: limit 1 used up to 185,000, a CNY limit 2 with its detail added
+            StoplosslimitGUI screen = TestHost.Get<StoplosslimitGUI>("StoplosslimitGUI");
+            using (TestHost.Show(screen))
+            {
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)All(screen).OfType<DevExpress.XtraGrid.GridControl>().First().MainView;
+                Until(() => view.RowCount == 1);
+                Ats.Server.Store server = Ats.Server.Store.Instance;
+                server.Update("Stoplosslimit", new Stoplosslimit { Id = "1", Usedamount = "185000" }, null);
+                server.Insert("Stoplosslimit", new Stoplosslimit { Id = "2", CurrencyShortname = "CNY", Limitkind = "PL", Allocatedamount = "3000000", Usedamount = "0", Status = "A" });
+                server.Insert("Stoplosslimitdetail", new Stoplosslimitdetail { Id = "21", StoplosslimitId = "2", Pair = "USD/CNY" });
+                Until(() => view.RowCount == 2);
+                Assert.Equal("185000", ((Stoplosslimit)view.GetRow(0)).Usedamount);
+                Assert.Equal("CNY", ((Stoplosslimit)view.GetRow(1)).CurrencyShortname);
+                view.FocusedRowHandle = 1;
+                var detailView = (DevExpress.XtraGrid.Views.Grid.GridView)All(screen).OfType<DevExpress.XtraGrid.GridControl>().Last().MainView;
+                Assert.Equal("USD/CNY", ((Stoplosslimitdetail)detailView.GetRow(0)).Pair);
+            }
+        }
+
+        private static void Until(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 20000) { Application.DoEvents(); Thread.Sleep(20); }
+            Assert.True(done(), "timed out");
         }
     }
 }
