@@ -81,7 +81,7 @@ namespace Brivalin.Tests.DalreTor003
                 var view = (DevExpress.XtraGrid.Views.Grid.GridView)All(screen).OfType<DevExpress.XtraGrid.GridControl>().First().MainView;
                 Until(() => view.RowCount == 1);
                 Ats.Server.Store server = Ats.Server.Store.Instance;
-                server.Update("Stoplosslimit", new Stoplosslimit { Id = "1", Usedamount = "185000" }, null);
+                server.UpdateRows("Stoplosslimit", new Dictionary<string, object> { { "Usedamount", "185000" } }, new Ats.Foundation.Condition.Condition().AndCondition("Id", "1"));
                 server.Insert("Stoplosslimit", new Stoplosslimit { Id = "2", CurrencyShortname = "CNY", Limitkind = "PL", Allocatedamount = "3000000", Usedamount = "0", Status = "A" });
                 server.Insert("Stoplosslimitdetail", new Stoplosslimitdetail { Id = "21", StoplosslimitId = "2", Pair = "USD/CNY" });
                 Until(() => view.RowCount == 2);
