@@ -2,18 +2,24 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Ats.DAL.Interface.DalreTor.RatePanel;
 using Ats.Model.DalreTor;
 using Brivalin.DalreTor.Plugin.Trading.DealLog.FX;
 using Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model;
+using Brivalin.DalreTor.Plugin.Trading.Price.RatePanel;
+using Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.CustomForms;
+using Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.RateSetup;
 using Brivalin.DalreTor.Plugin.Trading.StoplossLimit;
 using Brivalin.DalreTor.Plugin.Trading.StoplossLimit.Handler;
+using DevExpress.XtraEditors;
 using Xunit;
 
 namespace Brivalin.Tests.DalreTor003
 {
-    /// <summary>003 DalreTor: the deal log and the stop-loss feed, through the objects the shell wires.</summary>
+    /// <summary>003 DalreTor: the deal log, the stop-loss feed and the rate panel's setup, through the objects the shell wires.</summary>
     public class DalreTor003JobTests
     {
         [Fact]
@@ -91,6 +97,57 @@ namespace Brivalin.Tests.DalreTor003
                 var detailView = (DevExpress.XtraGrid.Views.Grid.GridView)All(screen).OfType<DevExpress.XtraGrid.GridControl>().Last().MainView;
                 Assert.Equal("USD/CNY", ((Stoplosslimitdetail)detailView.GetRow(0)).Pair);
             }
+        }
+
+        [Fact]
+        public void The_rate_panels_setup_dialog_adds_a_rate_set_and_saves_it()
+        {
+            RatePanelGUI panel = TestHost.Get<RatePanelGUI>("RatePanelGUI");
+            IRatePanelDALServer server = TestHost.Get<IRatePanelDALServer>("IRatePanelDALServer");
+            using (TestHost.Show(panel))
+            {
+                DevExpress.XtraBars.BarItem setupButton = Field<DevExpress.XtraBars.BarItem>(panel, "beiSetup");
+                Until(() => setupButton.Enabled);
+                // a user: 设置, Add Rate Set and a name, checks EUR/USD-FWD and its 1M, Save, closes the dialog; the panel offers the set
+                int step = 0;
+                System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
+                user.Tick += delegate
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                    if (dialog is AddRateSet)
+                    {
+                        All(dialog).OfType<TextEdit>().Single().Text = "测试报价集";
+                        All(dialog).OfType<SimpleButton>().Single(b => b.Text == "Ok").PerformClick();
+                    }
+                    else if (dialog is SetupGUI && step == 0)
+                    {
+                        step = 1;
+                        dialog.BeginInvoke((Action)All(dialog).OfType<SimpleButton>().Single(b => b.Text == "Add Rate Set").PerformClick);
+                    }
+                    else if (dialog is SetupGUI && step == 1 && "测试报价集".Equals(Field<ListBoxControl>(All(dialog).OfType<RateSetupUI>().Single(), "ltbcRateset").SelectedItem))
+                    {
+                        step = 2;
+                        RateSetupUI setup = All(dialog).OfType<RateSetupUI>().Single();
+                        CheckedListBoxControl pairs = Field<CheckedListBoxControl>(setup, "clbcSymbolTenor"), tenors = Field<CheckedListBoxControl>(setup, "clbcTenor");
+                        pairs.SelectedIndex = Enumerable.Range(0, pairs.ItemCount).Single(i => pairs.GetItemText(i) == "EUR/USD-FWD");
+                        pairs.SetItemChecked(pairs.SelectedIndex, true);
+                        tenors.SetItemChecked(Enumerable.Range(0, tenors.ItemCount).Single(i => tenors.GetItemText(i) == "1M"), true);
+                        Field<DevExpress.XtraBars.BarItem>(setup, "btnSave").PerformClick();
+                        dialog.Close();
+                    }
+                };
+                user.Start();
+                try { setupButton.PerformClick(); }
+                finally { user.Dispose(); }
+                Brivalin.Model.BlenderRateset saved = server.SelectRateset().Body.Single(r => r.RatesetShortName == "测试报价集");
+                Assert.Equal(new[] { "EUR/USD", "FWD", "1M", "STANDARD" }, new[] { saved.Symbol, saved.DealType, saved.Tenors, saved.OfrGrpgId });
+                Assert.Contains("测试报价集", Field<DevExpress.XtraEditors.Repository.RepositoryItemComboBox>(panel, "rirgRateSet").Items.Cast<object>());
+            }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         private static void Until(Func<bool> done)
