@@ -4,8 +4,10 @@ using System.Collections.Generic;
 
 namespace Brivalin.Model
 {
-    public partial class BlenderRateset
+    public partial class BlenderRateset : IComparable
     {
+        /// <summary>Rate sets sort by DisplayIndex (RateSetupUI.SetDisplayOrder).</summary>
+        public int CompareTo(object obj) { return DisplayIndex.CompareTo(((BlenderRateset)obj).DisplayIndex); }
         public string DealType { get; set; }
         public int DisplayIndex { get; set; }
         public string DisplaySymbol { get; set; }
