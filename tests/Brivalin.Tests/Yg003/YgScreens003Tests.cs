@@ -237,6 +237,9 @@ namespace Brivalin.Tests.Yg003
                         Assert.True(((RadioButton)Field(panel, "radioBuy")).Checked);
                         // the offer 7.1040 less the pair's LmtOrdPriceSpread (20 points)
                         Assert.Equal("<7.1020", ((Control)Field(panel, "labelPriceRange")).Text);
+                        // the order's 30,000 USD, and its counter amount at the order price 7.0800
+                        Assert.Equal(30000m, decimal.Parse(((Control)Field(panel, "inputAmount1")).Text));
+                        Assert.Equal(212400m, ((FXCSpotOrder)panel.InquiryOrder).NoSides[0].Amount2);
                     }
                     finally
                     {

@@ -1737,7 +1737,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
         }
 
         /// <summary>
-        /// Only one box is filled, depending on DealCCY. The flags are not raised, so that box's
+        /// Only the dealt currency's box is filled (DealCCY). The flags are not raised, so that box's
         /// change handler recomputes the other amount at the current price.
         /// </summary>
         private void setAmount()
@@ -1750,7 +1750,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
                 return;
             }
             NoSideSpot noside = order.NoSides[0];
-            if (noside.DealCCY == "2")
+            if (noside.DealCCY == "1")
             {
                 inputAmount1.Text = noside.Amount1.ToString();
             }
