@@ -391,6 +391,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Taker
                     setTableLayoutChanged();
                     changedtargetColor();
                     changeTitle();
+                    // The order is loaded: amount edits recalculate again (a reused panel gets no
+                    // second Load).
+                    loadStatus = false;
                 }
 
             }
