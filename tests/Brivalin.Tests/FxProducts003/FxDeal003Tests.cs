@@ -183,6 +183,21 @@ namespace Brivalin.Tests.FxProducts003
         }
 
         [Fact]
+        public void A_EUR_USD_spot_sold_on_the_spot_ticket_is_dealt_and_stored_at_the_bid()
+        {
+            YgPositiondetailView deal = Deal<TCSpotUI>("TCSpotTicket", "MCSpotUI", taker =>
+            {
+                Pick(taker, "comboBoxPair", "EUR/USD");
+                Click(FxTicket003Tests.Field(taker, "radioSell"));
+                ((Control)FxTicket003Tests.Field(taker, "inputAmount1")).Text = "40000";
+            });
+            Assert.Equal("EUR/USD", deal.Symbol);
+            Assert.Equal(40000m, deal.Lastqty.Value);
+            Assert.Equal(1.0852m, deal.Lastpx.Value);
+            Assert.Equal(43408m, deal.Calculatedccylastqty.Value);
+        }
+
+        [Fact]
         public void An_NDF_request_is_dealt_through_the_NDF_maker_and_stored_with_its_fixing_date()
         {
             YgPositiondetailView deal = Deal<NDFUI>("NDFTicket", "MCNDFUI1", taker =>
@@ -251,11 +266,20 @@ namespace Brivalin.Tests.FxProducts003
             TakerForm fwd = Open<TakerForm>("TFwdTicket");
             Until(() => All(fwd).OfType<TFwdUI>().Any(), "the forward ticket");
             Click(FxTicket003Tests.Field(All(fwd).OfType<TFwdUI>().Single(), "btn2"));
+            // a take-up ticket window closed unsent: the next take-up reuses its panel
+            TakerForm first = Open<TakerForm>("TIrsCrsTakeUpUI");
+            Until(() => All(first).OfType<TIrsCrsTakeUpUI>().Any(), "the first ticket");
+            TIrsCrsTakeUpUI closed = All(first).OfType<TIrsCrsTakeUpUI>().Single();
+            TestHost.Answering(DialogResult.OK, () => ((Form)first).Close());
             TakerForm ticket = Open<TakerForm>("TIrsCrsTakeUpUI");
             Until(() => All(ticket).OfType<TIrsCrsTakeUpUI>().Any(), "the ticket");
             TIrsCrsTakeUpUI taker = All(ticket).OfType<TIrsCrsTakeUpUI>().Single();
+            Assert.Same(closed, taker);
             Assert.Equal("IRS20261201001", FxTicket003Tests.Text(taker, "llDealID"));
             Assert.Equal("3.9500", FxTicket003Tests.Text(taker, "teFixedRate1"));
+            // part of the deal: leg 2 follows leg 1
+            ((Control)FxTicket003Tests.Field(taker, "teAmount1")).Text = "4000000";
+            Assert.Equal(4000000m, decimal.Parse(FxTicket003Tests.Text(taker, "teAmount2")));
             // a take-up on the deal's own end date is refused
             DevExpress.XtraEditors.DateEdit date = (DevExpress.XtraEditors.DateEdit)FxTicket003Tests.Field(taker, "deTakeUpDate");
             object takeUp = date.EditValue;
@@ -277,6 +301,7 @@ namespace Brivalin.Tests.FxProducts003
             Until(() => Stored(gid) != null, "dealt");
             Assert.Equal("IRS20261201001", Stored(gid).Fatherexecid);
             Assert.Equal(((DateTime)takeUp).ToString("yyyyMMdd"), Stored(gid).Settldate);
+            Assert.Equal(4000000m, Stored(gid).Calculatedccylastqty.Value);
         }
 
         [Fact]
