@@ -917,6 +917,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     delDataTableColumn();
                     selectGridBand = null;
                     RegroupBanded();
+                    // the total counts the legs that remain, as Add Leg reprices it
+                    setPrice("");
+                    setPremium("");
                     gridControl1.RefreshDataSource();
                     if (UIValueChanged != null)
                         UIValueChanged(getPayoffPo());
