@@ -52,7 +52,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             today.Points.Clear();
             expiry.Points.Clear();
             if (po == null || po.Legs == null || po.Legs.Count == 0 || iFxOptionPricing == null) return;
-            double centre = po.Legs[0].S > 0 ? po.Legs[0].S : po.Legs[0].K;
+            // a touch leg has no strike: it is drawn around its barriers
+            double centre = po.Legs[0].S > 0 ? po.Legs[0].S : po.Legs[0].K > 0 ? po.Legs[0].K : (po.Legs[0].H + po.Legs[0].L) / 2;
             if (centre <= 0) return;
             for (int i = 0; i < points; i++)
             {
@@ -60,8 +61,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 double now = 0, end = 0;
                 foreach (Leg leg in po.Legs)
                 {
-                    // a leg the sheet has not filled yet (no dates, no strike) has nothing to draw
-                    if (string.IsNullOrEmpty(leg.TradeDate) || string.IsNullOrEmpty(leg.ExpireDate) || leg.K <= 0) continue;
+                    // a leg the sheet has not filled yet (no dates, no strike nor barrier) has nothing to draw
+                    if (string.IsNullOrEmpty(leg.TradeDate) || string.IsNullOrEmpty(leg.ExpireDate) || (leg.K <= 0 && leg.H <= 0)) continue;
                     double sign = leg.DealDirection == DealDirection.Sell ? -1 : 1;
                     now += sign * leg.NotionalAmount * iFxOptionPricing.CalAll(ToArguments(leg, po.Pair, s, leg.TradeDate)).P;
                     end += sign * leg.NotionalAmount * iFxOptionPricing.CalAll(ToArguments(leg, po.Pair, s, leg.ExpireDate)).P;
