@@ -39,7 +39,7 @@ namespace Brivalin.DX.Common.Option
 
     /// <summary>
     /// Vanilla (European: analytic; American: Barone-Adesi-Whaley), single barriers (analytic, rebate), double barriers, one-touch/no-touch
-    /// (American digital), double no-touch/touch, KIKO (binomial tree), European digitals, all from QLNet with flat curves;
+    /// (American digital), double no-touch, KIKO (binomial tree), European digitals, all from QLNet with flat curves;
     /// PricingModel BLACK_PDE prices vanillas and single barriers on QLNet's finite-difference engines instead. Rates are simple Actual/365 rates,
     /// volatilities fractions. Greeks: delta and gamma per unit spot, vega and rho per 1%, volga per 1% squared, theta per day.
     /// </summary>
@@ -74,15 +74,16 @@ namespace Brivalin.DX.Common.Option
                 bool american = a.ExType == ExType.American, pde = a.PricingModel == Ats.Foundation.Common.FxOptionPricing.Model.PricingModel.BLACK_PDE;
                 double H = a.H, L = a.L;
                 Instrument opt;
+                // DTOUCH is the commodity sheet's Double No Touch
                 if (ot == OptionType.DoubleNoTouch || ot == OptionType.DTOUCH)
                 {
                     var dnt = new DoubleBarrierOption(DoubleBarrier.Type.KnockOut, Math.Min(L, H), Math.Max(L, H), 0, new CashOrNothingPayoff(type, K, 1), new EuropeanExercise(ed));
                     dnt.setPricingEngine(new AnalyticDoubleBarrierBinaryEngine(process));
-                    return ot == OptionType.DoubleNoTouch ? dnt.NPV() : Math.Exp(-Cont(rd, t) * t) - dnt.NPV();
+                    return dnt.NPV();
                 }
                 else if (ot == OptionType.OneTouch || ot == OptionType.NoTouch)
                 {
-                    bool up = H > S;
+                    bool up = Up(a.HDirection, H, S);
                     var touch = new VanillaOption(new CashOrNothingPayoff(up ? QLNet.Option.Type.Call : QLNet.Option.Type.Put, H, 1), new AmericanExercise(d, ed, true));
                     touch.setPricingEngine(new AnalyticDigitalAmericanEngine(process));
                     return ot == OptionType.NoTouch ? Math.Exp(-Cont(rd, t) * t) - touch.NPV() : touch.NPV();
@@ -107,10 +108,14 @@ namespace Brivalin.DX.Common.Option
                 }
                 else if (ot == OptionType.KnockOut || ot == OptionType.KnockIn || ot == OptionType.ReverseKnockOut || ot == OptionType.ReverseKnockIn)
                 {
-                    bool knockIn = ot == OptionType.KnockIn || ot == OptionType.ReverseKnockIn, up = H > S;
+                    bool knockIn = ot == OptionType.KnockIn || ot == OptionType.ReverseKnockIn, up = Up(a.HDirection, H, S);
                     var bt = up ? (knockIn ? Barrier.Type.UpIn : Barrier.Type.UpOut) : (knockIn ? Barrier.Type.DownIn : Barrier.Type.DownOut);
-                    opt = new BarrierOption(bt, H, a.Rebate, new PlainVanillaPayoff(type, K), new EuropeanExercise(ed));
-                    opt.setPricingEngine(pde ? (IPricingEngine)new FdBlackScholesBarrierEngine(process) : new AnalyticBarrierEngine(process));
+                    // a spot on or past the barrier has touched it: knocked out the option is its rebate, knocked in the plain option
+                    bool touched = up ? S >= H : S <= H;
+                    if (touched && !knockIn) return a.Rebate;
+                    opt = touched ? new VanillaOption(new PlainVanillaPayoff(type, K), new EuropeanExercise(ed))
+                        : (Instrument)new BarrierOption(bt, H, a.Rebate, new PlainVanillaPayoff(type, K), new EuropeanExercise(ed));
+                    opt.setPricingEngine(touched ? new AnalyticEuropeanEngine(process) : pde ? (IPricingEngine)new FdBlackScholesBarrierEngine(process) : new AnalyticBarrierEngine(process));
                 }
                 else if (ot == OptionType.Digital)
                 {
@@ -130,6 +135,13 @@ namespace Brivalin.DX.Common.Option
                 }
                 return opt.NPV();
             }
+        }
+
+        /// <summary>The barrier's side as the arguments give it; where they give none, the side of spot it lies on.</summary>
+        static bool Up(BarrierDirection d, double H, double S)
+        {
+            if (d == BarrierDirection.Down || d == BarrierDirection.DOWN_IN || d == BarrierDirection.Down_Out) return false;
+            return d == BarrierDirection.Up || d == BarrierDirection.UP_IN || d == BarrierDirection.Up_Out || H > S;
         }
 
         /// <summary>Value at or after expiry.</summary>
