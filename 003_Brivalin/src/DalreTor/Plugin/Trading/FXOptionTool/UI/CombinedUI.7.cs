@@ -917,9 +917,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     delDataTableColumn();
                     selectGridBand = null;
                     RegroupBanded();
-                    // the total counts the legs that remain, as Add Leg reprices it
+                    // the totals count the legs that remain, repriced as Add Leg does
+                    CalGreeks("", 2, "");
+                    setVega();
                     setPrice("");
                     setPremium("");
+                    setAllDeltaAmountByDeltaAndNotional(true);
                     gridControl1.RefreshDataSource();
                     if (UIValueChanged != null)
                         UIValueChanged(getPayoffPo());
