@@ -57,7 +57,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// Every pricing call sends this as HDirection. It is updated by the In/Out and Barrier Dir
         /// editors and by ChangeBarrierDirect.
         /// </summary>
-        private BarrierDirection direct = BarrierDirection.DOWN_IN;
+        private BarrierDirection direct = BarrierDirection.UP_IN;
 
         /// <summary>
         /// This is an index into dirs. An even value means DOWN_IN.
@@ -505,12 +505,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 ricobDir.Items.AddRange(new object[] { dirs[2], dirs[3] });
                 dirIndex = 3;
             }
-            // An even dirIndex means DOWN_IN. A down barrier defaults to 5% OTMS for a call and 5%
-            // ITMS otherwise, and an up barrier does the reverse. Only the exact text "Call"
+            // An even dirIndex means UP_IN. An up barrier defaults to 5% OTMS for a call and 5%
+            // ITMS otherwise, and a down barrier does the reverse. Only the exact text "Call"
             // counts as a call.
             if (dirIndex == 0 || dirIndex == 2)
             {
-                direct = BarrierDirection.DOWN_IN;
+                direct = BarrierDirection.UP_IN;
                 if ("Call".Equals(CPValue))
                 {
                     barrierType = "5%OTMS";
@@ -522,7 +522,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             }
             else
             {
-                direct = BarrierDirection.UP_IN;
+                direct = BarrierDirection.DOWN_IN;
                 if ("Call".Equals(CPValue))
                 {
                     barrierType = "5%ITMS";
@@ -1607,11 +1607,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             if (drsPayDir == null || drsPayDir.Length < 1) return;
             string CPValue = drsPayDir[0]["NGridColumn0"]?.ToString() ?? "";
             // The same rule as ricobInOut_EditValueChanged is applied, but here it uses this
-            // combo's own index. Indexes 0 and 2 are DOWN_IN and the rest are UP_IN. Call/Put is
+            // combo's own index. Indexes 0 and 2 are UP_IN and the rest are DOWN_IN. Call/Put is
             // read from the label column, and anything but "Call" is treated as a put.
             if (index == 0 || index == 2)
             {
-                direct = BarrierDirection.DOWN_IN;
+                direct = BarrierDirection.UP_IN;
                 if ("Call".Equals(CPValue))
                 {
                     barrierType = "5%OTMS";
@@ -1623,7 +1623,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             }
             else
             {
-                direct = BarrierDirection.UP_IN;
+                direct = BarrierDirection.DOWN_IN;
                 if ("Call".Equals(CPValue))
                 {
                     barrierType = "5%ITMS";
@@ -2512,18 +2512,18 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             PricingData pricingData = getPricingData2(drsPayDir, gc, gc1, null);
             drsPayDir = dt.Select("name='Barrier Dir'");
             if (drsPayDir == null || drsPayDir.Length == 0) return;
-            // A barrier at or above spot picks the first item in ricobDir and sets DOWN_IN. A
-            // barrier below spot picks the second item and sets UP_IN. Which pair is in ricobDir
+            // A barrier at or above spot picks the first item in ricobDir and sets UP_IN. A
+            // barrier below spot picks the second item and sets DOWN_IN. Which pair is in ricobDir
             // depends on the last In/Out choice, so ricobDir must hold at least two items.
             if (pricingData.HBarrier >= pricingData.Spot)
             {
                 drsPayDir[0]["Leg0"] = (ricobDir.Items[0]?.ToString() ?? "");
-                direct = BarrierDirection.DOWN_IN;
+                direct = BarrierDirection.UP_IN;
             }
             else
             {
                 drsPayDir[0]["Leg0"] = (ricobDir.Items[1]?.ToString() ?? "");
-                direct = BarrierDirection.UP_IN;
+                direct = BarrierDirection.DOWN_IN;
             }
         }
 

@@ -75,7 +75,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         private List<string> editName1 = null;
         private List<string> editName2 = null;
 
-        private BarrierDirection direct = BarrierDirection.Down_Out;
+        private BarrierDirection direct = BarrierDirection.Up_Out;
 
         private SerializableAppearanceObject serializableAppearanceObject1 = new SerializableAppearanceObject();
         private SerializableAppearanceObject serializableAppearanceObject2 = new SerializableAppearanceObject();
@@ -300,7 +300,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         {
 
             LoadStatus = true;
-            direct = BarrierDirection.Down_Out;
+            direct = BarrierDirection.Up_Out;
             setBandedGridColumn(1);
             setDataTable(1, "");
             if (UIValueChanged != null)
@@ -1210,7 +1210,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             string cpflag = dr[0]["NGridColumn0"]?.ToString();
             if (index == 0 || index == 2)
             {
-                direct = BarrierDirection.Down_Out;
+                direct = BarrierDirection.Up_Out;
                 if ("Call".Equals(cpflag))
                 {
                     barrierType = "5%OTMS";
@@ -1222,7 +1222,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             }
             else
             {
-                direct = BarrierDirection.Up_Out;
+                direct = BarrierDirection.Down_Out;
                 if ("Call".Equals(cpflag))
                 {
                     barrierType = "5%ITMS";
@@ -1286,7 +1286,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             }
             if (dirIndex == 0 || dirIndex == 2)
             {
-                direct = BarrierDirection.Down_Out;
+                direct = BarrierDirection.Up_Out;
                 if ("Call".Equals(cpflag))
                 {
                     barrierType = "5%OTMS";
@@ -1298,7 +1298,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             }
             else
             {
-                direct = BarrierDirection.Up_Out;
+                direct = BarrierDirection.Down_Out;
                 if ("Call".Equals(cpflag))
                 {
                     barrierType = "5%ITMS";
@@ -1350,12 +1350,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             if (pricingData.HBarrier >= pricingData.Spot)
             {
                 dataRows[0]["Leg0"] = ricobDir.Items[0]?.ToString();
-                direct = BarrierDirection.Down_Out;
+                direct = BarrierDirection.Up_Out;
             }
             else
             {
                 dataRows[0]["Leg0"] = ricobDir.Items[1]?.ToString();
-                direct = BarrierDirection.Up_Out;
+                direct = BarrierDirection.Down_Out;
             }
         }
 
@@ -1796,7 +1796,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             int indexDir = dirs.IndexOf(barrierDir);
             if (indexDir == 0 || indexDir == 2)
             {
-                direct = BarrierDirection.Down_Out;
+                direct = BarrierDirection.Up_Out;
                 if ("Call".Equals(cpFlag))
                 {
                     barrierType = "5%OTMS";
@@ -1808,7 +1808,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             }
             else
             {
-                direct = BarrierDirection.Up_Out;
+                direct = BarrierDirection.Down_Out;
                 if ("Call".Equals(cpFlag))
                 {
                     barrierType = "5%ITMS";
