@@ -108,6 +108,18 @@ namespace Brivalin.Tests.Option003
                 OneTouchUI noTouch = Pick<OneTouchUI>(tool, "No Touch", null);
                 double notional = Number(Row(noTouch.dt, BasePricingUI.colNotional)["NGridColumn0"]);
                 Assert.InRange(oneTouch + Number(Row(noTouch.dt, BasePricingUI.colPremium)["Leg0"]), notional * 0.95, notional);
+                // its barrier lies above spot: on the chart, a spot past it has touched it and the No Touch is worth nothing
+                double barrier = Number(Row(noTouch.dt, BasePricingUI.colBarrier)["Leg0"]);
+                Func<DevExpress.XtraCharts.SeriesPointCollection> today = () => Find<DevExpress.XtraCharts.ChartControl>(tool).Series[0].Points;
+                Until(() => today().Any(p => Convert.ToDouble(p.Argument) > barrier) && today().All(p => Convert.ToDouble(p.Argument) <= barrier || p.Values[0] == 0));
+                // the commodity double no-touch is drawn between its barriers, and gains when its upper barrier moves away
+                CommodityDoubleTouchUI doubleNoTouch = Pick<CommodityDoubleTouchUI>(tool, "Double No Touch(Otc)", null);
+                double lower = Number(Row(doubleNoTouch.dt, BasePricingUI.colLowBarrier)["Leg0"]);
+                Until(() => today().Any(p => Convert.ToDouble(p.Argument) > lower && p.Values[0] > 0));
+                Until(() => Find<DataGridView>(doubleNoTouch.GridCongrol).Rows.Count > 0);
+                double premium = Number(Row(doubleNoTouch.dt, BasePricingUI.colPremium)["Leg0"]);
+                Edit(doubleNoTouch, BasePricingUI.colUpBarrier, "Leg0", (Number(Row(doubleNoTouch.dt, BasePricingUI.colUpBarrier)["Leg0"]) * 1.02).ToString("0.00", CultureInfo.InvariantCulture));
+                Assert.True(Number(Row(doubleNoTouch.dt, BasePricingUI.colPremium)["Leg0"]) > premium);
             }
         }
 
@@ -183,6 +195,7 @@ namespace Brivalin.Tests.Option003
                 Assert.NotEqual(total, Number(Row(sheet.dt, BasePricingUI.colPremium)["Leg0"]));
                 Menu(sheet, bands[bands.Count - 1], "btndel");
                 Assert.Equal(legs, Legs(sheet));
+                Assert.Equal(total, Number(Row(sheet.dt, BasePricingUI.colPremium)["Leg0"]), 2);
             }
         }
 
