@@ -917,6 +917,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     delDataTableColumn();
                     selectGridBand = null;
                     RegroupBanded();
+                    // the totals count the legs that remain, repriced as Add Leg does
+                    CalGreeks("", 2, "");
+                    setVega();
+                    setPrice("");
+                    setPremium("");
+                    setAllDeltaAmountByDeltaAndNotional(true);
                     gridControl1.RefreshDataSource();
                     if (UIValueChanged != null)
                         UIValueChanged(getPayoffPo());
