@@ -15,7 +15,7 @@ namespace Ats.Foundation.Common.FxOptionPricing.Model
     }
     public enum ExType { European, EUROPEAN = European, NO = European, American, AMERICAN = American, YES = American }
     public enum DealDirection { Buy, BUY = Buy, buy = Buy, BOUGHT = Buy, Sell, SELL = Sell, sell = Sell, Bid, BID = Bid, Bide = Bid, Ask, ASK = Ask, Offer = Ask, Mid, MidPrice = Mid, BID_ASK, All, Forward, Spot, None, BANK_BUY, BANK_SELL }
-    public enum BarrierDirection { Up, UP = Up, INDIRECT = Up, Down, DOWN = Down, DN = Down, DOWNDIRECT = Down, UP_IN, DOWN_IN, Up_Out, Down_Out, DownOut = Down_Out }
+    public enum BarrierDirection { None, Up, UP = Up, INDIRECT = Up, Down, DOWN = Down, DN = Down, DOWNDIRECT = Down, UP_IN, DOWN_IN, Up_Out, Down_Out, DownOut = Down_Out }
     public enum PricingModel
     {
         BLACK_SCHOLES, BlackScholes = BLACK_SCHOLES, BlackShols = BLACK_SCHOLES, BS_Formula = BLACK_SCHOLES, Garman = BLACK_SCHOLES,
