@@ -236,23 +236,36 @@ namespace DevExpress.XtraBars
     {
         object editValue;
         RepositoryItem edit;
+        bool pushing;
         readonly List<BaseEdit> editors = new List<BaseEdit>();
         public RepositoryItem Edit { get => edit; set { edit = value; Changed(); } }
         public int EditWidth { get => Width; set => Width = value; }
         public object EditValue
         {
             get => editValue;
-            set { if (Equals(editValue, value)) return; editValue = value; foreach (var e in editors) e.EditValue = value; EditValueChanged?.Invoke(this, EventArgs.Empty); }
+            set
+            {
+                if (Equals(editValue, value)) return;
+                editValue = value;
+                pushing = true;
+                try { foreach (var e in editors) e.EditValue = value; } finally { pushing = false; }
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
         }
         public event EventHandler EditValueChanged;
         public event ItemClickEventHandler HiddenEditor;
         public event ItemClickEventHandler ShownEditor;
         protected internal override ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu)
         {
-            var ed = (edit ?? new RepositoryItemTextEdit()).CreateEditor();
+            var item = edit ?? new RepositoryItemTextEdit();
+            var ed = item.CreateEditor();
+            // the editor takes its item's choices and handlers as they are when the user opens its list; the item's
+            // EditValueChanged is raised for the user's edits, before the bar item's
+            ed.Properties.AssignInplace(item);
+            if (ed is PopupBaseEdit popup) popup.QueryPopUp += (s, e) => ed.Properties.AssignInplace(item);
             ed.EditValue = editValue;
             ed.Width = Width > 0 ? Width : 100;
-            ed.EditValueChanged += (s, e) => EditValue = ed.EditValue;
+            ed.EditValueChanged += (s, e) => { if (pushing) return; item.RaiseEditValueChanged(ed); EditValue = ed.EditValue; };
             ed.Enter += (s, e) => ShownEditor?.Invoke(this, new ItemClickEventArgs(this, link));
             ed.Leave += (s, e) => HiddenEditor?.Invoke(this, new ItemClickEventArgs(this, link));
             editors.Add(ed);

@@ -112,6 +112,11 @@ namespace DevExpress.XtraEditors.Repository
             updates = 0;
             OnChanged();
         }
+        /// <summary>
+        /// For a bar's in-place editor: the item's current settings, choices and handlers, but EditValueChanged, which the bar
+        /// raises on the item itself for the user's edits (a value set on the bar item by code raises none).
+        /// </summary>
+        internal void AssignInplace(RepositoryItem item) { Assign(item); EditValueChanged = null; }
         static void CopyContent(object from, object to)
         {
             if (from is AppearanceObject a && to is AppearanceObject b) b.Assign(a);
