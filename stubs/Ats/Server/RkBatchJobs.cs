@@ -41,12 +41,12 @@ namespace Ats.Server
             return report;
         }
 
-        /// <summary>Adds a report of the type (new id) on the base report's revaluation date; returns its id.</summary>
-        static string NewReport(string type, string name, string user, Row basis)
+        /// <summary>Adds a report of the type (new id) on the base report's revaluation date, with the configuration it ran with (if any); returns its id.</summary>
+        static string NewReport(string type, string name, string user, Row basis, string configId = null)
         {
             decimal id = Store.RowsOf("Varposreport", null).Select(r => N(r, "ReportId")).DefaultIfEmpty(0).Max() + 1;
             Store.InsertRow("Varposreport", new Row { { "ReportId", id.ToString(CultureInfo.InvariantCulture) }, { "ReportType", type }, { "Reportname", name },
-                { "Reporttime", Now }, { "Generatedby", user }, { "RevalDate", T(basis, "RevalDate") }, { "Location", T(basis, "Location") } });
+                { "Reporttime", Now }, { "Generatedby", user }, { "RevalDate", T(basis, "RevalDate") }, { "Location", T(basis, "Location") }, { "MultiposconfigId", configId } });
             return id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -160,7 +160,7 @@ namespace Ats.Server
                 var pr = returns.ContainsKey(T(d, "Underlying")) ? returns[T(d, "Underlying")] : null;
                 return pr == null ? 0 : N(d, "Deltaportccy") * pr[pr.Count - n + k].Return;
             })).ToList();
-            string id = NewReport("V", "VaR", parameter ?? "", basis);
+            string id = NewReport("V", "VaR", parameter ?? "", basis, T(config, "Id"));
             var total = simulate(deals, size);
             for (int k = 0; k < size; k++)
                 Store.InsertRow("VarposSource", new Row { { "VarposreportId", id }, { "Location", location }, { "Portfolio", location }, { "ObsSequenceid", k + 1 }, { "ObsDate", dates[k] }, { "Plportccy", Math.Round(total[k], 2) } });

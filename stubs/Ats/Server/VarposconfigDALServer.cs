@@ -1,4 +1,4 @@
-// Stand-in for the Ats VaR configuration server: the configurations, and the cash-flow statistics and details behind VaR (by the request's fields)
+// Stand-in for the Ats VaR configuration server: the configurations (a new one numbered), and the cash-flow statistics and details behind VaR (by the request's fields)
 using System.Collections.Generic;
 using Ats.DAL.Interface.RiskManager;
 using Ats.Foundation.Message;
@@ -9,6 +9,12 @@ namespace Ats.Server
 {
     public partial class VarposconfigDALServer : DALServer<Varposconfig>, IVarposconfigDALServer
     {
+        /// <summary>A new configuration gets the next Id (the VaR reports name theirs by it).</summary>
+        public override AtsMsg<Varposconfig> Insert(Varposconfig po)
+        {
+            return Run(() => { BlenderKeys.Fill(TableOf(null), po, "Id"); return base.Insert(po); });
+        }
+
         public AtsMsg<List<CashflowStatisticPo>> GetcashFlowSum(cashFlowSumReq req)
         {
             return Run(() => Ok(Store.Select<CashflowStatisticPo>(Of("CashflowStatisticPo", req))));
