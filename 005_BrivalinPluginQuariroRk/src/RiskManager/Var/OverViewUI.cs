@@ -411,7 +411,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
             var g = sender as DevExpress.XtraEditors.ComboBoxEdit;
             // Same three-character reversal as in changeDisDs, for example "1 Years" becomes "1
             // Y", then "1Y".
-            sample = g.EditValue.ToString().Substring(0, 3).Replace(" ", "");
+            sample = g.EditValue.ToString().PadRight(3).Substring(0, 3).Replace(" ", "");
             setUIStatus(false);
             ThreadPool.QueueUserWorkItem(o =>
                 {
@@ -642,9 +642,9 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
             if (comsample.EditValue == null || comConfidence.EditValue == null) return;
 
             // Turns the sample display text back into its code by taking the first three
-            // characters and dropping spaces. For example, "6 Month" becomes "6 M", then "6M". The
-            // display text must be at least three characters long, or Substring throws.
-            sample = comsample.EditValue.ToString().Substring(0, 3).Replace(" ", "");
+            // characters and dropping spaces. For example, "6 Month" becomes "6 M", then "6M". A
+            // shorter text, such as "5D" or "20", is padded first.
+            sample = comsample.EditValue.ToString().PadRight(3).Substring(0, 3).Replace(" ", "");
             // Strips both "%" and ".00" so the value matches the keys built in GetGroup. For
             // example, "99.00%" becomes "99".
             Confidence = comConfidence.EditValue.ToString().Replace("%", "").Replace(".00", "");

@@ -314,6 +314,9 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
                 // set, so the tabs get ReportChanged for it.
                 isinit = true;
                 barReport.EditValue = ComReport.Items[0] as string;
+                // The same report as before raises nothing, so the flag is cleared here too, or the
+                // user's next pick would raise ReportChanged a second time.
+                isinit = false;
                 Varposconfig = GetVarposconfig(ReportMap.GetAllT1()[0]);
                 
             }
