@@ -219,6 +219,7 @@ namespace Brivalin.Tests.Rk005
             }
             var current = Store.Instance.RowsOf("Varposconfig", new Condition().AndCondition("Iscurrent", "Y")).Single();
             Assert.Equal("99|97|95|90", PingoFeed.Text(current, "VarConfidencelevel"));
+            Assert.Equal("2", PingoFeed.Text(current, "Id"));
             Assert.Equal(2, Store.Instance.RowsOf("Varposconfig", null).Count);
         }
 
@@ -228,12 +229,25 @@ namespace Brivalin.Tests.Rk005
             var ui = TestHost.Get<VarGUI>("VarGUI");
             using (TestHost.Show(ui))
             {
-                Run(() => Click(ui, "barButtonItem1"), () => Reports("V") == 2, ui);
+                Run(() => Click(ui, "barButtonItem1"), () => Reports("V") == 2);
                 Assert.Equal(2, Reports("V"));
                 Assert.True(Store.Instance.RowsOf("VarposOverviewView", null).Count > 3);
                 // the overview's totals of the new report for the configured window (250) and level, as its combos ask
                 string id = Store.Instance.RowsOf("Varposreport", new Condition().AndCondition("ReportType", "V")).Max(r => PingoFeed.Number(r, "ReportId")).ToString();
-                Assert.NotNull(ui.IVarBLLService.getVarSum(id, "250", "99").Single().Var2);
+                string var = ui.IVarBLLService.getVarSum(id, "250", "99").Single().Var2;
+                Assert.NotNull(var);
+                Assert.Equal("1", PingoFeed.Text(Store.Instance.RowsOf("Varposreport", new Condition().AndCondition("ReportId", id)).Single(), "MultiposconfigId"));
+                // the screen reloads when the user says yes once its poll sees the batch end; the new run is picked on the bar
+                var dock = (Control)typeof(VarGUI).GetField("barDockControl1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ui);
+                var picker = dock.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripControlHost>()).Select(h => h.Control).OfType<ComboBoxEdit>().Single();
+                TestHost.Answering(DialogResult.Yes, () => Ui.Until(() => ui.ReportMap.ContainsT1(id)));
+                Ui.Until(() => { picker.ShowPopup(); picker.ClosePopup(); return picker.Properties.Items.Contains(ui.ReportMap.GetT2(id)); });
+                picker.SelectedIndex = picker.Properties.Items.IndexOf(ui.ReportMap.GetT2(id));
+                var overview = (OverViewUI)ui.PropertiesUI.Single(c => c is OverViewUI);
+                var tree = (DevExpress.XtraTreeList.TreeList)typeof(OverViewUI).GetField("m_treeList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(overview);
+                Func<string> totals = () => (tree.DataSource as System.Collections.Generic.List<NewVarpos>)?.First().Var;
+                Ui.Until(() => overview.Value == id && totals() == var);
+                Assert.Equal(var, totals());
             }
         }
     }
