@@ -29,6 +29,10 @@ namespace DevExpress.XtraEditors
     public partial class XtraUserControl : UserControl
     {
         public XtraUserControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+        // Mono raises Load while the handle is made, before InvokeRequired answers true on other threads; Load waits for the handle
+        bool creating, loadPending;
+        protected override void CreateHandle() { creating = true; try { base.CreateHandle(); } finally { creating = false; } if (loadPending) { loadPending = false; base.OnLoad(EventArgs.Empty); } }
+        protected override void OnLoad(EventArgs e) { if (creating) loadPending = true; else base.OnLoad(e); }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
