@@ -671,12 +671,12 @@ namespace Brivalin.Plugin.Quariro.Rk.NdfFixing
             str = this.dateEdit_DealDateStart.DateTime.ToString("yyyyMMdd").Replace("/", "").Replace("-","");
             if (!string.IsNullOrEmpty(str))
             {
-                dic.Add("FIXDATESTART", str);
+                dic.Add("DEALDATESTART", str);
             }
             str = this.dateEdit_DealDateEnd.DateTime.ToString("yyyyMMdd").Replace("/", "").Replace("-", "");
             if (!string.IsNullOrEmpty(str))
             {
-                dic.Add("FIXDATEEND", str);
+                dic.Add("DEALDATEEND", str);
             }
             str = textEdit_DealIdStart.Text;
             if (!string.IsNullOrEmpty(str))
