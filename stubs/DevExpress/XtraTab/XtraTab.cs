@@ -99,7 +99,7 @@ namespace DevExpress.XtraTab
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
         public event EventHandler CloseButtonClick;
-        public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set { if (value != null && value.PageVisible && base.TabPages.Contains(value)) SelectedTab = value; } }
+        public XtraTabPage SelectedTabPage { get => current; set { if (value != null && value.PageVisible && base.TabPages.Contains(value)) SelectedTab = value; } }
         public int SelectedTabPageIndex { get => SelectedTabPage == null ? -1 : TabPages.IndexOf(SelectedTabPage); set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; } }
         internal void SyncPages()
         {
@@ -142,7 +142,7 @@ namespace DevExpress.XtraTab
         {
             if (syncingPages) return;
             base.OnSelectedIndexChanged(e);
-            var now = SelectedTabPage;
+            var now = SelectedTab as XtraTabPage;
             if (now == current) return;
             var prev = current; current = now;
             SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, now));
