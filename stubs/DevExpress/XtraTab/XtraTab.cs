@@ -99,7 +99,7 @@ namespace DevExpress.XtraTab
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
         public event EventHandler CloseButtonClick;
-        public XtraTabPage SelectedTabPage { get => current; set { if (value != null && value.PageVisible && base.TabPages.Contains(value)) SelectedTab = value; } }
+        public XtraTabPage SelectedTabPage { get => current; set { if (value != null && value.PageVisible && base.TabPages.Contains(value)) SelectedTab = value; if (SelectedTab != current) OnSelectedIndexChanged(EventArgs.Empty); } }
         public int SelectedTabPageIndex { get => SelectedTabPage == null ? -1 : TabPages.IndexOf(SelectedTabPage); set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; } }
         internal void SyncPages()
         {
