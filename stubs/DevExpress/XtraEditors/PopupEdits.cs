@@ -50,8 +50,9 @@ namespace DevExpress.XtraEditors
             popupContent = content;
             dropDown?.Dispose();
             dropDown = new ToolStripDropDown { AutoSize = true, Padding = Padding.Empty };
-            var host = new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty };
+            var host = new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty, ControlAlign = ContentAlignment.TopLeft };
             dropDown.Items.Add(host);
+            content.SizeChanged += (s, e) => host.Size = content.Size; // a control that sizes to its font (the calendar) grows when it takes the drop-down's font on showing
             dropDown.Closed += (s, e) => { Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal)); Properties.RaiseClosed(this); };
             dropDown.Show(this, new Point(0, Height));
             Popup?.Invoke(this, EventArgs.Empty);
