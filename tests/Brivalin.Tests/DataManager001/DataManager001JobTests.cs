@@ -130,6 +130,11 @@ namespace Brivalin.Tests.DataManager001
                     Assert.Equal("0000123", Ui.Find<TextEdit>(edit, "txAccount2").Text);
                     Assert.Equal(new[] { 0, 2 }, Ui.Find<CheckedListBoxControl>(edit, "rgTerminal").CheckedIndices);
                     Ui.Find<TextEdit>(edit, "txEmail").Text = "wang.wu@example.com";
+                    RadioButton frozen = Ui.All<RadioButton>(Ui.Find<CheckEdit>(edit, "ckClientF")).Single();
+                    System.Drawing.Rectangle seen = frozen.RectangleToScreen(frozen.ClientRectangle);
+                    for (Control c = frozen.Parent; c != null; c = c.Parent) seen.Intersect(c.RectangleToScreen(c.ClientRectangle));
+                    Assert.Equal(frozen.Size, seen.Size); // 冻结 shows whole on the dialog
+                    frozen.PerformClick();
                     Ui.Click(edit, "btOK");
                     Ui.Quiet(() => Ui.Shown >= 1);
                     Ui.Until(() => Ui.Find<SimpleButton>(edit, "btOK").Enabled);
@@ -137,7 +142,8 @@ namespace Brivalin.Tests.DataManager001
                     return true;
                 }, 1);
                 Assert.Equal(new[] { "修改客户成功！" }, boxes);
-                Assert.Equal("wang.wu@example.com", Rows<YmClient>("YmClient", "Account", "M00100000000123").Single().Email);
+                YmClient edited = Rows<YmClient>("YmClient", "Account", "M00100000000123").Single();
+                Assert.Equal(new[] { "wang.wu@example.com", "F" }, new[] { edited.Email, edited.ClientStatus });
             }
         }
 

@@ -100,6 +100,10 @@ namespace Brivalin.Tests.Rk005
             {
                 Ui.Until(() => ((DevExpress.XtraGrid.Views.Base.ColumnView)Ui.Find<DevExpress.XtraGrid.GridControl>(ui, "gridControlSpotQuotes").MainView).RowCount == 1);
                 Ui.Find<DateEdit>(ui, "dateEdit_FixDate").DateTime = new DateTime(2024, 1, 2);
+                Ui.Find<DateEdit>(ui, "dateEdit_DealDateStart").DateTime = new DateTime(2023, 10, 5);
+                var deals = (DevExpress.XtraGrid.Views.Base.ColumnView)Ui.Find<DevExpress.XtraGrid.GridControl>(ui, "gridControl2").MainView;
+                Run(() => Ui.Find<SimpleButton>(ui, "Btn_Search").PerformClick(), () => deals.RowCount == 1);
+                Assert.Equal("7002", deals.GetRowCellValue(0, "DealId")); // 7001 and 7003 were dealt before the range
                 Ui.Find<DateEdit>(ui, "dateEdit_DealDateStart").DateTime = new DateTime(2023, 9, 1);
                 Run(() => Ui.Find<SimpleButton>(ui, "btn_Excute").PerformClick(), () => Ui.Find<LabelControl>(ui, "lb_LastExeTime").Text.StartsWith(DateTime.Now.ToString("yyyy-MM-dd")));
             }
