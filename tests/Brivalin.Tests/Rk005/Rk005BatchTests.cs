@@ -78,6 +78,7 @@ namespace Brivalin.Tests.Rk005
             using (TestHost.Show(ui))
             {
                 Ui.Find<DateEdit>(ui, "dateEdit_FixDate").DateTime = new DateTime(2024, 1, 2);
+                Ui.Find<DevExpress.XtraTab.XtraTabControl>(ui, "xtraTabControl1").SelectedTabPage = Ui.Find<DevExpress.XtraTab.XtraTabPage>(ui, "xtraTabPage2");
                 Ui.Find<DateEdit>(ui, "dateEdit_DealDateStart").DateTime = new DateTime(2023, 10, 1);
                 Run(() => Ui.Find<SimpleButton>(ui, "Btn_Search").PerformClick(), () => ((DevExpress.XtraGrid.Views.Base.ColumnView)Ui.Find<DevExpress.XtraGrid.GridControl>(ui, "gridControl2").MainView).RowCount == 2);
                 Ui.Find<TextEdit>(ui, "textEdit_DealIdStart").Text = Ui.Find<TextEdit>(ui, "textEdit_DealIdEnd").Text = "7001";
@@ -100,12 +101,13 @@ namespace Brivalin.Tests.Rk005
             {
                 Ui.Until(() => ((DevExpress.XtraGrid.Views.Base.ColumnView)Ui.Find<DevExpress.XtraGrid.GridControl>(ui, "gridControlSpotQuotes").MainView).RowCount == 1);
                 Ui.Find<DateEdit>(ui, "dateEdit_FixDate").DateTime = new DateTime(2024, 1, 2);
+                Ui.Find<DateEdit>(ui, "dateEdit_DealDateStart").DateTime = new DateTime(2023, 9, 1);
+                Run(() => Ui.Find<SimpleButton>(ui, "btn_Excute").PerformClick(), () => Ui.Find<LabelControl>(ui, "lb_LastExeTime").Text.StartsWith(DateTime.Now.ToString("yyyy-MM-dd")));
+                Ui.Find<DevExpress.XtraTab.XtraTabControl>(ui, "xtraTabControl1").SelectedTabPage = Ui.Find<DevExpress.XtraTab.XtraTabPage>(ui, "xtraTabPage2");
                 Ui.Find<DateEdit>(ui, "dateEdit_DealDateStart").DateTime = new DateTime(2023, 10, 5);
                 var deals = (DevExpress.XtraGrid.Views.Base.ColumnView)Ui.Find<DevExpress.XtraGrid.GridControl>(ui, "gridControl2").MainView;
                 Run(() => Ui.Find<SimpleButton>(ui, "Btn_Search").PerformClick(), () => deals.RowCount == 1);
                 Assert.Equal("7002", deals.GetRowCellValue(0, "DealId")); // 7001 and 7003 were dealt before the range
-                Ui.Find<DateEdit>(ui, "dateEdit_DealDateStart").DateTime = new DateTime(2023, 9, 1);
-                Run(() => Ui.Find<SimpleButton>(ui, "btn_Excute").PerformClick(), () => Ui.Find<LabelControl>(ui, "lb_LastExeTime").Text.StartsWith(DateTime.Now.ToString("yyyy-MM-dd")));
             }
             var ndf = Store.Instance.RowsOf("CashFlowEvent", new Condition().AndCondition("DEAL_ID", "7003")).Single();
             Assert.Equal(1298.5m, PingoFeed.Number(ndf, "FIXED_RATE"));
