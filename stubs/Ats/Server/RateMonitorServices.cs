@@ -45,7 +45,7 @@ namespace Ats.Server
             ServersHelper.Register("BaseCommonService", "P46010104", a => ATSFeedMessage.FromObjects(Store.Instance.Select<RateArithmetic>("RateArithmetic", null)
                 .Where(r => r.InstrumentShortName == Arg(a, "INSTRUMENT_SHORTNAME"))));
             ServersHelper.Register("BaseCommonService", "P46010105", UsedPairs);
-            Store.Instance.Changed += (table, what) => { if (Store.Key(table) == "extofrprice") foreach (var q in Quotes()) Publish(q); };
+            Store.Instance.Changed += (table, what) => { if (Store.Key(table) == Store.Key("ExtOfrPrice")) Publish(Quotes()); };
         }
 
         static string Arg(string[] args, string name)
@@ -88,6 +88,7 @@ namespace Ats.Server
             lock (Store.Instance.SyncRoot)
             {
                 all = Quotes();
+                var prices = Store.Instance.Select<ExtOfrPrice>("ExtOfrPrice", null);
                 hit = all.Where(q => q.Instrument == Arg(args, "INSTRUMENT") && (string.IsNullOrEmpty(pair) || q.Pair == pair)
                     && (string.IsNullOrEmpty(tenor) || q.Tenor == tenor) && (string.IsNullOrEmpty(type) || q.SymbolType == type)).ToList();
                 foreach (var q in hit)
@@ -102,7 +103,7 @@ namespace Ats.Server
                         case "5": case "7": q.Status = "V"; break;
                         case "8": case "9": q.BidSpread = q.AskSpread = 0; break;
                         case "10":
-                            int dps; decimal unit; var feed = Feed(q, out dps, out unit);
+                            int dps; decimal unit; var feed = Feed(q, prices, out dps, out unit);
                             if (Arg(args, "TYPE") == "B" && feed[0] != null) q.BidSpread = (value - feed[0].Value) / unit;
                             if (Arg(args, "TYPE") == "A" && feed[1] != null) q.AskSpread = (value - feed[1].Value) / unit;
                             break;
@@ -110,7 +111,7 @@ namespace Ats.Server
                 }
                 Store.Instance.UpdateBatch("RateMonitorQuote", all.Where(q => q.Status == "V" || q.BidSpread != 0 || q.AskSpread != 0).ToList(), null);
             }
-            foreach (var q in hit) Publish(q);
+            Publish(hit);
             return ATSFeedMessage.FromObjects(hit);
         }
 
@@ -135,11 +136,11 @@ namespace Ats.Server
         }
 
         /// <summary>The feed's bid and ask of a quote (ExtOfrPrice: spot price, or the tenor's forward/swap points; nulls when none), its decimals and the size of a spread point.</summary>
-        static decimal?[] Feed(RateMonitorQuote q, out int dps, out decimal unit)
+        static decimal?[] Feed(RateMonitorQuote q, List<ExtOfrPrice> prices, out int dps, out decimal unit)
         {
             bool spot = q.SymbolType == "SPOT";
             string code = spot ? "01" : q.SymbolType == "FWD" ? "02" : "03";
-            var r = Store.Instance.Select<ExtOfrPrice>("ExtOfrPrice", null).FirstOrDefault(x => x.Ccypair_Engshtnm == q.Pair && x.Exrt_Txn_Tpcd == code
+            var r = prices.FirstOrDefault(x => x.Ccypair_Engshtnm == q.Pair && x.Exrt_Txn_Tpcd == code
                 && (spot ? string.IsNullOrEmpty(x.Trm_Cd) && string.IsNullOrEmpty(x.Exdat) : x.Trm_Cd == q.Tenor));
             dps = r == null ? 4 : (int)(r.Dpnbt ?? 4);
             unit = spot ? 1m / (decimal)System.Math.Pow(10, dps) : 1m;
@@ -148,21 +149,25 @@ namespace Ats.Server
         }
 
         /// <summary>
-        /// The quote on CALPUB.&lt;ric&gt;: the feed's bid and ask as fields 23/26, with the stored spreads added as 22/25,
+        /// Each quote on CALPUB.&lt;ric&gt;: the feed's bid and ask as fields 23/26, with the stored spreads added as 22/25,
         /// the spreads 3303/3296, decimals 2099, status 0.
         /// </summary>
-        static void Publish(RateMonitorQuote q)
+        static void Publish(List<RateMonitorQuote> quotes)
         {
-            int dps; decimal unit;
-            var feed = Feed(q, out dps, out unit);
-            var body = new com.adaptiveMQ2.message.MessageRecord();
-            body.setString(0, q.Status);
-            body.set(3303, q.BidSpread);
-            body.set(3296, q.AskSpread);
-            body.setInt(2099, dps);
-            if (feed[0] != null) { body.set(23, feed[0].Value); body.set(22, feed[0].Value + q.BidSpread * unit); }
-            if (feed[1] != null) { body.set(26, feed[1].Value); body.set(25, feed[1].Value + q.AskSpread * unit); }
-            com.adaptiveMQ2.LocalBus.Publish(new com.adaptiveMQ2.message.Message("CALPUB." + q.Ric, body));
+            var prices = Store.Instance.Select<ExtOfrPrice>("ExtOfrPrice", null);
+            foreach (var q in quotes)
+            {
+                int dps; decimal unit;
+                var feed = Feed(q, prices, out dps, out unit);
+                var body = new com.adaptiveMQ2.message.MessageRecord();
+                body.setString(0, q.Status);
+                body.set(3303, q.BidSpread);
+                body.set(3296, q.AskSpread);
+                body.setInt(2099, dps);
+                if (feed[0] != null) { body.set(23, feed[0].Value); body.set(22, feed[0].Value + q.BidSpread * unit); }
+                if (feed[1] != null) { body.set(26, feed[1].Value); body.set(25, feed[1].Value + q.AskSpread * unit); }
+                com.adaptiveMQ2.LocalBus.Publish(new com.adaptiveMQ2.message.Message("CALPUB." + q.Ric, body));
+            }
         }
     }
 }

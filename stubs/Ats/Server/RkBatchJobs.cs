@@ -151,9 +151,8 @@ namespace Ats.Server
                 return h.Skip(1).Select((r, i) => new { Date = T(r, "RateDate"), Return = N(h[i], "Rate") == 0 ? 0 : N(r, "Rate") / N(h[i], "Rate") - 1 }).ToList();
             });
             int days = returns.Count == 0 ? 0 : returns.Values.Min(l => l.Count);
-            int size = days;
-            if (size < 2) throw new InvalidOperationException("Too few rate history days for a VaR");
-            var dates = returns.Values.First().Skip(returns.Values.First().Count - size).Select(x => x.Date).ToList();
+            if (days < 2) throw new InvalidOperationException("Too few rate history days for a VaR");
+            var dates = returns.Values.First().Skip(returns.Values.First().Count - days).Select(x => x.Date).ToList();
             // the P&L of a set of deals on each of the last n days
             Func<IEnumerable<Row>, int, List<decimal>> simulate = (set, n) => Enumerable.Range(0, n).Select(k => set.Sum(d =>
             {
@@ -161,8 +160,8 @@ namespace Ats.Server
                 return pr == null ? 0 : N(d, "Deltaportccy") * pr[pr.Count - n + k].Return;
             })).ToList();
             string id = NewReport("V", "VaR", parameter ?? "", basis, T(config, "Id"));
-            var total = simulate(deals, size);
-            for (int k = 0; k < size; k++)
+            var total = simulate(deals, days);
+            for (int k = 0; k < days; k++)
                 Store.InsertRow("VarposSource", new Row { { "VarposreportId", id }, { "Location", location }, { "Portfolio", location }, { "ObsSequenceid", k + 1 }, { "ObsDate", dates[k] }, { "Plportccy", Math.Round(total[k], 2) } });
             var levels = T(config, "VarConfidencelevel").Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
             var books = new[] { location }.Concat(Store.RowsOf("Branches", null).Select(b => T(b, "Shortname"))).Concat(Store.RowsOf("Portfolios", null).Select(b => T(b, "Shortname"))).Distinct();
