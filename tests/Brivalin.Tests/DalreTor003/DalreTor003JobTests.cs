@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Ats.DAL.Interface.DalreTor.RatePanel;
 using Ats.Model.DalreTor;
@@ -16,6 +13,7 @@ using Brivalin.DalreTor.Plugin.Trading.StoplossLimit;
 using Brivalin.DalreTor.Plugin.Trading.StoplossLimit.Handler;
 using DevExpress.XtraEditors;
 using Xunit;
+using static Brivalin.Tests.DalreTor003.Ui;
 
 namespace Brivalin.Tests.DalreTor003
 {
@@ -48,11 +46,6 @@ namespace Brivalin.Tests.DalreTor003
                 Assert.Equal(2, view.RowCount);
                 Assert.All(Enumerable.Range(0, 2), h => Assert.Equal("USD/JPY", ((DalreTorFXDeal)view.GetRow(h)).Symbol));
             }
-        }
-
-        private static IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control c)
-        {
-            return c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(k => new[] { k }.Concat(All(k)));
         }
 
         [Fact]
@@ -143,18 +136,6 @@ namespace Brivalin.Tests.DalreTor003
                 Assert.Equal(new[] { "EUR/USD", "FWD", "1M", "STANDARD" }, new[] { saved.Symbol, saved.DealType, saved.Tenors, saved.OfrGrpgId });
                 Assert.Contains("测试报价集", Field<DevExpress.XtraEditors.Repository.RepositoryItemComboBox>(panel, "rirgRateSet").Items.Cast<object>());
             }
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        private static void Until(Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 20000) { Application.DoEvents(); Thread.Sleep(20); }
-            Assert.True(done(), "timed out");
         }
     }
 }

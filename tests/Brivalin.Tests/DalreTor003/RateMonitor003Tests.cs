@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Ats.DAL.Interface.Pricing;
 using Ats.Foundation.Condition;
@@ -11,6 +10,7 @@ using Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor;
 using Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.ControlParts;
 using Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.UserControls;
 using Xunit;
+using static Brivalin.Tests.DalreTor003.Ui;
 
 namespace Brivalin.Tests.DalreTor003
 {
@@ -23,7 +23,8 @@ namespace Brivalin.Tests.DalreTor003
             RateMonitorUI screen = TestHost.Get<RateMonitorUI>("RateMonitorUI");
             using (TestHost.Show(screen))
             {
-                // the server quotes EUR/USD anew: its table shows the new rates
+                // the server quotes EUR/USD anew: its table shows the new rates (quoted again while waiting: the monitor's bus
+                // reader subscribes once the screen has loaded and can leave the last quote of a burst queued, MQMessageHelper.initDealMq)
                 var c = new Condition { TableName = "ExtOfrPrice" };
                 c.AndCondition("Ccypair_Engshtnm", "EUR/USD", ConditionOperator.Equal);
                 c.AndCondition("Exrt_Txn_Tpcd", "01", ConditionOperator.Equal);
@@ -33,19 +34,19 @@ namespace Brivalin.Tests.DalreTor003
                 // 全部启动, then the table's up arrow: the server stores one point more on bid and ask and sends it back
                 All(screen).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "全部启动").PerformClick();
                 RateMonitorTuning tuning = All(Table(screen, "EUR.USD")).OfType<RateMonitorTuning>().Single();
-                Invoke(typeof(RateMonitorTuning).GetField("labelControl6", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tuning), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Invoke(Field<object>(tuning, "labelControl6"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 Until(() => Cell(screen, "EUR.USD").SpotRatePTL == "1" && Cell(screen, "EUR.USD").SpotRatePTR == "1", "the stored spreads", quote);
 
                 // Setting: GBP/USD into the shown pairs and 更新; the monitor then shows its table
-                object tabs = Field(screen, "xtbRateMonitor");
-                tabs.GetType().GetProperty("SelectedTabPage").SetValue(tabs, Field(screen, "xtpSetting"));
+                object tabs = Field<object>(screen, "xtbRateMonitor");
+                tabs.GetType().GetProperty("SelectedTabPage").SetValue(tabs, Field<object>(screen, "xtpSetting"));
                 Invoke(tabs, "OnClick", EventArgs.Empty);
                 var setting = All(screen).OfType<Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.RateSetup.RateMonitorSettingGUI>().Single();
-                var all = (ListBox)Field(setting, "lbAll");
+                var all = Field<ListBox>(setting, "lbAll");
                 Until(() => all.Items.Count == 1, "GBP/USD among the pairs not shown");
                 all.SelectedIndex = 0;
-                ((DevExpress.XtraEditors.SimpleButton)Field(setting, "btnLeft")).PerformClick();
-                List<string> boxes = TestHost.Answering(DialogResult.OK, () => ((DevExpress.XtraBars.BarItem)Field(setting, "btnUpdate")).PerformClick());
+                Field<DevExpress.XtraEditors.SimpleButton>(setting, "btnLeft").PerformClick();
+                List<string> boxes = TestHost.Answering(DialogResult.OK, () => Field<DevExpress.XtraBars.BarItem>(setting, "btnUpdate").PerformClick());
                 Assert.Contains(boxes, b => b.Contains("更新成功"));
                 Until(() => Table(screen, "GBP.USD") != null, "the GBP/USD table");
             }
@@ -62,35 +63,10 @@ namespace Brivalin.Tests.DalreTor003
             return table == null ? null : All(table).OfType<RateMonitorCell>().Single();
         }
 
-        static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         static void Invoke(object o, string method, EventArgs e)
         {
             typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { e });
             Application.DoEvents();
-        }
-
-        /// <summary>
-        /// Waits up to 20 s; quote (when given) runs every half second meanwhile: the monitor's bus reader subscribes once the
-        /// screen has loaded and can leave the last quote of a burst queued until the next one comes (MQMessageHelper.initDealMq).
-        /// </summary>
-        static void Until(Func<bool> done, string what, Action quote = null)
-        {
-            for (int i = 1; !done() && i <= 1000; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-                if (quote != null && i % 25 == 0) quote();
-            }
-            Assert.True(done(), "timed out waiting: " + what);
-        }
-
-        static IEnumerable<Control> All(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
         }
     }
 }
