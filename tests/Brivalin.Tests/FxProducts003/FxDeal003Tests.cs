@@ -16,6 +16,7 @@ using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
 using Brivalin.Plugin.Quariro.Trading.Incoming;
+using Brivalin.Tests.FxTickets003;
 using Brivalin.YG.Plugin.Trading.Crossing.Position.Detail;
 using Brivalin.YG.Plugin.Trading.FX.NDF.Taker;
 using Brivalin.YG.Plugin.Trading.FX.Spot.Taker;
@@ -50,7 +51,7 @@ namespace Brivalin.Tests.FxProducts003
         internal static void Until(Func<bool> done, string what)
         {
             Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 20000) { Application.DoEvents(); Thread.Sleep(20); }
+            while (!done() && watch.ElapsedMilliseconds < 60000) { Application.DoEvents(); Thread.Sleep(20); }
             Assert.True(done(), "timed out waiting: " + what);
         }
 

@@ -5,6 +5,7 @@ using Brivalin.Common.Core;
 using Brivalin.DalreTor.Plugin.Trading.DealLog.LimitOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order;
 using Brivalin.DalreTor.Plugin.Trading.Order.LimitOrder;
+using Brivalin.Tests.FxTickets003;
 using Xunit;
 
 namespace Brivalin.Tests.FxProducts003

@@ -4,10 +4,11 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Brivalin.Common.Core;
+using Brivalin.Tests.FxProducts003;
 using Brivalin.YG.Plugin.Trading.FX.Input;
 using Xunit;
 
-namespace Brivalin.Tests.FxProducts003
+namespace Brivalin.Tests.FxTickets003
 {
     /// <summary>003 deal input (手工录入): the dealer books a deal for a client account.</summary>
     public class DealInput003Tests : IDisposable

@@ -10,10 +10,11 @@ using Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Taker;
 using Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Model;
 using Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker;
 using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
+using Brivalin.Tests.FxProducts003;
 using DevExpress.XtraEditors;
 using Xunit;
 
-namespace Brivalin.Tests.FxProducts003
+namespace Brivalin.Tests.FxTickets003
 {
     /// <summary>003 FX tickets: the forward and optional-forward tickets price a new RFQ from the stored rates and the calendar.</summary>
     public class FxTicket003Tests : IDisposable

@@ -10,10 +10,12 @@ using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
 using Brivalin.Plugin.Quariro.Trading.Incoming;
+using Brivalin.Tests.FxProducts003;
+using Brivalin.Tests.FxTickets003;
 using Brivalin.YG.Plugin.Trading.Crossing.Position.Detail;
 using Xunit;
 
-namespace Brivalin.Tests.FxProducts003
+namespace Brivalin.Tests.FxEvents003
 {
     /// <summary>003 deal events on a held forward or swap, opened from the position screen's menu, dealt through their makers.</summary>
     public class DealEvent003Tests : IDisposable

@@ -10,10 +10,12 @@ using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
 using Brivalin.Plugin.Quariro.Trading.Incoming;
+using Brivalin.Tests.FxProducts003;
+using Brivalin.Tests.FxTickets003;
 using Brivalin.YG.Plugin.Trading.Crossing.Position.Detail;
 using Xunit;
 
-namespace Brivalin.Tests.FxProducts003
+namespace Brivalin.Tests.FxHedges003
 {
     /// <summary>
     /// 003 forced hedges as the shell wires them: a held deal's 平仓 from the position screen asks its hedge, the dealer picks
