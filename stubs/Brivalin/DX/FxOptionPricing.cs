@@ -144,13 +144,27 @@ namespace Brivalin.DX.Common.Option
             return d == BarrierDirection.Up || d == BarrierDirection.UP_IN || d == BarrierDirection.Up_Out || H > S;
         }
 
-        /// <summary>Value at or after expiry.</summary>
+        /// <summary>
+        /// Value at or after expiry, with the barrier terms applied to that spot as before expiry: a spot on or past a barrier has touched it.
+        /// A touch pays 1 touched, a no-touch untouched; knocked out or not knocked in the option is its rebate, else the plain payoff.
+        /// </summary>
         static double Intrinsic(FxArguments a, double S, double K)
         {
             bool itm = IsCall(a.Type) ? S > K : S < K;
-            if (a.OptionType == OptionType.OneTouch || a.OptionType == OptionType.NoTouch || a.OptionType == OptionType.DoubleNoTouch || a.OptionType == OptionType.DTOUCH) return 0;
-            if (a.OptionType == OptionType.Digital) return itm ? 1 : 0;
-            return Math.Max(0, IsCall(a.Type) ? S - K : K - S);
+            double plain = Math.Max(0, IsCall(a.Type) ? S - K : K - S), H = a.H, L = a.L;
+            var ot = a.OptionType;
+            bool touched = Up(a.HDirection, H, S) ? S >= H : S <= H, outside = S <= Math.Min(L, H) || S >= Math.Max(L, H);
+            if (ot == OptionType.OneTouch) return touched ? 1 : 0;
+            if (ot == OptionType.NoTouch) return touched ? 0 : 1;
+            if (ot == OptionType.DoubleNoTouch || ot == OptionType.DTOUCH) return outside ? 0 : 1;
+            if (ot == OptionType.KnockOut || ot == OptionType.ReverseKnockOut) return touched ? a.Rebate : plain;
+            if (ot == OptionType.KnockIn || ot == OptionType.ReverseKnockIn) return touched ? plain : a.Rebate;
+            if (ot == OptionType.DoubleKnockOut) return outside ? a.Rebate : plain;
+            if (ot == OptionType.DoubleKnockIn) return outside ? plain : a.Rebate;
+            // H knocks out, L knocks in (KIKO when L lies below): one spot is knocked in past L, else knocked out or never in
+            if (ot == OptionType.KiKo) return (L < H ? S <= L : S >= L) ? plain : a.Rebate;
+            if (ot == OptionType.Digital) return itm ? 1 : 0;
+            return plain;
         }
 
         public FxGreeks CalAll(FxArguments a)

@@ -112,12 +112,18 @@ namespace Brivalin.Tests.Option003
                 double barrier = Number(Row(noTouch.dt, BasePricingUI.colBarrier)["Leg0"]);
                 Func<DevExpress.XtraCharts.SeriesPointCollection> today = () => Find<DevExpress.XtraCharts.ChartControl>(tool).Series[0].Points;
                 Until(() => today().Any(p => Convert.ToDouble(p.Argument) > barrier) && today().All(p => Convert.ToDouble(p.Argument) <= barrier || p.Values[0] == 0));
+                // at expiry it pays its notional inside its barrier, and nothing past it
+                DevExpress.XtraCharts.SeriesPointCollection expiry = Find<DevExpress.XtraCharts.ChartControl>(tool).Series[1].Points;
+                Assert.True(expiry.All(p => p.Values[0] == (Convert.ToDouble(p.Argument) < barrier ? notional : 0)), string.Join(" ", expiry.Select(p => p.Argument + ":" + p.Values[0])));
                 // the commodity double no-touch is drawn between its barriers, and gains when its upper barrier moves away
                 CommodityDoubleTouchUI doubleNoTouch = Pick<CommodityDoubleTouchUI>(tool, "Double No Touch(Otc)", null);
                 double lower = Number(Row(doubleNoTouch.dt, BasePricingUI.colLowBarrier)["Leg0"]);
                 Until(() => today().Any(p => Convert.ToDouble(p.Argument) > lower && p.Values[0] > 0));
                 Until(() => Find<DataGridView>(doubleNoTouch.GridCongrol).Rows.Count > 0);
                 double premium = Number(Row(doubleNoTouch.dt, BasePricingUI.colPremium)["Leg0"]);
+                // it is an option on the contract's futures price: at the forward, the chart reads the premium its sheet prices (per unit)
+                double forward = Number(Row(doubleNoTouch.dt, BasePricingUI.colForward)["Leg0"]), atForward = today().First(p => Math.Abs(Convert.ToDouble(p.Argument) - forward) < 0.01).Values[0];
+                Assert.True(Math.Abs(atForward - premium) < 1e-4, atForward + " at " + forward + ", sheet " + premium);
                 Edit(doubleNoTouch, BasePricingUI.colUpBarrier, "Leg0", (Number(Row(doubleNoTouch.dt, BasePricingUI.colUpBarrier)["Leg0"]) * 1.02).ToString("0.00", CultureInfo.InvariantCulture));
                 Assert.True(Number(Row(doubleNoTouch.dt, BasePricingUI.colPremium)["Leg0"]) > premium);
             }

@@ -10,6 +10,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
     /// 收益结构: the payoff chart beside a pricing sheet. When it is given the sheet (BasePricingUI) and each time the sheet
     /// reports its legs (UIValueChanged), the structure's value (bought legs +, sold legs -, times their notional) is drawn against the spot,
     /// 15% either side of the first leg's spot: today ("Today") and at expiry ("Expiry").
+    /// A commodity leg is an option on its futures contract: its price on the chart is the futures price, at which the sheet prices it.
     /// </summary>
     public class PayOffUI : DevExpress.XtraEditors.XtraUserControl
     {
@@ -52,8 +53,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             today.Points.Clear();
             expiry.Points.Clear();
             if (po == null || po.Legs == null || po.Legs.Count == 0 || iFxOptionPricing == null) return;
-            // a touch leg has no strike: it is drawn around its barriers
-            double centre = po.Legs[0].S > 0 ? po.Legs[0].S : po.Legs[0].K > 0 ? po.Legs[0].K : (po.Legs[0].H + po.Legs[0].L) / 2;
+            // a commodity leg has no spot but its futures price; a touch leg has no strike: it is drawn around its barriers
+            double centre = po.Legs[0].S > 0 ? po.Legs[0].S : OnFutures(po.Legs[0]) ? po.Legs[0].F : po.Legs[0].K > 0 ? po.Legs[0].K : (po.Legs[0].H + po.Legs[0].L) / 2;
             if (centre <= 0) return;
             for (int i = 0; i < points; i++)
             {
@@ -71,6 +72,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 expiry.Points.Add(new SeriesPoint(Math.Round(s, 4), end));
             }
             chartControl1.RefreshData();
+        }
+
+        /// <summary>A leg the sheet prices on its futures contract (its name or the commodity deal type, and a futures price).</summary>
+        static bool OnFutures(Leg leg)
+        {
+            return leg.F > 0 && (!string.IsNullOrEmpty(leg.FuturesCodeShortname) || leg.DealType == DealType.COMMODITY);
         }
 
         static FxArguments ToArguments(Leg leg, string pair, double s, string tradeDate)
@@ -94,12 +101,15 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             a.V = leg.V;
             a.rd = leg.rd;
             a.rf = leg.rf;
-            a.F = leg.F;
+            // the chart's price of a commodity leg is its futures price
+            a.F = OnFutures(leg) ? s : leg.F;
             a.H = leg.H;
             a.L = leg.L;
             a.Rebate = leg.Rebate;
             a.RebateL = leg.RebateL;
             a.NotionalAmount = leg.NotionalAmount;
+            a.FuturesCodeShortname = leg.FuturesCodeShortname;
+            a.DealType = leg.DealType;
             return a;
         }
     }
