@@ -101,8 +101,10 @@ namespace Brivalin.Tests.DalreTor003
             {
                 DevExpress.XtraBars.BarItem setupButton = Field<DevExpress.XtraBars.BarItem>(panel, "beiSetup");
                 Until(() => setupButton.Enabled);
-                // a user: 设置, Add Rate Set and a name, checks EUR/USD-FWD and its 1M, Save, closes the dialog; the panel offers the set
+                // a user: 设置 (the seeded set shows its pairs ticked; Save), Add Rate Set and a name, checks EUR/USD-FWD and its 1M,
+                // Save, closes the dialog; the panel offers the set
                 int step = 0;
+                string[] ticked = null;
                 System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
                 user.Tick += delegate
                 {
@@ -112,9 +114,13 @@ namespace Brivalin.Tests.DalreTor003
                         All(dialog).OfType<TextEdit>().Single().Text = "测试报价集";
                         All(dialog).OfType<SimpleButton>().Single(b => b.Text == "Ok").PerformClick();
                     }
-                    else if (dialog is SetupGUI && step == 0)
+                    else if (dialog is SetupGUI && step == 0 && "默认报价集".Equals(Field<ListBoxControl>(All(dialog).OfType<RateSetupUI>().Single(), "ltbcRateset").SelectedItem))
                     {
                         step = 1;
+                        RateSetupUI setup = All(dialog).OfType<RateSetupUI>().Single();
+                        CheckedListBoxControl pairs = Field<CheckedListBoxControl>(setup, "clbcSymbolTenor");
+                        ticked = Enumerable.Range(0, pairs.ItemCount).Where(i => pairs.GetItemChecked(i)).Select(i => pairs.GetItemText(i)).ToArray();
+                        Field<DevExpress.XtraBars.BarItem>(setup, "btnSave").PerformClick();
                         dialog.BeginInvoke((Action)All(dialog).OfType<SimpleButton>().Single(b => b.Text == "Add Rate Set").PerformClick);
                     }
                     else if (dialog is SetupGUI && step == 1 && "测试报价集".Equals(Field<ListBoxControl>(All(dialog).OfType<RateSetupUI>().Single(), "ltbcRateset").SelectedItem))
@@ -132,6 +138,8 @@ namespace Brivalin.Tests.DalreTor003
                 user.Start();
                 try { setupButton.PerformClick(); }
                 finally { user.Dispose(); }
+                Assert.Equal(new[] { "EUR/USD-SPOT", "EUR/USD-FWD", "USD/JPY-SPOT" }, ticked);
+                Assert.Equal(3, server.SelectRateset().Body.Count(r => r.RatesetShortName == "默认报价集"));
                 Brivalin.Model.BlenderRateset saved = server.SelectRateset().Body.Single(r => r.RatesetShortName == "测试报价集");
                 Assert.Equal(new[] { "EUR/USD", "FWD", "1M", "STANDARD" }, new[] { saved.Symbol, saved.DealType, saved.Tenors, saved.OfrGrpgId });
                 Assert.Contains("测试报价集", Field<DevExpress.XtraEditors.Repository.RepositoryItemComboBox>(panel, "rirgRateSet").Items.Cast<object>());

@@ -23,12 +23,18 @@ namespace Brivalin.Tests.DalreTor003
             RateMonitorUI screen = TestHost.Get<RateMonitorUI>("RateMonitorUI");
             using (TestHost.Show(screen))
             {
-                // the server quotes EUR/USD anew: its table shows the new rates (quoted again while waiting: the monitor's bus
-                // reader subscribes once the screen has loaded and can leave the last quote of a burst queued, MQMessageHelper.initDealMq)
+                // it opens on the server's EUR/USD rates, before any quote is published
                 var c = new Condition { TableName = "ExtOfrPrice" };
                 c.AndCondition("Ccypair_Engshtnm", "EUR/USD", ConditionOperator.Equal);
                 c.AndCondition("Exrt_Txn_Tpcd", "01", ConditionOperator.Equal);
-                Action quote = () => Brivalin.Common.Core.SpringHelper.GetObject<IExtOfrPriceDALServer>("IExtOfrPriceDALServer").Update(new ExtOfrPrice { Spot_Buy_Prc = 1.0881m, Spot_Sell_Prc = 1.0884m }, c);
+                IExtOfrPriceDALServer prices = Brivalin.Common.Core.SpringHelper.GetObject<IExtOfrPriceDALServer>("IExtOfrPriceDALServer");
+                ExtOfrPrice server = prices.Select(c).Body.First();
+                Until(() => Cell(screen, "EUR.USD") != null && Cell(screen, "EUR.USD").SpotRateL == server.Spot_Buy_Prc.Value.ToString("F4")
+                    && Cell(screen, "EUR.USD").SpotRateR == server.Spot_Sell_Prc.Value.ToString("F4"), "the server's EUR/USD rates on opening");
+
+                // the server quotes EUR/USD anew: its table shows the new rates (quoted again while waiting: the monitor's bus
+                // reader subscribes once the screen has loaded and can leave the last quote of a burst queued, MQMessageHelper.initDealMq)
+                Action quote = () => prices.Update(new ExtOfrPrice { Spot_Buy_Prc = 1.0881m, Spot_Sell_Prc = 1.0884m }, c);
                 Until(() => Cell(screen, "EUR.USD") != null && Cell(screen, "EUR.USD").SpotRateL == "1.0881" && Cell(screen, "EUR.USD").SpotRateR == "1.0884", "the new EUR/USD rates", quote);
 
                 // 全部启动, then the table's up arrow: the server stores one point more on bid and ask and sends it back

@@ -267,11 +267,12 @@ namespace Brivalin.Tests.FxProducts003
             TakerForm fwd = Open<TakerForm>("TFwdTicket");
             Until(() => All(fwd).OfType<TFwdUI>().Any(), "the forward ticket");
             Click(FxTicket003Tests.Field(All(fwd).OfType<TFwdUI>().Single(), "btn2"));
-            // a take-up ticket window closed unsent: the next take-up reuses its panel
+            // a take-up ticket closed unsent with its Close button: the next take-up reuses its panel
             TakerForm first = Open<TakerForm>("TIrsCrsTakeUpUI");
             Until(() => All(first).OfType<TIrsCrsTakeUpUI>().Any(), "the first ticket");
             TIrsCrsTakeUpUI closed = All(first).OfType<TIrsCrsTakeUpUI>().Single();
-            TestHost.Answering(DialogResult.OK, () => ((Form)first).Close());
+            Click(FxTicket003Tests.Field(closed, "btn2"));
+            Assert.False(first.Visible);
             TakerForm ticket = Open<TakerForm>("TIrsCrsTakeUpUI");
             Until(() => All(ticket).OfType<TIrsCrsTakeUpUI>().Any(), "the ticket");
             TIrsCrsTakeUpUI taker = All(ticket).OfType<TIrsCrsTakeUpUI>().Single();
@@ -281,6 +282,13 @@ namespace Brivalin.Tests.FxProducts003
             // part of the deal: leg 2 follows leg 1
             ((Control)FxTicket003Tests.Field(taker, "teAmount1")).Text = "4000000";
             Assert.Equal(4000000m, decimal.Parse(FxTicket003Tests.Text(taker, "teAmount2")));
+            // priced to the end date it shows: the coupon stays when the user picks 6M and 1Y again
+            string coupon = FxTicket003Tests.Text(taker, "teFixedRate1");
+            DevExpress.XtraEditors.ComboBoxEdit tenor = (DevExpress.XtraEditors.ComboBoxEdit)FxTicket003Tests.Field(taker, "cbTakeUpTenor");
+            tenor.SelectedItem = "6M";
+            Assert.NotEqual(coupon, FxTicket003Tests.Text(taker, "teFixedRate1"));
+            tenor.SelectedItem = "1Y";
+            Assert.Equal(coupon, FxTicket003Tests.Text(taker, "teFixedRate1"));
             // a take-up on the deal's own end date is refused
             DevExpress.XtraEditors.DateEdit date = (DevExpress.XtraEditors.DateEdit)FxTicket003Tests.Field(taker, "deTakeUpDate");
             object takeUp = date.EditValue;

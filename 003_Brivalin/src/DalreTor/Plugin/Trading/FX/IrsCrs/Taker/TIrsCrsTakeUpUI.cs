@@ -131,7 +131,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Taker
                 // leg's currency.
                 cbTakeUpTenor.Text = "1Y";
                 deTakeUpDate.Text = calValueDate(cbTakeUpTenor.Text, order.NoSides[0].Pair1);
-
+                // A reused panel raises no change event for the same texts: the order takes the
+                // end tenor and date shown, and the buttons offer Submit and Close.
+                order.NoSides[0].EndTenor = cbTakeUpTenor.Text.Trim();
+                order.NoSides[0].EndDate = deTakeUpDate.Text.Trim();
+                initBtn();
             }
 
         }

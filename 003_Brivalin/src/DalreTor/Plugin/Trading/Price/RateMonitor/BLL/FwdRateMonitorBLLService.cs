@@ -251,10 +251,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                     {
                         OfrRate rate = price.GetNewPrice(new PriceParas { Type = "02", Symbol = pair, Tenor = tenor.ShortName });
                         if (rate == null || rate.NOMDEntries == null) continue;
+                        decimal bid = rate.NOMDEntries.Where(e => e.BySlDrc_Cd == "B").Select(e => e.Ofr_Prc ?? 0m).FirstOrDefault();
+                        decimal ask = rate.NOMDEntries.Where(e => e.BySlDrc_Cd == "S").Select(e => e.Ofr_Prc ?? 0m).FirstOrDefault();
+                        // the feed's points as the published quote carries them (Bid2/Ask2, the table's Feed Bid/Ask) and, no
+                        // spread added yet, as the quoted points (Bid/Ask)
                         lt.Add(new ForwardSpread { PriceCategroyName = pricecategroyName, PairName = pair, Tenor = tenor.ShortName, NoDay = tenor.Nodays, SymbolType = SpreadType.FWD,
                             Dps_1 = (int)(rate.Dpnbt ?? 4),
-                            Bid = rate.NOMDEntries.Where(e => e.BySlDrc_Cd == "B").Select(e => e.Ofr_Prc ?? 0m).FirstOrDefault(),
-                            Ask = rate.NOMDEntries.Where(e => e.BySlDrc_Cd == "S").Select(e => e.Ofr_Prc ?? 0m).FirstOrDefault() });
+                            Bid = bid, Ask = ask, Bid2 = bid, Ask2 = ask });
                     }
                 }
             }

@@ -270,9 +270,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.BLL
                 {
                     OfrRate rate = price.GetNewPrice(new PriceParas { Type = "01", Symbol = pair });
                     if (rate == null || rate.NOMDEntries == null) continue;
+                    decimal bid = rate.NOMDEntries.Where(e => e.BySlDrc_Cd == "B").Select(e => e.Ofr_Prc ?? 0m).FirstOrDefault();
+                    decimal ask = rate.NOMDEntries.Where(e => e.BySlDrc_Cd == "S").Select(e => e.Ofr_Prc ?? 0m).FirstOrDefault();
+                    // the feed's rate as the published quote carries it (Bid2/Ask2, which the table shows) and, no spread
+                    // added yet, as the quoted rate (Bid/Ask)
                     tlt.Add(new SpotSpread { PriceCategroyName = pricecategroyName, PairName = pair, SymbolType = SpreadType.SPOT, Dps_1 = (int)(rate.Dpnbt ?? 4),
-                        Bid = rate.NOMDEntries.Where(e => e.BySlDrc_Cd == "B").Select(e => e.Ofr_Prc ?? 0m).FirstOrDefault(),
-                        Ask = rate.NOMDEntries.Where(e => e.BySlDrc_Cd == "S").Select(e => e.Ofr_Prc ?? 0m).FirstOrDefault() });
+                        Bid = bid, Ask = ask, Bid2 = bid, Ask2 = ask });
                 }
             }
             catch (Exception e)
