@@ -131,6 +131,7 @@ namespace DevExpress.XtraGrid
         bool listChangeQueued;
         void OnListChanged(object s, ListChangedEventArgs e)
         {
+            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && IsHandleCreated && InvokeRequired) { BeginInvoke(new Action(() => OnListChanged(s, e))); return; }
             if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0) { int h = CView?.GetRowHandle(e.NewIndex) ?? -1; if (h >= 0) { RefreshRowDisplay(h); return; } }
             if (listChangeQueued) return;
             if (IsHandleCreated) { listChangeQueued = true; BeginInvoke(new Action(() => { listChangeQueued = false; CView?.RefreshData(); })); }
@@ -678,7 +679,7 @@ namespace DevExpress.XtraGrid
 
         internal void BestFit(GridColumn only)
         {
-            if (CView == null) return;
+            if (CView == null || IsDisposed) return;
             DoLayout();
             for (int i = 0; i < shownColumns.Count; i++)
                 if (only == null || shownColumns[i] == only)
