@@ -34,7 +34,8 @@ namespace Ats.Server
     /// it says how long), Hold and the others pass between the sides; Reject, Withdraw and Close end it; Accept or Complete
     /// completes the deal (Action Complete, ExecInst 36; SubmitInput, a deal entered by the dealer, is given its Gid and
     /// completed at once), storing it as a YgPositiondetailView and an FXDealLog row
-    /// built from the order by field name; Cancelled ends a stored limit order (its YgLimitorderView rows get
+    /// built from the order by field name (a stored limit order it deals, its YgLimitorderView rows by Execid = Gid,
+    /// get ExecInst 36 and the deal's price); Cancelled ends a stored limit order (its YgLimitorderView rows get
     /// ExecInst 40). An action on a request that has ended is refused with "0107|No MemDealObject".
     /// </summary>
     public partial class BilateralOrderSvrDALServer : DALServer<QuoteStatusReport>, IBilateralOrderSvrDALServer
@@ -218,6 +219,8 @@ namespace Ats.Server
             view.Tradetime = now.ToString("HH:mm:ss");
             view.Transacttime = now.ToString("yyyyMMdd-HH:mm:ss");
             Store.Insert("YgPositiondetailView", view);
+            // a limit order dealt through an inquiry on it ends as dealt, at the deal's price
+            if (!string.IsNullOrEmpty(view.Execid)) Store.UpdateRows("YgLimitorderView", new Dictionary<string, object> { { "Execinst", "36" }, { "Lastpx", view.Lastpx }, { "Lastmodifydate", now.ToString("yyyyMMdd HH:mm:ss") } }, new Condition().AndCondition("Execid", view.Execid));
             // a forward or NDF deal also has its row in the forward deals, which its hedges read as their father
             if (view.Securitytype == "FXFWD" || view.Securitytype == "NDF") Store.Insert("YgDealFxfwd", Row<YgDealFxfwd>(sources));
             // a swap deal also has its row (with its far leg) in the swap deals, looked up by its deal number
