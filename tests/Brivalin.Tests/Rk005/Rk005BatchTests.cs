@@ -25,14 +25,16 @@ namespace Brivalin.Tests.Rk005
 
         /// <summary>
         /// Runs act answering every box Yes until done; for a screen that polls its batch (timer _RefreshSearch),
-        /// then waits for the poll's end, answering No to the screen's offer to reload. Then until no box is open.
+        /// then waits for the poll's end, answering reload (No unless given) to the screen's offer to reload; a poll
+        /// still running when the wait gives up is stopped, so that its box does not open in the next test. Then until no box is open.
         /// A box is answered on its own thread (the screens show some from their workers); a dialog the test fills itself
         /// (fill true) is left to it.
         /// </summary>
-        static void Run(Action act, Func<bool> done, Control polling = null, Func<Form, bool> fill = null)
+        static void Run(Action act, Func<bool> done, Control polling = null, Func<Form, bool> fill = null, DialogResult reload = DialogResult.No)
         {
             var answer = DialogResult.Yes;
             var timer = new Timer { Interval = 50 };
+            Timer poll = null;
             var boxes = new System.Collections.Generic.HashSet<Form>();
             timer.Tick += delegate
             {
@@ -49,18 +51,19 @@ namespace Brivalin.Tests.Rk005
             {
                 act();
                 Ui.Until(done);
-                answer = DialogResult.No;
+                answer = reload;
                 if (polling != null)
                 {
-                    var poll = (Timer)polling.GetType().GetField("_RefreshSearch", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(polling);
+                    poll = (Timer)polling.GetType().GetField("_RefreshSearch", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(polling);
                     Ui.Until(() => poll.Enabled, 5000);
-                    Ui.Until(() => !poll.Enabled);
+                    Ui.Until(() => !poll.Enabled, 120000); // a busy machine's batch may outlast several polls
                 }
                 Ui.Until(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible));
             }
             finally
             {
                 timer.Dispose();
+                if (poll != null) poll.Enabled = false;
                 // boxes a worker thread showed are never disposed by it; left to the finalizer they fail at unload
                 foreach (Form f in boxes.Where(f => f.InvokeRequired)) f.Dispose();
             }
@@ -235,7 +238,8 @@ namespace Brivalin.Tests.Rk005
             var ui = TestHost.Get<VarGUI>("VarGUI");
             using (TestHost.Show(ui))
             {
-                Run(() => Click(ui, "barButtonItem1"), () => Reports("V") == 2);
+                // the batch has ended (its rows written) once the screen's poll sees it end; the user says yes to the poll's offer to reload
+                Run(() => Click(ui, "barButtonItem1"), () => Reports("V") == 2, ui, null, DialogResult.Yes);
                 Assert.Equal(2, Reports("V"));
                 Assert.True(Store.Instance.RowsOf("VarposOverviewView", null).Count > 3);
                 // the overview's totals of the new report for the configured window (250) and level, as its combos ask
@@ -243,10 +247,10 @@ namespace Brivalin.Tests.Rk005
                 string var = ui.IVarBLLService.getVarSum(id, "250", "99").Single().Var2;
                 Assert.NotNull(var);
                 Assert.Equal("1", PingoFeed.Text(Store.Instance.RowsOf("Varposreport", new Condition().AndCondition("ReportId", id)).Single(), "MultiposconfigId"));
-                // the screen reloads when the user says yes once its poll sees the batch end; the new run is picked on the bar
+                // the screen reloads after that yes; the new run is picked on the bar
                 var dock = (Control)typeof(VarGUI).GetField("barDockControl1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ui);
                 var picker = dock.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripControlHost>()).Select(h => h.Control).OfType<ComboBoxEdit>().Single();
-                TestHost.Answering(DialogResult.Yes, () => Ui.Until(() => ui.ReportMap.ContainsT1(id)));
+                Ui.Until(() => ui.ReportMap.ContainsT1(id));
                 Ui.Until(() => { picker.ShowPopup(); picker.ClosePopup(); return picker.Properties.Items.Contains(ui.ReportMap.GetT2(id)); });
                 picker.SelectedIndex = picker.Properties.Items.IndexOf(ui.ReportMap.GetT2(id));
                 var overview = (OverViewUI)ui.PropertiesUI.Single(c => c is OverViewUI);

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -50,8 +51,10 @@ namespace Brivalin.Tests.Rk005
                 var first = ((List<PositionMonitorEntity>)grid.DataSource).Single(p => p.id == "1");
                 Assert.Equal(new[] { "美元兑人民币即期", "FX01", "USDCNY", "USD", "Y" }, new[] { first.name, first.folder, first.ccyPair, first.positionCcy, first.isWarning });
                 Store.Instance.UpdateRows("PositionMonitorEntity", new Row { { "currentOpenPosition", "1500000" } }, new Condition().AndCondition("id", "1"));
-                Ui.Until(() => ((List<PositionMonitorEntity>)grid.DataSource).Single(p => p.id == "1").currentOpenPosition == 1500000m);
-                Assert.Equal(1500000m, ((List<PositionMonitorEntity>)grid.DataSource).Single(p => p.id == "1").currentOpenPosition);
+                // read from a copy: the monitor changes its list on the bus's thread while the push arrives
+                Func<PositionMonitorEntity> pushed = () => ((List<PositionMonitorEntity>)grid.DataSource).ToArray().FirstOrDefault(p => p != null && p.id == "1");
+                Ui.Until(() => pushed()?.currentOpenPosition == 1500000m);
+                Assert.Equal(1500000m, pushed().currentOpenPosition);
             }
         }
 
