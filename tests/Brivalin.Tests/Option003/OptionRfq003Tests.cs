@@ -167,14 +167,16 @@ namespace Brivalin.Tests.Option003
             Assert.Empty(boxes);
             Until(() => ((System.Collections.IList)Field(incoming, "lt")).Count == 1, "listed");
             Assert.Equal(InquiryOrderAction.Withdraw, Action(taker, btn1));
+            string gid = ((ITakerPanel)taker).InquiryOrder.Gid;
+            // the request's own panel (the window keeps the tabs of earlier requests)
+            Func<MakerPanel, bool> mine = p => p.Panel is M && p.InquiryOrder != null && p.InquiryOrder.Gid == gid;
             boxes = TestHost.Answering(DialogResult.OK, () =>
             {
                 Click((Control)Field(incoming, "btnDeal"));
-                Until(() => incoming.MakerForm.Visible && All(incoming.MakerForm).OfType<MakerPanel>().Any(p => p.Panel is M), "picked up");
+                Until(() => incoming.MakerForm.Visible && All(incoming.MakerForm).OfType<MakerPanel>().Any(mine), "picked up");
             });
             Assert.Empty(boxes);
-            MakerPanel maker = All(incoming.MakerForm).OfType<MakerPanel>().Single(p => p.Panel is M);
-            string gid = ((ITakerPanel)taker).InquiryOrder.Gid;
+            MakerPanel maker = All(incoming.MakerForm).OfType<MakerPanel>().Single(mine);
 
             Click(All(maker).OfType<Button>().Single(b => b.Text == "报价"));
             Until(() => Action(taker, btn1) == InquiryOrderAction.Accept, "priced");
@@ -214,18 +216,27 @@ namespace Brivalin.Tests.Option003
         [Fact]
         public void Part_of_an_option_deal_hedged_from_the_deal_log_is_priced_by_the_dealer_accepted_and_stored_under_the_deal()
         {
-            TOptHedgeUI taker = Ticket<TOptHedgeUI>("期权对冲");
-            ((Control)Field(taker, "inputAmount1")).Text = "400000";
+            TOptHedgeUI hedge = Ticket<TOptHedgeUI>("期权对冲");
+            ((Control)Field(hedge, "inputAmount1")).Text = "400000";
             Application.DoEvents();
-            Assert.Equal(2860000m, decimal.Parse(((Control)Field(taker, "inputAmount2")).Text));
+            Assert.Equal(2860000m, decimal.Parse(((Control)Field(hedge, "inputAmount2")).Text));
 
-            FXDealLog deal = Deal<MOptHedgeUI>(taker);
+            FXDealLog deal = Deal<MOptHedgeUI>(hedge);
             Assert.Equal(400000m, deal.LASTQTY);
             Assert.Equal("20270601", deal.MATURITYDATE);
             // what is left of the deal for the next ticket
             Condition father = new Condition { TableName = "FXDealLog" };
             father.AndCondition("EXECID", "OPT20261201001", ConditionOperator.Equal);
             Assert.Equal(new[] { 600000m, 4290000m }, Store.Instance.Select<FXDealLog>(father).Select(d => new[] { d.REMAININGLASTQTY, d.REMAININGCALLASTQTY }).Single());
+
+            // the dealer closes its window; a second hedge picked up opens its own panel there again
+            hedge.FindForm().Close();
+            incoming.MakerForm.Close();
+            TOptHedgeUI again = Ticket<TOptHedgeUI>("期权对冲");
+            ((Control)Field(again, "inputAmount1")).Text = "200000";
+            Application.DoEvents();
+            Assert.Equal(200000m, Deal<MOptHedgeUI>(again).LASTQTY);
+            Assert.Equal(new[] { 400000m, 2860000m }, Store.Instance.Select<FXDealLog>(father).Select(d => new[] { d.REMAININGLASTQTY, d.REMAININGCALLASTQTY }).Single());
         }
 
         [Fact]

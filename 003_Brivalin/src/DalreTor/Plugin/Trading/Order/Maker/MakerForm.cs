@@ -48,7 +48,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
                 return;
             }
             DevExpress.XtraTab.XtraTabPage page;
-            if (!dic.TryGetValue(inquiryOrder.Gid, out page))
+            bool isNew = !dic.TryGetValue(inquiryOrder.Gid, out page);
+            if (isNew)
             {
                 IList<IMakerPanel> panels = SpringHelper.GetObjectsOfType<IMakerPanel>();
                 List<IMakerPanel> choices = panels.Where(p => Answers(p, inquiryOrder)).ToList();
@@ -67,12 +68,16 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
                 page.Text = inquiryOrder.Gid;
                 page.Controls.Add(NewMaker(page, choices[0]));
                 if (choices.Count > 1) page.Controls.Add(Chooser(page, choices));
-                xtcMakerPanel.TabPages.Add(page);
-                dic[inquiryOrder.Gid] = page;
             }
             // the order as picked up, for the panel the dealer may pick instead
             if (page.Controls.Count > 1) page.Tag = BaseInquiryOrder.DeepCopy(inquiryOrder);
             ShowOrder((MakerPanel)page.Controls[0], inquiryOrder);
+            // a new page is shown once its panel holds the order (the panel's Load reads it)
+            if (isNew)
+            {
+                xtcMakerPanel.TabPages.Add(page);
+                dic[inquiryOrder.Gid] = page;
+            }
             xtcMakerPanel.SelectedTabPage = page;
             this.Show();
             this.Activate();
