@@ -242,16 +242,26 @@ namespace Brivalin.Tests.Option003
         [Fact]
         public void An_option_deal_stopped_early_from_the_deal_log_is_priced_by_the_dealer_accepted_and_stored_under_the_deal()
         {
+            // after a hedge of 400,000 the deal is stopped on the 600,000 that remain
+            TOptHedgeUI hedge = Ticket<TOptHedgeUI>("期权对冲");
+            ((Control)Field(hedge, "inputAmount1")).Text = "400000";
+            Application.DoEvents();
+            Deal<MOptHedgeUI>(hedge);
+            hedge.FindForm().Close();
             OptAdvanceStopUI taker = Ticket<OptAdvanceStopUI>("提前终止");
-            // the deal's remainders and the break cost of buying it back today
-            Assert.Equal("1000000", ((Control)Field(taker, "teMoney")).Text);
-            Assert.NotEqual(0m, decimal.Parse(((Control)Field(taker, "teDamage")).Text));
+            // the deal's remainders and the break cost of buying them back today: the deal's leg carries the part of
+            // its premium (15,000 received on 1,000,000) that the 600,000 hold, as its notional
+            Assert.Equal("600000", ((Control)Field(taker, "teMoney")).Text);
+            List<Legs> legs = ((FXOptionOrder)taker.InquiryOrder).Legss;
+            Assert.Equal(new[] { 600000m, 9000m }, new[] { legs[0].Notionals, (decimal)legs[0].premium });
+            Assert.NotEqual(0d, legs[1].premium);
+            Assert.Equal((legs[0].premium + legs[1].premium).ToString("N2"), ((Control)Field(taker, "teDamage")).Text);
 
             FXDealLog deal = Deal<MOptStopUI>(taker, "btnSubmit", "btnClose");
-            Assert.Equal(1000000m, deal.LASTQTY);
+            Assert.Equal(600000m, deal.LASTQTY);
             // at the dealer's quote (its premium and that per unit), not the deal's own 0.0150
-            Assert.NotEqual(15000m, deal.STRIKEVALUE);
-            Assert.Equal(Math.Round(deal.STRIKEVALUE / 1000000m, 4), deal.LASTPX);
+            Assert.NotEqual(9000m, deal.STRIKEVALUE);
+            Assert.Equal(Math.Round(deal.STRIKEVALUE / 600000m, 4), deal.LASTPX);
         }
 
         [Fact]

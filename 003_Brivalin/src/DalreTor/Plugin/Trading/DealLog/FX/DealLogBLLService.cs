@@ -670,8 +670,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.DealLog.FX
                 leg.Strike = side.StrikePrice.ToString("N4");
                 leg.StrikeValue = side.StrikeValue;
                 leg.price = order.Price;
-                // the premium as the bank's cash: received on a sold leg, paid on a bought one
-                leg.premium = (double)(leg.Direction == "Buy" ? -side.StrikeValue : side.StrikeValue);
+                // the premium as the bank's cash: received on a sold leg, paid on a bought one; the part of it
+                // that belongs to the amount that remains, as the notional is
+                decimal premium = side.OrderQty == 0 ? side.StrikeValue : Math.Round(side.StrikeValue * side.RemainLastQty / side.OrderQty, 2, MidpointRounding.AwayFromZero);
+                leg.premium = (double)(leg.Direction == "Buy" ? -premium : premium);
                 leg.TradeDate = order.TradeDate;
                 leg.ExpireDate = side.MaturityMonthYear;
                 leg.DeliveryDate = side.DeliveryDate;
