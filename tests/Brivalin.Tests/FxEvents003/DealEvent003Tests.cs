@@ -41,8 +41,10 @@ namespace Brivalin.Tests.FxEvents003
         [InlineData("YG0002", "meCancel", "FXFWDHedge", "7.1280")]
         [InlineData("YG0003", "meExtension", "FXSWAPExtension", "7.1300")]
         [InlineData("YG0003", "meCancel", "FXSWAPHedge", "7.1310")]
+        [InlineData("YG0003", "meCancel", "FXSWAPHedge", "7.1360", "50")]
         [InlineData("YG0003", "meFinish", "FXSWAPTakeUp", "7.1300")]
-        public void A_deal_event_from_the_position_screen_is_dealt_and_stored_under_its_father_deal(string execId, string menu, string type, string price)
+        [InlineData("YG0003", "meFinish", "FXSWAPTakeUp", "7.1350", "50")]
+        public void A_deal_event_from_the_position_screen_is_dealt_and_stored_under_its_father_deal(string execId, string menu, string type, string price, string margin = null)
         {
             IncomingForm incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
             forms.Add(incoming);
@@ -77,12 +79,19 @@ namespace Brivalin.Tests.FxEvents003
             FxDeal003Tests.Click(FxTicket003Tests.Field(incoming, "btnDeal"));
             FxDeal003Tests.Until(() => incoming.MakerForm.Visible, "picked up");
             MakerPanel maker = FxDeal003Tests.All(incoming.MakerForm).OfType<MakerPanel>().Last();
+            if (margin != null)
+            {
+                // the dealer types a margin on the side's spot
+                ((Control)FxTicket003Tests.Field(FxTicket003Tests.Field(maker.Panel, "marginControl2"), "spinEdit1")).Text = margin;
+                FxTicket003Tests.Pump();
+            }
             boxes = TestHost.Answering(DialogResult.OK, () => FxDeal003Tests.Click(FxDeal003Tests.All(maker).OfType<Button>().Single(b => b.Text == "报价")));
             Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
             FxDeal003Tests.Until(() => Action(taker) == InquiryOrderAction.Accept, "priced");
-            // a swap extension or take-up ticket shows the dealer's final price (side 1), from the points he quoted
-            string quoted = type == "FXSWAPExtension" || type == "FXSWAPTakeUp" ? FxTicket003Tests.Text(maker.Panel, "labelControl3") : null;
+            // a swap extension, take-up or hedge ticket shows the dealer's final price and points (side 1), as he quoted them
+            string quoted = type == "FXSWAPExtension" || type == "FXSWAPTakeUp" ? FxTicket003Tests.Text(maker.Panel, "labelControl3") : type == "FXSWAPHedge" ? FxTicket003Tests.Text(maker.Panel, "labelControl4") : null;
             if (quoted != null) FxDeal003Tests.Until(() => FxTicket003Tests.Text(taker, "txAllin") == decimal.Parse(quoted).ToString("0.0000"), "quote shown");
+            if (quoted != null) Assert.Equal(decimal.Parse(((Brivalin.DalreTor.Plugin.Trading.FX.ComControl.PointControl)FxTicket003Tests.Field(maker.Panel, "pointControl16")).Value), decimal.Parse(FxTicket003Tests.Text(taker, "txFwds")));
             FxDeal003Tests.Click(FxTicket003Tests.Field(taker, "btn1"));
             Condition byId = new Condition { TableName = "YgPositiondetailView" };
             byId.AndCondition("Execid", gid, ConditionOperator.Equal);

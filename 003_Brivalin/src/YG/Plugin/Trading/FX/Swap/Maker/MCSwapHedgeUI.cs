@@ -463,7 +463,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
             {
                 decimal d = lastpx - decimal.Parse(lbBidAllInLast.Text);
                 decimal allin;
-                if (d > 0)
+                if (d < 0)
                 {
                     allin = decimal.Parse(lbAskAllIn.Text) - d;
                     this.RefreshPoint(pointControl17, decimal.Round(decimal.Parse(pointControl5.Value) - d * c, FwdPointDps, MidpointRounding.AwayFromZero).ToString());
@@ -490,15 +490,16 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 decimal temp = decimal.Parse(Math.Pow(10, PointToSpotDps).ToString());
                 decimal a = (decimal.Parse(obj) - decimal.Parse(this.priceControl2.Price)) * temp;
                 marginControl2.Value = string.Format("{0:N0}", a);
-                this.RefreshAllin("Bid");
                 isPrice4Changed = false;
             }
+            // The bid all-in takes the new price before the final price below reads it (the margin's handler refreshes it only after this one).
+            this.RefreshAllin("Bid");
             this.lbAskAllInLast.Text = (decimal.Parse(pointControl11.Value) / c + decimal.Parse(this.priceControl4.Price)).ToString();
             if (order.Side == 1)
             {
                 decimal d = lastpx - decimal.Parse(lbAskAllInLast.Text);
                 decimal allin;
-                if (d < 0)
+                if (d > 0)
                 {
                     allin = decimal.Parse(lbBidAllIn.Text) - d;
                     this.RefreshPoint(pointControl16, decimal.Round(decimal.Parse(pointControl4.Value) - d * c, FwdPointDps, MidpointRounding.AwayFromZero).ToString());
@@ -1055,24 +1056,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 {
                     RefreshPrice(this.priceControl4, "0", SpotDps);
                 }
-                if (noside.offsetBidFwdPoint != null)
-                {
-                    RefreshPoint(this.pointControl10, (noside.offsetBidFwdPoint + noside.offsetBidFwdSpread).ToString());
-
-                }
-                else
-                {
-                    RefreshPoint(this.pointControl10, "0");
-                }
-                if (noside.offsetAskFwdPoint != null)
-                {
-                    RefreshPoint(this.pointControl11, (noside.offsetAskFwdPoint + noside.offsetAskFwdSpread).ToString());
-
-                }
-                else
-                {
-                    RefreshPoint(this.pointControl11, "0");
-                }
+                // The new leg's points are filled first: the pointControl10/11 handlers read them into the offset point the ticket shows.
                 if (noside.BidForwardPoint != null)
                 {
                     RefreshPoint(this.pointControl4, (noside.BidForwardPoint2 + noside.BidFwdSpread2).ToString());
@@ -1090,6 +1074,24 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 else
                 {
                     RefreshPoint(this.pointControl5, "0");
+                }
+                if (noside.offsetBidFwdPoint != null)
+                {
+                    RefreshPoint(this.pointControl10, (noside.offsetBidFwdPoint + noside.offsetBidFwdSpread).ToString());
+
+                }
+                else
+                {
+                    RefreshPoint(this.pointControl10, "0");
+                }
+                if (noside.offsetAskFwdPoint != null)
+                {
+                    RefreshPoint(this.pointControl11, (noside.offsetAskFwdPoint + noside.offsetAskFwdSpread).ToString());
+
+                }
+                else
+                {
+                    RefreshPoint(this.pointControl11, "0");
                 }
             }
         }

@@ -461,7 +461,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
             {
                 decimal avg_diff = lastpx - decimal.Parse(lbBidAllInLast.Text);
                 decimal all_in_diff = 0;
-                if (avg_diff > 0)
+                if (avg_diff < 0)
                 {
                     all_in_diff = decimal.Parse(lbAskAllIn.Text) - avg_diff;
                     RefreshPoint(pointControl17, decimal.Round(decimal.Parse(this.pointControl5.Value) - avg_diff * spot2spot, FwdPointDps, MidpointRounding.AwayFromZero).ToString());
@@ -490,16 +490,17 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 decimal pointToSpot = decimal.Parse(Math.Pow(10, PointToSpotDps).ToString());
                 decimal t_spreads = (decimal.Parse(obj) - decimal.Parse(priceControl2.Price)) * pointToSpot;
                 marginControl2.Value = string.Format("{0:N0}", t_spreads);
-                RefreshAllin("Bid");
                 isPrice4Changed = false;
             }
+            // The bid all-in takes the new price before the final price below reads it (the margin's handler refreshes it only after this one).
+            RefreshAllin("Bid");
             this.lbAskAllInLast.Text = (decimal.Parse(pointControl11.Value) / spot2spot + decimal.Parse(priceControl4.Price)).ToString();
 
             if (order.Side == 1)
             {
                 decimal avg_diff = lastpx - decimal.Parse(lbAskAllInLast.Text);
                 decimal all_in_diff = 0;
-                if (avg_diff < 0)
+                if (avg_diff > 0)
                 {
                     all_in_diff = decimal.Parse(lbBidAllIn.Text) - avg_diff;
                     RefreshPoint(pointControl16, decimal.Round(decimal.Parse(pointControl4.Value) - avg_diff * spot2spot, FwdPointDps, MidpointRounding.AwayFromZero).ToString());
