@@ -109,18 +109,32 @@ namespace Brivalin.Tests.FxHedges003
         }
 
         [Theory]
-        [InlineData("ForceSpotHedgeUI1")]
-        [InlineData("ForceSpotHedgeUI")]
-        public void A_forward_hedge_forced_by_the_dealer_is_dealt_at_once_the_same_day_under_its_father_deal(string panel)
+        [InlineData("ForceSpotHedgeUI1", "A")]
+        [InlineData("ForceSpotHedgeUI", "A")]
+        [InlineData("ForceSpotHedgeUI1", "B")]
+        [InlineData("ForceSpotHedgeUI", "B")]
+        public void A_forward_hedge_forced_by_the_dealer_is_dealt_at_once_the_same_day_under_its_father_deal(string panel, string side)
         {
+            // a held forward the client sold (YG0002: its hedge is the panel's side 2) or bought (a copy: side 1)
+            string execId = "YG0002";
+            if (side == "B")
+            {
+                Condition byId = new Condition { TableName = "YgPositiondetailView" };
+                byId.AndCondition("Execid", "YG0002", ConditionOperator.Equal);
+                YgPositiondetailView held = Store.Instance.Select<YgPositiondetailView>(byId).Single();
+                held.Execid = execId = "YG0006";
+                held.Side = "B";
+                Store.Instance.Insert("YgPositiondetailView", held);
+                foreach (IReflectionPlugin plugin in plugins) { plugin.UnLoad(); plugin.Load(); }
+            }
             // the panel's final price shows the all-in it sends, before and after the dealer types a margin
-            YgPositiondetailView deal = Force("YG0002", panel, p =>
+            YgPositiondetailView deal = Force(execId, panel, p =>
             {
                 Assert.Equal(FxTicket003Tests.Text(p, "lbAskAllIn"), FxTicket003Tests.Text(p, "labelControl5"));
                 Margin(p);
             });
             Assert.Equal("TOD", deal.Maturitymonthyear);
-            // the hedge (the father's side 2) is stored at the all-in the panel shows
+            // the hedge is stored at the all-in the panel shows, the margin counted once
             Assert.Equal(FxTicket003Tests.Text(forced, "lbAskAllIn"), FxTicket003Tests.Text(forced, "labelControl5"));
             Assert.Equal(decimal.Parse(FxTicket003Tests.Text(forced, "lbAskAllIn")), deal.Lastpx.Value);
         }
@@ -169,6 +183,8 @@ namespace Brivalin.Tests.FxHedges003
             YgPositiondetailView deal = Force(execId, "ForceNDFHedgeUI1", Margin);
             Assert.Equal("TOD", deal.Maturitymonthyear);
             Assert.Equal(decimal.Parse(FxTicket003Tests.Text(forced, "lbAskAllIn")), deal.Lastpx.Value);
+            // its final price shows what it sent
+            Assert.Equal(FxTicket003Tests.Text(forced, "lbAskAllIn"), FxTicket003Tests.Text(forced, "labelControl5"));
         }
     }
 }

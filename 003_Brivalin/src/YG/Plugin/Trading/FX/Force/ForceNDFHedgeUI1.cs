@@ -328,7 +328,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 {
                     gg = decimal.Parse(lbAskAllIn.Text) - spotDifference;
                     RefreshPoint(pointControl17, ((decimal.Parse(temp)) - spotDifference * tenT).ToString());
-                    labelControl5.Text = gg.ToString();
+                    labelControl5.Text = lbAskAllIn.Text;
                     order.NoSides[0].OffsetPoint = decimal.Round((decimal.Parse(temp)) - spotDifference * tenT, FwdPointDps, MidpointRounding.AwayFromZero);//对齐小数点
                     order.NoSides[0].AskAllIn = gg;
                     order.Price = gg.ToString();
@@ -402,7 +402,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 {
                     gg = decimal.Parse(lbAskAllIn.Text) - spotDifference;
                     RefreshPoint(pointControl17, ((decimal.Parse(pointControl5.Value)) - spotDifference * tenT).ToString());
-                    labelControl5.Text = gg.ToString();
+                    labelControl5.Text = lbAskAllIn.Text;
                     order.NoSides[0].OffsetPoint = decimal.Round((decimal.Parse(pointControl5.Value)) - spotDifference * tenT, FwdPointDps, MidpointRounding.AwayFromZero);//对齐小数点
                     order.NoSides[0].AskAllIn = gg;
                     order.Price = gg.ToString();
@@ -555,7 +555,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 {
                     gg = decimal.Parse(lbAskAllIn.Text) - spotDifference;
                     RefreshPoint(pointControl17, ((decimal.Parse(pointControl5.Value)) - spotDifference * tenT).ToString());
-                    labelControl5.Text = gg.ToString();
+                    labelControl5.Text = lbAskAllIn.Text;
                     order.NoSides[0].OffsetPoint = decimal.Round((decimal.Parse(pointControl5.Value)) - spotDifference * tenT, FwdPointDps, MidpointRounding.AwayFromZero);//对齐小数点
                     order.NoSides[0].AskAllIn = gg;
                     order.Price = gg.ToString();
@@ -640,7 +640,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                     gg = decimal.Parse(lbAskAllIn.Text) - spotDifference;
                     RefreshPoint(pointControl17, ((decimal.Parse(pointControl5.Value)) - spotDifference * tenT).ToString());
 
-                    labelControl5.Text = gg.ToString();
+                    labelControl5.Text = lbAskAllIn.Text;
                     order.NoSides[0].OffsetPoint = decimal.Round((decimal.Parse(pointControl5.Value)) - spotDifference * tenT, FwdPointDps, MidpointRounding.AwayFromZero);//对齐小数点
                     order.NoSides[0].AskAllIn = gg;
                     order.Price = gg.ToString();
@@ -655,6 +655,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 }
                 setInputPL1();
             }
+            // side 2 sends the all-in shown (setOrder): the final price shows it
+            else labelControl5.Text = lbAskAllIn.Text;
         }
 
         private void lbBidAllIn_TextChanged(object sender, EventArgs e)

@@ -316,7 +316,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 					// points by 20 at multuall 10000.
 					allin2 = decimal.Parse(lbAskAllIn.Text) - change;
 					RefreshPoint(pointControl17, (decimal.Parse(temp) - change * multuall).ToString());
-					labelControl5.Text = allin2.ToString();
+					labelControl5.Text = lbAskAllIn.Text;
 					order.NoSides[0].OffsetPoint = Decimal.Round(decimal.Parse(temp) - change * multuall, FwdPointDps, MidpointRounding.AwayFromZero);
 					order.NoSides[0].AskAllIn = allin2;
 					order.Price = allin2.ToString();
@@ -407,7 +407,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 				{
 					allin1 = decimal.Parse(lbAskAllIn.Text) - change;
 					RefreshPoint(pointControl17, (decimal.Parse(pointControl5.Value) - change * multuall).ToString());
-					labelControl5.Text = allin1.ToString();
+					labelControl5.Text = lbAskAllIn.Text;
 					order.NoSides[0].OffsetPoint = Decimal.Round(decimal.Parse(pointControl5.Value) - change * multuall, FwdPointDps, MidpointRounding.AwayFromZero);
 					order.NoSides[0].AskAllIn = allin1;
 					order.Price = allin1.ToString();
@@ -582,7 +582,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 				{
 					allin1 = decimal.Parse(lbAskAllIn.Text) - change;
 					RefreshPoint(pointControl17, (decimal.Parse(pointControl5.Value) - change * multuall).ToString());
-					labelControl5.Text = allin1.ToString();
+					labelControl5.Text = lbAskAllIn.Text;
 					order.NoSides[0].OffsetPoint = Decimal.Round(decimal.Parse(pointControl5.Value) - change * multuall, FwdPointDps, MidpointRounding.AwayFromZero);
 					order.NoSides[0].AskAllIn = allin1;
 					order.Price = allin1.ToString();
@@ -675,7 +675,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 				{
 					allin1 = decimal.Parse(lbAskAllIn.Text) - change;
 					RefreshPoint(pointControl17, (decimal.Parse(pointControl5.Value) - change * multuall).ToString());
-					labelControl5.Text = allin1.ToString();
+					labelControl5.Text = lbAskAllIn.Text;
 					order.NoSides[0].OffsetPoint = Decimal.Round(decimal.Parse(pointControl5.Value) - change * multuall, FwdPointDps, MidpointRounding.AwayFromZero);
 					order.NoSides[0].AskAllIn = allin1;
 					order.Price = allin1.ToString();
@@ -1662,6 +1662,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 				noSide.offsetBidFwdPoint = decimal.Parse((pointControl7.PointValue != null ? pointControl7.PointValue : pointControl7.Value));
 				noSide.offsetBidFwdSpread = decimal.Parse((pointControl9.PointValue != null ? pointControl9.PointValue : pointControl9.Value));
 				noSide.AskPrice = decimal.Parse(priceControl4.Price) + (decimal.Parse((pointControl5.PointValue != null ? pointControl5.PointValue : pointControl5.Value)) / multuall);
+				// the side 1 handlers add the margin again (the earlier leg's all-in already holds it): the order takes the all-in shown
+				order.Price = noSide.AskPrice.ToString();
 
 			}
 			else

@@ -287,7 +287,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 {
                     AskAllin = decimal.Parse(this.lbAskAllIn.Text) - extrisicCost;
                     RefreshPoint(this.pointControl17, ((decimal.Parse(temp) - extrisicCost * b)).ToString());
-                    this.labelControl5.Text = AskAllin.ToString();
+                    this.labelControl5.Text = this.lbAskAllIn.Text;
                     order.NoSides[0].OffsetPoint = decimal.Round(decimal.Parse(temp) - extrisicCost * b, this.FwdPointDps, MidpointRounding.AwayFromZero);
                     order.NoSides[0].AskAllIn = AskAllin;
                     order.Price = AskAllin.ToString();
@@ -372,7 +372,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 {
                     AskAllin = decimal.Parse(this.lbAskAllIn.Text) - extrisicCost;
                     RefreshPoint(this.pointControl17, ((decimal.Parse(this.pointControl5.Value) - extrisicCost * b)).ToString());
-                    this.labelControl5.Text = AskAllin.ToString();
+                    this.labelControl5.Text = this.lbAskAllIn.Text;
                     order.NoSides[0].OffsetPoint = decimal.Round(decimal.Parse(this.pointControl5.Value) - extrisicCost * b, this.FwdPointDps, MidpointRounding.AwayFromZero);
                     order.NoSides[0].AskAllIn = AskAllin;
                     order.Price = AskAllin.ToString();
@@ -529,7 +529,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 {
                     AskAllin = decimal.Parse(this.lbAskAllIn.Text) - extrisicCost;
                     RefreshPoint(this.pointControl17, ((decimal.Parse(this.pointControl5.Value) - extrisicCost * c)).ToString());
-                    this.labelControl5.Text = AskAllin.ToString();
+                    this.labelControl5.Text = this.lbAskAllIn.Text;
                     order.NoSides[0].OffsetPoint = decimal.Round(decimal.Parse(this.pointControl5.Value) - extrisicCost * c, this.FwdPointDps, MidpointRounding.AwayFromZero);
                     order.NoSides[0].AskAllIn = AskAllin;
                     order.Price = AskAllin.ToString();
@@ -621,7 +621,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 {
                     AskAllin = decimal.Parse(this.lbAskAllIn.Text) - extrisicCost;
                     RefreshPoint(this.pointControl17, ((decimal.Parse(this.pointControl5.Value) - extrisicCost * b)).ToString());
-                    this.labelControl5.Text = AskAllin.ToString();
+                    this.labelControl5.Text = this.lbAskAllIn.Text;
                     order.NoSides[0].OffsetPoint = decimal.Round(decimal.Parse(this.pointControl5.Value) - extrisicCost * b, this.FwdPointDps, MidpointRounding.AwayFromZero);
                     order.NoSides[0].AskAllIn = AskAllin;
                     order.Price = AskAllin.ToString();

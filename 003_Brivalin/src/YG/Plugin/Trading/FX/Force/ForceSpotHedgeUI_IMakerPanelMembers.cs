@@ -969,6 +969,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 noside.offsetBidFwdPoint = decimal.Parse(this.pointControl7.PointValue??this.pointControl7.Value);
                 noside.offsetBidFwdSpread = decimal.Parse(this.pointControl9.PointValue??this.pointControl9.Value);
                 noside.AskPrice = decimal.Parse(this.priceControl4.Price) + decimal.Parse(this.pointControl5.PointValue??this.pointControl5.Value) / pow;
+                // the side 1 handlers add the margin again (the earlier leg's all-in already holds it): the order takes the all-in shown
+                order.Price = noside.AskPrice.ToString();
             }
             else
             {
