@@ -1,5 +1,7 @@
 // Stand-in for DevExpress.LookAndFeel: look-and-feel settings held by controls, raising StyleChanged when the skin changes
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace DevExpress.LookAndFeel
 {
@@ -11,16 +13,28 @@ namespace DevExpress.LookAndFeel
         string skinName = "DevExpress Style";
         LookAndFeelStyle style = LookAndFeelStyle.Skin;
         bool useDefault = true;
+        // every control's look-and-feel, held weakly, follows Default's changes (one handler each on Default's event made
+        // each new control copy the whole invocation list: opening screens one after another grew slower and slower)
+        static readonly List<WeakReference> followers = new List<WeakReference>();
+        static int pruneAt = 1024;
         UserLookAndFeel(bool isDefault) { useDefault = false; }
         public UserLookAndFeel()
         {
-            var self = new WeakReference(this);
-            EventHandler h = null;
-            h = (s, e) => { if (self.Target is UserLookAndFeel l) { if (l.useDefault) l.StyleChanged?.Invoke(l, e); } else Default.StyleChanged -= h; };
-            Default.StyleChanged += h;
+            lock (followers)
+            {
+                if (followers.Count >= pruneAt) { followers.RemoveAll(w => !w.IsAlive); pruneAt = Math.Max(1024, 2 * followers.Count); }
+                followers.Add(new WeakReference(this));
+            }
         }
         public event EventHandler StyleChanged;
-        void OnChanged() { StyleChanged?.Invoke(this, EventArgs.Empty); }
+        void OnChanged()
+        {
+            StyleChanged?.Invoke(this, EventArgs.Empty);
+            if (this != Default) return;
+            List<UserLookAndFeel> all;
+            lock (followers) all = followers.Select(w => w.Target as UserLookAndFeel).Where(l => l != null).ToList();
+            foreach (var l in all) if (l.useDefault) l.StyleChanged?.Invoke(l, EventArgs.Empty);
+        }
         public string SkinName { get => skinName; set { skinName = value; OnChanged(); } }
         public LookAndFeelStyle Style { get => style; set { style = value; OnChanged(); } }
         public bool UseDefaultLookAndFeel { get => useDefault; set { useDefault = value; OnChanged(); } }
