@@ -101,6 +101,18 @@ namespace Brivalin.Tests.FxHedges003
             return deal;
         }
 
+        /// <summary>A held deal stored again under another number, on the given side.</summary>
+        private static string Copy(string execId, string copyId, string side)
+        {
+            Condition byId = new Condition { TableName = "YgPositiondetailView" };
+            byId.AndCondition("Execid", execId, ConditionOperator.Equal);
+            YgPositiondetailView held = Store.Instance.Select<YgPositiondetailView>(byId).Single();
+            held.Execid = copyId;
+            held.Side = side;
+            Store.Instance.Insert("YgPositiondetailView", held);
+            return copyId;
+        }
+
         /// <summary>The dealer types a margin of 50 points.</summary>
         private static void Margin(Control panel)
         {
@@ -119,12 +131,7 @@ namespace Brivalin.Tests.FxHedges003
             string execId = "YG0002";
             if (side == "B")
             {
-                Condition byId = new Condition { TableName = "YgPositiondetailView" };
-                byId.AndCondition("Execid", "YG0002", ConditionOperator.Equal);
-                YgPositiondetailView held = Store.Instance.Select<YgPositiondetailView>(byId).Single();
-                held.Execid = execId = "YG0006";
-                held.Side = "B";
-                Store.Instance.Insert("YgPositiondetailView", held);
+                execId = Copy("YG0002", "YG0006", side);
                 foreach (IReflectionPlugin plugin in plugins) { plugin.UnLoad(); plugin.Load(); }
             }
             // the panel's final price shows the all-in it sends, before and after the dealer types a margin
@@ -169,12 +176,7 @@ namespace Brivalin.Tests.FxHedges003
             string execId = "YG0004";
             if (side == "A")
             {
-                Condition byId = new Condition { TableName = "YgPositiondetailView" };
-                byId.AndCondition("Execid", "YG0004", ConditionOperator.Equal);
-                YgPositiondetailView held = Store.Instance.Select<YgPositiondetailView>(byId).Single();
-                held.Execid = execId = "YG0005";
-                held.Side = "A";
-                Store.Instance.Insert("YgPositiondetailView", held);
+                execId = Copy("YG0004", "YG0005", side);
                 Store.Instance.Insert("YgDealFxfwd", new YgDealFxfwd { Execid = "YG0005", Currency = "USD", Lastqty = 80000, Calculatedccylastqty = 570400, Remaininglastqty = 80000, Remainingcallastqty = 570400, Lastpx = 7.13m, Settldate = "20301231", Maturitymonthyear = "1M" });
                 // the plug-in starts again, as the shell does, and reads the held deals
                 foreach (IReflectionPlugin plugin in plugins) { plugin.UnLoad(); plugin.Load(); }
