@@ -82,7 +82,8 @@ namespace Brivalin.Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    form.DialogResult = answer;
+                    // a box shown from a pool thread is answered on its own thread
+                    if (form.InvokeRequired) form.BeginInvoke((MethodInvoker)(() => form.DialogResult = answer)); else form.DialogResult = answer;
                 }
             };
             Console.SetOut(log);

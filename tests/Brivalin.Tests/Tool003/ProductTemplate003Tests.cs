@@ -39,7 +39,7 @@ namespace Brivalin.Tests.Tool003
                 CombinedUI sheet = Find<CombinedUI>(tool);
                 string[] callPut = Legs(sheet, BasePricingUI.colCallPut, "NGridColumn"), strikeType = Legs(sheet, BasePricingUI.colStrike, "NGridColumn");
                 // the user saves with no name (refused), names the product and saves, is told it is saved, closes
-                int boxes = 0;
+                System.Collections.Generic.List<Form> boxes = new System.Collections.Generic.List<Form>();
                 int step = 0;
                 Timer user = new Timer { Interval = 50 };
                 user.Tick += delegate
@@ -47,11 +47,12 @@ namespace Brivalin.Tests.Tool003
                     foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                     {
                         NewProductUI product = form as NewProductUI;
-                        if (product == null) { boxes++; form.DialogResult = DialogResult.OK; continue; }
+                        // a box shown from the save's pool thread is answered on its own thread, once
+                        if (product == null) { if (!boxes.Contains(form)) { boxes.Add(form); form.BeginInvoke(new Action(() => form.DialogResult = DialogResult.OK)); } continue; }
                         Button save = (Button)product.Controls.Find("btSave", true)[0];
                         if (step == 0) { save.PerformClick(); step++; }
                         else if (step == 1) { product.Controls.Find("txkey", true)[0].Text = "My Seagull"; save.PerformClick(); step++; }
-                        else if (boxes > 0) ((Button)product.Controls.Find("btCancel", true)[0]).PerformClick();
+                        else if (boxes.Count > 0) ((Button)product.Controls.Find("btCancel", true)[0]).PerformClick();
                     }
                 };
                 StringWriter log = new StringWriter();
@@ -60,7 +61,7 @@ namespace Brivalin.Tests.Tool003
                 user.Start();
                 try { sheet.Publish.PerformClick(); }
                 finally { user.Dispose(); Console.SetOut(console); }
-                Assert.Equal(1, boxes);
+                Assert.Single(boxes);
                 Assert.Contains("MsgBox [info] 保存成功。", log.ToString());
 
                 TreeView tree = Find<TreeView>(tool);
