@@ -69,6 +69,16 @@ namespace Brivalin.Tests
         }
 
         /// <summary>
+        /// The user reads a quote for a second before accepting it: the order handlers run each notice on a pool thread, and a
+        /// deal's Complete overtaken by its quote's later handlers drops out of the position list.
+        /// </summary>
+        public static void ReadQuote()
+        {
+            System.Diagnostics.Stopwatch read = System.Diagnostics.Stopwatch.StartNew();
+            while (read.ElapsedMilliseconds < 1000) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+
+        /// <summary>
         /// Runs act; every message box it shows is answered with answer. Returns the texts of the boxes shown
         /// (MsgBox logs each one).
         /// </summary>

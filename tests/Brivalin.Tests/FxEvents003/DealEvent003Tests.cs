@@ -92,10 +92,7 @@ namespace Brivalin.Tests.FxEvents003
             string quoted = type == "FXSWAPExtension" || type == "FXSWAPTakeUp" ? FxTicket003Tests.Text(maker.Panel, "labelControl3") : type == "FXSWAPHedge" ? FxTicket003Tests.Text(maker.Panel, "labelControl4") : null;
             if (quoted != null) FxDeal003Tests.Until(() => FxTicket003Tests.Text(taker, "txAllin") == decimal.Parse(quoted).ToString("0.0000"), "quote shown");
             if (quoted != null) Assert.Equal(decimal.Parse(((Brivalin.DalreTor.Plugin.Trading.FX.ComControl.PointControl)FxTicket003Tests.Field(maker.Panel, "pointControl16")).Value), decimal.Parse(FxTicket003Tests.Text(taker, "txFwds")));
-            // the user reads the quote before accepting it: the order handlers run each notice on a pool thread, and a deal's Complete
-            // overtaken by its quote's later handlers drops out of the position list
-            System.Diagnostics.Stopwatch read = System.Diagnostics.Stopwatch.StartNew();
-            FxDeal003Tests.Until(() => read.ElapsedMilliseconds > 1000, "the quote read");
+            TestHost.ReadQuote();
             FxDeal003Tests.Click(FxTicket003Tests.Field(taker, "btn1"));
             Condition byId = new Condition { TableName = "YgPositiondetailView" };
             byId.AndCondition("Execid", gid, ConditionOperator.Equal);

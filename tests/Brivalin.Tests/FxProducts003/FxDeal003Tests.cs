@@ -122,10 +122,7 @@ namespace Brivalin.Tests.FxProducts003
             Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
             // the ticket shows the quote (its amounts follow the Accept button) before the user accepts
             if (shown != null) Until(() => shown(taker), "quote shown");
-            // the user reads the quote before accepting it: the order handlers run each notice on a pool thread, and a deal's Complete
-            // overtaken by its quote's later handlers drops out of the position list
-            Stopwatch read = Stopwatch.StartNew();
-            Until(() => read.ElapsedMilliseconds > 1000, "the quote read");
+            TestHost.ReadQuote();
             Click(FxTicket003Tests.Field(taker, "btn1"));
             Until(() => Stored(gid) != null, "dealt");
             return Stored(gid);

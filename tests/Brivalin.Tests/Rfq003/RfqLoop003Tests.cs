@@ -116,10 +116,7 @@ namespace Brivalin.Tests.Rfq003
             while (!(ticket is TakerPanel)) ticket = ticket.Parent;
             Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept && Action(taker, "btn2") == InquiryOrderAction.Reject
                 && ((System.Windows.Forms.Timer)Field(ticket, "timerTimeOut")).Enabled, "priced");
-            // the user reads the quote before accepting it: the order handlers run each notice on a pool thread, and a deal's Complete
-            // overtaken by its quote's later handlers drops out of the position list
-            Stopwatch read = Stopwatch.StartNew();
-            Until(() => read.ElapsedMilliseconds > 1000, "the quote read");
+            TestHost.ReadQuote();
             return maker;
         }
 
