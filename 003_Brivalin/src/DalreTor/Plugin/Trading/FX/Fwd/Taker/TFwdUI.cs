@@ -528,7 +528,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Taker
         {
             // The list is read by position: index 0 is the bid points and index 1 the offer
             // points.
-            List<decimal> pointList = this.spUtils.SetFwdPoints(orders, tbl, this.tenorUtil, this.ValueDateDic);
+            // RefreshPrice runs on the UI thread and on pool threads at once, and spUtils hands every call the
+            // same list: one call at a time, its values copied out before the next.
+            List<decimal> pointList;
+            lock (this.spUtils) pointList = new List<decimal>(this.spUtils.SetFwdPoints(orders, tbl, this.tenorUtil, this.ValueDateDic));
 
             orders.NoSides[0].BidForwardPoint = pointList[0];
             orders.NoSides[0].OfferForwardPoint = pointList[1];
