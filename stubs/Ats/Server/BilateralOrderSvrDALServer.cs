@@ -32,7 +32,7 @@ namespace Ats.Server
     /// pushes that copy, as field 0 of a MessageRecord, on every subscribed order topic (takers and dealers alike):
     /// Submit/New gives the request its Gid and trade date and hands it to the dealers; Pickup, Price (holding QuoteSeconds unless
     /// it says how long), Hold and the others pass between the sides; Reject, Withdraw and Close end it; Accept or Complete
-    /// completes the deal (Action Complete, ExecInst 36; SubmitInput, a deal entered by the dealer, is given its Gid and
+    /// completes the deal (Action Complete, ExecInst 36; SubmitInput, a deal entered by the dealer, is given its Gid when it has none and
     /// completed at once), storing it as a YgPositiondetailView and an FXDealLog row
     /// built from the order by field name (a stored limit order it deals, its YgLimitorderView rows by Execid = Gid,
     /// get ExecInst 36 and the deal's price); Cancelled ends a stored limit order (its YgLimitorderView rows get
@@ -108,7 +108,8 @@ namespace Ats.Server
                             open.Add(gid);
                             break;
                         case "SubmitInput":
-                            // a deal the dealer enters (deal input, forced hedge) is dealt as it is sent
+                            // a deal the dealer enters (deal input, forced hedge) is dealt as it is sent; a forced hedge on a request that has ended (dealt already) is refused, as an Accept is
+                            if (!string.IsNullOrEmpty(gid) && !open.Contains(gid)) return Fail<object>("0107|No MemDealObject");
                             if (string.IsNullOrEmpty(gid))
                             {
                                 gid = now.ToString("yyyyMMddHHmmss") + (System.Threading.Interlocked.Increment(ref sequence) % 100000).ToString("00000");

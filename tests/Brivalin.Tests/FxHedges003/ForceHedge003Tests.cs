@@ -40,8 +40,8 @@ namespace Brivalin.Tests.FxHedges003
             SpringHelper.GetObject<TakerPanelPool>("TakerPanelPool").CloseOneTakerPanel();
         }
 
-        /// <summary>平仓 of a held deal, submitted, picked up, forced on the named panel: the stored hedge.</summary>
-        private YgPositiondetailView Force(string execId, string panel, Action<Control> price = null)
+        /// <summary>平仓 of a held deal, submitted, picked up, forced on the named panel (报价 double-clicked when twice): the stored hedge.</summary>
+        private YgPositiondetailView Force(string execId, string panel, Action<Control> price = null, bool twice = false)
         {
             IncomingForm incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
             forms.Add(incoming);
@@ -80,7 +80,10 @@ namespace Brivalin.Tests.FxHedges003
             Assert.Equal(panel, maker.Panel.GetType().Name);
             forced = (Control)maker.Panel;
             if (price != null) price(forced);
-            FxDeal003Tests.Click(FxDeal003Tests.All(maker).OfType<Button>().Single(b => b.Text == "报价"));
+            Button send = FxDeal003Tests.All(maker).OfType<Button>().Single(b => b.Text == "报价");
+            // a double-click: the second press comes before the window hears that the first was dealt
+            if (twice) send.PerformClick();
+            FxDeal003Tests.Click(send);
 
             Condition byId = new Condition { TableName = "YgPositiondetailView" };
             byId.AndCondition("Execid", gid, ConditionOperator.Equal);
@@ -182,7 +185,14 @@ namespace Brivalin.Tests.FxHedges003
                 foreach (IReflectionPlugin plugin in plugins) { plugin.UnLoad(); plugin.Load(); }
             }
             // the dealer types a margin of 50 points: the hedge is stored at the all-in the panel then shows
-            YgPositiondetailView deal = Force(execId, "ForceNDFHedgeUI1", Margin);
+            // 报价 double-clicked: the second press on the dealt hedge stores nothing more (Force reads its one position row)
+            YgPositiondetailView deal = Force(execId, "ForceNDFHedgeUI1", Margin, true);
+            Condition log = new Condition { TableName = "FXDealLog" };
+            log.AndCondition("EXECID", deal.Execid, ConditionOperator.Equal);
+            Assert.Single(Store.Instance.Select<Ats.Model.DalreTor.FXDealLog>(log));
+            Condition father = new Condition { TableName = "YgDealFxfwd" };
+            father.AndCondition("Execid", execId, ConditionOperator.Equal);
+            Assert.Equal(80000 - deal.Lastqty, Store.Instance.Select<YgDealFxfwd>(father).Single().Remaininglastqty);
             Assert.Equal("TOD", deal.Maturitymonthyear);
             Assert.Equal(decimal.Parse(FxTicket003Tests.Text(forced, "lbAskAllIn")), deal.Lastpx.Value);
             // its final price shows what it sent
