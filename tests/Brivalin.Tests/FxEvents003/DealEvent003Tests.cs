@@ -44,8 +44,25 @@ namespace Brivalin.Tests.FxEvents003
         [InlineData("YG0003", "meCancel", "FXSWAPHedge", "7.1360", "50")]
         [InlineData("YG0003", "meFinish", "FXSWAPTakeUp", "7.1300")]
         [InlineData("YG0003", "meFinish", "FXSWAPTakeUp", "7.1350", "50")]
-        public void A_deal_event_from_the_position_screen_is_dealt_and_stored_under_its_father_deal(string execId, string menu, string type, string price, string margin = null)
+        [InlineData("YG0003", "meFinish", "FXSWAPTakeUp", "7.1350", "50", "A")]
+        [InlineData("YG0003", "meCancel", "FXSWAPHedge", "7.1350", "50", "A")]
+        [InlineData("YG0003", "meExtension", "FXSWAPExtension", "7.1350", "50", "A")]
+        [InlineData("YG0003", "meFinish", "FXSWAPTakeUp", "7.1250", "-50")]
+        [InlineData("YG0003", "meCancel", "FXSWAPHedge", "7.1260", "-50")]
+        [InlineData("YG0003", "meExtension", "FXSWAPExtension", "7.1250", "-50")]
+        public void A_deal_event_from_the_position_screen_is_dealt_and_stored_under_its_father_deal(string execId, string menu, string type, string price, string margin = null, string side = null)
         {
+            if (side != null)
+            {
+                // a held swap the client sold (a copy of YG0003, which he bought): its events are the dealer's side 2
+                Condition held = new Condition { TableName = "YgPositiondetailView" };
+                held.AndCondition("Execid", execId, ConditionOperator.Equal);
+                YgPositiondetailView copy = Store.Instance.Select<YgPositiondetailView>(held).Single();
+                copy.Execid = execId = "YG0007";
+                copy.Side = side;
+                Store.Instance.Insert("YgPositiondetailView", copy);
+                foreach (IReflectionPlugin plugin in plugins) { plugin.UnLoad(); plugin.Load(); }
+            }
             IncomingForm incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
             forms.Add(incoming);
             incoming.Show();
@@ -81,17 +98,18 @@ namespace Brivalin.Tests.FxEvents003
             MakerPanel maker = FxDeal003Tests.All(incoming.MakerForm).OfType<MakerPanel>().Last();
             if (margin != null)
             {
-                // the dealer types a margin on the side's spot
-                ((Control)FxTicket003Tests.Field(FxTicket003Tests.Field(maker.Panel, "marginControl2"), "spinEdit1")).Text = margin;
+                // the dealer types a margin on the side's spot (side 1: the ask, side 2: the bid)
+                ((Control)FxTicket003Tests.Field(FxTicket003Tests.Field(maker.Panel, side == null ? "marginControl2" : "marginControl1"), "spinEdit1")).Text = margin;
                 FxTicket003Tests.Pump();
             }
             boxes = TestHost.Answering(DialogResult.OK, () => FxDeal003Tests.Click(FxDeal003Tests.All(maker).OfType<Button>().Single(b => b.Text == "报价")));
             Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
             FxDeal003Tests.Until(() => Action(taker) == InquiryOrderAction.Accept, "priced");
-            // a swap extension, take-up or hedge ticket shows the dealer's final price and points (side 1), as he quoted them
-            string quoted = type == "FXSWAPExtension" || type == "FXSWAPTakeUp" ? FxTicket003Tests.Text(maker.Panel, "labelControl3") : type == "FXSWAPHedge" ? FxTicket003Tests.Text(maker.Panel, "labelControl4") : null;
+            // a swap extension, take-up or hedge ticket shows the dealer's final price and points (side 1 or 2), as he quoted them
+            int final = side == null ? 3 : 4;
+            string quoted = type == "FXSWAPExtension" || type == "FXSWAPTakeUp" ? FxTicket003Tests.Text(maker.Panel, "labelControl" + final) : type == "FXSWAPHedge" ? FxTicket003Tests.Text(maker.Panel, "labelControl" + (final + 1)) : null;
             if (quoted != null) FxDeal003Tests.Until(() => FxTicket003Tests.Text(taker, "txAllin") == decimal.Parse(quoted).ToString("0.0000"), "quote shown");
-            if (quoted != null) Assert.Equal(decimal.Parse(((Brivalin.DalreTor.Plugin.Trading.FX.ComControl.PointControl)FxTicket003Tests.Field(maker.Panel, "pointControl16")).Value), decimal.Parse(FxTicket003Tests.Text(taker, "txFwds")));
+            if (quoted != null) Assert.Equal(decimal.Parse(((Brivalin.DalreTor.Plugin.Trading.FX.ComControl.PointControl)FxTicket003Tests.Field(maker.Panel, side == null ? "pointControl16" : "pointControl17")).Value), decimal.Parse(FxTicket003Tests.Text(taker, "txFwds")));
             TestHost.ReadQuote();
             FxDeal003Tests.Click(FxTicket003Tests.Field(taker, "btn1"));
             Condition byId = new Condition { TableName = "YgPositiondetailView" };
@@ -104,8 +122,9 @@ namespace Brivalin.Tests.FxEvents003
             Brivalin.YG.Plugin.Trading.Order.Handler.CompleteOrderHandler completed = SpringHelper.GetObject<Brivalin.YG.Plugin.Trading.Order.Handler.CompleteOrderHandler>("CompleteOrderHandler");
             FxDeal003Tests.Until(() => completed.GetAllOrders().Any(d => d.Gid == gid), "the position row");
             Assert.Equal(deal.Lastpx, completed.GetAllOrders().Single(d => d.Gid == gid).LastPx);
-            // the far counter amount is reckoned at the price the ticket showed
+            // the far counter amount is reckoned at the price the ticket showed, which is the dealer's final price and the price dealt
             if (quoted != null) Assert.Equal(deal.Farlastqty.Value * decimal.Parse(quoted), deal.Farcalculatedccylastqty.Value);
+            if (quoted != null) Assert.Equal(deal.Lastpx.Value, decimal.Parse(quoted));
             if (type.StartsWith("FXSWAP"))
             {
                 // the swap confirmation prints the near price the deal is stored at

@@ -207,13 +207,14 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                     ispoint4Changed = false;
                 }
                 // Side 1 only. The adjustment points are pointControl4 less the gap between the
-                // old deal's far price (lastpx) and the old leg's ask all-in, scaled to points.
+                // old deal's far price (lastpx) and the old leg's ask all-in at the market spot, scaled
+                // to points (the ticket adds them to the client spot, which holds the margin).
                 if (order.Side == 1)
                 {
                     // Scale from price to points. Example: FwdToAllinDps 4 gives 10000, so 0.0050
                     // in price is 50 points.
                     decimal valgTemp = decimal.Parse(Math.Pow(10, FwdToAllinDps).ToString());
-                    decimal change = lastpx - decimal.Parse(lbAskAllInLast.Text);
+                    decimal change = lastpx - (decimal.Parse(pointControl11.PointValue != null ? pointControl11.PointValue : pointControl11.Value) / valgTemp + decimal.Parse(priceControl2.Price));
                     decimal udTemp = 0;
                     // The adjustment applies only when lastpx is above the old leg's all-in.
                     // Example: lastpx 6.5200, old all-in 6.5150, change 0.0050, so 120 points
@@ -254,12 +255,12 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                     ispoint5Changed = false;
                 }
                 // Side 2 mirror. Here the adjustment applies only when lastpx is below the old
-                // leg's bid all-in (change < 0). Subtracting a negative change raises the points.
-                // Example: change -0.0030 adds 30 points.
+                // leg's bid all-in at the market spot (change < 0). Subtracting a negative change
+                // raises the points. Example: change -0.0030 adds 30 points.
                 if (order.Side == 2)
                 {
                     decimal valgTemp = decimal.Parse(Math.Pow(10, FwdToAllinDps).ToString());
-                    decimal change = lastpx - decimal.Parse(lbBidAllInLast.Text);
+                    decimal change = lastpx - (decimal.Parse(pointControl10.PointValue != null ? pointControl10.PointValue : pointControl10.Value) / valgTemp + decimal.Parse(priceControl1.Price));
                     decimal uaTemp = 0;
                     if (change < 0)
                     {
@@ -337,11 +338,11 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 // Old-leg bid all-in = client spot (priceControl3) + points / 10^FwdToAllinDps.
                 // Example: 6.5000 + 150/10000 = 6.5150.
                 lbBidAllInLast.Text = (decimal.Parse(obj) / valgTemp + decimal.Parse(priceControl3.Price)).ToString();
-                // This label feeds the side 2 adjustment, so the new-leg ask adjustment
+                // These points feed the side 2 adjustment, so the new-leg ask adjustment
                 // (pointControl17, labelControl4, OffsetPoint) is redone from pointControl5 here.
                 if (order.Side == 2)
                 {
-                    decimal change = lastpx - decimal.Parse(lbBidAllInLast.Text);
+                    decimal change = lastpx - (decimal.Parse(pointControl10.PointValue != null ? pointControl10.PointValue : pointControl10.Value) / valgTemp + decimal.Parse(priceControl1.Price));
                     decimal uaTemp = 0;
                     if (change < 0)
                     {
@@ -376,12 +377,12 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                     ispoint11Changed = false;
                 }
                 decimal valgTemp = decimal.Parse(Math.Pow(10, FwdToAllinDps).ToString());
-                // Old-leg ask all-in uses priceControl4. Under side 1 it then drives the bid-side
-                // adjustment from pointControl4.
+                // Old-leg ask all-in uses priceControl4. Under side 1 these points then drive the
+                // bid-side adjustment from pointControl4.
                 lbAskAllInLast.Text = (decimal.Parse(obj) / valgTemp + decimal.Parse(priceControl4.Price)).ToString();
                 if (order.Side == 1)
                 {
-                    decimal change = lastpx - decimal.Parse(lbAskAllInLast.Text);
+                    decimal change = lastpx - (decimal.Parse(pointControl11.PointValue != null ? pointControl11.PointValue : pointControl11.Value) / valgTemp + decimal.Parse(priceControl2.Price));
                     decimal uaTemp = 0;
                     if (change > 0)
                     {
@@ -451,17 +452,18 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 // shown with no decimals. Example: (6.5005 - 6.5000) × 10000 = 5.
                 decimal temp = (decimal.Parse(obj) - decimal.Parse(priceControl1.Price)) * valspTemp;
                 marginControl1.Value = string.Format("{0:N0}", temp);
-                // Priced from priceControl3, so the ask all-in is refreshed here even though this
-                // is the "bid" spot control.
-                RefreshAllin("Ask");
                 isPrice3Changed = false;
             }
+            // Priced from priceControl3, so the ask all-in is refreshed here even though this
+            // is the "bid" spot control; it takes the new price before the final price below reads it
+            // (the margin's handler refreshes it only after this one).
+            RefreshAllin("Ask");
             // Runs on every price change, including margin-driven ones, so the old-leg all-in and
             // the side 2 adjustment always follow the latest client spot.
             lbBidAllInLast.Text = (decimal.Parse(pointControl10.Value) / valgTemp + decimal.Parse(priceControl3.Price)).ToString();
             if (order.Side == 2)
             {
-                decimal change = lastpx - decimal.Parse(lbBidAllInLast.Text);
+                decimal change = lastpx - (decimal.Parse(pointControl10.PointValue != null ? pointControl10.PointValue : pointControl10.Value) / valgTemp + decimal.Parse(priceControl1.Price));
                 decimal uaTemp = 0;
                 if (change < 0)
                 {
@@ -491,16 +493,17 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 decimal valspTemp = decimal.Parse(Math.Pow(10, PointToSpotDps).ToString());
                 decimal temp = (decimal.Parse(obj) - decimal.Parse(priceControl2.Price)) * valspTemp;
                 marginControl2.Value = string.Format("{0:N0}", temp);
-                // priceControl4 feeds the bid all-in; see RefreshAllin.
-                RefreshAllin("Bid");
                 isPrice4Changed = false;
             }
+            // priceControl4 feeds the bid all-in; see RefreshAllin. It takes the new price before the
+            // final price below reads it (the margin's handler refreshes it only after this one).
+            RefreshAllin("Bid");
             // Runs on every change of priceControl4. The old-leg ask all-in and the side 1
             // adjustment are refreshed from it.
             lbAskAllInLast.Text = (decimal.Parse(pointControl11.Value) / valgTemp + decimal.Parse(priceControl4.Price)).ToString();
             if (order.Side == 1)
             {
-                decimal change = lastpx - decimal.Parse(lbAskAllInLast.Text);
+                decimal change = lastpx - (decimal.Parse(pointControl11.PointValue != null ? pointControl11.PointValue : pointControl11.Value) / valgTemp + decimal.Parse(priceControl2.Price));
                 decimal uaTemp = 0;
                 if (change > 0)
                 {

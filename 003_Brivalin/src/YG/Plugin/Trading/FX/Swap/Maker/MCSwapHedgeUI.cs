@@ -215,15 +215,17 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 ispoint4Changed = false;
             }
             // On side 1 the offset points are set against the original deal's far price (lastpx).
-            // d = lastpx - client far all-in ask. When d is positive the excess is taken off the
-            // near all-in and, scaled to points, off the offset. For example, lastpx 6.1500, far
-            // ask 6.1480 and FwdToAllinDps 4 give d 0.0020, c 10000 and offset = points - 20.
+            // d = lastpx - far all-in ask at the market spot (the ticket adds the offset to the client
+            // spot, which holds the margin, so the margin is not counted in d too). When d is
+            // positive the excess is taken off the near all-in and, scaled to points, off the
+            // offset. For example, lastpx 6.1500, far ask 6.1480 and FwdToAllinDps 4 give d 0.0020,
+            // c 10000 and offset = points - 20.
             if (order.Side == 1)
             {
                 // Turns the decimal-place count into a divisor. FwdToAllinDps 4 gives 10000, so
                 // 13.71 points become 0.001371 in price.
                 decimal c = decimal.Parse(Math.Pow(10, FwdToAllinDps).ToString());
-                decimal d = lastpx - decimal.Parse(lbAskAllInLast.Text);
+                decimal d = lastpx - (decimal.Parse(pointControl11.PointValue == null ? pointControl11.Value : pointControl11.PointValue) / c + decimal.Parse(priceControl2.Price));
                 decimal allin;
                 if (d > 0)
                 {
@@ -260,12 +262,12 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
 
                 ispoint5Changed = false;
             }
-            // Mirror of the side 1 branch for side 2. d = lastpx - client far all-in bid, and the
-            // adjustment applies only when d is negative.
+            // Mirror of the side 1 branch for side 2. d = lastpx - far all-in bid at the market spot,
+            // and the adjustment applies only when d is negative.
             if (order.Side == 2)
             {
                 decimal c = decimal.Parse(Math.Pow(10, FwdToAllinDps).ToString());
-                decimal d = lastpx - decimal.Parse(lbBidAllInLast.Text);
+                decimal d = lastpx - (decimal.Parse(pointControl10.PointValue == null ? pointControl10.Value : pointControl10.PointValue) / c + decimal.Parse(priceControl1.Price));
                 decimal allin;
                 if (d < 0)
                 {
@@ -349,7 +351,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
             lbBidAllInLast.Text = (decimal.Parse(obj) / c + decimal.Parse(this.priceControl3.Price)).ToString();
             if (order.Side == 2)
             {
-                decimal d = lastpx - decimal.Parse(lbBidAllInLast.Text);
+                decimal d = lastpx - (decimal.Parse(pointControl10.PointValue == null ? pointControl10.Value : pointControl10.PointValue) / c + decimal.Parse(priceControl1.Price));
                 decimal allin;
                 if (d < 0)
                 {
@@ -388,7 +390,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
             lbAskAllInLast.Text = (decimal.Parse(obj) / c + decimal.Parse(this.priceControl4.Price)).ToString();
             if (order.Side == 1)
             {
-                decimal d = lastpx - decimal.Parse(lbAskAllInLast.Text);
+                decimal d = lastpx - (decimal.Parse(pointControl11.PointValue == null ? pointControl11.Value : pointControl11.PointValue) / c + decimal.Parse(priceControl2.Price));
                 decimal allin;
                 if (d > 0)
                 {
@@ -455,13 +457,14 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 // with no decimals. For example, (6.1293 - 6.1288) * 10000 = 5.
                 decimal a = (decimal.Parse(obj) - decimal.Parse(this.priceControl1.Price)) * temp;
                 marginControl1.Value = string.Format("{0:N0}", a);
-                this.RefreshAllin("Ask");
                 isPrice3Changed = false;
             }
+            // The ask all-in takes the new price before the final price below reads it (the margin's handler refreshes it only after this one).
+            this.RefreshAllin("Ask");
             this.lbBidAllInLast.Text = (decimal.Parse(pointControl10.Value) / c + decimal.Parse(this.priceControl3.Price)).ToString();
             if (order.Side == 2)
             {
-                decimal d = lastpx - decimal.Parse(lbBidAllInLast.Text);
+                decimal d = lastpx - (decimal.Parse(pointControl10.PointValue == null ? pointControl10.Value : pointControl10.PointValue) / c + decimal.Parse(priceControl1.Price));
                 decimal allin;
                 if (d < 0)
                 {
@@ -497,7 +500,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
             this.lbAskAllInLast.Text = (decimal.Parse(pointControl11.Value) / c + decimal.Parse(this.priceControl4.Price)).ToString();
             if (order.Side == 1)
             {
-                decimal d = lastpx - decimal.Parse(lbAskAllInLast.Text);
+                decimal d = lastpx - (decimal.Parse(pointControl11.PointValue == null ? pointControl11.Value : pointControl11.PointValue) / c + decimal.Parse(priceControl2.Price));
                 decimal allin;
                 if (d > 0)
                 {

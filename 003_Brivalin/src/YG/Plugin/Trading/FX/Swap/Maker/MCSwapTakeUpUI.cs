@@ -216,11 +216,12 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 // Forward points divided by this factor give a price. With FwdToAllinDps 4 the
                 // factor is 10000, so 13.71 points add 0.001371 to the spot.
                 decimal spot2spot = decimal.Parse(Math.Pow(10, FwdToAllinDps).ToString());
-                // avg_diff is the earlier far price minus the current all-in of the earlier leg.
-                // When it is positive, it is turned into points and taken off the new leg's points
-                // to give the offset point. Example: 6.1500 - 6.1480 = 0.0020, which is 20 points,
+                // avg_diff is the earlier far price minus the current all-in of the earlier leg at
+                // the market spot (the ticket adds the offset point to the client spot, which holds
+                // the margin, so the margin is not counted in the gap too). When it is positive, it
+                // is turned into points and taken off the new leg's points to give the offset point. Example: 6.1500 - 6.1480 = 0.0020, which is 20 points,
                 // so 13.71 becomes -6.29.
-                decimal avg_diff = lastpx - decimal.Parse(lbAskAllInLast.Text);
+                decimal avg_diff = lastpx - (decimal.Parse(pointControl11.PointValue ?? pointControl11.Value) / spot2spot + decimal.Parse(priceControl2.Price));
                 decimal all_in_diff = 0;
                 if (avg_diff > 0)
                 {
@@ -262,7 +263,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
             if (order.Side == 2)
             {
                 decimal spot2spot = decimal.Parse(Math.Pow(10, FwdToAllinDps).ToString());
-                decimal avg_diff = lastpx - decimal.Parse(lbBidAllInLast.Text);
+                decimal avg_diff = lastpx - (decimal.Parse(pointControl10.PointValue ?? pointControl10.Value) / spot2spot + decimal.Parse(priceControl1.Price));
                 decimal all_in_diff = 0;
                 if (avg_diff < 0)
                 {
@@ -343,7 +344,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
 
             if (order.Side == 2)
             {
-                decimal avg_diff = lastpx - decimal.Parse(lbBidAllInLast.Text);
+                decimal avg_diff = lastpx - (decimal.Parse(pointControl10.PointValue ?? pointControl10.Value) / spot2spot + decimal.Parse(priceControl1.Price));
                 decimal all_in_diff = 0;
                 if (avg_diff < 0)
                 {
@@ -381,7 +382,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
 
             if (order.Side == 1)
             {
-                decimal avg_diff = lastpx - decimal.Parse(lbAskAllInLast.Text);
+                decimal avg_diff = lastpx - (decimal.Parse(pointControl11.PointValue ?? pointControl11.Value) / spot2spot + decimal.Parse(priceControl2.Price));
                 decimal all_in_diff = 0;
                 if (avg_diff > 0)
                 {
@@ -451,15 +452,16 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 // (6.1283 - 6.1288) * 10000 = -5.
                 decimal t_spreads = (decimal.Parse(obj) - decimal.Parse(priceControl1.Price)) * pointToSpot;
                 marginControl1.Value = string.Format("{0:N0}", t_spreads);
-                RefreshAllin("Ask");
                 isPrice3Changed = false;
             }
+            // The ask all-in takes the new price before the final price below reads it (the margin's handler refreshes it only after this one).
+            RefreshAllin("Ask");
             // This recomputes the earlier leg's bid all-in on every client bid spot change, even
             // when the margin handler started it.
             this.lbBidAllInLast.Text = (decimal.Parse(pointControl10.Value) / spot2spot + decimal.Parse(priceControl3.Price)).ToString();
             if (order.Side == 2)
             {
-                decimal avg_diff = lastpx - decimal.Parse(lbBidAllInLast.Text);
+                decimal avg_diff = lastpx - (decimal.Parse(pointControl10.PointValue ?? pointControl10.Value) / spot2spot + decimal.Parse(priceControl1.Price));
                 decimal all_in_diff = 0;
                 if (avg_diff < 0)
                 {
@@ -498,7 +500,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
 
             if (order.Side == 1)
             {
-                decimal avg_diff = lastpx - decimal.Parse(lbAskAllInLast.Text);
+                decimal avg_diff = lastpx - (decimal.Parse(pointControl11.PointValue ?? pointControl11.Value) / spot2spot + decimal.Parse(priceControl2.Price));
                 decimal all_in_diff = 0;
                 if (avg_diff > 0)
                 {
