@@ -361,6 +361,9 @@ namespace Brivalin.Tests.FxProducts003
         [Fact]
         public void A_forward_request_is_priced_by_the_dealer_accepted_and_stored_as_a_forward_deal()
         {
+            // the position screen is open as the deal comes in
+            PositionDetailUI positions = SpringHelper.GetObject<PositionDetailUI>("PositionDetailUI");
+            forms.Add(TestHost.Show(positions));
             IncomingForm incoming = Open<IncomingForm>("IncomingForm");
             TakerForm ticket = Open<TakerForm>("TFwdTicket");
             Until(() => All(ticket).OfType<TFwdUI>().Any(), "the ticket");
@@ -376,6 +379,7 @@ namespace Brivalin.Tests.FxProducts003
             MakerPanel maker = PickUpAndPrice(incoming);
             Assert.Equal("FXFWD", maker.InquiryOrder.SecurityType);
             Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
+            TestHost.ReadQuote();
             Click(FxTicket003Tests.Field(taker, "btn1"));
             Until(() => Stored(gid) != null, "dealt");
 
@@ -384,6 +388,19 @@ namespace Brivalin.Tests.FxProducts003
             Assert.Equal("USD/CNY", deal.Symbol);
             Assert.Equal(100000m, deal.Lastqty.Value);
             Assert.Equal("1M", deal.Maturitymonthyear);
+            // the deal reaches the completed orders and the open position screen lists it, the client buying at the price dealt
+            System.Collections.IList rows = (System.Collections.IList)FxTicket003Tests.Field(positions, "dealExShow");
+            Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model.DalreTorFXDeal row = null;
+            Until(() =>
+            {
+                // the screen adds the row on the order handlers' thread: read again if it was being added
+                try { row = rows.Cast<Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model.DalreTorFXDeal>().SingleOrDefault(r => r.ExecID == gid); }
+                catch (InvalidOperationException) { row = null; }
+                return row != null;
+            }, "the position screen's row");
+            Assert.Equal("买入", row.SideCN);
+            Assert.Equal(100000m, row.LastQty);
+            Assert.Equal(deal.Lastpx, row.LastPx);
         }
     }
 }
