@@ -126,6 +126,7 @@ namespace Brivalin.Tests.FxTickets003
         public void A_new_NDF_ticket_settles_in_the_currency_it_shows()
         {
             TakerForm form = SpringHelper.GetObject<TakerForm>("NDFTicket");
+            System.Drawing.Size size;
             try
             {
                 form.Show();
@@ -133,11 +134,26 @@ namespace Brivalin.Tests.FxTickets003
                 Brivalin.YG.Plugin.Trading.FX.NDF.Taker.NDFUI panel = FxDeal003Tests.All(form).OfType<Brivalin.YG.Plugin.Trading.FX.NDF.Taker.NDFUI>().Single();
                 Assert.Equal("CNY", Text(panel, "comboBoxCCY"));
                 Assert.Equal("2", ((Brivalin.YG.Plugin.Trading.FX.NDF.Model.NDFOrder)panel.InquiryOrder).NoSides[0].SettlementCCY);
+                size = form.Size;
             }
             finally
             {
                 form.Close();
                 form.Dispose();
+            }
+
+            // opened again, on the taker panel the pool hands out again, the ticket opens at the same size
+            TakerForm again = SpringHelper.GetObject<TakerForm>("NDFTicket");
+            try
+            {
+                again.Show();
+                Pump();
+                Assert.Equal(size, again.Size);
+            }
+            finally
+            {
+                again.Close();
+                again.Dispose();
             }
         }
     }
