@@ -244,15 +244,42 @@ namespace DevExpress.XtraEditors
     public static partial class XtraMessageBox
     {
         public static bool AllowHtmlText { get; set; }
-        public static DialogResult Show(string text) => MessageBox.Show(text);
-        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton def) => MessageBox.Show(text, caption, buttons, icon, def);
-        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
-        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, text, caption, buttons);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton def) => MessageBox.Show(owner, text, caption, buttons, icon, def);
+        public static DialogResult Show(string text) => OnScreenThread(null, () => MessageBox.Show(text));
+        public static DialogResult Show(string text, string caption) => OnScreenThread(null, () => MessageBox.Show(text, caption));
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => OnScreenThread(null, () => MessageBox.Show(text, caption, buttons));
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => OnScreenThread(null, () => MessageBox.Show(text, caption, buttons, icon));
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton def) => OnScreenThread(null, () => MessageBox.Show(text, caption, buttons, icon, def));
+        public static DialogResult Show(IWin32Window owner, string text) => OnScreenThread(owner, () => MessageBox.Show(owner, text));
+        public static DialogResult Show(IWin32Window owner, string text, string caption) => OnScreenThread(owner, () => MessageBox.Show(owner, text, caption));
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => OnScreenThread(owner, () => MessageBox.Show(owner, text, caption, buttons));
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => OnScreenThread(owner, () => MessageBox.Show(owner, text, caption, buttons, icon));
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton def) => OnScreenThread(owner, () => MessageBox.Show(owner, text, caption, buttons, icon, def));
+
+        /// <summary>
+        /// Shows a box on the screen's thread, the caller waiting for the answer: the owner's thread, or with no owner the thread of a
+        /// shown window (Mono's WinForms runs every window on one X connection, and a box's modal loop on another thread, a worker's,
+        /// handles the screen thread's window events while that thread changes them). On the calling thread when no window is shown.
+        /// </summary>
+        static DialogResult OnScreenThread(IWin32Window owner, Func<DialogResult> show)
+        {
+            Control screen = owner as Control ?? ShownForm();
+            if (screen != null && screen.IsHandleCreated && screen.InvokeRequired) return (DialogResult)screen.Invoke(show);
+            return show();
+        }
+
+        /// <summary>A shown window of the calling thread, else the first shown window; null when none is shown.</summary>
+        static Form ShownForm()
+        {
+            Form first = null;
+            FormCollection forms = Application.OpenForms;
+            for (int i = 0; i < forms.Count; i++)
+            {
+                Form f = forms[i];
+                if (!f.IsHandleCreated || !f.Visible) continue;
+                if (!f.InvokeRequired) return f;
+                if (first == null) first = f;
+            }
+            return first;
+        }
     }
 }

@@ -64,8 +64,8 @@ namespace Brivalin.Tests.Rk005
             {
                 timer.Dispose();
                 if (poll != null) poll.Enabled = false;
-                // boxes a worker thread showed are never disposed by it; left to the finalizer they fail at unload
-                foreach (Form f in boxes.Where(f => f.InvokeRequired)) f.Dispose();
+                // MessageBox.Show never disposes its box; left to the finalizer, a box leaves its owner (the screen's window) there, whose layout then fails at unload
+                foreach (Form f in boxes) f.Dispose();
             }
         }
 
@@ -119,11 +119,21 @@ namespace Brivalin.Tests.Rk005
         [Fact]
         public void Scenario_run_revalues_every_deal_under_every_scenario()
         {
-            // created as the shell does, not shown: the screen's window leaves undisposed parts that fail at unload under Mono
             var ui = TestHost.Get<ScenarioAnalysisGUI>("ScenarioAnalysisGUI");
-            using (ui)
+            using (TestHost.Show(ui))
             {
-                Run(() => Click(ui, "barButtonItem1"), () => Store.Instance.RowsOf("SCEN_ANAL", null).Count == 6);
+                // the user meets two boxes on the screen: the confirmation, then the batch's 手工跑批执行成功, which its worker asks for
+                var met = new System.Collections.Generic.List<Form>();
+                bool offScreen = false;
+                Run(() => Click(ui, "barButtonItem1"), () => Store.Instance.RowsOf("SCEN_ANAL", null).Count == 6 && met.Count == 2, null, f =>
+                {
+                    if (!met.Contains(f)) met.Add(f);
+                    offScreen |= f.InvokeRequired;
+                    return false;
+                });
+                Assert.Equal(2, met.Count);
+                Assert.False(offScreen); // a box on the worker's thread handles the screen's window events while the screen changes them
+                Assert.True(ui.FindForm().Enabled && ui.Enabled);
                 var report = Store.Instance.RowsOf("Varposreport", new Condition().AndCondition("ReportType", "S")).Max(r => PingoFeed.Number(r, "ReportId"));
                 var moved = Store.Instance.RowsOf("SCEN_ANAL", new Condition().AndCondition("ReportId", report.ToString()).AndCondition("ScenarioShortname", "CNY_UP").AndCondition("DealId", "5001")).Single();
                 Assert.Equal(-40000m, PingoFeed.Number(moved, "Npv")); // -50000 + 2% of a 500000 delta

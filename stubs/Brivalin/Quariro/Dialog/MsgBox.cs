@@ -24,7 +24,8 @@ namespace Brivalin.Quariro.Utils.UI.Dialog
             LogHelper.Info("MsgBox [" + caption + "] " + text);
             var c = owner as Control;
             if (c != null && c.IsHandleCreated && c.InvokeRequired) return (DialogResult)c.Invoke(new Func<DialogResult>(() => Show(owner, caption, text, buttons, icon)));
-            return owner == null ? MessageBox.Show(text, caption, buttons, icon) : MessageBox.Show(owner, text, caption, buttons, icon);
+            // with no owner, the DevExpress box: a worker's box is shown on the screen's thread
+            return owner == null ? DevExpress.XtraEditors.XtraMessageBox.Show(text, caption, buttons, icon) : MessageBox.Show(owner, text, caption, buttons, icon);
         }
 
         public static DialogResult InfoMsgBox(string text) { return Show(null, "Info", text, MessageBoxButtons.OK, MessageBoxIcon.Information); }
