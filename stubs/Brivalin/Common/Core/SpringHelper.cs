@@ -71,9 +71,21 @@ namespace Brivalin.Common.Core
         /// <summary>The objects of every objects-file definition whose type is a T (e.g. IReflectionPlugin, to Load at start-up).</summary>
         public static IList<T> GetObjectsOfType<T>()
         {
+            return GetObjectNamesForType<T>().Select(id => GetObject<T>(id)).ToList();
+        }
+
+        /// <summary>The ids of every objects-file definition whose type is a T, in file order, without making their objects.</summary>
+        public static IList<string> GetObjectNamesForType<T>()
+        {
             List<ObjectDefinition> all;
             lock (sync) { EnsureFiles(); all = defs.Values.ToList(); }
-            return all.Where(d => { var t = FindType(d.TypeName); return t != null && typeof(T).IsAssignableFrom(t); }).Select(d => GetObject<T>(d.Id)).ToList();
+            return all.Where(d => { var t = FindType(d.TypeName); return t != null && typeof(T).IsAssignableFrom(t); }).Select(d => d.Id).ToList();
+        }
+
+        /// <summary>The type of an objects-file definition's object, without making it; null if no definition has that id.</summary>
+        public static Type GetObjectType(string id)
+        {
+            lock (sync) { EnsureFiles(); return defs.TryGetValue(id, out ObjectDefinition def) ? FindType(def.TypeName) : null; }
         }
 
         public static bool ContainsObject(string id) { return TryGet(id, null, out _); }

@@ -51,14 +51,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
             bool isNew = !dic.TryGetValue(inquiryOrder.Gid, out page);
             if (isNew)
             {
-                IList<IMakerPanel> panels = SpringHelper.GetObjectsOfType<IMakerPanel>();
-                List<IMakerPanel> choices = panels.Where(p => Answers(p, inquiryOrder)).ToList();
+                // only the panels that answer the order are made: a made panel stays in the theme's static events for good
+                List<string> ids = SpringHelper.GetObjectNamesForType<IMakerPanel>().Where(id => Answers(SpringHelper.GetObjectType(id), inquiryOrder)).ToList();
                 // a new request goes to the first panel defined for it; a hedge of a held deal may be forced: the dealer picks
-                if (string.IsNullOrEmpty(inquiryOrder.FatherExecId)) choices = choices.Take(1).ToList();
-                foreach (IMakerPanel p in panels)
-                {
-                    if (!choices.Contains(p)) ((Control)p).Dispose();
-                }
+                if (string.IsNullOrEmpty(inquiryOrder.FatherExecId)) ids = ids.Take(1).ToList();
+                List<IMakerPanel> choices = ids.Select(id => SpringHelper.GetObject<IMakerPanel>(id)).ToList();
                 if (choices.Count == 0)
                 {
                     MessageBox.Show(this, "没有 " + inquiryOrder.SecurityType + " 的响应页面", "提示");
@@ -87,12 +84,17 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
         /// A panel answers the orders of its SecurityType, but the forced spot/forward hedge panels read a held deal
         /// (FatherExecId): they answer the hedge of a held forward (FXFWDHedge, traded as FXSPOT/FXFWD, their SecurityType),
         /// not a new spot/forward request.
+        /// Told from the panel's class before any panel is made: its SecurityType is fixed for the class, read from an instance
+        /// whose constructor has not run (no controls made, no events joined).
         /// </summary>
-        private static bool Answers(IMakerPanel panel, IInquiryOrder order)
+        private static bool Answers(System.Type panelType, IInquiryOrder order)
         {
-            if (panel is Brivalin.YG.Plugin.Trading.FX.Force.ForceSpotHedgeUI || panel is Brivalin.YG.Plugin.Trading.FX.Force.ForceSpotHedgeUI1)
+            if (typeof(Brivalin.YG.Plugin.Trading.FX.Force.ForceSpotHedgeUI).IsAssignableFrom(panelType) || typeof(Brivalin.YG.Plugin.Trading.FX.Force.ForceSpotHedgeUI1).IsAssignableFrom(panelType))
                 return order.SecurityType == FX.FXType.FwdHedge && !string.IsNullOrEmpty(order.FatherExecId);
-            return panel.SecurityType == order.SecurityType;
+            IMakerPanel unmade = (IMakerPanel)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(panelType);
+            // never finalized: a control's Dispose would read what its constructor sets
+            System.GC.SuppressFinalize(unmade);
+            return unmade.SecurityType == order.SecurityType;
         }
 
         private MakerPanel NewMaker(DevExpress.XtraTab.XtraTabPage page, IMakerPanel panel)
