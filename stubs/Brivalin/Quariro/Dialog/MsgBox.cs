@@ -22,10 +22,8 @@ namespace Brivalin.Quariro.Utils.UI.Dialog
         public static DialogResult Show(IWin32Window owner, string caption, string text, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
             LogHelper.Info("MsgBox [" + caption + "] " + text);
-            var c = owner as Control;
-            if (c != null && c.IsHandleCreated && c.InvokeRequired) return (DialogResult)c.Invoke(new Func<DialogResult>(() => Show(owner, caption, text, buttons, icon)));
-            // with no owner, the DevExpress box: a worker's box is shown on the screen's thread
-            return owner == null ? DevExpress.XtraEditors.XtraMessageBox.Show(text, caption, buttons, icon) : MessageBox.Show(owner, text, caption, buttons, icon);
+            // the DevExpress box: shown on the owner's thread, or with no owner on the screen's (a worker's box too)
+            return owner == null ? DevExpress.XtraEditors.XtraMessageBox.Show(text, caption, buttons, icon) : DevExpress.XtraEditors.XtraMessageBox.Show(owner, text, caption, buttons, icon);
         }
 
         public static DialogResult InfoMsgBox(string text) { return Show(null, "Info", text, MessageBoxButtons.OK, MessageBoxIcon.Information); }
