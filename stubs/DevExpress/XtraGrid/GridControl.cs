@@ -754,6 +754,20 @@ namespace DevExpress.XtraGrid
         sealed partial class GridDataGridView : DataGridView
         {
             public GridDataGridView() { DoubleBuffered = true; }
+            /// <summary>
+            /// Mono rounds each fill column's share of the room on its own, so together they can pass it by a few pixels: its paint
+            /// then shows a horizontal bar, and as it judges each bar by whether the other shows at that moment (a bar shown or hidden
+            /// lays the fill columns out again and paints once more), where the rows end within a bar's breadth of the edge the two
+            /// bars took turns for good. The widest fill column gives those pixels back before each paint, so the columns fit the room
+            /// as the real grid's do and the bars settle for the size and rows.
+            /// </summary>
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                var fill = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c.InheritedAutoSizeMode == DataGridViewAutoSizeColumnMode.Fill).OrderBy(c => c.Width).LastOrDefault();
+                int over = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width) + (RowHeadersVisible ? RowHeadersWidth : 0) + (VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0) - Width;
+                if (fill != null && over > 0) fill.Width = Math.Max(fill.MinimumWidth, fill.Width - over);
+                base.OnPaint(e);
+            }
         }
     }
 }

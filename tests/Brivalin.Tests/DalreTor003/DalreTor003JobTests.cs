@@ -45,6 +45,28 @@ namespace Brivalin.Tests.DalreTor003
                 var view = (DevExpress.XtraGrid.Views.Grid.GridView)All(log).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
                 Assert.Equal(2, view.RowCount);
                 Assert.All(Enumerable.Range(0, 2), h => Assert.Equal("USD/JPY", ((DalreTorFXDeal)view.GetRow(h)).Symbol));
+
+                // the day's deals come in one by one and the dealer asks for every pair after each, the window 10 px shorter: at
+                // each count, the rows ending anywhere up to the grid's bottom edge and past it (29 rows end within a scrollbar's
+                // breadth of it), the log lists them and stops painting
+                log.FindForm().Height -= 10;
+                pair.SelectedIndex = pair.Properties.Items.IndexOf("");
+                DataGridView rows = All(log).OfType<DataGridView>().Single();
+                DateTime painted = DateTime.Now;
+                PaintEventHandler onPaint = (s, e) => painted = DateTime.Now;
+                rows.Paint += onPaint;
+                try
+                {
+                    for (int n = 1; n <= 36; n++)
+                    {
+                        Ats.Server.Store.Instance.Insert("FXDealLog", new Ats.Model.DalreTor.FXDealLog { EXECID = "T202612140" + n.ToString("00"), TRADEDATE = "20261214", SECURITYTYPE = "FXSPOT", SYMBOL = "EUR/USD", SIDE = "B", LASTPX = 1.0855m, LASTSPOTRATE = 1.0855m, CURRENCY = "EUR", CURRENCY2 = "USD", LASTQTY = 1000000, CALCULATEDCCYLASTQTY = 1085500, SPOTDATE = "20261216", SETTLDATE = "20261216", TAKERACCOUNT = "SH-ADMIN-01", MAKERACCOUNT = "SH-DESK", EXECINST = "44", TYPEOFEVENT = "N", LOCATION = "SH" });
+                        All(log).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "查询").PerformClick();
+                        painted = DateTime.Now;
+                        Until(() => (DateTime.Now - painted).TotalMilliseconds > 300, "the log still painting with " + (4 + n) + " deals");
+                        Assert.Equal(4 + n, view.RowCount);
+                    }
+                }
+                finally { rows.Paint -= onPaint; }
             }
         }
 
