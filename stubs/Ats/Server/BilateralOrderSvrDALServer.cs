@@ -36,7 +36,8 @@ namespace Ats.Server
     /// completed at once), storing it as a YgPositiondetailView and an FXDealLog row
     /// built from the order by field name (a stored limit order it deals, its YgLimitorderView rows by Execid = Gid,
     /// get ExecInst 36 and the deal's price); Cancelled ends a stored limit order (its YgLimitorderView rows get
-    /// ExecInst 40). An action on a request that has ended is refused with "0107|No MemDealObject".
+    /// ExecInst 40). A deal on a held forward, NDF or swap (its father) is followed on the same topics by the father as it now stands
+    /// (ExecInst M, its remaining amounts lowered). An action on a request that has ended is refused with "0107|No MemDealObject".
     /// </summary>
     public partial class BilateralOrderSvrDALServer : DALServer<QuoteStatusReport>, IBilateralOrderSvrDALServer
     {
@@ -92,6 +93,7 @@ namespace Ats.Server
                 string action = Convert.ToString(Get(o, "Action"));
                 string gid = Get(o, "Gid") as string;
                 DateTime now = DateTime.Now;
+                object father = null;
                 lock (open)
                 {
                     switch (action)
@@ -120,7 +122,7 @@ namespace Ats.Server
                             Set(o, "TradeDate", now.ToString("yyyyMMdd"));
                             Set(o, "TradeTime", now.ToString("HH:mm:ss"));
                             Set(o, "TransactTime", now.ToString("HH:mm:ss"));
-                            StoreDeal(o, now);
+                            father = StoreDeal(o, now);
                             open.Remove(gid);
                             break;
                         case "Cancelled":
@@ -143,7 +145,7 @@ namespace Ats.Server
                                 Set(o, "TradeDate", now.ToString("yyyyMMdd"));
                                 Set(o, "TradeTime", now.ToString("HH:mm:ss"));
                                 Set(o, "TransactTime", TransactTime(o, now));
-                                StoreDeal(o, now);
+                                father = StoreDeal(o, now);
                                 open.Remove(gid);
                             }
                             else if (action == "Reject" || action == "Withdraw" || action == "Close")
@@ -160,6 +162,8 @@ namespace Ats.Server
                 }
                 Set(o, "UpdateTime", now.ToString("HH:mm:ss"));
                 Push(o);
+                // the father deal as it now stands follows the deal on it, as an update (ExecInst M) of the deal of its Gid
+                if (father != null) Push(father);
                 return Ok(o, action);
             });
         }
@@ -206,8 +210,9 @@ namespace Ats.Server
         /// The completed deal as the position (YgPositiondetailView) and deal-log (FXDealLog) rows: each field is taken by
         /// name, ignoring case and underscores, from the deal the order converts to (ConvertTo), the order, then its first
         /// side (NoSides[0]); a few fields have the order's other names (Execid: Gid, Currency: the currency LastQty is in (an option's notional, LastQtyCurrency), Lastqty: OrderQty/Amount1, Settldate: an option's DeliveryDate, Settleccy: FixingCCY ...).
+        /// A deal on a forward, NDF or swap father deal returns the father as it now stands (FatherOrder), to be pushed after the deal; else null.
         /// </summary>
-        void StoreDeal(object order, DateTime now)
+        object StoreDeal(object order, DateTime now)
         {
             MethodInfo convert = order.GetType().GetMethod("ConvertTo", Type.EmptyTypes);
             object deal = convert == null ? null : convert.Invoke(order, null);
@@ -244,8 +249,78 @@ namespace Ats.Server
                 Remains<YgPositiondetailView>("YgPositiondetailView", view);
                 Remains<YgDealFxfwd>("YgDealFxfwd", view);
                 Remains<FXDealLog>("FXDealLog", view);
+                var c = new Condition { TableName = "YgPositiondetailView" };
+                c.AndCondition("Execid", view.Fatherexecid, ConditionOperator.Equal);
+                YgPositiondetailView held = Store.Select<YgPositiondetailView>("YgPositiondetailView", c).FirstOrDefault();
+                if (held != null && (held.Securitytype == "FXFWD" || held.Securitytype == "NDF" || held.Securitytype == "FXSWAP")) return FatherOrder(order, held);
             }
+            return null;
         }
+
+        /// <summary>
+        /// The father deal as it now stands, as a new order of the deal's own kind (the kind of the order dealt on it, which the ticket
+        /// built from the father) with one side, Action Complete and ExecInst M (an update of the deal of its Gid): each field of the
+        /// order and of its side that the father's position row holds is taken from the row by name (ignoring case and underscores)
+        /// or by the order's name in fatherNames; the amounts are the dealt currency's first (DealCCY 2: the row's counter amounts).
+        /// </summary>
+        static object FatherOrder(object order, YgPositiondetailView held)
+        {
+            object father = Activator.CreateInstance(order.GetType());
+            object side = null;
+            PropertyInfo sides = Store.Prop(order.GetType(), "NoSides");
+            if (sides != null && sides.CanWrite && sides.PropertyType.IsGenericType)
+            {
+                IList list = (IList)Activator.CreateInstance(sides.PropertyType);
+                list.Add(side = Activator.CreateInstance(sides.PropertyType.GetGenericArguments()[0]));
+                sides.SetValue(father, list, null);
+            }
+            string dealCcy = held.Currency == Convert.ToString(held.Symbol).Split('/')[0] ? "1" : "2";
+            foreach (object target in new[] { father, side }.Where(t => t != null))
+            {
+                foreach (var p in Store.Props(target.GetType()).Where(x => x.CanWrite))
+                {
+                    string key = Store.Key(p.Name);
+                    string name;
+                    if (!fatherNames.TryGetValue(key, out name)) name = p.Name;
+                    if (dealCcy == "2" && counterNames.ContainsKey(Store.Key(name))) name = counterNames[Store.Key(name)];
+                    object v = Get(held, name);
+                    if (v == null) continue;
+                    // a side is a number on the order (1: the client buying, "B")
+                    if (key == "side" && p.PropertyType == typeof(int)) v = (string)v == "B" ? 1 : 2;
+                    p.SetValue(target, Store.ConvertTo(v, p.PropertyType), null);
+                }
+                Set(target, "DealCCY", dealCcy);
+            }
+            Set(father, "Action", "Complete");
+            Set(father, "ExecInst", "M");
+            return father;
+        }
+
+        /// <summary>The position row's field of an order's field (by key) where the names differ.</summary>
+        static readonly Dictionary<string, string> fatherNames = new Dictionary<string, string>
+        {
+            { "gid", "Execid" }, { "price", "Lastpx" },
+            { "amount1", "Lastqty" }, { "amount2", "Calculatedccylastqty" }, { "nearamount1", "Lastqty" }, { "nearamount2", "Calculatedccylastqty" },
+            { "faramount1", "Farlastqty" }, { "faramount2", "Farcalculatedccylastqty" }, { "remainlastqty", "Remaininglastqty" }, { "remaincallastqty", "Remainingcallastqty" },
+            { "valuedate", "Settldate" }, { "valuedatetenor", "Maturitymonthyear" }, { "neardate", "Settldate" }, { "neardatetenor", "Maturitymonthyear" },
+            { "fardate", "Farsettldate" }, { "fardatetenor", "Farmaturitymonthyear" },
+            { "spotrate", "Lastspotrate" }, { "fwdpoint", "Lastforwardpoint" }, { "fwdpoint2", "Farlastforwardpoint" },
+            // a swap's far price is the far all-in of its side
+            { "bidprice", "Bidallin" }, { "askprice", "Askallin" }, { "bidprice2", "Farlastpx" }, { "askprice2", "Farlastpx" },
+            { "bidspot", "Clientbid" }, { "askspot", "Clientask" }, { "bidvolumemargin", "Clientbidspread" }, { "askvolumemargin", "Clientaskspread" },
+            { "bidforwardpoint", "Clientbidfwdpoints" }, { "askforwardpoint", "Clientaskfwdpoints" }, { "bidforwardpoint2", "Clientbidfwdpoints2" }, { "askforwardpoint2", "Clientaskfwdpoints2" },
+            { "bidfwdspread", "Clientfwdbidspread" }, { "askfwdspread", "Clientfwdaskspread" }, { "bidfwdspread2", "Clientfwdbidspread2" }, { "askfwdspread2", "Clientfwdaskspread2" },
+            { "mkbidspot", "Marketbid" }, { "mkaskspot", "Marketask" }, { "mkbidvolumemargin", "Marketbidspread" }, { "mkaskvolumemargin", "Marketaskspread" },
+            { "mkbidforwardpoint", "Marketbidfwdpoints" }, { "mkaskforwardpoint", "Marketaskfwdpoints" }, { "mkbidforwardpoint2", "Marketbidfwdpoints2" }, { "mkaskforwardpoint2", "Marketaskfwdpoints2" },
+            { "mkbidfwdspread", "Marketfwdbidspread" }, { "mkaskfwdspread", "Marketfwdaskspread" }, { "mkbidfwdspread2", "Marketfwdbidspread2" }, { "mkaskfwdspread2", "Marketfwdaskspread2" },
+        };
+
+        /// <summary>The row's amount in the other currency of each amount (a deal dealt in the counter currency).</summary>
+        static readonly Dictionary<string, string> counterNames = new Dictionary<string, string>
+        {
+            { "lastqty", "Calculatedccylastqty" }, { "calculatedccylastqty", "Lastqty" }, { "farlastqty", "Farcalculatedccylastqty" }, { "farcalculatedccylastqty", "Farlastqty" },
+            { "remaininglastqty", "Remainingcallastqty" }, { "remainingcallastqty", "Remaininglastqty" },
+        };
 
         /// <summary>The child's LastQty and CalculatedCcyLastQty taken off the remaining amounts of the table's rows of its father (by ExecId).</summary>
         void Remains<T>(string table, YgPositiondetailView child) where T : new()

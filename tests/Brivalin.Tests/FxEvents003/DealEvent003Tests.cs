@@ -6,6 +6,7 @@ using Ats.Foundation.Condition;
 using Ats.Model.YG;
 using Ats.Server;
 using Brivalin.Common.Core;
+using Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
 using Brivalin.DalreTor.Plugin.Trading.Order.Taker;
@@ -34,6 +35,82 @@ namespace Brivalin.Tests.FxEvents003
         {
             object b = FxTicket003Tests.Field(panel, "btn1");
             return (InquiryOrderAction)b.GetType().GetProperty("InquiryOrderAction").GetValue(b);
+        }
+
+        /// <summary>Focuses the held deal's row on the open position screen and picks the menu item: the ticket panel it opens.</summary>
+        private ITakerPanel Event(PositionDetailUI positions, string execId, string menu)
+        {
+            List<ITakerPanel> before = Application.OpenForms.OfType<TakerForm>().SelectMany(f => FxDeal003Tests.All(f).OfType<ITakerPanel>()).ToList();
+            System.Collections.IList rows = (System.Collections.IList)FxTicket003Tests.Field(positions, "dealExShow");
+            DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)FxTicket003Tests.Field(positions, "gridView1");
+            view.FocusedRowHandle = rows.Cast<object>().ToList().FindIndex(r => (string)r.GetType().GetProperty("ExecID").GetValue(r) == execId);
+            ((ToolStripMenuItem)FxTicket003Tests.Field(positions, menu)).PerformClick();
+            forms.AddRange(Application.OpenForms.OfType<TakerForm>().Where(f => f.Visible));
+            return Application.OpenForms.OfType<TakerForm>().SelectMany(f => FxDeal003Tests.All(f).OfType<ITakerPanel>()).Single(p => !(p is TakerPanel) && !before.Contains(p));
+        }
+
+        /// <summary>Sends the ticket, has the dealer pick it up and price it (the maker panel's prices read by check), accepts: the stored deal.</summary>
+        private static YgPositiondetailView Deal(ITakerPanel taker, IncomingForm incoming, Action<MakerPanel> check = null)
+        {
+            FxTicket003Tests.Pump();
+            List<string> boxes = TestHost.Answering(DialogResult.OK, () => FxDeal003Tests.Click(FxTicket003Tests.Field(taker, "btn1")));
+            Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
+            string gid = taker.InquiryOrder.Gid;
+            FxDeal003Tests.Until(() => ((IList<IncomingPo>)FxTicket003Tests.Field(incoming, "lt")).Count == 1, "listed");
+            FxDeal003Tests.Click(FxTicket003Tests.Field(incoming, "btnDeal"));
+            FxDeal003Tests.Until(() => incoming.MakerForm.Visible, "picked up");
+            MakerPanel maker = FxDeal003Tests.All(incoming.MakerForm).OfType<MakerPanel>().Last();
+            boxes = TestHost.Answering(DialogResult.OK, () => FxDeal003Tests.Click(FxDeal003Tests.All(maker).OfType<Button>().Single(b => b.Text == "报价")));
+            Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
+            FxDeal003Tests.Until(() => Action(taker) == InquiryOrderAction.Accept, "priced");
+            if (check != null) check(maker);
+            TestHost.ReadQuote();
+            FxDeal003Tests.Click(FxTicket003Tests.Field(taker, "btn1"));
+            Condition byId = new Condition { TableName = "YgPositiondetailView" };
+            byId.AndCondition("Execid", gid, ConditionOperator.Equal);
+            FxDeal003Tests.Until(() => Store.Instance.Select<YgPositiondetailView>(byId).Any(), "dealt");
+            return Store.Instance.Select<YgPositiondetailView>(byId).Single();
+        }
+
+        [Theory]
+        [InlineData("YG0003", "meCancel", "50000", "meExtension", "FXSWAPExtension")]
+        [InlineData("YG0003", "meCancel", "50000", "meFinish", "FXSWAPTakeUp")]
+        [InlineData("YG0002", "meFinish", "20000", "meCancel", "FXFWDHedge")]
+        public void A_part_of_a_held_deal_dealt_leaves_the_rest_on_the_open_position_screen_and_the_next_ticket_offers_it(string execId, string menu, string part, string next, string nextType)
+        {
+            IncomingForm incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
+            forms.Add(incoming);
+            incoming.Show();
+            PositionDetailUI positions = SpringHelper.GetObject<PositionDetailUI>("PositionDetailUI");
+            forms.Add(TestHost.Show(positions));
+            Condition held = new Condition { TableName = "YgPositiondetailView" };
+            held.AndCondition("Execid", execId, ConditionOperator.Equal);
+            decimal rest = Store.Instance.Select<YgPositiondetailView>(held).Single().Remaininglastqty.Value - decimal.Parse(part);
+
+            ITakerPanel taker = Event(positions, execId, menu);
+            ((Control)FxTicket003Tests.Field(taker, "inputAmount1")).Text = part;
+            if (menu == "meFinish") ((DevExpress.XtraEditors.BaseEdit)FxTicket003Tests.Field(taker, "InputDate")).EditValue = DateTime.Today.AddMonths(1).ToString("yyyy/MM/dd");
+            YgPositiondetailView deal = Deal(taker, incoming);
+            Assert.Equal(decimal.Parse(part), deal.Lastqty.Value);
+            Assert.Equal(rest, Store.Instance.Select<YgPositiondetailView>(held).Single().Remaininglastqty.Value);
+
+            // the open position screen's rows of the held deal show what remains
+            System.Collections.IList rows = (System.Collections.IList)FxTicket003Tests.Field(positions, "dealExShow");
+            FxDeal003Tests.Until(() =>
+            {
+                // the screen replaces the rows on the order handlers' thread: read again if they were being replaced
+                try
+                {
+                    List<DalreTorFXDeal> mine = rows.Cast<DalreTorFXDeal>().Where(r => r.ExecID == execId).ToList();
+                    return mine.Count > 0 && mine.All(r => r.REMAININGLASTQTY == rest);
+                }
+                catch (InvalidOperationException) { return false; }
+            }, "the position row's remaining amount");
+            // the next event ticket opened from it offers that amount
+            ITakerPanel after = Event(positions, execId, next);
+            Assert.Equal(nextType, after.InquiryOrder.SecurityType);
+            FxTicket003Tests.Pump();
+            Assert.Equal(rest, decimal.Parse(FxTicket003Tests.Text(after, "inputAmount1")));
         }
 
         [Theory]
