@@ -3,9 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Ats.Foundation.Condition;
+using Ats.Model.Pricing;
 using Ats.Model.YG;
 using Ats.Server;
 using Brivalin.Common.Core;
+using Brivalin.Common.Price;
 using Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
@@ -14,6 +16,8 @@ using Brivalin.Plugin.Quariro.Trading.Incoming;
 using Brivalin.Tests.FxProducts003;
 using Brivalin.Tests.FxTickets003;
 using Brivalin.YG.Plugin.Trading.Crossing.Position.Detail;
+using Brivalin.YG.Plugin.Trading.FX.Swap.Maker;
+using Brivalin.YG.Plugin.Trading.FX.Swap.Model;
 using Xunit;
 
 namespace Brivalin.Tests.FxEvents003
@@ -114,6 +118,63 @@ namespace Brivalin.Tests.FxEvents003
         }
 
         [Theory]
+        [InlineData("3M")]
+        [InlineData("Broken")]
+        public void An_extension_to_a_new_tenor_is_quoted_shown_and_stored_with_that_dates_points(string tenor)
+        {
+            // a held swap whose far leg is a month out (a copy of YG0003, the 1M swap)
+            Condition held = new Condition { TableName = "YgPositiondetailView" };
+            held.AndCondition("Execid", "YG0003", ConditionOperator.Equal);
+            YgPositiondetailView copy = Store.Instance.Select<YgPositiondetailView>(held).Single();
+            copy.Execid = "YG0008";
+            copy.Spotdate = copy.Settldate = DateTime.Today.AddDays(2).ToString("yyyyMMdd");
+            copy.Farsettldate = DateTime.Today.AddMonths(1).ToString("yyyyMMdd");
+            Store.Instance.Insert("YgPositiondetailView", copy);
+            foreach (IReflectionPlugin plugin in plugins) { plugin.UnLoad(); plugin.Load(); }
+            IncomingForm incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
+            forms.Add(incoming);
+            incoming.Show();
+            PositionDetailUI positions = SpringHelper.GetObject<PositionDetailUI>("PositionDetailUI");
+            forms.Add(TestHost.Show(positions));
+
+            ITakerPanel taker = Event(positions, "YG0008", "meExtension");
+            DevExpress.XtraEditors.ComboBoxEdit box = (DevExpress.XtraEditors.ComboBoxEdit)FxTicket003Tests.Field(taker, "cobBoxType");
+            box.SelectedIndex = box.Properties.Items.IndexOf("3M");
+            if (tenor == "Broken")
+            {
+                // the day before the 3M date, whose swap points the market gives by date
+                DevExpress.XtraEditors.BaseEdit date = (DevExpress.XtraEditors.BaseEdit)FxTicket003Tests.Field(taker, "InputDate");
+                DateTime broken = DateTime.Parse(date.EditValue.ToString()).AddDays(-1);
+                Store.Instance.Insert("ExtOfrPrice", new ExtOfrPrice { Ofr_Grpg_Id = "101", Ccypair_Engshtnm = "USD/CNY", Exrt_Txn_Tpcd = "02", Exdat = broken.ToString("yyyyMMdd"), Spot_Buy_Prc = 7.1020m, Spot_Sell_Prc = 7.1040m, Buy_Swppt_Num = 750m, Sell_Swppt_Num = 790m, Dpnbt = 4, IsValid = true });
+                date.EditValue = broken.ToString("yyyy/MM/dd");
+            }
+            ExtOfrPrice points = null;
+            YgPositiondetailView deal = Deal(taker, incoming, maker =>
+            {
+                // the dealer prices the new leg as it does: its date and tenor's term code, the pair's offer group, swap points (02)
+                FXCSwapOrder order = (FXCSwapOrder)maker.InquiryOrder;
+                List<YgTerm> terms = (List<YgTerm>)FxTicket003Tests.Field(maker.Panel, "yt");
+                List<YgSymbolRt> symbols = (List<YgSymbolRt>)FxTicket003Tests.Field(maker.Panel, "symbolList");
+                points = ((MCSwapExtensionUI)maker.Panel).IExtPrice.GetNewPrice(new PriceParas
+                {
+                    Date = order.NoSides[0].FarDate,
+                    Tenor = tenor == "Broken" ? null : terms.Single(t => t.Shortname == tenor).TrmCd,
+                    Instrument = symbols.Single(s => s.Symbol == order.Symbol).OfrGrpgId.ToString(),
+                    Symbol = order.Symbol,
+                    Type = "02",
+                    IsCache = false
+                });
+                // the dealer's window shows the new leg's tenor, value date and market points (the bid: the client sells the far leg)
+                Assert.Equal(tenor, FxTicket003Tests.Text(maker.Panel, "lbSettlType"));
+                Assert.Equal(DateTime.ParseExact(order.NoSides[0].FarDate, "yyyyMMdd", null).ToString("yyyy/MM/dd"), FxTicket003Tests.Text(maker.Panel, "lbValueDate"));
+                Assert.Equal(points.Buy_Swppt_Num.Value, decimal.Parse(((Brivalin.DalreTor.Plugin.Trading.FX.ComControl.PointControl)FxTicket003Tests.Field(maker.Panel, "pointControl1")).Value));
+            });
+            // the extension is stored with the new leg's points and its far price at them
+            Assert.Equal(points.Buy_Swppt_Num.Value, deal.Clientbidfwdpoints2.Value);
+            Assert.Equal(points.Buy_Swppt_Num.Value, deal.Farlastforwardpoint.Value);
+        }
+
+        [Theory]
         [InlineData("YG0002", "meExtension", "FXFWDExtension", "7.1300")]
         [InlineData("YG0002", "meCancel", "FXFWDHedge", "7.1280")]
         [InlineData("YG0003", "meExtension", "FXSWAPExtension", "7.1300")]
@@ -159,6 +220,8 @@ namespace Brivalin.Tests.FxEvents003
             {
                 // an extension goes past the held deal's maturity (2030/12/31 near or far)
                 ((DevExpress.XtraEditors.BaseEdit)FxTicket003Tests.Field(taker, "InputDate")).EditValue = "2031/03/31";
+                // the market's swap points for that date (no tenor reaches it), at which the swap dealer prices the new leg
+                if (type == "FXSWAPExtension") Store.Instance.Insert("ExtOfrPrice", new ExtOfrPrice { Ofr_Grpg_Id = "101", Ccypair_Engshtnm = "USD/CNY", Exrt_Txn_Tpcd = "02", Exdat = "20310331", Spot_Buy_Prc = 7.1020m, Spot_Sell_Prc = 7.1040m, Buy_Swppt_Num = 270m, Sell_Swppt_Num = 280m, Dpnbt = 4, IsValid = true });
             }
             if (menu == "meFinish")
             {

@@ -705,7 +705,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
         /// </summary>
         private void initSummary()
         {
-            string valuedate = order.NoSides[0].NearDate;
+            string valuedate = order.NoSides[0].FarDate;
 
             _dealSummary = new List<SummaryRow>();
             _dealSummary.Add(new SummaryRow("Client:",InquiryOrder.TakerID));
@@ -725,13 +725,13 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
 
             // The spot shown is the side being dealt: ask for side 1, bid otherwise.
             _dealSummary.Add(new SummaryRow("Spot:", "" + (order.NoSides[0].Side == 1 ? order.NoSides[0].AskSpot : order.NoSides[0].BidSpot)));
-            _dealSummary.Add(new SummaryRow(order.NoSides[0].NearDateTenor+":", "" + order.NoSides[0].OffsetPoint));
+            _dealSummary.Add(new SummaryRow(order.NoSides[0].FarDateTenor+":", "" + order.NoSides[0].OffsetPoint));
             _dealSummary.Add(new SummaryRow("AllInRate:", order.Price));
-            // NearDate must be at least 8 characters in yyyyMMdd form; it is reformatted to
+            // FarDate (the new leg) must be at least 8 characters in yyyyMMdd form; it is reformatted to
             // yyyy/MM/dd with the tenor appended.
             _dealSummary.Add(new SummaryRow("Value Date:", valuedate.Substring(0, 4) +
                     "/" +  valuedate.Substring(4, 2)  +
-                    "/" + valuedate.Substring(6, 2) + "(" + order.NoSides[0].NearDateTenor + ")"));
+                    "/" + valuedate.Substring(6, 2) + "(" + order.NoSides[0].FarDateTenor + ")"));
         }
         /// <summary>
         /// Loads decimal counts and value dates, reads the old position by FatherExecId, sets the
@@ -760,7 +760,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 // The title always contains "@", which changeTitlePrice relies on when splitting.
                 // The price part is the order price to 4 decimals.
                 changeTitle(string.Format("Bank {0} {1} vs {2} {3} @{4}", noside.Side == 1 ? "Sell" : "Buy", ccypair0, ccypair1,
-                        DateTime.ParseExact(noside.NearDate, "yyyyMMdd", null).ToString("yyyy/MM/dd", DateTimeFormatInfo.InvariantInfo)+"("+noside.NearDateTenor+")", decimal.Parse(order.Price).ToString("N4")));
+                        DateTime.ParseExact(noside.FarDate, "yyyyMMdd", null).ToString("yyyy/MM/dd", DateTimeFormatInfo.InvariantInfo)+"("+noside.FarDateTenor+")", decimal.Parse(order.Price).ToString("N4")));
 
                 InitLable(order);
                 InitPrice(order);
@@ -773,6 +773,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                     if (!string.IsNullOrEmpty(noside.SymbolID))
                     {
                         getSymbolList(decimal.Parse(noside.SymbolID));
+                        // the new leg priced at its own date and tenor, and shown
+                        getNewPoint();
+                        InitPrice(order);
                     }
                 }
                 catch (Exception ex)
@@ -883,9 +886,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 lbPairM.Text = tempOrder.Symbol.Replace("/", ".") + "-Market";
                 lbPairC.Text = tempOrder.Symbol.Replace("/", ".") + "-Client";
                 lbPairA.Text = tempOrder.Symbol.Replace("/", ".") + "-All In";             
-                lbSettlType.Text = tempOrder.NoSides[0].NearDateTenor;
+                lbSettlType.Text = tempOrder.NoSides[0].FarDateTenor;
                 lbSpotDate.Text = DateTime.ParseExact(tempOrder.NoSides[0].SpotDate, "yyyyMMdd", null).ToString("yyyy/MM/dd", DateTimeFormatInfo.InvariantInfo);
-                lbValueDate.Text = DateTime.ParseExact(tempOrder.NoSides[0].NearDate, "yyyyMMdd", null).ToString("yyyy/MM/dd", DateTimeFormatInfo.InvariantInfo);
+                lbValueDate.Text = DateTime.ParseExact(tempOrder.NoSides[0].FarDate, "yyyyMMdd", null).ToString("yyyy/MM/dd", DateTimeFormatInfo.InvariantInfo);
             }
         }
         private void InitPrice(object obj)
@@ -1276,8 +1279,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
         {
             PriceParas p = new PriceParas
             {
-                Date = order.NoSides[0].NearDate,
-                Tenor = order.NoSides[0].NearDateTenor == "Broken" ? null : yt.Single(obj => (order.NoSides[0].NearDateTenor).Equals(obj.Shortname)).TrmCd,
+                Date = order.NoSides[0].FarDate,
+                Tenor = order.NoSides[0].FarDateTenor == "Broken" ? null : yt.Single(obj => (order.NoSides[0].FarDateTenor).Equals(obj.Shortname)).TrmCd,
                 Instrument = symbolList.Single(obj => order.Symbol.Equals(obj.Symbol))
                     .OfrGrpgId.ToString(),
                 Symbol = order.Symbol,
@@ -1292,6 +1295,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 {
                     noside.MKBidForwardPoint = r.Buy_Swppt_Num;
                     noside.MKAskForwardPoint = r.Sell_Swppt_Num;
+                    // the far points are the new leg's, as InitPrice shows them and setOrder sends them
+                    noside.MKBidForwardPoint2 = noside.BidForwardPoint2 = r.Buy_Swppt_Num;
+                    noside.MKAskForwardPoint2 = noside.AskForwardPoint2 = r.Sell_Swppt_Num;
                     if (noside.MKBidForwardPoint != null) noside.BidForwardPoint = ((decimal)noside.MKBidForwardPoint) + noside.MKBidFwdSpread; else noside.BidForwardPoint = null;
                     if (noside.MKAskForwardPoint != null) noside.AskForwardPoint = ((decimal)noside.MKAskForwardPoint) + noside.MKAskFwdSpread; else noside.AskForwardPoint = null;
 
