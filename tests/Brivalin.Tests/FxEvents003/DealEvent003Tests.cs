@@ -53,8 +53,24 @@ namespace Brivalin.Tests.FxEvents003
             return Application.OpenForms.OfType<TakerForm>().SelectMany(f => FxDeal003Tests.All(f).OfType<ITakerPanel>()).Single(p => !(p is TakerPanel) && !before.Contains(p));
         }
 
-        /// <summary>Sends the ticket, has the dealer pick it up and price it (the maker panel's prices read by check), accepts: the stored deal.</summary>
-        private static YgPositiondetailView Deal(ITakerPanel taker, IncomingForm incoming, Action<MakerPanel> check = null)
+        /// <summary>
+        /// Stores a copy of the held deal under another Execid, as change makes it, and reloads the plug-ins (the position screen lists it).
+        /// </summary>
+        private void Copy(string execId, string copyId, Action<YgPositiondetailView> change)
+        {
+            Condition held = new Condition { TableName = "YgPositiondetailView" };
+            held.AndCondition("Execid", execId, ConditionOperator.Equal);
+            YgPositiondetailView copy = Store.Instance.Select<YgPositiondetailView>(held).Single();
+            copy.Execid = copyId;
+            change(copy);
+            Store.Instance.Insert("YgPositiondetailView", copy);
+            foreach (IReflectionPlugin plugin in plugins) { plugin.UnLoad(); plugin.Load(); }
+        }
+
+        /// <summary>
+        /// Sends the ticket, has the dealer pick it up (the maker panel set by quote) and price it (its prices read by check), accepts: the stored deal.
+        /// </summary>
+        private static YgPositiondetailView Deal(ITakerPanel taker, IncomingForm incoming, Action<MakerPanel> quote = null, Action<MakerPanel> check = null)
         {
             FxTicket003Tests.Pump();
             List<string> boxes = TestHost.Answering(DialogResult.OK, () => FxDeal003Tests.Click(FxTicket003Tests.Field(taker, "btn1")));
@@ -64,6 +80,7 @@ namespace Brivalin.Tests.FxEvents003
             FxDeal003Tests.Click(FxTicket003Tests.Field(incoming, "btnDeal"));
             FxDeal003Tests.Until(() => incoming.MakerForm.Visible, "picked up");
             MakerPanel maker = FxDeal003Tests.All(incoming.MakerForm).OfType<MakerPanel>().Last();
+            if (quote != null) quote(maker);
             boxes = TestHost.Answering(DialogResult.OK, () => FxDeal003Tests.Click(FxDeal003Tests.All(maker).OfType<Button>().Single(b => b.Text == "报价")));
             Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
             FxDeal003Tests.Until(() => Action(taker) == InquiryOrderAction.Accept, "priced");
@@ -123,14 +140,11 @@ namespace Brivalin.Tests.FxEvents003
         public void An_extension_to_a_new_tenor_is_quoted_shown_and_stored_with_that_dates_points(string tenor)
         {
             // a held swap whose far leg is a month out (a copy of YG0003, the 1M swap)
-            Condition held = new Condition { TableName = "YgPositiondetailView" };
-            held.AndCondition("Execid", "YG0003", ConditionOperator.Equal);
-            YgPositiondetailView copy = Store.Instance.Select<YgPositiondetailView>(held).Single();
-            copy.Execid = "YG0008";
-            copy.Spotdate = copy.Settldate = DateTime.Today.AddDays(2).ToString("yyyyMMdd");
-            copy.Farsettldate = DateTime.Today.AddMonths(1).ToString("yyyyMMdd");
-            Store.Instance.Insert("YgPositiondetailView", copy);
-            foreach (IReflectionPlugin plugin in plugins) { plugin.UnLoad(); plugin.Load(); }
+            Copy("YG0003", "YG0008", copy =>
+            {
+                copy.Spotdate = copy.Settldate = DateTime.Today.AddDays(2).ToString("yyyyMMdd");
+                copy.Farsettldate = DateTime.Today.AddMonths(1).ToString("yyyyMMdd");
+            });
             IncomingForm incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
             forms.Add(incoming);
             incoming.Show();
@@ -149,7 +163,7 @@ namespace Brivalin.Tests.FxEvents003
                 date.EditValue = broken.ToString("yyyy/MM/dd");
             }
             ExtOfrPrice points = null;
-            YgPositiondetailView deal = Deal(taker, incoming, maker =>
+            YgPositiondetailView deal = Deal(taker, incoming, check: maker =>
             {
                 // the dealer prices the new leg as it does: its date and tenor's term code, the pair's offer group, swap points (02)
                 FXCSwapOrder order = (FXCSwapOrder)maker.InquiryOrder;
@@ -193,28 +207,15 @@ namespace Brivalin.Tests.FxEvents003
             if (side != null)
             {
                 // a held swap the client sold (a copy of YG0003, which he bought): its events are the dealer's side 2
-                Condition held = new Condition { TableName = "YgPositiondetailView" };
-                held.AndCondition("Execid", execId, ConditionOperator.Equal);
-                YgPositiondetailView copy = Store.Instance.Select<YgPositiondetailView>(held).Single();
-                copy.Execid = execId = "YG0007";
-                copy.Side = side;
-                Store.Instance.Insert("YgPositiondetailView", copy);
-                foreach (IReflectionPlugin plugin in plugins) { plugin.UnLoad(); plugin.Load(); }
+                Copy(execId, "YG0007", copy => copy.Side = side);
+                execId = "YG0007";
             }
             IncomingForm incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
             forms.Add(incoming);
             incoming.Show();
             PositionDetailUI positions = SpringHelper.GetObject<PositionDetailUI>("PositionDetailUI");
-            using (TestHost.Show(positions))
-            {
-                System.Collections.IList rows = (System.Collections.IList)FxTicket003Tests.Field(positions, "dealExShow");
-                DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)FxTicket003Tests.Field(positions, "gridView1");
-                view.FocusedRowHandle = rows.Cast<object>().ToList().FindIndex(r => (string)r.GetType().GetProperty("ExecID").GetValue(r) == execId);
-                ((ToolStripMenuItem)FxTicket003Tests.Field(positions, menu)).PerformClick();
-            }
-            TakerForm ticket = Application.OpenForms.OfType<TakerForm>().Single(f => f.Visible);
-            forms.Add(ticket);
-            ITakerPanel taker = FxDeal003Tests.All(ticket).OfType<ITakerPanel>().Single(p => !(p is TakerPanel));
+            forms.Add(TestHost.Show(positions));
+            ITakerPanel taker = Event(positions, execId, menu);
             Assert.Equal(type, taker.InquiryOrder.SecurityType);
             if (menu == "meExtension")
             {
@@ -227,35 +228,24 @@ namespace Brivalin.Tests.FxEvents003
             {
                 ((DevExpress.XtraEditors.BaseEdit)FxTicket003Tests.Field(taker, "InputDate")).EditValue = DateTime.Today.AddMonths(1).ToString("yyyy/MM/dd");
             }
-            FxTicket003Tests.Pump();
-            List<string> boxes = TestHost.Answering(DialogResult.OK, () => FxDeal003Tests.Click(FxTicket003Tests.Field(taker, "btn1")));
-            Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
-            string gid = taker.InquiryOrder.Gid;
-
-            FxDeal003Tests.Until(() => ((IList<IncomingPo>)FxTicket003Tests.Field(incoming, "lt")).Count == 1, "listed");
-            FxDeal003Tests.Click(FxTicket003Tests.Field(incoming, "btnDeal"));
-            FxDeal003Tests.Until(() => incoming.MakerForm.Visible, "picked up");
-            MakerPanel maker = FxDeal003Tests.All(incoming.MakerForm).OfType<MakerPanel>().Last();
-            if (margin != null)
+            string quoted = null;
+            YgPositiondetailView deal = Deal(taker, incoming, maker =>
             {
-                // the dealer types a margin on the side's spot (side 1: the ask, side 2: the bid)
-                ((Control)FxTicket003Tests.Field(FxTicket003Tests.Field(maker.Panel, side == null ? "marginControl2" : "marginControl1"), "spinEdit1")).Text = margin;
-                FxTicket003Tests.Pump();
-            }
-            boxes = TestHost.Answering(DialogResult.OK, () => FxDeal003Tests.Click(FxDeal003Tests.All(maker).OfType<Button>().Single(b => b.Text == "报价")));
-            Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
-            FxDeal003Tests.Until(() => Action(taker) == InquiryOrderAction.Accept, "priced");
-            // a swap extension, take-up or hedge ticket shows the dealer's final price and points (side 1 or 2), as he quoted them
-            int final = side == null ? 3 : 4;
-            string quoted = type == "FXSWAPExtension" || type == "FXSWAPTakeUp" ? FxTicket003Tests.Text(maker.Panel, "labelControl" + final) : type == "FXSWAPHedge" ? FxTicket003Tests.Text(maker.Panel, "labelControl" + (final + 1)) : null;
-            if (quoted != null) FxDeal003Tests.Until(() => FxTicket003Tests.Text(taker, "txAllin") == decimal.Parse(quoted).ToString("0.0000"), "quote shown");
-            if (quoted != null) Assert.Equal(decimal.Parse(((Brivalin.DalreTor.Plugin.Trading.FX.ComControl.PointControl)FxTicket003Tests.Field(maker.Panel, side == null ? "pointControl16" : "pointControl17")).Value), decimal.Parse(FxTicket003Tests.Text(taker, "txFwds")));
-            TestHost.ReadQuote();
-            FxDeal003Tests.Click(FxTicket003Tests.Field(taker, "btn1"));
-            Condition byId = new Condition { TableName = "YgPositiondetailView" };
-            byId.AndCondition("Execid", gid, ConditionOperator.Equal);
-            FxDeal003Tests.Until(() => Store.Instance.Select<YgPositiondetailView>(byId).Any(), "dealt");
-            YgPositiondetailView deal = Store.Instance.Select<YgPositiondetailView>(byId).Single();
+                if (margin != null)
+                {
+                    // the dealer types a margin on the side's spot (side 1: the ask, side 2: the bid)
+                    ((Control)FxTicket003Tests.Field(FxTicket003Tests.Field(maker.Panel, side == null ? "marginControl2" : "marginControl1"), "spinEdit1")).Text = margin;
+                    FxTicket003Tests.Pump();
+                }
+            }, maker =>
+            {
+                // a swap extension, take-up or hedge ticket shows the dealer's final price and points (side 1 or 2), as he quoted them
+                int final = side == null ? 3 : 4;
+                quoted = type == "FXSWAPExtension" || type == "FXSWAPTakeUp" ? FxTicket003Tests.Text(maker.Panel, "labelControl" + final) : type == "FXSWAPHedge" ? FxTicket003Tests.Text(maker.Panel, "labelControl" + (final + 1)) : null;
+                if (quoted != null) FxDeal003Tests.Until(() => FxTicket003Tests.Text(taker, "txAllin") == decimal.Parse(quoted).ToString("0.0000"), "quote shown");
+                if (quoted != null) Assert.Equal(decimal.Parse(((Brivalin.DalreTor.Plugin.Trading.FX.ComControl.PointControl)FxTicket003Tests.Field(maker.Panel, side == null ? "pointControl16" : "pointControl17")).Value), decimal.Parse(FxTicket003Tests.Text(taker, "txFwds")));
+            });
+            string gid = deal.Execid;
             Assert.Equal(execId, deal.Fatherexecid);
             Assert.Equal(decimal.Parse(price), deal.Lastpx.Value);
             // the position screen lists the deal at the price it is stored at
