@@ -26,8 +26,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.DealLog.FX
             IInquiryOrder inquiryOrder = order as IInquiryOrder;
 
             // Only inquiry orders whose action is Complete or Close raise a deal. Other order
-            // types and actions are ignored.
-            if (inquiryOrder != null && (inquiryOrder.Action == InquiryOrderAction.Complete || inquiryOrder.Action == InquiryOrderAction.Close))
+            // types and actions are ignored, as is an update of a deal dealt before (ExecInst M: its remaining amounts).
+            if (inquiryOrder != null && (inquiryOrder.Action == InquiryOrderAction.Complete || inquiryOrder.Action == InquiryOrderAction.Close) && inquiryOrder.ExecInst != "M")
             {
                 switch (this.DealLogType)
                 {
