@@ -222,7 +222,7 @@ namespace Brivalin.Common.Core
                 if (def != null && def.Screen)
                     Brivalin.Frame.Module.ModuleManager.Register(o, new Brivalin.Frame.Module.ModuleObject { ID = id, DisplayName = def.Caption, Params = def.Element.SelectSingleNode("params") });
                 if (def != null) { ApplyProperties(o, def.Element); AddListeners(o, def.Element); }
-                InjectByName(o);
+                InjectByName(o, def);
                 if (def != null && def.InitMethod.Length > 0)
                     t.GetMethod(def.InitMethod, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(o, null);
                 return o;
@@ -294,8 +294,9 @@ namespace Brivalin.Common.Core
         /// <summary>
         /// Sets each public settable property still null whose name is an id that resolves to an object of the property's type.
         /// Only interfaces (services), Controls and classes named ...Service/...Server/...Svr are injected; plain data classes are left alone.
+        /// An object an objects file defines (def) gets no Control this way: Spring sets only what its file names.
         /// </summary>
-        static void InjectByName(object o)
+        static void InjectByName(object o, ObjectDefinition def)
         {
             foreach (var pi in o.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public))
             {
@@ -308,7 +309,9 @@ namespace Brivalin.Common.Core
                 {
                     Type c = ConventionType(pi.Name, pi.PropertyType);
                     if (c == null || !(pi.PropertyType.IsInterface || IsControl(c) || c.Name.EndsWith("Service") || c.Name.EndsWith("Server") || c.Name.EndsWith("Svr"))) continue;
+                    if (def != null && IsControl(c)) continue;
                 }
+                else if (def != null && IsControl(FindType(defs[pi.Name].TypeName))) continue;
                 if (TryGetLocked(pi.Name, pi.PropertyType, out object v) && v != null) pi.SetValue(o, v);
             }
         }
