@@ -246,12 +246,9 @@ namespace Ats.Server
             // a deal on a father deal (take-up, hedge, extension, stop) takes its amounts off the father's remaining amounts
             if (!string.IsNullOrEmpty(view.Fatherexecid))
             {
-                Remains<YgPositiondetailView>("YgPositiondetailView", view);
+                YgPositiondetailView held = Remains<YgPositiondetailView>("YgPositiondetailView", view).FirstOrDefault();
                 Remains<YgDealFxfwd>("YgDealFxfwd", view);
                 Remains<FXDealLog>("FXDealLog", view);
-                var c = new Condition { TableName = "YgPositiondetailView" };
-                c.AndCondition("Execid", view.Fatherexecid, ConditionOperator.Equal);
-                YgPositiondetailView held = Store.Select<YgPositiondetailView>("YgPositiondetailView", c).FirstOrDefault();
                 if (held != null && (held.Securitytype == "FXFWD" || held.Securitytype == "NDF" || held.Securitytype == "FXSWAP")) return FatherOrder(order, held);
             }
             return null;
@@ -322,17 +319,19 @@ namespace Ats.Server
             { "remaininglastqty", "Remainingcallastqty" }, { "remainingcallastqty", "Remaininglastqty" },
         };
 
-        /// <summary>The child's LastQty and CalculatedCcyLastQty taken off the remaining amounts of the table's rows of its father (by ExecId).</summary>
-        void Remains<T>(string table, YgPositiondetailView child) where T : new()
+        /// <summary>The child's LastQty and CalculatedCcyLastQty taken off the remaining amounts of the table's rows of its father (by ExecId): those rows as they now stand.</summary>
+        List<T> Remains<T>(string table, YgPositiondetailView child) where T : new()
         {
             var c = new Condition { TableName = table };
             c.AndCondition("Execid", child.Fatherexecid, ConditionOperator.Equal);
-            foreach (T father in Store.Select<T>(table, c))
+            List<T> fathers = Store.Select<T>(table, c);
+            foreach (T father in fathers)
             {
                 Set(father, "Remaininglastqty", Convert.ToDecimal(Get(father, "Remaininglastqty")) - (child.Lastqty ?? 0m));
                 Set(father, "Remainingcallastqty", Convert.ToDecimal(Get(father, "Remainingcallastqty")) - (child.Calculatedccylastqty ?? 0m));
                 Store.Update(table, father, c);
             }
+            return fathers;
         }
 
         static readonly Dictionary<string, string[]> otherNames = new Dictionary<string, string[]>

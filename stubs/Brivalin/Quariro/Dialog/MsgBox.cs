@@ -23,7 +23,7 @@ namespace Brivalin.Quariro.Utils.UI.Dialog
         {
             LogHelper.Info("MsgBox [" + caption + "] " + text);
             // the DevExpress box: shown on the owner's thread, or with no owner on the screen's (a worker's box too)
-            return owner == null ? DevExpress.XtraEditors.XtraMessageBox.Show(text, caption, buttons, icon) : DevExpress.XtraEditors.XtraMessageBox.Show(owner, text, caption, buttons, icon);
+            return DevExpress.XtraEditors.XtraMessageBox.Show(owner, text, caption, buttons, icon);
         }
 
         public static DialogResult InfoMsgBox(string text) { return Show(null, "Info", text, MessageBoxButtons.OK, MessageBoxIcon.Information); }
