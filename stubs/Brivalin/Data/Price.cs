@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using Ats.DAL.Interface.Pricing;
 using Ats.Model.Pricing;
+using Brivalin.Common.Calender;
 using Brivalin.Common.Data;
 
 namespace Brivalin.Common.Price
@@ -37,7 +38,7 @@ namespace Brivalin.Common.Price
 
     /// <summary>
     /// Finding a rate in ExtOfrPrice rows: same pair, offer group (when given) and type; a forward by its term code (Trm_Cd) or
-    /// value date (Exdat), a date between two rows getting swap points interpolated by days.
+    /// value date (Exdat, or a term code's value date from today, spot at two days), a date between two rows getting swap points interpolated by days.
     /// </summary>
     public static partial class PriceRows
     {
@@ -45,7 +46,7 @@ namespace Brivalin.Common.Price
         static readonly List<Action> watchers = new List<Action>();
         static bool hooked;
 
-        public static ExtOfrPrice Find(IExtOfrPriceDALServer dal, PriceParas p)
+        public static ExtOfrPrice Find(IExtOfrPriceDALServer dal, ICalender cal, PriceParas p)
         {
             var rows = StoreRows.Select(dal, "ExtOfrPrice").Where(r => StoreRows.Same(r.Ccypair_Engshtnm, (p.Symbol ?? "").Replace(".", "/"))
                 && (string.IsNullOrEmpty(p.Instrument) || StoreRows.Same(r.Ofr_Grpg_Id, p.Instrument))
@@ -54,13 +55,16 @@ namespace Brivalin.Common.Price
             if (!string.IsNullOrEmpty(p.Tenor)) return rows.FirstOrDefault(r => StoreRows.Same(r.Trm_Cd, p.Tenor));
             if (string.IsNullOrEmpty(p.Date)) return rows.FirstOrDefault();
             DateTime d = StoreRows.Date(p.Date);
-            var dated = rows.Where(r => !string.IsNullOrEmpty(r.Exdat)).OrderBy(r => StoreRows.Date(r.Exdat)).ToList();
-            var same = dated.FirstOrDefault(r => StoreRows.Date(r.Exdat) == d);
+            int today = int.Parse(DateTimeEx.ServerTime.ToString("yyyyMMdd"));
+            var at = rows.Where(r => !string.IsNullOrEmpty(r.Exdat) || !string.IsNullOrEmpty(r.Trm_Cd))
+                .ToDictionary(r => r, r => string.IsNullOrEmpty(r.Exdat) ? cal.AdvanceDateSimple(p.Symbol, today, r.Trm_Cd, 2) : StoreRows.Date(r.Exdat));
+            var dated = at.Keys.OrderBy(r => at[r]).ToList();
+            var same = dated.FirstOrDefault(r => at[r] == d);
             if (same != null) return same;
-            var lo = dated.LastOrDefault(r => StoreRows.Date(r.Exdat) < d);
-            var hi = dated.FirstOrDefault(r => StoreRows.Date(r.Exdat) > d);
+            var lo = dated.LastOrDefault(r => at[r] < d);
+            var hi = dated.FirstOrDefault(r => at[r] > d);
             if (lo == null || hi == null) return null;
-            double w = (d - StoreRows.Date(lo.Exdat)).TotalDays / (StoreRows.Date(hi.Exdat) - StoreRows.Date(lo.Exdat)).TotalDays;
+            double w = (d - at[lo]).TotalDays / (at[hi] - at[lo]).TotalDays;
             var near = w < 0.5 ? lo : hi;
             return new ExtOfrPrice
             {
@@ -102,13 +106,14 @@ namespace Brivalin.Common.Price
     public partial class PricingHandler : IPrice
     {
         public IExtOfrPriceDALServer IExtOfrPriceDALServer { get; set; }
+        public ICalender ICalender { get; set; }
         readonly Dictionary<Tuple<ISubScribePrice, string>, Action> subs = new Dictionary<Tuple<ISubScribePrice, string>, Action>();
 
         static string Key(PriceParas p) { return string.Join("|", p.Type, p.Instrument, p.Symbol, p.Date, p.Tenor); }
 
         public OfrRate GetNewPrice(PriceParas paras)
         {
-            var r = PriceRows.Find(IExtOfrPriceDALServer, paras);
+            var r = PriceRows.Find(IExtOfrPriceDALServer, ICalender, paras);
             if (r == null) return null;
             bool spot = r.Exrt_Txn_Tpcd == "01";
             return new OfrRate
@@ -163,11 +168,12 @@ namespace Brivalin.Common.Price.ExtPrice
     public partial class ExtPricingHandler : IExtPrice
     {
         public IExtOfrPriceDALServer IExtOfrPriceDALServer { get; set; }
+        public ICalender ICalender { get; set; }
         readonly Dictionary<Tuple<ISubScribeExtPrice, string>, Action> subs = new Dictionary<Tuple<ISubScribeExtPrice, string>, Action>();
 
         static string Key(PriceParas p) { return string.Join("|", p.Type, p.Instrument, p.Symbol, p.Date, p.Tenor); }
 
-        public ExtOfrPrice GetNewPrice(PriceParas paras) { return PriceRows.Find(IExtOfrPriceDALServer, paras); }
+        public ExtOfrPrice GetNewPrice(PriceParas paras) { return PriceRows.Find(IExtOfrPriceDALServer, ICalender, paras); }
 
         public void SubScribePrice(PriceParas paras, ISubScribeExtPrice listener)
         {

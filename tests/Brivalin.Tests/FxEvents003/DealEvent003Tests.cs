@@ -154,15 +154,19 @@ namespace Brivalin.Tests.FxEvents003
             ITakerPanel taker = Event(positions, "YG0008", "meExtension");
             DevExpress.XtraEditors.ComboBoxEdit box = (DevExpress.XtraEditors.ComboBoxEdit)FxTicket003Tests.Field(taker, "cobBoxType");
             box.SelectedIndex = box.Properties.Items.IndexOf("3M");
+            decimal? between = null;
             if (tenor == "Broken")
             {
-                // the day before the 3M date, whose swap points the market gives by date
+                // the day before the 3M date, which no row of the market gives: the shipped 1M and 3M points (bid 260 and 760) interpolated by days between their value dates
                 DevExpress.XtraEditors.BaseEdit date = (DevExpress.XtraEditors.BaseEdit)FxTicket003Tests.Field(taker, "InputDate");
-                DateTime broken = DateTime.Parse(date.EditValue.ToString()).AddDays(-1);
-                Store.Instance.Insert("ExtOfrPrice", new ExtOfrPrice { Ofr_Grpg_Id = "101", Ccypair_Engshtnm = "USD/CNY", Exrt_Txn_Tpcd = "02", Exdat = broken.ToString("yyyyMMdd"), Spot_Buy_Prc = 7.1020m, Spot_Sell_Prc = 7.1040m, Buy_Swppt_Num = 750m, Sell_Swppt_Num = 790m, Dpnbt = 4, IsValid = true });
+                DateTime m3 = DateTime.Parse(date.EditValue.ToString());
+                DateTime m1 = SpringHelper.GetObject<Brivalin.Common.Calender.ICalender>("ICalender").AdvanceDate("USD/CNY", int.Parse(DateTime.Today.ToString("yyyyMMdd")), "1M");
+                DateTime broken = m3.AddDays(-1);
+                between = decimal.Round(260m + (760m - 260m) * (decimal)((broken - m1).TotalDays / (m3 - m1).TotalDays), 6, MidpointRounding.AwayFromZero);
                 date.EditValue = broken.ToString("yyyy/MM/dd");
             }
             ExtOfrPrice points = null;
+            decimal shown = 0;
             YgPositiondetailView deal = Deal(taker, incoming, check: maker =>
             {
                 // the dealer prices the new leg as it does: its date and tenor's term code, the pair's offer group, swap points (02)
@@ -178,14 +182,16 @@ namespace Brivalin.Tests.FxEvents003
                     Type = "02",
                     IsCache = false
                 });
-                // the dealer's window shows the new leg's tenor, value date and market points (the bid: the client sells the far leg)
+                // the dealer's window shows the new leg's tenor, value date and market points to six places (the bid: the client sells the far leg)
                 Assert.Equal(tenor, FxTicket003Tests.Text(maker.Panel, "lbSettlType"));
                 Assert.Equal(DateTime.ParseExact(order.NoSides[0].FarDate, "yyyyMMdd", null).ToString("yyyy/MM/dd"), FxTicket003Tests.Text(maker.Panel, "lbValueDate"));
-                Assert.Equal(points.Buy_Swppt_Num.Value, decimal.Parse(((Brivalin.DalreTor.Plugin.Trading.FX.ComControl.PointControl)FxTicket003Tests.Field(maker.Panel, "pointControl1")).Value));
+                shown = decimal.Parse(((Brivalin.DalreTor.Plugin.Trading.FX.ComControl.PointControl)FxTicket003Tests.Field(maker.Panel, "pointControl1")).Value);
+                Assert.Equal(decimal.Round(points.Buy_Swppt_Num.Value, 6, MidpointRounding.AwayFromZero), shown);
+                if (between != null) Assert.Equal(between.Value, shown);
             });
-            // the extension is stored with the new leg's points and its far price at them
-            Assert.Equal(points.Buy_Swppt_Num.Value, deal.Clientbidfwdpoints2.Value);
-            Assert.Equal(points.Buy_Swppt_Num.Value, deal.Farlastforwardpoint.Value);
+            // the extension is stored with the new leg's points as shown and its far price at them
+            Assert.Equal(shown, deal.Clientbidfwdpoints2.Value);
+            Assert.Equal(shown, deal.Farlastforwardpoint.Value);
         }
 
         [Theory]
