@@ -319,7 +319,7 @@ namespace Ats.Server
             { "remaininglastqty", "Remainingcallastqty" }, { "remainingcallastqty", "Remaininglastqty" },
         };
 
-        /// <summary>The child's LastQty and CalculatedCcyLastQty taken off the remaining amounts of the table's rows of its father (by ExecId): those rows as they now stand.</summary>
+        /// <summary>The amounts the child deals taken off the remaining amounts of the table's rows of its father (by ExecId): those rows as they now stand. A swap deals its far leg (a take-up or extension keeps the father's amount as its near leg), the others their LastQty and CalculatedCcyLastQty.</summary>
         List<T> Remains<T>(string table, YgPositiondetailView child) where T : new()
         {
             var c = new Condition { TableName = table };
@@ -327,8 +327,8 @@ namespace Ats.Server
             List<T> fathers = Store.Select<T>(table, c);
             foreach (T father in fathers)
             {
-                Set(father, "Remaininglastqty", Convert.ToDecimal(Get(father, "Remaininglastqty")) - (child.Lastqty ?? 0m));
-                Set(father, "Remainingcallastqty", Convert.ToDecimal(Get(father, "Remainingcallastqty")) - (child.Calculatedccylastqty ?? 0m));
+                Set(father, "Remaininglastqty", Convert.ToDecimal(Get(father, "Remaininglastqty")) - (child.Farlastqty ?? child.Lastqty ?? 0m));
+                Set(father, "Remainingcallastqty", Convert.ToDecimal(Get(father, "Remainingcallastqty")) - (child.Farcalculatedccylastqty ?? child.Calculatedccylastqty ?? 0m));
                 Store.Update(table, father, c);
             }
             return fathers;
