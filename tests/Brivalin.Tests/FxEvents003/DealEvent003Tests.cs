@@ -78,8 +78,10 @@ namespace Brivalin.Tests.FxEvents003
             string gid = taker.InquiryOrder.Gid;
             FxDeal003Tests.Until(() => ((IList<IncomingPo>)FxTicket003Tests.Field(incoming, "lt")).Count == 1, "listed");
             FxDeal003Tests.Click(FxTicket003Tests.Field(incoming, "btnDeal"));
-            FxDeal003Tests.Until(() => incoming.MakerForm.Visible, "picked up");
-            MakerPanel maker = FxDeal003Tests.All(incoming.MakerForm).OfType<MakerPanel>().Last();
+            // the request's own panel (the window keeps the tabs of earlier requests)
+            Func<MakerPanel, bool> mine = p => p.InquiryOrder != null && p.InquiryOrder.Gid == gid;
+            FxDeal003Tests.Until(() => incoming.MakerForm.Visible && FxDeal003Tests.All(incoming.MakerForm).OfType<MakerPanel>().Any(mine), "picked up");
+            MakerPanel maker = FxDeal003Tests.All(incoming.MakerForm).OfType<MakerPanel>().Last(mine);
             if (quote != null) quote(maker);
             boxes = TestHost.Answering(DialogResult.OK, () => FxDeal003Tests.Click(FxDeal003Tests.All(maker).OfType<Button>().Single(b => b.Text == "报价")));
             Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
@@ -97,6 +99,9 @@ namespace Brivalin.Tests.FxEvents003
         [InlineData("YG0003", "meCancel", "50000", "meExtension", "FXSWAPExtension")]
         [InlineData("YG0003", "meCancel", "50000", "meFinish", "FXSWAPTakeUp")]
         [InlineData("YG0002", "meFinish", "20000", "meCancel", "FXFWDHedge")]
+        [InlineData("YG0003", "meExtension meFinish", "40000 25000", "meCancel", "FXSWAPHedge")]
+        [InlineData("YG0003", "meExtension meFinish", "40000 25000", "meExtension", "FXSWAPExtension")]
+        [InlineData("YG0003", "meExtension meFinish", "40000 25000", "meFinish", "FXSWAPTakeUp")]
         public void A_part_of_a_held_deal_dealt_leaves_the_rest_on_the_open_position_screen_and_the_next_ticket_offers_it(string execId, string menu, string part, string next, string nextType)
         {
             IncomingForm incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
@@ -106,27 +111,37 @@ namespace Brivalin.Tests.FxEvents003
             forms.Add(TestHost.Show(positions));
             Condition held = new Condition { TableName = "YgPositiondetailView" };
             held.AndCondition("Execid", execId, ConditionOperator.Equal);
-            decimal rest = Store.Instance.Select<YgPositiondetailView>(held).Single().Remaininglastqty.Value - decimal.Parse(part);
+            decimal rest = Store.Instance.Select<YgPositiondetailView>(held).Single().Remaininglastqty.Value;
 
-            ITakerPanel taker = Event(positions, execId, menu);
-            ((Control)FxTicket003Tests.Field(taker, "inputAmount1")).Text = part;
-            if (menu == "meFinish") ((DevExpress.XtraEditors.BaseEdit)FxTicket003Tests.Field(taker, "InputDate")).EditValue = DateTime.Today.AddMonths(1).ToString("yyyy/MM/dd");
-            YgPositiondetailView deal = Deal(taker, incoming);
-            Assert.Equal(decimal.Parse(part), deal.Lastqty.Value);
-            Assert.Equal(rest, Store.Instance.Select<YgPositiondetailView>(held).Single().Remaininglastqty.Value);
-
-            // the open position screen's rows of the held deal show what remains
-            System.Collections.IList rows = (System.Collections.IList)FxTicket003Tests.Field(positions, "dealExShow");
-            FxDeal003Tests.Until(() =>
+            // each event (menu) deals its part in turn; a swap's take-up or extension deals its far leg, its near leg keeping the held amount
+            string[] menus = menu.Split(' ');
+            string[] parts = part.Split(' ');
+            for (int i = 0; i < menus.Length; i++)
             {
-                // the screen replaces the rows on the order handlers' thread: read again if they were being replaced
-                try
+                rest -= decimal.Parse(parts[i]);
+                ITakerPanel taker = Event(positions, execId, menus[i]);
+                ((Control)FxTicket003Tests.Field(taker, "inputAmount1")).Text = parts[i];
+                if (menus[i] == "meFinish") ((DevExpress.XtraEditors.BaseEdit)FxTicket003Tests.Field(taker, "InputDate")).EditValue = DateTime.Today.AddMonths(1).ToString("yyyy/MM/dd");
+                // an extension goes past the held swap's far leg (2031/01/31), to a date the market gives swap points for
+                if (menus[i] == "meExtension") ((DevExpress.XtraEditors.BaseEdit)FxTicket003Tests.Field(taker, "InputDate")).EditValue = "2031/03/31";
+                if (menus[i] == "meExtension") Store.Instance.Insert("ExtOfrPrice", new ExtOfrPrice { Ofr_Grpg_Id = "101", Ccypair_Engshtnm = "USD/CNY", Exrt_Txn_Tpcd = "02", Exdat = "20310331", Spot_Buy_Prc = 7.1020m, Spot_Sell_Prc = 7.1040m, Buy_Swppt_Num = 270m, Sell_Swppt_Num = 280m, Dpnbt = 4, IsValid = true });
+                YgPositiondetailView deal = Deal(taker, incoming);
+                Assert.Equal(decimal.Parse(parts[i]), (deal.Farlastqty ?? deal.Lastqty).Value);
+                Assert.Equal(rest, Store.Instance.Select<YgPositiondetailView>(held).Single().Remaininglastqty.Value);
+
+                // the open position screen's rows of the held deal show what remains
+                System.Collections.IList rows = (System.Collections.IList)FxTicket003Tests.Field(positions, "dealExShow");
+                FxDeal003Tests.Until(() =>
                 {
-                    List<DalreTorFXDeal> mine = rows.Cast<DalreTorFXDeal>().Where(r => r.ExecID == execId).ToList();
-                    return mine.Count > 0 && mine.All(r => r.REMAININGLASTQTY == rest);
-                }
-                catch (InvalidOperationException) { return false; }
-            }, "the position row's remaining amount");
+                    // the screen replaces the rows on the order handlers' thread: read again if they were being replaced
+                    try
+                    {
+                        List<DalreTorFXDeal> mine = rows.Cast<DalreTorFXDeal>().Where(r => r.ExecID == execId).ToList();
+                        return mine.Count > 0 && mine.All(r => r.REMAININGLASTQTY == rest);
+                    }
+                    catch (InvalidOperationException) { return false; }
+                }, "the position row's remaining amount");
+            }
             // the next event ticket opened from it offers that amount
             ITakerPanel after = Event(positions, execId, next);
             Assert.Equal(nextType, after.InquiryOrder.SecurityType);
