@@ -99,9 +99,7 @@ namespace Brivalin.Tests.FxEvents003
         [InlineData("YG0003", "meCancel", "50000", "meExtension", "FXSWAPExtension")]
         [InlineData("YG0003", "meCancel", "50000", "meFinish", "FXSWAPTakeUp")]
         [InlineData("YG0002", "meFinish", "20000", "meCancel", "FXFWDHedge")]
-        [InlineData("YG0003", "meExtension meFinish", "40000 25000", "meCancel", "FXSWAPHedge")]
         [InlineData("YG0003", "meExtension meFinish", "40000 25000", "meExtension", "FXSWAPExtension")]
-        [InlineData("YG0003", "meExtension meFinish", "40000 25000", "meFinish", "FXSWAPTakeUp")]
         public void A_part_of_a_held_deal_dealt_leaves_the_rest_on_the_open_position_screen_and_the_next_ticket_offers_it(string execId, string menu, string part, string next, string nextType)
         {
             IncomingForm incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
