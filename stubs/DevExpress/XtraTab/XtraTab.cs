@@ -111,8 +111,10 @@ namespace DevExpress.XtraTab
                 if (want.SequenceEqual(have.OfType<XtraTabPage>()) && have.Count == want.Count) return;
                 var sel = SelectedTab;
                 SuspendLayout();
-                // Mono's tab control, on losing its last page while focus is on it, looks up the page still selected and throws
-                if (want.Count == 0 && have.Count > 0) base.SelectedIndex = -1;
+                // Mono's tab control, on losing its last page while focus is on it, looks up the page still selected and throws;
+                // once its strip has scrolled, it sizes the tabs before the first one shown after each removal and indexes past
+                // the pages left: selecting the first page (from none) scrolls the strip back to its start
+                if (want.Count == 0 && have.Count > 0) { base.SelectedIndex = -1; base.SelectedIndex = 0; base.SelectedIndex = -1; }
                 foreach (var p in have.Where(p => !want.Contains(p))) base.TabPages.Remove(p);
                 for (int i = 0; i < want.Count; i++)
                 {
