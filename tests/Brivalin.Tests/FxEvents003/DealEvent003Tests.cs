@@ -95,6 +95,17 @@ namespace Brivalin.Tests.FxEvents003
             return Store.Instance.Select<YgPositiondetailView>(byId).Single();
         }
 
+        /// <summary>
+        /// The event's new date: a take-up's a month from today; an extension's past the held deal's maturity (2030/12/31 near or far),
+        /// 2031/03/31, with the market's swap points for that date (no tenor reaches it), at which the swap dealer prices the new leg.
+        /// </summary>
+        private static void NewDate(ITakerPanel taker, string menu)
+        {
+            if (menu != "meFinish" && menu != "meExtension") return;
+            ((DevExpress.XtraEditors.BaseEdit)FxTicket003Tests.Field(taker, "InputDate")).EditValue = menu == "meFinish" ? DateTime.Today.AddMonths(1).ToString("yyyy/MM/dd") : "2031/03/31";
+            if (taker.InquiryOrder.SecurityType == "FXSWAPExtension") Store.Instance.Insert("ExtOfrPrice", new ExtOfrPrice { Ofr_Grpg_Id = "101", Ccypair_Engshtnm = "USD/CNY", Exrt_Txn_Tpcd = "02", Exdat = "20310331", Spot_Buy_Prc = 7.1020m, Spot_Sell_Prc = 7.1040m, Buy_Swppt_Num = 270m, Sell_Swppt_Num = 280m, Dpnbt = 4, IsValid = true });
+        }
+
         [Theory]
         [InlineData("YG0003", "meCancel", "50000", "meExtension", "FXSWAPExtension")]
         [InlineData("YG0003", "meCancel", "50000", "meFinish", "FXSWAPTakeUp")]
@@ -119,10 +130,7 @@ namespace Brivalin.Tests.FxEvents003
                 rest -= decimal.Parse(parts[i]);
                 ITakerPanel taker = Event(positions, execId, menus[i]);
                 ((Control)FxTicket003Tests.Field(taker, "inputAmount1")).Text = parts[i];
-                if (menus[i] == "meFinish") ((DevExpress.XtraEditors.BaseEdit)FxTicket003Tests.Field(taker, "InputDate")).EditValue = DateTime.Today.AddMonths(1).ToString("yyyy/MM/dd");
-                // an extension goes past the held swap's far leg (2031/01/31), to a date the market gives swap points for
-                if (menus[i] == "meExtension") ((DevExpress.XtraEditors.BaseEdit)FxTicket003Tests.Field(taker, "InputDate")).EditValue = "2031/03/31";
-                if (menus[i] == "meExtension") Store.Instance.Insert("ExtOfrPrice", new ExtOfrPrice { Ofr_Grpg_Id = "101", Ccypair_Engshtnm = "USD/CNY", Exrt_Txn_Tpcd = "02", Exdat = "20310331", Spot_Buy_Prc = 7.1020m, Spot_Sell_Prc = 7.1040m, Buy_Swppt_Num = 270m, Sell_Swppt_Num = 280m, Dpnbt = 4, IsValid = true });
+                NewDate(taker, menus[i]);
                 YgPositiondetailView deal = Deal(taker, incoming);
                 Assert.Equal(decimal.Parse(parts[i]), (deal.Farlastqty ?? deal.Lastqty).Value);
                 Assert.Equal(rest, Store.Instance.Select<YgPositiondetailView>(held).Single().Remaininglastqty.Value);
@@ -236,17 +244,7 @@ namespace Brivalin.Tests.FxEvents003
             forms.Add(TestHost.Show(positions));
             ITakerPanel taker = Event(positions, execId, menu);
             Assert.Equal(type, taker.InquiryOrder.SecurityType);
-            if (menu == "meExtension")
-            {
-                // an extension goes past the held deal's maturity (2030/12/31 near or far)
-                ((DevExpress.XtraEditors.BaseEdit)FxTicket003Tests.Field(taker, "InputDate")).EditValue = "2031/03/31";
-                // the market's swap points for that date (no tenor reaches it), at which the swap dealer prices the new leg
-                if (type == "FXSWAPExtension") Store.Instance.Insert("ExtOfrPrice", new ExtOfrPrice { Ofr_Grpg_Id = "101", Ccypair_Engshtnm = "USD/CNY", Exrt_Txn_Tpcd = "02", Exdat = "20310331", Spot_Buy_Prc = 7.1020m, Spot_Sell_Prc = 7.1040m, Buy_Swppt_Num = 270m, Sell_Swppt_Num = 280m, Dpnbt = 4, IsValid = true });
-            }
-            if (menu == "meFinish")
-            {
-                ((DevExpress.XtraEditors.BaseEdit)FxTicket003Tests.Field(taker, "InputDate")).EditValue = DateTime.Today.AddMonths(1).ToString("yyyy/MM/dd");
-            }
+            NewDate(taker, menu);
             string quoted = null;
             YgPositiondetailView deal = Deal(taker, incoming, maker =>
             {
