@@ -144,7 +144,8 @@ namespace Brivalin.Dalretor.Plugin.DataManager.PermissionFilters.Filters.CustomR
                 // Pushes values set by the grid down into the hosted control so it shows the
                 // cell's value.
                 base.EditValue = value;
-                (Properties.EditorControl as IEditValue).EditValue = EditValue;
+                if (Properties.ControlType != null)
+                    (Properties.EditorControl as IEditValue).EditValue = EditValue;
             }
         }
         private void InnerEditorsSubscribeKeyDown()
