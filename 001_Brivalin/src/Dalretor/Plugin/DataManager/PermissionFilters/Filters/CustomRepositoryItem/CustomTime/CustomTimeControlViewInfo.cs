@@ -6,7 +6,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.PermissionFilters.Filters.CustomR
 {
     public class CustomTimeControlViewInfo : BaseEditViewInfo, IHeightAdaptable
     {
-        private CustomTimeControlViewInfo(RepositoryItem Item) : base(Item) { }
+        public CustomTimeControlViewInfo(RepositoryItem Item) : base(Item) { }
         /// <summary>
         /// With a control type the row takes the draw control's height so the painted control fits;
         /// without one the height is 1.
