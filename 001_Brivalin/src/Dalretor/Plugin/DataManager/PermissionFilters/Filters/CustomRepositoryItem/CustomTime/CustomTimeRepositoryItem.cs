@@ -34,6 +34,14 @@ namespace Brivalin.Dalretor.Plugin.DataManager.PermissionFilters.Filters.CustomR
                 if (_controlType == value)
                     return;
                 _controlType = value;
+                if (_controlType == null)
+                {
+                    _drawControl = null;
+                    _editorControl = null;
+                    ControlRepositories = new Dictionary<string, RepositoryItem>();
+                    OnPropertiesChanged();
+                    return;
+                }
                 // ControlType must have a parameterless constructor, public or not.
                 var ci = ControlType.GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.CreateInstance, null, new Type[0], null);
                 // Separate instances for drawing and editing, so painting other cells never
