@@ -204,11 +204,11 @@ namespace Brivalin.YG.Plugin.DataManager.AnnouncementManager
         {
             bool eo = false;
             Regex reg = new Regex("^[^_][a-zA-Z0-9_一-龥]*[^_]${6}");
-            if (!reg.IsMatch(txsuject.Text.Trim()))
+            if (!reg.IsMatch(txsuject.Text.Trim()) || txsuject.Text.Length > 50)
             {
                 if (txsuject.Text.Length > 50)
                 {
-                    dxErrorProvider4.SetError(txsuject, LOError.DisplayCaption);
+                    dxErrorProvider4.SetError(txsuject, LOErrorNot.DisplayCaption);
                     eo = true;
                 }
                 else
@@ -608,6 +608,14 @@ namespace Brivalin.YG.Plugin.DataManager.AnnouncementManager
                             // three Latin letters give 4 + 3/3 = 5 units, which is 85 px at 17 px
                             // per unit. Results under 3 get 2 added so short captions still fit.
                             checkedEditValue = size + (TerminalList[i].Itemdisplayname.Length - size) / 3;
+                            if (checkedEditValue < 3)
+                            {
+                                checkedEditValue = checkedEditValue + 2;
+                            }
+                        }
+                        else
+                        {
+                            checkedEditValue = TerminalList[i].Itemdisplayname.Length / 3;
                             if (checkedEditValue < 3)
                             {
                                 checkedEditValue = checkedEditValue + 2;
