@@ -545,15 +545,18 @@ namespace Brivalin.YG.Plugin.DataManager.AnnouncementManager
                       {
                           export(fileName);
                       }
-                      catch (Exception)
+                      catch (Exception ex)
                       {
+                          LogHelper.Error(ex.Message);
+                          MsgBox.InfoMsgBox("Info", new string[] { "Export Failed!", "导出失败！" });
+                          return;
                       }
                       finally
                       {
                           expUtil.Hide();
                       }
-                      // This call sits after the finally and export errors are swallowed, so the
-                      // file is opened even when export threw.
+                      // This call sits after the finally and is reached only when export
+                      // completed without an error.
                       FileUtils.OpenFile(fileName);
 
                   });
