@@ -148,6 +148,7 @@ namespace Ats.Model.DataManager.StaticData
     }
     public partial class YmAnnouncement
     {
+        public decimal? AnnouncementID { get; set; }
         public string AnnouncementType { get; set; }
         public string ClosedBy { get; set; }
         public string Content { get; set; }

@@ -111,8 +111,8 @@ namespace Brivalin.YG.Plugin.DataManager.AnnouncementManager
             {
                 Condition conditon = new Condition();
                 conditon.TableName = "YmAnnouncement";
-                // The condition carries only the table name. The po argument is not used to narrow
-                // what is deleted.
+                // The condition narrows the delete to the announcement whose AnnouncementID matches po.
+                conditon.AndCondition("AnnouncementID", po.AnnouncementID, ConditionOperator.EqualTo, false);
                 AtsMsg<YmAnnouncement> result = iymAnnouncementDALServer.Delete(conditon);
                 if (WebServicesHelper.CheckResult(result.Header))
                 {
