@@ -420,7 +420,7 @@ public partial class AddClient : XtraForm
             txAccount2.Text = po.Account.Replace(txAccount.Text, "");
             txClient.Text = po.AccountName;
             txShortname.Text = po.Info4;
-            cbIDtype.Text = po.IdType;
+            cbIDtype.Text = (idTypeMap != null && po.IdType != null && idTypeMap.ContainsT1(po.IdType)) ? idTypeMap.GetT2(po.IdType) : po.IdType;
             txIdNm.Text = po.IdNumber;
             cdnationality.Text = po.Info2;
             if (ClientStatusMap.GetT1(po.ClientStatus) == "C")
@@ -586,7 +586,8 @@ public partial class AddClient : XtraForm
         // "12340000" + "0000123" gives 15 characters.
         ymClient.Account = txAccount.Text + txAccount2.Text;
         ymClient.ParentCode = btSuper.Text;
-        // Needs at least 4 characters in txAccount; an empty prefix makes Substring throw here.
+        // Needs at least 4 characters in txAccount; btOK_Click reaches here only after checkEmpty
+        // has found the prefix filled.
         ymClient.MemberCode = txAccount.Text.Substring(0, 4);
         ymClient.AccountName = txClient.Text;
         ymClient.ClientType = "N";
@@ -747,8 +748,8 @@ public partial class AddClient : XtraForm
             string account = (ymClient == null) ? "" : ymClient.Account;
             Condition conditon = new Condition();
             conditon.TableName = "YM_CLIENT";//客户表
-            // When the client already has an account, that account is added to the query filter.
-            if (!string.IsNullOrEmpty(account))
+            // On Add, when the client already has an account, that account is added to the query filter.
+            if (!string.IsNullOrEmpty(account) && "Add".Equals(type))
             {
                 conditon.AndCondition("ACCOUNT", account);
             }
@@ -921,9 +922,11 @@ public partial class AddClient : XtraForm
     private bool checkPhoneOfficeEmail()
     {
         bool flag = true;
-        // Clears every error on this provider first, including account-suffix errors, then
-        // re-marks only the phone and email problems it finds.
-        dxErrorProvider2.ClearErrors();
+        // Clears the phone, office and email errors on this provider first, then re-marks only
+        // the phone and email problems it finds.
+        dxErrorProvider2.SetError(txMobile, "");
+        dxErrorProvider2.SetError(txOffice, "");
+        dxErrorProvider2.SetError(txEmail, "");
         // Only a non-empty mobile shorter than 11 fails; the field's MaxLength is also 11.
         if (!string.IsNullOrEmpty(txMobile.Text.Trim()) && txMobile.Text.Trim().Length < 11)
         {
@@ -966,6 +969,7 @@ public partial class AddClient : XtraForm
         bool flag = false;
         List<Control> list = new List<Control>();
         list.Add(btSuper);
+        list.Add(txAccount);
         list.Add(txAccount2);
         list.Add(txClient);
         list.Add(cdnationality);
@@ -1096,6 +1100,7 @@ public partial class AddClient : XtraForm
         // The picker comes from the container, so it is closed explicitly after its result is
         // read.
         accountControlFrom.Close();
+        clickSuper = false;
     }
 
     private void btSuper_EditValueChanged(object sender, EventArgs e)
@@ -1190,10 +1195,10 @@ public partial class AddClient : XtraForm
         btOK.Enabled = false;
         if (type == "Add")
         {
-            // On Add the duplicate-account query runs synchronously first, so its error is already
-            // set when the error providers are checked below.
-            string temp = txAccount.Text.Trim() + txAccount2.Text.Trim();
-            checkExist(temp);
+            // On Add the account checks (length, all-zero suffix, duplicate) run again first on the
+            // current prefix and suffix, so their error is already set when the error providers are
+            // checked below.
+            checkAccount();
         }
         // Any error icon from the three providers (format, required, identity) blocks the save.
         if (dxErrorProvider3.HasErrors || dxErrorProvider1.HasErrors || dxErrorProvider2.HasErrors)
@@ -1206,7 +1211,7 @@ public partial class AddClient : XtraForm
         {
             GetPo();
             // The insert or update runs on a pool thread. UI changes from there go through
-            // BtnEnable, which marshals back with BeginInvoke.
+            // BtnEnable or BeginInvoke, which marshal back to the UI thread.
             ThreadPoolHelper.QueueUserWorkItem(delegate
                 {
                     if (type == "Add")
@@ -1215,15 +1220,15 @@ public partial class AddClient : XtraForm
                         if (flag)
                         {
                             MsgBox.InfoMsgBox("Info", "Insert Client Successful!", "新建客户成功！");
+                            // After a successful insert, the trade-parameter tab is unlocked and
+                            // pointed at the new account, as Init does for Update.
+                            string account = ymClient.Account;
+                            string symbolGroup = "IXRIDEX";
+                            string version = ""; //采用默认版本
+                            OrganizationEnum organLayer = OrganizationEnum.客户;
+                            BeginInvoke((MethodInvoker)delegate { Transaction.PageEnabled = true; });
+                            TradesetUI.invokeSetMethod(account, symbolGroup, organLayer, version);
                         }
-                        // After an insert, the trade-parameter tab is unlocked and pointed at the
-                        // new account, as Init does for Update.
-                        string account = ymClient.Account;
-                        string symbolGroup = "IXRIDEX";
-                        string version = ""; //采用默认版本
-                        OrganizationEnum organLayer = OrganizationEnum.客户;
-                        Transaction.PageEnabled = true;
-                        TradesetUI.invokeSetMethod(account, symbolGroup, organLayer, version);
                     }
                     else if (type == "Update")
                     {
@@ -1312,7 +1317,7 @@ public partial class AddClient : XtraForm
                 {
                     string strMsg = "";
                     flag = CheckId.CheckCard(id, out strMsg);
-                    if (!flag && !Regex.IsMatch(id, "^(^\\d{15}$|^\\d{18}$|^\\d{17}(\\d|X|x))$", RegexOptions.IgnoreCase))
+                    if (!flag || !Regex.IsMatch(id, "^(^\\d{15}$|^\\d{18}$|^\\d{17}(\\d|X|x))$", RegexOptions.IgnoreCase))
                     {
                         dxErrorProvider3.SetError(txIdNm, strMsg);
                     }
@@ -1407,10 +1412,10 @@ public partial class AddClient : XtraForm
     private void checkAccount()
     {
         string account = txAccount.Text.Trim() + txAccount2.Text.Trim();
-        // An empty suffix clears errors here and is left to checkEmpty to report.
+        // An empty suffix clears its own error here and is left to checkEmpty to report.
         if (string.IsNullOrEmpty(txAccount2.Text.Trim()))
         {
-            dxErrorProvider2.ClearErrors();
+            dxErrorProvider2.SetError(txAccount2, "");
             return;
         }
         // The account must total 15 characters (8 prefix + 7 suffix). An all-zero suffix is
@@ -1422,6 +1427,7 @@ public partial class AddClient : XtraForm
                 dxErrorProvider2.SetError(txAccount2, "后7位不能全是0");
                 return;
             }
+            dxErrorProvider2.SetError(txAccount2, "");
             checkExist(account);
         }
         else
@@ -1458,8 +1464,8 @@ public partial class AddClient : XtraForm
             Invoke(d, count);
             return;
         }
-        // A positive count shows a message and marks the suffix field; zero clears every error on
-        // dxErrorProvider2, including phone and email errors.
+        // A positive count shows a message and marks the suffix field; zero clears only the
+        // account-exists mark on the suffix field.
         if (count > 0)
         {
             MsgBox.InfoMsgBox(LOCodeExist.DisplayCaption, MessageBoxButtons.OK);
@@ -1467,7 +1473,8 @@ public partial class AddClient : XtraForm
         }
         else
         {
-            dxErrorProvider2.ClearErrors();
+            if (LOCodeExist.DisplayCaption.Equals(dxErrorProvider2.GetError(txAccount2)))
+                dxErrorProvider2.SetError(txAccount2, "");
         }
     }
 }
