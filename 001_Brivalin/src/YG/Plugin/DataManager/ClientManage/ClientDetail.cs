@@ -100,7 +100,7 @@ namespace Brivalin.YG.Plugin.DataManager.ClientManage
                 // Only non-negative handles are read. The text is changed only for 8-character
                 // values, for example yyyyMMdd becomes yyyy/MM/dd. Other lengths are shown
                 // unchanged.
-                int grHandle = e.GroupRowHandle;
+                int grHandle = gridView1.GetRowHandle(e.ListSourceRowIndex);
                 if (grHandle >= 0)
                 {
                     YmClient tx = gridView1.GetRow(grHandle) as YmClient;
@@ -388,6 +388,8 @@ namespace Brivalin.YG.Plugin.DataManager.ClientManage
         {
             ThreadPoolHelper.QueueUserWorkItem((o) =>
                 {
+                    try
+                    {
                     // gridview禁用
                     setUIStatus(false);
 
@@ -404,6 +406,12 @@ namespace Brivalin.YG.Plugin.DataManager.ClientManage
                     // gridview可用
                     setUIStatus(true);
                     resetList = false;
+                    }
+                    catch (Exception ex)
+                    {
+                        LogHelper.Error(ex.Message);
+                        setUIStatus(true);
+                    }
 
                 });
         }
