@@ -106,7 +106,7 @@ namespace Brivalin.YG.Plugin.DataManager.ClientManage
             {
                 // The field holds percent and the client stores a fraction, so an entry of 85 is
                 // saved as 0.85. This step is the reverse of the one in setLable.
-                client.WarnValue = decimal.Parse(spWarn.EditValue.ToString()) / 100;
+                client.WarnValue = string.IsNullOrEmpty(Convert.ToString(spWarn.EditValue)) ? (decimal?)null : decimal.Parse(spWarn.EditValue.ToString()) / 100;
             }
             if (ckClose.Checked)
             {
@@ -114,7 +114,7 @@ namespace Brivalin.YG.Plugin.DataManager.ClientManage
             }
             else
             {
-                client.WarnCloseValue = decimal.Parse(spClose.EditValue.ToString()) / 100;
+                client.WarnCloseValue = string.IsNullOrEmpty(Convert.ToString(spClose.EditValue)) ? (decimal?)null : decimal.Parse(spClose.EditValue.ToString()) / 100;
             }
             // Setting DialogResult closes the modal dialog. The caller reads the updated Client
             // only on OK.
