@@ -440,14 +440,17 @@ namespace Brivalin.YG.Plugin.DataManager.ClientManage
             try
             {
 
-                // The two inserts are independent and are not undone together. The result of the
-                // ATSUser insert is ignored, so true only means the YmClient insert succeeded. If
-                // the first insert throws, the second is never attempted.
+                // The two inserts are independent and are not undone together. The ATSUser insert
+                // is attempted only after the YmClient insert succeeds, and true means both
+                // inserts succeeded.
                 AtsMsg<YmClient> result = iymClientDALServer.Insert(po);
-                iATSUserDALServer.Insert(po1);
                 if (WebServicesHelper.CheckResult(result.Header, true))
                 {
-                    blag = true;
+                    AtsMsg<ATSUser> userResult = iATSUserDALServer.Insert(po1);
+                    if (WebServicesHelper.CheckResult(userResult.Header, true))
+                    {
+                        blag = true;
+                    }
                 }
             }
             catch (Exception ex)
