@@ -103,8 +103,8 @@ namespace Brivalin.YG.Plugin.DataManager.ConvertedRateSetting
             {
                 Condition co = new Condition();
                 co.TableName = "YgConvertRate";
-                // The update is matched on the ConvertRate value carried by po.
-                co.AndCondition("ConvertRate", po.ConvertRate);
+                // The update is matched on the ConvertType carried by po.
+                co.AndCondition("ConvertType", po.ConvertType);
                 AtsMsg<YgConvertRate> retInfo = iygConvertRateDALServer.Update(po, co);
                 //如果接口返回信息正确，并且保存成功，则返回 true
                 if (WebServicesHelper.CheckResult(retInfo.Header))
