@@ -291,7 +291,7 @@ namespace Brivalin.YG.Plugin.DataManager.DayOff
             this.SymbolComboBE.Text = ymC.Symbol;
             if (ymC.IsEveryyear == "Y")
             {
-                this.HolidayDE.Text = DateTime.ParseExact(ymC.Holiday, "MMdd", CultureInfo.InvariantCulture).ToString("MM/dd");
+                this.HolidayDE.Text = DateTime.ParseExact(ymC.Holiday.Trim(), "MMdd", CultureInfo.InvariantCulture).ToString("MM/dd");
             }
             else
             {
