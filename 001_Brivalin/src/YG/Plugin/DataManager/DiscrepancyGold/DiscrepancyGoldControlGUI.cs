@@ -80,12 +80,12 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
 
         private void di_btnSave_ClickEvent(object sender, EventArgs e)
         {
-            // Save runs on a thread-pool thread, so the click handler returns before the service
-            // call finishes.
-            ThreadPoolHelper.QueueUserWorkItem(o =>
+            // Save is posted to the UI thread, so the click handler returns before the service
+            // call runs.
+            this.BeginInvoke((MethodInvoker)(() =>
             {
                 this.save();
-            });
+            }));
         }
         private void save()
         {
@@ -149,10 +149,10 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
 
         private void di_btnRefresh_ClickEvent(object sender, EventArgs e)
         {
-            ThreadPoolHelper.QueueUserWorkItem(o =>
+            this.BeginInvoke((MethodInvoker)(() =>
             {
                 this.RefreshUI();
-            });
+            }));
         }
 
         /// <summary>
@@ -160,10 +160,10 @@ namespace Brivalin.YG.Plugin.DataManager.DiscrepancyGold
         /// </summary>
         private void xtraTabControl1_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
         {
-            ThreadPoolHelper.QueueUserWorkItem(o =>
+            this.BeginInvoke((MethodInvoker)(() =>
             {
                 RefreshUI();
-            });
+            }));
         }
 
         private void RefreshUI()
