@@ -49,6 +49,10 @@ namespace Brivalin.YG.Plugin.DataManager.LoginControl.OnlineMonitor
         /// Rows fetched per page. The same value is given to the paging control and to the query.
         /// </summary>
         private int pageSize = 200;
+        /// <summary>
+        /// The condition of the last search, so the page buttons page through the rows it counted.
+        /// </summary>
+        private Condition searchCo;
 
         private bool logout = false;
         Loading loading = new Loading();
@@ -212,7 +216,7 @@ namespace Brivalin.YG.Plugin.DataManager.LoginControl.OnlineMonitor
                 // The text is cleared once the condition is built, so a later search without
                 // picking again runs without this filter. search() reads the text before calling
                 // getco.
-                this.btSuper.Text = "";
+                this.Invoke(new Action(() => this.btSuper.Text = ""));
             }
 
             if (!string.IsNullOrEmpty(this.cbRoleType.Text.Trim()) && this.cbRoleType.Text.Trim() != "")
@@ -255,6 +259,7 @@ namespace Brivalin.YG.Plugin.DataManager.LoginControl.OnlineMonitor
             co.Page = true;
             co.PageIndex = 1;
             co.PageSize = pageSize;
+            searchCo = co;
 
             List<Usersessioncontrol> list =  iOnlineMonitorGUIBLLService.SelectUsersessioncontrolPage(co);
                                              
@@ -291,7 +296,7 @@ namespace Brivalin.YG.Plugin.DataManager.LoginControl.OnlineMonitor
             }
            
             //拼接前台展示对象
-            disPlayList.Clear();
+            disPlayList = new List<DisplayPo>();
             foreach (var item in userSessionDic.GetAllT2())
             {
                 DisplayPo t = new DisplayPo()
@@ -397,8 +402,8 @@ namespace Brivalin.YG.Plugin.DataManager.LoginControl.OnlineMonitor
             }
             else
             {
-                // The same list instance is reused and refilled on every search, so
-                // RefreshDataSource is needed for the grid to show the new rows.
+                // A new list instance is built on every search and bound here, and
+                // RefreshDataSource makes the grid show the new rows.
                 this.gridControl1.DataSource = disPlayList;
                 gridControl1.RefreshDataSource();
             }
@@ -521,7 +526,13 @@ namespace Brivalin.YG.Plugin.DataManager.LoginControl.OnlineMonitor
                 accounts.Add(btSuper.Text.Trim());
             }
 
-            List<Usersessioncontrol> list = new List<Usersessioncontrol>();
+            if (searchCo == null)
+            {
+                return;
+            }
+            Condition co = searchCo;
+            co.PageIndex = pageIndex;
+            List<Usersessioncontrol> list = iOnlineMonitorGUIBLLService.SelectUsersessioncontrolPage(co);
             ReSearchParent();
             ConverToDisPlay(list);
              refreshGridControl();
