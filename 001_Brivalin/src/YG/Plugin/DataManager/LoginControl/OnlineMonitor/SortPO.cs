@@ -7,13 +7,17 @@ namespace Brivalin.YG.Plugin.DataManager.LoginControl.OnlineMonitor
     {
         /// <summary>
         /// Orders newest login first by comparing y against x. A missing login time on y puts x
-        /// first, but x's own login time is never checked for null.
+        /// first, and a missing login time on x puts y first; two missing login times are equal.
         /// </summary>
         public int Compare(DisplayPo x, DisplayPo y)
         {
             if (string.IsNullOrEmpty(y.LoginTime))
             {
-                return -1;
+                return string.IsNullOrEmpty(x.LoginTime) ? 0 : -1;
+            }
+            if (string.IsNullOrEmpty(x.LoginTime))
+            {
+                return 1;
             }
             return y.LoginTime.CompareTo(x.LoginTime);
         }
