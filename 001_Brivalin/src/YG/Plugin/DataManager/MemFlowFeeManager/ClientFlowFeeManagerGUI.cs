@@ -344,13 +344,19 @@ namespace Brivalin.YG.Plugin.DataManager.MemFlowFeeManager
             bool falge = false;
             string strInformation = "";
             // These are parsed before the required-field check, so each of the six spin edits must
-            // already hold a number. A null EditValue or text that does not parse throws here.
-            decimal iCommissionValue = decimal.Parse(spCommissionValue1.EditValue.ToString());
-            decimal iMaxCommission = decimal.Parse(spMaxCommission1.EditValue.ToString());
-            decimal iMinCommission = decimal.Parse(spMinCommission1.EditValue.ToString());
-            decimal iCommissionValue2 = decimal.Parse(spCommissionValue2.EditValue.ToString());
-            decimal iMaxCommission2 = decimal.Parse(spMaxCommission2.EditValue.ToString());
-            decimal iMinCommission2 = decimal.Parse(spMinCommission2.EditValue.ToString());
+            // already hold a number. A null EditValue or text that does not parse shows the
+            // missing-fields message.
+            decimal iCommissionValue, iMaxCommission, iMinCommission, iCommissionValue2, iMaxCommission2, iMinCommission2;
+            if (!decimal.TryParse(Convert.ToString(spCommissionValue1.EditValue), out iCommissionValue)
+                || !decimal.TryParse(Convert.ToString(spMaxCommission1.EditValue), out iMaxCommission)
+                || !decimal.TryParse(Convert.ToString(spMinCommission1.EditValue), out iMinCommission)
+                || !decimal.TryParse(Convert.ToString(spCommissionValue2.EditValue), out iCommissionValue2)
+                || !decimal.TryParse(Convert.ToString(spMaxCommission2.EditValue), out iMaxCommission2)
+                || !decimal.TryParse(Convert.ToString(spMinCommission2.EditValue), out iMinCommission2))
+            {
+                MsgBox.InfoMsgBox("请完善信息");
+                return;
+            }
             if (string.IsNullOrEmpty(cbBorderType.Text) || cbBorderType.Text == "" || string.IsNullOrEmpty(cbBank1.Text) || cbBank1.Text == "" || string.IsNullOrEmpty(cbCurrency.Text) || cbCurrency.Text == "")
             {
                 MsgBox.InfoMsgBox("请完善信息");
@@ -688,8 +694,13 @@ namespace Brivalin.YG.Plugin.DataManager.MemFlowFeeManager
         private void spMaxCommission1_Leave(object sender, EventArgs e)
         {
             // Reformats to two decimals with group separators; for example, 1234.5 becomes
-            // "1,234.50" under an English culture. The text must parse as a decimal.
-            this.spMaxCommission1.Text = Convert.ToDecimal(this.spMaxCommission1.Text).ToString("n2");
+            // "1,234.50" under an English culture. Blank text, as a commission-type change leaves
+            // it, is kept as it is.
+            decimal value;
+            if (decimal.TryParse(this.spMaxCommission1.Text, out value))
+            {
+                this.spMaxCommission1.Text = value.ToString("n2");
+            }
         }
 
         /// <summary>
@@ -700,7 +711,7 @@ namespace Brivalin.YG.Plugin.DataManager.MemFlowFeeManager
         /// </summary>
         private void spMaxCommission1_CustomDisplayText(object sender, DevExpress.XtraEditors.Controls.CustomDisplayTextEventArgs e)
         {
-            if (!string.IsNullOrEmpty(e.Value.ToString()))
+            if (!string.IsNullOrEmpty(Convert.ToString(e.Value)))
             {
                 try
                 {
@@ -891,7 +902,11 @@ namespace Brivalin.YG.Plugin.DataManager.MemFlowFeeManager
 
         private void spMaxCommission2_Leave(object sender, EventArgs e)
         {
-            this.spMaxCommission2.Text = Convert.ToDecimal(this.spMaxCommission2.Text).ToString("n2");
+            decimal value;
+            if (decimal.TryParse(this.spMaxCommission2.Text, out value))
+            {
+                this.spMaxCommission2.Text = value.ToString("n2");
+            }
         }
 
         private void btdel_Click(object sender, EventArgs e)
