@@ -436,8 +436,8 @@ namespace  Brivalin.YG.Plugin.DataManager.ProductManage
                     }
                 }
                 // Copies the form into ygSymbol, ygSymbolFx and the term list before the status
-                // check below. Those objects already hold the new values even when that check
-                // stops the save.
+                // check below. ygSymbol and ygSymbolFx already hold the new values even when that
+                // check stops the save; the term margins are then put back to percents.
                 getYgSymbol();
                 // Setting status C is refused while SelectYgDeal still returns deals for this
                 // product.
@@ -446,6 +446,13 @@ namespace  Brivalin.YG.Plugin.DataManager.ProductManage
                     var ygDeals = iYgSymbolBLLService.SelectYgDeal(ygSymbol.SymbolId);
                     if (ygDeals.Count > 0)
                     {
+                        if (list != null)
+                        {
+                            foreach (var item in list)
+                            {
+                                item.MarginValue = (decimal)(item.MarginValue * 100);
+                            }
+                        }
                         MsgBox.WarnMsgBox("Info", new string[]{ "Operation Failed,Cann;t delete product with unclosed deals!", "不能删除有未结束交易的产品！" });
                         return;
                     }
@@ -848,6 +855,7 @@ namespace  Brivalin.YG.Plugin.DataManager.ProductManage
         {
             if (tList.Contains(e.NewValue.ToString()))
             {
+                e.Cancel = true;
                 Brivalin.Quariro.Utils.UI.Dialog.MsgBox.InfoMsgBox("Info",
                     new String[] { "Data Already Exists!", "该数据已存在！" });//控制列表中的交易期限不出现相同的值
             }
