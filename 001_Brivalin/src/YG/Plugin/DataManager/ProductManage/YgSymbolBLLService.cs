@@ -270,7 +270,7 @@ namespace Brivalin.YG.Plugin.DataManager.ProductManage
                 {
                     Ats.Foundation.Condition.Condition co = new Ats.Foundation.Condition.Condition();
                     co.TableName = "YgSymbol";
-                    co.AndCondition("SymbolId", shortName, Ats.Foundation.Condition.ConditionOperator.Equal, false);
+                    co.AndCondition("Symbol", shortName, Ats.Foundation.Condition.ConditionOperator.Equal, false);
                     var tempResult = iygSymbolDALServer.Select(co);
                     if (WebServicesHelper.CheckResult(tempResult.Header, true))
                     {
@@ -502,7 +502,7 @@ namespace Brivalin.YG.Plugin.DataManager.ProductManage
             try
             {
                 var IResult = iygSymbolDALServer.Insert(po);
-                iYgSymbolFxDALServer.Insert(po2);
+                var IResult2 = iYgSymbolFxDALServer.Insert(po2);
                 Ats.Foundation.Condition.Condition co = new Ats.Foundation.Condition.Condition();
                 co.TableName = "YgSymbolFxmv";
                 // ToString on a value never yields null, so the ?? "" fallback never applies; the
@@ -510,8 +510,8 @@ namespace Brivalin.YG.Plugin.DataManager.ProductManage
                 co.AndCondition("SymbolId", po.SymbolId.ToString()??"", Ats.Foundation.Condition.ConditionOperator.Equal, false);
                 // The movement rows are written with UpdateBatch scoped to this SymbolId, not with
                 // Insert.
-                iYgSymbolFxmvDALServer.UpdateBatch(list,co);
-                if (WebServicesHelper.CheckResult(IResult.Header, true))
+                var IResult3 = iYgSymbolFxmvDALServer.UpdateBatch(list,co);
+                if (WebServicesHelper.CheckResult(IResult.Header, true) && WebServicesHelper.CheckResult(IResult2.Header, true) && WebServicesHelper.CheckResult(IResult3.Header, true))
                 {
                     result = true;
                 }
