@@ -105,7 +105,7 @@ namespace Brivalin.YG.Plugin.DataManager.RiskLimit
         {
             ThreadPoolHelper.QueueUserWorkItem(o =>
             {
-                save();
+                this.Invoke(new MethodInvoker(save));
             });
         }
 
@@ -113,7 +113,7 @@ namespace Brivalin.YG.Plugin.DataManager.RiskLimit
         {
             ThreadPoolHelper.QueueUserWorkItem(o =>
             {
-                this.RefreshUI();
+                this.Invoke(new MethodInvoker(this.RefreshUI));
             });
         }
 
@@ -151,7 +151,7 @@ namespace Brivalin.YG.Plugin.DataManager.RiskLimit
         {
             ThreadPoolHelper.QueueUserWorkItem(o =>
             {
-                this.RefreshUI();
+                this.Invoke(new MethodInvoker(this.RefreshUI));
             });
         }
 
