@@ -169,6 +169,11 @@ namespace Brivalin.YG.Plugin.Settlement.PostingAdj
         /// </summary>
         private void Clear()
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(Clear));
+                return;
+            }
             if (postingNmu.Count > 0)
             {
                 postingNmu.Clear();
@@ -256,7 +261,12 @@ namespace Brivalin.YG.Plugin.Settlement.PostingAdj
             {
                 // The same list instance is reused between queries, so RefreshDataSource makes the
                 // grid reread its contents.
-                this.gridControl1.DataSource = ym;
+                if (!ReferenceEquals(ym, postingNmu))
+                {
+                    postingNmu.Clear();
+                    postingNmu.AddRange(ym);
+                }
+                this.gridControl1.DataSource = postingNmu;
                 this.gridControl1.RefreshDataSource();
             }
         }
@@ -269,9 +279,19 @@ namespace Brivalin.YG.Plugin.Settlement.PostingAdj
             {
                 setUIStatus(false);
                 setBtnChanaged(false);
-                select();
-                setBtnChanaged(true);
-                setUIStatus(true);
+                try
+                {
+                    select();
+                }
+                catch (Exception ex)
+                {
+                    Brivalin.Common.LogHelper.Error(ex.Message);
+                }
+                finally
+                {
+                    setBtnChanaged(true);
+                    setUIStatus(true);
+                }
             });
         }
 
@@ -332,13 +352,14 @@ namespace Brivalin.YG.Plugin.Settlement.PostingAdj
             // come before this query, because paging and export reuse those fields.
             List<Ats.Model.Settlement.YmPostingMnu> ymPost = iYmStlPostingBLLService.selectPage(pageSize, 1, startTime, endTime, account, feeType);
             GetName(ymPost);
+            List<PostingMnu> rows = new List<PostingMnu>();
             foreach (var item in ymPost)
             {
                 PostingMnu po = new PostingMnu();
                 po = toPo(item);
-                postingNmu.Add(po);
+                rows.Add(po);
             }
-            setDataSource(postingNmu);
+            setDataSource(rows);
             int count = iYmStlPostingBLLService.selectCount(startTime, endTime, account, feeType);
             pageControl1.PagingUtil(count, pageSize);
         }
