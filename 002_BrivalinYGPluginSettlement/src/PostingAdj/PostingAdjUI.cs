@@ -160,7 +160,7 @@ namespace Brivalin.YG.Plugin.Settlement.PostingAdj
             {
                 if (dr == DialogResult.OK)
                 {
-                    insert(tr.userName, tr.password);
+                    this.Invoke((MethodInvoker)(() => insert(tr.userName, tr.password)));
                 }
             });
         }
@@ -207,7 +207,7 @@ namespace Brivalin.YG.Plugin.Settlement.PostingAdj
             extra.Password = password;
             // The trading-date label holds yyyy/MM/dd, as set in PostingAdjUI_Load, and the
             // service expects yyyyMMdd, so the date is converted back here.
-            data.TradeDate = DateTime.ParseExact(invailDate, "yyyy/MM/dd", CultureInfo.CurrentCulture).ToString("yyyyMMdd");
+            data.TradeDate = getDate(invailDate);
             lp.Code = 0;
             lp.Data = data;
             lp.Extra = extra;
