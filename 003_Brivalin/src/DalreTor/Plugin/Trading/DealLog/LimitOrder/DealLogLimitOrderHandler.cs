@@ -18,9 +18,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.DealLog.LimitOrder
         {
             if (order != null)
             {
-                // Raising the event with no subscriber throws a NullReferenceException, so a
-                // listener must attach before any order arrives.
-                OnOrderDel(order);
+                // With no subscriber the event is not raised, so orders arriving before a
+                // listener attaches are not delivered.
+                var handler = OnOrderDel;
+                if (handler != null)
+                {
+                    handler(order);
+                }
             }
         }
 
