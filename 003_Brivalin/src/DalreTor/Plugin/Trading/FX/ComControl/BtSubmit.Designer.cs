@@ -143,6 +143,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.ComControl
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                ThemeAndMainColor.ThemeChanged -= new EventHandler<StyleEventArgs>(this.ThemeAndMainColor_ThemeChanged);
+                ThemeAndMainColor.MainColorChanged -= new EventHandler<StyleEventArgs>(this.ThemeAndMainColor_MainColorChanged);
+            }
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
