@@ -139,20 +139,21 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.ComControl
                         Draw(e.ClipRectangle, e.Graphics, 18, false, ColorTranslator.FromHtml("#38383d"), Color.FromArgb(8, 39, 57));
                         // The caption is centered by hand from its measured size in the fixed
                         // font, independent of the control's Font.
-                        e.Graphics.DrawString(this.Text, font, new SolidBrush(Color.White), new PointF((Width - sizeF.Width) / 2, (Height - sizeF.Height) / 2));
+                        e.Graphics.DrawString(this.Text, font, Brushes.White, new PointF((Width - sizeF.Width) / 2, (Height - sizeF.Height) / 2));
                         break;
                     default:
                         Draw(e.ClipRectangle, e.Graphics, 18, false, Color.FromArgb(91, 122, 172), Color.FromArgb(8, 39, 57));
-                        e.Graphics.DrawString(this.Text, font, new SolidBrush(Color.White), new PointF((Width - sizeF.Width) / 2, (Height - sizeF.Height) / 2));
+                        e.Graphics.DrawString(this.Text, font, Brushes.White, new PointF((Width - sizeF.Width) / 2, (Height - sizeF.Height) / 2));
                         break;
                 }
             }
             else
             {
                 Draw(e.ClipRectangle, e.Graphics, 18, false, ColorTranslator.FromHtml("#e98c42"), Color.FromArgb(8, 39, 57));
-                e.Graphics.DrawString(this.Text, font, new SolidBrush(Color.White), new PointF((Width - sizeF.Width) / 2, (Height - sizeF.Height) / 2));
+                e.Graphics.DrawString(this.Text, font, Brushes.White, new PointF((Width - sizeF.Width) / 2, (Height - sizeF.Height) / 2));
             }
-
+            font.Dispose();
+            format_string.Dispose();
         }
         private void Draw(Rectangle rectangle, Graphics g, int _radius, bool cusp, Color begin_color, Color end_color)
         {
@@ -181,6 +182,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.ComControl
             pen.DashStyle = DashStyle.Solid;
             // Height - 1 keeps the one-pixel outline's bottom stroke inside the control.
             g.DrawPath(pen, DrawRoundRect(rectangle.X, rectangle.Y, rectangle.Width - size, rectangle.Height - 1, _radius));
+            pen.Dispose();
+            brush.Dispose();
         }
         /// <summary>
         /// This builds a closed rounded rectangle from four arcs, clockwise from the top-left
@@ -236,6 +239,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.ComControl
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                ThemeAndMainColor.ThemeChanged -= new EventHandler<StyleEventArgs>(ThemeAndMainColor_ThemeChanged);
+                ThemeAndMainColor.MainColorChanged -= new EventHandler<StyleEventArgs>(ThemeAndMainColor_MainColorChanged);
             }
             base.Dispose(disposing);
         }
