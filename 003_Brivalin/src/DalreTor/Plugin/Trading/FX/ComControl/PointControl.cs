@@ -293,6 +293,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.ComControl
                     Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(this.ClientRectangle, colorStart, colorEnd, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                     //用LinearGradientBrush来填充整个矩形区域
                     g.FillRectangle(b, this.ClientRectangle);
+                    b.Dispose();
                 }
                 else if (color == "d")
                 {
@@ -306,6 +307,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.ComControl
                     Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(this.ClientRectangle, colorStart, colorEnd, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                     //用LinearGradientBrush来填充整个矩形区域
                     g.FillRectangle(b, this.ClientRectangle);
+                    b.Dispose();
                 }
             }
             catch (Exception)
