@@ -295,10 +295,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
             // from the ask.
             if (order.Side == 2)
             {
-                decimal tmpD = decimal.Parse(Math.Pow(10, 4).ToString());
+                decimal tmpD = decimal.Parse(Math.Pow(10, order.NoSides[0].Dps).ToString());
                 // Gap between the original deal rate and the new ask all-in; when positive it is
                 // moved into the bid price and the offset point for a side 2 order. The scale here
-                // is fixed at 10^4 rather than taken from Dps.
+                // is taken from Dps.
                 decimal tmpFWD = (lastpx - decimal.Parse(lbAskAllInLast.Text));
                 decimal price;
                 price = 0;
@@ -391,7 +391,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
             }
             if (order.Side == 1)
             {
-                decimal tmpD = decimal.Parse(Math.Pow(10, 4).ToString());
+                decimal tmpD = decimal.Parse(Math.Pow(10, order.NoSides[0].Dps).ToString());
                 // Mirror of the side 2 rule: gap between the original deal rate and the new bid
                 // all-in, moved into the ask price only when negative.
                 decimal tmpFWD = (lastpx - decimal.Parse(lbBidAllInLast.Text));
@@ -550,8 +550,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
             lbBidAllInLast.Text = (decimal.Parse(obj) / div + order.NoSides[0].BidSpotRate).ToString("N6");
             if (order.Side == 1)
             {
-                // This copy scales the gap by 10^Dps, while the ask-side handler and the label
-                // TextChanged handler use a fixed 10^4.
+                // This copy scales the gap by 10^Dps, as the ask-side handler does.
                 decimal tmpD = decimal.Parse(Math.Pow(10, dps).ToString());
                 decimal tmpFWD = (lastpx - decimal.Parse(lbBidAllInLast.Text));
                 decimal price;
@@ -596,8 +595,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
                 // The ask all-in for the original date is highlighted whenever it is refreshed for
                 // a side 2 order.
                 lbAskAllInLast.Appearance.BackColor = Color.OrangeRed;
-                // Scales the gap by 10^Dps, where the bid-side handler and lbBidAllIn_TextChanged
-                // use a fixed 10^4.
+                // Scales the gap by 10^Dps, as lbBidAllIn_TextChanged does.
                 decimal tmpD = decimal.Parse(Math.Pow(10, dps).ToString());
                 decimal tmpFWD = (lastpx- decimal.Parse(lbAskAllInLast.Text));
                 decimal price;
@@ -1018,9 +1016,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
         public void changeTitlePrice()
         {
             string formatstrs = "{0:N" + (order.NoSides[0].Dps + 2).ToString() + "}";
-            // currentTitle must already be set by changeTitle with a "@" part, or Split('@')[1]
-            // throws. The order is used before its null check.
-            currentTitle = currentTitle.Replace(currentTitle.Split('@')[1], string.Format(formatstrs, order.Price));
+            // Only the part of currentTitle after '@' is swapped for the new price text. The
+            // order is used before its null check.
+            currentTitle = currentTitle.Substring(0, currentTitle.IndexOf('@') + 1) + string.Format(formatstrs, order.Price);
             if (order != null)
             {
                 NoSideFwd noside = order.NoSides[0];
@@ -1094,10 +1092,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
             RefreshPoint(pointControl2, order.NoSides[0].OfferForwardPoint.ToString());
 
             var point2 = spUtils.SetFwdPoints2(tmpOrder, ratePanel, tenorUtil, ValueDateDic, ma, date);
-            // point2, the original-date result, is computed but the original-date market points
-            // are taken from point, the new-date result.
-            order.NoSides[0].offsetMarketBidFwdPoints2 = point[0];
-            order.NoSides[0].offsetMarketAskFwdPoints2 = point[1];
+            // The original-date market points are taken from point2, the original-date result.
+            order.NoSides[0].offsetMarketBidFwdPoints2 = point2[0];
+            order.NoSides[0].offsetMarketAskFwdPoints2 = point2[1];
             order.NoSides[0].offsetClientBidFwdPoints2 = order.NoSides[0].offsetMarketBidFwdPoints2 + decimal.Parse(pointControl9.Value);
             order.NoSides[0].offsetClientAskFwdPoints2 = order.NoSides[0].offsetMarketAskFwdPoints2 + decimal.Parse(pointControl12.Value);
             RefreshPoint(pointControl10, order.NoSides[0].offsetClientBidFwdPoints2.ToString("N2"));
@@ -1216,7 +1213,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
             // pointControl4 value.
             if (order.Side == 2)
             {
-                decimal tmpD = decimal.Parse(Math.Pow(10, 4).ToString());
+                decimal tmpD = decimal.Parse(Math.Pow(10, order.NoSides[0].Dps).ToString());
                 decimal tmpFWD = (lastpx - decimal.Parse(lbAskAllInLast.Text));
                 decimal price;
                 price = 0;
@@ -1250,9 +1247,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
 
             if (order.Side == 1)
             {
-                // The same rule as the pointControl5 handler, using a fixed 10^4 scale for the
+                // The same rule as the pointControl5 handler, using a 10^Dps scale for the
                 // gap.
-                decimal tmpD = decimal.Parse(Math.Pow(10, 4).ToString());
+                decimal tmpD = decimal.Parse(Math.Pow(10, order.NoSides[0].Dps).ToString());
                 decimal tmpFWD = (lastpx - decimal.Parse(lbBidAllInLast.Text));
                 decimal price;
                 price = 0;
