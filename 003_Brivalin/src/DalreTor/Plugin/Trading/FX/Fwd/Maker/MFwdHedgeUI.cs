@@ -258,7 +258,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
             }
             if (order.Side == 2)//4.24待匹配偏移方向根据替换后价格设定
             {
-                decimal temp1 = decimal.Parse(Math.Pow(10, 4).ToString());
+                decimal temp1 = decimal.Parse(Math.Pow(10, order.NoSides[0].Dps).ToString());
                 decimal h1 = lastpx - decimal.Parse(lbAskAllInLast.Text);//山寨币订单-替换前待匹配交易与订单的差值h1（替换前山寨币订单盈利为+，订单现实为BID，BTC订单盈亏为-，订单现实为ASK）
                 decimal aa;
                 aa = 0;
@@ -342,7 +342,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
             }
             if (order.Side == 1)//4.24待匹配偏移方向根据替换后价格设定
             {
-                decimal temp1 = decimal.Parse(Math.Pow(10, 4).ToString());
+                decimal temp1 = decimal.Parse(Math.Pow(10, order.NoSides[0].Dps).ToString());
                 decimal h1 = lastpx - decimal.Parse(lbBidAllInLast.Text);//山寨币订单-替换前待匹配交易与订单的差值h1（替换前山寨币订单盈利为+，订单现实为BID，BTC订单盈亏为-，订单现实为ASK）
                 decimal aa; aa = 0;
                 if (h1 < 0)//替换后待匹配交易与订单的差值h1，<0 时，替换后订单偏移应该等于替换后山寨币对冲偏移-替换前山寨币-差值h1
@@ -906,7 +906,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
         public void changeTitlePrice()
         {
             string priceFormat = "{0:N" + (order.NoSides[0].Dps + 2) + "}";
-            currentTitle = currentTitle.Replace(currentTitle.Split('@')[1], string.Format(priceFormat, order.Price));//改变界面title价格
+            currentTitle = currentTitle.Substring(0, currentTitle.IndexOf('@') + 1) + string.Format(priceFormat, order.Price);//改变界面title价格
             if (order != null)
             {
                 NoSideFwd buyNo = order.NoSides[0];
@@ -971,8 +971,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
             RefreshPoint(pointControl1, order.NoSides[0].BidForwardPoint.ToString());
             RefreshPoint(pointControl2, order.NoSides[0].OfferForwardPoint.ToString());
             List<decimal> pointList2 = spUtils.SetFwdPoints2(temp, ofrGrp, tenorUtil, ValueDateDic, ma, date);
-            order.NoSides[0].offsetMarketBidFwdPoints2 = pointList[0];
-            order.NoSides[0].offsetMarketAskFwdPoints2 = pointList[1];
+            order.NoSides[0].offsetMarketBidFwdPoints2 = pointList2[0];
+            order.NoSides[0].offsetMarketAskFwdPoints2 = pointList2[1];
             order.NoSides[0].offsetClientBidFwdPoints2 = order.NoSides[0].offsetMarketBidFwdPoints2 + decimal.Parse(pointControl9.Value);
             order.NoSides[0].offsetClientAskFwdPoints2 = order.NoSides[0].offsetMarketAskFwdPoints2 + decimal.Parse(pointControl12.Value);
             RefreshPoint(pointControl10, order.NoSides[0].offsetClientBidFwdPoints2.ToString("N2"));
@@ -1076,7 +1076,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
         {
             if (order.Side == 1)//4.24待匹配偏移方向根据替换后价格设定
             {
-                decimal temp1 = decimal.Parse(Math.Pow(10, 4).ToString());
+                decimal temp1 = decimal.Parse(Math.Pow(10, order.NoSides[0].Dps).ToString());
                 decimal h1 = lastpx - decimal.Parse(lbBidAllInLast.Text);//山寨币订单-替换前待匹配交易与订单的差值h1（替换前山寨币订单盈利为+，订单现实为BID，BTC订单盈亏为-，订单现实为ASK）
                 decimal aa; aa = 0;
                 if (h1 < 0)//替换后待匹配交易与订单的差值h1，<0 时，替换后订单偏移应该等于替换后山寨币对冲偏移-替换前山寨币-差值h1
@@ -1106,7 +1106,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
         {
             if (order.Side == 2)//4.24待匹配偏移方向根据替换后价格设定
             {
-                decimal temp1 = decimal.Parse(Math.Pow(10, 4).ToString());
+                decimal temp1 = decimal.Parse(Math.Pow(10, order.NoSides[0].Dps).ToString());
                 decimal h1 = lastpx - decimal.Parse(lbAskAllInLast.Text);//山寨币订单-替换前待匹配交易与订单的差值h1（替换前山寨币订单盈利为+，订单现实为BID，BTC订单盈亏为-，订单现实为ASK）
                 decimal aa;
                 aa = 0;
