@@ -380,9 +380,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
             // pointControl16.
             if (order.Side == (int)FXSide.Buy)
             {
-                // Fixed 10^4 scale, regardless of Dps, that converts a rate difference into
-                // points.
-                decimal rtpxmul = decimal.Parse(Math.Pow(10, 4).ToString());
+                // 10^Dps scale that converts a rate difference into points.
+                decimal rtpxmul = decimal.Parse(Math.Pow(10, order.NoSides[0].Dps).ToString());
                 decimal bonePoint = this.lastpx - decimal.Parse(lbAskAllInLast.Text);
                 decimal allin = 0;
                 // When lastpx is above the original-date ask all-in, the difference is taken off
@@ -434,7 +433,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
             // negative bonePoint raises the all-in.
             if (order.Side == (int)FXSide.Sell)
             {
-                decimal rtpxmul = decimal.Parse(Math.Pow(10, 4).ToString());
+                decimal rtpxmul = decimal.Parse(Math.Pow(10, order.NoSides[0].Dps).ToString());
                 decimal bonePoint = this.lastpx - decimal.Parse(lbBidAllInLast.Text);
                 decimal allin = 0;
                 if (bonePoint < 0)//用户汇价的卖价低于上期@current价
@@ -1122,7 +1121,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
             // Replaces the text after '@' in the title with order.Price at Dps + 2 decimals. The
             // title must already contain '@'.
             string xswstr = "{0:N" + (order.NoSides[0].Dps + 2).ToString() + "}"; //加2位显示
-            currentTitle = currentTitle.Replace(currentTitle.Split('@')[1], string.Format(xswstr, order.Price));
+            currentTitle = currentTitle.Substring(0, currentTitle.IndexOf('@') + 1) + string.Format(xswstr, order.Price);
             if (order != null)
             {
                 //根据价格算 Quto Amount
@@ -1222,8 +1221,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
             // Points for the original tenor and date (ma, date), taken from LoadData.
             List<decimal> fwdpoint2 = spUtils.SetFwdPoints2(temp, instrGrp, tenorUtil, ValueDateDic, ma, date);
 
-            order.NoSides[0].offsetMarketBidFwdPoints2 = fwdpoint[0];
-            order.NoSides[0].offsetMarketAskFwdPoints2 = fwdpoint[1];
+            order.NoSides[0].offsetMarketBidFwdPoints2 = fwdpoint2[0];
+            order.NoSides[0].offsetMarketAskFwdPoints2 = fwdpoint2[1];
             order.NoSides[0].offsetClientBidFwdPoints2 = order.NoSides[0].offsetMarketBidFwdPoints2 + decimal.Parse(pointControl9.Value);
             order.NoSides[0].offsetClientAskFwdPoints2 = order.NoSides[0].offsetMarketAskFwdPoints2 + decimal.Parse(pointControl12.Value);
             RefreshPoint(pointControl10, order.NoSides[0].offsetClientBidFwdPoints2.ToString("N" + 2));
@@ -1334,7 +1333,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
         {
             if (order.Side == (int)FXSide.Buy)
             {
-                decimal rtpxmul = decimal.Parse(Math.Pow(10, 4).ToString());
+                decimal rtpxmul = decimal.Parse(Math.Pow(10, order.NoSides[0].Dps).ToString());
                 // lbAskAllInLast must hold a number. Its designer default is "0", so before the
                 // offset row is priced, bonePoint equals lastpx.
                 decimal bonePoint = this.lastpx - decimal.Parse(lbAskAllInLast.Text);
@@ -1368,7 +1367,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
         {
             if (order.Side == (int)FXSide.Sell)
             {
-                decimal rtpxmul = decimal.Parse(Math.Pow(10, 4).ToString());
+                decimal rtpxmul = decimal.Parse(Math.Pow(10, order.NoSides[0].Dps).ToString());
                 decimal bonePoint = this.lastpx - decimal.Parse(lbBidAllInLast.Text);
                 decimal allin = 0;
                 if (bonePoint < 0)
