@@ -332,7 +332,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
             set
             {
                 order = value as Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Model.FXFwdOrder;
-                initSummary();
+                if (order != null) initSummary();
                 cal();
             }
             get
@@ -730,8 +730,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
 
             if (order.NoSides[0].Side == 1)
             {
-                // Replace swaps every match of the old price text, not only the part after '@'.
-                currentTitle = currentTitle.Replace(currentTitle.Split('@')[1], string.Format(bigerValueMaskStr, order.NoSides[0].AskAllIn));
+                // Only the part after '@' is swapped for the new price text.
+                currentTitle = currentTitle.Substring(0, currentTitle.IndexOf('@') + 1) + string.Format(bigerValueMaskStr, order.NoSides[0].AskAllIn);
 
                 if (order != null)
                 {
@@ -741,7 +741,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
             }
             else
             {
-                currentTitle = currentTitle.Replace(currentTitle.Split('@')[1], string.Format(bigerValueMaskStr, order.NoSides[0].BidAllIn));
+                currentTitle = currentTitle.Substring(0, currentTitle.IndexOf('@') + 1) + string.Format(bigerValueMaskStr, order.NoSides[0].BidAllIn);
 
                 if (order != null)
                 {
