@@ -608,19 +608,27 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Model
             OfrRate rate = IPrice.GetNewPrice(para);
             if (rate != null && rate.NOMDEntries != null && rate.NOMDEntries.Count > 0)
             {
+                decimal? bid = null;
+                decimal? ask = null;
                 foreach (MDEntrie mde in rate.NOMDEntries)
                 {
                     if ("B".Equals(mde.BySlDrc_Cd))
                     {
-                        // Entries with no price are skipped, so the list can hold fewer than two
-                        // values. The order follows the feed's entry order, not bid then ask.
-                        if (mde.Ofr_Prc.HasValue) list.Add(decimal.Round(mde.Ofr_Prc.Value, 2, MidpointRounding.AwayFromZero));                        
+                        // Both sides must carry a price; otherwise the settlement date is
+                        // interpolated instead. The list always holds bid then ask.
+                        if (mde.Ofr_Prc.HasValue) bid = decimal.Round(mde.Ofr_Prc.Value, 2, MidpointRounding.AwayFromZero);
                     }
                     if ("S".Equals(mde.BySlDrc_Cd))
                     {
-                        if (mde.Ofr_Prc.HasValue) list.Add(decimal.Round(mde.Ofr_Prc.Value, 2, MidpointRounding.AwayFromZero));
+                        if (mde.Ofr_Prc.HasValue) ask = decimal.Round(mde.Ofr_Prc.Value, 2, MidpointRounding.AwayFromZero);
                     }
                 }
+                if (!bid.HasValue || !ask.HasValue)
+                {
+                    return SetFwdPoint(order.NoSides[0].SettlDate, order.Symbol, tbl, tenorUtil, ValueDateDic);
+                }
+                list.Add(bid.Value);
+                list.Add(ask.Value);
             }
             else
             {
@@ -663,17 +671,25 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Model
             OfrRate rate = IPrice.GetNewPrice(para);
             if (rate != null && rate.NOMDEntries != null && rate.NOMDEntries.Count > 0)
             {
+                decimal? bid = null;
+                decimal? ask = null;
                 foreach (MDEntrie mde in rate.NOMDEntries)
                 {
                     if ("B".Equals(mde.BySlDrc_Cd))
                     {
-                        if (mde.Ofr_Prc.HasValue) list.Add(decimal.Round(mde.Ofr_Prc.Value, 2, MidpointRounding.AwayFromZero));
+                        if (mde.Ofr_Prc.HasValue) bid = decimal.Round(mde.Ofr_Prc.Value, 2, MidpointRounding.AwayFromZero);
                     }
                     if ("S".Equals(mde.BySlDrc_Cd))
                     {
-                        if (mde.Ofr_Prc.HasValue) list.Add(decimal.Round(mde.Ofr_Prc.Value, 2, MidpointRounding.AwayFromZero));
+                        if (mde.Ofr_Prc.HasValue) ask = decimal.Round(mde.Ofr_Prc.Value, 2, MidpointRounding.AwayFromZero);
                     }
                 }
+                if (!bid.HasValue || !ask.HasValue)
+                {
+                    return SetFwdPoint(brokenDate, order.Symbol, tbl, tenorUtil, ValueDateDic);
+                }
+                list.Add(bid.Value);
+                list.Add(ask.Value);
             }
             else
             {
