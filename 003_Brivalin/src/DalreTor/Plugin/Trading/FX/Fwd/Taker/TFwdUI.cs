@@ -841,7 +841,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Taker
 
             if (!isSelected)
             {
-                if (!string.IsNullOrEmpty(this.InputDate.EditValue.ToString()))
+                if (!string.IsNullOrEmpty(Convert.ToString(this.InputDate.EditValue)))
                 {
                     try
                     {
