@@ -95,7 +95,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs
             var deal = this.SelectSwapdealsByID(execID);
             var dealLegs = this.SelectSwapdealsLegs(execID);
             if (deal != null)
-                irsCrsOrder = this.toIrsCrsOrder(deal, dealLegs);
+                irsCrsOrder = this.toIrsCrsOrder(deal, dealLegs ?? new List<Ats.Model.DalreTor.DalretorDealSwapdealsLegs>());
             return irsCrsOrder;
         }
 
