@@ -1146,14 +1146,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
                         cashFlow.floatDayCount = row["name4"]?.ToString() ?? "";
                         break;
                     case colCalcBasis:
-                        // Only "Bond Eqv" maps to "1". The SemiAnnual branch tests against text
-                        // that calcBasis never holds, so "Money Mkt" leaves fixedCalcBasis at its
-                        // default.
+                        // "Bond Eqv" maps to "1" and "Money Mkt" maps to "2".
                         if (row["name1"].ToString().Equals(calcBasis[0]))
                         {
                             cashFlow.fixedCalcBasis = "1";
                         }
-                        else if (row["name1"].ToString().Contains("SemiAnnual"))
+                        else if (row["name1"].ToString().Equals(calcBasis[1]))
                         {
                             cashFlow.fixedCalcBasis = "2";
                         }
@@ -1539,9 +1537,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
         private string calValueDate(string tenor, string ccy)
         {
             string valueDate = "";
-            // This uses the server-adjusted clock captured once at type load, so a long-running
-            // session will have a stale date.
-            DateTime now = DBTime;
+            // This uses the server-adjusted clock, read afresh on each call.
+            DateTime now = new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks);
             int t = 0;
             int.TryParse(now.ToString("yyyyMMdd"), out t);
             // Dots in the currency code are turned into the slash form before the date is
