@@ -35,10 +35,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
     public partial class MIrsCrsTakeUpUI : DevExpress.XtraEditors.XtraUserControl, IMakerPanel
     {
         /// <summary>
-        /// Read once, when the type is first used: local clock plus the configured server offset in
-        /// ticks. Every later calValueDate call uses this same instant, not the current time.
+        /// Local clock plus the configured server offset in ticks, read afresh on each use, so
+        /// every calValueDate call counts from the current time.
         /// </summary>
-        private static DateTime DBTime = new DateTime(DateTime.Now.Ticks + Brivalin.Quariro.Utils.Constants.LocalParams.ADD_ServerTimeTicks);//当时的服务器时间
+        private static DateTime DBTime { get { return new DateTime(DateTime.Now.Ticks + Brivalin.Quariro.Utils.Constants.LocalParams.ADD_ServerTimeTicks); } }//当前的服务器时间
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox ricobCurve;
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox ricobFWCurve;
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox ricobBidAsk;
@@ -1868,7 +1868,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
                 case colDFCurve:
 
                     #region 标的物
-                    if (e.Column.FieldName.EndsWith("7")) {
+                    if (e.Column.FieldName == "Name7") {
                         //leg1的DF的Bid Ask--7
                         oldn.Leg1DfCurveDir = getDealDirection((e.Value == null ? "" : e.Value.ToString()));
                         cal(-1, oldOrder , 1);
@@ -1916,7 +1916,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
 
                 case colFwdCurve:
                     #region 标的物
-                    if (e.Column.FieldName.EndsWith("7")) {
+                    if (e.Column.FieldName == "Name7") {
                         oldn.Leg1FwdCurveDir = getDealDirection((e.Value == null ? "" : e.Value.ToString()));
                         cal(-1, oldOrder , 1);
                         gridControl1.RefreshDataSource();
@@ -2541,9 +2541,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
         /// the service is asked for QuoteTarget 0, and only NPV is written back.
         /// </summary>
         private void cal(int target, IrsCrsOrder ic,int bandIndex) {
-            // Leg, leg types and the solved rate are read from and written to the current order,
-            // even when ic is the original-trade snapshot.
-            NoSideIrsCrs n = order.NoSides[0];
+            // Leg, leg types and the solved rate are read from and written to the priced order ic.
+            NoSideIrsCrs n = ic.NoSides[0];
 
            
             IrArgument ia = toIrArgument(ic);
