@@ -184,10 +184,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
         private delegate void ComboxCurves(RepositoryItemComboBox combox, List<Curves> list);
         #endregion
         /// <summary>
-        /// This is computed once, when the type is first used, as local time plus the server tick
-        /// offset. It does not advance while the panel stays open.
+        /// Local time plus the server tick offset, read afresh on each use, so it advances while
+        /// the panel stays open.
         /// </summary>
-        private static DateTime DBTime = new DateTime(DateTime.Now.Ticks + Brivalin.Quariro.Utils.Constants.LocalParams.ADD_ServerTimeTicks);
+        private static DateTime DBTime { get { return new DateTime(DateTime.Now.Ticks + Brivalin.Quariro.Utils.Constants.LocalParams.ADD_ServerTimeTicks); } }
         List<Curves> curvesList = new List<Curves>();
         String targetKey = null;
         Dictionary<string, string> dicTarget = null;
@@ -967,11 +967,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
                                 dicTarget.Add(colCoupon, "Name1");
                             }
                             break;
-                        // dr[0] keeps the key "CouponEmpty" here, while the other Empty rows
-                        // overwrite dr[0] with the visible label. Every lookup by Name0 depends on
+                        // Like the other Empty rows, dr[0] is overwritten here with the visible
+                        // label. Every lookup by Name0 depends on
                         // which text ends up in dr[0].
                         case colCouponEmpty:
-                            dr[1] = colCoupon;
+                            dr[0] = colCoupon;
                             dr[1] = "";
                             dr[2] = "";
                             dr[3] = colCoupon;
