@@ -161,10 +161,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
                                 // Remainingcallastqty leg, and the other leg is that amount
                                 // divided by lastpx, rounded to 2 places. For example, 1,000,000
                                 // left minus 400,000 gives 600,000; at 6.1200 that is 98,039.22.
-                                // The division throws if lastpx is 0, which is what cal() sets
-                                // when the fill has no Lastpx.
+                                // If lastpx is 0, which is what cal() sets when the fill has no
+                                // Lastpx, the other leg is 0.
                                 Remainingcallastqty = Remainingcallastqty - order.NoSides[0].OrderQty;
-                                Remaininglastqty = Math.Round(Remainingcallastqty / lastpx, 2, MidpointRounding.AwayFromZero);
+                                Remaininglastqty = lastpx != 0 ? Math.Round(Remainingcallastqty / lastpx, 2, MidpointRounding.AwayFromZero) : 0;
                             }
                         }
                         else
@@ -177,7 +177,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
                             else
                             {
                                 Remaininglastqty = Remaininglastqty - order.NoSides[0].OrderQty;
-                                Remainingcallastqty = Math.Round(Remaininglastqty / lastpx, 2, MidpointRounding.AwayFromZero);
+                                Remainingcallastqty = lastpx != 0 ? Math.Round(Remaininglastqty / lastpx, 2, MidpointRounding.AwayFromZero) : 0;
                             }
                         }
                     }
@@ -379,12 +379,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
             }
             // On side 2, pointdif is the fill rate (lastpx) minus the fill's all-in ask. When it
             // is positive, that difference is taken off the all-in bid and turned into points at a
-            // fixed 10^4 (not Dps). For example, lastpx 6.1300, last ask 6.1290, pointdif 0.0010:
+            // 10^Dps. For example, with Dps 4, lastpx 6.1300, last ask 6.1290, pointdif 0.0010:
             // 10 points come off, and the all-in falls by 0.0010. Only in this case do order.Price
             // and BidAllIn change.
             if (order.Side == 2)
             {
-                decimal pow = decimal.Parse(Math.Pow(10, 4).ToString());
+                decimal pow = decimal.Parse(Math.Pow(10, order.NoSides[0].Dps).ToString());
                 decimal pointdif = lastpx - decimal.Parse(lbAskAllInLast.Text);
                 decimal allin = 0;
                 if (pointdif > 0)
@@ -427,7 +427,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
             {
 
                 lbBidAllInLast.Appearance.BackColor = Color.OrangeRed;
-                decimal pow = decimal.Parse(Math.Pow(10, 4).ToString());
+                decimal pow = decimal.Parse(Math.Pow(10, order.NoSides[0].Dps).ToString());
                 decimal pointdif = lastpx - decimal.Parse(lbBidAllInLast.Text);
                 decimal allin = 0;
                 // On side 1, pointdif = lastpx minus the fill's all-in bid. When it is negative,
@@ -982,7 +982,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
         public void changeTitlePrice()
         {
             string s = "{0:N" + (order.NoSides[0].Dps + 2).ToString() + "}";
-            currentTitle = currentTitle.Replace(currentTitle.Split('@')[1], string.Format(s, order.Price));
+            currentTitle = currentTitle.Substring(0, currentTitle.IndexOf('@') + 1) + string.Format(s, order.Price);
             if (order != null)
             {
                 NoSideOptionalFwd noSideFxfwd = order.NoSides[0];
@@ -1291,7 +1291,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
         {
             if (order.Side == 2)
             {
-                decimal pow = decimal.Parse(Math.Pow(10, 4).ToString());
+                decimal pow = decimal.Parse(Math.Pow(10, order.NoSides[0].Dps).ToString());
                 lbAskAllInLast.Appearance.BackColor = Color.OrangeRed;
                 decimal pointdif = lastpx - decimal.Parse(lbAskAllInLast.Text);
                 decimal allin = 0;
@@ -1328,7 +1328,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
             {
 
                 lbBidAllInLast.Appearance.BackColor = Color.OrangeRed;
-                decimal pow = decimal.Parse(Math.Pow(10, 4).ToString());
+                decimal pow = decimal.Parse(Math.Pow(10, order.NoSides[0].Dps).ToString());
                 decimal pointdif = lastpx - decimal.Parse(lbBidAllInLast.Text);
                 decimal allin = 0;
                 if (pointdif < 0)
