@@ -118,7 +118,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
         /// <summary>
         /// This puts the all-in rate of the side the client deals on into the title after the '@'.
         /// Side 1 uses the ask all-in, and every other side uses the bid. The title must already
-        /// contain '@' from cal, or Split('@')[1] throws. The title part is formatted with dps + 2
+        /// contain '@' from cal, or only the price is kept. The title part is formatted with dps + 2
         /// decimals, while order.Price always uses six.
         /// </summary>
         public void changeTitlePrice()
@@ -127,7 +127,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
             if (order.NoSides[0].Side == 1)
             {
                 
-                currentTitle = currentTitle.Replace(currentTitle.Split('@')[1],string.Format(format, order.NoSides[0].AskAllIn));
+                currentTitle = currentTitle.Substring(0, currentTitle.IndexOf('@') + 1) + string.Format(format, order.NoSides[0].AskAllIn);
                 if (order != null)
                 {
                     order.Price = order.NoSides[0].AskAllIn.ToString("N6");
@@ -135,7 +135,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
             }
             else
             {
-                currentTitle = currentTitle.Replace(currentTitle.Split('@')[1], string.Format(format, order.NoSides[0].BidAllIn));
+                currentTitle = currentTitle.Substring(0, currentTitle.IndexOf('@') + 1) + string.Format(format, order.NoSides[0].BidAllIn);
                 if (order != null)
                 {
                     order.Price = order.NoSides[0].BidAllIn.ToString("N6");
