@@ -177,7 +177,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
                     StartDate = order.NoSides[0].beginRangeDate;
                     // lastDate is replaced with the original deal's settlement date. The submit
                     // check uses it as the latest allowed date.
-                    lastDate = model.Settldate;
+                    lastDate = model != null ? model.Settldate : lastDate;
                     lastQty = order.NoSides[0].OrderQty;
                     lastQty2 = order.NoSides[0].OrderQty2;
                     inputAmount1.Text = "";
@@ -190,7 +190,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
                         lastQty = order.NoSides[0].OrderQty2;
                         lastQty2 = order.NoSides[0].OrderQty;
                     }
-                    summaryUI.SetDeal(order.FatherExecId, order.TradeDate, lastDate, lastQty, lastQty2, lastAllIn, order.Symbol, order.Side.ToString(), model.Currency);
+                    summaryUI.SetDeal(order.FatherExecId, order.TradeDate, lastDate, lastQty, lastQty2, lastAllIn, order.Symbol, order.Side.ToString(), model != null ? model.Currency : order.NoSides[0].Currency);
                     // lastRemain1 and lastRemain2 were stored by cal, which the setter runs before
                     // this method.
                     summaryUI.SetDeal(lastRemain1, lastRemain2);
@@ -553,13 +553,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
                     if (order.NoSides[0].Side == 1)
                     {
                         txspotRate.Text = no.OfferSpotRate.ToString();
-                        txFwds.Text = newModel.Offsetpoint.ToString();
+                        txFwds.Text = newModel != null ? newModel.Offsetpoint.ToString() : no.offsetpoint.ToString();
                         txAllin.Text = order.Price;
                     }
                     else
                     {
                         txspotRate.Text = no.BidSpotRate.ToString();
-                        txFwds.Text = newModel.Offsetpoint.ToString();                 
+                        txFwds.Text = newModel != null ? newModel.Offsetpoint.ToString() : no.offsetpoint.ToString();
                         txAllin.Text = order.Price;
                     }
                     isEditAmount1 = false;
@@ -1354,7 +1354,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
             }
             if (!isSelected)
             {
-                if (!string.IsNullOrEmpty(inputDate.EditValue.ToString()))
+                if (!string.IsNullOrEmpty(Convert.ToString(inputDate.EditValue)))
                 {
                     try
                     {
