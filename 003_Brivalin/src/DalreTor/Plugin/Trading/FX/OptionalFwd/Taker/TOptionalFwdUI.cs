@@ -671,13 +671,16 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
                 InputDate.CurrentDate = DateTime.Now;
                 InputDate.EditValue = ValueDate(pair, period);
 
-                if (!string.IsNullOrEmpty(period)) period = "SPOT/1M";
+                if (string.IsNullOrEmpty(period))
+                {
+                    period = "SPOT/1M";
 
-                beginPeriodDate.CurrentDate = DateTime.Now;
-                beginPeriodDate.EditValue = ValueDate(pair, period.Split('/')[0]);
+                    beginPeriodDate.CurrentDate = DateTime.Now;
+                    beginPeriodDate.EditValue = ValueDate(pair, period.Split('/')[0]);
 
-                endPeriodDate.CurrentDate = DateTime.Now;
-                endPeriodDate.EditValue = ValueDate(pair, period.Split('/')[1]);
+                    endPeriodDate.CurrentDate = DateTime.Now;
+                    endPeriodDate.EditValue = ValueDate(pair, period.Split('/')[1]);
+                }
 
                 if (order != null)
                 {
@@ -906,6 +909,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
                     {
                         isEditAmount1 = true;
                         inputAmount2.Text = (decimal.Parse(inputAmount1.EditValue.ToString()) * price).ToString();
+                        order.NoSides[0].OrderQty2 = decimal.Parse(inputAmount2.EditValue.ToString());
                         isEditAmount1 = false;
                     }
                     else if (dealtCcy == 2 && !string.IsNullOrEmpty(inputAmount2.Text))
@@ -920,6 +924,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
                         {
                             inputAmount1.Text = "0";
                         }
+                        order.NoSides[0].OrderQty2 = decimal.Parse(inputAmount1.EditValue.ToString());
                         isEditAmount2 = false;
                     }
                 }
@@ -1042,7 +1047,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
 
                 b = true;
             }
-            else if (!string.IsNullOrEmpty(beginPeriodDate.EditValue.ToString()) && !string.IsNullOrEmpty(endPeriodDate.EditValue.ToString()))
+            else if (!string.IsNullOrEmpty(Convert.ToString(beginPeriodDate.EditValue)) && !string.IsNullOrEmpty(Convert.ToString(endPeriodDate.EditValue)))
             {
                 try
                 {
@@ -1121,7 +1126,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
 
             // The start combo only moves beginRangeDate. Maturity, settlement date, title and
             // price follow the end combo alone.
-            if ("beginPeriodDate".Equals(mdtInputDateEx.Name)) return;
+            if ("beginPeriodDate".Equals(mdtInputDateEx.Name))
+            {
+                isSelected = false;
+                return;
+            }
 
             if (order != null)
             {
@@ -1153,14 +1162,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
             Brivalin.Quariro.Utils.UI.Inputbox.MdtInputDateEx mdtInputDateEx = sender as Brivalin.Quariro.Utils.UI.Inputbox.MdtInputDateEx;
 
             DevExpress.XtraEditors.ComboBoxEdit cboEdit = null;
-            if ("beginCobType".Equals(mdtInputDateEx.Name))
+            if ("beginPeriodDate".Equals(mdtInputDateEx.Name))
                 cboEdit = beginCobType;
             else
                 cboEdit = endCobType;
 
             if (!isSelected)
             {
-                if (!string.IsNullOrEmpty(mdtInputDateEx.EditValue.ToString()))
+                if (!string.IsNullOrEmpty(Convert.ToString(mdtInputDateEx.EditValue)))
                 {
 
                     try
@@ -1168,8 +1177,15 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
                         // The typed date is normalized to yyyy/MM/dd so it can be compared with
                         // the ValueDateDic entries, which use the same form.
                         string valueDate = DateTime.Parse(mdtInputDateEx.EditValue.ToString()).ToString("yyyy/MM/dd", System.Globalization.DateTimeFormatInfo.InvariantInfo);
-                        order.NoSides[0].SettlDate = valueDate.Replace("/", "");
-                        order.NoSides[0].endRangeDate = order.NoSides[0].SettlDate;
+                        if (cboEdit == beginCobType)
+                        {
+                            order.NoSides[0].beginRangeDate = valueDate.Replace("/", "");
+                        }
+                        else
+                        {
+                            order.NoSides[0].SettlDate = valueDate.Replace("/", "");
+                            order.NoSides[0].endRangeDate = order.NoSides[0].SettlDate;
+                        }
                         DateTime dateTime1 = DateTime.ParseExact(ValueDateDic["Today"], "yyyy/MM/dd", null);
                         DateTime dateTime2 = DateTime.ParseExact(valueDate, "yyyy/MM/dd", null);
 
@@ -1190,7 +1206,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
                                 if (ValueDateDic[str].Equals(valueDate))
                                 {
                                     cboEdit.Text = str;
-                                    lbType.Text = str;
+                                    if (cboEdit == endCobType) lbType.Text = str;
                                     b = true;
                                     break;
                                 }
@@ -1199,13 +1215,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
                             if (!b)
                             {
                                 string text = "";
-                                if ("beginCobType".Equals(mdtInputDateEx.Name))
+                                if ("beginPeriodDate".Equals(mdtInputDateEx.Name))
                                     text = beginCobType.Text;
                                 else
                                     text = endCobType.Text;
 
                                 cboEdit.Text = "Broken";
-                                lbType.Text = "Broken";
+                                if (cboEdit == endCobType) lbType.Text = "Broken";
 
                                 // The price is refreshed here only when the tenor text already
                                 // read "Broken" before this edit.
