@@ -234,6 +234,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
         }
 
         int rowHandle = -1;
+        private GridColumn editingColumn = null;
         private System.ComponentModel.IContainer components = null;
         public override SimpleButton Save { get { return base.Save; } }
 
@@ -2149,6 +2150,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
                 this.rowHandle = rowHandle;
                 if (isEditBool(this.rowHandle, column))
                 {
+                    editingColumn = column;
                     column.OptionsColumn.AllowEdit = true;
                     bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = true;
                 }
@@ -2160,7 +2162,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
         /// </summary>
         private void EndEditing()
         {
-            GridColumn column = bandedGridView1.FocusedColumn;
+            GridColumn column = editingColumn ?? bandedGridView1.FocusedColumn;
             if (bandedGridView1.Bands == null || (bandedGridView1.Bands != null && bandedGridView1.Bands.Count <= 1))
                 return;
             if (bandedGridView1.GetSelectedRows().Length != 0)
@@ -2173,6 +2175,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
                     if (column != null && (column == columnLocationBand.Columns[0] || column == columnLocationBand.Columns[1]))
                     {
                         column.OptionsColumn.AllowEdit = false;
+                        editingColumn = null;
                         bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
                         int rowHandle = bandedGridView1.GetSelectedRows()[0];
                         rowHandle = bandedGridView1.GetDataSourceRowIndex(rowHandle);
@@ -2277,8 +2280,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
                     }
                     else
                     {
-                        row[4] = row[6] = CustomerType + " Sell";
-                        row[8] = row[10] = CustomerType + " Buy";
+                        row[4] = row[10] = CustomerType + " Sell";
+                        row[8] = row[6] = CustomerType + " Buy";
                     }
 
                 }
