@@ -51,9 +51,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
         private void MOptStopUI_Load(object sender, EventArgs e)
         {
             // The grid is created on Load, not in the constructor, so properties set before Load
-            // are only cached here; CustomerType set earlier is not passed to the grid, and
+            // are only cached here and handed to the grid when it is created (the grid keeps its own
+            // default while none was set), and
             // getDataTable returns null until then.
             basePriceUI = new MOptStopGridUI();
+            if (customerType != null) basePriceUI.CustomerType = customerType;
             basePriceUI.Dock = System.Windows.Forms.DockStyle.Fill;
             basePriceUI.InquiryOrder = order;
             basePriceUI.OptionType = "Combined";
