@@ -621,12 +621,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.MakerTerms
                 }
                 catch (Exception)
                 {
-                    // If fetching the rates fails, both are filled with random values in [0, 1)
-                    // rather than an error being raised. The result still goes through the
-                    // 6-decimal rounding below.
-                    Random r = new Random();
-                    rate.Rf = r.NextDouble();
-                    rate.Rd = r.NextDouble();
+                    // If fetching the rates fails, the error is passed on to the caller.
+                    throw;
                 }
                 rate.Rf = Math.Round(rate.Rf, 6, MidpointRounding.AwayFromZero);
                 rate.Rd = Math.Round(rate.Rd, 6, MidpointRounding.AwayFromZero);
@@ -1008,12 +1004,16 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.MakerTerms
             else p += premiumSpread;
             opt.delta = g.Delta.ToString("N4");
             opt.theta = g.Theta.ToString("N4");
-            // Gamma and vega are filled only for a Sell, as negated text. For a Buy the existing
-            // leg values are kept.
+            // Gamma and vega are filled as negated text for a Sell, and as plain text otherwise.
             if (opt.Direction == "Sell")
             {
                 opt.gamma = "-" + g.Gamma.ToString("N4");
                 opt.vega = "-" + g.Vega.ToString("N4");
+            }
+            else
+            {
+                opt.gamma = g.Gamma.ToString("N4");
+                opt.vega = g.Vega.ToString("N4");
             }
             opt.volga = g.Volga.ToString("N4");
             opt.price = p.ToString("N4");
@@ -1725,11 +1725,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.MakerTerms
         public virtual bool ValidateValues(bool flag) { return true; }
 
         /// <summary>
-        /// Computed once when the type is first used, from the local clock plus a fixed tick
-        /// offset, and never refreshed. Every value date built from it keeps the day the type was
-        /// loaded, even if the screen stays open past midnight.
+        /// The local clock plus a fixed tick offset, read afresh on each use, so every value date
+        /// built from it counts from the current day, even if the screen stays open past midnight.
         /// </summary>
-        public static System.DateTime DBTime = new DateTime(System.DateTime.Now.Ticks + Quariro.Utils.Constants.LocalParams.ADD_ServerTimeTicks);
+        public static System.DateTime DBTime => new DateTime(System.DateTime.Now.Ticks + Quariro.Utils.Constants.LocalParams.ADD_ServerTimeTicks);
 
 
         #region 业务
