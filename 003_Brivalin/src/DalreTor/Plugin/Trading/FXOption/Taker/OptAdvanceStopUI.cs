@@ -583,12 +583,17 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
             string t = leg.ExpireDate.Replace("/", "").Replace("-", "");
             try
             {
-                // Any failure is swallowed and the leg is priced with a volatility of 0.
+                // Any failure is logged and the volatility is set to NaN so the leg is not priced
+                // as valid.
                 vol = IFxoPricingToolBLLService.GetImpliedVolByPair(
                      order.Symbol, dealDirection, callput, s, rd, rf, k
                      , tradeDate, t, "S");
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Brivalin.Common.LogHelper.Error(ex.Message);
+                vol = double.NaN;
+            }
             return vol;
         }
         private InterestRate getRdRf(string pair, string expireDate)
@@ -613,11 +618,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
                     ir.Rf = IFxoPricingToolBLLService.GetFloatingRate(curve0, tradeDate, expirDate);
                     ir.Rd = IFxoPricingToolBLLService.GetFloatingRate(curve1, tradeDate, expirDate);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    Random r = new Random();
-                    ir.Rf = r.NextDouble();
-                    ir.Rd = r.NextDouble();
+                    Brivalin.Common.LogHelper.Error(ex.Message);
+                    ir.Rf = double.NaN;
+                    ir.Rd = double.NaN;
                 }
                 // Rates are kept to 6 decimals.
                 ir.Rf = Math.Round(ir.Rf, 6, MidpointRounding.AwayFromZero);
