@@ -696,9 +696,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
             }
             else
             {
-                string[] pair = order.Symbol.Split('/');
-                // The rebate label shows the second currency of the pair.
-                setLcRebateCurByLanguage(pair[1]);
+                if (!string.IsNullOrEmpty(order.Symbol))
+                {
+                    string[] pair = order.Symbol.Split('/');
+                    // The rebate label shows the second currency of the pair.
+                    setLcRebateCurByLanguage(pair[1]);
+                }
             }
         }
 
@@ -1266,16 +1269,16 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
                 {
                     if (CommonServer.IsHoliday(pair, Convert.ToInt32(dt3.AddDays(-3).ToString("yyyyMMdd"))))
                     {
-                        mdtInputDateEx1.Text = dt3.AddDays(-4).ToString("yyyy/MM/dd");
+                        mdtInputDateEx1.Text = dt3.AddDays(-4).ToString("yyyy/MM/dd", DateTimeFormatInfo.InvariantInfo);
                     }
                     else
                     {
-                        mdtInputDateEx1.Text = dt3.AddDays(-3).ToString("yyyy/MM/dd");
+                        mdtInputDateEx1.Text = dt3.AddDays(-3).ToString("yyyy/MM/dd", DateTimeFormatInfo.InvariantInfo);
                     }
                 }
                 else
                 {
-                    mdtInputDateEx1.Text = dt3.AddDays(-2).ToString("yyyy/MM/dd");
+                    mdtInputDateEx1.Text = dt3.AddDays(-2).ToString("yyyy/MM/dd", DateTimeFormatInfo.InvariantInfo);
                 }
 
                 string today = CommonServer.GetTradeDate().Replace("-", "");
