@@ -307,8 +307,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
                 // The steps run with trigger set, so the change handlers return early instead of
                 // validating and writing half-loaded values back into the order.
                 trigger = true;
-                // setRebate splits order.Symbol on '/' with no empty check, so the order must
-                // carry a pair symbol by this point.
+                // setRebate leaves the rebate labels as they are while the order has no pair.
                 setRebate();
                 setCauseByPair();
                 setOther();
@@ -359,9 +358,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
             }
             else
             {
-                // A BarrierType of 0 selects up index 0. Every other value, 1 and 2 included,
+                // A BarrierType of 0 or 1 selects up index 0. Every other value, 2 included,
                 // selects up index 1.
-                if (order.NoSides[0].BarrierType == 0)
+                if (order.NoSides[0].BarrierType == 0 || order.NoSides[0].BarrierType == 1)
                 {
                     rgUpBarrier.SelectedIndex = 0;
                     rgDownBarrier.SelectedIndex = 1;
@@ -557,10 +556,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
             }
             else
             {
-                // The rebate labels name the pair's second currency. Symbol must be non-empty and
-                // contain '/', or this line throws.
-                string[] strArr = order.Symbol.Split('/');
-                setLcRebateCurByLanguage(strArr[1]);
+                // The rebate labels name the pair's second currency. An order without a pair yet
+                // leaves them as they are.
+                if (!string.IsNullOrEmpty(order.Symbol))
+                {
+                    string[] strArr = order.Symbol.Split('/');
+                    setLcRebateCurByLanguage(strArr[1]);
+                }
             }
         }
 
@@ -1416,16 +1418,16 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
             {
                 if (CommonServer.IsHoliday(pair, Convert.ToInt32(dt2.AddDays(-3).ToString("yyyyMMdd"))))
                 {
-                    mdtInputDateEx1.Text = dt2.AddDays(-4).ToString("yyyy/MM/dd");
+                    mdtInputDateEx1.Text = dt2.AddDays(-4).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else
                 {
-                    mdtInputDateEx1.Text = dt2.AddDays(-3).ToString("yyyy/MM/dd");
+                    mdtInputDateEx1.Text = dt2.AddDays(-3).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             else
             {
-                mdtInputDateEx1.Text = dt2.AddDays(-2).ToString("yyyy/MM/dd");
+                mdtInputDateEx1.Text = dt2.AddDays(-2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
             }
             string trade = CommonServer.GetTradeDate().Replace("-", "");
             // Premium is the trade date advanced by period, whatever delivery date was chosen.
