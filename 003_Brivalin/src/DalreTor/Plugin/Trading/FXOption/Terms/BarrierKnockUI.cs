@@ -848,11 +848,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
                 }
                 else
                 {
-                    // MaturityMonthYear must be a non-empty yyyyMMdd value on this path. With
-                    // expiry 30 days out the window date defaults to today plus 7, and with expiry
-                    // 5 days out it is left blank.
-                    DateTime time1 =
-                        DateTime.Parse(this.order.NoSides[0].MaturityMonthYear.Substring(0, 4) + "/" +
+                    // A non-empty MaturityMonthYear must be yyyyMMdd here; an empty one stands for the
+                    // one-month expiry default that setOther shows. With expiry 30 days out the
+                    // window date defaults to today plus 7, and with expiry 5 days out it is left
+                    // blank.
+                    DateTime time1 = string.IsNullOrEmpty(this.order.NoSides[0].MaturityMonthYear)
+                        ? DateTime.Now.AddMonths(1)
+                        : DateTime.Parse(this.order.NoSides[0].MaturityMonthYear.Substring(0, 4) + "/" +
                                        this.order.NoSides[0].MaturityMonthYear.Substring(4, 2) + "/" +
                                        this.order.NoSides[0].MaturityMonthYear.Substring(6, 2));
                     DateTime time2 = DateTime.Now;
@@ -873,8 +875,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
         /// </summary>
         private void setRebate()
         {
-            // Labels the rebate with the quote leg: "USD/CNY" gives "Rebate(CNY):". The symbol
-            // must contain '/' here, since nothing checks it first.
+            // Labels the rebate with the quote leg: "USD/CNY" gives "Rebate(CNY):". An order
+            // without a pair yet leaves the label as it is.
             if (this.InvokeRequired)//不是同一个线程访问
             {
                 Simple @msg = this.setRebate;
@@ -883,8 +885,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
             else
             {
                 //获取USD/CNY中的CNY
-                string[] ccy = this.order.Symbol.Split('/');
-                this.setLcRebateCurByLanguage(ccy[1]);
+                if (!string.IsNullOrEmpty(this.order.Symbol))
+                {
+                    string[] ccy = this.order.Symbol.Split('/');
+                    this.setLcRebateCurByLanguage(ccy[1]);
+                }
 
             }
         }
@@ -1324,7 +1329,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
             }
             else
             {
-                this.order.NoSides[0].Barrier = Decimal.Parse(this.spinBarrier.Text.Trim());
+                decimal barrier;
+                if (decimal.TryParse(this.spinBarrier.Text.Trim(), out barrier))
+                {
+                    this.order.NoSides[0].Barrier = barrier;
+                }
                 this.checkValue();
             }
         }
@@ -1530,16 +1539,16 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
                         // day is a holiday for the pair, and to four if the third day is one too;
                         // the fourth day is not checked. With delivery on day 20, expiry is day
                         // 18, or 17, or 16.
-                        this.mdtInputDateEx1.Text = deliveryDate.AddDays(-4).ToString("yyyy/MM/dd");
+                        this.mdtInputDateEx1.Text = deliveryDate.AddDays(-4).ToString("yyyy/MM/dd", System.Globalization.DateTimeFormatInfo.InvariantInfo);
                     }
                     else
                     {
-                        this.mdtInputDateEx1.Text = deliveryDate.AddDays(-3).ToString("yyyy/MM/dd");
+                        this.mdtInputDateEx1.Text = deliveryDate.AddDays(-3).ToString("yyyy/MM/dd", System.Globalization.DateTimeFormatInfo.InvariantInfo);
                     }
                 }
                 else
                 {
-                    this.mdtInputDateEx1.Text = deliveryDate.AddDays(-2).ToString("yyyy/MM/dd");
+                    this.mdtInputDateEx1.Text = deliveryDate.AddDays(-2).ToString("yyyy/MM/dd", System.Globalization.DateTimeFormatInfo.InvariantInfo);
                 }
 
                 //获取交易日期
@@ -1623,13 +1632,16 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
 
             if (DateTime.TryParse(this.mdtInputDateEx1.EditValue.ToString(), out date1))
             {
-                // Delivery is parsed without a fallback, so it has to hold a valid date whenever
-                // expiry does.
-                DateTime date2 = DateTime.Parse(this.mdtInputDateEx2.EditValue.ToString());
-
+                // An unreadable delivery date is marked on the delivery field.
+                DateTime date2;
+                if (!DateTime.TryParse(this.mdtInputDateEx2.EditValue.ToString(), out date2))
+                {
+                    this.dxErrorProvider7.SetError(this.mdtInputDateEx2, this.clientError10.DisplayCaption);
+                    flag = true;
+                }
                 // Expiry must be strictly before delivery here. checkDate1 applies the stricter
                 // two-day gap.
-                if (date1.CompareTo(date2) >= 0)
+                else if (date1.CompareTo(date2) >= 0)
                 {
                     this.dxErrorProvider3.SetError(this.mdtInputDateEx1, this.clientError2.DisplayCaption);
                     flag = true;
