@@ -290,6 +290,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
                             totalPremium = p * Convert.ToDouble(pd.Notionals.ToString());
                             pd.Vol = arg.V;
                             pd.Rhod = arg.rd;
+                            pd.Rhof = arg.rf;
                             // Rates are stored on the leg in percent (3.25 for 0.0325), while Rhod
                             // keeps the fraction that the pricer uses.
                             pd.InterestRd = doubleTodecimal(arg.rd*100);
@@ -552,11 +553,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
                     ir.Rf = IFxoPricingToolBLLService.GetFloatingRate(ccy1depocurve, curDate, supDate);
                     ir.Rd = IFxoPricingToolBLLService.GetFloatingRate(ccy2depocurve, curDate, supDate);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    Random ran = new Random();
-                    ir.Rf = ran.NextDouble();
-                    ir.Rd = ran.NextDouble();
+                    LogHelper.Error(ex);
+                    ir.Rf = double.NaN;
+                    ir.Rd = double.NaN;
                 }
                 // Rates are rounded to six places and returned in percent, and callers divide by
                 // 100 again. Example: 0.0325417 becomes 0.032542 and then 3.2542. Without a vol
