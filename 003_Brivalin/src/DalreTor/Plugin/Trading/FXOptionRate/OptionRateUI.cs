@@ -97,6 +97,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
         private bool mouseLeave = true;
         private bool popupStatus = false;
 
+        private bool spotWarnShown = false;
+        private readonly object optionLock = new object();
+
         public OptionRateUI()
         {
             InitializeComponent();
@@ -268,13 +271,16 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
                 SetHistoryData();
 
                 // With no remembered pair, the first listed pair is chosen.
-                if (string.IsNullOrEmpty(cbPair.Text))
+                Invoke(new Action(() =>
                 {
-                    cbPair.SelectedIndex = 0;
+                    if (string.IsNullOrEmpty(cbPair.Text))
+                    {
+                        cbPair.SelectedIndex = 0;
 
-                }
+                    }
 
-                CurrencyPair = cbPair.Text;
+                    CurrencyPair = cbPair.Text;
+                }));
 
                 RatePanelStaticData.init();
             });
@@ -313,6 +319,16 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
         }
         public delegate void ClickOption(OptionPric pric);
         public event ClickOption ClickPric;
+
+        private static void ClearAndDispose(Control.ControlCollection controls)
+        {
+            var old = controls.Cast<Control>().ToList();
+            controls.Clear();
+            foreach (var c in old)
+            {
+                c.Dispose();
+            }
+        }
 
         private void infoCall_ClickPric(OptionPric pric)
         {
@@ -535,13 +551,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
                 int lenW = w / len;
                 int ct = lenW > 160 ? lenW : 160;
                 wid = ct * len;
-                panel3.Controls.Clear();
+                ClearAndDispose(panel3.Controls);
                 topPut.dic = dicPut;
                 topPut.Width = wid;
                 topPut.Height = 120;
                 panel3.Controls.Add(topPut);
 
-                panel4.Controls.Clear();
+                ClearAndDispose(panel4.Controls);
                 topCall.Width = wid;
                 topCall.Height = 120;
                 topCall.dic = dicCall;
@@ -560,19 +576,19 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
                 int Picy = (name.Count * infoH + baH) * count + 45;
 
 
-                panel5.Controls.Clear();
+                ClearAndDispose(panel5.Controls);
                 MidPut.dic = dicPut;
                 MidPut.Height = Picy;
                 MidPut.Width = 83;
                 panel5.Controls.Add(MidPut);
 
-                panel6.Controls.Clear();
+                ClearAndDispose(panel6.Controls);
                 MidCall.dic = dicCall;
                 MidCall.Height = Picy;
                 MidCall.Width = 83;
                 panel6.Controls.Add(MidCall);
 
-                panel1.Controls.Clear();
+                ClearAndDispose(panel1.Controls);
                 infoPut.dic = dicPut;
                 infoPut.Pips = PipsStatus;
                 infoPut.CurrencyPair = CurrencyPair;
@@ -581,7 +597,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
                 infoPut.Height = Picy;
                 panel1.Controls.Add(infoPut);
 
-                panel2.Controls.Clear();
+                ClearAndDispose(panel2.Controls);
                 infoCall.dic = dicCall;
                 infoCall.Amount = this.Amount;
                 infoCall.Pips = PipsStatus;
@@ -712,14 +728,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
 
         }
         /// <summary>
-        /// Server-adjusted time, computed once when the class is first used. Value dates are always
-        /// counted from that moment, not from the current time.
+        /// Server-adjusted time, computed once when the class is first used. calValueDate takes the
+        /// server-adjusted time afresh on each call.
         /// </summary>
         private static DateTime DBTime = new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks);
         private string calValueDate(string tenor, string ccy)
         {
             string curvalue = "";
-            DateTime d = DBTime;
+            DateTime d = new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks);
             int n = 0;
             // The date as an eight-digit int in yyyyMMdd form.
             int.TryParse(d.ToString("yyyyMMdd"), out n);
@@ -1509,7 +1525,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
             Ats.Foundation.Utils.ThreadPoolHelper.QueueUserWorkItem((o) =>
             {
 
-                option(pair);
+                lock (optionLock)
+                {
+                    option(pair);
+                }
 
             });
 
@@ -1573,9 +1592,16 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
             Ats.Foundation.Utils.ThreadPoolHelper.QueueUserWorkItem((o) =>
             {
                 // Refreshes only once a load has set loadStatus.
-                if (loadStatus)
+                if (loadStatus && System.Threading.Monitor.TryEnter(optionLock))
                 {
-                    Timer_Option();
+                    try
+                    {
+                        Timer_Option();
+                    }
+                    finally
+                    {
+                        System.Threading.Monitor.Exit(optionLock);
+                    }
                 }
             });
         }
@@ -1597,9 +1623,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
                 {
 
                     setlableText("");
-                    MsgBox.WarnMsgBox("Warn", "", "即期价格获取失败");
+                    if (!spotWarnShown)
+                    {
+                        spotWarnShown = true;
+                        MsgBox.WarnMsgBox("Warn", "", "即期价格获取失败");
+                    }
                     return;
                 }
+                spotWarnShown = false;
                 decimal oldt;
                 oldt =default;
                 var strt = llMidSpot.Text;
