@@ -61,7 +61,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate.UI
             {
                 case "black":
                     BackColor2 = Color.Black;
-                    BackColor = Color.FromName("#333333");
+                    BackColor = Color.FromArgb(51, 51, 51);
                     atForeColor = Color.White;
                     bForeColor = Color.White;
                     topBackColor = Color.FromArgb(76, 76, 76);
@@ -69,7 +69,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate.UI
                     LColor = Color.FromArgb(81, 81, 81);
                     MidBackColor = Color.FromArgb(76, 76, 76);
                     startColor = Color.FromArgb(123, 123, 123);
-                    endColor = Color.FromName("#333333");
+                    endColor = Color.FromArgb(51, 51, 51);
                     break;
                 case "white":
                     BackColor2 = Color.White;
