@@ -381,7 +381,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
                 // Digital options use the payoff amount and currency as notional. All other types
                 // use the notional fields.
-                if (OptionType != "Digital")
+                if (OptionType != "Digital(Otc)")
                 {
                     fa.NCcy = pd.NotionalCcy;
                     fa.NotionalAmount = pd.Notional;
@@ -444,7 +444,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         PricingModel = pd.PricingModel,
                         FuturesCodeShortname = pd.FuturesCodeShortname
                     };
-                    if (OptionType != "Digital")
+                    if (OptionType != "Digital(Otc)")
                     {
                         fa0.NCcy = pd.NotionalCcy;
                         fa0.NotionalAmount = pd.Notional;
