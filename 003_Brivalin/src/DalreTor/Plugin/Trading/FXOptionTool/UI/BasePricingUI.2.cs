@@ -523,11 +523,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 }
                 catch (Exception)
                 {
-                    // If the rate service throws, both rates become random values between 0 and 1,
-                    // which later shows as 0 to 100 after scaling.
-                    Random rd = new Random();
-                    ne.Rf = rd.NextDouble();
-                    ne.Rd = rd.NextDouble();
+                    // If the rate service throws, the error is passed on to the caller.
+                    throw;
                 }
 
                 // Rounding to 7 places and then scaling by 100 leaves at most 5 decimals in
@@ -621,8 +618,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             if (string.IsNullOrEmpty(key))
             {
                 // With no value given, the up and knock-out barrier columns take the high barrier
-                // type and all others the low one. Only the type decides which branch is taken
-                // below. barrierKey stays empty and is what gets sent to the calculation.
+                // type and all others the low one. The chosen type decides which branch is taken
+                // below and is what gets sent to the calculation.
                 if (colUpBarrier.Equals(colName) || colKoBarrier.Equals(colName))
                 {
                     Value = pricingData.HBarrierType;
@@ -631,6 +628,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 {
                     Value = pricingData.LBarrierType;
                 }
+                barrierKey = Value?.ToString() ?? "";
             }
 
 
