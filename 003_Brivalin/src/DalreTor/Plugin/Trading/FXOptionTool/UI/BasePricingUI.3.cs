@@ -246,6 +246,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         protected void SetRfByForward(int y)
         {
             string pair1 = SelectPair.Split('/')[0];
+            string pair2 = SelectPair.Split('/')[1];
             DataRow[] drRf = dt.Select(string.Format("name='{0}'", pair1 + colDepo));
             int dps = IFxoPricingToolBLLService.getDps(SelectPair);
             dps = dps == 0 ? 5 : dps;
@@ -260,13 +261,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             double factor = Math.Pow(10, forwardfactor);
             PricPo pricForward = getPricPo(bandKey + colForward);
             PricPo pricSpot = getPricPo(bandKey + colSpot);
-            PricPo pricRd = getPricPo(bandKey + pair1 + colDepo);
+            PricPo pricRd = getPricPo(bandKey + pair2 + colDepo);
             if (pricForward == null || pricSpot == null || pricRd == null)
                 return;
             PricPo pricRf = new PricPo();
             // The implied rate is rounded to 5 places whatever the pair's price precision.
-            pricRf.Ask = toDouble(CalRf(pricSpot.Ask, pricForward.Ask, pricRd.Ask, pData.PricingDate, pData.ExpireDate), 5);
-            pricRf.Bid = toDouble(CalRf(pricSpot.Bid, pricForward.Bid, pricRd.Bid, pData.PricingDate, pData.ExpireDate), 5);
+            pricRf.Ask = toDouble(CalRf(pricSpot.Ask, pricForward.Ask, pricRd.Ask / 100, pData.PricingDate, pData.ExpireDate) * 100, 5);
+            pricRf.Bid = toDouble(CalRf(pricSpot.Bid, pricForward.Bid, pricRd.Bid / 100, pData.PricingDate, pData.ExpireDate) * 100, 5);
             pricRf.Mid = toDouble((pricRf.Ask + pricRf.Bid) / 2, 5);
             string value = "";
             string forwardType = drRf[0]["Leg0"]?.ToString() ?? "";
@@ -381,7 +382,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
             int forwardfactor = IFxoPricingToolBLLService.GetFwdswaptospotadjPctg(SelectPair);
             if (forwardfactor == 0)
-                forwardfactor = 5;
+                forwardfactor = 4;
             double factor = Math.Pow(10, forwardfactor);
 
             PricPo pricForward = getPricPo(bandKey + colForward);
@@ -528,8 +529,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// </summary>
         public virtual void setAllStrikePriceAndTypeByDelta()
         {
-            // Both single and multi-leg structures start at band 2 here.
-            int i = 2;
+            // Single options start at band 1 and multi-leg structures at band 2.
+            int i = 1;
             if (!IsSingle())
                 i = 2;
             int count = bandedGridView1.Bands.Count;
@@ -852,9 +853,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             GridColumn column2 = bandedGridView1.Bands[bandIndex].Columns[1];
             PricingData pData = getPricingData(drDeltaAmou, column1, column2, null);
             // Notional is the delta amount divided by delta. For example, 250,000 / 0.25 =
-            // 1,000,000. It is then copied to this band and every band after it.
+            // 1,000,000. It is then written to this band.
             double notional = pData.DeltaAmount / pData.Delta;
-            for (int i = bandIndex; i < bandedGridView1.Bands.Count; i++)
+            for (int i = bandIndex; i <= bandIndex; i++)
             {
                 GridColumn column3 = bandedGridView1.Bands[i].Columns[1];
 
