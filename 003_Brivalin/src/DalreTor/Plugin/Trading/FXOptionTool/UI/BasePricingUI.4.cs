@@ -605,7 +605,8 @@ or name='{11}'  or name='{12}' or name='{13}' or name='{14}' or name='{15}'",
                 SurfaceShortname = pd.SurfaceShortname,
                 Points = getPricByName(typeperfix + colPoints, legNum, pd.CPType),
                 F = getPricByName(typeperfix + colForward, legNum, pd.CPType),
-                PricingModel = pd.PricingModel
+                PricingModel = pd.PricingModel,
+                ExType = pd.ExType
             };
 
             legNum = "Sell";
@@ -626,7 +627,8 @@ or name='{11}'  or name='{12}' or name='{13}' or name='{14}' or name='{15}'",
                 SurfaceShortname = pd.SurfaceShortname,
                 Points = getPricByName(typeperfix + colPoints, legNum, pd.CPType),
                 F = getPricByName(typeperfix + colForward, legNum, pd.CPType),
-                PricingModel = pd.PricingModel
+                PricingModel = pd.PricingModel,
+                ExType = pd.ExType
             };
 
 
