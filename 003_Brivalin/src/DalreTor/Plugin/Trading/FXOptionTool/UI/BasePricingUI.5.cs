@@ -432,7 +432,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
         public virtual double calPByPrice(double Price, string ccy, PricingData pd)
         {
-            // Turns a displayed price back into P. Pips divide by 10^4 in both branches. Percent
+            // Turns a displayed price back into P. Pips divide by 10^4 in both branches, and the
+            // CcyPair1 branch also multiplies by Spot and Strike. Percent
             // multiplies Price/100 by Spot (CcyPair1) or by Strike (otherwise). Example: 1.3636%
             // with Spot 1.10 gives 0.0150.
             double P = 0;
@@ -444,7 +445,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 if (ccy.Contains("Pips"))//由pips模式下的price计算出%模式下的价格
                 {
                     double zoom = Math.Pow(10, 4);
-                    P = Price / zoom;
+                    P = Price / zoom * pd.Spot * pd.Strike;
                 }
                 else
                 {
@@ -787,10 +788,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     return;
                 if (gc_Bid == gc)
                 {
-                    // On the bid side the spread is subtracted from the implied vol. On the ask
-                    // side it is added.
+                    // On the bid side the spread is added to the implied vol, as on the ask
+                    // side.
                     volSpreadPo.Bid = vbid;
-                    volpo.Bid = vbid - pricingData.VolSpreed_bid;
+                    volpo.Bid = vbid + pricingData.VolSpreed_bid;
 
                     srPVol[0][gc.FieldName] = this.toFormat(volpo.Bid, 5);
                     vp = this.IFxoPricingToolBLLService.CalTypebyStrike(pricingData.GlobalType, stkv, pricingData.CPType, pricingData.Spot, pricingData.Rd, pricingData.Rf, volpo.Bid, TraderDate, pricingData.ExpireDate);
