@@ -378,10 +378,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         public virtual string calValueDate(string tenor, string ccy)
         {
             string strValueDate = "";
-            DateTime dt = DBTime;
+            DateTime dt = new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks);
             int driverDate = 0;
             int.TryParse(dt.ToString("yyyyMMdd"), out driverDate);
-            dt = iFxoPricingToolBLLService.AdvanceDate(ccy.Replace(".", "/"), driverDate, tenor);
+            dt = this.IFxoPricingToolBLLService.AdvanceDate(ccy.Replace(".", "/"), driverDate, tenor);
             strValueDate = dt.ToString("yyyy/MM/dd");
             return strValueDate;
         }
