@@ -881,10 +881,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                                     break;
                                 case colVolSpreed:
                                     if (y != 1) {
-                                        bidVolModifier = bidVolModifier / parFactor * 100;
-                                        askVolModifier = askVolModifier / parFactor * 100;
-                                        dr[nameColumn.FieldName] = bidVolModifier.ToString("N5");
-                                        dr[valueColumn.FieldName] = askVolModifier.ToString("N5");
+                                        dr[nameColumn.FieldName] = (bidVolModifier / parFactor * 100).ToString("N5");
+                                        dr[valueColumn.FieldName] = (askVolModifier / parFactor * 100).ToString("N5");
                                         spreadDataList.Add(nameColumn.FieldName);
                                         spreadDataList.Add(valueColumn.FieldName);
                                     }
@@ -1269,6 +1267,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     if (isEditBool(rowHandle, focuscol))
                     {
                         focuscol.OptionsColumn.AllowEdit = true;
+                        editingColumn = focuscol;
                         bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = true;
                     }
                 }
@@ -1280,7 +1279,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         void EndEditing()
         {
             // Only columns in band 1 and above are locked here.
-            GridColumn focuscol = bandedGridView1.FocusedColumn;
+            GridColumn focuscol = editingColumn ?? bandedGridView1.FocusedColumn;
             if (bandedGridView1.Bands == null || bandedGridView1.Bands.Count <= 1) return;
             if (bandedGridView1.GetSelectedRows().Length != 0)
             {
@@ -1290,6 +1289,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     if (focuscol != null && (focuscol == gbrid.Columns[0] || focuscol == gbrid.Columns[1]))
                     {
                         focuscol.OptionsColumn.AllowEdit = false;
+                        editingColumn = null;
                         bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
                         int selecthandle = bandedGridView1.GetSelectedRows()[0];
                         selecthandle = bandedGridView1.GetDataSourceRowIndex(selecthandle);
@@ -1306,6 +1306,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// this field.
         /// </summary>
         private int rowHandle = -1;
+        private GridColumn editingColumn = null;
         /// <summary>
         /// refresh point,forward
         /// </summary>
@@ -2464,8 +2465,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     }
                     else
                     {
-                        dr[4] = dr[6] = CustomerType + " Sell";
-                        dr[8] = dr[10] = CustomerType + " Buy";
+                        dr[4] = dr[10] = CustomerType + " Sell";
+                        dr[8] = dr[6] = CustomerType + " Buy";
                     }
                 }
             }
