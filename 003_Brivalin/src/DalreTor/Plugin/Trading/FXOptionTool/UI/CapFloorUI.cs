@@ -333,7 +333,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI {
             } else if (e.Column.FieldName.Equals("Name4")) {
                 switch (mc) {
                     case colCap:
-                    case colFloor: break;
+                    case colFloor: e.RepositoryItem = ricobCheckEdit; break;
                     case colDigitalPayoff: e.RepositoryItem = ricobInclusive; break;
                     case colMaturity: e.RepositoryItem = ricobDate; break;
                     case colPosition: e.RepositoryItem = ricobRestFreq; break;
