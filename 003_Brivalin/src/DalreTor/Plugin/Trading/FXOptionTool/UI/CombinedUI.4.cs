@@ -47,7 +47,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             }
             // Bands 0 and 1 are not legs, so band index minus 2 gives the leg index. For example,
             // band 3 is legs[1].
-            if (col - 2 > legs.Count)
+            if (col - 2 >= legs.Count)
             {
                 legs.Add(knockInOut);
             }
@@ -98,9 +98,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         }
                         DataRow drDire = dt.NewRow();
                         // Leg bands start at data column 4 and each takes two columns. The step (i
-                        // - 4) / 2 turns a column into a leg index. For example, legNum = 3 gives
-                        // len = 7, so i = 4 and 6 read legs[0] and legs[1].
-                        int len = legNum * 2 + 1;
+                        // - 4) / 2 turns a column into a leg index. For example, three legs give
+                        // len = 10, so i = 4, 6 and 8 read legs[0], legs[1] and legs[2].
+                        int len = legs.Count * 2 + 4;
                         drDire[0] = colBarrierDirect;
                         for (int i = 4; i < len; i += 2)
                         {
@@ -409,6 +409,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             BeginEditing();
         }
 
+        private GridColumn editingColumn = null;
         /// <summary>
         /// Edit permission is granted only when a cell is clicked and isEditBool allows it for that
         /// row and column. EndEditing takes it away again.
@@ -431,6 +432,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         if (isEditBool(rowHandle, CurrentColumn))
                         {
                             CurrentColumn.OptionsColumn.AllowEdit = true;
+                            editingColumn = CurrentColumn;
                             bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = true;
                         }
                     }
@@ -444,7 +446,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// </summary>
         private void EndEditing()
         {
-            GridColumn CurrentColumn = bandedGridView1.FocusedColumn;
+            GridColumn CurrentColumn = editingColumn ?? bandedGridView1.FocusedColumn;
             if (bandedGridView1.Bands != null && bandedGridView1.Bands.Count > 1)
             {
                 if (bandedGridView1.GetSelectedRows().Length > 0)
@@ -456,6 +458,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         if (CurrentColumn != null && (CurrentColumn == band.Columns[0] || CurrentColumn == band.Columns[1]))
                         {
                             CurrentColumn.OptionsColumn.AllowEdit = false;
+                            editingColumn = null;
                             bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
 
                             int rowhandle = bandedGridView1.GetSelectedRows()[0];
