@@ -82,7 +82,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         OptionType = (Ats.Foundation.Common.FxOptionPricing.Model.OptionType)Enum.Parse(typeof(Ats.Foundation.Common.FxOptionPricing.Model.OptionType), type.Replace(" ", "")),
                         Type = pd.CPType,
                         TradeDate = DateTime.Now.ToString("yyyyMMdd"),
-                        ExpiryDate = pd.ExpireDate.Replace("/", ""),
+                        ExpiryDate = pd.ExpireDate.Replace("/", "").Replace("-", ""),
                         K = pd.Strike,
                         Pair = SelectPair,
                         NCcy = pd.NotionalCcy,
@@ -105,7 +105,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         OptionType = (Ats.Foundation.Common.FxOptionPricing.Model.OptionType)Enum.Parse(typeof(Ats.Foundation.Common.FxOptionPricing.Model.OptionType), type.Replace(" ", "")),
                         Type = pd.CPType,
                         TradeDate = DateTime.Now.ToString("yyyyMMdd"),
-                        ExpiryDate = pd.ExpireDate.Replace("/", ""),
+                        ExpiryDate = pd.ExpireDate.Replace("/", "").Replace("-", ""),
                         K = pd.Strike,
                         Pair = SelectPair,
                         NCcy = pd.NotionalCcy,
@@ -118,6 +118,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         rd = getPricByName(bkey + f + colDepo, action, pd.CPType) / 100.0,
                         rf = getPricByRf(bkey + p + colDepo, action, pd.CPType) / 100.0,
                         H = pd.HBarrier,
+                        Rebate = pd.HRebate,
                         HDirection = direct,
 
                     };
@@ -160,7 +161,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
                 // The risk measures come only from the "Greek" result, never from the buy or sell
                 // results.
-                var fxgreek = v_.First(o => o.LegNum == "Greek");
+                var fxgreek = v_.FirstOrDefault(o => o.LegNum == "Greek");
                 if (fxgreek == null)
                 {
                     continue;
@@ -288,7 +289,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 OptionType = (Ats.Foundation.Common.FxOptionPricing.Model.OptionType)Enum.Parse(typeof(Ats.Foundation.Common.FxOptionPricing.Model.OptionType), type.Replace(" ", "")),
                 Type = pd.CPType,
                 TradeDate = DateTime.Now.ToString("yyyyMMdd"),
-                ExpiryDate = pd.ExpireDate.Replace("/", ""),
+                ExpiryDate = pd.ExpireDate.Replace("/", "").Replace("-", ""),
                 K = strikePrice,
                 Pair = SelectPair,
                 NCcy = pd.NotionalCcy,
@@ -311,7 +312,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 OptionType = (Ats.Foundation.Common.FxOptionPricing.Model.OptionType)Enum.Parse(typeof(Ats.Foundation.Common.FxOptionPricing.Model.OptionType), type.Replace(" ", "")),
                 Type = pd.CPType,
                 TradeDate = DateTime.Now.ToString("yyyyMMdd"),
-                ExpiryDate = pd.ExpireDate.Replace("/", ""),
+                ExpiryDate = pd.ExpireDate.Replace("/", "").Replace("-", ""),
                 K = strikePrice,
                 Pair = SelectPair,
                 NCcy = pd.NotionalCcy,
@@ -324,6 +325,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 rd = getPricByName(bkey + f + colDepo, action, pd.CPType) / 100.0,
                 rf = getPricByRf(bkey + p + colDepo, action, pd.CPType) / 100.0,
                 H = pd.HBarrier,
+                Rebate = pd.HRebate,
                 HDirection = direct,
 
             };
@@ -718,8 +720,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     }
                     else
                     {
-                        row[4] = row[6] = CustomerType + " Sell";
-                        row[8] = row[10] = CustomerType + " Buy";
+                        row[4] = row[10] = CustomerType + " Sell";
+                        row[8] = row[6] = CustomerType + " Buy";
                     }
                 }
                 else if (OptionType == "Risk Reversal" || OptionType == "Call/Put Spread" || OptionType == "Participating Forward")
