@@ -30,11 +30,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
     {
         private void setComboxPrice(string s)
         {
-            DataRow[] drs = dt.Select("name='Price'");
+            DataRow[] drs = InvokeRequired ? null : dt.Select("name='Price'");
             if (drs != null && drs.Count() > 0)
             {
-                // The Price row is written before the thread check, so when this runs off the UI
-                // thread it is written again by the re-invoked call on the UI thread.
+                // The Price row is written only on the UI thread; a call from another thread
+                // leaves it to the re-invoked call.
                 drs[0]["name1"] = s + PriceType;
                 setPrice(s + PriceType);
             }
@@ -888,7 +888,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             // The menu opens only on a right click in the band header, never for gridBand1 or the
             // Leg0 band, so those bands can never be picked for removal or as the point to insert
             // after.
-            if (hitInfo.InBandPanel && e.Button == MouseButtons.Right && hitInfo.Band.Name != "gridBand1" && hitInfo.Band.Caption != "Leg0")
+            if (hitInfo.InBandPanel && e.Button == MouseButtons.Right && hitInfo.Band != null && hitInfo.Band.Name != "gridBand1" && hitInfo.Band.Caption != "Leg0")
             {
                 selectGridBand = hitInfo.Band;
                 popupMenu1.ShowPopup(MousePosition);
