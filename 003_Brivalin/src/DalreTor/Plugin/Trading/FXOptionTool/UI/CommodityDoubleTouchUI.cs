@@ -170,6 +170,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         HisVolArgument args = new HisVolArgument();
         bool isAssethave = false;
         int rowHandle = -1;
+        private GridColumn editingColumn = null;
         string oldCurreny = "";
         Futuresdata data = new Futuresdata();
         List<string> editName1 = null;
@@ -706,6 +707,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 delvdate = date.AddDays(1).ToString("yyyy/MM/dd");
 
                 tenor2 = getTenor(date.AddDays(1));
+                if (poAsset == null) return;
                 Futuresdata dt;
                 unit = poAsset.Lotunit != null ? (poAsset.Roundlot.ToString() + comdtyUnitMap.GetT2(poAsset.Lotunit)) : poAsset.Roundlot.ToString() ?? "";
 
@@ -1055,6 +1057,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 if (isEditBool(rowHandle, gridColumn))
                 {
                     gridColumn.OptionsColumn.AllowEdit = true;
+                    editingColumn = gridColumn;
                     this.bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = true;
 
                 }
@@ -1062,7 +1065,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         }
         private void EndEditing()
         {
-            GridColumn gridColumn = bandedGridView1.FocusedColumn;
+            GridColumn gridColumn = editingColumn ?? bandedGridView1.FocusedColumn;
             if (bandedGridView1.Bands == null || bandedGridView1.Bands.Count <= 1) return;
             int index;
             if (bandedGridView1.GetSelectedRows().Length != 0)
@@ -1073,6 +1076,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     if (gridColumn != null && (gridColumn == gridBand.Columns[0] || gridColumn == gridBand.Columns[1]))
                     {
                         gridColumn.OptionsColumn.AllowEdit = false;
+                        editingColumn = null;
 
                         this.bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
 
@@ -1575,6 +1579,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
         private void ricobData_EditValueChanged(object sender, EventArgs e)
         {
+            var focusedRow = bandedGridView1.GetFocusedDataRow();
+            if (focusedRow == null || (focusedRow["Name"]?.ToString() ?? "") != colExpiry) return;
 
             var r = dt.Select($"Name='{colExpiry}'");
 
@@ -1624,7 +1630,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             var r = dt.Select($"Name='{colVol}'");
             string si = (sender as TextEdit).Text;
             r[0]["Leg0"] = si;
-            r[0]["NGridColumn0"] = toFormat(getVol(si), 4);
+            if (si.Contains(colImpliedVol))
+                r[0]["NGridColumn0"] = 5.0;
+            else
+                r[0]["NGridColumn0"] = toFormat(getVol(si), 4);
             setGreeks2("");
 
         }
@@ -1701,8 +1710,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 }
                 catch (Exception)
                 {
-                    Random rd = new Random();
-                    depo = rd.NextDouble();
+                    throw;
                 }
 
                 var rowColorpips = dt.Select($"Name= '" + Curreny + " Depo%'");
@@ -1982,6 +1990,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 else Value = pd.LBarrierType;
 
             }
+            if (drBarrier.Length == 0) drBarrier = optType == colLowBarrier ? drLBarrier : drUBarrier;
             string type = Value.ToString().ToLower();
             #region  上界Strike
             int bandIndex = i;
@@ -1999,7 +2008,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
             int handles = 5;
             // "dns" sets the delta row to 50 (or -50 for puts), takes the vol at 0.5 delta and
-            // writes the result into the single-barrier row, not the upper or lower row.
+            // writes the result into the single-barrier row, or, when the table has none, into the
+            // upper or lower row named by optType.
             if (type == "dns")
             {
 
