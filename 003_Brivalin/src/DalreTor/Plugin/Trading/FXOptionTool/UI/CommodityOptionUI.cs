@@ -72,6 +72,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// EndEditing.
         /// </summary>
         int rowHandle = -1;
+        private GridColumn editingColumn = null;
         string oldCurreny = "";
         Futuresdata data = new Futuresdata();                               //市场数据初始化
         string Curreny2 = "";                                               //币种2;
@@ -513,7 +514,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         dr[3] = "Physical";
                         vol.Add("Leg0");
                         vol.Add("NGridColumn0");
-                        dicEditInt.Add(colDirection, vol);
+                        dicEditInt[colDirection] = vol;
                     }
                     else if (name == colCallPut)
                     {
@@ -521,7 +522,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         dr[2] = "Call";
                         vol.Add("Leg0");
                         vol.Add("NGridColumn0");
-                        dicEditInt.Add(name, vol);
+                        dicEditInt[name] = vol;
                     }
                     else if (name == colStrike)
                     {
@@ -530,7 +531,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         dr[3] = "ATMF";
                         strike.Add("Leg0");
                         strike.Add("NGridColumn0");
-                        dicEditInt.Add(name, strike);
+                        dicEditInt[name] = strike;
                     }
                     else if (name == this.Curreny2 + colDepo)
                     {
@@ -657,14 +658,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 group++;
             }
             lDepo.Add("Leg0");
-            dicEditInt.Add(colPricingDate, PricingDate);
-            dicEditInt.Add(colBroker, lcontrabook);
-            dicEditInt.Add(colProduct, lName);
-            dicEditInt.Add(colModel, lModel);
-            dicEditInt.Add(colAsset, lAsset);
-            dicEditInt.Add(colStyle, lexPry);
-            dicEditInt.Add(colVol, lVol);
-            dicEditInt.Add(this.Curreny + colDepo, lDepo);
+            dicEditInt[colPricingDate] = PricingDate;
+            dicEditInt[colBroker] = lcontrabook;
+            dicEditInt[colProduct] = lName;
+            dicEditInt[colModel] = lModel;
+            dicEditInt[colAsset] = lAsset;
+            dicEditInt[colStyle] = lexPry;
+            dicEditInt[colVol] = lVol;
+            dicEditInt[this.Curreny + colDepo] = lDepo;
             this.gridControl1.DataSource = dt;
             this.gridControl1.RefreshDataSource();
             this.bandedGridView1.ExpandAllGroups();
@@ -926,6 +927,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     if (isEditBool(this.rowHandle, gridColumn))
                     {
                         gridColumn.OptionsColumn.AllowEdit = true;
+                        this.editingColumn = gridColumn;
                         this.bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = true;
                     }
                 }
@@ -937,7 +939,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// </summary>
         private void EndEditing()
         {
-            GridColumn gridColumn = this.bandedGridView1.FocusedColumn;
+            GridColumn gridColumn = this.editingColumn ?? this.bandedGridView1.FocusedColumn;
             if (this.bandedGridView1.Bands == null || this.bandedGridView1.Bands.Count <= 1) return;
             if (this.bandedGridView1.GetSelectedRows().Length > 0)
             {
@@ -947,6 +949,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     if (gridColumn != null && (gridColumn == bandText.Columns[0] || gridColumn == bandText.Columns[1]))
                     {
                         (gridColumn as DevExpress.XtraGrid.Columns.GridColumn).OptionsColumn.AllowEdit = false;
+                        this.editingColumn = null;
                         this.bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
                         int rowHandle = this.bandedGridView1.GetSelectedRows()[0];
                         rowHandle = this.bandedGridView1.GetDataSourceRowIndex(rowHandle);
@@ -1497,11 +1500,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             this.setGreeks2("");
         }
         /// <summary>
-        /// The picked date is written into the Expiry row whichever row's editor raised the change,
-        /// and the tenor is derived from it.
+        /// A date picked in the Expiry row is written into that row, and the tenor is derived from
+        /// it.
         /// </summary>
         private void ricobData_EditValueChanged(object sender, EventArgs e)
         {
+            DataRow focusedRow = this.bandedGridView1.GetFocusedDataRow();
+            if (focusedRow != null && (focusedRow["Name"]?.ToString() ?? "") != colExpiry) return;
             DataRow[] expiryRow = this.dt.Select("Name='Expiry'");
             string spotDate = this.calValueDate("SPOT", this.Curreny); ;
             string time = ((sender as DevExpress.XtraEditors.TextEdit).Text);           //期望到期时间
@@ -1730,10 +1735,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             }
             catch (Exception)
             {
-                // When the rate lookup throws, the Depo cell gets a random value in [0, 1) instead
-                // of a curve rate.
-                Random rd = new Random();
-                ratevalue = rd.NextDouble();
+                // When the rate lookup throws, the Depo cell keeps its current value.
+                return;
             }
             DataRow[] rows = this.dt.Select("Name= '" + Curreny + " Depo%'");
             rows[0]["Leg0"] = toFormat(ratevalue, 5);
