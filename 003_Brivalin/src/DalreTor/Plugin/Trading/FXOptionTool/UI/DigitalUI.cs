@@ -773,12 +773,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                                 case "Depo%1":
                                     dr[gc1.FieldName] = FullMid;
                                     dr[gc2.FieldName] = toFormat(rdfPo.Rf, 5);
-                                    volms.Add(gc2.FieldName);
+                                    depos.Add(gc2.FieldName);
                                     break;
 
                                 case "Depo%2":
                                     dr[gc1.FieldName] = FullMid;
                                     dr[gc2.FieldName] = toFormat(rdfPo.Rd, 5);
+                                    if (!depos.Contains(gc2.FieldName)) depos.Add(gc2.FieldName);
                                     break;
 
                                 case colPoints:
@@ -853,8 +854,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             dicEditInt.Add(colPrice, prices);
             dicEditInt.Add(colForward, forwards);
             dicEditInt.Add(colPoints, pointss);
-            // depos is never filled, so the "Depo%" entry opens no column through dicEditInt. In
-            // isEditBool, deposit rows get their first-band column 0 through editName1 instead.
+            // depos holds the deposit rate columns, so the "Depo%" entry opens them through
+            // dicEditInt. In isEditBool, deposit rows get their first-band column 0 through editName1.
             dicEditInt.Add("Depo%", depos);
             dicEditInt.Add(colDelta, deltcs);
             dicEditInt.Add(colDeltaAmount, vols);
@@ -1203,6 +1204,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 if (bl)
                 {
                     gc1.OptionsColumn.AllowEdit = true;
+                    editingColumn = gc1;
                     bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = true;
                 }
             }
@@ -1214,7 +1216,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// </summary>
         private void EndEditing()
         {
-            GridColumn gc1 = bandedGridView1.FocusedColumn;
+            GridColumn gc1 = editingColumn ?? bandedGridView1.FocusedColumn;
             if (bandedGridView1.Bands == null || bandedGridView1.Bands.Count <= 1) return;
             if (bandedGridView1.GetSelectedRows().Length != 0)
             {
@@ -1225,6 +1227,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     if (gc1 != null && (gc1 == gb1.Columns[0] || gc1 == gb1.Columns[1]))
                     {
                         gc1.OptionsColumn.AllowEdit = false;
+                        editingColumn = null;
                         bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
                         int rowHandle = bandedGridView1.GetSelectedRows()[0];
                         rowHandle = bandedGridView1.GetDataSourceRowIndex(rowHandle);
@@ -1237,6 +1240,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         }
 
         private int rowHandle = -1;
+        private GridColumn editingColumn = null;
 
         /// <summary>
         /// 点击refresh刷新数据
@@ -1255,8 +1259,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             if (name == colSpot)
             {
                 PricPo modelPo = getMidPric(SelectPair);
-                // Spot is switched to fullMids[1] before the new mid is applied, and the pricing
-                // date is stamped with the current time.
+                int dps = iFxoPricingToolBLLService.getDps(SelectPair);
+                dps = dps == 0 ? 5 : dps;
+                dt.Rows[rowHandle]["NGridColumn0"] = toStr(modelPo.Mid, dps);
+                addPricPo(colSpot, modelPo);
+                // The new mid is stored first, then Spot is switched to fullMids[1] and the
+                // pricing date is stamped with the current time.
                 dt.Rows[rowHandle]["Leg0"] = fullMids[1];
                 setFullMidChanged(colSpot, fullMids[1]);
                 DataRow[] exDateRows = dt.Select("name ='Pricing Date'");
@@ -2244,11 +2252,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     if (gc.FieldName.Equals("NGridColumn0"))
                     {
                         DataRow[] spotDateRows = dt.Select("name ='Spot Date'");
-                        // Both dates go through DateTime.Parse, which throws on text that is not a
-                        // date. The expiry must be strictly after the Spot Date held in Leg0 of
+                        // Both dates go through DateTime.TryParse; text that is not a date is
+                        // rejected. The expiry must be strictly after the Spot Date held in Leg0 of
                         // that row.
-                        DateTime spotDate = DateTime.Parse(spotDateRows[0]["Leg0"]?.ToString() ?? "");
-                        if (DateTime.Parse(str.ToString()) > spotDate)
+                        DateTime spotDate;
+                        DateTime expDateValue;
+                        if (DateTime.TryParse(spotDateRows[0]["Leg0"]?.ToString() ?? "", out spotDate)
+                            && DateTime.TryParse(str, out expDateValue) && expDateValue > spotDate)
                         {
                             iw = true;
                         }
