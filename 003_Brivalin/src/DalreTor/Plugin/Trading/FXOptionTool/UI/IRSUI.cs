@@ -411,13 +411,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         }
 
         /// <summary>
-        /// Writes the edited text into leg2 of the Type row, then pushes a fresh cash-flow snapshot
+        /// Writes the edited text into leg2 of the Leverage row, then pushes a fresh cash-flow snapshot
         /// and recalculates.
         /// </summary>
         private void riteavarge1_EditValueChanged(object sender, EventArgs e)
         {
             var value = (sender as TextEdit).Text;
-            var infos = dt.Select("Name0='Type'");
+            var infos = dt.Select("Name0='Leverage'");
             infos[0]["Name4"] = value;
 
             // getCashFlowPo is called twice, once for listeners and once for valuation. Each call
@@ -529,7 +529,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             info[0]["Name4"] = riteAccrued2Text.Text;
             // Leg1 Accrued is rebuilt from both halves of the Fixed Accrued row whenever either
             // half changes. Neither accrued handler recalculates the valuation.
-            info2[0]["Name1"] = toFormat(info[0]["Name1"], 2) + toFormat(info[0]["Name4"], 2);
+            double.TryParse(info[0]["Name1"].ToString(), out var accrued1);
+            double.TryParse(info[0]["Name4"].ToString(), out var accrued2);
+            info2[0]["Name1"] = toFormat(accrued1 + accrued2, 2);
             GridControl.RefreshDataSource();
         }
 
@@ -541,7 +543,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             info[0]["Name1"] = riteAccruedText.Text;
             // Same rebuild as the leg2 accrued handler, so both entry points produce the same
             // derived text.
-            info2[0]["Name1"] = toFormat(info[0]["Name1"], 2) + toFormat(info[0]["Name4"], 2);
+            double.TryParse(info[0]["Name1"].ToString(), out var accrued1);
+            double.TryParse(info[0]["Name4"].ToString(), out var accrued2);
+            info2[0]["Name1"] = toFormat(accrued1 + accrued2, 2);
             GridControl.RefreshDataSource();
         }
 
@@ -739,6 +743,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             {
                 var curs = value.Split('/');
                 ricobCurrency.Properties.Items.AddRange(curs);
+                infosPair[0]["Name4"] = getMidPric(value).Mid.ToString();
+                SpotDate_Pair = calValueDate("SPOT", curs[0]);
+                dt.Select("Name0='Pricing Date'")[0]["Name4"] = SpotDate_Pair;
                 infos[0]["Name1"] = curs[0];
                 infos[0]["Name4"] = curs[1];
                 var infos1 = dt.Select("Name0='DF Curve'");
@@ -1295,7 +1302,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         }
                         else if (OpType == 2)
                         {
-                            r[1] = "USD/CNY";
+                            r[1] = SelectPair;
                         }
                         r[2] = "";
                         r[3] = colExchangeRate;
@@ -1354,7 +1361,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         r[5] = "";
                         if (OpType == 2)
                         {
-                            r[4] = "CNY";
+                            r[1] = currency;
+                            r[4] = fwdcurve;
                         }
                     }
                     else if (name == collegtype1)
