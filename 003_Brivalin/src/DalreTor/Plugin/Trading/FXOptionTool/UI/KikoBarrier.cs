@@ -205,6 +205,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// </summary>
         private int rowHandle = -1;
 
+        /// <summary>
+        /// The column made editable by BeginEditing, locked again by EndEditing.
+        /// </summary>
+        private DevExpress.XtraGrid.Columns.GridColumn editingColumn = null;
+
         private System.ComponentModel.IContainer components = null;
 
         public KikoBarrier()
@@ -1810,7 +1815,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     // The spot is reset to Mid and the pricing time is restamped. The teal
                     // highlight is cleared from Spot and Pricing Date after the recalculation.
                     PricPo po = getMidPric(this.SelectPair);
+                    int dps = this.iFxoPricingToolBLLService.getDps(this.SelectPair);
+                    dps = (dps == 0 ? 5 : dps);
                     dt.Rows[selectIndex]["Leg0"] = "Mid";
+                    dt.Rows[selectIndex]["NGridColumn0"] = this.toStr(po.Mid, dps);
+                    this.addPricPo(colSpot, po);
                     this.setFullMidChanged(colSpot, "Mid");
 
                     DataRow[] drPricingDate = dt.Select("name ='Pricing Date'");
@@ -2238,6 +2247,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 if (this.isEditBool(this.rowHandle, gridColumn))
                 {
                     gridColumn.OptionsColumn.AllowEdit = true;
+                    this.editingColumn = gridColumn;
                     this.bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = true;
                 }
             }
@@ -2245,7 +2255,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
         private void EndEditing()
         {
-            DevExpress.XtraGrid.Columns.GridColumn gridColumn = this.bandedGridView1.FocusedColumn;
+            DevExpress.XtraGrid.Columns.GridColumn gridColumn = this.editingColumn ?? this.bandedGridView1.FocusedColumn;
             if (this.bandedGridView1.Bands == null || this.bandedGridView1.Bands.Count <= 1) return;
             if (this.bandedGridView1.GetSelectedRows().Length != 0)
             {
@@ -2256,6 +2266,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     if (gridColumn != null && (gridColumn == band.Columns[0] || gridColumn == band.Columns[1]))
                     {
                         gridColumn.OptionsColumn.AllowEdit = false;
+                        this.editingColumn = null;
                         this.bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
                         int selectIndex = this.bandedGridView1.GetSelectedRows()[0];
                         selectIndex = this.bandedGridView1.GetDataSourceRowIndex(selectIndex);
