@@ -205,15 +205,19 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             GetStrXmlValue(da);
             BindRisk();
             // With no saved configs the template is built from the symbol's legs in newSymbol. A
-            // config with no name but with rules is also rebuilt that way. A named config is
+            // config with no name and no base data is also rebuilt that way. A named config is
             // opened for update, so its name is locked and Save becomes Update.
             if (Symbol.OptionConfigs != null)
             {
                 if (string.IsNullOrEmpty(Symbol.OptionConfigs.name))
                 {
-                    if (Symbol.OptionConfigs.rules != null)
+                    if (Symbol.OptionConfigs.baseDatas == null)
                     {
                         newSymbol();
+                    }
+                    else
+                    {
+                        optionConfigs = Symbol.OptionConfigs;
                     }
                 }
                 else
