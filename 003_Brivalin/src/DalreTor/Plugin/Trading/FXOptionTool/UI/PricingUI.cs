@@ -119,6 +119,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// Data-source index of the cell being edited, or -1 when none is.
         /// </summary>
         int rowHandle = -1;
+        private GridColumn editingColumn = null;
         #endregion
 
         #region Init
@@ -226,7 +227,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             "Call/Put Spread",
             "Strangle",
             "Participating Forward",
-            "Vega Neatual Butterfly"});
+            "Vega Neutral Butterfly"});
             this.ricobType.Name = "ricobType";
             this.ricobType.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.ricobType.EditValueChanged += new System.EventHandler(this.ricobType_EditValueChanged);
@@ -878,10 +879,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                                     if (i != 1)
                                     {
                                         //Price要转换
-                                        bidVolModifier = bidVolModifier / dou * 100;
-                                        askVolModifier = askVolModifier / dou * 100;
-                                        row[gc1.FieldName] = bidVolModifier.ToString("N5");
-                                        row[gc2.FieldName] = askVolModifier.ToString("N5");
+                                        double bidVolShown = bidVolModifier / dou * 100;
+                                        double askVolShown = askVolModifier / dou * 100;
+                                        row[gc1.FieldName] = bidVolShown.ToString("N5");
+                                        row[gc2.FieldName] = askVolShown.ToString("N5");
                                         ListVolSpr.Add(gc1.FieldName);
                                         ListVolSpr.Add(gc2.FieldName);
                                     }
@@ -1903,6 +1904,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 if (isEditBool(this.rowHandle, gc))
                 {
                     gc.OptionsColumn.AllowEdit = true;
+                    this.editingColumn = gc;
                     this.bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = true;
                 }
             }
@@ -1912,7 +1914,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         private void EndEditing()
         {
 
-            DevExpress.XtraGrid.Columns.GridColumn gc = this.bandedGridView1.FocusedColumn;
+            DevExpress.XtraGrid.Columns.GridColumn gc = this.editingColumn ?? this.bandedGridView1.FocusedColumn;
             if (this.bandedGridView1.Bands == null || this.bandedGridView1.Bands.Count <= 1) return;
             if (this.bandedGridView1.GetSelectedRows().Length != 0)
             {
@@ -1925,6 +1927,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     if (gc != null && (gc == band.Columns[0] || gc == band.Columns[1]))
                     {
                         gc.OptionsColumn.AllowEdit = false;
+                        this.editingColumn = null;
                         this.bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
 
                         int rowHandle = this.bandedGridView1.GetSelectedRows()[0];
