@@ -193,6 +193,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
         private BandedGridView bandedGridView1 = null;
         private int rowHandle = -1; //编辑框所在行号
+        private GridColumn editingColumn = null;
         #endregion
 
 
@@ -1611,7 +1612,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             {
                 //先计算Mid
                 PricPo pri = getMidPric(SelectPair);
+                int dps = iFxoPricingToolBLLService.getDps(SelectPair);
+                dps = dps == 0 ? 5 : dps;
                 dt.Rows[focusRowHandle]["Leg0"] = "Mid";
+                dt.Rows[focusRowHandle]["NGridColumn0"] = toStr(pri.Mid, dps);
+                addPricPo(colSpot, pri);
                 setFullMidChanged(colSpot, "Mid");
                 DataRow[] dateRows = dt.Select("name ='Pricing Date'");
                 //Pricing Date列改为当前时间
@@ -2340,6 +2345,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 {
 
                     focusCol.OptionsColumn.AllowEdit = true;
+                    editingColumn = focusCol;
                     bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = true;
                 }
             }
@@ -2348,7 +2354,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         private void EndEditing()
         {
 
-            GridColumn focusCol = bandedGridView1.FocusedColumn;
+            GridColumn focusCol = editingColumn ?? bandedGridView1.FocusedColumn;
             if (bandedGridView1.Bands == null || !(bandedGridView1.Bands.Count > 1)) return;
             if (bandedGridView1.GetSelectedRows().Length > 0)
             {
@@ -2358,6 +2364,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     if ((focusCol != null) && (focusCol == gridBand.Columns[0] || focusCol == gridBand.Columns[1]))
                     {
                         focusCol.OptionsColumn.AllowEdit = false;
+                        editingColumn = null;
                         bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
                         int selectRow = bandedGridView1.GetSelectedRows()[0];
                         selectRow = bandedGridView1.GetDataSourceRowIndex(selectRow);
