@@ -1248,6 +1248,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     if (isEditBool(rowHandle, cur_GridColumn))
                     {
                         cur_GridColumn.OptionsColumn.AllowEdit = true;
+                        editingColumn = cur_GridColumn;
                         bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = true;
                     }
                 }
@@ -1258,7 +1259,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// </summary>
         private void EndEditing()
         {
-            GridColumn cur_GridColumn = bandedGridView1.FocusedColumn;
+            GridColumn cur_GridColumn = editingColumn ?? bandedGridView1.FocusedColumn;
             //判断是否存在band
             if (bandedGridView1.Bands == null || bandedGridView1.Bands.Count <= 1) return;
             //判断是否有行选中
@@ -1274,6 +1275,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     {
                         //此步骤必须要在之后
                         cur_GridColumn.OptionsColumn.AllowEdit = false;
+                        editingColumn = null;
                         bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
                         int selectIndex = bandedGridView1.GetSelectedRows()[0];//选中的可编辑行
                         selectIndex = bandedGridView1.GetDataSourceRowIndex(selectIndex);
@@ -1307,6 +1309,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 {
                     PricPo pricPo = getMidPric(SelectPair);
                     dt.Rows[selectIndex]["Leg0"] = "Mid";
+                    int dps = this.IFxoPricingToolBLLService.getDps(SelectPair);
+                    dps = dps == 0 ? 5 : dps;
+                    dt.Rows[selectIndex]["NGridColumn0"] = toStr(pricPo.Mid, dps);
+                    addPricPo(colSpot, pricPo);
 
                     setFullMidChanged(colSpot, "Mid");
                     DataRow[] drs = dt.Select("name ='Pricing Date'");
@@ -3120,6 +3126,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         private RepositoryItemComboBox ricobDeltaType;
         private RepositoryItemComboBox ricoPricingModel;
         private int rowHandle = -1;
+        private GridColumn editingColumn = null;
         #endregion
         protected override void Dispose(bool disposing)
         {
