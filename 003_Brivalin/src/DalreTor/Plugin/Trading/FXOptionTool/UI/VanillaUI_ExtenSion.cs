@@ -45,6 +45,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         string PriceType = " Pips"; //BugNo:7639
 
         int rowHandle = -1;
+        private GridColumn editingColumn = null;
 
         /// <summary>
         /// Trade band i shows poList[i-1]. The list is replaced, not updated, each time the table
@@ -1263,6 +1264,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 if (isEditBool(rowHandle, FocusColumn))
                 {
                     FocusColumn.OptionsColumn.AllowEdit = true;
+                    editingColumn = FocusColumn;
                     bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = true;
                 }
             }
@@ -1272,7 +1274,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         }
         private void EndEditing()
         {
-            GridColumn FocusColumn = bandedGridView1.FocusedColumn;
+            GridColumn FocusColumn = editingColumn ?? bandedGridView1.FocusedColumn;
             if (bandedGridView1.Bands == null || bandedGridView1.Bands.Count <= 1)
                 return;
 
@@ -1287,6 +1289,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     if (FocusColumn != null && (FocusColumn == gbInfo.Columns[0] || FocusColumn == gbInfo.Columns[1]))
                     {
                         FocusColumn.OptionsColumn.AllowEdit = false;
+                        editingColumn = null;
                         bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
 
                         int sourceRowIndex = this.bandedGridView1.GetSelectedRows()[0];
@@ -1586,7 +1589,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         DataRow[]  volSpreadrow = dt.Select("name='Vol Spread %'");
                         if (volSpreadrow == null || volSpreadrow.Length == 0) return;
                        
-                        string forwordName = ((GridColumn)BandedGridView.Bands[indexthCalIndex].Columns[0]).FieldName;
+                        string forwordName = ((GridColumn)BandedGridView.Bands[indexthCalIndex + 1].Columns[0]).FieldName;
                         double volSpread = toDouble(volSpreadrow[0][forwordName]?.ToString()??"",2);
                         // The band's current spread is added to the surface vol, so the spread
                         // stays fixed while the market inputs move. Surface 6.20 plus spread 0.50
@@ -3196,11 +3199,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     DataRow row = dt.Rows[RowHandle + 1];
                     if (poList[0].BuySell == "Bank Sell")
                     {
-                        row[7] = (decimal.Parse(poList[1].NotionalAmount) * b).ToString("N2");
+                        row[7] = (decimal.Parse(poList[2].NotionalAmount) * b).ToString("N2");
                     }
                     else
                     {
-                        row[6] = (decimal.Parse(poList[1].NotionalAmount) * b).ToString("N2");
+                        row[6] = (decimal.Parse(poList[2].NotionalAmount) * b).ToString("N2");
                     }
                 }
             }
@@ -3274,6 +3277,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             else
             {
                 strike = 0;
+                return;
             }
             poList[bandIndex].Strike = strike.ToString("N4");
         }
