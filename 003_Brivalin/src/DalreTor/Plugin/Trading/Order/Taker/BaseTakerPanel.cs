@@ -30,8 +30,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
         }
 
         /// <summary>
-        /// Only tip code "9523" reopens the ticket for submission. Button enabled flags are left as
-        /// they were.
+        /// Only tip code "9523" reopens the ticket for submission. Both buttons are enabled again.
         /// </summary>
         public void OnTips(IInquiryOrder inquiryOrder, String tipsCode)
         {
@@ -41,6 +40,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
                 btn2.InquiryOrderAction = InquiryOrderAction.Close;
 
                 SetEnable(true);
+                setbtn1Enable(true);
+                setbtn2Enable(true);
             }
         }
 
@@ -91,10 +92,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
         }
 
         /// <summary>
-        /// Only btn2 is enabled here. btn1 keeps whatever enabled state the previous step left.
+        /// Both buttons are enabled here so the new price can be accepted or rejected.
         /// </summary>
         public virtual void OnNewPrice(IInquiryOrder inquiryOrder)
         {
+            setbtn1Enable(true);
             setbtn2Enable(true);
 
             btn1.InquiryOrderAction = InquiryOrderAction.Accept;
