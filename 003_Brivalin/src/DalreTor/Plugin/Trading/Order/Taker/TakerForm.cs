@@ -85,8 +85,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
                 res = false;
             }          
                 // One OK in the confirmation stops the loop and closes every tab, including trades
-                // still in progress on tabs not yet checked; Cancel keeps res true, but a later
-                // tab can still set it back to false.
+                // still in progress on tabs not yet checked; Cancel keeps res true and stops the
+                // loop, so the form stays open.
                 foreach (KeyValuePair<string, DevExpress.XtraTab.XtraTabPage> item in dic)            
                 {
                     TakerPanel takerModel = item.Value.Controls[0] as TakerPanel;                                   
@@ -117,6 +117,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
                             else
                             {
                                 res = true;
+                                break;
                             }
                         }
                     }		
