@@ -1304,7 +1304,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
                     if (originProp.PropertyType.GetInterfaces().Count(tt => "IList".Equals(tt.Name)) > 0)
                     {
                         originValues = (System.Collections.IList)originProp.GetGetMethod().Invoke(origin, null);
-                        currentValues = (System.Collections.IList)originProp.GetGetMethod().Invoke(current, null);
+                        System.Reflection.PropertyInfo currentListProp = currentProperties.First(obj => obj.Name.Equals(originProp.Name));
+                        currentValues = (System.Collections.IList)currentListProp.GetGetMethod().Invoke(current, null);
                     }
                     // If the generic type is not an IList, both lists stay null and this line
                     // throws; the catch below logs it and the property is skipped. An empty list
