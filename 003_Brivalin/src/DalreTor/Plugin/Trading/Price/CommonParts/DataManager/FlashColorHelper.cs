@@ -104,7 +104,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
                 c.RowHandle = rowHandle;
                 changeRowList.Add(rowHandle, c);
                 // This wakes the worker thread if it is blocked on an empty list.
-                are.Set();
+                lock (are)
+                {
+                    if (!isStop)
+                    {
+                        are.Set();
+                    }
+                }
                 ColorChange(rowHandle);
             }
         }
@@ -145,7 +151,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
                 // second.
                 if (changeRowList.Count.Equals(0))
                 {
-                    are.WaitOne();
+                    try
+                    {
+                        are.WaitOne();
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                        break;
+                    }
                 }
                 dealColorChange();
             }
@@ -198,8 +211,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
             isStop = true;
             if (are != null)
             {
-                are.Set();
-                are.Close();
+                lock (are)
+                {
+                    are.Set();
+                    are.Close();
+                }
             }
         }
     }
