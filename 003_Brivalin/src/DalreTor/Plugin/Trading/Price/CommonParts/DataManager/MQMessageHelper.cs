@@ -65,17 +65,20 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
 
             // The count is read once, so workers that enqueue during this loop stay parked until
             // the next release or until their 30 s wait ends.
-            int count = areQueue.Count;
-            for (int i = 0; i < count; i++)
+            lock (areQueue.SyncRoot)
             {
-                AutoResetEvent autoResetEventTemp = areQueue.Dequeue() as AutoResetEvent;
-                if (autoResetEventTemp != null)
+                int count = areQueue.Count;
+                for (int i = 0; i < count; i++)
                 {
-                    autoResetEventTemp.Set();
-                    // Each event is closed right after Set, so a parked worker must not touch its
-                    // event again once it has woken.
-                    autoResetEventTemp.Close();
-                    DalretorLogHelper.Info("are set", "OpenUIFalse");
+                    AutoResetEvent autoResetEventTemp = areQueue.Dequeue() as AutoResetEvent;
+                    if (autoResetEventTemp != null)
+                    {
+                        autoResetEventTemp.Set();
+                        // Each event is closed right after Set, so a parked worker must not touch its
+                        // event again once it has woken.
+                        autoResetEventTemp.Close();
+                        DalretorLogHelper.Info("are set", "OpenUIFalse");
+                    }
                 }
             }
         }
@@ -324,10 +327,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
                 //bo队列空时线程挂起
                 if (mqQueue.Count.Equals(0))
                 {
-                    // Reset before waiting drops any stale signal. A message enqueued between the
-                    // Count check and Reset can then wait until the next message arrives.
+                    // Reset before waiting drops any stale signal; the count is read again after
+                    // it, so a message enqueued in between is not left waiting.
                     are1.Reset();
-                    are1.WaitOne();
+                    if (mqQueue.Count.Equals(0))
+                        are1.WaitOne();
                 }
             }
         }
@@ -372,14 +376,22 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
         {
             // topicCache and failTopic are plain lists that the subscription loop also changes on
             // another thread.
-            foreach (var topic in topicCache)
+            List<string> cached;
+            List<string> failed;
+            lock (topicCache)
+            {
+                cached = new List<string>(topicCache);
+                failed = new List<string>(failTopic);
+            }
+
+            foreach (var topic in cached)
             {
                 SubScribeBySync(topic);
             }
 
-            foreach (var ftopic in failTopic)
+            foreach (var ftopic in failed)
             {
-                if (!topicCache.Contains(ftopic))
+                if (!cached.Contains(ftopic))
                 {
                     SubScribeBySync(ftopic);
                 }
@@ -476,7 +488,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
                 // 等待自身唤醒，让init先工作
                 AutoResetEvent are = new AutoResetEvent(false);
                 areQueue.Enqueue(are);
-                are.WaitOne(openUiTimeOut, false);
+                try
+                {
+                    are.WaitOne(openUiTimeOut, false);
+                }
+                catch (ObjectDisposedException)
+                {
+                    // The event was already set and closed by OpenUIFalse.
+                }
                 DalretorLogHelper.Info(string.Format("{0}:{1}", "工作线程，工作中，初始化界面已完成", System.Threading.Thread.CurrentContext.GetHashCode()), moduleName);
             }
             DalretorLogHelper.Info(string.Format("Process IsOpenUIing:{0}", IsOpenUIing), moduleName);
@@ -541,7 +560,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
                 if (queueTopic.Count.Equals(0))
                 {
                     are4.Reset();
-                    are4.WaitOne();
+                    if (queueTopic.Count.Equals(0))
+                        are4.WaitOne();
                 }
             }
         }
@@ -593,7 +613,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
                     //记录topic key 后续查询缓存数据
                 if (!topicCache.Contains(value))
                 {
-                    topicCache.Add(value);
+                    lock (topicCache)
+                    {
+                        topicCache.Add(value);
+                    }
                 }               
                 }
                 catch
@@ -602,7 +625,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
                     // ReScribeTopic then retries it after the next login.
                     if (!topicCache.Contains(value) && !failTopic.Contains(value))
                     {
-                        failTopic.Add(value);
+                        lock (topicCache)
+                        {
+                            failTopic.Add(value);
+                        }
                     }
                 }
             }
