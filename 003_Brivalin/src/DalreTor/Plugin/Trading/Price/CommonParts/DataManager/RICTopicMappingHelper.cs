@@ -24,11 +24,18 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
         /// </summary>
         static IList<string> allInstrumentList;
 
+        /// <summary>
+        /// ric映射是否已成功加载
+        /// </summary>
+        static volatile bool ricLoaded = false;
+
+        static readonly object ricLoadLock = new object();
+
         //加载字典文件
         static RICTopicMappingHelper()
         {
-            // The mapping is loaded once, when the class is first used. If that load fails, the
-            // dictionary stays empty for the whole process and every lookup returns "".
+            // The mapping is loaded when the class is first used. If that load fails, it is
+            // loaded again on a later lookup.
             ricTopicDic = new BidirectionalMapping<String, String>();
             allInstrumentList = null;
 
@@ -42,6 +49,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
         public static string getKeyByRic(String ric)
         {
             // Returns "" for an unknown RIC, and callers treat that as "not subscribed".
+            ensureRicLoaded();
             String key = "";
             if (ricTopicDic.ContainsT1(ric))
             {
@@ -57,6 +65,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
         /// <returns></returns>
         public static String getRicByKey(String key)
         {
+            ensureRicLoaded();
             String ric = "";
 
             if (ricTopicDic.ContainsT2(key))
@@ -69,7 +78,22 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
 
         public static List<string> getAllRic()
         {
+            ensureRicLoaded();
             return ricTopicDic.GetAllT1();
+        }
+
+        private static void ensureRicLoaded()
+        {
+            if (!ricLoaded)
+            {
+                lock (ricLoadLock)
+                {
+                    if (!ricLoaded)
+                    {
+                        loadRic();
+                    }
+                }
+            }
         }
         
         //加载字典文件
@@ -81,7 +105,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
             {
                 symbollist = bll_r.GetAllRic();
 
+                ricTopicDic = new BidirectionalMapping<String, String>();
                 addRic(symbollist);
+                // GetAllRic returns an empty list when the service fails, so only a non-empty
+                // list counts as loaded.
+                ricLoaded = symbollist.Count > 0;
                
             }
             catch (Exception ec)
