@@ -126,7 +126,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
         private MQMessageHelper mq = null;
         /// <summary>
         /// The map goes from key to the panels registered for it. It is written on the UI thread
-        /// and read on delivery threads without a lock.
+        /// and read on delivery threads, always under the lock o.
         /// </summary>
         private Dictionary<string, List<IMQRateListener>> _MQRateListeners = null;
 
@@ -173,13 +173,16 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
                             mq.SubScribe(topic);
                         }                        
                         //加入主题绑定控件列表
-                        if (!_MQRateListeners.ContainsKey(ric))
+                        lock (o)
                         {
-                            _MQRateListeners.Add(ric, new List<IMQRateListener>());
+                            if (!_MQRateListeners.ContainsKey(ric))
+                            {
+                                _MQRateListeners.Add(ric, new List<IMQRateListener>());
+                            }
+                            // Registering the same listener twice adds it twice, so it gets every
+                            // quote twice.
+                            this._MQRateListeners[ric].Add(listener);
                         }
-                        // Registering the same listener twice adds it twice, so it gets every
-                        // quote twice.
-                        this._MQRateListeners[ric].Add(listener);
                         DalretorLogHelper.Info(string.Format("注册{0}\"报价组件\" End", ric), moduleName);
                     }
                 }
@@ -207,9 +210,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
                     {
                         DalretorLogHelper.Info(string.Format("卸载{0}\"报价组件\" Begin", ric), moduleName);
                         //移除
-                        if (_MQRateListeners.ContainsKey(ric))
+                        lock (o)
                         {
-                            _MQRateListeners[ric].Remove(listener);
+                            if (_MQRateListeners.ContainsKey(ric))
+                            {
+                                _MQRateListeners[ric].Remove(listener);
+                            }
                         }
                         DalretorLogHelper.Info(string.Format("卸载{0}\"报价组件\" End", ric), moduleName);
                     }
@@ -233,9 +239,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
 
             try
             {
-                if (_MQRateListeners.ContainsKey(key))
+                lock (o)
                 {
-                    ncount = _MQRateListeners[key].Count;
+                    if (_MQRateListeners.ContainsKey(key))
+                    {
+                        ncount = _MQRateListeners[key].Count;
+                    }
                 }
             }
             catch (Exception exc)
@@ -252,18 +261,25 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
         /// <param name="bo"></param>
         public void EnterQuery(MQMessageBo bo)
         {
-            if (_MQRateListeners.ContainsKey(bo.Key))
+            IMQRateListener[] tempSlms = null;
+            lock (o)
+            {
+                List<IMQRateListener> slm;
+                if (_MQRateListeners.TryGetValue(bo.Key, out slm))
+                {
+                    // The listeners are copied to an array so a panel can register or
+                    // unregister during OnMessage.
+                    tempSlms = slm.ToArray();
+                }
+            }
+            if (tempSlms != null)
             {
                 try
                 {
 
-                    List<IMQRateListener> slm = _MQRateListeners[bo.Key];
-                    if (slm.Count > 0)
+                    if (tempSlms.Length > 0)
                     {
-                        // The listeners are copied to an array so a panel can register or
-                        // unregister during OnMessage. An exception from one panel skips the rest
-                        // of the panels.
-                        IMQRateListener[] tempSlms = slm.ToArray();
+                        // An exception from one panel skips the rest of the panels.
 
                         foreach (IMQRateListener silm in tempSlms)
                         {
