@@ -143,7 +143,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.Models
         {
             get { 
                 string result = ""; 
-                if (_time.HasValue) { result = _time.Value.ToString("yyyyMMdd hh:mm:ss"); }
+                if (_time.HasValue) { result = _time.Value.ToString("yyyyMMdd HH:mm:ss"); }
                 return result;
             }
             set { 
