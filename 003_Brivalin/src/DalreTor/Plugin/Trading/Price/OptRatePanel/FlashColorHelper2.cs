@@ -78,6 +78,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.OptRatePanel
         {
             this.gridView = gv;
             this.gc = gc;
+            this.FlashInterval = 2;
             this.gridView.RowStyle += new RowStyleEventHandler(gridView_RowStyle);
             this.gridView.CustomDrawCell += new RowCellCustomDrawEventHandler(gridView_CustomDrawCell);
 
@@ -220,7 +221,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.OptRatePanel
                 // second.
                 if (changeRowList.Count.Equals(0))
                 {
-                    are.WaitOne();
+                    try
+                    {
+                        are.WaitOne();
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                        return;
+                    }
                 }
                 dealColorChange();
             }
@@ -240,10 +248,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.OptRatePanel
                     // and about 3 seconds after its last change.
                     if ((DateTime.Now - cr.Now).TotalSeconds >= FlashInterval)
                     {
-                        // The colour is reset and the cell redrawn before the entry is removed, so
-                        // the last paint uses the normal back colour.
+                        // The entry is removed before the cell is redrawn, so the last paint uses
+                        // the normal colours.
                         cr.FlashColor = gridView.Appearance.Row.BackColor;
-                        lstr.Add(lst[i]);
+                        changeRowList.Remove(lst[i]);
                         if (IsFlashRow)
                             ColorChange(cr.RowHandle);
                         if (IsFlashCell)
