@@ -50,13 +50,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.ControlParts
             // Keeps the base button from drawing its own caption over the custom lines.
             this.Text = "";
             base.OnPaint(pevent);
-            System.Drawing.Size sz = new System.Drawing.Size(pevent.ClipRectangle.Size.Width, pevent.ClipRectangle.Size.Height);
+            System.Drawing.Size sz = new System.Drawing.Size(this.ClientRectangle.Size.Width, this.ClientRectangle.Size.Height);
             Graphics g = pevent.Graphics;
 
             g.FillRectangle(
                 new SolidBrush(this.BackColor), //屏幕是GDI+设备
-                new Rectangle(pevent.ClipRectangle.X + margin, pevent.ClipRectangle.Y + margin,
-                              pevent.ClipRectangle.Width - 2 * margin, pevent.ClipRectangle.Height - 2 * margin));
+                new Rectangle(this.ClientRectangle.X + margin, this.ClientRectangle.Y + margin,
+                              this.ClientRectangle.Width - 2 * margin, this.ClientRectangle.Height - 2 * margin));
 
             g.DrawString(text1, this.Font, new SolidBrush(this.ForeColor), DrawnTextPoint(this.Font, sz, text1, true));
             g.DrawString(text2, this.Font, new SolidBrush(this.ForeColor), DrawnTextPoint(this.Font, sz, text2, false));
