@@ -26,8 +26,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.ControlParts
 			}
 			set
 			{
-				// Clearing and re-checking fires the handlers, which overwrite value's
-				// Name/Description and may raise CheckChanged several times. A null value throws;
+				// Re-checking fires the matching box's handler, which overwrites value's
+				// Name/Description and raises CheckChanged. A null value throws;
 				// a Name matching no Tag leaves all boxes unchecked.
 				currentMV = value;
 				ceNormal.Checked = false;
@@ -54,10 +54,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.ControlParts
 		}
 
 		/// <summary>
-		/// CheckedChanged fires on uncheck too, so one switch can raise two events.
+		/// CheckedChanged fires on uncheck too; only the newly checked box updates and broadcasts.
 		/// </summary>
 		private void ceHighVolatile_CheckedChanged(object sender, System.EventArgs e)
 		{
+			if(!ceHighVolatile.Checked) return;
 			currentMV.Name = ceHighVolatile.Tag as string;
 			currentMV.Description = ceHighVolatile.Text;
 			BroadCastChecked();
@@ -65,6 +66,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.ControlParts
 
 		private void ceVolatile_CheckedChanged(object sender, System.EventArgs e)
 		{
+			if(!ceVolatile.Checked) return;
 			currentMV.Name = ceVolatile.Tag as string;
 			currentMV.Description = ceVolatile.Text;
 			BroadCastChecked();
@@ -72,6 +74,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.ControlParts
 
 		private void ceNormal_CheckedChanged(object sender, System.EventArgs e)
 		{
+			if(!ceNormal.Checked) return;
 			currentMV.Name = ceNormal.Tag as string;
 			currentMV.Description = ceNormal.Text;
 			BroadCastChecked();
