@@ -12,7 +12,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.Models
         public static readonly string BID = "BID";
         public static readonly string ASK = "ASK";
         public static readonly string ATTN_BID = "ATTN_BID";
-        public static readonly string ATTN_ASK = "ASK";
+        public static readonly string ATTN_ASK = "ATTN_ASK";
         public static readonly string BID_SPREAD = "BID_SPREAD";
         public static readonly string ASK_SPREAD = "ASK_SPREAD";
         public static readonly string GEN_SPREAD = "GEN_SPREAD";
@@ -28,6 +28,6 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.Models
         public static readonly string ATTN_BYLD = "ATTN_BYLD";
         public static readonly string ATTN_AYLD = "ATTN_AYLD";
         public static readonly string YIELD = "YIELD";
-        public static readonly string STATUS = "YIELD";
+        public static readonly string STATUS = "STATUS";
     }
 }
