@@ -675,7 +675,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.RateSetup
             this.lbShow.LeftCoord = 0;
             this.lbShow.Name = "lbShow";
             this.tableLayoutPanel3.SetRowSpan(this.lbShow, 4);
-            this.lbShow.SortOrder = System.Windows.Forms.SortOrder.Descending;
+            this.lbShow.SortOrder = System.Windows.Forms.SortOrder.None;
             this.lbShow.SelectedValueChanged += new System.EventHandler(this.lbShow_SelectedValueChanged);
             // 
             // labelControl1
