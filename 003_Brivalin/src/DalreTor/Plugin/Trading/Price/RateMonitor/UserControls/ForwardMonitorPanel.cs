@@ -162,7 +162,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.UserControls
                 fwd.ValueDate = calValueDate(fwd.Tenor, value);
 
                 // A repeated ShortName keeps only its first tenor. index advances only for rows
-                // actually added, so fwdIndex values run from 0 to n-1 in TenorList order.
+                // actually added; fwdIndex is rebuilt after sorting to match list positions.
                 if (!fwdDic.ContainsKey(fwd.Tenor))
                 {
                     fwdList.Add(fwd);
@@ -174,6 +174,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.UserControls
             if (fwdList != null)
             {
                 ((List<ForwardModifyPo>)fwdList).Sort();
+                fwdIndex.Clear();
+                for (int i = 0; i < fwdList.Count; i++)
+                {
+                    fwdIndex.Add(fwdList[i].Tenor, i);
+                }
             }
             // The second rebind shows the rebuilt, sorted rows.
             RefreshRateTables();
@@ -920,9 +925,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.UserControls
 
         private void EndEditing()
         {
-            GridColumn column = gridViewFwd.FocusedColumn;
+            GridColumn column = columnEditing;
             // Does nothing unless BeginEditing armed a column. The field is chosen by the column
-            // focused now, while the row is the one saved by BeginEditing.
+            // armed by BeginEditing, and the row is the one saved by BeginEditing.
             if (column != null && columnEditing != null)
             {
                 // The cell is read-only again until the next double-click.
