@@ -148,11 +148,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.ControlParts
         #region Last bid rate and last ask rate
 
         /// <summary>
-        /// These hold the last forward bid and ask that were displayed. They decide whether the
-        /// next forward price flashes up or down.
+        /// These hold the last forward bid and ask displayed for the tenor being updated, loaded
+        /// per tenor. They decide whether the next forward price flashes up or down.
         /// </summary>
         private decimal OFR_BID = 0;
         private decimal OFR_ASK = 0;
+        private Dictionary<string, decimal> lastFwdBids = new Dictionary<string, decimal>();
+        private Dictionary<string, decimal> lastFwdAsks = new Dictionary<string, decimal>();
         #endregion
 
         public FwdRatePanel(string ccyPair, string tenors, string instrGrpId)
@@ -545,6 +547,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.ControlParts
                     string dlfmCd = RatePanelStaticData.trmCdDic[trmCd].DdlnNm;
                     bool bidFlag = false;
                     bool askFlag = false;
+                    OFR_BID = lastFwdBids.ContainsKey(dlfmCd) ? lastFwdBids[dlfmCd] : 0;
+                    OFR_ASK = lastFwdAsks.ContainsKey(dlfmCd) ? lastFwdAsks[dlfmCd] : 0;
                     decimal bidPrice = OFR_BID;
                     decimal askPrice = OFR_ASK;
 
@@ -574,6 +578,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.ControlParts
                             }
                         }
 
+                        if (bidFlag) lastFwdBids[dlfmCd] = bidPrice;
+                        if (askFlag) lastFwdAsks[dlfmCd] = askPrice;
                         // The first row whose left or right tenor matches receives the price, and
                         // the loop stops. A tenor listed twice only ever updates its first
                         // occurrence.
