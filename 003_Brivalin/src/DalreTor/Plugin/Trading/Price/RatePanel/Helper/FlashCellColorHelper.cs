@@ -191,12 +191,17 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.Helper
                 string key = getKey(co);
                 // A cell that is already flashing is ignored. A second change before expiry keeps
                 // the first colour and start time.
-                if (!dic.ContainsKey(key))
+                bool added;
+                lock (lockDic)
                 {
-                    lock (lockDic)
+                    added = !dic.ContainsKey(key);
+                    if (added)
                     {
                         dic.Add(key, co);
                     }
+                }
+                if (added)
+                {
                     are.Set();//数据添加完成 ，通知线程开始
                     // Repaints now to show the colour. Expiry repaints the cell again to clear it.
                     ChangeColor(co);
@@ -215,12 +220,15 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.Helper
             {
                 PriceChangeType pt = PriceChangeType.None;
                 // Matches on row handle and absolute column index. The first match wins.
-                foreach (ChangeCellObject co in dic.Values)
+                lock (lockDic)
                 {
-                    if (e.RowHandle == co.rowHandle && e.Column.AbsoluteIndex == co.column)
+                    foreach (ChangeCellObject co in dic.Values)
                     {
-                        pt = co.PriceChangeType;
-                        break;
+                        if (e.RowHandle == co.rowHandle && e.Column.AbsoluteIndex == co.column)
+                        {
+                            pt = co.PriceChangeType;
+                            break;
+                        }
                     }
                 }
                 if (pt == PriceChangeType.Up)
