@@ -239,7 +239,18 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel
             }
             spotPairs.Clear();
             fwdPairs.Clear();
+            var oldSpotControls = spotFlowLayoutPanel.Controls.Cast<Control>().ToArray();
             spotFlowLayoutPanel.Controls.Clear();
+            foreach (var oldSpotControl in oldSpotControls)
+            {
+                // End unsubscribes the tile's prices before it is disposed.
+                SpotRate oldSpotRate = oldSpotControl as SpotRate;
+                if (oldSpotRate != null)
+                {
+                    oldSpotRate.End();
+                }
+                oldSpotControl.Dispose();
+            }
             fwdRatePanelGroup1.Clear();
             if (RatePanelStaticData.ratesetDic.Keys.Contains(RateSet))
             {
