@@ -191,7 +191,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel
                 // of rows.
                 trmCdDic.Clear();
                 trmNmDic.Clear();
-                List<DdlnDefTbl> lstData = rslt.Body;
+                List<DdlnDefTbl> lstData = rslt.Body ?? new List<DdlnDefTbl>();
                 foreach (Ats.Model.DataManager.StaticData.DdlnDefTbl trmTmp in lstData)
                 {
                     // Add throws on a repeated code or name, which aborts the rest of the load.
