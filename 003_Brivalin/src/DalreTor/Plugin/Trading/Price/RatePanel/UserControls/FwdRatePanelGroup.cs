@@ -123,6 +123,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.UserControls
                 {
                     FwdRatePanel rp = new FwdRatePanel(en.Symbol, en.Tenors, en.OfrGrpgId);
                     rp.ExpandChanged += rp_ExpandChanged;
+                    if (account != null)
+                        rp.Account = account;
+                    if (rateSet != null)
+                        rp.RateSet = rateSet;
                     // If several panels start expanded, the last one wins as expandPanel.
                     if (rp.IsExpand)
                     {
@@ -294,9 +298,15 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.UserControls
 
         public void Clear()
         {
-            // Removes the panels from view without disposing them; their ExpandChanged handlers
-            // stay attached.
+            // Removes the panels from view, detaches their ExpandChanged handlers, unsubscribes
+            // their prices and disposes them.
             this.Controls.Clear();
+            foreach (FwdRatePanel uc in ratePanels)
+            {
+                uc.ExpandChanged -= rp_ExpandChanged;
+                uc.End();
+                uc.Dispose();
+            }
             ratePanels.Clear();
         }
 
