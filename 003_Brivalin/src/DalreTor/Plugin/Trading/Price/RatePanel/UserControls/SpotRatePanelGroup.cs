@@ -27,8 +27,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.UserControls
         /// </summary>
         public Boolean OneClick
         {
-            // The new value is pushed to every tile that currently exists. Tiles created later do
-            // not get it.
+            // The new value is pushed to every tile that currently exists. Tiles created later get
+            // it when they are built.
             set
             {
                 oneClick = value;
@@ -266,9 +266,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.UserControls
                     // Each symbol's group id must exist in instrGrpNmDic. A missing key throws,
                     // and the tiles built so far are kept without being laid out.
                     SpotRatePanel SpotRatePanel = new SpotRatePanel(item.Symbol, RatePanelStaticData.instrGrpNmDic[item.OfrGrpgId].OfrGrpgId, new Position(0, 0, 0, 0));
-                    // The current RateSet is copied into each new tile, but Account and OneClick
-                    // are not. Tiles only get those when those properties are set again.
+                    // The current RateSet, Account and OneClick are copied into each new tile.
                     SpotRatePanel.RateSet = this.RateSet;
+                    SpotRatePanel.Account = this.Account;
+                    SpotRatePanel.OneClick = this.OneClick;
                     SpotRatePanel.Dock = DockStyle.None;
                     // The tile is added to Controls before initData runs, and AddPannel marshals
                     // the add onto the UI thread.
