@@ -298,7 +298,7 @@ namespace Brivalin.YG.Plugin.Crossing.RatePanel.ComControl
                 if (allowDeal)
                 {
                     // Double-click dealing only happens in ClickModel.Two. A single click on a
-                    // price box raises ClickDeal whatever the click model is.
+                    // price box raises ClickDeal in the other click models.
                     if (clickModel == ClickModel.Two)
                     {
                         ClickDeal?.Invoke(getRateParam("A"));
@@ -335,7 +335,7 @@ namespace Brivalin.YG.Plugin.Crossing.RatePanel.ComControl
 
             if (this.askRe.Contains(point))
             {
-                if (allowDeal)
+                if (allowDeal && clickModel != ClickModel.Two)
                 {
                     ClickDeal?.Invoke(getRateParam("A"));
                 }
@@ -343,7 +343,7 @@ namespace Brivalin.YG.Plugin.Crossing.RatePanel.ComControl
 
             if (this.bidRe.Contains(point))
             {
-                if (allowDeal)
+                if (allowDeal && clickModel != ClickModel.Two)
                 {
                     ClickDeal?.Invoke(getRateParam("B"));
                 }
@@ -865,7 +865,7 @@ namespace Brivalin.YG.Plugin.Crossing.RatePanel.ComControl
                 // gives sa "1.234" and sb "56". s3 is then empty, so the two-part branch below
                 // draws it.
                 sa = priceSa.Substring(0, (int)(priceSa.Length - (this.CRateEntity.YgPair.Bignumoffset + this.CRateEntity.YgPair.Bignums)));
-                sb = priceSa.Substring(priceSa.Length - (int)(this.CRateEntity.YgPair.Bignums - this.CRateEntity.YgPair.Bignumoffset), (int)this.CRateEntity.YgPair.Bignums);
+                sb = priceSa.Substring(priceSa.Length - (int)(this.CRateEntity.YgPair.Bignums + this.CRateEntity.YgPair.Bignumoffset), (int)this.CRateEntity.YgPair.Bignums);
 
                 string s3 = priceSa.Substring(priceSa.Length - (int)this.CRateEntity.YgPair.Bignumoffset, (int)this.CRateEntity.YgPair.Bignumoffset);
                 // Every font choice in spot mode follows BidIsVaild, for both the ask and the bid
@@ -944,7 +944,7 @@ namespace Brivalin.YG.Plugin.Crossing.RatePanel.ComControl
                 // The Bignums and Bignumoffset split is applied to sa the same way as in spot
                 // mode, giving a small prefix sc and the large digits sd.
                 sc = sa.Substring(0, (int)(sa.Length - (this.CRateEntity.YgPair.Bignumoffset + this.CRateEntity.YgPair.Bignums)));
-                sd = sa.Substring(sa.Length - (int)(this.CRateEntity.YgPair.Bignums - this.CRateEntity.YgPair.Bignumoffset), (int)this.CRateEntity.YgPair.Bignums);
+                sd = sa.Substring(sa.Length - (int)(this.CRateEntity.YgPair.Bignums + this.CRateEntity.YgPair.Bignumoffset), (int)this.CRateEntity.YgPair.Bignums);
 
                 // Pairs with more than 4 spot decimals use bFont2 for the prefix so that the
                 // longer text fits in the box.
