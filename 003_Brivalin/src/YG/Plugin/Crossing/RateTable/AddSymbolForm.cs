@@ -134,9 +134,8 @@ namespace Brivalin.YG.Plugin.Crossing.RateTable
                 ygs1.Theorder = i.ToString();
                 // Every saved row gets trading style "F".
                 ygs1.TradingStyle = "F";
-                // "hh" is a 12-hour clock with no AM/PM marker, so 13:05 and 01:05 give the same
-                // time text.
-                ygs1.Updatetime = DateTime.Now.ToString("yyyyMMddhhmmss");
+                // "HH" is a 24-hour clock, so 13:05 and 01:05 give different time text.
+                ygs1.Updatetime = DateTime.Now.ToString("yyyyMMddHHmmss");
                 i++;
                 yrc.Add(ygs1);
             }
@@ -176,6 +175,8 @@ namespace Brivalin.YG.Plugin.Crossing.RateTable
                   catch (Exception ex)
                   {
                       LogHelper.Error(ex.Message);
+                      if (!IsDisposed)
+                          BeginInvoke(new Action(() => XtraMessageBox.Show(this, ex.Message)));
                   }
                   finally
                   {
