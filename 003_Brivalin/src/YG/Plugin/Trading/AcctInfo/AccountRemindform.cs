@@ -69,6 +69,11 @@ namespace Brivalin.YG.Plugin.Trading.AcctInfo
 
         private void OnOrder(DalreTorFXDeal obj)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action<DalreTorFXDeal>(OnOrder), new object[] { obj });
+                return;
+            }
             if (obj != null)
             {
                 List<DalreTorFXDeal> deallist = new List<DalreTorFXDeal>();
@@ -87,8 +92,11 @@ namespace Brivalin.YG.Plugin.Trading.AcctInfo
             {
                 setUIStatus(false);
                 List<DalreTorFXDeal> st = iCompleteOrderHandler.GetAllOrders();
-                ConvertPo(st, false);
-                refreshGridControl();
+                this.Invoke(new Action(() =>
+                {
+                    ConvertPo(st, false);
+                    refreshGridControl();
+                }));
             }
             catch (Exception ex)
             {
