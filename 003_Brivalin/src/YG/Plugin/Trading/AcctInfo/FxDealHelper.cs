@@ -100,8 +100,8 @@ namespace Brivalin.YG.Plugin.Trading.AcctInfo
                 {
                     thead.PaymentCurrency = deal.Currency2;
                     thead.ReceiveCurrency = deal.Currency;
-                    thead.PaymentAmount = deal.FarLastQty * -1m;
-                    thead.ReceiveAmount = deal.FarCalculatedCcyLastQty;
+                    thead.ReceiveAmount = deal.FarLastQty * -1m;
+                    thead.PaymentAmount = deal.FarCalculatedCcyLastQty;
                 }
             }
             else
