@@ -154,7 +154,7 @@ namespace Brivalin.YG.Plugin.Trading.ClientAcctInfo
                     {
                         resquto.QueryTotal = false;
                         // Rows are fetched only when the last known total is above zero. With a
-                        // total of 0 the grid keeps what it showed before.
+                        // total of 0 the grid is cleared.
                         if (count > 0)
                         {
                             var respAccountbalance = IClientAcctBLLService.reqQuotaBalance(resquto);
@@ -162,6 +162,8 @@ namespace Brivalin.YG.Plugin.Trading.ClientAcctInfo
                                 refreshGridControl();
                             return;
                         }
+                        list = new List<YgLimitInfo>();
+                        refreshGridControl();
                     }
                     catch (Exception ex)
                     {
@@ -182,8 +184,11 @@ namespace Brivalin.YG.Plugin.Trading.ClientAcctInfo
                     ThreadPoolHelper.QueueUserWorkItem(o =>
                     {
                         var respAccountbalance = IClientAcctBLLService.reqQuotaBalance(resquto);
-                        list = respAccountbalance.Data;
-                        refreshGridControl();
+                        Invoke(new Action(() =>
+                        {
+                            list = respAccountbalance.Data;
+                            refreshGridControl();
+                        }));
                        
                     });
                     // The finally block below runs at this return, so buttons are re-enabled and
@@ -226,6 +231,10 @@ namespace Brivalin.YG.Plugin.Trading.ClientAcctInfo
                     }
                     catch (Exception ex)
                     {
+                        LogHelper.Error(ex.Message);
+                        MsgBox.ErrorMsgBox("导出失败！");
+                        setExportUI(false);
+                        return;
                     }
                     finally
                     {
@@ -321,7 +330,7 @@ namespace Brivalin.YG.Plugin.Trading.ClientAcctInfo
             {
                 string str = value.ToString();
                 //客户
-                if (e.Column.Equals(gridColumn4))
+                if (e.Column.Equals(gridColumn5))
                 {
                     e.DisplayText = clientNameMap.GetT2(str);
                 }
