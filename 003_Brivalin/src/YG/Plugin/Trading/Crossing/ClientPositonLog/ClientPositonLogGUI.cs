@@ -244,7 +244,7 @@ public partial class ClientPositonLogGUI : IPluginDevImpl
         ThreadPoolHelper.QueueUserWorkItem((o) =>
         {
             setUIStatus(false);
-            disPlaylist.Clear();
+            List<YgPositiondetailViewpo> rows = new List<YgPositiondetailViewpo>();
             Condition condition = getCondition();
             condition.Page = true;
             condition.PageSize = pageSize;
@@ -265,17 +265,18 @@ public partial class ClientPositonLogGUI : IPluginDevImpl
                 LogHelper.Error(ex.Message);
             }
 
-            ConvertTo(list);
+            ConvertTo(list, rows);
+            disPlaylist = rows;
             refreshGridControl();
             setUIStatus(true);
         });
     }
 
     /// <summary>
-    /// Appends to disPlaylist without clearing it, so callers must clear it first. Names, event
+    /// Appends to target without clearing it, so callers pass a new list. Names, event
     /// types, margins and decimal places come from the maps filled at load time.
     /// </summary>
-    private void ConvertTo(List<YgPositiondetailView> list)
+    private void ConvertTo(List<YgPositiondetailView> list, List<YgPositiondetailViewpo> target)
     {
 
         foreach (YgPositiondetailView iypv in list)
@@ -336,7 +337,7 @@ public partial class ClientPositonLogGUI : IPluginDevImpl
             }
             else
                 po.UsedMargin = "0.00";
-            disPlaylist.Add(po);
+            target.Add(po);
         }
     }
     private void gridView1_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
@@ -586,15 +587,15 @@ public partial class ClientPositonLogGUI : IPluginDevImpl
         Condition condition = getCondition();
         for (int i = 1; i < ps + 1; i++)
         {
-            disPlaylist.Clear();
+            List<YgPositiondetailViewpo> rows = new List<YgPositiondetailViewpo>();
             condition.PageSize = pageSize;
             condition.PageIndex = i;
             List<YgPositiondetailView> list0 = IYgPositiondetailViewDALServer.SelectPage(condition).Body;
             List<object> list = new List<object>();
 
-            ConvertTo(list0);
+            ConvertTo(list0, rows);
 
-            foreach (YgPositiondetailViewpo ypdp in disPlaylist)
+            foreach (YgPositiondetailViewpo ypdp in rows)
             {
                 list.Add(ypdp);
             }
