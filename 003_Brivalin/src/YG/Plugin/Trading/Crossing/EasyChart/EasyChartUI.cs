@@ -100,8 +100,8 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart
             con.TEXT = title.getSide() == "ASK" ? "S" : "B";
             IAnalysisHandler.requestHistory(con);
             HistoryPriceDataManager manager = new HistoryPriceDataManager(con, IAnalysisHandler, new DataCycle());
-            // the manager hands out its cached bars first and loads on the next call (and subscribes the pair's prices)
-            data = manager.GetData(symbol, 200) ?? manager.GetData(symbol, 200);
+            // the manager loads the cached bars on its first call (and subscribes the pair's prices)
+            data = manager.GetData(symbol, 200);
             historyCount = data == null ? 0 : data.Count;
             realTime = new RealTimePriceDataManager(con, IAnalysisHandler, new DataCycle());
             setBars();

@@ -30,7 +30,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Model
         /// <summary>
         /// 是否加载数据
         /// </summary>
-        private bool isLoad = true;
+        private bool isLoad = false;
         /// <summary>
         /// 数据缓存
         /// </summary>
@@ -56,7 +56,6 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Model
 
             System.Globalization.DateTimeFormatInfo dtFormat = System.Globalization.DateTimeFormatInfo.InvariantInfo;
             System.Globalization.NumberFormatInfo nFormat = System.Globalization.NumberFormatInfo.InvariantInfo;
-            try
             {
                 
                 double lastOpen = 0;//开盘价
@@ -66,10 +65,12 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Model
 
                 for (int i = 0; i < len; i++)
                 {
+                    try
+                    {
                     string[] datalist = data[i].Split(',');
                     // Lines with fewer than seven fields are padded with nulls so that indexing
                     // them never throws IndexOutOfRange. A missing price field still fails in
-                    // double.Parse and ends the loop.
+                    // double.Parse, and that row is skipped.
                     if (datalist.Length < 7)
                     {
                         string[] datalist1 = new string[7];
@@ -108,11 +109,13 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Model
                     // There is no volume in the source, so each bar gets a constant volume of 10.
                     Volume[i] = 10.0;
                     Amount[i] = Close[i];
+                    }
+                    catch (Exception ex)
+                    {
+                        ADate[i] = 0;
+                        Brivalin.Common.LogHelper.Error(ex.Message);
+                    }
                 }
-            }
-            catch (Exception ex)
-            {
-                Brivalin.Common.LogHelper.Error(ex.Message);
             }
             CommonDataProvider idp = new CommonDataProvider(this);
             //增加周期属性
@@ -129,7 +132,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Model
             // quadratic in the row count.
             for (int i = 0; i < len; i++)
             {
-                if (lADates.Contains(ADate[i])) continue;
+                if (ADate[i] == 0 || lADates.Contains(ADate[i])) continue;
                 lADates.Add(ADate[i]);
                 lOpens.Add(Open[i]);
                 lHighs.Add(High[i]);
@@ -165,8 +168,8 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Model
 
 
         /// <summary>
-        /// Each call flips isLoad. The first call returns cdp, which is never assigned here, and so
-        /// returns null. Every second call after that rebuilds the series from the tick cache. A
+        /// Each call flips isLoad. The first call, and every second call after that, rebuilds the
+        /// series from the tick cache and stores it in cdp; the calls in between return cdp. A
         /// null ConditionParam always gives null.
         /// </summary>
         public override IDataProvider GetData(string Code, int Count)
@@ -183,6 +186,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Model
                     List<string> lData = IAnalysisHandler.getAllDataByKey(ConditionParam);
                     idp = listToObject(lData);
                     idp.SetStringData("Code", Code);
+                    cdp = idp;
                     isLoad = true;
                 }
                 else
