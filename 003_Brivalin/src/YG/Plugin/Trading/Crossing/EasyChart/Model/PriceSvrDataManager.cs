@@ -111,6 +111,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Model
             double[] Close = new double[len], Open = new double[len], High = new double[len], Low = new double[len], Volume = new double[len], ADate = new double[len], Amount = new double[len];
             System.Globalization.DateTimeFormatInfo dtFormat = System.Globalization.DateTimeFormatInfo.InvariantInfo;
             System.Globalization.NumberFormatInfo nFormat = System.Globalization.NumberFormatInfo.InvariantInfo;
+            int parsed = 0;
             try
             {
                 for (int i = 0; i < len; i++)
@@ -128,7 +129,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Model
                     // Minute data uses a 17-character timestamp pattern. Any other cycle expects
                     // an 8-digit date only.
                     if (DataCycle.CycleBase == DataCycleBase.MINUTE)
-                        ADate[i] = DateTime.ParseExact(datalist[0], "yyyyMMddHHmmsssss", dtFormat).ToOADate();
+                        ADate[i] = DateTime.ParseExact(datalist[0], "yyyyMMddHHmmssfff", dtFormat).ToOADate();
                     else
                         ADate[i] = DateTime.ParseExact(datalist[0], "yyyyMMdd", dtFormat).ToOADate();
                     Close[i] = double.Parse(datalist[4], nFormat);
@@ -138,11 +139,19 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Model
                     // Volume is fixed at 10. Amount repeats the close field.
                     Volume[i] = 10.0;
                     Amount[i] = double.Parse(datalist[4], nFormat);
+                    parsed++;
                 }
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                Array.Resize(ref Close, parsed);
+                Array.Resize(ref Open, parsed);
+                Array.Resize(ref High, parsed);
+                Array.Resize(ref Low, parsed);
+                Array.Resize(ref Volume, parsed);
+                Array.Resize(ref ADate, parsed);
+                Array.Resize(ref Amount, parsed);
             }
             CommonDataProvider idp = new CommonDataProvider(this);
             //增加周期属性
