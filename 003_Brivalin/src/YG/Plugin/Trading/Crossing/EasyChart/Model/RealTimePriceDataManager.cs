@@ -56,9 +56,9 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Model
 
             System.Globalization.DateTimeFormatInfo dtFormat = System.Globalization.DateTimeFormatInfo.InvariantInfo;
             System.Globalization.NumberFormatInfo nFormat = System.Globalization.NumberFormatInfo.InvariantInfo;
-            try
+            for (int i = 0; i < len; i++)
             {
-                for (int i = 0; i < len; i++)
+                try
                 {
                     string[] datalist = data[i].Split(',');
                     //增加长度位数判断
@@ -78,10 +78,11 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Model
                     Close[i] = addSpread(double.Parse(datalist[1], nFormat));
                     Amount[i] = addSpread(double.Parse(datalist[1], nFormat));
                 }
-            }
-            catch (Exception ex)
-            {
-                Brivalin.Common.LogHelper.Error(ex.Message);
+                catch (Exception ex)
+                {
+                    ADate[i] = 0;
+                    Brivalin.Common.LogHelper.Error(ex.Message);
+                }
             }
             CommonDataProvider idp = new CommonDataProvider(this);
             //增加周期属性
@@ -97,7 +98,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Model
             {
                 // Duplicate timestamps keep the first price. After trimming, ticks within the same
                 // second collapse into one bar.
-                if (lADates.Contains(ADate[i])) continue;
+                if (ADate[i] == 0 || lADates.Contains(ADate[i])) continue;
                 lADates.Add(ADate[i]);
                 lOpens.Add(Open[i]);
                 lHighs.Add(High[i]);
