@@ -534,6 +534,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
                 }
                 foreach (var show in dealExShow)
                 {
+                    getDps(show.Symbol);
                     ConvertHelper.computeDetailPL2(show, this.Quotation);
                 }
                 // Sorted once before binding. Rows that onOrder adds later go to the top and are
@@ -573,7 +574,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
             dealFar = pv.Clone() as DalreTorFXDeal;
             // CustomDrawCell reads Mark to blank the remaining quantity on near rows.
             dealNear.Mark = "NEAR";
-            dealNear.LastQty = dealFar.FarLastQty;
+            dealNear.LastQty = pv.LastQty;
 
             dealFar.Mark = "FAR";
             dealFar.Side = dealFar.Side == 2 ? 1 : 2;
@@ -973,6 +974,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Detail
                             ppMaturity2.Type = "03";
                             // The far-leg key goes into subDic so it is released on dispose.
                             addSub(ppMaturity2);
+                            priceParas.Add(ppMaturity2);
                         }
                     }
                     IExtPrice.SubScribePrices(priceParas, this);
