@@ -279,8 +279,9 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Model
         {
             get
             {
-                // Throws when YgPair is null or FwdDispDps has no value; ForwardAsk and ForwardBid
-                // reach this after checking only Pointsdigit.
+                // Throws when YgPair is null; without FwdDispDps the spread is returned unrounded.
+                if (!YgPair.FwdDispDps.HasValue)
+                    return this.forwardAskSpread;
                 return decimal.Round(this.forwardAskSpread, (int)YgPair.FwdDispDps.Value);
             }
             set { forwardAskSpread = value; }
@@ -293,6 +294,8 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Model
         {
             get
             {
+                if (!YgPair.FwdDispDps.HasValue)
+                    return this.forwardBidSpread;
                 return decimal.Round(this.forwardBidSpread, (int)YgPair.FwdDispDps.Value);
             }
             set { forwardBidSpread = value; }
