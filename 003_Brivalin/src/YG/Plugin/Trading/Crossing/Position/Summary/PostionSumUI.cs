@@ -524,6 +524,11 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Summary
         /// </summary>
         void refreshTree(string symbol)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action<string>(refreshTree), symbol);
+                return;
+            }
             List<TreeListNode> updateNodes = new List<TreeListNode>();
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -716,6 +721,8 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Summary
         {
             try
             {
+                lock (this)
+                {
                 if (deal.TypeOfEvent == "h")
                     return;
                 changeSecurityType(deal);
@@ -856,12 +863,12 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Summary
                     if (filter(deal))
                         return;
                     var newSum = ConvertHelper.dealToSum(deal);
-                    // A new root takes the list count plus one as its Id, and its rows follow.
-                    // With 7 rows, the root gets Id 8 and its rows 9 and 10.
+                    // A new root takes the highest Id plus one as its Id, and its rows follow.
+                    // With 7 rows numbered 1 to 7, the root gets Id 8 and its rows 9 and 10.
                     decimal index = 0;
                     if (selectSumForSpot.Count == 0)
                     {
-                        index = fxDeals.Count;
+                        index = fxDeals.Select(ys => ys.Id).DefaultIfEmpty().Max();
                         YgSum sumS = new YgSum();
                         index++;
                         sumS.Id = index;
@@ -869,9 +876,13 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Summary
                         sumS.Symbol = deal.Symbol;
                         sumS.YgPair = IYGPair.GetPairByShortName(sumS.Symbol);
                         fxDeals.Add(sumS);
+                        List<PriceParas> subList = new List<PriceParas>();
                         foreach (var item in newSum)
                         {
                             this.setNewPrice(item);
+                            subList.Add(getPriceParas(item));
+                            if (item.SecurityType != "01")
+                                subList.Add(getPriceParasByMaturity(item));
                             sumS.PL += Math.Round(item.PL, 2, MidpointRounding.AwayFromZero);
                             sumS.PL_USD += Math.Round(item.PL_USD, 2, MidpointRounding.AwayFromZero);
                             sumS.Symbol = deal.Symbol;
@@ -882,6 +893,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Summary
                             item.ParentId = sumS.Id;
                             fxDeals.Add(item);
                         }
+                        this.IExtPrice.SubScribePrices(subList, this);
                     }
                     else
                     {
@@ -901,6 +913,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Summary
                     }
                     refreshDataSource();
                 }
+                }
 
             }
             catch (Exception ex)
@@ -917,7 +930,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Summary
         /// </summary>
         void addInGroup(YgSum newSum, YgSum group)
         {
-            int rows = fxDeals.Count;
+            int rows = (int)fxDeals.Select(ys => ys.Id).DefaultIfEmpty().Max();
             var selectSum = fxDeals.Where(ys =>
             {
                 if (ys.Symbol == newSum.Symbol && newSum.MaturityDate == ys.MaturityDate && !ys.IsSumMaturity)
@@ -931,7 +944,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Summary
                 // kept. The old row then lives only in the summary's ChildList.
                 int index = fxDeals.IndexOf(selectSum[0]);
                 selectSum.Add(newSum);
-                // New Ids here are the list count plus one.
+                // New Ids here are the highest Id plus one.
                 rows++;
                 YgSum sumForDate = new YgSum();
                 sumForDate.Id = rows;
