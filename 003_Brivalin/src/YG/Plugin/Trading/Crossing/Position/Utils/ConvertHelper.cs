@@ -128,7 +128,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Utils
         /// </summary>
         public static void updateSumVal(YgSum result, DalreTorFXDeal deal, bool isSwap)
         {
-            string locSymbol = isSwap ? deal.Currency2 : deal.Currency; //货币对 swap是近端的
+            string locSymbol = deal.Currency; //打额货币, swap远端同样
             string sideType = string.Empty;
             if (isSwap)
                 sideType = deal.SideType == "A" ? "B" : "A"; //如果是Swap中为A的话，交易类型对应FAR端的交易类型为B
@@ -174,8 +174,8 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Utils
                 {
                     if (isSwap)
                     {
-                        result.Currency1 = deal.FarLastQty * -1;
-                        result.Currency2 = deal.FarCalculatedCcyLastQty;
+                        result.Currency1 = deal.FarCalculatedCcyLastQty * -1;
+                        result.Currency2 = deal.FarLastQty;
                     }
                     else
                     {
@@ -187,8 +187,8 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Utils
                 {
                     if (isSwap)
                     {
-                        result.Currency1 = deal.FarLastQty;
-                        result.Currency2 = deal.FarCalculatedCcyLastQty * -1;
+                        result.Currency1 = deal.FarCalculatedCcyLastQty;
+                        result.Currency2 = deal.FarLastQty * -1;
                     }
                     else
                     {
