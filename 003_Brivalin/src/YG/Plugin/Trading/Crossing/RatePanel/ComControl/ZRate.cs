@@ -493,7 +493,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.RatePanel.ComControl
                 // "1.234", the enlarged part is "56" and the trailing part is empty. The string
                 // must be longer than Bignums + Bignumoffset, or Substring throws.
                 bstr1 = priceStr.Substring(0, (int)(priceStr.Length - (CRateEntity.YgPair.Bignumoffset.Value + CRateEntity.YgPair.Bignums.Value)));
-                bstr2 = priceStr.Substring(priceStr.Length - (int)(CRateEntity.YgPair.Bignums.Value - CRateEntity.YgPair.Bignumoffset.Value), (int)CRateEntity.YgPair.Bignums.Value);
+                bstr2 = priceStr.Substring(priceStr.Length - (int)(CRateEntity.YgPair.Bignums.Value + CRateEntity.YgPair.Bignumoffset.Value), (int)CRateEntity.YgPair.Bignums.Value);
                 bstr3 = priceStr.Substring(priceStr.Length - (int)CRateEntity.YgPair.Bignumoffset.Value, (int)CRateEntity.YgPair.Bignumoffset.Value);
             }
             else
@@ -549,7 +549,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.RatePanel.ComControl
                 }
 
                 bstr1 = str2.Substring(0, (int)(str2.Length - (CRateEntity.YgPair.Bignumoffset.Value + CRateEntity.YgPair.Bignums.Value)));
-                bstr2 = str2.Substring(str2.Length - (int)(CRateEntity.YgPair.Bignums.Value - CRateEntity.YgPair.Bignumoffset.Value),
+                bstr2 = str2.Substring(str2.Length - (int)(CRateEntity.YgPair.Bignums.Value + CRateEntity.YgPair.Bignumoffset.Value),
                     (int)CRateEntity.YgPair.Bignums.Value);
             }
         }
@@ -634,7 +634,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.RatePanel.ComControl
             }
         }
         /// <summary>
-        /// The checks run in order and before any hit test. An invalid Ask or a zero Bid or Ask
+        /// The checks run in order and before any hit test. An invalid or N/A Bid or Ask
         /// shows a message wherever the tile is clicked, and a deal is raised only for a click
         /// inside a price box while dealing is allowed.
         /// </summary>
@@ -643,11 +643,11 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.RatePanel.ComControl
             if (CRateEntity == null)
                 return;
             Point p = e.Location;
-            if (!CRateEntity.AskIsVaild)
+            if (!CRateEntity.AskIsVaild || !CRateEntity.BidIsVaild)
             {
                 MsgBox.InfoMsgBox(this, "价格无效，不允许发起交易");
             }
-            else if (this.CRateEntity.Ask == 0 || this.CRateEntity.Bid == 0)
+            else if (this.CRateEntity.Ask == 0 || this.CRateEntity.Bid == 0 || (!CRateEntity.ForwardBidPoint && CRateEntity.PriceType == "02"))
             {
                 MsgBox.InfoMsgBox(this, "汇率NA，不允许提交");
             }
