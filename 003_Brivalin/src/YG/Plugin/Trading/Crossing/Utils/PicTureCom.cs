@@ -17,6 +17,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Utils
         {
             InitializeComponent();
             ThemeAndMainColor.ThemeChanged += ThemeAndMainColor_ThemeChanged;
+            this.Disposed += (s, e) => ThemeAndMainColor.ThemeChanged -= ThemeAndMainColor_ThemeChanged;
             ThemeAndMainColor_ThemeChanged(null, null);
         }
 
