@@ -138,8 +138,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Confirm
                 {
                     far.PaymentCurrency = far.Currency2;
                     far.ReceiveCurrency = far.Currency;
-                    far.PaymentAmount = far.Amount;
-                    far.ReceiveAmount = far.Amount2;
+                    far.PaymentAmount = far.Amount2;
+                    far.ReceiveAmount = far.Amount;
                 }
             }
             else
