@@ -107,6 +107,7 @@ namespace Brivalin.YG.Plugin.Trading.FX
             catch (Exception ee)
             {
                  Console.WriteLine(ee.Message);
+                 throw;
             }
         }
 
