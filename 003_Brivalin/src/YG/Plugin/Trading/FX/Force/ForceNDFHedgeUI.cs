@@ -1040,7 +1040,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             }
             
             //获取二级面板参数成交信息
-            decimal spot2 = (decimal)po.Lastpx;
+            decimal spot2 = po.Lastpx != null ? (decimal)po.Lastpx : 0;
             lastTradeDate = order.LastModifyDate;
             lastValueDate = po.Settldate;
             lastTenor = po.Maturitymonthyear;
@@ -1124,7 +1124,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             _dealSummary.Add(new SummaryRow("Type:", "FWD"));
             _dealSummary.Add(new SummaryRow("TypeOfEvent:", "Hedge"));
             _dealSummary.Add(new SummaryRow("", ""));
-            _dealSummary.Add(new SummaryRow("Description:", string.Format("I {0} {1} {2}", order.NoSides[0].Side == 2 ? "Buy" : "Sell", order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1], string.Format("{0:N2}", order.NoSides[0].Amount1))));
+            _dealSummary.Add(new SummaryRow("Description:", string.Format("I {0} {1} {2}", order.NoSides[0].Side == 2 ? "Buy" : "Sell", order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1], string.Format("{0:N2}", order.NoSides[0].DealCCY == "1" ? order.NoSides[0].Amount1 : order.NoSides[0].Amount2))));
             _dealSummary.Add(new SummaryRow("Dealt Ccy:", order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1]));
             _dealSummary.Add(new SummaryRow("Deal Amount:", string.Format("{0:N2}", order.NoSides[0].DealCCY == "1" ? order.NoSides[0].Amount1 : order.NoSides[0].Amount2)));
             _dealSummary.Add(new SummaryRow("Instrument:", this.IFXCDealBLLService.getSymbolGroupNameByid(order.MDGroup)));
@@ -1521,15 +1521,15 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 
 
                             this.pointControl7.Color = "51";
-                            this.pointControl7.EditEnable = true;
                             this.pointControl8.Color = "L";
+                            this.pointControl8.EditEnable = true;
 
                             this.pointControl9.Color = "B";
-                            this.pointControl9.EditEnable = true;
                             this.pointControl10.Color = "51";
-                            this.pointControl10.EditEnable = true;
                             this.pointControl11.Color = "L";
+                            this.pointControl11.EditEnable = true;
                             this.pointControl12.Color = "B";
+                            this.pointControl12.EditEnable = true;
 
                             this.lbBidAllInLast.Appearance.BackColor = Color.FromArgb(51, 51, 51);
                             this.lbAskAllInLast.Appearance.BackColor = Color.Black;
