@@ -833,8 +833,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 					bscl3 = tcl3 / lastpx;
 				}
 			}
-			// Lastpx must have a value here; unlike in cal, there is no fallback.
-			decimal nowPrice = po.Lastpx.Value;
+			// As in cal, a missing Lastpx is read as 0.
+			decimal nowPrice = po.Lastpx.HasValue ? po.Lastpx.Value : 0;
 			//上一次的成交日期
 			lastTradeDate = po.Tradedate;
 			//上一次的起息日期
@@ -932,7 +932,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 			_dealSummary.Add(new SummaryRow("Type:", "FWD"));
 			_dealSummary.Add(new SummaryRow("TypeOfEvent:", "Hedge"));
 			_dealSummary.Add(new SummaryRow("", ""));
-			_dealSummary.Add(new SummaryRow("Description:", string.Format("I {0} {1} {2}", order.NoSides[0].Side == 2 ? "Buy" : "Sell", order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1], string.Format("{0:N2}", order.NoSides[0].Amount1))));
+			_dealSummary.Add(new SummaryRow("Description:", string.Format("I {0} {1} {2}", order.NoSides[0].Side == 2 ? "Buy" : "Sell", order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1], string.Format("{0:N2}", order.NoSides[0].DealCCY == "1" ? order.NoSides[0].Amount1 : order.NoSides[0].Amount2))));
 			_dealSummary.Add(new SummaryRow("Dealt Ccy:", order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1]));
 			_dealSummary.Add(new SummaryRow("Deal Amount:", order.NoSides[0].DealCCY == "1" ? string.Format("{0:N2}", order.NoSides[0].Amount1) : string.Format("{0:N2}", order.NoSides[0].Amount2)));
 			_dealSummary.Add(new SummaryRow("Instrument:", this.IFXCDealBLLService.getSymbolGroupNameByid(order.MDGroup)));
@@ -1561,7 +1561,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 			if (lastTenor != "Broken")
 			{
 				// lastTenor must be a key of ValueDateDic, or the indexer throws.
-				date = ValueDateDic[lastTenor];
+				date = ValueDateDic[lastTenor].Replace("/", "");
 			}
 			else
 			{
