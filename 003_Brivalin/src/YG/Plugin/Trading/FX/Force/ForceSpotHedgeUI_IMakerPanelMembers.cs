@@ -127,7 +127,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             }
             //算出上次交易所有价格
 
-            decimal lastprice = (decimal)po.Lastpx;
+            decimal lastprice = po.Lastpx == null ? 0 : (decimal)po.Lastpx;
             lastTradeDate = po.Tradedate;
             lastValueDate = po.Settldate;
             lastTenor = po.Maturitymonthyear;
@@ -206,7 +206,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             this._dealSummary.Add(new SummaryRow("Description:", string.Format("I {0} {1} {2}"
                                                                     , order.NoSides[0].Side == 2 ? "Buy" : "Sell"
                                                                     , order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1]
-                                                                    , string.Format("{0:N2}", order.NoSides[0].Amount1))));
+                                                                    , string.Format("{0:N2}", (order.NoSides[0].DealCCY == "1" ? order.NoSides[0].Amount1 : order.NoSides[0].Amount2)))));
             this._dealSummary.Add(new SummaryRow("Dealt Ccy:", order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1]));
             this._dealSummary.Add(new SummaryRow("Deal Amount:", string.Format("{0:N2}", (order.NoSides[0].DealCCY == "1" ? order.NoSides[0].Amount1 : order.NoSides[0].Amount2))));
             this._dealSummary.Add(new SummaryRow("Instrument:", this.IFXCDealBLLService.getSymbolGroupNameByid(order.MDGroup)));
