@@ -381,8 +381,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
 
         private ExtOfrPrice getTodTom1DPoint( string _tenor)
         {
-            // TOD needs both the ON and TN quotes and TOM needs TN. 1D uses SN through ValueDate,
-            // so it also refreshes the spot date and the summary.
+            // TOD needs both the ON and TN quotes and TOM needs TN. 1D uses SN through ValueDate1,
+            // so it leaves the spot date and the summary as they are.
             if (_tenor == "TOD")
             {
                 PriceParas TodOn = new PriceParas
@@ -426,7 +426,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
             {
                 PriceParas ip = new PriceParas
                 {
-                    Date = ValueDate(pair, "SN").Replace("/", ""),
+                    Date = ValueDate1(pair, "SN").Replace("/", ""),
                     Tenor = yt.Single(obj => "SN".Equals(obj.Shortname)).TrmCd,
                     Instrument = symbolList.Single(obj => pair.Equals(obj.Symbol)).OfrGrpgId.ToString(),
                     Symbol = pair,
