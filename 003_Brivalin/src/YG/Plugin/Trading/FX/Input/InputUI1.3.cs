@@ -67,8 +67,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
                         // For an NDF quoted as an all-in rate (NDFQUOTETYPE "A"), the quote fields
                         // hold all-in prices and not points. Points are derived as (all-in - spot)
                         // × scale. Example: (7.1534 - 7.1200) × 10000 = 334. This test reads
-                        // tenor, while the lookup above reads tenor1.
-                        if (ofrprice1.ISNDFCURRENCY == "Y" && ofrprice1.NDFQUOTETYPE == "A" && tenor != "TOD" && tenor != "TOM" && tenor != "1D")
+                        // tenor1, like the lookup above.
+                        if (ofrprice1.ISNDFCURRENCY == "Y" && ofrprice1.NDFQUOTETYPE == "A" && tenor1 != "TOD" && tenor1 != "TOM" && tenor1 != "1D")
                         {
                             decimal? AllInBid = ofrprice1.Buy_Swppt_Num;
                             decimal? AllInAsk = ofrprice1.Sell_Swppt_Num;
