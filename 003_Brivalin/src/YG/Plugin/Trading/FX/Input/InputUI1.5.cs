@@ -299,8 +299,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
                 radioBuy.Enabled = flag;
                 radioSell.Enabled = flag;
                 tableLayoutPanel8.Enabled = flag;
-                if (im != null) im.setReadOnly(true);
-                if (imp != null) imp.valueChange(ControlAction.setStatus, false);
+                if (im != null) im.setReadOnly(!flag);
+                if (imp != null) imp.valueChange(ControlAction.setStatus, flag);
             }
         }
 
