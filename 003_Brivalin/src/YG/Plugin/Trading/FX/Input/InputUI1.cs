@@ -556,10 +556,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
         }
 
         /// <summary>
-        /// Returns false only when a chosen account has no symbol group or is neither type "N" nor
+        /// Returns false when a chosen account has no symbol group or is neither type "N" nor
         /// "Client". An empty account number returns true but clears haveDealPower, and an
-        /// exception is logged and also returns true, keeping whatever accountType and
-        /// haveDealPower were set before the throw.
+        /// exception is logged, clears haveDealPower and returns false.
         /// </summary>
         bool AccountType()
         {
@@ -618,6 +617,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
             catch (Exception ex)
             {
                 LogHelper.Error(ex);
+                haveDealPower = false;
+                return false;
             }
             return true;
         }
