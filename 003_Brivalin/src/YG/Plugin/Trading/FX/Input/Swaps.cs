@@ -1204,7 +1204,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
                     if (price1 != null && !string.IsNullOrEmpty(inputAmount2Far.Text))
                     {
                         if (price1 != decimal.Zero)
-                            inputAmount1Far.Text = (decimal.Parse(this.inputAmount2Far.EditValue.ToString()) / price1).ToString();
+                            inputAmount1Far.Text = (decimal.Parse(this.inputAmount2Far.EditValue.ToString()) / price1 * (decimal)Quotation).ToString();
                         else
                         {
                             this.inputAmount1Far.Text = "0";
@@ -1221,11 +1221,12 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
                     else
                         this.inputAmount1Far.Text = "0";
                     if (price1 != null && !string.IsNullOrEmpty(inputAmount1Far.Text))
-                        this.inputAmount2Far.Text = (decimal.Parse(this.inputAmount1Far.EditValue.ToString()) * price1).ToString();
+                        this.inputAmount2Far.Text = (decimal.Parse(this.inputAmount1Far.EditValue.ToString()) * price1 / (decimal)Quotation).ToString();
                     else
                         this.inputAmount2Far.Text = "0";
 
                 }
+                changeAmount1();
                 // With even on, the far amounts follow the near boxes, so the user cannot type
                 // into them directly.
                 this.inputAmount1Far.Enabled = false;
