@@ -1161,6 +1161,11 @@ namespace Brivalin.YG.Plugin.Trading.FX.NDF.Maker
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                ThemeAndMainColor.ThemeChanged -= ThemeAndMainColor_ThemeChanged;
+                ThemeAndMainColor.MainColorChanged -= ThemeAndMainColor_MainColorChanged;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
