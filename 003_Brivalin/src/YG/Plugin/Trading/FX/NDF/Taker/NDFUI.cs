@@ -322,7 +322,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.NDF.Taker
                     }
                     catch (Exception ex)
                     {
-
+                        LogHelper.Warn("ValidateValues error:" + ex.Message);
+                        MsgBox.InfoMsgBox(this, "请输入格式正确、完整的日期");
+                        return true;
                     }
                 }
                 else
@@ -627,7 +629,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.NDF.Taker
                     break;
             }
         }
-        private int m_language = EnvDef.CurrentLanguageType == Brivalin.Quariro.Utils.Public.Objects.LanguageType.EN_US ? 0 : 1;
+        private int m_language = EnvDef.CurrentLanguageType == Brivalin.Quariro.Utils.Public.Objects.LanguageType.EN_US ? 1 : 0;
         private bool isPair = false;
         bool pairFlag = false;
         private void comboBoxPair_SelectedIndexChanged(object sender, EventArgs e)
