@@ -578,8 +578,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
             getDps();
             NoSideSpot spot = order.NoSides[0];
             // The title reads "<side> <amount> <base> vs <quote> <value date>(<tenor>) @<price>",
-            // with the price always shown to four decimals. order.Price must parse as a number and
-            // ValueDate must be yyyyMMdd, or this throws before any control is filled.
+            // with the price shown to four decimals, or left blank while no price is set. A set
+            // order.Price must parse as a number and ValueDate must be yyyyMMdd, or this throws
+            // before any control is filled.
             if (m_language == 0)
                 changeTitle(
                           string.Format("{0} {2} {1} vs {3} {4}({5}) @{6}",
@@ -589,7 +590,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
                           order.Symbol.Split('/')[1],
                           DateTime.ParseExact(spot.ValueDate, "yyyyMMdd", null).ToString("yyyy/MM/dd", DateTimeFormatInfo.InvariantInfo),
                           spot.ValueDateTenor,
-                          decimal.Parse(order.Price).ToString("N4")));
+                          String.IsNullOrEmpty(order.Price) ? "" : decimal.Parse(order.Price).ToString("N4")));
             else
                 changeTitle(
                           string.Format("Bank {0} {2} {1} vs {3} {4}({5}) @{6}",
@@ -599,7 +600,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
                           order.Symbol.Split('/')[1],
                           DateTime.ParseExact(spot.ValueDate, "yyyyMMdd", null).ToString("yyyy/MM/dd", DateTimeFormatInfo.InvariantInfo),
                           spot.ValueDateTenor,
-                          decimal.Parse(order.Price).ToString("N4")));
+                          String.IsNullOrEmpty(order.Price) ? "" : decimal.Parse(order.Price).ToString("N4")));
             InitLable();
             InitPrice();
             InitControl(spot.Side);
@@ -1110,6 +1111,10 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Brivalin.Frame.Utils.ThemeAndMainColor.ThemeChanged -= ThemeAndMainColor_ThemeChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
