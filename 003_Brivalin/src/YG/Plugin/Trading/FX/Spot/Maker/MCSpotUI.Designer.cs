@@ -290,7 +290,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
             this.tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 40F));
             this.tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 40F));
             this.tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
-            this.tableLayoutPanel6.Controls.Add(this.priceControl4, 0, 0);
+            this.tableLayoutPanel6.Controls.Add(this.priceControl4, 1, 0);
             this.tableLayoutPanel6.Controls.Add(this.priceControl3, 0, 0);
             this.tableLayoutPanel6.Controls.Add(this.marginControl2, 2, 0);
             this.tableLayoutPanel6.Dock = System.Windows.Forms.DockStyle.Fill;
