@@ -151,9 +151,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
             // Side 2 is written as "Buy" and any other side as "Sell". DealCCY "1" takes the base
             // currency (the part before '/'), and any other value takes the quote currency. The
             // symbol must contain a '/'.
-            _dealSummary.Add(new SummaryRow("Description:", string.Format("I {0} {1} {2}", order.NoSides[0].Side == 2 ? "Buy" : "Sell", order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1], string.Format("{0:N2}", order.NoSides[0].Amount1))));
+            _dealSummary.Add(new SummaryRow("Description:", string.Format("I {0} {1} {2}", order.NoSides[0].Side == 2 ? "Buy" : "Sell", order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1], string.Format("{0:N2}", order.NoSides[0].DealCCY == "1" ? order.NoSides[0].Amount1 : order.NoSides[0].Amount2))));
             _dealSummary.Add(new SummaryRow("Dealt Ccy:", order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1]));
-            _dealSummary.Add(new SummaryRow("Deal Amount:", string.Format("{0:N2}", order.NoSides[0].Amount1)));
+            _dealSummary.Add(new SummaryRow("Deal Amount:", string.Format("{0:N2}", order.NoSides[0].DealCCY == "1" ? order.NoSides[0].Amount1 : order.NoSides[0].Amount2)));
             _dealSummary.Add(new SummaryRow("Instrument:", this.iFXCDealBLLService.getSymbolGroupNameByid(this.order.MDGroup)));
             // For side 1 the summary shows AskSpot, and otherwise it shows BidSpot. This is the
             // same side choice InitControl uses to decide which column can be edited.
@@ -923,9 +923,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
                     oldamountA = oldamountB / this.lastpx;
                 }
             }
-            // Unlike lastpx in cal(), this reads Lastpx.Value directly and throws if the position
-            // has no last price.
-            decimal option_strikeprice = this.po.Lastpx.Value;
+            // As with lastpx in cal(), a position with no last price is treated as zero here.
+            decimal option_strikeprice = this.po.Lastpx != null ? this.po.Lastpx.Value : decimal.Zero;
           
             lastTradeDate = po.Tradedate;
             lastValueDate = po.Settldate;
@@ -1507,9 +1506,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
             string offsetDate;
             if (lastTenor != "Broken")
             {
-                // lastTenor must be a key in ValueDateDic, or this index throws. The broken date
-                // is built as yyyyMMdd, while the dictionary dates use yyyy/MM/dd.
-                offsetDate = ValueDateDic[lastTenor];
+                // lastTenor must be a key in ValueDateDic, or this index throws. The dictionary
+                // dates use yyyy/MM/dd, so the slashes are dropped to send yyyyMMdd.
+                offsetDate = ValueDateDic[lastTenor].Replace("/", "");
             }
             else
             {
