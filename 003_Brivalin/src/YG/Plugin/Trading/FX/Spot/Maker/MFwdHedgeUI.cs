@@ -501,12 +501,12 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
             if (order.Side == 2)
             {
                 
-                // In this handler only a negative gap changes the bid offset. This is the opposite
-                // sign from the pointControl4 and pointControl11 handlers.
+                // As in the pointControl4 and pointControl11 handlers, only a positive gap changes
+                // the bid offset.
                 decimal spotAllInrate = lastpx - decimal.Parse(lbAskAllInLast.Text);
 
                 decimal newAllInRate = 0;
-                if (spotAllInrate < 0)
+                if (spotAllInrate > 0)
                 {
                     newAllInRate = decimal.Parse(lbBidAllIn.Text) - spotAllInrate;
                     RefreshPoint(pointControl16, (decimal.Parse(pointControl4.Value) - spotAllInrate * allToSpotDps).ToString());                    
@@ -553,9 +553,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
                 decimal spotAllInrate = lastpx - decimal.Parse(lbBidAllInLast.Text);
 
                 decimal newAllInRate = 0;
-                // In this handler only a positive gap changes the ask offset. This is the opposite
-                // sign from the pointControl5, pointControl10 and lbAskAllIn handlers.
-                if (spotAllInrate > 0)
+                // As in the pointControl5, pointControl10 and lbAskAllIn handlers, only a negative
+                // gap changes the ask offset.
+                if (spotAllInrate < 0)
                 {
                     newAllInRate = decimal.Parse(lbAskAllIn.Text) - spotAllInrate;
                     RefreshPoint(pointControl17, (decimal.Parse(pointControl5.Value) - spotAllInrate * allToSpotDps).ToString());
@@ -799,7 +799,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
                 }
             }    
 
-            decimal thisDealPrice = po.Lastpx.Value;
+            decimal thisDealPrice = lastpx;
             lastTradeDate = po.Tradedate;
             lastValueDate = po.Settldate;
             lastTenor = po.Maturitymonthyear;
@@ -917,8 +917,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
         }
         /// <summary>
         /// Builds the label/value rows for the deal summary. The value date is expected as yyyyMMdd
-        /// and is split by position into yyyy/MM/dd. For side 2 the Spot row reads BidSpot.Value,
-        /// so a missing bid spot throws there.
+        /// and is split by position into yyyy/MM/dd. For side 2 the Spot row reads BidSpot, and a
+        /// missing bid spot is shown as empty.
         /// </summary>
         private void initSummary()
         {
@@ -933,11 +933,11 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
             _dealSummary.Add(new SummaryRow("Type:", "FWD"));
             _dealSummary.Add(new SummaryRow("TypeOfEvent:", "Hedge"));
             _dealSummary.Add(new SummaryRow("", ""));
-            _dealSummary.Add(new SummaryRow("Description:", string.Format("I {0} {1} {2}", order.NoSides[0].Side == 2 ? "Buy" : "Sell", order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1], string.Format("{0:N2}", this.order.NoSides[0].Amount1))));
+            _dealSummary.Add(new SummaryRow("Description:", string.Format("I {0} {1} {2}", order.NoSides[0].Side == 2 ? "Buy" : "Sell", order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1], string.Format("{0:N2}", order.NoSides[0].DealCCY == "1" ? order.NoSides[0].Amount1 : order.NoSides[0].Amount2))));
             _dealSummary.Add(new SummaryRow("Dealt Ccy:", order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1]));
             _dealSummary.Add(new SummaryRow("Deal Amount:", string.Format("{0:N2}", order.NoSides[0].DealCCY == "1" ? order.NoSides[0].Amount1 : order.NoSides[0].Amount2)));
             _dealSummary.Add(new SummaryRow("Instrument:", this.iFXCDealBLLService.getSymbolGroupNameByid(order.MDGroup)));
-            _dealSummary.Add(new SummaryRow("Spot:", order.NoSides[0].Side == 1 ? order.NoSides[0].AskSpot.ToString() : order.NoSides[0].BidSpot.Value.ToString()));
+            _dealSummary.Add(new SummaryRow("Spot:", order.NoSides[0].Side == 1 ? order.NoSides[0].AskSpot.ToString() : order.NoSides[0].BidSpot.ToString()));
             _dealSummary.Add(new SummaryRow(order.NoSides[0].ValueDateTenor + ":", order.NoSides[0].OffsetPoint.ToString()));
             _dealSummary.Add(new SummaryRow("AllInRate:", order.Price));
             _dealSummary.Add(new SummaryRow("Value Date:", vd.Substring(0, 4) + "/" + vd.Substring(4, 2) + "/" + vd.Substring(6, 2) + "(" + order.NoSides[0].ValueDateTenor + ")"));
@@ -1030,7 +1030,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
         {
             if (this.InvokeRequired)
             {
-                SimplePrice ite = new SimplePrice(InitLable);
+                SimplePrice ite = new SimplePrice(InitPrice);
                 this.Invoke(ite, obj);
             }
             else
@@ -1507,7 +1507,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
             string valueDate;
             if (lastTenor != "Broken")
             {
-                valueDate = ValueDateDic[lastTenor];
+                valueDate = ValueDateDic[lastTenor].Replace("/", "");
             }
             else
             {
