@@ -447,9 +447,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
             {
                 decimal av = lastpx - decimal.Parse(lbAskAllInLast.Text);
                 decimal temp = 0;
-                // This branch tests av < 0 while the point and bid-label handlers test av > 0 for
-                // the same side 2 case, so the result depends on which control changed last.
-                if (av < 0)
+                // Same av > 0 test as the point and bid-label handlers for the side 2 case.
+                if (av > 0)
                 {
                     temp = decimal.Parse(lbBidAllIn.Text) - av;
                     RefreshPoint(pointControl16, decimal.Round(decimal.Parse(pointControl4.Value) - av * jzs, FwdPointDps, MidpointRounding.AwayFromZero).ToString());
@@ -489,8 +488,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
             {
                 decimal av = lastpx - decimal.Parse(lbBidAllInLast.Text);
                 decimal temp = 0;
-                // This branch tests av > 0 while the other side 1 handlers test av < 0.
-                if (av > 0)
+                // Same av < 0 test as the other side 1 handlers.
+                if (av < 0)
                 {
                     temp = decimal.Parse(lbAskAllIn.Text) - av;
                     RefreshPoint(pointControl17, decimal.Round(decimal.Parse(pointControl5.Value) - av * jzs, FwdPointDps, MidpointRounding.AwayFromZero).ToString());
@@ -698,7 +697,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
             _dealSummary.Add(new SummaryRow("", ""));
             // DealCCY "1" means the amount is in the base (left) currency of the "CCY1/CCY2"
             // symbol, otherwise the quote currency.
-            _dealSummary.Add(new SummaryRow("Description:", string.Format("I {0} {1} {2}", order.NoSides[0].Side == 2 ? "Buy" : "Sell", order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1], string.Format("{0:N2}", order.NoSides[0].Amount1))));
+            _dealSummary.Add(new SummaryRow("Description:", string.Format("I {0} {1} {2}", order.NoSides[0].Side == 2 ? "Buy" : "Sell", order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1], string.Format("{0:N2}", order.NoSides[0].DealCCY == "1" ? order.NoSides[0].Amount1 : order.NoSides[0].Amount2))));
             _dealSummary.Add(new SummaryRow("Dealt Ccy:", order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1]));
             _dealSummary.Add(new SummaryRow("Deal Amount:", string.Format("{0:N2}", order.NoSides[0].DealCCY == "1" ? order.NoSides[0].Amount1 : order.NoSides[0].Amount2)));
             _dealSummary.Add(new SummaryRow("Instrument:", iFXCDealBLLService.getSymbolGroupNameByid(order.MDGroup)));
@@ -814,9 +813,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
                     amount1 = amount2 / lastpx;
                 }
             }
-            // Unlike the lines above, this reads Lastpx.Value directly, so a null original price
-            // throws here.
-            decimal price1 = po.Lastpx.Value;//成交价格
+            // Like the lines above, a missing original price counts as 0.
+            decimal price1 = lastpx;//成交价格
             lastTradeDate = po.Tradedate;//交易日期
             lastValueDate = po.Settldate;//交割日期
             lastTenor = po.Maturitymonthyear;//交割tenor
@@ -1369,7 +1367,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
             // a key of ValueDateDic.
             if (this.lastTenor != "Broken")
             {
-                sd = ValueDateDic[lastTenor];
+                sd = ValueDateDic[lastTenor].Replace("/", "");
             }
             else
             {
