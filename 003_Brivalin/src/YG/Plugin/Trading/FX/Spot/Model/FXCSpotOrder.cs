@@ -28,9 +28,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Model
         {
             get
             {
-                // Count() throws when NoSides is null, while the setters skip a null list; an
-                // empty list returns 0 here, but the setters then throw on index 0.
-                if (NoSides.Count() == 0) return 0;
+                // A null or empty list returns 0 here; the setters skip a null list, but throw on
+                // index 0 of an empty one.
+                if (NoSides == null || NoSides.Count() == 0) return 0;
                 return NoSides[0].Side;
             }
             set
@@ -46,7 +46,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Model
         {
             get
             {
-                if (NoSides.Count() == 0) return 0;
+                if (NoSides == null || NoSides.Count() == 0) return 0;
                 return NoSides[0].Dps;
             }
             set
@@ -62,7 +62,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Model
         {
             get
             {
-                if (NoSides.Count() == 0) return 0;
+                if (NoSides == null || NoSides.Count() == 0) return 0;
                 return NoSides[0].AmountDps;
             }
             set
@@ -86,7 +86,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Model
         {
             get
             {
-                if (NoSides.Count() == 0) return "";
+                if (NoSides == null || NoSides.Count() == 0) return "";
                 NoSideSpot noSide = NoSides[0];
                 string template = "Bank {0} {1} vs {2} At {3}";
                 // Side 1 is the client buying, so the bank is shown as selling; any other value
@@ -108,7 +108,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Model
         {
             get
             {
-                if (NoSides.Count() == 0) return "";
+                if (NoSides == null || NoSides.Count() == 0) return "";
                 // Only 0 gives Chinese text; the ValueDate is shown exactly as stored, without the
                 // reformatting applied to TradeDate.
                 if (m_language == 0)
