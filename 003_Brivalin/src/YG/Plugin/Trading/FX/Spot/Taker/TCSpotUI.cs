@@ -998,7 +998,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
             if (!isEditAmount1)
             {
                 isEditAmount2 = true;
-                noside.DealCCY = "1";
+                noside.DealCCY = "2";
                 if (!string.IsNullOrEmpty(inputAmount2.Text))
                 {
                     decimal dPrice = decimal.Zero;
