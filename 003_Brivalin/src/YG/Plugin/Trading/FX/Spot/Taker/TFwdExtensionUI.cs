@@ -596,7 +596,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
             {
                 // lastTenor must be a map key. The skipped TN, ON and SN tenors, or any term not
                 // loaded, throw KeyNotFoundException.
-                tempString = ValueDateDic[lastTenor];
+                tempString = ValueDateDic[lastTenor].Replace("/", "");
             }
             else
             {
@@ -1217,8 +1217,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
             {
                 NoSideSpot noside = order.NoSides[0];
                 dxErrorProvider1.ClearErrors();
-                // The check on inputAmount1 follows setting it to "0", so the remainder is always
-                // computed here.
+                // The remainder is computed only when inputAmount2 holds text.
                 if (((isBidNAN || isBidFwdNAN || isOffsetAskFwdNAN) && noside.Side == 2) || ((isAskNAN || isAskFwdNAN || isOffsetBidFwdNAN) && noside.Side == 1))
                 {
                     isEditAmount = true;
@@ -1230,7 +1229,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
                     decimal dbAmount2;
                     dbAmount1 = decimal.Zero;
                     dbAmount2 = decimal.Zero;
-                    if (!string.IsNullOrEmpty(inputAmount1.Text))
+                    if (!string.IsNullOrEmpty(inputAmount2.Text))
                     {
                         if (lastAllIn != 0)
                         {
