@@ -1111,7 +1111,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
 
                     decimal remainAmount1 = 0;
                     decimal remainAmount2 = 0;
-                    if (!string.IsNullOrEmpty(this.inputAmount1.Text))
+                    if (!string.IsNullOrEmpty(this.inputAmount2.Text))
                     {
                         // The remaining amount in the first currency is the second currency
                         // remainder divided by the deal rate. The check avoids
@@ -1451,7 +1451,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
             string valueDate;
             if (lastTenor != "Broken")
             {
-                valueDate = ValueDateDic[lastTenor];
+                valueDate = ValueDateDic[lastTenor].Replace("/", "");
             }
             else
             {
@@ -1880,7 +1880,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
 
             //剩余量
             orderSide.RemainLastQty = orderSide.Amount1;
-            orderSide.RemainCalLastQty = orderSide.Amount1;
+            orderSide.RemainCalLastQty = orderSide.Amount2;
         }
 
         /// <summary>
@@ -1973,13 +1973,13 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
                     decimal price = decimal.Parse(order.Price);
                     if (dealtCcy == 1 && !string.IsNullOrEmpty(this.inputAmount1.Text))
                     {
-                        this.inputAmount2.Text = (decimal.Parse(this.inputAmount1.EditValue.ToString()) * price).ToString();
+                        this.inputAmount2.Text = (decimal.Parse(this.inputAmount1.EditValue.ToString()) * price / Quotation).ToString();
                     }
                     else if (dealtCcy == 2 && !string.IsNullOrEmpty(this.inputAmount2.Text))
                     {
                         if (price != 0)
                         {
-                            this.inputAmount1.Text = (decimal.Parse(this.inputAmount2.EditValue.ToString()) / price).ToString();
+                            this.inputAmount1.Text = (decimal.Parse(this.inputAmount2.EditValue.ToString()) / price * Quotation).ToString();
                         }
                         else
                         {
