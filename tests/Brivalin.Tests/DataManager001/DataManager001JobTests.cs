@@ -148,6 +148,22 @@ namespace Brivalin.Tests.DataManager001
         }
 
         [Fact]
+        public void Each_listed_client_shows_its_own_creation_date()
+        {
+            ClientManagerGUI ui = TestHost.Get<ClientManagerGUI>("ClientManagerGUI");
+            Store.Instance.UpdateRows("YmClient", new Dictionary<string, object> { { "CreateDate", "20240315" } }, new Condition().AndCondition("Account", "M001I0100002"));
+            using (TestHost.Show(ui))
+            {
+                ClientDetail detail = Ui.All<ClientDetail>(ui).Single();
+                GridControl grid = Ui.Find<GridControl>(detail, "gridControl1");
+                List<YmClient> listed = Ui.Search<List<YmClient>>(ui, grid, () => Ui.Click(ui, "btSearch"));
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                System.Func<string, string> shown = account => view.GetRowCellDisplayText(view.GetRowHandle(listed.FindIndex(c => c.Account == account)), "CreateDate");
+                Assert.Equal(new[] { "2024/01/02", "2024/03/15" }, new[] { shown("M001I0100001"), shown("M001I0100002") });
+            }
+        }
+
+        [Fact]
         public void A_product_added_through_the_dialog_is_stored_in_its_group()
         {
             ProductManageGUI ui = TestHost.Get<ProductManageGUI>("ProductManageGUI");
