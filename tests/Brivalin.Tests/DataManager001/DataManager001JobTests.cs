@@ -163,6 +163,53 @@ namespace Brivalin.Tests.DataManager001
             }
         }
 
+        /// <summary>Fills the new-client dialog below its parent (picked or typed) for an individual client.</summary>
+        internal static void FillClient(AddClient add, string suffix, string name, string email)
+        {
+            Ui.Find<TextEdit>(add, "txAccount2").Text = suffix;
+            Ui.Find<TextEdit>(add, "txClient").Text = name;
+            Ui.Find<CheckEdit>(add, "ckClientType1").Checked = true;
+            Ui.Find<CheckEdit>(add, "ckClientW").Checked = true;
+            Ui.Find<TextEdit>(add, "txShortname").Text = name;
+            Ui.Find<ComboBoxEdit>(add, "cdnationality").EditValue = "CN";
+            Ui.Find<ComboBoxEdit>(add, "cbIDtype").EditValue = "身份证";
+            Ui.Find<TextEdit>(add, "txIdNm").Text = "110101199003071233";
+            // typed, then the user moves on to the mobile field
+            Ui.Find<TextEdit>(add, "txEmail").Focus();
+            Ui.Find<TextEdit>(add, "txEmail").Text = email;
+            Ui.Find<TextEdit>(add, "txMobile").Focus();
+            Application.DoEvents();
+        }
+
+        /// <summary>Presses OK on the client dialog, waits until it is done (OK enabled again), then cancels it.</summary>
+        internal static void SaveAndClose(AddClient add)
+        {
+            Ui.Click(add, "btOK");
+            Ui.Quiet(() => Ui.Shown >= 1 || Ui.Find<SimpleButton>(add, "btOK").Enabled);
+            Ui.Until(() => Ui.Find<SimpleButton>(add, "btOK").Enabled);
+            add.DialogResult = DialogResult.Cancel;
+        }
+
+        [Fact]
+        public void A_new_client_whose_parent_code_was_typed_by_hand_is_not_saved()
+        {
+            ClientManagerGUI ui = TestHost.Get<ClientManagerGUI>("ClientManagerGUI");
+            using (TestHost.Show(ui))
+            {
+                ClientDetail detail = Ui.All<ClientDetail>(ui).Single();
+                Ui.Dialogs(() => Ui.Bar(detail, "btAdd").PerformClick(), f =>
+                {
+                    var add = f as AddClient;
+                    if (add == null) return false;
+                    Ui.Find<ButtonEdit>(add, "btSuper").Text = "M001G01";
+                    FillClient(add, "0000124", "赵六", "zhaoliu@example.com");
+                    SaveAndClose(add);
+                    return true;
+                });
+                Assert.Empty(Rows<YmClient>("YmClient", "ParentCode", "M001G01"));
+            }
+        }
+
         [Fact]
         public void A_product_added_through_the_dialog_is_stored_in_its_group()
         {
