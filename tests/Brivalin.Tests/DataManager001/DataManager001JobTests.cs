@@ -211,6 +211,29 @@ namespace Brivalin.Tests.DataManager001
         }
 
         [Fact]
+        public void A_new_client_with_a_malformed_email_is_not_saved()
+        {
+            ClientManagerGUI ui = TestHost.Get<ClientManagerGUI>("ClientManagerGUI");
+            using (TestHost.Show(ui))
+            {
+                ClientDetail detail = Ui.All<ClientDetail>(ui).Single();
+                List<string> boxes = Ui.Dialogs(() => Ui.Bar(detail, "btAdd").PerformClick(), f =>
+                {
+                    if (PickAccount(f, "M001G01")) return true;
+                    var add = f as AddClient;
+                    if (add == null) return false;
+                    Ui.Press(Ui.Find<ButtonEdit>(add, "btSuper"));
+                    Ui.Until(() => Ui.Find<TextEdit>(add, "txAccount").Text == "M0010000");
+                    FillClient(add, "0000124", "赵六", "zhaoliu@example");
+                    SaveAndClose(add);
+                    return true;
+                });
+                Assert.DoesNotContain("新建客户成功！", boxes);
+                Assert.Empty(Rows<YmClient>("YmClient", "Account", "M00100000000124"));
+            }
+        }
+
+        [Fact]
         public void A_product_added_through_the_dialog_is_stored_in_its_group()
         {
             ProductManageGUI ui = TestHost.Get<ProductManageGUI>("ProductManageGUI");
