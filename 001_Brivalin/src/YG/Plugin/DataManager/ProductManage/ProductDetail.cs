@@ -259,7 +259,7 @@ namespace Brivalin.YG.Plugin.DataManager.ProductManage
                 oinfo.OrderType = Ats.Foundation.Utils.Condition.OrderType.ASC;
                 condition.OrderInfos.Add(oinfo);
 
-                disPlaylist.Clear();
+                disPlaylist = new List<YgSymbolpo>();
 
                 List<YgSymbol> hhList = null;
 
