@@ -76,6 +76,33 @@ namespace Brivalin.Tests.DataManager001
         }
 
         [Fact]
+        public void A_yearly_holiday_stored_padded_opens_for_editing()
+        {
+            SetDayOffUI edit = TestHost.Get<SetDayOffUI>("SetDayOffUI");
+            // the yearly column holds MMdd padded with four spaces, as the clash check looks it up
+            Hold("<YmCalender CalenderId=\"3\" Holiday=\"0501    \" IsEveryyear=\"Y\" Symbol=\"All\" TimeFrom=\"00:00:00\" TimeTo=\"23:59:59\" Enable=\"Y\" Comments=\"劳动节\" />");
+            edit.Id = "3";
+            using (edit)
+            {
+                edit.Show();
+                Application.DoEvents();
+                Assert.EndsWith("05/01", Ui.Find<DateEdit>(edit, "HolidayDE").Text);
+                Ui.Click(edit, "OKButton");
+                Assert.Equal(DialogResult.OK, edit.DialogResult);
+            }
+            Assert.Equal("0501", Rows<YmCalender>("YmCalender", "CalenderId", "3").Single().Holiday);
+        }
+
+        /// <summary>Rows the server holds besides its starting rows (elements as in rows.xml).</summary>
+        static void Hold(params string[] rows)
+        {
+            string path = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(path, "<Rows>" + string.Join("", rows) + "</Rows>");
+            Store.Instance.Load(path);
+            System.IO.File.Delete(path);
+        }
+
+        [Fact]
         public void An_announcement_search_without_a_publisher_type_lists_every_type()
         {
             AnnouncementManagerGUI ui = TestHost.Get<AnnouncementManagerGUI>("AnnouncementManagerGUI");
