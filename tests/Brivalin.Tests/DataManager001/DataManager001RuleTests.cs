@@ -14,10 +14,12 @@ using Brivalin.YG.Plugin.DataManager.AuditQuery;
 using Brivalin.YG.Plugin.DataManager.ClientManage;
 using Brivalin.YG.Plugin.DataManager.DayOff;
 using Brivalin.YG.Plugin.DataManager.LoginControl.LoginSetManager;
+using Brivalin.YG.Plugin.DataManager.LoginControl.OnlineMonitor;
 using Brivalin.YG.Plugin.DataManager.ProductManage;
 using Brivalin.YG.Plugin.DataManager.QuotaUseDetails;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using Brivalin.UI.PageControl;
 using Xunit;
 using static Brivalin.Tests.DataManager001.DataManager001JobTests;
 
@@ -91,6 +93,22 @@ namespace Brivalin.Tests.DataManager001
                 Assert.Equal(DialogResult.OK, edit.DialogResult);
             }
             Assert.Equal("0501", Rows<YmCalender>("YmCalender", "CalenderId", "3").Single().Holiday);
+        }
+
+        [Fact]
+        public void The_next_page_of_online_sessions_keeps_the_chosen_account()
+        {
+            OnlineMonitorGUI ui = TestHost.Get<OnlineMonitorGUI>("OnlineMonitorGUI");
+            // 205 more sessions under M001I01 and 45 under M001: two pages under M001I01
+            Hold(Enumerable.Range(1, 250).Select(i => string.Format("<Usersessioncontrol SessionId=\"F{0:000}\" UserShortname=\"U{0:000}\" Inf1=\"{1}|B|SH|1.0|PC\" HostIp=\"127.0.0.1\" LocationShortname=\"IXRIDEX\" />", i, i <= 205 ? "M001I01" : "M001")).ToArray());
+            using (TestHost.Show(ui))
+            {
+                GridControl grid = Ui.Find<GridControl>(ui, "gridControl1");
+                Ui.Dialogs(() => Ui.Press(Ui.Find<ButtonEdit>(ui, "btSuper")), f => PickAccount(f, "M001I01"));
+                Assert.Equal(200, Ui.Search<List<DisplayPo>>(ui, grid, () => Ui.Click(ui, "btSearch")).Count);
+                Ui.All<Button>(Ui.Find<PageControl>(ui, "pageControl1")).Single(b => b.Text == ">").PerformClick();
+                Assert.Equal(new[] { "F200", "F201", "F202", "F203", "F204", "F205" }, ((List<DisplayPo>)grid.DataSource).Select(p => p.SessionId));
+            }
         }
 
         /// <summary>Rows the server holds besides its starting rows (elements as in rows.xml).</summary>
