@@ -43,18 +43,24 @@ namespace Brivalin.Tests.DalreTor003
                 Invoke(Field<object>(tuning, "labelControl6"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 Until(() => Cell(screen, "EUR.USD").SpotRatePTL == "1" && Cell(screen, "EUR.USD").SpotRatePTR == "1", "the stored spreads", quote);
 
-                // Setting: GBP/USD into the shown pairs and 更新; the monitor then shows its table
-                object tabs = Field<object>(screen, "xtbRateMonitor");
-                tabs.GetType().GetProperty("SelectedTabPage").SetValue(tabs, Field<object>(screen, "xtpSetting"));
+                // Setting: GBP/USD into the shown pairs, picked there and moved up one (Top), and 更新; the monitor then shows its
+                // table, and its forward pages in the new order
+                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(screen, "xtbRateMonitor");
+                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(screen, "xtpSetting");
                 Invoke(tabs, "OnClick", EventArgs.Empty);
                 var setting = All(screen).OfType<Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.RateSetup.RateMonitorSettingGUI>().Single();
                 var all = Field<ListBox>(setting, "lbAll");
                 Until(() => all.Items.Count == 1, "GBP/USD among the pairs not shown");
                 all.SelectedIndex = 0;
                 Field<DevExpress.XtraEditors.SimpleButton>(setting, "btnLeft").PerformClick();
+                var shown = Field<ListBox>(setting, "lbShow");
+                shown.SelectedIndex = Enumerable.Range(0, shown.Items.Count).Single(i => shown.GetItemText(shown.Items[i]) == "GBP/USD");
+                Field<DevExpress.XtraEditors.SimpleButton>(setting, "btnTop").PerformClick();
                 List<string> boxes = TestHost.Answering(DialogResult.OK, () => Field<DevExpress.XtraBars.BarItem>(setting, "btnUpdate").PerformClick());
                 Assert.Contains(boxes, b => b.Contains("更新成功"));
                 Until(() => Table(screen, "GBP.USD") != null, "the GBP/USD table");
+                Until(() => tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Select(t => t.Text).SequenceEqual(new[] { "Spot Monitor", "EUR/USD", "GBP/USD", "USD/JPY", "Setting" }),
+                    "the pages in the order set");
             }
         }
 
