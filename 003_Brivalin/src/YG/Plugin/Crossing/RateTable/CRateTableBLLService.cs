@@ -148,6 +148,8 @@ namespace Brivalin.YG.Plugin.Crossing.RateTable
             catch (Exception ex)
             {
                 LogHelper.Error(ex.Message);
+                // Passed on so the settings form tells the user the save failed.
+                throw;
             }
         }
 
