@@ -92,6 +92,47 @@ namespace Brivalin.Tests.Yg003
             }
         }
 
+        /// <summary>
+        /// A swap dealt in the counter currency: 710,300 CNY near and 713,000 CNY far against 100,000 USD, then the
+        /// screen opened with the plug-ins loaded as the shell loads them.
+        /// </summary>
+        static void WithCnyDealtSwap(Action act)
+        {
+            TestHost.Start();
+            Store.Instance.Insert("YgPositiondetailView", new YgPositiondetailView
+            {
+                Execid = "YG0009", Securitytype = "FXSWAP", Execinst = "36", Symbol = "USD/CNY", Currency = "CNY", Currency2 = "USD", Isbaseccy = "N", Side = "B",
+                Lastqty = 710300m, Calculatedccylastqty = 100000m, Farlastqty = 713000m, Farcalculatedccylastqty = 100000m, Lastpx = 7.1030m, Farlastpx = 7.1300m,
+                Spotdate = "20240104", Settldate = "20301130", Farsettldate = "20310228", Maturitymonthyear = "SPOT", Farmaturitymonthyear = "1M",
+                Tradedate = "20240202", Takerid = "admin", Takeraccount = "admin01"
+            });
+            IList<IReflectionPlugin> plugins = SpringHelper.GetObjectsOfType<IReflectionPlugin>();
+            foreach (IReflectionPlugin plugin in plugins) plugin.Load();
+            try
+            {
+                act();
+            }
+            finally
+            {
+                foreach (IReflectionPlugin plugin in plugins) plugin.UnLoad();
+            }
+        }
+
+        [Fact]
+        public void Position_detail_shows_a_swaps_near_row_with_its_own_near_amount()
+        {
+            WithCnyDealtSwap(() =>
+            {
+                PositionDetailUI screen = SpringHelper.GetObject<PositionDetailUI>("PositionDetailUI");
+                using (Form host = TestHost.Show(screen))
+                {
+                    var rows = ((IList)Field(screen, "dealExShow")).Cast<DalreTorFXDeal>().ToList();
+                    Assert.Equal(710300m, rows.Single(r => r.ExecID == "YG0009" && r.Mark == "NEAR").LastQty);
+                    Assert.Equal(713000m, rows.Single(r => r.ExecID == "YG0009" && r.Mark == "FAR").LastQty);
+                }
+            });
+        }
+
         [Fact]
         public void Quota_balance_pages_all_clients_and_a_client_without_data_gets_the_box_and_an_empty_grid()
         {
