@@ -19,6 +19,8 @@ using Brivalin.YG.Plugin.Crossing.RateTable;
 using Brivalin.YG.Plugin.Trading.ClientAcctInfo;
 using Brivalin.YG.Plugin.Trading.Crossing.EasyChart;
 using Brivalin.YG.Plugin.Trading.Crossing.Position.Detail;
+using Brivalin.YG.Plugin.Trading.Crossing.Position.Model;
+using Brivalin.YG.Plugin.Trading.Crossing.Position.Summary;
 using Brivalin.YG.Plugin.Trading.Crossing.RatePanel.ComControl;
 using Brivalin.YG.Plugin.Trading.Crossing.TransactionSearch;
 using Brivalin.YG.Plugin.Trading.FX.Spot.Model;
@@ -129,6 +131,26 @@ namespace Brivalin.Tests.Yg003
                     var rows = ((IList)Field(screen, "dealExShow")).Cast<DalreTorFXDeal>().ToList();
                     Assert.Equal(710300m, rows.Single(r => r.ExecID == "YG0009" && r.Mark == "NEAR").LastQty);
                     Assert.Equal(713000m, rows.Single(r => r.ExecID == "YG0009" && r.Mark == "FAR").LastQty);
+                }
+            });
+        }
+
+        [Fact]
+        public void Position_summary_books_a_swaps_far_leg_in_dollars_under_usd_whichever_currency_was_dealt()
+        {
+            WithCnyDealtSwap(() =>
+            {
+                PostionSumUI screen = SpringHelper.GetObject<PostionSumUI>("PostionSumUI");
+                using (Form host = TestHost.Show(screen))
+                {
+                    Func<string, YgSum> far = date => ((List<YgSum>)Field(screen, "fxDeals")).SingleOrDefault(r => r.SecurityType == "03" && r.MaturityDate == date);
+                    // the rows are built on a pool thread, which puts the cursor back when it is done
+                    Until(() => screen.Cursor == Cursors.Default && far("20310228") != null);
+                    // both bought USD near and sell it back far: the USD column shows the dollars paid out
+                    Assert.Equal(-200000m, far("20310131").Currency1);
+                    Assert.Equal(1426000m, far("20310131").Currency2);
+                    Assert.Equal(-100000m, far("20310228").Currency1);
+                    Assert.Equal(713000m, far("20310228").Currency2);
                 }
             });
         }
