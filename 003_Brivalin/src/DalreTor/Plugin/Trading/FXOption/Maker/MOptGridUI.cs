@@ -2043,6 +2043,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
 			}
 		}
 		int rowHandle=-1;
+		private GridColumn editingColumn = null;
 		private void bandedGridView1_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
         {
 				// Negative handles are group rows, which have no DataRow.
@@ -2261,6 +2262,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
                 rowHandle = selectRow;
 				if (isEditBool(rowHandle,col1))
 				{
+					editingColumn = col1;
 					col1.OptionsColumn.AllowEdit = true;
 					bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = true;
 
@@ -2270,7 +2272,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
 
 		private void EndEditing()
 		{
-			GridColumn col1 = bandedGridView1.FocusedColumn;
+			GridColumn col1 = editingColumn ?? bandedGridView1.FocusedColumn;
 			if (bandedGridView1.Bands == null || bandedGridView1.Bands.Count <= 1)
 				return;
 			if (bandedGridView1.GetSelectedRows().Length != 0)
@@ -2282,6 +2284,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
 					if (col1 != null && (col1 == bd1.Columns[0] || col1 == bd1.Columns[1]))
 					{
 						col1.OptionsColumn.AllowEdit = false;
+						editingColumn = null;
 						bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
 						int selectRow = bandedGridView1.GetSelectedRows()[0];//选择行索引
 						selectRow = bandedGridView1.GetDataSourceRowIndex(selectRow);//群组列
