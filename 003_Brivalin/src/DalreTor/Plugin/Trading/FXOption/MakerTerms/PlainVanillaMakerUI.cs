@@ -43,6 +43,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.MakerTerms
         /// Holds a value only during EndEditing's refresh call, and is -1 otherwise.
         /// </summary>
         int rowHandle = -1;
+        private GridColumn editingColumn = null;
         private System.ComponentModel.IContainer components = null;
 
         public PlainVanillaMakerUI()
@@ -1089,12 +1090,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.MakerTerms
                     {
                         if (c.FieldName == targetLeg)
                         {
+                            editingColumn = c;
                             c.OptionsColumn.AllowEdit = true;
                             BandedGridView.OptionsSelection.EnableAppearanceFocusedCell = true;
                         }
                     }
                     else
                     {
+                        editingColumn = c;
                         c.OptionsColumn.AllowEdit = true;
                         BandedGridView.OptionsSelection.EnableAppearanceFocusedCell = true;
                     }
@@ -1103,12 +1106,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.MakerTerms
         }
 
         /// <summary>
-        /// Makes the focused column read-only again and redraws the selected cell. Does nothing
-        /// without bands or a selected row.
+        /// Makes the column opened for editing read-only again and redraws the selected cell. Does
+        /// nothing without bands or a selected row.
         /// </summary>
         private void EndEditing()
         {
-            GridColumn c = BandedGridView.FocusedColumn;
+            GridColumn c = editingColumn ?? BandedGridView.FocusedColumn;
             if (BandedGridView.Bands == null || BandedGridView.Bands.Count < 1) return;
             if (BandedGridView.GetSelectedRows().Length == 0) return;
             int count = BandedGridView.Bands.Count;
@@ -1118,6 +1121,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.MakerTerms
                 if (c != null)
                 {
                     c.OptionsColumn.AllowEdit = false;
+                    editingColumn = null;
                     BandedGridView.OptionsSelection.EnableAppearanceFocusedCell = false;
                     int rowHandle = BandedGridView.GetSelectedRows()[0];
                     rowHandle = BandedGridView.GetDataSourceRowIndex(rowHandle);
