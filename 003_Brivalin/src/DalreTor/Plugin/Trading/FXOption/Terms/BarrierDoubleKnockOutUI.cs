@@ -574,10 +574,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
 				return;
 			}
 
-			// The rebate labels show the second pair currency, USD for "EUR/USD"; Symbol must be
-			// non-null here.
-			string[] strs = this.order.Symbol.Split('/');
-            this.setLcRebateCurByLanguage(strs[1]);
+			// The rebate labels show the second pair currency, USD for "EUR/USD"; an order without a
+			// pair yet leaves them as they are.
+			if (!string.IsNullOrEmpty(this.order.Symbol))
+			{
+				string[] strs = this.order.Symbol.Split('/');
+                this.setLcRebateCurByLanguage(strs[1]);
+			}
 		}
 
 		private void setCallPut()
@@ -1107,19 +1110,18 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Terms
 			{ 
 				if (CommonServer.IsHoliday(pair, Convert.ToInt32(date.AddDays(-3).ToString("yyyyMMdd"))))
 				{
-					// In a custom format string "/" becomes the current culture's date separator,
-					// while the premium date below uses invariant formatting. The Replace("/", "")
-					// calls that store these dates expect "/" as the separator.
-					this.mdtInputDateEx1.Text = date.AddDays(-4).ToString("yyyy/MM/dd");
+					// Formatted invariantly, like the premium date below, so "/" stays the
+					// separator that the Replace("/", "") calls storing these dates expect.
+					this.mdtInputDateEx1.Text = date.AddDays(-4).ToString("yyyy/MM/dd", System.Globalization.DateTimeFormatInfo.InvariantInfo);
 				} 
 				else 
 				{ 
-					this.mdtInputDateEx1.Text = date.AddDays(-3).ToString("yyyy/MM/dd");
+					this.mdtInputDateEx1.Text = date.AddDays(-3).ToString("yyyy/MM/dd", System.Globalization.DateTimeFormatInfo.InvariantInfo);
 				}
 			}
 			else 
 			{
-				this.mdtInputDateEx1.Text = date.AddDays(-2).ToString("yyyy/MM/dd");
+				this.mdtInputDateEx1.Text = date.AddDays(-2).ToString("yyyy/MM/dd", System.Globalization.DateTimeFormatInfo.InvariantInfo);
 			}
 
 			// The premium date is always recomputed from the trade date here, replacing whatever
