@@ -296,11 +296,11 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
 					rate.Rf = IFxoPricingToolBLLService.GetFloatingRate(ccy1Curve, startDate, endDate);
 					rate.Rd = IFxoPricingToolBLLService.GetFloatingRate(ccy2Curve, startDate, endDate);
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
-					Random random = new Random();
-					rate.Rf = random.NextDouble();
-					rate.Rd = random.NextDouble();
+					LogHelper.Error(ex);
+					rate.Rf = double.NaN;
+					rate.Rd = double.NaN;
 				}
 				rate.Rf = Math.Round(rate.Rf, 6, MidpointRounding.AwayFromZero);
 				rate.Rd = Math.Round(rate.Rd, 6, MidpointRounding.AwayFromZero);
