@@ -14,6 +14,7 @@ using Brivalin.DalreTor.Plugin.Trading.DealLog.FX.Model;
 using Brivalin.DalreTor.Plugin.Trading.FXOption.Maker;
 using Brivalin.DalreTor.Plugin.Trading.FXOption.Model;
 using Brivalin.DalreTor.Plugin.Trading.FXOption.Taker;
+using Brivalin.DalreTor.Plugin.Trading.FXOption.Terms;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
@@ -130,6 +131,43 @@ namespace Brivalin.Tests.Option003
             Assert.Equal(1000000m, deal.LASTQTY);
             Assert.Equal(6.9m, deal.BARRIER);
             Assert.Equal("Knock In", deal.ORDTYPE);
+        }
+
+        [Fact]
+        public void A_knock_in_knock_out_request_shows_the_dealer_the_barrier_sides_the_user_picked()
+        {
+            IncomingForm incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
+            forms.Add(incoming);
+            incoming.Show();
+            FxoPricingToolUI tool = TestHost.Get<FxoPricingToolUI>("FxoPricingToolUI");
+            forms.Add(TestHost.Show(tool));
+            Click(All(tool).OfType<Button>().Single(b => b.Name == "btnSendToTicket"));
+            TakerForm ticket = Application.OpenForms.OfType<TakerForm>().Single(f => f.Visible);
+            OTakerUI taker = All(ticket).OfType<OTakerUI>().Single();
+
+            // the user turns the ticket into a knock-in/knock-out, leaving the upper barrier on its first side
+            ComboBox type = All((Control)Field(taker, "comboType")).OfType<ComboBox>().Single();
+            type.SelectedIndex = type.Items.Cast<string>().ToList().FindIndex(i => i.EndsWith("Knock In – Knock Out"));
+            Application.DoEvents();
+            object terms = Field(taker, "_currentOptionTerms");
+            Assert.IsType<BarrierKnockInOutUI>(terms);
+            ((Control)Field(terms, "spinStrike")).Text = "7.02";
+            ((Control)Field(terms, "spinUpBarrier")).Text = "7.2";
+            ((Control)Field(terms, "spinDownBarrier")).Text = "6.9";
+            ((Control)Field(terms, "mdtInputDateEx2")).Text = DateTime.Today.AddMonths(6).ToString("yyyy/MM/dd");
+            ((Control)Field(terms, "mdtInputDateEx3")).Text = DateTime.Today.AddDays(2).ToString("yyyy/MM/dd");
+            Assert.Equal(0, ((DevExpress.XtraEditors.RadioGroup)Field(terms, "rgUpBarrier")).SelectedIndex);
+            Application.DoEvents();
+            List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click((Control)Field(taker, "btn1")));
+            Assert.Empty(boxes);
+            Until(() => ((System.Collections.IList)Field(incoming, "lt")).Count == 1, "listed");
+
+            Click((Control)Field(incoming, "btnDeal"));
+            Until(() => incoming.MakerForm.Visible && All(incoming.MakerForm).OfType<MakerPanel>().Any(), "picked up");
+            object dealerTerms = Field(All(incoming.MakerForm).OfType<MakerPanel>().Single().Panel, "_currentOptionTerms");
+            Assert.IsType<BarrierKnockInOutUI>(dealerTerms);
+            Assert.Equal(0, ((DevExpress.XtraEditors.RadioGroup)Field(dealerTerms, "rgUpBarrier")).SelectedIndex);
+            Assert.Equal(1, ((DevExpress.XtraEditors.RadioGroup)Field(dealerTerms, "rgDownBarrier")).SelectedIndex);
         }
 
         private IncomingForm incoming;
