@@ -363,6 +363,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.ComControl
                     // the size changes.
                     Brush gb = new LinearGradientBrush(ClientRectangle, color1, color2, LinearGradientMode.Vertical);
                     g.FillRectangle(gb, ClientRectangle);
+                    gb.Dispose();
                 }
                 else if (this.color == "d")
                 {
@@ -371,6 +372,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.ComControl
                     Graphics g = e.Graphics;
                     Brush gb = new LinearGradientBrush(ClientRectangle, color1, color2, LinearGradientMode.Vertical);
                     g.FillRectangle(gb, ClientRectangle);
+                    gb.Dispose();
                 }
             }
             catch (Exception)
