@@ -37,11 +37,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
     public partial class MIrsCrsHedgeUI : DevExpress.XtraEditors.XtraUserControl, IMakerPanel
     {
        /// <summary>
-       /// Captured once, when the type is first used, as local time shifted by the server offset.
-       /// It is never refreshed, so every later date calculation counts from that moment and not
-       /// from the current time.
+       /// Local time shifted by the server offset, read afresh on each use, so every date
+       /// calculation counts from the current time.
        /// </summary>
-       static DateTime DBTime = new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks);
+       static DateTime DBTime { get { return new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks); } }
         #region 参数定义区域
         #region IrsCrs 和 IrsCrsRepository
 
