@@ -1187,10 +1187,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Taker
         }
 
         /// <summary>
-        /// This is static, so it is computed once per process from the local clock plus the server
-        /// offset. Every tenor date is advanced from that moment, not from the current time.
+        /// The local clock plus the server offset, read afresh on each use, so every tenor date is
+        /// advanced from the current time.
         /// </summary>
-        private static  DateTime DBTime = new DateTime(DateTime.Now.Ticks + Brivalin.Quariro.Utils.Constants.LocalParams.ADD_ServerTimeTicks);
+        private static  DateTime DBTime { get { return new DateTime(DateTime.Now.Ticks + Brivalin.Quariro.Utils.Constants.LocalParams.ADD_ServerTimeTicks); } }
         
 
         /// <summary>
