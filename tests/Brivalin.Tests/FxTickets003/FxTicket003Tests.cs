@@ -123,6 +123,47 @@ namespace Brivalin.Tests.FxTickets003
         }
 
         [Fact]
+        public void An_optional_forward_ticket_asked_for_3M_keeps_its_window_to_the_3M_date()
+        {
+            TOptionalFwdUI panel = SpringHelper.GetObject<TOptionalFwdUI>("TOptionalFwdUI");
+            FXOptionalFwdOrder order = new FXOptionalFwdOrder { Symbol = "USD/CNY", MDGroup = "默认报价组", NoSides = new List<NoSideOptionalFwd> { new NoSideOptionalFwd { Side = 1, Dps = 4, MaturityMonthYear = "3M" } } };
+            using (Open(panel, order))
+            {
+                string threeMonths = ((Dictionary<string, string>)Field(panel, "ValueDateDic"))["3M"];
+                Assert.Equal("3M", Text(panel, "endCobType"));
+                Assert.Equal(threeMonths, Text(panel, "endPeriodDate"));
+                Assert.Equal("3M", order.NoSides[0].MaturityMonthYear);
+                Assert.Equal(threeMonths.Replace("/", ""), order.NoSides[0].SettlDate);
+            }
+        }
+
+        [Fact]
+        public void A_start_typed_into_an_optional_forward_window_moves_the_start_and_leaves_the_settlement_date()
+        {
+            TOptionalFwdUI panel = SpringHelper.GetObject<TOptionalFwdUI>("TOptionalFwdUI");
+            FXOptionalFwdOrder order = new FXOptionalFwdOrder { Symbol = "USD/CNY", MDGroup = "默认报价组", NoSides = new List<NoSideOptionalFwd> { new NoSideOptionalFwd { Side = 1, Dps = 4 } } };
+            using (Open(panel, order))
+            {
+                string settlement = order.NoSides[0].SettlDate;
+                DateTime start = DateTime.ParseExact(Text(panel, "beginPeriodDate"), "yyyy/MM/dd", CultureInfo.InvariantCulture).AddDays(1);
+                ((Control)Field(panel, "beginPeriodDate")).Text = start.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
+                Pump();
+                Assert.Equal(start.ToString("yyyyMMdd"), order.NoSides[0].beginRangeDate);
+                Assert.Equal(settlement, order.NoSides[0].SettlDate);
+                Assert.Equal("1M", Text(panel, "endCobType"));
+
+                // a start tenor picked, then an end date typed: the typed date is the one settled on
+                ComboBoxEdit startTenor = (ComboBoxEdit)Field(panel, "beginCobType");
+                startTenor.SelectedIndex = startTenor.Properties.Items.IndexOf("1W");
+                Pump();
+                DateTime end = DateTime.ParseExact(Text(panel, "endPeriodDate"), "yyyy/MM/dd", CultureInfo.InvariantCulture).AddDays(1);
+                ((Control)Field(panel, "endPeriodDate")).Text = end.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
+                Pump();
+                Assert.Equal(end.ToString("yyyyMMdd"), order.NoSides[0].SettlDate);
+            }
+        }
+
+        [Fact]
         public void A_new_NDF_ticket_settles_in_the_currency_it_shows()
         {
             TakerForm form = SpringHelper.GetObject<TakerForm>("NDFTicket");
