@@ -1,10 +1,14 @@
 using System.Collections;
+using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Ats.Foundation.Common.FxOptionPricing.Model;
 using Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs;
+using Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker;
 using Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Model;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI;
+using Brivalin.Tests.FxTickets003;
 using Xunit;
 
 namespace Brivalin.Tests.Ir003
@@ -43,6 +47,36 @@ namespace Brivalin.Tests.Ir003
                 Assert.True(double.Parse(sheet.dt.Select("Name0='NPV'")[0]["Name1"].ToString()) > 0);
                 IList flows = (IList)Find<DevExpress.XtraGrid.GridControl>(Find<Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI.CashFlowUI>(tool)).DataSource;
                 Assert.NotEmpty(flows);
+            }
+        }
+
+        [Fact]
+        public void A_swap_quoted_on_its_fixed_leg_2_gets_its_leg_2_coupon_solved_when_the_dealer_picks_a_curve_side()
+        {
+            MIrsCrsUI maker = TestHost.Get<MIrsCrsUI>("MIrsCrsUI");
+            // the starting swap turned round, as the dealer's list hands it to the maker panel (stored values): leg 1 floating,
+            // leg 2 fixed and quoted
+            IrsCrsOrder order = new IrsCrsOrder { SecurityType = "IRS", Symbol = "USD", NoSides = new List<NoSideIrsCrs> { new NoSideIrsCrs
+            {
+                Leg = "Leg2", NotioalExchange = "N", EffectiveTenor = "SPOT", EffectiveDate = "20261203", EndTenor = "5Y", EndDate = "20311203",
+                PayReceive1 = "R", Pair1 = "USD", FixedFloating1 = "L", Amount1 = 10000000, Index = "USD_SOFR", DayCov1 = "A360", PayFreq1 = "Q",
+                ResetFreq = "Q", ResetFreqV = "A", AmortizingRemaingAmount1 = 10000000,
+                PayReceive2 = "P", Pair2 = "USD", FixedFloating2 = "F", Amount2 = 10000000, FixedRate = 0.05m, DayCov2 = "A360", PayFreq2 = "S",
+                AmortizingRemaingAmount2 = 10000000
+            } } };
+            maker.InquiryOrder = order;
+            using (TestHost.Show(maker))
+            {
+                DataTable dt = (DataTable)FxTicket003Tests.Field(maker, "dt");
+                DataRow coupon = dt.Select("Name0='Coupon(%)'").Single();
+                Assert.Equal(5m, decimal.Parse(coupon["Name4"].ToString()));
+
+                DevExpress.XtraGrid.Views.BandedGrid.BandedGridView view = (DevExpress.XtraGrid.Views.BandedGrid.BandedGridView)FxTicket003Tests.Field(maker, "bandedGridView1");
+                view.SetRowCellValue(view.GetRowHandle(dt.Rows.IndexOf(dt.Select("Name0='DF Curve'").Single())), "Name4", "Bid");
+                Application.DoEvents();
+                decimal solved = decimal.Parse(coupon["Name4"].ToString());
+                Assert.InRange(solved, 3m, 4.9m);
+                Assert.Equal(solved, order.NoSides[0].FixedRate);
             }
         }
 
