@@ -297,9 +297,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
 
         /// <summary>
         /// Resolves the selected account's tradable symbol groups and fills the pair list. Returns
-        /// false only when a chosen account has no symbol group or is neither "N" nor "Client"; an
+        /// false when a chosen account has no symbol group or is neither "N" nor "Client"; an
         /// empty account number returns true but leaves haveDealPower false. Any exception is
-        /// logged and the method still returns true, so callers go on to price refresh.
+        /// logged, clears haveDealPower and returns false.
         /// </summary>
         private bool AccountType()
         {
@@ -314,7 +314,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
                     if (accountUI.AccountType_Ori == "N")
                     {
                         // client is dereferenced without a null check, so a lookup that returns
-                        // null ends in the catch block and the method returns true.
+                        // null ends in the catch block and the method returns false.
                         Ats.Model.DataManager.StaticData.YmClient client = this.IFXCDealBLLService.SelectYmClientByAccount(accountUI.AccountNo);
                         if (string.IsNullOrEmpty(client.SymbolGroupId))//如果交易员没有品种组那么不能操作
                         {
@@ -359,6 +359,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
             catch (Exception e)
             {
                 LogHelper.Error(e);
+                haveDealPower = false;
+                return false;
             }
             return true;
         }
