@@ -466,9 +466,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
             }
             else if (_tenor == "1D")
             {
-                // 1D uses ValueDate, not ValueDate1, so this lookup also resets spotDate and
-                // triggers a refresh.
-                PriceParas paras1 = new PriceParas() { Date = ValueDate(pair, "SN").Replace("/", "") };
+                // 1D uses ValueDate1 like TOD and TOM, so this lookup leaves spotDate as it is.
+                PriceParas paras1 = new PriceParas() { Date = ValueDate1(pair, "SN").Replace("/", "") };
                 paras1.Tenor = yt.Single(obj => "SN".Equals(obj.Shortname)).TrmCd;
                 decimal results = symbolList.Single(obj => pair.Equals(obj.Symbol)).OfrGrpgId;
                 paras1.Instrument = results.ToString();
