@@ -205,9 +205,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
                 radioSell.Enabled = flag;
 
                 tableLayoutPanel8.Enabled = flag;
-                // im is always set read-only, and imp always gets false, whatever flag is.
-                if (im != null) im.setReadOnly(true);
-                if (imp != null) imp.valueChange(ControlAction.setStatus, false);
+                if (im != null) im.setReadOnly(!flag);
+                if (imp != null) imp.valueChange(ControlAction.setStatus, flag);
             }
         }
         /// <summary>
