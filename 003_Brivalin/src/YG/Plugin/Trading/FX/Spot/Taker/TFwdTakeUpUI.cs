@@ -1947,7 +1947,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
         #endregion
         /// <summary>
         /// Copies the UI values into the leg: ids from symbolList, dates as yyyyMMdd, the tenor and
-        /// both amounts. Both remaining-quantity fields are set from Amount1.
+        /// both amounts. The remaining quantities follow Amount1 and Amount2.
         /// </summary>
         void setOrder()
         {
@@ -1960,7 +1960,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
             noSideSpot.Amount1 = decimal.Parse(this.inputAmount1.EditValue.ToString());
             noSideSpot.Amount2 = decimal.Parse(this.inputAmount2.EditValue.ToString());
             noSideSpot.RemainLastQty = noSideSpot.Amount1;
-            noSideSpot.RemainCalLastQty = noSideSpot.Amount1;
+            noSideSpot.RemainCalLastQty = noSideSpot.Amount2;
         }
 
         private delegate void Simple();
