@@ -1270,7 +1270,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
 
                     decimal leftAmount1 = decimal.Zero;
                     decimal leftAmount2 = decimal.Zero;
-                    if (!string.IsNullOrEmpty(inputAmount1.Text))
+                    if (!string.IsNullOrEmpty(inputAmount2.Text))
                     {
                         if (lastAllIn != decimal.Zero)
                         {
