@@ -979,7 +979,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 _dealSummary.Add(new SummaryRow("Description:", string.Format("I {0} {1} {2}",
                     order.NoSides[0].Side == 2 ? "Buy" : "Sell",
                     order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1],
-                    string.Format("{0:N2}", order.NoSides[0].NearAmount1))));
+                    string.Format("{0:N2}", order.NoSides[0].DealCCY == "1" ? order.NoSides[0].NearAmount1 : order.NoSides[0].NearAmount2))));
                 _dealSummary.Add(new SummaryRow("Dealt Ccy:", order.NoSides[0].DealCCY == "1" ? order.Symbol.Split('/')[0] : order.Symbol.Split('/')[1]));
                 _dealSummary.Add(new SummaryRow("Deal Amount:", string.Format("{0:N2}", order.NoSides[0].DealCCY == "1" ? order.NoSides[0].NearAmount1 : order.NoSides[0].NearAmount2)));
                 _dealSummary.Add(new SummaryRow("Instrument:", iFXCDealBLLService.getSymbolGroupNameByid(order.MDGroup)));
