@@ -778,6 +778,11 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                ThemeAndMainColor.ThemeChanged -= ThemeAndMainColor_ThemeChanged;
+                ThemeAndMainColor.MainColorChanged -= ThemeAndMainColor_MainColorChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
