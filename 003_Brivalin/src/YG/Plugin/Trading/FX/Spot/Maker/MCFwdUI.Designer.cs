@@ -13,6 +13,11 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Brivalin.Frame.Utils.ThemeAndMainColor.ThemeChanged -= ThemeAndMainColor_ThemeChanged;
+                Brivalin.Frame.Utils.ThemeAndMainColor.MainColorChanged -= ThemeAndMainColor_MainColorChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
