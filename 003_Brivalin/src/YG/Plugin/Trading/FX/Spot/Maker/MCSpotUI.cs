@@ -32,6 +32,11 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
 
             ThemeAndMainColor.ThemeChanged += ThemeAndMainColor_ThemeChanged;
             ThemeAndMainColor.MainColorChanged += ThemeAndMainColor_MainColorChanged;
+            Disposed += (s, e) =>
+            {
+                ThemeAndMainColor.ThemeChanged -= ThemeAndMainColor_ThemeChanged;
+                ThemeAndMainColor.MainColorChanged -= ThemeAndMainColor_MainColorChanged;
+            };
             ThemeAndMainColor_ThemeChanged(null, null);
         }
 
