@@ -1081,6 +1081,11 @@ namespace Brivalin.YG.Plugin.Trading.FX.NDF.Maker
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Brivalin.Frame.Utils.ThemeAndMainColor.ThemeChanged -= ThemeAndMainColor_ThemeChanged;
+                Brivalin.Frame.Utils.ThemeAndMainColor.MainColorChanged -= ThemeAndMainColor_MainColorChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
