@@ -185,6 +185,27 @@ namespace Brivalin.Tests.FxProducts003
         }
 
         [Fact]
+        public void A_forward_typed_in_the_counter_currency_is_stored_with_that_amount_at_the_all_in_price()
+        {
+            TCSpotUI ticket = null;
+            YgPositiondetailView deal = Deal<TCSpotUI>("TCSpotTicket", "MCSpotUI", taker =>
+            {
+                Pick(ticket = taker, "comboBoxDT1", "1M");
+                ((Control)FxTicket003Tests.Field(taker, "inputAmount2")).Text = "1783250";
+            }, maker =>
+            {
+                ((Control)FxTicket003Tests.Field(FxTicket003Tests.Field(maker, "marginControl2"), "spinEdit1")).Text = "10";
+                FxTicket003Tests.Pump();
+            }, taker => FxTicket003Tests.Text(taker, "labelBidPrice") == "7.133000");
+            // the typed counter amount stays and is the dealt amount; the base amount follows it at the all-in 7.133
+            Assert.Equal(1783250m, decimal.Parse(FxTicket003Tests.Text(ticket, "inputAmount2")));
+            Assert.Equal(250000m, decimal.Parse(FxTicket003Tests.Text(ticket, "inputAmount1")));
+            Assert.Equal("CNY", deal.Currency);
+            Assert.Equal(1783250m, deal.Lastqty.Value);
+            Assert.Equal(250000m, deal.Calculatedccylastqty.Value);
+        }
+
+        [Fact]
         public void A_EUR_USD_spot_sold_on_the_spot_ticket_is_dealt_and_stored_at_the_bid()
         {
             YgPositiondetailView deal = Deal<TCSpotUI>("TCSpotTicket", "MCSpotUI", taker =>
