@@ -72,5 +72,42 @@ namespace Brivalin.Tests.FxTickets003
                 form.Dispose();
             }
         }
+
+        [Fact]
+        public void A_swap_booked_with_even_amounts_is_stored_with_the_near_amount_on_its_far_leg()
+        {
+            InputUI1 form = SpringHelper.GetObject<InputUI1>("InputUI1");
+            try
+            {
+                form.Show();
+                FxTicket003Tests.Pump();
+                TestHost.Answering(DialogResult.OK, () => Choose(FxTicket003Tests.Field(form, "accountUI"), "M001I0100003"));
+                DevExpress.XtraEditors.ComboBoxEdit type = (DevExpress.XtraEditors.ComboBoxEdit)FxTicket003Tests.Field(form, "comboBoxType");
+                type.SelectedIndex = type.Properties.Items.IndexOf("FXSWAP");
+                FxTicket003Tests.Pump();
+
+                // different far amounts first, then the even box: the far leg follows the near amount
+                Swaps entry = FxDeal003Tests.All(form).OfType<Swaps>().Single();
+                ((Control)FxTicket003Tests.Field(entry, "inputAmount1")).Text = "100000";
+                FxTicket003Tests.Pump();
+                ((Control)FxTicket003Tests.Field(entry, "inputAmount1Far")).Text = "300000";
+                FxTicket003Tests.Pump();
+                ((DevExpress.XtraEditors.CheckEdit)FxTicket003Tests.Field(entry, "checkEven")).Checked = true;
+                FxTicket003Tests.Pump();
+                Assert.Equal(100000m, decimal.Parse(FxTicket003Tests.Text(entry, "inputAmount1Far")));
+
+                List<string> boxes = TestHost.Answering(DialogResult.Yes, () => Click(FxTicket003Tests.Field(form, "btn2")));
+                Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
+                Ats.Foundation.Condition.Condition byId = new Ats.Foundation.Condition.Condition { TableName = "YgPositiondetailView" };
+                byId.AndCondition("Execid", (string)FxTicket003Tests.Field(form, "dealId"), Ats.Foundation.Condition.ConditionOperator.Equal);
+                Ats.Model.YG.YgPositiondetailView deal = Ats.Server.Store.Instance.Select<Ats.Model.YG.YgPositiondetailView>(byId).Single();
+                Assert.Equal(100000m, deal.Lastqty.Value);
+                Assert.Equal(100000m, deal.Farlastqty.Value);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
     }
 }
