@@ -1405,7 +1405,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
             string date1;
             if (lastTenor != "Broken")
             {
-                date1 = ValueDateDic[lastTenor];
+                date1 = ValueDateDic[lastTenor].Replace("/", "");
             }
             else
             {
