@@ -1686,7 +1686,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
             string Date;
             if (lastTenor != "Broken")
             {
-                Date = ValueDateDic[lastTenor];
+                Date = ValueDateDic[lastTenor].Replace("/", "");
             }
             else
             {
