@@ -1367,7 +1367,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
             // tenor is missing.
             if (lastTenor != "Broken")
             {
-                t_Date = ValueDateDic[lastTenor];
+                t_Date = ValueDateDic[lastTenor].Replace("/", "");
             }
             else
             {
