@@ -1360,7 +1360,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
             string date;
             if (lastTenor != "Broken")
             {
-                date = ValueDateDic[lastTenor];
+                date = ValueDateDic[lastTenor].Replace("/", "");
             }
             else
             {
