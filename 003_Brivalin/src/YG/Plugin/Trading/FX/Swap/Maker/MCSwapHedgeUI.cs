@@ -1584,7 +1584,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
             {
                 // A named tenor is looked up in ValueDateDic. The tenor must be a key there, or
                 // the indexer throws KeyNotFoundException.
-                listTenor = ValueDateDic[lastTenor];
+                listTenor = ValueDateDic[lastTenor].Replace("/", "");
             }
             else
             {
