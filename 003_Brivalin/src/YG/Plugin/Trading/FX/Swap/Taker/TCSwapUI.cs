@@ -412,8 +412,11 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
                         }
 
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        LogHelper.Warn("ValidateValues error:" + ex.Message);
+                        MsgBox.InfoMsgBox(this, "请输入格式正确、完整的日期");
+                        return true;
                     }
                 }
                 else
