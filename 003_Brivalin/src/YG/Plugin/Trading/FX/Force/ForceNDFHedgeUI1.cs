@@ -737,9 +737,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 }
 
             }
-            // Lastpx.Value throws if the stored deal has no rate, even though cal earlier treated
-            // a missing rate as 0.
-            dealedrate = po.Lastpx.Value;
+            // As in cal, a stored deal with no rate counts as 0.
+            dealedrate = lastpx;
             lastTradeDate = order.LastModifyDate;
             lastValueDate = po.Settldate;
             lastTenor = po.Maturitymonthyear;
