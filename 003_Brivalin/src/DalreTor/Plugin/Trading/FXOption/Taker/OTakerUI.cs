@@ -105,11 +105,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
 		public List<IOptionTerms> OptionTermsList { get; set; }
 
 		/// <summary>
-		/// This is static, so it is computed once per process as local time plus the server offset,
-		/// and every instance shares it. Value dates therefore start from the day this type was
-		/// first loaded, not from the day of the call.
+		/// Local time plus the server offset, read afresh on each use, so value dates start from
+		/// the day of the call.
 		/// </summary>
-		private static DateTime DBTime = new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks);
+		private static DateTime DBTime { get { return new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks); } }
 
 		private IOptionTerms _currentOptionTerms = null;
 
@@ -313,7 +312,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
 		}
 
 		/// <summary>
-		/// Starts from the shared DBTime, not the current clock. A dot in the currency text is
+		/// Starts from DBTime, the current server-adjusted clock. A dot in the currency text is
 		/// turned into a slash for the calendar lookup.
 		/// </summary>
 		private string calValueDate(string tenor, string ccy)
