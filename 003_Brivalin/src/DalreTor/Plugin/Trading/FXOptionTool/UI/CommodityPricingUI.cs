@@ -2321,8 +2321,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 }
                 catch (Exception)
                 {
-                    Random r = new Random();
-                    depotp = r.NextDouble();
+                    return;
                 }
                 int rowCount = this.bandedGridView1.Bands.Count;
                 DataRow[] rows = this.dt.Select("Name= '" + Curreny + " Depo%" + "'");
