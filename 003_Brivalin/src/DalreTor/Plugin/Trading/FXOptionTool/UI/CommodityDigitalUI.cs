@@ -1609,8 +1609,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             }
             catch (Exception)
             {
-                Random r = new Random();
-                rate = r.NextDouble();
+                return;
             }
             DataRow[] dr1 = dt.Select("Name= '" + Curreny + " Depo%'");
             dr1[0]["Leg0"] = toFormat(rate, 5);
