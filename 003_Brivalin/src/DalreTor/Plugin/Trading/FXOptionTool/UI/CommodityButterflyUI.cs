@@ -2211,9 +2211,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             }
             catch (Exception)
             {
-                System.Random dt1 = new Random();
-
-                Depovalue = dt1.NextDouble();
+                return;
             }
 
             //设置Depo 行
