@@ -1690,8 +1690,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             }
             catch (Exception)
             {
-                Random rdm = new Random();
-                value = rdm.NextDouble();
+                return;
             }
 
             // The Depo row is found by "<Curreny> Depo%". This matches the name given in
