@@ -1245,9 +1245,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 }
                 catch (Exception)
                 {
-                    var rand = new Random();
-                    ir.Rf = rand.NextDouble();
-                    ir.Rd = rand.NextDouble();
+                    throw;
                 }
                 //精确到6位小数，原数据已从百分之提取出来
                 ir.Rf = Math.Round(ir.Rf, 6, MidpointRounding.AwayFromZero);
