@@ -3973,9 +3973,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
         /// <summary>
         /// Solves vol and strike together from the band's bid or ask price, depending on which
-        /// column gc is. The solved vol is the figure before spread: bid vol = solved − bid spread,
+        /// column gc is. The solved vol is the figure before spread: bid vol = solved + bid spread,
         /// ask vol = solved + ask spread. Example: a solved 0.0825 becomes 8.25, and a bid spread
-        /// of 0.30 gives a bid vol of 7.95.
+        /// of 0.30 gives a bid vol of 8.55.
         /// </summary>
         public override void setVolAndStrikePriceByP(int bandIndex, GridColumn gc)
         {
@@ -4033,7 +4033,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             if (legColumn == gc)
             {
                 spreadPo.Bid = vol;
-                volPo.Bid = vol - pd.VolSpreed_bid;
+                volPo.Bid = vol + pd.VolSpreed_bid;
                 drV[0][gc.FieldName] = toFormat(volPo.Bid, 5);
                 strikeType = this.IFxoPricingToolBLLService.CalTypebyStrike(pd.GlobalType, strike, pd.CPType, pd.Spot
                     , pd.Rd, pd.Rf, volPo.Bid, TraderDate, pd.ExpireDate);
