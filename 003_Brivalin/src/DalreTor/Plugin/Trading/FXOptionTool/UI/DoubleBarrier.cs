@@ -3214,11 +3214,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             if (vols == null) return;
             if (column == gc)
             {
-                // The solved vol goes to the spread cache. The displayed vol is that value minus
-                // the bid spread, or plus the ask spread: 12.0 with 0.25 shows 11.75 on the bid
-                // and 12.25 on the ask.
+                // The solved vol goes to the spread cache. The displayed vol is that value plus
+                // the bid or the ask spread: 12.0 with 0.25 shows 12.25 on either side.
                 vols.Bid = K;
-                pp.Bid = K - pd.VolSpreed_bid;
+                pp.Bid = K + pd.VolSpreed_bid;
                 drV[0][gc.FieldName] = toFormat(pp.Bid, 5);
                 typeStr = this.IFxoPricingToolBLLService.CalTypebyStrike(pd.GlobalType, doubleStrike,
                     pd.CPType, pd.Spot, pd.Rd, pd.Rf, pp.Bid, TraderDate, pd.ExpireDate);
