@@ -3039,7 +3039,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             if (gridColumn1 == gc)
             {
                 spreadPo.Bid = vol;
-                volPo.Bid = vol - pricingData.VolSpreed_bid;
+                volPo.Bid = vol + pricingData.VolSpreed_bid;
                 vols[0][gc.FieldName] = toFormat(volPo.Bid, 4);
                 type = this.IFxoPricingToolBLLService.CalTypebyStrike(pricingData.GlobalType, strike, pricingData.CPType, pricingData.Spot, pricingData.Rd, pricingData.Rf, volPo.Bid, TraderDate, pricingData.ExpireDate);
             }
