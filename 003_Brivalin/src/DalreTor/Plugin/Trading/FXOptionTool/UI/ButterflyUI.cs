@@ -1324,6 +1324,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                // with the current clock, and reprices.
                if(name==colSpot){//refresh spot
                  PricPo midPricPo =getMidPric(SelectPair);
+                 addPricPo(colSpot, midPricPo);
                  setFullMidChanged(colSpot,"Mid");
                     // DataTable column lookup falls back to a case-insensitive match, so "name"
                     // here and below resolves to the Name column.
