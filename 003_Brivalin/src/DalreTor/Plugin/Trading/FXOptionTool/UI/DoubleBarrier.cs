@@ -1811,6 +1811,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 {
                     PricPo pp = getMidPric(SelectPair);
                     dt.Rows[row]["Leg0"] = "Mid";
+                    addPricPo(colSpot, pp);
                     setFullMidChanged(colSpot, "Mid");
                     DataRow[] drsInitialDate = dt.Select("name ='Pricing Date'");
                     if (drsInitialDate != null && drsInitialDate.Count() > 0)
