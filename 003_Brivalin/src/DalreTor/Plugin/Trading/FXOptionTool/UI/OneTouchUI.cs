@@ -4542,6 +4542,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             {
                 PricPo spot = getMidPric(SelectPair);
                 dt.Rows[index]["Leg0"] = "Mid";
+                addPricPo(colSpot, spot);
                 setFullMidChanged(colSpot, "Mid");
                 DataRow[] drExp = dt.Select("name ='Pricing Date'");
                 if (drExp != null && drExp.Count() > 0)
