@@ -2523,8 +2523,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     }
                     else
                     {
-                        row[4] = row[6] = CustomerType + " Sell";
-                        row[8] = row[10] = CustomerType + " Buy";
+                        row[4] = row[10] = CustomerType + " Sell";
+                        row[8] = row[6] = CustomerType + " Buy";
                     }
                 }
                 else if (
