@@ -1,7 +1,12 @@
+using System;
 using System.Data;
+using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI;
+using DevExpress.XtraGrid.Columns;
 using Xunit;
 
 namespace Brivalin.Tests.Tool003
@@ -19,6 +24,43 @@ namespace Brivalin.Tests.Tool003
             return double.Parse(s.Replace(",", ""), CultureInfo.InvariantCulture);
         }
 
+        static T Find<T>(Control c) where T : Control
+        {
+            foreach (Control x in c.Controls)
+            {
+                T found = x as T ?? Find<T>(x);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        /// <summary>Clicks the cell of the named row as a user does and returns the editor that opens over it.</summary>
+        static Control Click(BasePricingUI ui, string name, string field)
+        {
+            DataGridView grid = Find<DataGridView>(ui.GridCongrol);
+            int row = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[0].FormattedValue, name)).Index;
+            int column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == field).Index;
+            Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string step in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+            {
+                typeof(DataGridView).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
+            }
+            Application.DoEvents();
+            Control editor = grid.EditingControl ?? ui.GridCongrol.MainView.ActiveEditor;
+            Assert.True(editor != null && editor.Visible, name + " opens no editor");
+            return editor;
+        }
+
+        /// <summary>Types a value into the cell of the named row and closes its editor (validated, then stored).</summary>
+        static void Edit(BasePricingUI ui, string name, string field, string value)
+        {
+            Control editor = Click(ui, name, field);
+            (editor as TextBox ?? Find<TextBox>(editor)).Text = value;
+            ui.GridCongrol.MainView.CloseEditor();
+            Application.DoEvents();
+        }
+
         [Fact]
         public void The_vanilla_sheet_prices_USD_CNY_from_the_stored_market()
         {
@@ -33,6 +75,22 @@ namespace Brivalin.Tests.Tool003
                 // the client buys: the bank's bid premium is below its ask, both positive
                 double bid = Number(Cell(dt, BasePricingUI.colPremium, "Leg0")), ask = Number(Cell(dt, BasePricingUI.colPremium, "NGridColumn0"));
                 Assert.True(bid > 0 && bid < ask, bid + " / " + ask);
+            }
+        }
+
+        [Fact]
+        public void A_forward_typed_at_spot_implies_a_USD_deposit_rate_equal_to_the_CNY_one()
+        {
+            VanillaUI ui = TestHost.Get<VanillaUI>("VanillaUI");
+            using (TestHost.Show(ui))
+            {
+                string usd = "USD" + BasePricingUI.colDepo, cny = "CNY" + BasePricingUI.colDepo;
+                double cnyRate = Number(Cell(ui.dt, cny, "NGridColumn0"));
+                Assert.NotEqual(cnyRate, Number(Cell(ui.dt, usd, "NGridColumn0")));
+                // no swap points: the base currency earns what the quote currency earns, which stays as stored
+                Edit(ui, BasePricingUI.colForward, "NGridColumn0", Cell(ui.dt, BasePricingUI.colSpot, "NGridColumn0"));
+                Assert.Equal(cnyRate, Number(Cell(ui.dt, cny, "NGridColumn0")), 5);
+                Assert.Equal(cnyRate, Number(Cell(ui.dt, usd, "NGridColumn0")), 3);
             }
         }
     }
