@@ -93,5 +93,24 @@ namespace Brivalin.Tests.Tool003
                 Assert.Equal(cnyRate, Number(Cell(ui.dt, usd, "NGridColumn0")), 3);
             }
         }
+
+        [Fact]
+        public void The_spot_refresh_button_brings_back_the_market_spot_after_an_edit()
+        {
+            VanillaUI ui = TestHost.Get<VanillaUI>("VanillaUI");
+            using (TestHost.Show(ui))
+            {
+                string premium = Cell(ui.dt, BasePricingUI.colPremium, "Leg0");
+                Edit(ui, BasePricingUI.colSpot, "NGridColumn0", "7.2000");
+                Assert.Equal(7.2, Number(Cell(ui.dt, BasePricingUI.colSpot, "NGridColumn0")), 4);
+                Assert.NotEqual(premium, Cell(ui.dt, BasePricingUI.colPremium, "Leg0"));
+                // the user presses the refresh button beside Spot: the market mid, and the premium priced on it
+                Control refresh = Click(ui, BasePricingUI.colSpot, "Name1");
+                Find<Button>(refresh).PerformClick();
+                Application.DoEvents();
+                Assert.Equal(7.103, Number(Cell(ui.dt, BasePricingUI.colSpot, "NGridColumn0")), 4);
+                Assert.Equal(premium, Cell(ui.dt, BasePricingUI.colPremium, "Leg0"));
+            }
+        }
     }
 }
