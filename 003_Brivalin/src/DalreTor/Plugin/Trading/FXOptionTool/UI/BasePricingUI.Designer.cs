@@ -112,7 +112,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
         #region 数据
         /// <summary>当前服务器时间</summary>
-        public static DateTime DBTime = new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks);
+        public static DateTime DBTime => new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks);
         /// <summary>表格数据源: 每行一个要素</summary>
         public virtual DataTable dt { get; set; }
         /// <summary>最后一次编辑的值是否有效</summary>
