@@ -45,7 +45,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         protected const string colPrice = "Price";
         protected const string Summury = "Leg Summury";
         public IFxoPricingToolBLLService iFxoPricingToolBLLService { get; set; }
-        public static DateTime DBTime = new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks);
+        public static DateTime DBTime => new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks);
         private List<string> layEnabled;
         public delegate void ProductUI(OptionConfigs configs, BidirectionalMapping<string, List<Brivalin.DalreTor.Plugin.Trading.FXOptionTool.Model.TreePo>> legMap, bool isSave, bool isChange, string openPair, string openSpot, string volSurface, Dictionary<string, Dictionary<string, string>> dic, string[] values);
         public event ProductUI UIValueChanged;
