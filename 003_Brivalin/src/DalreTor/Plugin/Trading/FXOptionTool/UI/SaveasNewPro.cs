@@ -83,7 +83,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// Local clock plus the configured server offset, taken once when the class is first used.
         /// Value dates computed from it do not move forward while the program keeps running.
         /// </summary>
-        public static DateTime DBTime = new DateTime(DateTime.Now.Ticks + Brivalin.Quariro.Utils.Constants.LocalParams.ADD_ServerTimeTicks);
+        public static DateTime DBTime => new DateTime(DateTime.Now.Ticks + Brivalin.Quariro.Utils.Constants.LocalParams.ADD_ServerTimeTicks);
         //是否已经执行了初始化，初始化不执行试算
         private bool init = false;
         //是否设置有不可修改的Leg
