@@ -468,9 +468,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 {
                     continue;
                 }
-                // First throws when no leg is named "Greek". The null check below only covers a
-                // null element in the list.
-                var fxLeg1 = fxLeg.First(o => o.LegNum == "Greek");
+                // A result list with no leg named "Greek" skips this leg too.
+                var fxLeg1 = fxLeg.FirstOrDefault(o => o.LegNum == "Greek");
                 if (fxLeg1 == null)
                     continue;
                 foreach (DataRow drr in dr3)
