@@ -1924,7 +1924,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     pp.Mid = (pp.Ask + pp.Bid) / 2;
                     addPricPo(bandedGridView1.Bands[bandLeg].Name, pp);
                 }
-                FxGreeks FxGreek = resultdic.First(o => o.LegNum == "Greek");
+                FxGreeks FxGreek = resultdic.FirstOrDefault(o => o.LegNum == "Greek");
                 if (FxGreek == null) continue;
 
                 foreach (DataRow dr2 in drs7)
