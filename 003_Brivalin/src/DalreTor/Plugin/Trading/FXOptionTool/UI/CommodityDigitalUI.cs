@@ -1452,6 +1452,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
         private void ricobData_EditValueChanged(object sender, EventArgs e)
         {
+            DataRow focusedRow = bandedGridView1.GetFocusedDataRow();
+            if (focusedRow != null && (focusedRow["Name"]?.ToString() ?? "") != colExpiry) return;
             DataRow[] dr6 = dt.Select("Name='Expiry'");
             string value = calValueDate("SPOT", Curreny);
             string strDate = (sender as TextEdit).Text;
