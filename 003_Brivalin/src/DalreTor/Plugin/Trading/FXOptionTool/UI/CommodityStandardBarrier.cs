@@ -1522,6 +1522,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
         private void ricobData_EditValueChanged(Object sender, EventArgs e)
         {
+            DataRow focusedRow = bandedGridView1.GetFocusedDataRow();
+            if (focusedRow != null && (focusedRow["Name"]?.ToString() ?? "") != colExpiry) return;
             DataRow[] drs1 = dt.Select("Name='Expiry'");
             DataRow[] drs2 = dt.Select("Name='Delivery'");
             string date = calValueDate("SPOT", Curreny);
