@@ -614,6 +614,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         if (isEditBool(rowHandle, gc))
                         {
                             gc.OptionsColumn.AllowEdit = true;
+                            editingColumn = gc;
                             bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = true;
                         }
                     }
@@ -627,7 +628,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// </summary>
         private void EndEditing()
         {
-            GridColumn gc = bandedGridView1.FocusedColumn;
+            GridColumn gc = editingColumn ?? bandedGridView1.FocusedColumn;
             if (!(bandedGridView1.Bands != null && bandedGridView1.Bands.Count > 1))
                 return;
             if ((bandedGridView1.GetSelectedRows().Length) != 0)
@@ -638,6 +639,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     if (gc != null && (gc == band.Columns[0] || gc == band.Columns[1]))
                     {
                         gc.OptionsColumn.AllowEdit = false;
+                        editingColumn = null;
                         bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
                         int j = bandedGridView1.GetSelectedRows()[0];
                         j = bandedGridView1.GetDataSourceRowIndex(j);
@@ -4434,6 +4436,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         int dir = 0;
 
         int rowHandle = -1;
+        private GridColumn editingColumn = null;
 
         /// <summary>
         /// Reloads market data: mid spot, pricing date set to now, all Full/Mid modes back to Mid,
