@@ -2379,6 +2379,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// Holds a data source row index during an edit and -1 otherwise.
         /// </summary>
         private int rowHandle = -1;
+        private GridColumn editingColumn = null;
 
         /// <summary>
         /// 开始编辑
@@ -2400,6 +2401,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         if (isEditBool(rowHandle, column))
                         {
                             column.OptionsColumn.AllowEdit = true;
+                            editingColumn = column;
                             bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = true;
                         }
                     }
@@ -2412,7 +2414,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         private void EndEditing()
         {
             
-            GridColumn column = bandedGridView1.FocusedColumn;
+            GridColumn column = editingColumn ?? bandedGridView1.FocusedColumn;
             if (bandedGridView1.Bands != null && bandedGridView1.Bands.Count > 1)
             {
                 if (bandedGridView1.GetSelectedRows().Length == 0)
@@ -2424,6 +2426,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     if (column != null && (column == band.Columns[0] || column == band.Columns[1]))
                     {
                 column.OptionsColumn.AllowEdit = false;
+                editingColumn = null;
                 bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
                 int bandIndex = bandedGridView1.GetSelectedRows()[0];
                 bandIndex = bandedGridView1.GetDataSourceRowIndex(bandIndex);
