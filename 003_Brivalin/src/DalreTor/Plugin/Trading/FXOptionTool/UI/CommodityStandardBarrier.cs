@@ -88,6 +88,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         private bool isAssethave = false;
 
         private int rowHandle = -1;
+        private GridColumn editingColumn = null;
 
         private string oldCurreny = "";
 
@@ -1183,6 +1184,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 if (isEditBool(this.rowHandle, gc))
                 {
                     gc.OptionsColumn.AllowEdit = true;
+                    editingColumn = gc;
                     bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = true;
                 }
             }
@@ -1194,7 +1196,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// </summary>
         private void EndEditing()
         {
-            DevExpress.XtraGrid.Columns.GridColumn gc = bandedGridView1.FocusedColumn;
+            DevExpress.XtraGrid.Columns.GridColumn gc = editingColumn ?? bandedGridView1.FocusedColumn;
             if ((bandedGridView1.Bands == null) || (bandedGridView1.Bands.Count <= 1)) return;
             if (bandedGridView1.GetSelectedRows().Length == 0) return;
             int iCounts = bandedGridView1.Bands.Count;
@@ -1204,6 +1206,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 if ((gc != null) && ((gc == band.Columns[0]) || (gc == band.Columns[1])))
                 {
                     gc.OptionsColumn.AllowEdit = false;
+                    editingColumn = null;
                     bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
                     int rowHandle = bandedGridView1.GetSelectedRows()[0];
                     rowHandle = (bandedGridView1 as ColumnView).GetDataSourceRowIndex(rowHandle);
