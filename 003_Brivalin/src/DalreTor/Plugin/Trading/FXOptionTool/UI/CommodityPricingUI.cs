@@ -442,6 +442,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// Holds a DataTable row index while a cell is being edited, and -1 otherwise.
         /// </summary>
         int rowHandle = -1;
+        private GridColumn editingColumn = null;
         bool isCCY2 = false;
         /// <summary>
         /// Leg loops start at this band index. Band 0 holds the row labels and band 1 the shared
@@ -1107,6 +1108,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 if (this.isEditBool(this.rowHandle, focusedColumn))
                 {
                     focusedColumn.OptionsColumn.AllowEdit = true;
+                    editingColumn = focusedColumn;
                     this.bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = true;
                 }
             }
@@ -1120,7 +1122,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         private void EndEditing()
         {
 
-            GridColumn focusedColumn = bandedGridView1.FocusedColumn;
+            GridColumn focusedColumn = editingColumn ?? bandedGridView1.FocusedColumn;
             if (this.bandedGridView1.Bands == null || !(this.bandedGridView1.Bands.Count > 1))
                 return;
             if (bandedGridView1.GetSelectedRows().Length != 0)
@@ -1133,6 +1135,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     if (focusedColumn != null && (focusedColumn == minterval.Columns[0] || focusedColumn == minterval.Columns[1]))
                     {
                         focusedColumn.OptionsColumn.AllowEdit = false;
+                        editingColumn = null;
                         this.bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
                         int selectRowIndex = bandedGridView1.GetSelectedRows()[0];
                         selectRowIndex = bandedGridView1.GetDataSourceRowIndex(selectRowIndex);
