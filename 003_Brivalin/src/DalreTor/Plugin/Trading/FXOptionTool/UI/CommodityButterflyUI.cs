@@ -75,6 +75,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// -1 whenever no cell repaint is in progress.
         /// </summary>
         int rowHandle = -1;
+        private GridColumn editingColumn = null;
         bool isCCY2 = false;
         /// <summary>
         /// Band index of the first leg; band 0 holds names and band 1 the summary.
@@ -1072,7 +1073,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
         private void EndEditing()
         {
-            DevExpress.XtraGrid.Columns.GridColumn col = this.bandedGridView1.FocusedColumn;
+            DevExpress.XtraGrid.Columns.GridColumn col = this.editingColumn ?? this.bandedGridView1.FocusedColumn;
             // At least the summary band must exist.
             if (bandedGridView1.Bands == null || bandedGridView1.Bands.Count <= 1) return;
 
@@ -1087,6 +1088,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                         // Locks the column again and repaints the cell. rowHandle holds the row
                         // only during the repaint and then returns to -1.
                         col.OptionsColumn.AllowEdit = false;
+                        this.editingColumn = null;
                         this.bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
                         int rowIndex = this.bandedGridView1.GetSelectedRows()[0];
                         rowIndex = this.bandedGridView1.GetDataSourceRowIndex(rowIndex);
@@ -1139,6 +1141,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 if (this.isEditBool(rowHandle, col))
                 {
                     col.OptionsColumn.AllowEdit = true;
+                    this.editingColumn = col;
                     this.bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = true;
                 }
             }
