@@ -167,6 +167,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         private HisVolArgument args = new HisVolArgument();
         private bool isAssethave = false;
         private int rowHandle = -1;
+        private GridColumn editingColumn = null;
         private Futuresdata data = new Futuresdata();
         private IContainer components = null;
 
@@ -907,6 +908,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 if (isEditBool(rowHandle, cell))
                 {
                     cell.OptionsColumn.AllowEdit = true;
+                    this.editingColumn = cell;
                     bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = true;
                 }
             }
@@ -919,7 +921,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         /// </summary>
         private void EndEditing()
         {
-            var cell = this.bandedGridView1.FocusedColumn;
+            var cell = this.editingColumn ?? this.bandedGridView1.FocusedColumn;
             if (this.bandedGridView1.Bands == null || this.bandedGridView1.Bands.Count <= 1)
                 return;
             if (this.bandedGridView1.GetSelectedRows().Length != 0)
@@ -932,6 +934,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     if (cell != null && (cell == gb.Columns[0] || cell == gb.Columns[1]))
                     {
                         cell.OptionsColumn.AllowEdit = false;
+                        this.editingColumn = null;
                         bandedGridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
                         int rowHandle = this.bandedGridView1.GetSelectedRows()[0];
                         rowHandle = bandedGridView1.GetDataSourceRowIndex(rowHandle);
