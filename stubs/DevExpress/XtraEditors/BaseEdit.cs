@@ -288,7 +288,7 @@ namespace DevExpress.XtraEditors
                 btn.Font = new Font(Font.FontFamily, 7f);
                 btn.Size = new Size(b.Width > 0 ? b.Width : (string.IsNullOrEmpty(b.Caption) || b.Image != null ? 18 : TextRenderer.MeasureText(b.Caption, Font).Width + 8), Math.Max(18, textBox.PreferredHeight));
                 if (Properties.TextEditStyle == TextEditStyles.HideTextEditor && !(this is PopupBaseEdit)) { btn.Dock = DockStyle.Fill; btn.Font = Font; }
-                btn.Click += (s, e) => PerformClick(eb);
+                btn.Click += (s, e) => { PerformClick(eb); OnClick(e); };
                 buttonPanel.Controls.Add(btn);
             }
             buttonPanel.Dock = Properties.TextEditStyle == TextEditStyles.HideTextEditor && !(this is PopupBaseEdit) ? DockStyle.Fill : DockStyle.Right;
