@@ -28,7 +28,16 @@ namespace Brivalin.Tests.Option003
         }
 
         /// <summary>Types a value into the cell of the named row as a user does: a click on the cell opens its editor, closing it (Enter) commits (validated, then stored).</summary>
-        private static void Edit(BasePricingUI ui, string name, string field, object value)
+        internal static void Edit(BasePricingUI ui, string name, string field, object value)
+        {
+            Control editor = Click(ui, name, field);
+            (editor as TextBox ?? Find<TextBox>(editor)).Text = value.ToString();
+            ui.GridCongrol.MainView.CloseEditor();
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks the cell of the named row as a user does and returns the editor that opens over it.</summary>
+        internal static Control Click(BasePricingUI ui, string name, string field)
         {
             DataGridView grid = Find<DataGridView>(ui.GridCongrol);
             int row = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[0].FormattedValue, name)).Index;
@@ -43,12 +52,10 @@ namespace Brivalin.Tests.Option003
             // the grid's own cell editor, or the editor the sheet gives that cell, shown over it
             Control editor = grid.EditingControl ?? ui.GridCongrol.MainView.ActiveEditor;
             Assert.True(editor != null && editor.Visible, name + " takes no typing");
-            (editor as TextBox ?? Find<TextBox>(editor)).Text = value.ToString();
-            ui.GridCongrol.MainView.CloseEditor();
-            Application.DoEvents();
+            return editor;
         }
 
-        private static T Find<T>(Control c) where T : Control
+        internal static T Find<T>(Control c) where T : Control
         {
             foreach (Control x in c.Controls)
             {

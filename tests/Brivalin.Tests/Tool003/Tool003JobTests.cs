@@ -1,12 +1,9 @@
-using System;
 using System.Data;
-using System.Drawing;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI;
-using DevExpress.XtraGrid.Columns;
+using Brivalin.Tests.Option003;
 using Xunit;
 
 namespace Brivalin.Tests.Tool003
@@ -22,43 +19,6 @@ namespace Brivalin.Tests.Tool003
         static double Number(string s)
         {
             return double.Parse(s.Replace(",", ""), CultureInfo.InvariantCulture);
-        }
-
-        static T Find<T>(Control c) where T : Control
-        {
-            foreach (Control x in c.Controls)
-            {
-                T found = x as T ?? Find<T>(x);
-                if (found != null) return found;
-            }
-            return null;
-        }
-
-        /// <summary>Clicks the cell of the named row as a user does and returns the editor that opens over it.</summary>
-        static Control Click(BasePricingUI ui, string name, string field)
-        {
-            DataGridView grid = Find<DataGridView>(ui.GridCongrol);
-            int row = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[0].FormattedValue, name)).Index;
-            int column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == field).Index;
-            Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
-            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
-            foreach (string step in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
-            {
-                typeof(DataGridView).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
-            }
-            Application.DoEvents();
-            Control editor = grid.EditingControl ?? ui.GridCongrol.MainView.ActiveEditor;
-            Assert.True(editor != null && editor.Visible, name + " opens no editor");
-            return editor;
-        }
-
-        /// <summary>Types a value into the cell of the named row and closes its editor (validated, then stored).</summary>
-        static void Edit(BasePricingUI ui, string name, string field, string value)
-        {
-            Control editor = Click(ui, name, field);
-            (editor as TextBox ?? Find<TextBox>(editor)).Text = value;
-            ui.GridCongrol.MainView.CloseEditor();
-            Application.DoEvents();
         }
 
         [Fact]
@@ -88,7 +48,7 @@ namespace Brivalin.Tests.Tool003
                 double cnyRate = Number(Cell(ui.dt, cny, "NGridColumn0"));
                 Assert.NotEqual(cnyRate, Number(Cell(ui.dt, usd, "NGridColumn0")));
                 // no swap points: the base currency earns what the quote currency earns, which stays as stored
-                Edit(ui, BasePricingUI.colForward, "NGridColumn0", Cell(ui.dt, BasePricingUI.colSpot, "NGridColumn0"));
+                Option003JobTests.Edit(ui, BasePricingUI.colForward, "NGridColumn0", Cell(ui.dt, BasePricingUI.colSpot, "NGridColumn0"));
                 Assert.Equal(cnyRate, Number(Cell(ui.dt, cny, "NGridColumn0")), 5);
                 Assert.Equal(cnyRate, Number(Cell(ui.dt, usd, "NGridColumn0")), 3);
             }
@@ -101,12 +61,12 @@ namespace Brivalin.Tests.Tool003
             using (TestHost.Show(ui))
             {
                 string premium = Cell(ui.dt, BasePricingUI.colPremium, "Leg0");
-                Edit(ui, BasePricingUI.colSpot, "NGridColumn0", "7.2000");
+                Option003JobTests.Edit(ui, BasePricingUI.colSpot, "NGridColumn0", "7.2000");
                 Assert.Equal(7.2, Number(Cell(ui.dt, BasePricingUI.colSpot, "NGridColumn0")), 4);
                 Assert.NotEqual(premium, Cell(ui.dt, BasePricingUI.colPremium, "Leg0"));
                 // the user presses the refresh button beside Spot: the market mid, and the premium priced on it
-                Control refresh = Click(ui, BasePricingUI.colSpot, "Name1");
-                Find<Button>(refresh).PerformClick();
+                Control refresh = Option003JobTests.Click(ui, BasePricingUI.colSpot, "Name1");
+                Option003JobTests.Find<Button>(refresh).PerformClick();
                 Application.DoEvents();
                 Assert.Equal(7.103, Number(Cell(ui.dt, BasePricingUI.colSpot, "NGridColumn0")), 4);
                 Assert.Equal(premium, Cell(ui.dt, BasePricingUI.colPremium, "Leg0"));
