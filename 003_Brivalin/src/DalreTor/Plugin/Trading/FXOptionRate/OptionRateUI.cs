@@ -728,14 +728,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
 
         }
         /// <summary>
-        /// Server-adjusted time, computed once when the class is first used. calValueDate takes the
-        /// server-adjusted time afresh on each call.
+        /// Server-adjusted time, read afresh on each use.
         /// </summary>
-        private static DateTime DBTime = new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks);
+        private static DateTime DBTime => new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks);
         private string calValueDate(string tenor, string ccy)
         {
             string curvalue = "";
-            DateTime d = new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks);
+            DateTime d = DBTime;
             int n = 0;
             // The date as an eight-digit int in yyyyMMdd form.
             int.TryParse(d.ToString("yyyyMMdd"), out n);

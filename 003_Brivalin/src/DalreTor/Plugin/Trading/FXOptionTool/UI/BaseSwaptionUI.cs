@@ -164,10 +164,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         public string Coupon = "";
 
         /// <summary>
-        /// Evaluated once when the type is first used, so it holds the server-adjusted clock at
-        /// that moment and does not advance afterwards.
+        /// The server-adjusted clock, read afresh on each use.
         /// </summary>
-        public static DateTime DBTime = new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks);//获取当前数据库时间
+        public static DateTime DBTime => new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks);//获取当前数据库时间
         IIrOptionPricing IIrOptionPricing = SpringHelper.GetObject<IIrOptionPricing>("IrOptionPricing");
         IAdbChoices iAdbChoices = SpringHelper.GetObject<IAdbChoices>("IAdbChoices");
         /// <summary>
@@ -378,7 +377,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         public virtual string calValueDate(string tenor, string ccy)
         {
             string strValueDate = "";
-            DateTime dt = new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks);
+            DateTime dt = DBTime;
             int driverDate = 0;
             int.TryParse(dt.ToString("yyyyMMdd"), out driverDate);
             dt = this.IFxoPricingToolBLLService.AdvanceDate(ccy.Replace(".", "/"), driverDate, tenor);

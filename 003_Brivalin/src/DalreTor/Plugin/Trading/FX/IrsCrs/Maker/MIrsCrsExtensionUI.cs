@@ -30,10 +30,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
     public partial class MIrsCrsExtensionUI : XtraUserControl, IMakerPanel
     {
         /// <summary>
-        /// The clock is read once, when the type loads, and shifted by the server offset ticks. It
-        /// is not refreshed afterwards.
+        /// Local time plus the server tick offset, read afresh on each use, so it advances while
+        /// the panel stays open.
         /// </summary>
-        private static DateTime DBTime = new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks);
+        private static DateTime DBTime { get { return new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks); } }
 
         /// <summary>
         /// 利率互换定价及行情模块接口
@@ -1538,7 +1538,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
         {
             string valueDate = "";
             // This uses the server-adjusted clock, read afresh on each call.
-            DateTime now = new DateTime(DateTime.Now.Ticks + LocalParams.ADD_ServerTimeTicks);
+            DateTime now = DBTime;
             int t = 0;
             int.TryParse(now.ToString("yyyyMMdd"), out t);
             // Dots in the currency code are turned into the slash form before the date is
