@@ -612,18 +612,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.MakerTerms
                 int.TryParse(DateTime.Now.ToString("yyyyMMdd"), out tradeDate);
                 int expdate = 0;
                 int.TryParse(expireDate.Replace("/", "").Replace("-", ""), out expdate);
-                try
-                {
-                    // The depo curve for the first currency gives Rf, and the one for the second
-                    // currency gives Rd.
-                    rate.Rf = IFxoPricingToolBLLService.GetFloatingRate(curveName, tradeDate, expdate);
-                    rate.Rd = IFxoPricingToolBLLService.GetFloatingRate(curveNameBid, tradeDate, expdate);
-                }
-                catch (Exception)
-                {
-                    // If fetching the rates fails, the error is passed on to the caller.
-                    throw;
-                }
+                // The depo curve for the first currency gives Rf, and the one for the second
+                // currency gives Rd. If fetching the rates fails, the error goes to the caller.
+                rate.Rf = IFxoPricingToolBLLService.GetFloatingRate(curveName, tradeDate, expdate);
+                rate.Rd = IFxoPricingToolBLLService.GetFloatingRate(curveNameBid, tradeDate, expdate);
                 rate.Rf = Math.Round(rate.Rf, 6, MidpointRounding.AwayFromZero);
                 rate.Rd = Math.Round(rate.Rd, 6, MidpointRounding.AwayFromZero);
             }

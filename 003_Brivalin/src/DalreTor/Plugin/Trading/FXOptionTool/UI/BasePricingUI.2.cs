@@ -516,16 +516,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 int.TryParse(DateTime.Now.ToString("yyyyMMdd"), out base_date);
                 int.TryParse(expireDate.Replace("/", "").Replace("-", ""), out targ_date);
 
-                try
-                {
-                    ne.Rf = this.IFxoPricingToolBLLService.GetFloatingRate(ratef, base_date, targ_date);
-                    ne.Rd = this.IFxoPricingToolBLLService.GetFloatingRate(rated, base_date, targ_date);
-                }
-                catch (Exception)
-                {
-                    // If the rate service throws, the error is passed on to the caller.
-                    throw;
-                }
+                // If the rate service throws, the error is passed on to the caller.
+                ne.Rf = this.IFxoPricingToolBLLService.GetFloatingRate(ratef, base_date, targ_date);
+                ne.Rd = this.IFxoPricingToolBLLService.GetFloatingRate(rated, base_date, targ_date);
 
                 // Rounding to 7 places and then scaling by 100 leaves at most 5 decimals in
                 // percent. For example, 0.0325123 becomes 3.25123.
@@ -614,7 +607,6 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             double xt = this.IFxoPricingToolBLLService.Days2Year(DateTime.Now.ToString("yyyyMMdd"), pricingData.ExpireDate.Replace("/", ""));
 
             string key = Value?.ToString() ?? "";
-            string barrierKey = key;
             if (string.IsNullOrEmpty(key))
             {
                 // With no value given, the up and knock-out barrier columns take the high barrier
@@ -628,12 +620,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 {
                     Value = pricingData.LBarrierType;
                 }
-                barrierKey = Value?.ToString() ?? "";
             }
 
 
 
-            key = Value.ToString().ToLower();
+            string barrierKey = Value.ToString();
+            key = barrierKey.ToLower();
 
 
             Double barrier = 0;

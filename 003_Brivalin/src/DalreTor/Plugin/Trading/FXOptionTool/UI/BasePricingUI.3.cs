@@ -855,12 +855,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             // Notional is the delta amount divided by delta. For example, 250,000 / 0.25 =
             // 1,000,000. It is then written to this band.
             double notional = pData.DeltaAmount / pData.Delta;
-            for (int i = bandIndex; i <= bandIndex; i++)
-            {
-                GridColumn column3 = bandedGridView1.Bands[i].Columns[1];
-
-                drPricData[0][column3.FieldName] = toFormat(notional, 2);
-            }
+            drPricData[0][column2.FieldName] = toFormat(notional, 2);
             // Two-leg structures copy the notional to the next band and refresh that band's delta
             // amount and the Leg0 total.
             if (OptionType == "Straddle"

@@ -1701,17 +1701,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 int.TryParse(dd2.Replace("/", "").Replace("-", ""), out maturityDate);
 
                 //根据币种日期获取Depo
-                try
-                {
-                    depo = this.IFxoPricingToolBLLService.GetFloatingRate(cNames, year, maturityDate);
-                    depo = Math.Round(depo, 7, MidpointRounding.AwayFromZero);//四舍五入
+                depo = this.IFxoPricingToolBLLService.GetFloatingRate(cNames, year, maturityDate);
+                depo = Math.Round(depo, 7, MidpointRounding.AwayFromZero);//四舍五入
 
-                    depo = depo * 100;//将模型中的小数利率值转成%的。
-                }
-                catch (Exception)
-                {
-                    throw;
-                }
+                depo = depo * 100;//将模型中的小数利率值转成%的。
 
                 var rowColorpips = dt.Select($"Name= '" + Curreny + " Depo%'");
                 rowColorpips[0]["Leg0"] = toFormat(depo, 5);

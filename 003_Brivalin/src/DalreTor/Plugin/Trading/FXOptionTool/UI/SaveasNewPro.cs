@@ -80,8 +80,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         public string Pair = "";
         public string Spot = "";
         /// <summary>
-        /// Local clock plus the configured server offset, taken once when the class is first used.
-        /// Value dates computed from it do not move forward while the program keeps running.
+        /// Local clock plus the configured server offset, read afresh on each use.
         /// </summary>
         public static DateTime DBTime => new DateTime(DateTime.Now.Ticks + Brivalin.Quariro.Utils.Constants.LocalParams.ADD_ServerTimeTicks);
         //是否已经执行了初始化，初始化不执行试算
@@ -1236,17 +1235,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 int Nexpiry = 0;
                 int.TryParse(DateTime.Now.ToString("yyyyMMdd"), out Ntoday);
                 int.TryParse(expireDate.Replace("/", "").Replace("-", ""), out Nexpiry);
-                try
-                {
-                    // Rf comes from the Ccy1 deposit curve and Rd from the Ccy2 curve, both over
-                    // today to expiry.
-                    ir.Rf = iFxoPricingToolBLLService.GetFloatingRate(depocurve1, Ntoday, Nexpiry);
-                    ir.Rd = iFxoPricingToolBLLService.GetFloatingRate(depocurve2, Ntoday, Nexpiry);
-                }
-                catch (Exception)
-                {
-                    throw;
-                }
+                // Rf comes from the Ccy1 deposit curve and Rd from the Ccy2 curve, both over
+                // today to expiry.
+                ir.Rf = iFxoPricingToolBLLService.GetFloatingRate(depocurve1, Ntoday, Nexpiry);
+                ir.Rd = iFxoPricingToolBLLService.GetFloatingRate(depocurve2, Ntoday, Nexpiry);
                 //精确到6位小数，原数据已从百分之提取出来
                 ir.Rf = Math.Round(ir.Rf, 6, MidpointRounding.AwayFromZero);
                 ir.Rd = Math.Round(ir.Rd, 6, MidpointRounding.AwayFromZero);
