@@ -36,12 +36,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Taker
         {
             if ("9523".Equals(tipsCode))
             {
-                btn1.InquiryOrderAction = InquiryOrderAction.Submit;
-                btn2.InquiryOrderAction = InquiryOrderAction.Close;
-
-                SetEnable(true);
-                setbtn1Enable(true);
-                setbtn2Enable(true);
+                initBtn();
             }
         }
 

@@ -550,8 +550,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
             lbBidAllInLast.Text = (decimal.Parse(obj) / div + order.NoSides[0].BidSpotRate).ToString("N6");
             if (order.Side == 1)
             {
-                // This copy scales the gap by 10^Dps, as the ask-side handler does.
-                decimal tmpD = decimal.Parse(Math.Pow(10, dps).ToString());
+                decimal tmpD = div;
                 decimal tmpFWD = (lastpx - decimal.Parse(lbBidAllInLast.Text));
                 decimal price;
                 price = 0;
@@ -595,8 +594,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Maker
                 // The ask all-in for the original date is highlighted whenever it is refreshed for
                 // a side 2 order.
                 lbAskAllInLast.Appearance.BackColor = Color.OrangeRed;
-                // Scales the gap by 10^Dps, as lbBidAllIn_TextChanged does.
-                decimal tmpD = decimal.Parse(Math.Pow(10, dps).ToString());
+                decimal tmpD = div;
                 decimal tmpFWD = (lastpx- decimal.Parse(lbAskAllInLast.Text));
                 decimal price;
                 price = 0;

@@ -1214,11 +1214,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker
 
                             if (!b)
                             {
-                                string text = "";
-                                if ("beginPeriodDate".Equals(mdtInputDateEx.Name))
-                                    text = beginCobType.Text;
-                                else
-                                    text = endCobType.Text;
+                                string text = cboEdit.Text;
 
                                 cboEdit.Text = "Broken";
                                 if (cboEdit == endCobType) lbType.Text = "Broken";
