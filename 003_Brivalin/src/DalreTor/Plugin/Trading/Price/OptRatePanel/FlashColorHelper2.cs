@@ -238,7 +238,6 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.OptRatePanel
         {
             try
             {
-                List<object> lstr = new List<object>();
                 ArrayList lst = new ArrayList(changeRowList.Keys);
 
                 for (int i = 0; i < lst.Count; i++)
@@ -257,10 +256,6 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.OptRatePanel
                         if (IsFlashCell)
                             ColorChange2(cr.RowHandle, cr.Column);
                     }
-                }
-                foreach (int i in lstr)
-                {
-                    changeRowList.Remove(i);
                 }
                 Thread.Sleep(1000);
             }

@@ -151,7 +151,6 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.UserControls
             // The spot strip above the grid is registered for the same type and pair.
             forwardSpotRates1.RegisterRateTables(type, value);
 
-            int index = 0;
             foreach (Tenors tenor in this.tenorList)
             {
                 ForwardModifyPo fwd = new ForwardModifyPo();
@@ -161,20 +160,17 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor.UserControls
 
                 fwd.ValueDate = calValueDate(fwd.Tenor, value);
 
-                // A repeated ShortName keeps only its first tenor. index advances only for rows
-                // actually added; fwdIndex is rebuilt after sorting to match list positions.
+                // A repeated ShortName keeps only its first tenor; fwdIndex is built after sorting to
+                // match list positions.
                 if (!fwdDic.ContainsKey(fwd.Tenor))
                 {
                     fwdList.Add(fwd);
                     fwdDic.Add(fwd.Tenor, fwd);
-                    fwdIndex.Add(fwd.Tenor, index);
-                    index++;
                 }
             }
             if (fwdList != null)
             {
                 ((List<ForwardModifyPo>)fwdList).Sort();
-                fwdIndex.Clear();
                 for (int i = 0; i < fwdList.Count; i++)
                 {
                     fwdIndex.Add(fwdList[i].Tenor, i);

@@ -219,16 +219,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.Helper
             try
             {
                 PriceChangeType pt = PriceChangeType.None;
-                // Matches on row handle and absolute column index. The first match wins.
+                // Looked up by row handle and absolute column index, the cell's key.
                 lock (lockDic)
                 {
-                    foreach (ChangeCellObject co in dic.Values)
+                    ChangeCellObject co;
+                    if (dic.TryGetValue(getKey(e.RowHandle, e.Column.AbsoluteIndex), out co))
                     {
-                        if (e.RowHandle == co.rowHandle && e.Column.AbsoluteIndex == co.column)
-                        {
-                            pt = co.PriceChangeType;
-                            break;
-                        }
+                        pt = co.PriceChangeType;
                     }
                 }
                 if (pt == PriceChangeType.Up)

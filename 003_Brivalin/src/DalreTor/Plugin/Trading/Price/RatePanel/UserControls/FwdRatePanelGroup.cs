@@ -41,8 +41,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel.UserControls
             set
             {
                 account = value;
-                // Pushes the value to panels already registered; panels created later do not
-                // receive it here.
+                // Pushes the value to panels already registered; panels created later get it when
+                // they are built.
                 foreach (FwdRatePanel uc in ratePanels)
                 {
                     uc.Account = value;
