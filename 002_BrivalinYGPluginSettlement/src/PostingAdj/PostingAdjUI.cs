@@ -156,13 +156,13 @@ namespace Brivalin.YG.Plugin.Settlement.PostingAdj
             DialogResult dr = tr.ShowDialog();
             // The review dialog supplies the approver's name and password. insert runs only when
             // that dialog returns OK.
-            ThreadPoolHelper.QueueUserWorkItem(o =>
+            this.BeginInvoke((MethodInvoker)(() =>
             {
                 if (dr == DialogResult.OK)
                 {
-                    this.Invoke((MethodInvoker)(() => insert(tr.userName, tr.password)));
+                    insert(tr.userName, tr.password);
                 }
-            });
+            }));
         }
 
         private void insert(string userName, string password)

@@ -203,18 +203,10 @@ namespace Brivalin.YG.Plugin.DataManager.AnnouncementManager
         private bool checkbig()
         {
             bool eo = false;
-            Regex reg = new Regex("^[^_][a-zA-Z0-9_一-龥]*[^_]${6}");
-            if (!reg.IsMatch(txsuject.Text.Trim()) || txsuject.Text.Length > 50)
+            if (txsuject.Text.Length > 50)
             {
-                if (txsuject.Text.Length > 50)
-                {
-                    dxErrorProvider4.SetError(txsuject, LOErrorNot.DisplayCaption);
-                    eo = true;
-                }
-                else
-                {
-                    dxErrorProvider4.ClearErrors();
-                }
+                dxErrorProvider4.SetError(txsuject, LOErrorNot.DisplayCaption);
+                eo = true;
             }
             else
             {
@@ -594,32 +586,19 @@ namespace Brivalin.YG.Plugin.DataManager.AnnouncementManager
                     int checkWith2 = 0;
                     for (int i = 0; i < TerminalList.Count; i++)
                     {
-                        Regex re = new Regex("[\u4e00-\u9fa5]+");
-                        Match re1 = re.Match(TerminalList[i].Itemdisplayname);
-                        if (re1.Length != 0)//说明输入的是汉字
+                        int size = 0;
+                        foreach (char c in TerminalList[i].Itemdisplayname)
                         {
-                            int size = 0;
-                            foreach (char c in TerminalList[i].Itemdisplayname)
-                            {
-                                if (c >= 0x4e00 && c <= 0x9fa5) size++;
-                            }
-                            // Width in units counts each CJK character as one and every three
-                            // other characters as one more. For example, four CJK characters plus
-                            // three Latin letters give 4 + 3/3 = 5 units, which is 85 px at 17 px
-                            // per unit. Results under 3 get 2 added so short captions still fit.
-                            checkedEditValue = size + (TerminalList[i].Itemdisplayname.Length - size) / 3;
-                            if (checkedEditValue < 3)
-                            {
-                                checkedEditValue = checkedEditValue + 2;
-                            }
+                            if (c >= 0x4e00 && c <= 0x9fa5) size++;
                         }
-                        else
+                        // Width in units counts each CJK character as one and every three
+                        // other characters as one more. For example, four CJK characters plus
+                        // three Latin letters give 4 + 3/3 = 5 units, which is 85 px at 17 px
+                        // per unit. Results under 3 get 2 added so short captions still fit.
+                        checkedEditValue = size + (TerminalList[i].Itemdisplayname.Length - size) / 3;
+                        if (checkedEditValue < 3)
                         {
-                            checkedEditValue = TerminalList[i].Itemdisplayname.Length / 3;
-                            if (checkedEditValue < 3)
-                            {
-                                checkedEditValue = checkedEditValue + 2;
-                            }
+                            checkedEditValue = checkedEditValue + 2;
                         }
                         CheckEdit cb = new CheckEdit();
                         // The first three terminal boxes go on one row at y = paishu (3, or -1

@@ -745,14 +745,8 @@ public partial class AddClient : XtraForm
         // nothing is queried and true is returned.
         if (!isInit && IYmClientBLLService != null)
         {
-            string account = (ymClient == null) ? "" : ymClient.Account;
             Condition conditon = new Condition();
             conditon.TableName = "YM_CLIENT";//客户表
-            // On Add, when the client already has an account, that account is added to the query filter.
-            if (!string.IsNullOrEmpty(account) && "Add".Equals(type))
-            {
-                conditon.AndCondition("ACCOUNT", account);
-            }
             // On Update, a number or address is only queried when it differs from the stored
             // value.
             if (!"Add".Equals(type))
@@ -1317,7 +1311,7 @@ public partial class AddClient : XtraForm
                 {
                     string strMsg = "";
                     flag = CheckId.CheckCard(id, out strMsg);
-                    if (!flag || !Regex.IsMatch(id, "^(^\\d{15}$|^\\d{18}$|^\\d{17}(\\d|X|x))$", RegexOptions.IgnoreCase))
+                    if (!flag)
                     {
                         dxErrorProvider3.SetError(txIdNm, strMsg);
                     }

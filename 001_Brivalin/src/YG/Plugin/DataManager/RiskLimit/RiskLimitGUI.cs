@@ -103,18 +103,18 @@ namespace Brivalin.YG.Plugin.DataManager.RiskLimit
 
         private void rl_btSave_ItemClickEvent(object sender, EventArgs e)
         {
-            ThreadPoolHelper.QueueUserWorkItem(o =>
+            this.BeginInvoke((MethodInvoker)(() =>
             {
-                this.Invoke(new MethodInvoker(save));
-            });
+                save();
+            }));
         }
 
         private void rl_btRevoke_ItemClickEvent(object sender, EventArgs e)
         {
-            ThreadPoolHelper.QueueUserWorkItem(o =>
+            this.BeginInvoke((MethodInvoker)(() =>
             {
-                this.Invoke(new MethodInvoker(this.RefreshUI));
-            });
+                this.RefreshUI();
+            }));
         }
 
         /// <summary>
@@ -149,10 +149,10 @@ namespace Brivalin.YG.Plugin.DataManager.RiskLimit
         /// </summary>
         private void xtraTabControl1_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
         {
-            ThreadPoolHelper.QueueUserWorkItem(o =>
+            this.BeginInvoke((MethodInvoker)(() =>
             {
-                this.Invoke(new MethodInvoker(this.RefreshUI));
-            });
+                this.RefreshUI();
+            }));
         }
 
         /// <summary>
