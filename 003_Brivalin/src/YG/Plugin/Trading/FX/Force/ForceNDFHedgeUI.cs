@@ -1922,7 +1922,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             if(this.lastTenor!="Broken")
             {
 
-                valueDate = ValueDateDic[lastTenor];
+                valueDate = ValueDateDic[lastTenor].Replace("/", "");
             }
             else
             {

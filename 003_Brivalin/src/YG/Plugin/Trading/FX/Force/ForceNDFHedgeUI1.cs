@@ -1352,7 +1352,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             string valueDate = "";
             if (lastTenor != "Broken")
             {
-                valueDate = ValueDateDic[lastTenor];
+                valueDate = ValueDateDic[lastTenor].Replace("/", "");
             }
             else
             {

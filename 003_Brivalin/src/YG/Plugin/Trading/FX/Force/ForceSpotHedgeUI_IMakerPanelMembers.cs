@@ -853,7 +853,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             //判断是否是broken
             if (lastTenor != "Broken")
             {
-                valueDate = ValueDateDic[lastTenor];
+                valueDate = ValueDateDic[lastTenor].Replace("/", "");
             }
             else
             {

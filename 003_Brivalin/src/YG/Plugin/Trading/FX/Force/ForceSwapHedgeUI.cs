@@ -1485,7 +1485,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             string date;
             if (lastTenor != "Broken")
             {
-                date = ValueDateDic[lastTenor];
+                date = ValueDateDic[lastTenor].Replace("/", "");
             }
             else
             {

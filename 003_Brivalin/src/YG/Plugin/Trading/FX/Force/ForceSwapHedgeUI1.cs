@@ -1635,7 +1635,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             string dealDate;
             if (lastTenor != "Broken")
             {
-                dealDate = ValueDateDic[lastTenor];
+                dealDate = ValueDateDic[lastTenor].Replace("/", "");
             }
             else
             { 

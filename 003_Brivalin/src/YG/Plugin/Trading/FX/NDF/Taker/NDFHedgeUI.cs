@@ -1171,7 +1171,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.NDF.Taker
             string valueDate;
             if (lastTenor != "Broken")
             {
-                valueDate = ValueDateDic[lastTenor];
+                valueDate = ValueDateDic[lastTenor].Replace("/", "");
             }
             else
             {

@@ -1568,7 +1568,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
             string tempCCY;
             if (lastTenor != "Broken")
             {
-                tempCCY = ValueDateDic[(lastTenor)];
+                tempCCY = ValueDateDic[(lastTenor)].Replace("/", "");
             }
             else
             {

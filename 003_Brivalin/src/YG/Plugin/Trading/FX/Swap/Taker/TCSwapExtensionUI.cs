@@ -1365,7 +1365,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
             if (this.lastTenor != "Broken")
             {
                 // A named old tenor must be a key of ValueDateDic, which never holds TN, ON or SN.
-                date = this.ValueDateDic[this.lastTenor];
+                date = this.ValueDateDic[this.lastTenor].Replace("/", "");
             }
             else
             {
