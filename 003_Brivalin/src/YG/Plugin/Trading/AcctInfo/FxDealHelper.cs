@@ -90,9 +90,8 @@ namespace Brivalin.YG.Plugin.Trading.AcctInfo
                 {
                     thead.PaymentCurrency=deal.Currency;
                     thead.ReceiveCurrency = deal.Currency2;
-                    // Here the receive amount is the negated one and the payment amount keeps its
-                    // sign. In the other three branches the negated value is also set on one of
-                    // the two amounts.
+                    // On the far leg the receive amount is the negated one and the payment amount
+                    // keeps its sign, in both branches (the near leg negates the payment amount).
                     thead.ReceiveAmount = deal.FarCalculatedCcyLastQty * -1m;
                     thead.PaymentAmount = deal.FarLastQty;
                 }

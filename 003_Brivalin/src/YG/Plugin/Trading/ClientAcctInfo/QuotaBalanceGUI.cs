@@ -179,8 +179,8 @@ namespace Brivalin.YG.Plugin.Trading.ClientAcctInfo
                     resquto.PageIndex = pageIndex; 
                     resquto.QueryTotal = false;
 
-                    // This runs on a worker thread, and refreshGridControl marshals the grid
-                    // update back to the UI thread.
+                    // This runs on a worker thread; the list swap and the grid refresh are
+                    // marshalled to the UI thread together.
                     ThreadPoolHelper.QueueUserWorkItem(o =>
                     {
                         var respAccountbalance = IClientAcctBLLService.reqQuotaBalance(resquto);
