@@ -22,14 +22,15 @@ namespace Brivalin.Tests.Utilities006Role
             {
                 var quick = (XtraEdtJoinCom)ui.Controls.Find("m_xtrQuick", true)[0];
                 quick.ShortName = "ADMIN";
-                ui.EdtJoinCom_SelectValue("RoleDateSource");
                 var users = (GridIBindingListRecords)((GridControl)ui.Controls.Find("m_gridControl_ATSUser", true)[0]).DataSource;
-                // the users load on a worker thread: wait until it is through (ToArray copies without enumerating)
+                // the role's users load on a worker thread, which clears the list first: the list is read
+                // only once that load has cleared it and is through (read while it fills, it can throw)
+                bool refilled = false;
+                var screenThread = System.Threading.Thread.CurrentThread;
+                users.ListChanged += (s, e) => refilled |= e.ListChangedType == System.ComponentModel.ListChangedType.Reset && System.Threading.Thread.CurrentThread != screenThread;
+                ui.EdtJoinCom_SelectValue("RoleDateSource");
                 var loading = typeof(RoleGUI).GetField("isLoadingAtsUser", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                Until(() => users.ToArray().Any(u => u.ShortName == "dealer2") && !(bool)loading.GetValue(ui));
-                // a second load may start after the first: let it start and wait until it is through too
-                System.Threading.Thread.Sleep(300);
-                Until(() => users.ToArray().Any(u => u.ShortName == "dealer2") && !(bool)loading.GetValue(ui));
+                Until(() => refilled && !(bool)loading.GetValue(ui));
                 Assert.DoesNotContain(users, u => u.ShortName == "admin");
                 Assert.False(users.Single(u => u.ShortName == "dealer2").Key);
 
