@@ -1040,7 +1040,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             }
             
             //获取二级面板参数成交信息
-            decimal spot2 = po.Lastpx != null ? (decimal)po.Lastpx : 0;
+            decimal spot2 = lastpx;
             lastTradeDate = order.LastModifyDate;
             lastValueDate = po.Settldate;
             lastTenor = po.Maturitymonthyear;

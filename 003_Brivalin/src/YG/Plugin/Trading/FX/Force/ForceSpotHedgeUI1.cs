@@ -833,8 +833,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 					bscl3 = tcl3 / lastpx;
 				}
 			}
-			// As in cal, a missing Lastpx is read as 0.
-			decimal nowPrice = po.Lastpx.HasValue ? po.Lastpx.Value : 0;
+			// lastpx as cal read it: a missing Lastpx is 0.
+			decimal nowPrice = lastpx;
 			//上一次的成交日期
 			lastTradeDate = po.Tradedate;
 			//上一次的起息日期

@@ -127,7 +127,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             }
             //算出上次交易所有价格
 
-            decimal lastprice = po.Lastpx == null ? 0 : (decimal)po.Lastpx;
+            decimal lastprice = lastpx;
             lastTradeDate = po.Tradedate;
             lastValueDate = po.Settldate;
             lastTenor = po.Maturitymonthyear;

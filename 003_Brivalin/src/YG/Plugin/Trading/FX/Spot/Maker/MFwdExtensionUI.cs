@@ -923,8 +923,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Maker
                     oldamountA = oldamountB / this.lastpx;
                 }
             }
-            // As with lastpx in cal(), a position with no last price is treated as zero here.
-            decimal option_strikeprice = this.po.Lastpx != null ? this.po.Lastpx.Value : decimal.Zero;
+            // lastpx as cal() read it: a position with no last price gives zero.
+            decimal option_strikeprice = this.lastpx;
           
             lastTradeDate = po.Tradedate;
             lastValueDate = po.Settldate;
