@@ -870,7 +870,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
                             // 600,000, and 600,000 × lastAllIn 6.25 = 3,750,000 in the second
                             // currency.
                             left = this.lastRemain1 - decimal.Parse(this.inputAmount1.EditValue.ToString());
-                            right = left * this.lastAllIn;
+                            right = left * this.lastAllIn / this.Quotation;
                             this.setDealDel(left, right);
                         }
                         else
@@ -912,7 +912,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
                         if (!string.IsNullOrEmpty(this.inputAmount1.Text))
                         {
                             left = this.lastRemain1 - decimal.Parse(this.inputAmount1.EditValue.ToString());
-                            right = left * this.lastAllIn;
+                            right = left * this.lastAllIn / this.Quotation;
                             this.setDealDel(left, right);
                         }
                         else
@@ -1056,7 +1056,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
                 // isSelected stops the date handler from re-deriving the tenor when the date below
                 // is set.
                 this.isSelected = true;
-                this.dxErrorProvider1.ClearErrors();
+                this.dxErrorProvider1.SetError(this.InputDate, "");
                 string tenor = this.cobBoxType.Text.Trim();
                 // The text must be a key of ValueDateDic, otherwise the lookup throws.
                 this.InputDate.EditValue = this.ValueDateDic[tenor];
@@ -1085,7 +1085,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
             if (!this.isSelected)
             {
                 this.isInputDate = true;
-                this.dxErrorProvider1.ClearErrors();
+                this.dxErrorProvider1.SetError(this.InputDate, "");
                 if (!string.IsNullOrEmpty(this.InputDate.Text))
                 {
                     // A date that fails to parse is ignored, and the order keeps its previous near
