@@ -904,12 +904,12 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
                 if (noside.DealCCY == "2")
                 {
                     inputAmount2Near.Text = noside.NearAmount2.ToString();
-                    inputAmount2Far.Text = noside.NearAmount2.ToString();
+                    inputAmount2Far.Text = noside.FarAmount2.ToString();
                 }
                 else
                 {
                     inputAmount1Near.Text = noside.NearAmount1.ToString();
-                    inputAmount1Far.Text = noside.NearAmount1.ToString();
+                    inputAmount1Far.Text = noside.FarAmount1.ToString();
                 }
 
             }
@@ -1596,7 +1596,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
             {
                 NoSideSwap noSides = order.NoSides[0];
                 isEditAmount2Near = true;
-                noSides.DealCCY = "1";
+                noSides.DealCCY = "2";
 
                 if (!string.IsNullOrEmpty(inputAmount2Near.Text))
                 {
@@ -1655,7 +1655,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
             {
                 NoSideSwap noSides = order.NoSides[0];
                 isEditAmount2Far = true;
-                noSides.DealCCY = "1";
+                noSides.DealCCY = "2";
                 if (!string.IsNullOrEmpty(inputAmount2Far.Text))
                 {
                     if ((noSides.Side == 1 && !isAskNAN && !isAskFwdNAN && !isBidFwdNAN2) || ((noSides.Side == 2 && !isBidNAN && !isBidFwdNAN && !isAskFwdNAN2)))
@@ -2191,6 +2191,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
                         noside.NearDateTenor = comboBoxNear.Text;
                         noside.NearDate = DateTime.Parse(InputDate1.EditValue.ToString()).ToString("yyyyMMdd", DateTimeFormatInfo.InvariantInfo);
                         setCheckEven(noside.NearDate);
+                        getNearNewPoint();
                         setLablePrice();
                         setAmount1();
                         changeTitle();
