@@ -257,8 +257,8 @@ namespace Brivalin.YG.Plugin.Trading.LimitDeal.ClientLimitOrderLog
             {
                 Condition co = new Condition();
                 co.TableName = "YmClient";
-                // No filter is added, so the accountname argument is never used and every YmClient
-                // row is returned.
+                // Only YmClient rows whose AccountName equals the accountname argument are returned.
+                co.AndCondition("AccountName", accountname, ConditionOperator.Equal, false);
                 AtsMsg<List<YmClient>> msg = IYmClientDALServer.Select(co);
                 if (Brivalin.Common.WebServicesHelper.CheckResult(msg.Header, true))
                 {
