@@ -203,7 +203,10 @@ namespace Brivalin.YG.Plugin.Trading.Order.Handler
         {
             // Returns a new list, so callers can change it without affecting the cache. Entries
             // that are not DalreTorFXDeal are skipped.
-            return dicCache.Values.OfType<DalreTorFXDeal>().ToList();
+            lock (dicCache.SyncRoot)
+            {
+                return dicCache.Values.OfType<DalreTorFXDeal>().ToList();
+            }
         }
 
     }
