@@ -747,11 +747,11 @@ namespace Brivalin.YG.Plugin.Trading.Utils
             subdeal.MKAskVolumeMargin = toDecimal(view.Marketaskspread);
             subdeal.MKBidForwardPoint = view.Marketbidfwdpoints;
             subdeal.MKAskForwardPoint = view.Marketaskfwdpoints;
-            // The market forward-spread fields on the order are filled from the market volume
-            // spreads of the view, not from its forward-spread columns. The same mapping appears
-            // in the NDF and swap rebuilds below.
-            subdeal.MKAskFwdSpread = toDecimal(view.Marketaskspread);
-            subdeal.MKBidFwdSpread = toDecimal(view.Marketbidspread);
+            // The market forward-spread fields on the order are filled from the market
+            // forward-spread columns of the view. The same mapping appears in the NDF and swap
+            // rebuilds below.
+            subdeal.MKAskFwdSpread = toDecimal(view.Marketfwdaskspread);
+            subdeal.MKBidFwdSpread = toDecimal(view.Marketfwdbidspread);
 
             // Spot rate and forward point keep their nullability here, while amounts and spreads
             // are forced to 0 through toDecimal.
@@ -799,8 +799,8 @@ namespace Brivalin.YG.Plugin.Trading.Utils
             subdeal.MKAskVolumeMargin = toDecimal(view.Marketaskspread);
             subdeal.MKBidForwardPoint = view.Marketbidfwdpoints;
             subdeal.MKAskForwardPoint = view.Marketaskfwdpoints;
-            subdeal.MKAskFwdSpread = toDecimal(view.Marketaskspread);
-            subdeal.MKBidFwdSpread = toDecimal(view.Marketbidspread);
+            subdeal.MKAskFwdSpread = toDecimal(view.Marketfwdaskspread);
+            subdeal.MKBidFwdSpread = toDecimal(view.Marketfwdbidspread);
 
             subdeal.spotRate = view.Lastspotrate;
             subdeal.fwdPoint = view.Lastforwardpoint;
@@ -946,8 +946,8 @@ namespace Brivalin.YG.Plugin.Trading.Utils
             subdeal.MKAskVolumeMargin =toDecimal(view.Marketaskspread);
             subdeal.MKBidForwardPoint = view.Marketbidfwdpoints;
             subdeal.MKAskForwardPoint =view.Marketaskfwdpoints;
-            subdeal.MKAskFwdSpread = toDecimal(view.Marketaskspread);
-            subdeal.MKBidFwdSpread = toDecimal(view.Marketbidspread);
+            subdeal.MKAskFwdSpread = toDecimal(view.Marketfwdaskspread);
+            subdeal.MKBidFwdSpread = toDecimal(view.Marketfwdbidspread);
             subdeal.AskForwardPoint2 = view.Clientaskfwdpoints2;
             subdeal.BidForwardPoint2 = view.Clientbidfwdpoints2;
             subdeal.MKAskForwardPoint2 =view.Marketaskfwdpoints2;
