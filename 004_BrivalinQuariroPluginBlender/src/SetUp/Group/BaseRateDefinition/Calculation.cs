@@ -410,6 +410,8 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
             {
                 ThreadPool.QueueUserWorkItem(new WaitCallback(of =>
                  {
+                     try
+                     {
                      if (EnableGrid != null)
                      {
                          EnableGrid(false);
@@ -649,6 +651,17 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
                      {
                          EnableGrid(true);
                      }
+                     }
+                     catch (Exception ex)
+                     {
+                         LogHelper.Error(ex.Message);
+                         setCursor(false);
+                         setBtnEnable(true);
+                         if (EnableGrid != null)
+                         {
+                             EnableGrid(true);
+                         }
+                     }
                  }));
             }
             else
@@ -670,7 +683,10 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
                 {
                     if (!string.IsNullOrEmpty(po.CcypairEngshtnm) && !string.IsNullOrEmpty(po.ScnId))
                     {
-                        iGroupBLLService.Update_OfrAcrsClcSetTbl(po);
+                        if (!iGroupBLLService.Update_OfrAcrsClcSetTbl(po))
+                        {
+                            showMessageBox();
+                        }
                     }
                     else
                     {
@@ -678,6 +694,11 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
                         po.ScnId = sceneId;
                         po.OfrGrpgId = groupId;
                         OfrAcrsClcSetTbl scene = iGroupBLLService.Insert_OfrAcrsClcSetTbl(po);
+                        // A failed insert comes back as an empty row.
+                        if (string.IsNullOrEmpty(scene.ScnId))
+                        {
+                            showMessageBox();
+                        }
                         // The inserted row replaces ofrAcrsPo only when its SeqNo is 0 or more, so
                         // later saves start from the stored row.
                         if (scene.SeqNo >= 0) ofrAcrsPo = scene;
@@ -687,6 +708,7 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
                 catch (Exception ex)
                 {
                     LogHelper.Error(ex.Message);
+                    showMessageBox();
                 }
             }
         }
