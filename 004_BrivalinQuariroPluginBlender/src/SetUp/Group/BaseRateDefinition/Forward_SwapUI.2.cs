@@ -60,6 +60,7 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
             // and every control change goes through a method that marshals with Invoke.
             ThreadPoolHelper.QueueUserWorkItem(o =>
             {
+                bool failed = false;
                 try
                 {
                     //获取下拉菜单选项
@@ -190,14 +191,17 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
                     // Only the message is logged, and the user sees nothing. Controls reached
                     // before the failure keep whatever they were last set to.
                     LogHelper.Error(ex.Message);
+                    failed = true;
                 }
                 finally
                 {
+                    // After an exception the controls also stay disabled, so a partially loaded
+                    // form cannot be saved.
                     // When no cross-calculation rule was found, fwdOfrAcrsclc is null here, so the
                     // controls stay disabled and only the cursor is restored. When no pair tenor
                     // was found, the early return still reaches this point and re-enables the
                     // controls.
-                    if (fwdOfrAcrsclc != null)
+                    if (fwdOfrAcrsclc != null && !failed)
                         setStatus(true);
                     setCurorStatus(true);
                 }
