@@ -309,6 +309,15 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
                     {
                         DialogResult messageType = MsgBox.InfoMsgBox("Info", new string[] { "Value can't be empty!", "值不能为空！" },
                             MessageBoxButtons.OK);
+                        downPow(forward);
+                        downPow(cFwd);
+                        downPow(bSwap);
+                        downPow(cSwap);
+                        backShow(bSwap);
+                        backShow(cSwap);
+                        backShow(forward);
+                        backShow(cFwd);
+                        setDataSource(bSwap, cSwap, cFwd, forward);
                         setStatus(true);
                         if (EnableGrid != null)
                         {
@@ -405,6 +414,8 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
                     if (gcSwapStatus)
                     {
                         gcSwap.Enabled = true;
+                        CgcSwap.Enabled = true;
+                        gridControl1.Enabled = true;
                     }
                     if (gcForwardStatus)
                     {
