@@ -625,6 +625,7 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
                     catch (Exception ex)
                     {
                         LogHelper.Error(ex.Message);
+                        showMessageBox();
                     }
                 }
             }
@@ -824,8 +825,8 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
             CspotSpread.FltMtdcd = FltMtdcd;
             CspotSpread.PntdifCnvCeft = 1;
             CspotSpread.PntdifTpcd = this.ccbBidAsk.Text == "Bid/Ask" ? "4" : "3";
-            CspotSpread.RglrBuyPrcPntdif = decimal.Parse(cspBid1.EditValue.ToString());
-            CspotSpread.RglrSellPrcPntdif = decimal.Parse(cspAsk1.EditValue.ToString());
+            if (!string.IsNullOrEmpty(cspBid1.Text)) CspotSpread.RglrBuyPrcPntdif = decimal.Parse(cspBid1.EditValue.ToString());
+            if (!string.IsNullOrEmpty(cspAsk1.Text)) CspotSpread.RglrSellPrcPntdif = decimal.Parse(cspAsk1.EditValue.ToString());
             CspotSpread.Calcumethods = ccalcuMethods;
             // The Level flags are stored as "Y"/"N" and drive which tier editors are enabled on
             // the second tab.
@@ -833,12 +834,12 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
             CspotSpread.Level2InEnable = checkEdit4.Checked ? "Y" : "N";
             CspotSpread.Level3InEnable = checkEdit3.Checked ? "Y" : "N";
             CspotSpread.Level4InEnable = checkEdit2.Checked ? "Y" : "N";
-            CspotSpread.FlctBuyPrcPntdif = decimal.Parse(cspBid2.EditValue.ToString());
-            CspotSpread.FlctSellPrcPntdif = decimal.Parse(cspAsk2.EditValue.ToString());
-            CspotSpread.HflctBuyPrcPntdif = decimal.Parse(cspBid3.EditValue.ToString());
-            CspotSpread.HflctSellPrcPntdif = decimal.Parse(cspAsk3.EditValue.ToString());
-            CspotSpread.Level4BuyPrcPntdif = decimal.Parse(cspBid4.EditValue.ToString());
-            CspotSpread.Level4SellPrcPntdif = decimal.Parse(cspAsk4.EditValue.ToString());
+            if (!string.IsNullOrEmpty(cspBid2.Text)) CspotSpread.FlctBuyPrcPntdif = decimal.Parse(cspBid2.EditValue.ToString());
+            if (!string.IsNullOrEmpty(cspAsk2.Text)) CspotSpread.FlctSellPrcPntdif = decimal.Parse(cspAsk2.EditValue.ToString());
+            if (!string.IsNullOrEmpty(cspBid3.Text)) CspotSpread.HflctBuyPrcPntdif = decimal.Parse(cspBid3.EditValue.ToString());
+            if (!string.IsNullOrEmpty(cspAsk3.Text)) CspotSpread.HflctSellPrcPntdif = decimal.Parse(cspAsk3.EditValue.ToString());
+            if (!string.IsNullOrEmpty(cspBid4.Text)) CspotSpread.Level4BuyPrcPntdif = decimal.Parse(cspBid4.EditValue.ToString());
+            if (!string.IsNullOrEmpty(cspAsk4.Text)) CspotSpread.Level4SellPrcPntdif = decimal.Parse(cspAsk4.EditValue.ToString());
         }
         private void SaveRate()
         {
