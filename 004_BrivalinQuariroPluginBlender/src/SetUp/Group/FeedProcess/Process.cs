@@ -803,6 +803,7 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.FeedProcess
                                 deleteControl(new object[] { cklist[i], "DataSource" });
                             }
                         }
+                        cklist.Clear();
                     }
                 }
             }
@@ -862,6 +863,15 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.FeedProcess
                                 deleteControl(new object[] { ckFwdlist[i], "DataSourceFwd" });
                             }
                         }
+                        if (ckFwdSpecialList.Count > 0)
+                        {
+                            for (int i = 0; i < ckFwdSpecialList.Count; i++)
+                            {
+                                deleteControlSpecial(new object[] { ckFwdSpecialList[i] });
+                            }
+                        }
+                        ckFwdlist.Clear();
+                        ckFwdSpecialList.Clear();
                     }
                 }
             }
