@@ -792,12 +792,12 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.FeedProcess
                                         }
                                         else
                                         {
-                                            dr.Delete();
+                                            Invoke(new Action(() => dr.Delete()));
                                         }
                                     }
                                     else
                                     {
-                                        dr.Delete();
+                                        Invoke(new Action(() => dr.Delete()));
                                     }
                                     refreshGridControl();
                                     // getRowHandle returns the number of selected rows. When none
@@ -1065,6 +1065,7 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.FeedProcess
             catch (Exception ex)
             {
                 LogHelper.Error(ex.Message);
+                return;
             }
             
             // checkTimeSpan and SavePlugin both return true on failure. The save runs only when
