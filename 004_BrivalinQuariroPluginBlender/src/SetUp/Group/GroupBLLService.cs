@@ -2679,11 +2679,17 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group
             {
                 Condition condition = new Condition();
                 // The condition built above is not passed to this call.
-                AtsMsg<RlOfrGrpgTbl> result = iRlOfrGrpgTblDALServer.Insert(rlList[0]);
-                if (WebServicesHelper.CheckResult(result.Header))
+                bool ok = true;
+                foreach (RlOfrGrpgTbl rl in rlList)
                 {
-                    r = true;
+                    AtsMsg<RlOfrGrpgTbl> result = iRlOfrGrpgTblDALServer.Insert(rl);
+                    if (!WebServicesHelper.CheckResult(result.Header))
+                    {
+                        ok = false;
+                        break;
+                    }
                 }
+                r = ok;
             }
             catch (Exception e)
             {
