@@ -6,17 +6,18 @@ namespace Brivalin.Quariro.Plugin.Blender.Utils
     public class TenorCompare : IComparer<DdlnDefTbl>
     {
         /// <summary>
-        /// Orders by SeqNo ascending. A null y sorts before everything, even a null x, so the order
-        /// is not symmetric.
+        /// Orders by SeqNo ascending. Rows without a SeqNo sort after all others and compare equal
+        /// to each other.
         /// </summary>
         public int Compare(DdlnDefTbl x, DdlnDefTbl y)
         {
             var re = 0;
+            var xEmpty = x == null || string.IsNullOrEmpty(x.SeqNo.ToString());
             if (y == null || string.IsNullOrEmpty(y.SeqNo.ToString()))
             {
-                return -1;
+                return xEmpty ? re : -1;
             }
-            if (x != null && !string.IsNullOrEmpty(x.SeqNo.ToString()))
+            if (!xEmpty)
             {
                 // Goes through ToString and decimal.Parse, so a SeqNo whose text is not numeric
                 // throws.
@@ -25,7 +26,7 @@ namespace Brivalin.Quariro.Plugin.Blender.Utils
                 return decimal.Compare(a, b);
             }
 
-            return re;
+            return 1;
         }
     }
 }
