@@ -35,6 +35,7 @@ namespace Brivalin.Plugin.Quariro.Rk.FixingProgress
         private Dictionary<string, Floatingratesvalues> dic_MRates = null;
         private bool searchDeal = true;
         private bool selectValidateRate = true;
+        private readonly object searchLock = new object();
 
 
 
@@ -259,7 +260,10 @@ namespace Brivalin.Plugin.Quariro.Rk.FixingProgress
             selectValidateRate = true;
             ThreadPool.QueueUserWorkItem(o =>
             {
-                SearchDeal();
+                lock (searchLock)
+                {
+                    SearchDeal();
+                }
             });
         }
 
@@ -271,7 +275,10 @@ namespace Brivalin.Plugin.Quariro.Rk.FixingProgress
             selectValidateRate = false;
             ThreadPool.QueueUserWorkItem(o =>
             {
-                SearchRate();
+                lock (searchLock)
+                {
+                    SearchRate();
+                }
             });
         }
         private void btn_Excute_Click(object sender, EventArgs e)
@@ -320,7 +327,10 @@ namespace Brivalin.Plugin.Quariro.Rk.FixingProgress
             selectValidateRate = true;
             ThreadPool.QueueUserWorkItem(o =>
             {
+                lock (searchLock)
+                {
                         SearchRate();
+                }
             });
         }
 
@@ -339,8 +349,11 @@ namespace Brivalin.Plugin.Quariro.Rk.FixingProgress
             ThreadPool.QueueUserWorkItem(o =>
             {
                 InitExecuteTime();
-                SearchRate();
-                SearchDeal();
+                lock (searchLock)
+                {
+                    SearchRate();
+                    SearchDeal();
+                }
             });
         }
 
@@ -691,7 +704,7 @@ namespace Brivalin.Plugin.Quariro.Rk.FixingProgress
                 space = CheckDealId();
                 if (!space) return;
 
-                dataSource.Clear();
+                var rows = new List<DealFixingRatePo>();
                 dic_VRates.Clear();
 
                 Dictionary<string, string> condition = GetCondition();
@@ -731,9 +744,10 @@ namespace Brivalin.Plugin.Quariro.Rk.FixingProgress
                             vo.FloatingRateValue = "0.00";
                             vo.FloatingRateStatus = pending;
                         }
-                        dataSource.Add(vo);
+                        rows.Add(vo);
                     }
                 }
+                ReplaceRows(dataSource, rows, gridControl2);
                 RefreshGridControl(gridControl2);
             }
             catch (Exception e)
@@ -753,7 +767,7 @@ namespace Brivalin.Plugin.Quariro.Rk.FixingProgress
         {
             try
             {
-                rateDataSource.Clear();
+                var rateRows = new List<FloatingRatePo>();
                 dic_VRates.Clear();
                 dic_MRates.Clear();
 
@@ -819,11 +833,12 @@ namespace Brivalin.Plugin.Quariro.Rk.FixingProgress
                             if (dic_MRates.ContainsKey(vo.FloatingRate) || dic_VRates.ContainsKey(vo.FloatingRate))
                             {
                                 dealIdDic.Add(vo.FloatingRate, vo.FloatingRate);
-                                rateDataSource.Add(vo);
+                                rateRows.Add(vo);
                             }
                         }
                     }
                 }
+                ReplaceRows(rateDataSource, rateRows, gridControl1);
                 RefreshGridControl(gridControl1);
             }
             catch (Exception e)
@@ -890,6 +905,20 @@ namespace Brivalin.Plugin.Quariro.Rk.FixingProgress
         }
 
         private delegate void SimpleObj(object obj);
+
+        private void ReplaceRows<T>(List<T> target, List<T> rows, DevExpress.XtraGrid.GridControl gridControl)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action(() => ReplaceRows(target, rows, gridControl)));
+            }
+            else
+            {
+                target.Clear();
+                target.AddRange(rows);
+                gridControl.RefreshDataSource();
+            }
+        }
     }
     #endregion
 }
