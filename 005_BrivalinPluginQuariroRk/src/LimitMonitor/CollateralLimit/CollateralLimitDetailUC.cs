@@ -94,7 +94,7 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
                 labels.Add(lbClose);
                 lbClose.Text = "0.00";
             }
-            tableLayoutPanel1.Controls.Add(m_panelDrawing, 0, count + 1);
+            tableLayoutPanel1.Controls.Add(m_panelDrawing, 0, count);
             tableLayoutPanel1.SetColumnSpan(m_panelDrawing, 2);
         }
         private void ThemeAndMainColor_ThemeChanged(object sender, StyleEventArgs e)
