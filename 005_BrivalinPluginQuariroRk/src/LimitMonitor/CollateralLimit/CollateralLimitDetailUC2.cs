@@ -507,9 +507,10 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
                         // The ratio is PreSettlementAmount / TotalCreditAmount as a percentage,
                         // rounded to 2 places away from zero. For example, 250,000 / 1,000,000
                         // gives "25.00%". A total of zero or less shows "0" instead of dividing.
-                        if (decimal.Parse(limit.TotalCreditAmount) > 0M)
+                        decimal totalCredit;
+                        if (decimal.TryParse(limit.TotalCreditAmount, out totalCredit) && totalCredit > 0M)
                         {
-                            this.labels[11].Text = Math.Round(decimal.Parse(limit.PreSettlementAmount) / decimal.Parse(limit.TotalCreditAmount) * 100M, 2, MidpointRounding.AwayFromZero) + "%";
+                            this.labels[11].Text = Math.Round(decimal.Parse(limit.PreSettlementAmount) / totalCredit * 100M, 2, MidpointRounding.AwayFromZero) + "%";
                         }
                         else
                         {
