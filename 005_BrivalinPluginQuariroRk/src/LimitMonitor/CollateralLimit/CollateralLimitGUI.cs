@@ -171,12 +171,12 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
             if (this.m_ActiveDisplay)
             {
                 Form mainForm = AppFormHandler.GetMainForm();
-                // Callers run on MQ or background threads. Invoke is synchronous, so the window is
-                // raised before the row update continues.
+                // Callers run on MQ or background threads. BeginInvoke queues the call, so the row
+                // update does not wait for the UI thread.
                 if (m_AppFram.InvokeRequired)
                 {
                     DelegateForm delegateControl = new DelegateForm(ActiveMainFrom_Delegate);
-                    base.Invoke(delegateControl, new object[] { m_AppFram });
+                    base.BeginInvoke(delegateControl, new object[] { m_AppFram });
                 }
                 else
                 {
@@ -1088,9 +1088,12 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
             {
                 // The new CEF is stored before the reload so that every reloaded row is stamped
                 // with it.
-                this.m_CEF = CEFGUIToModel(this.cefTextBox.Text);
-                this.m_bIsRefresh = false;
-                this.InitDateSource();
+                lock (this.m_thisLock)
+                {
+                    this.m_CEF = CEFGUIToModel(this.cefTextBox.Text);
+                    this.m_bIsRefresh = false;
+                    this.InitDateSource();
+                }
                 // Only the limits are fetched again. The settings and the customer list from the
                 // last GetOtherData are reused.
                 Thread thread = new Thread(GetAllCreditLimitThread);
