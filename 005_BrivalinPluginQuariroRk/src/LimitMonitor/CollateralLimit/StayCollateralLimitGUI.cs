@@ -174,11 +174,11 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
             if (m_ActiveDisplay)
             {
                 Form form = Frame.Handler.AppFormHandler.GetMainForm();
-                // Invoke waits until the UI thread has restored and activated the window.
+                // BeginInvoke queues the restore and activation on the UI thread without waiting.
                 if (m_AppFram.InvokeRequired)
                 {
                     DelegateForm @delegate = new DelegateForm(ActiveMainFrom_Delegate);
-                    this.Invoke(@delegate, new object[] { m_AppFram });
+                    this.BeginInvoke(@delegate, new object[] { m_AppFram });
                 }
                 else
                 {
@@ -609,18 +609,27 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
                     #region 存放所有数据
                     try
                     {
-                        StayDetailFrom creditLimitDetailUI = new StayDetailFrom(ltAll, new string[]{
-                            "2015-04-08",
-                            "16:16:03.002"
+                        List<CollateralLimitDetail> details = new List<CollateralLimitDetail>(ltAll);
+                        RunOnUI(delegate
+                        {
+                            try
+                            {
+                                StayDetailFrom creditLimitDetailUI = new StayDetailFrom(details, new string[]{
+                                    "2015-04-08",
+                                    "16:16:03.002"
+                                });
+                                creditLimitDetailUI.Dock = DockStyle.Fill;
+
+                                // Clearing removes every child of the panel, including the grid the
+                                // designer placed there. Only the new detail view remains.
+                                ClearDetailPanel();
+                                tableLayoutPanel1.Controls.Add(creditLimitDetailUI);
+                            }
+                            catch (Exception ex)
+                            {
+                                LogHelper.Error(ex.Message);
+                            }
                         });
-                        creditLimitDetailUI.Dock = DockStyle.Fill;
-
-                        // Clearing removes every child of the panel, including the grid the
-                        // designer placed there. Only the new detail view remains.
-                        tableLayoutPanel1.Controls.Clear();
-                        tableLayoutPanel1.Controls.Add(creditLimitDetailUI);
-
-
                     }
                     catch (Exception ex)
                     {
@@ -632,14 +641,53 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
                 {
                     // When there are no row keys, the detail view is built with a null list.
                     IList ilist = null;
-                    StayDetailFrom creditLimitDetailUI = new StayDetailFrom(ilist, new String[]{
-                            "2015-04-08",
-                            "16:16:03.002"
-                        });
-                    creditLimitDetailUI.Dock = DockStyle.Fill;
+                    RunOnUI(delegate
+                    {
+                        try
+                        {
+                            StayDetailFrom creditLimitDetailUI = new StayDetailFrom(ilist, new String[]{
+                                    "2015-04-08",
+                                    "16:16:03.002"
+                                });
+                            creditLimitDetailUI.Dock = DockStyle.Fill;
 
-                    tableLayoutPanel1.Controls.Clear();
-                    tableLayoutPanel1.Controls.Add(creditLimitDetailUI);
+                            ClearDetailPanel();
+                            tableLayoutPanel1.Controls.Add(creditLimitDetailUI);
+                        }
+                        catch (Exception ex)
+                        {
+                            LogHelper.Error(ex.Message);
+                        }
+                    });
+                }
+            }
+        }
+
+        private void RunOnUI(MethodInvoker action)
+        {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(action);
+            }
+            else
+            {
+                action();
+            }
+        }
+
+        private void ClearDetailPanel()
+        {
+            List<Control> old = new List<Control>();
+            foreach (Control c in tableLayoutPanel1.Controls)
+            {
+                old.Add(c);
+            }
+            tableLayoutPanel1.Controls.Clear();
+            foreach (Control c in old)
+            {
+                if (c != gridControl1)
+                {
+                    c.Dispose();
                 }
             }
         }
@@ -1183,13 +1231,16 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
         {
             if (checkCEF())
             {
-                //GUI转换保存
-                m_CEF = CEFGUIToModel(cefTextBox.Text);
-                // The reload that follows rebuilds the whole table, so flashing is switched off
-                // for it.
-                m_bIsRefresh = false;
-                InitDateSource();
-                GetAllCreditLimitThread();
+                lock (m_thisLock)
+                {
+                    //GUI转换保存
+                    m_CEF = CEFGUIToModel(cefTextBox.Text);
+                    // The reload that follows rebuilds the whole table, so flashing is switched off
+                    // for it.
+                    m_bIsRefresh = false;
+                    InitDateSource();
+                    GetAllCreditLimitThread();
+                }
             }
             
         }
