@@ -223,7 +223,8 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.SettlementLimit.Objects
 
 		/// <summary>
 		/// The argument is compared against this record, so higher usage sorts first. A null or
-		/// non-LimitRecord argument, or one without a percentage, sorts this record ahead of it.
+		/// non-LimitRecord argument, or one without a percentage while this record has one, sorts
+		/// this record ahead of it.
 		/// </summary>
 		public int CompareTo(object obj)
 		{
@@ -232,9 +233,8 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.SettlementLimit.Objects
 			{
 				return -1;
 			} else if(record.UsedLimit.Equals("#DIV/0")) {
-				// When both records lack a percentage each one claims to come first, so the
-				// relative order of such rows depends on the sort algorithm.
-				return -1;
+				// When both records lack a percentage they compare equal.
+				return this.UsedLimit.Equals("#DIV/0") ? 0 : -1;
 			} else if(this.UsedLimit.Equals("#DIV/0")) {
 				return 1;
 			}
