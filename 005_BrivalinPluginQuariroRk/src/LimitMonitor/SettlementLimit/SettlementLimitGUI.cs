@@ -266,8 +266,18 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.SettlementLimit
 
         private void GetAllSettlementLimitThread()
         {
-            ATSFeedMessage amsg = SettlementLimitMonitorServer.GetAllSettlementLimit(null);
-            UpdateDataSource(amsg);
+            try
+            {
+                ATSFeedMessage amsg = SettlementLimitMonitorServer.GetAllSettlementLimit(null);
+                lock (m_thisLock)
+                {
+                    UpdateDataSource(amsg);
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
         }
 
         //database-->DataTable
