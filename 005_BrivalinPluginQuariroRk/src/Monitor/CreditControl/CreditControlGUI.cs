@@ -152,7 +152,7 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditControl
                 // it.
                 if (mAppFram.InvokeRequired)
                 {
-                    this.Invoke(
+                    this.BeginInvoke(
                         new DelegateForm(ActiveMainFromDelegate),
                                         new object[] { mAppFram }
                     );
@@ -297,9 +297,9 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditControl
             if (this.InvokeRequired)
             {
                 Action<bool> setLodingData = setLoading;
-                // Invoke waits for the UI thread, so the button and overlay have changed before
-                // the caller goes on.
-                this.Invoke(setLodingData, new object[] { flag });
+                // BeginInvoke queues the change on the UI thread, so a caller holding a lock does
+                // not wait for it.
+                this.BeginInvoke(setLodingData, new object[] { flag });
             }
             else
             {
@@ -1534,8 +1534,11 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditControl
         //刷新事件
         private void barButtonItem1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            InitDateSource();
-            InitWebService();
+            lock (mthisLock)
+            {
+                InitDateSource();
+                InitWebService();
+            }
         }
 
         /// <summary>
