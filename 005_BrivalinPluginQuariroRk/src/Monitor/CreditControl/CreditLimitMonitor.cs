@@ -744,7 +744,7 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditControl
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID == null ? 0 : ID.GetHashCode();
         }
 
         public string BranchName
@@ -786,7 +786,7 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditControl
             {
                 if ( member.DisUseLimit.Equals("#DIV/0"))
                 {
-                    return -1;
+                    return DisUseLimit.Equals("#DIV/0") ? 0 : -1;
                 }
                 if ( DisUseLimit.Equals("#DIV/0"))
                 {
