@@ -786,7 +786,7 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditLimit
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (ID ?? "").GetHashCode();
         }
 
         public string Branch { get => branch; set => branch = value; }
@@ -797,8 +797,8 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditLimit
         public int CompareTo(object obj)
         {
             // The other object's usage is compared against this one's, which gives descending
-            // order. A null or non-CreditLimitMonitor argument, or one with no usage, sorts after
-            // this one.
+            // order. A null or non-CreditLimitMonitor argument, or one with no usage while this one
+            // has usage, sorts after this one.
             CreditLimitMonitor tempInfo = obj as CreditLimitMonitor;
             if (tempInfo == null)
             {
@@ -806,7 +806,7 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditLimit
             }
             if (tempInfo.DisUseLimit.Equals("#DIV/0"))
             {
-                return -1;
+                return DisUseLimit.Equals("#DIV/0") ? 0 : -1;
             }
             if (DisUseLimit.Equals("#DIV/0"))
             {
