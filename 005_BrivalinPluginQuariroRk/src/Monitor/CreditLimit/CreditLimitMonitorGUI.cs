@@ -186,7 +186,7 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditLimit
                 if (this.mAppFram.InvokeRequired)
                 {
                     DelegateForm callback = ActiveMainFromDelegate;
-                    this.Invoke(callback, this.mAppFram);
+                    this.BeginInvoke(callback, this.mAppFram);
                 }
                 else
                 {
@@ -326,7 +326,7 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditLimit
             if (this.InvokeRequired)
             {
                 Action<bool> callbackE = setLoading;
-                this.Invoke(callbackE, flag);
+                this.BeginInvoke(callbackE, flag);
             }
             else
             {
@@ -594,6 +594,10 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditLimit
             catch (Exception err)
             {
                 Console.WriteLine(err.Message);
+            }
+            finally
+            {
+                setLoading(true);
             }
         }
 
@@ -1175,9 +1179,12 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditLimit
         {
             if (checkCEF())
             {
-                mCEF = CEFGUIToModel(cefTextBox.Text);
-                mbIsRefresh = false;
-                InitDateSource();
+                lock (mthisLock)
+                {
+                    mCEF = CEFGUIToModel(cefTextBox.Text);
+                    mbIsRefresh = false;
+                    InitDateSource();
+                }
                 Thread serThread = new Thread(GetAllCreditLimitThread);
                 serThread.IsBackground = true;
                 serThread.Start();
@@ -1461,8 +1468,11 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditLimit
 
         private void barButtonItem1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            InitDateSource();
-            InitWebService();
+            lock (mthisLock)
+            {
+                InitDateSource();
+                InitWebService();
+            }
         }
 
         private void bandedGridView1_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
