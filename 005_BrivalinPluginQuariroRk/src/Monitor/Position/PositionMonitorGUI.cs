@@ -38,6 +38,7 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.Position
             timer.AutoReset = false;//false:只循环一次
             this.gridView1.OptionsSelection.EnableAppearanceFocusedCell = false;//前ID聚焦带框体
             timer.Elapsed += timer_Elapsed;
+            timer.SynchronizingObject = this;
         }
 
         /// <summary>
@@ -75,6 +76,11 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.Position
         /// <param name="obj">订阅数据</param>
         public void OnBLLData(object obj)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new Action<object>(OnBLLData), new object[] { obj });
+                return;
+            }
             // The timer is stopped while the list changes and started again at the end, which
             // restarts the countdown. The newest row keeps its flag until 3 seconds after the last
             // push.
@@ -103,11 +109,16 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.Position
             ThreadPool.QueueUserWorkItem(o =>
                 {
                     //从服务端取到最开始的数据
-                    datas = IPositionMonitorBLLService.RequestInitialData();
-                    // Rows from the initial load are never flagged as new.
-                    datas.ForEach(obj => obj.IsNew = false);
-                    //刷新布局
-                    RefreshDataSource((List<Ats.Model.Position.PositionMonitorEntity>)datas);
+                    List<Ats.Model.Position.PositionMonitorEntity> initial = IPositionMonitorBLLService.RequestInitialData();
+                    // The list is swapped in on the UI thread, where pushes change it.
+                    Invoke(new Action(() =>
+                    {
+                        datas = initial;
+                        // Rows from the initial load are never flagged as new.
+                        datas.ForEach(obj => obj.IsNew = false);
+                        //刷新布局
+                        RefreshDataSource((List<Ats.Model.Position.PositionMonitorEntity>)datas);
+                    }));
                 }
             );
         }
@@ -121,7 +132,7 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.Position
         /// <param name="ds">表格数据</param>
         private void RefreshDataSource(List<Ats.Model.Position.PositionMonitorEntity> ds)
         {
-            // Timer and pool callbacks arrive off the UI thread. Invoke reruns this method on the
+            // Pool callbacks arrive off the UI thread. Invoke reruns this method on the
             // UI thread and blocks until it returns.
             if (InvokeRequired)
             {
@@ -130,8 +141,7 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.Position
             }
             else
             {
-                // The list is sorted by id in place because the RowStyle handler uses grid row
-                // handles as indexes into datas.
+                // The list is sorted by id in place.
                 ds.Sort(EntityCompare);
                 this.gridControl1.DataSource = ds;
                 CallCtrlWithThreadSafety.RefreshGridControlDataSource(this.gridControl1, this.gridControl1);
@@ -144,9 +154,9 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.Position
 
             try
             {
-                // A row handle outside datas throws into the empty catch, and the row keeps its
+                // A row handle with no data row throws into the empty catch, and the row keeps its
                 // default colors.
-                Ats.Model.Position.PositionMonitorEntity m = datas[e.RowHandle];
+                Ats.Model.Position.PositionMonitorEntity m = (Ats.Model.Position.PositionMonitorEntity)gridView1.GetRow(e.RowHandle);
 
                 // The limit check uses absolute values, so short positions count too. For example,
                 // current -1,200,000 against minDiffOpenPosition 1,000,000 turns the row red.
