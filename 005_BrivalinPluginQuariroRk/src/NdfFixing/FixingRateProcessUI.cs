@@ -42,6 +42,7 @@ namespace Brivalin.Plugin.Quariro.Rk.NdfFixing
         private Params revalParams = new Params();
        
         private FixingRateProcessBLLService frBll = new FixingRateProcessBLLService();
+        private readonly object searchLock = new object();
 
         private string serverName = "";
         private static List<string> exeType = new List<string>() { "Deals", "Securities" };
@@ -313,11 +314,11 @@ namespace Brivalin.Plugin.Quariro.Rk.NdfFixing
                 // Drops the trailing "|" added after the last pair. With no conditions and no spot
                 // pairs, str is empty and Substring(0, -1) throws.
                 str = str.Substring(0, str.Length - 1);
-                // cmtmForm is only created in setParams when a Params object is supplied. It is
-                // dereferenced here before the null check on the next line.
-                cmtmForm.ServerParam = str;
+                // cmtmForm is only created in setParams when a Params object is supplied, so it is
+                // checked before it is used.
                 if (cmtmForm != null)
                 {
+                    cmtmForm.ServerParam = str;
                     // _status was chosen by InitCutDayDatas, called from OnBtnsClicked. A batch
                     // left running is continued, and one that has ended is started again.
                     bool b = cmtmForm.updateBatch(_status, serverName);//启动程序
@@ -698,6 +699,7 @@ namespace Brivalin.Plugin.Quariro.Rk.NdfFixing
 
         private void SearchDeal()
         {
+            System.Threading.Monitor.Enter(searchLock);
             try
             {
                 bool flag = CheckDate();
@@ -709,7 +711,7 @@ namespace Brivalin.Plugin.Quariro.Rk.NdfFixing
                 // Clearing dic_VRates here also empties the validated rates that SearchRate
                 // loaded. When both run, the rates used are the ones reloaded for the current fix
                 // date.
-                dataSource.Clear();
+                List<DealFixingRatePo> rows = new List<DealFixingRatePo>();
                 dic_VRates.Clear();
                 Dictionary<string, string> dic = GetCondition();
                 List<EventPo> list = FixingRateProcessBLLService.SelectCashFlowEvent(dic);
@@ -749,12 +751,12 @@ namespace Brivalin.Plugin.Quariro.Rk.NdfFixing
                             deal.FloatingRateValue = "0.00";
                             deal.FloatingRateStatus = pending;
                         }
-                        dataSource.Add(deal);
+                        rows.Add(deal);
                     }
                 }
-                // The worker thread clears and refills dataSource, then refreshes the grid through
-                // Invoke.
-                RefreshGridControl(this.gridControl2);            
+                // The worker thread builds the rows; dataSource is refilled and the grid refreshed
+                // on the UI thread.
+                ReplaceRows(dataSource, rows, this.gridControl2);            
             }
             catch (Exception e)
             {
@@ -762,6 +764,7 @@ namespace Brivalin.Plugin.Quariro.Rk.NdfFixing
             }
             finally
             {
+                System.Threading.Monitor.Exit(searchLock);
                 setLoading(true);
             }
 
@@ -769,9 +772,10 @@ namespace Brivalin.Plugin.Quariro.Rk.NdfFixing
 
         private void SearchRate()
         {
+            System.Threading.Monitor.Enter(searchLock);
             try
             {
-                rateDataSource.Clear();
+                List<FloatingRatePo> rateRows = new List<FloatingRatePo>();
                 dic_VRates.Clear();
                 dic_MRates.Clear();
                 
@@ -838,7 +842,7 @@ namespace Brivalin.Plugin.Quariro.Rk.NdfFixing
                             if (dic_MRates.ContainsKey(rate.FloatingRate) || dic_VRates.ContainsKey(rate.FloatingRate))
                             {
                                 count.Add(rate.FloatingRate, rate.FloatingRate);
-                                rateDataSource.Add(rate);
+                                rateRows.Add(rate);
                             }
                             
                         }
@@ -846,7 +850,7 @@ namespace Brivalin.Plugin.Quariro.Rk.NdfFixing
                     }
 
                 }
-                RefreshGridControl(this.gridControl1);     
+                ReplaceRows(rateDataSource, rateRows, this.gridControl1);     
                 // Refreshes the spot quotes on every rate search, so NpList matches the rates used
                 // by the next batch.
                 BindSpotQuotesGridControl();
@@ -857,6 +861,7 @@ namespace Brivalin.Plugin.Quariro.Rk.NdfFixing
             }
             finally
             {
+                System.Threading.Monitor.Exit(searchLock);
                 setLoading(true);
             }
 
@@ -899,6 +904,20 @@ namespace Brivalin.Plugin.Quariro.Rk.NdfFixing
             }
             else
             {
+                gridControl.RefreshDataSource();
+            }
+        }
+
+        private void ReplaceRows<T>(List<T> target, List<T> rows, DevExpress.XtraGrid.GridControl gridControl)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action(() => ReplaceRows(target, rows, gridControl)));
+            }
+            else
+            {
+                target.Clear();
+                target.AddRange(rows);
                 gridControl.RefreshDataSource();
             }
         }
