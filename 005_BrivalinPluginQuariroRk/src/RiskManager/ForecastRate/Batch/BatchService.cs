@@ -59,9 +59,17 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ForecastRate.Batch
                     {
                         // No row came back, so an End status is written and the select is retried.
                         // updateBatch does nothing while ServiceBatchPo is null, so the retry may
-                        // find nothing again and recurse without limit.
+                        // find nothing again; it is made only once.
                         updateBatch(ServiceBatchControlStatus.End, serverName);
-                        getServiceBatch();
+                        result = Ats.Pingo.AccountManager.ManaulServiceBatchServer.Select(new String[] { serverName, "MANUAL_BATCH" });
+                        if (result != null && (result.GetHeaderField("Code").GetFieldValue() == "0000" || result.GetHeaderField("Code").GetFieldValue() == "4101"))
+                        {
+                            sb = DSKHelper.ATSFeedMessageToObject2<ServiceBatch>(result);
+                            if (sb != null)
+                            {
+                                serviceBatchPo = sb;
+                            }
+                        }
                     }
                 }
             }
