@@ -364,6 +364,10 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ForecastRate
             fr.SixMonth = 0;
             fr.OneYear = 0;
             fr.Lastupdatetime = lastupdatetime;
+            if (listFcRate == null)
+            {
+                listFcRate = new List<Ats.Model.RiskManager.Forecastrate>();
+            }
             listFcRate.Add(fr);
             gridControl1.DataSource = listFcRate;
             gridControl1.RefreshDataSource();
@@ -474,12 +478,9 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ForecastRate
                                 fr.Lastupdatetime = DateTime.Now;
 
                                 bool flagupdate = true;
-                                // Insert versus update is decided by row count alone. If the grid
-                                // holds as many rows as the service returned, every changed row is
-                                // updated. If the counts differ, every changed row is inserted
-                                // instead. For example, with 5 rows stored and 6 in the grid after
-                                // an add, each changed row goes to Insert_Forecastrate.
-                                if (listFcRate.Count.Equals(updatelist.Count))
+                                // Insert versus update is decided per row: a changed row whose pair
+                                // is already stored is updated, any other changed row is inserted.
+                                if (updatelist.Any(up => up.Pair.Equals(fr.Pair)))
                                 {
                                     flagupdate = iForecastrateBLLService.Update_Forecastrate(fr);
                                 }
@@ -540,15 +541,23 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ForecastRate
                 if (rowHandle < 0 || rowHandle >= listFcRate.Count) return;
                 try
                 {
-                    // A non-empty list means the grid is showing a search result, so the delete
-                    // acts on that list rather than on listFcRate.
-                    if (list != null && list.Count > 0)
+                    // A non-empty list bound to the grid means it is showing a search result, so
+                    // the delete acts on that list rather than on listFcRate.
+                    if (list != null && list.Count > 0 && gridControl1.DataSource == list)
                     {
                         Ats.Model.RiskManager.Forecastrate fr = list[rowHandle];
                         if (fr != null)
                         {
-                            iForecastrateBLLService.Delete_Forecastrate(fr);
-                            list.Remove(fr);
+                            if (iForecastrateBLLService.Delete_Forecastrate(fr))
+                            {
+                                list.Remove(fr);
+                                listFcRate.RemoveAll(x => x.Pair == fr.Pair);
+                                MsgBox.InfoMsgBox("Info", new string[] { "Delete Successly", "删除成功" });
+                            }
+                            else
+                            {
+                                MsgBox.InfoMsgBox("Info", new string[] { "Delete Failure", "删除失败" });
+                            }
                         }
 
                         gridControl1.DataSource = list;
@@ -642,7 +651,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ForecastRate
             // Buttons are disabled before queueing so the export cannot start twice; the finally
             // block re-enables them.
             this.setBtable(false);
-            ThreadPoolHelper.QueueUserWorkItem((o) =>
+            this.BeginInvoke(new Action(() =>
             {
                 setStatusBar(ExportMsg.PreMsg.DisplayCaption);
 
@@ -681,7 +690,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ForecastRate
                     this.setBtable(true);
                 }
 
-            });
+            }));
         }
 
         /// <summary>
