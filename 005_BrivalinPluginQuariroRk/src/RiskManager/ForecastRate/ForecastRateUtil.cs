@@ -36,7 +36,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ForecastRate
                 decimal? a = p.Ask;
                 decimal? b = p.Bid;
                 // A null bid or ask makes the mid null, and interpolation from a null base tenor
-                // then throws.
+                // then yields null.
                 decimal? sum = a+b;
                 decimal? div = sum / divisor;
 
@@ -103,11 +103,12 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ForecastRate
 
 
             decimal? d = big - small;
+            if (d == null) return null;
             d1 = tag-smalltag;
             d2 = bigtag - smalltag;
 
-            // d.Value throws when either bound is null, so a missing base tenor fails here instead
-            // of leaving a null month. Example: small 2.0 at 3M, big 2.6 at 6M, tag 4 gives
+            // A null bound returns a null month above, which mix fills from the other source.
+            // Example: small 2.0 at 3M, big 2.6 at 6M, tag 4 gives
             // 0.6*1/3 = 0.2, then 2.2.
             decimal res1 = decimal.Divide(d.Value * d1.Value, d2.Value);
 
