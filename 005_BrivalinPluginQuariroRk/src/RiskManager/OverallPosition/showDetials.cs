@@ -315,20 +315,29 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.OverallPosition
                 {
                     list = new List<Revalfxdetails>();
                     condition.Page = true;
-                    // Only the current page is fetched, so the leg matching below sees just the
-                    // rows of this page, not the whole result.
+                    // Only the current page is fetched; when a SWAP N leg has no partner leg on
+                    // this page, its legs are looked up across the whole result.
                     List<Revalfxdetails> listtemp = iOverallPositionBLLService.SelectRevalfxdetailsPage(condition);
                     foreach (var item in listtemp)
                     {
                         bool flagtemp = false;
                         // A SWAP N leg is kept only when exactly two rows of the same DealId in
-                        // this page fall on or before delivedate, which counts the N leg itself
+                        // the result fall on or before delivedate, which counts the N leg itself
                         // plus one partner leg. Rows of other instruments and other legs always
                         // pass.
                         if (item.Typeofinstrument == "SWAP" && item.DealLeg.Equals("N"))
                         {
                             //如果是N腿，则补上S腿相同交割日期的就可以
-                            List<Revalfxdetails> datalist = listtemp.Where(a =>
+                            List<Revalfxdetails> legs = listtemp;
+                            if (listtemp.Count(a => a.DealId == item.DealId) < 2)
+                            {
+                                Ats.Foundation.Condition.Condition legCondition = getCondition();
+                                legCondition.Page = true;
+                                legCondition.PageIndex = 1;
+                                legCondition.AndCondition("DealId", item.DealId, Ats.Foundation.Condition.ConditionOperator.EQ, false);
+                                legs = iOverallPositionBLLService.SelectRevalfxdetailsPage(legCondition);
+                            }
+                            List<Revalfxdetails> datalist = legs.Where(a =>
                             {
                                 // Delivery dates are compared as numbers, so both sides must be
                                 // digit-only yyyyMMdd strings; for example 20240315 <= 20240320
