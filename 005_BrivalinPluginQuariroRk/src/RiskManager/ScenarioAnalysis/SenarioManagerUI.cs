@@ -186,10 +186,14 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ScenarioAnalysis
                     setbuttonEnable(false);
                   details = iScenarioAnalysisBLLService.SelectMultiposscenarioDetails(mulitpo.Shortname);
                     // The tree is only rebuilt when the scenario has detail rows. Otherwise the
-                    // previous tree stays in place.
+                    // tree is cleared.
                     if(details.Count > 0)
                     {
                         setTreeList(details);
+                    }
+                    else
+                    {
+                        refreshDl(null);
                     }
 
                 }
@@ -252,6 +256,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ScenarioAnalysis
             catch (Exception exception)
             {
                 LogHelper.Error(exception.Message);
+                setUIStatus(true);
             }
 
         }
@@ -718,8 +723,9 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ScenarioAnalysis
                                 if (mulitpo != null)
                                 {
                                     bool flag = iScenarioAnalysisBLLService.Delete_Multiposscenario(mulitpo);
-                                    // Detail rows are deleted whatever the header delete returned.
-                                    iScenarioAnalysisBLLService.Delete_MultiposscenarioDetails(mulitpo.Shortname, "", "",false);
+                                    // Detail rows are deleted only when the header delete succeeded.
+                                    if (flag)
+                                        iScenarioAnalysisBLLService.Delete_MultiposscenarioDetails(mulitpo.Shortname, "", "",false);
 
                                     if (flag)
                                     {
