@@ -78,7 +78,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.SensitivityAnalysis
 
         /// <summary>
         /// Maps a report id to its RevalDate. The date is sent with the id when details are
-        /// selected, or "" when the id is not in this map.
+        /// selected; an id not in this map takes its date from the loaded report list, or "".
         /// </summary>
         Ats.Foundation.Utils.BidirectionalMapping<decimal, string> ReportTimeMap = new Ats.Foundation.Utils.BidirectionalMapping<decimal, string>();
         private Brivalin.UI.inputBox.TreeListComboBox.RepositoryItemDevTreeListComboBox _RepositoryItemDevTreeListComboBox = null;
@@ -509,14 +509,14 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.SensitivityAnalysis
             }
             else
             {
+                List<string> added = new List<string>();
                 foreach (string s in str)
                 {
-                    // Duplicates are skipped by checking parts. This is the same list
-                    // getSearchCondition clears and refills with short names before each query.
-                    if (!parts.Contains(s))
+                    // Duplicates are skipped by checking the names added in this call.
+                    if (!added.Contains(s))
                     {
                         repositoryItemCheckedComboBoxEdit2.Items.Add(s);
-                        parts.Add(s);
+                        added.Add(s);
                     }
 
                 }
@@ -561,6 +561,16 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.SensitivityAnalysis
         private Ats.Foundation.Utils.BidirectionalMapping<decimal, string> seachMap = new Ats.Foundation.Utils.BidirectionalMapping<decimal, string>();
         private List<Ats.Model.RiskManager.Varposreport> report = new List<Ats.Model.RiskManager.Varposreport>();
 
+        private string GetReportDate(decimal id)
+        {
+            foreach (Ats.Model.RiskManager.Varposreport item in report)
+            {
+                if (Brivalin.Common.Utils.CommonUtils.ConvertToDecimal(item.ReportId) == id)
+                    return item.RevalDate;
+            }
+            return "";
+        }
+
         /// <summary>
         /// Rebuilds the report picker. The label "{name}-{time}-by {user}" is the key back to the
         /// report id, so the label format and seachMap must change together.
@@ -576,13 +586,15 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.SensitivityAnalysis
             {
                 repositoryItemComboBox1.Items.Clear();
                 seachMap.Clear();
+                ReportTimeMap.Clear();
                 foreach (Ats.Model.RiskManager.Varposreport item in report)
                 {
                     // A later report with the same label is skipped; the first one keeps the
                     // label.
                     if (!seachMap.ContainsT2(string.Format("{0}-{1}-by {2}", item.Reportname, item.Reporttime, item.Generatedby)))
                     {
-                        ReportTimeMap.Add(Brivalin.Common.Utils.CommonUtils.ConvertToDecimal(item.ReportId),item.RevalDate);
+                        if (!ReportTimeMap.ContainsT1(Brivalin.Common.Utils.CommonUtils.ConvertToDecimal(item.ReportId)) && !ReportTimeMap.ContainsT2(item.RevalDate))
+                            ReportTimeMap.Add(Brivalin.Common.Utils.CommonUtils.ConvertToDecimal(item.ReportId),item.RevalDate);
                         seachMap.Add(Brivalin.Common.Utils.CommonUtils.ConvertToDecimal(item.ReportId), string.Format("{0}-{1}-by {2}", item.Reportname, item.Reporttime, item.Generatedby));
                         // Only ten labels enter the list, followed by one "...more..." entry. For
                         // example, 25 reports give 11 items, and the rest are reached through
@@ -604,7 +616,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.SensitivityAnalysis
                     // Setting a different value runs barEditItem1_EditValueChanged, which loads
                     // the first report.
                     barEditItem1.EditValue = lastReport;
-                    // Kept so a "more" dialog closed with DialogResult.None can restore this
+                    // Kept so a "more" dialog closed without a choice can restore this
                     // choice.
                     oldChecked = lastReport;
                 }
@@ -633,21 +645,32 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.SensitivityAnalysis
                 if (!barEditItem1.EditValue.ToString().Contains("...more..."))
                 {
                     decimal Id = seachMap.GetT1(barEditItem1.EditValue.ToString());
-                    // Ids missing from ReportTimeMap pass an empty date.
-                    string dedate = ReportTimeMap.ContainsT1(Id) ? ReportTimeMap.GetT2(Id) : "";
+                    // Ids missing from ReportTimeMap take the date from the report list, else an
+                    // empty date.
+                    string dedate = ReportTimeMap.ContainsT1(Id) ? ReportTimeMap.GetT2(Id) : GetReportDate(Id);
                     System.Threading.ThreadPool.QueueUserWorkItem(o =>
                     {
-                        // Filters are read here, on the worker, just before the query.
-                        getSearchCondition();//获取查询条件
+                        try
+                        {
+                            // Filters are read here, on the worker, just before the query.
+                            getSearchCondition();//获取查询条件
 
-                        data = IOverallPositionBLLService.SelectRevalfxdetails2("E",Id.ToString(), folders, pairs, parts,dedate, true);
-                        // "0" also reloads the stored Spot Ladder settings into the left panel.
-                        // btnSearch_ItemClick passes "1" to skip that.
-                        setDealSum(data, "0");
-                        List<DataPosition> listDataPosition = ChangePo(data);
-                        refreshDl(listDataPosition);
-                        setUIStatus(true);
-                        setbEnable(true);
+                            data = IOverallPositionBLLService.SelectRevalfxdetails2("E",Id.ToString(), folders, pairs, parts,dedate, true);
+                            // "0" also reloads the stored Spot Ladder settings into the left panel.
+                            // btnSearch_ItemClick passes "1" to skip that.
+                            setDealSum(data, "0");
+                            List<DataPosition> listDataPosition = ChangePo(data);
+                            refreshDl(listDataPosition);
+                        }
+                        catch (Exception ex)
+                        {
+                            Brivalin.Common.LogHelper.Error(ex);
+                        }
+                        finally
+                        {
+                            setUIStatus(true);
+                            setbEnable(true);
+                        }
                     });
 
                 }
@@ -662,7 +685,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.SensitivityAnalysis
                         // report.
                         barEditItem1.EditValue = showMore.CheckReport;
                     }
-                    else if (showMore.DialogResult.Equals(DialogResult.None))
+                    else
                     {
                         barEditItem1.EditValue = oldChecked;
                     }
@@ -1316,7 +1339,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.SensitivityAnalysis
                         getSearchCondition();//获取查询条件
 
                         decimal Id = seachMap.GetT1(barEditItem1.EditValue.ToString());
-                        string dedate = ReportTimeMap.ContainsT1(Id) ? ReportTimeMap.GetT2(Id) : "";
+                        string dedate = ReportTimeMap.ContainsT1(Id) ? ReportTimeMap.GetT2(Id) : GetReportDate(Id);
                         data = IOverallPositionBLLService.SelectRevalfxdetails2("E",Id.ToString(), folders, pairs, parts,dedate, true);
 
                         // "1" leaves the left panel as it is.
