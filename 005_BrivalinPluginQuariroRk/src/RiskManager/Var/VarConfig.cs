@@ -131,15 +131,13 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
                 if (varposconfig != null)
                 {
                     comReportCcy.Text = varposconfig.DimensionCcy;
+                    string[] DimensionGroupby = new string[0];
                     if (string.IsNullOrEmpty(varposconfig.DimensionGroupby))
                     {
-                        // This returns before isInit is set to true. With an empty grouping
-                        // string, the "at least one item" warnings stay silenced for the rest of
-                        // the dialog's life. The sample sizes, levels and data sources are also
-                        // not loaded.
-                        return;
+                        // An empty grouping string leaves every grouping box unchecked.
                     }
-                    string[] DimensionGroupby = varposconfig.DimensionGroupby.Split('|');
+                    else
+                        DimensionGroupby = varposconfig.DimensionGroupby.Split('|');
                     foreach (var c in Control)
                     {
                         CheckEdit o= c as CheckEdit;o.Checked = false;
@@ -214,13 +212,16 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
             //判断填充项
             if (!checkEmpty() && !checkThree())
             {
-                // The save runs on a thread-pool thread, not the UI thread. Any exception is only
-                // written to the log, and the user sees no message for it.
+                // The insert runs on a thread-pool thread; the controls are read and the result is
+                // shown on the UI thread. Any exception is only written to the log, and the user
+                // sees no message for it.
                 ThreadPoolHelper.QueueUserWorkItem((o) =>
                 {
                     try
                     {
                         Varposconfig input = new Varposconfig();
+                        Invoke((MethodInvoker)delegate
+                        {
                         input.DimensionCcy = cbReportCur.Text;
                         input.DimensionGroupby = temp.ToString();
                         StringBuilder VarHorizon = new StringBuilder();
@@ -323,20 +324,23 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
                         // The horizon is always saved as one day. The IR and FX volatility sources
                         // are always "R", whatever the combo boxes show.
                         input.VarHorizon = "1";
+                        });
                         bool result = IVarBLLService.Insert_Varposconfig(input);
+                        Invoke((MethodInvoker)delegate
+                        {
                         if (result)
                         {
                             // Listeners are told about the change only after the service reports a
                             // successful insert. They receive the object that was sent for saving.
                             ConfigChanged?.Invoke(input);
                             MsgBox.InfoMsgBox("Info",new string[] { "Update Success!", "更新成功!" });
-                            // the save runs on a worker thread; the window is closed on its own
-                            Invoke(new Action(Close));
+                            Close();
                         }
                         else
                         {
                             MsgBox.InfoMsgBox("Info", new string[] { "Update fail!", "更新失败!" });
                         }
+                        });
                     }
                     catch (Exception ex)
                     {
