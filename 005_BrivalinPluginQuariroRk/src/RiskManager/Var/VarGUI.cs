@@ -270,7 +270,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
                        // later on a pool thread.
                        configList = IVarBLLService.SelectAllVarposconfig();
                        InitTab();
-                       BandReport();
+                       this.Invoke(new Action(BandReport));
                 });
                
             }
