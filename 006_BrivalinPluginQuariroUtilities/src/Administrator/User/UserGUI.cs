@@ -239,6 +239,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Administrator.User
 				if (SMF.GetHeaderField("Code").GetFieldValue() != "0000")
 				{
 					Console.WriteLine("ExteralApplicationsServer.Insert error");
+					MessageBox.Show(ResourceUtil.GetValue(SMF.GetHeaderField("Code").GetFieldValue()), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
 				}
 			}
