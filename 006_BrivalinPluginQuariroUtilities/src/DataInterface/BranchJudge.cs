@@ -115,7 +115,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface
                 Load();
             }
             List<ATSGroup> branchs = new List<ATSGroup>();
-            foreach (ATSGroup atsgroup in ATSGroupList)
+            foreach (ATSGroup atsgroup in ATSGroupList ?? new List<ATSGroup>())
             {
                 // Grouptype "B" marks a branch; getAtsGroupBranch stops its upward walk on the
                 // same value.
@@ -231,7 +231,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface
         /// <returns></returns>
         private static string getAtsGroupBranch(string shortname)
         {
-            foreach (ATSGroup atsgroup in ATSGroupList)
+            foreach (ATSGroup atsgroup in ATSGroupList ?? new List<ATSGroup>())
             {
                 if (atsgroup.Shortname == shortname)
                 {
