@@ -1347,9 +1347,9 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface
                     }
 
 
-                    // clientspotrate is compared as the raw string, not parsed. It must match
-                    // double.ToString of the computed rate exactly, so "6.50" does not equal 6.5.
-                    if (!spotmargin2.ToString().Equals(clientspotrate))
+                    // clientspotrate is parsed and compared through double.ToString, so "6.50"
+                    // equals 6.5.
+                    if (!spotmargin2.ToString().Equals(double.Parse(clientspotrate).ToString()))
                     {
                         result.Success = false;
                         result.Message = "客户即期价格计算错误！;";
@@ -1411,7 +1411,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface
                     // nearClientfwd is written back to the caller before any comparison, so it
                     // holds the computed near rate even when the method fails.
                     nearClientfwd = (Double.Parse(spotRate) + nearmargin2).ToString();
-                    if (!spotmargin2.ToString().Equals(clientspot))
+                    if (!spotmargin2.ToString().Equals(double.Parse(clientspot).ToString()))
                     {
                         result.Success = false;
                         result.Message = "客户即期价格计算错误！;";
@@ -1423,7 +1423,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface
                     }
                     // An empty clientnearfwd skips the near check and lets the caller take the
                     // computed value.
-                    if (!nearClientfwd.ToString().Equals(clientnearfwd) && !string.IsNullOrEmpty(clientnearfwd))
+                    if (!string.IsNullOrEmpty(clientnearfwd) && !nearClientfwd.ToString().Equals(double.Parse(clientnearfwd).ToString()))
                     {
                         result.Success = false;
                         result.Message = "近端价格计算错误！;";
