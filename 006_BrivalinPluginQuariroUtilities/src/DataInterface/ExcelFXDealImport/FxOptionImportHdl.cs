@@ -331,6 +331,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport
                     fxoptionsdeals.Inputmode = "I";
                     fxoptionsdeals.Inf0 = Inf0;
                     fxoptionsdeals.Inf5 = "BATCH";
+                    dealPurposeIsNumber = ds.Tables[0].Rows[j]["结售汇"].ToString();
                     if (!string.IsNullOrEmpty(dealPurposeIsNumber))
                     {
                         fxoptionsdeals.Tag6 = checkData.checkDealPurposeIsNumber(dealPurposeContent, dealPurposeIsNumber);
