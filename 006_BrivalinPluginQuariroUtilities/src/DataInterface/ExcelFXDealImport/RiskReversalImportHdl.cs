@@ -299,8 +299,13 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport
                         stContract.Strips[0].fxoptionsdealsList[1].Premiumtype = "Cash".Equals(PremiumType) ? "C" : "P";
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    stContract = null;
+                    CheckResult crEx = new CheckResult();
+                    crEx.Message = ex.Message + ";";
+                    crEx.Success = false;
+                    stringCheckResult.AppendMsg(crEx);
 
                 }
 
