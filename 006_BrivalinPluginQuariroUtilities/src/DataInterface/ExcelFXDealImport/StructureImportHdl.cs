@@ -384,11 +384,11 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport
                     }
 
                     // Schedules are filled only when the number of frequencies equals the
-                    // template's schedule count. When the counts differ, the schedules keep their
-                    // previous values and no frequency or date check runs. This step also indexes
-                    // the start and end lists by the same position, so each list needs at least as
-                    // many entries as there are frequencies.
-                    if (StructureDataPo.Term.Schedules.Count == strsFrequency.Length)
+                    // template's schedule count. When the counts differ, or the start and end
+                    // lists have fewer entries than there are frequencies, the row fails. This
+                    // step indexes the start and end lists by the same position.
+                    if (StructureDataPo.Term.Schedules.Count == strsFrequency.Length
+                        && strsStartDate.Length >= strsFrequency.Length && strsEndDate.Length >= strsFrequency.Length)
                     {
                         //赋值
                         for (int i = 0; i < StructureDataPo.Term.Schedules.Count; i++)
@@ -415,6 +415,13 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport
                                 info.AppendMsg(checkResult2);
                             }
                         }
+                    }
+                    else
+                    {
+                        CheckResult checkResult = new CheckResult();
+                        checkResult.Message = "\"周期\",\"开始日期\",\"结束日期\" 数量与产品结构不符;";
+                        checkResult.Success = false;
+                        info.AppendMsg(checkResult);
                     }
 
                     // A bound stays 0 when the template has no such strike, and a zero bound skips
