@@ -33,7 +33,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface
                 try
                 {
                     fs = new FileStream(path,
-                        FileMode.Open);
+                        FileMode.Open, FileAccess.Read);
                 }
                 catch (IOException ie)
                 {
