@@ -873,11 +873,12 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook
                 // Only Shortname is filled. The delete uses nothing else from the node.
                 grconfig.Shortname = treeList1.FocusedNode.GetValue(treeList1.Columns[1]).ToString();
                 // The group row is deleted before its members, and members are deleted only when
-                // the tree node showed children. Success is reported only if both calls return
-                // true; a false from either shows the failure message, and no reload happens.
+                // the tree node showed children and the group delete succeeded. Success is
+                // reported only if both calls return true; a false from either shows the failure
+                // message, and no reload happens.
                 bool result = iMailAddressBookBLLService.Delete_HrEmailConfig(grconfig);
                 bool resultChild = true;
-                if (hasChild)
+                if (hasChild && result)
                 {
                     resultChild = iMailAddressBookBLLService.Delete_HrEmailPersionByGroupShortName(grconfig.Shortname);
                 }
