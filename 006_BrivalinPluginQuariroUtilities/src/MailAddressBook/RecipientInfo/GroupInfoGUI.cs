@@ -164,7 +164,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook.RecipientInfo
                     {
                         this.chkIsActive.CheckState = CheckState.Unchecked;
                     }
-                    string moduleids = this._group.Modulesid;
+                    string moduleids = this._group.Modulesid ?? "";
                     string[] moduleidArr = moduleids.Split(new char[] { ';' });
                     StringBuilder moduleidsb = new StringBuilder();
                     foreach (string moduleid in moduleidArr)
