@@ -141,7 +141,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook.RecipientInfo
                 }
                 else
                 {
-                    if (!Regex.IsMatch(EmailAddress, @"^[A-Za-z0-9一-龥]+([.]?[a-zA-Z]+)?@[a-zA-Z0-9_-]+(\.[a-zA-Z0-9_-]+)+$"))
+                    if (!Regex.IsMatch(EmailAddress, @"^[A-Za-z0-9_+一-龥-]+([.][A-Za-z0-9_+一-龥-]+)*@[a-zA-Z0-9_-]+(\.[a-zA-Z0-9_-]+)+$"))
                     {
                         isOk = false;
                         dxErrorProvider1.SetError(te_EmailAddress, "邮箱地址格式不正确!");
