@@ -574,8 +574,8 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization
         }
 
         /// <summary>
-        /// Only the skin name in color1 is matched. Skins not listed get a white background, and
-        /// their text colour is left as it was.
+        /// Only the skin name in color1 is matched. Skins not listed get a white background and
+        /// black text.
         /// </summary>
         private void ChangedStyle(string color1, string color2)
         {
@@ -591,6 +591,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization
                     break;
                 default:
                     this.m_childrenTree.BackColor = Color.White;
+                    this.m_childrenTree.ForeColor = Color.Black;
                     break;
             }
         }
