@@ -97,7 +97,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization
 						this.Cursor = Cursors.Default;
 						return;
 					}
-					components += "<LOCATIONEXTAPP type=\"T\"><LOCATIONSHORTNAME type=\"S\">" + this.Location1.ToString().Trim() + "</LOCATIONSHORTNAME><EXTAPP type=\"S\">" + extApp.AppName + "</EXTAPP><INFO type=\"S\">" + extApp.Info + "</INFO><KEY type=\"S\">" + extApp.Key + "</KEY></LOCATIONEXTAPP>";
+					components += "<LOCATIONEXTAPP type=\"T\"><LOCATIONSHORTNAME type=\"S\">" + this.Location1.ToString().Trim() + "</LOCATIONSHORTNAME><EXTAPP type=\"S\">" + System.Security.SecurityElement.Escape(extApp.AppName) + "</EXTAPP><INFO type=\"S\">" + System.Security.SecurityElement.Escape(extApp.Info) + "</INFO><KEY type=\"S\">" + System.Security.SecurityElement.Escape(extApp.Key) + "</KEY></LOCATIONEXTAPP>";
 				}
 				components += "</BODY>";
 				// The whole list replaces the location's entries; an empty grid sends
