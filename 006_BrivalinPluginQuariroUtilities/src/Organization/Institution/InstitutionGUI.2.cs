@@ -58,9 +58,9 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
             catch (Exception exp)
             {
                 Console.WriteLine(exp);
+                return;
             }
-            // atsMsg is still null here when the call above threw, because the catch does not
-            // return.
+            // The catch returns, so this is reached only when the call above did not throw.
             strCode = atsMsg.GetHeaderField("Code").GetFieldValue();
             if (strCode.Equals("0000"))
             {
@@ -568,7 +568,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
                 return "7018";
             }
             //check BIC
-            if (string.IsNullOrEmpty(m_BICText.Text)&&!IsNumberOrChar(m_BICText.Text.Trim()))
+            if (!string.IsNullOrEmpty(m_BICText.Text)&&!IsNumberOrChar(m_BICText.Text.Trim()))
             {
                 return "7019";
             }
