@@ -276,11 +276,19 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
                 this.SetStatus(false);
                 ThreadPool.QueueUserWorkItem(delegate (object o)
                 {
-                    CustInfo custInfo = dalcustServer.RequestCustInfoData(custNo, branchName);
-                    accountMsg = dalcustServer.RequestAcctInfoData(custNo, branchName);
-                    this.SetCustInfo(custInfo);
-                    this.SetStatus(true);
-                    this.selectCustomer();
+                    try
+                    {
+                        CustInfo custInfo = dalcustServer.RequestCustInfoData(custNo, branchName);
+                        accountMsg = dalcustServer.RequestAcctInfoData(custNo, branchName);
+                        this.SetCustInfo(custInfo);
+                        this.SetStatus(true);
+                        this.selectCustomer();
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.WriteLine(ex);
+                        this.SetStatus(true);
+                    }
                 });
             }
             else
