@@ -93,6 +93,10 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Institution
 			m_FitchDataSource.Add(fitchSource3);
 			FitchSource fitchSource4 = new FitchSource("Bank Supp", "1", "", "¡Ì", "20/10/2008", "", "", "", "");
 			m_FitchDataSource.Add(fitchSource4);
+
+			m_SPGridCtrl.RefreshDataSource();
+			m_MoodyGridCtrl.RefreshDataSource();
+			m_FitchGridCtrl.RefreshDataSource();
 		}
 
 		#region 组件设计器生成的代码
