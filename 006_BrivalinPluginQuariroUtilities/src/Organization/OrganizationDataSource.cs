@@ -362,13 +362,14 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization
                 string para = "<ATSGROUP type=\"T\"><SHORTNAME type=\"S\">" + group.SHORTNAME + "</SHORTNAME><LOCATION type=\"S\">" + group.LOCATION + "</LOCATION></ATSGROUP>";
 
                 feedMsg = ATSGroupServer.DeleteGroup(para);
+                bool groupDeleted = false;
                 if (WebServicesUtils.CheckResult(feedMsg, true))
                 {
                     // Filter sets are removed only when the group row itself was deleted.
                     feedMsg = ATSGroupServer.DeleteAtsGroupFilterSets(group.LOCATION, group.SHORTNAME);
                     if (WebServicesUtils.CheckResult(feedMsg, true))
                     {
-
+                        groupDeleted = true;
                     }
                 }
 
@@ -376,7 +377,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization
                 feedMsg = AtsgroupParametersServer.Delete(group.SHORTNAME, group.LOCATION);
                 if (WebServicesUtils.CheckResult(feedMsg, true))
                 {
-                    flag = true;
+                    flag = groupDeleted;
                 }
             }
             catch (System.Exception ex)
@@ -1975,7 +1976,11 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization
                 Console.WriteLine(ex.Message);
             }
             IList<string> list = new List<string>();
-            // Throws if the converter returned null, because this loop sits outside the try.
+            // A null result from the converter is treated as an empty list.
+            if (lists == null)
+            {
+                lists = new List<PboxInstrument>();
+            }
             foreach (PboxInstrument item in lists)
             {
                 if (!list.Contains(item.Instrumentgroup))
