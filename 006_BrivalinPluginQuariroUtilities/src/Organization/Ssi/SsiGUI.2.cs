@@ -70,7 +70,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
                     feed = StaticData.Customer.CustomerServer.SelectCustrole();
 
                 }
-                catch (Exception e) { Console.WriteLine(e); }
+                catch (Exception e) { Console.WriteLine(e); return; }
 
                 // Items are added only on the "0000" success code. On any other code the boxes
                 // keep whatever they already held.
@@ -124,6 +124,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
                 catch (Exception e)
                 {
                     Console.WriteLine(e);
+                    return;
                }
 
                 if (feed.GetHeaderField("Code").GetFieldValue().Equals("0000"))
@@ -165,6 +166,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
                 catch (Exception e)
                 {
                     Console.WriteLine(e);
+                    return;
                 }              
 
                 // This lookup checks that the "Code" header exists before reading it. The other
@@ -210,6 +212,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
                 catch (Exception e)
                 {
                     Console.WriteLine(e);
+                    return;
                 }
 
                 if (feed.GetHeaderField("Code").GetFieldValue().Equals("0000"))
@@ -258,7 +261,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
                     feed = Ats.Pingo.DataManager.StaticData.Customer.CustomerServer.SelectSsiByShortName(
                            new string[] { this.m_xtrECQuickInput.ShortName, "N" });
                 }
-                catch (Exception e1) { Console.WriteLine(e1); }
+                catch (Exception e1) { Console.WriteLine(e1); this.Cursor = Cursors.Default; MsgBox.ErrorMsgBox(e1.Message); return; }
 
                 if (feed.GetHeaderField("Code").GetFieldValue().Equals("0000"))
                 {
@@ -300,6 +303,12 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
                 }
                 catch (Exception e1) { Console.WriteLine(e1); }              
 
+                if (feed == null)
+                {
+                    this.Cursor = Cursors.Default;
+                    return;
+                }
+
                 // "0000" in the "Code" header is the success code. Any other code is shown as-is
                 // to the user, and the grid is left untouched.
                 if (feed.GetHeaderField("Code").GetFieldValue().Equals("0000"))
@@ -339,7 +348,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
                     {
                         feed = Ats.Pingo.DataManager.StaticData.Customer.CustomerServer.UpdateSsi(new string[] { cash.ToXML() });
                     }
-                    catch (Exception e1) { Console.WriteLine(e1); }
+                    catch (Exception e1) { Console.WriteLine(e1); this.Cursor = Cursors.Default; MsgBox.ErrorMsgBox(e1.Message); return; }
 
                     if (feed.GetHeaderField("Code").GetFieldValue().Equals("0000"))
                     {
@@ -386,7 +395,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
 
                     feed = Ats.Pingo.DataManager.StaticData.Customer.CustomerServer.InsertSsi(new string[] { cash.ToXML() });
                 }
-                catch (Exception e1) { Console.WriteLine(e1); }
+                catch (Exception e1) { Console.WriteLine(e1); this.Cursor = Cursors.Default; MsgBox.ErrorMsgBox(e1.Message); return; }
 
                 if (feed.GetHeaderField("Code").GetFieldValue().Equals("0000"))
                 {
@@ -532,7 +541,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
                     feed = Ats.Pingo.DataManager.StaticData.Customer.CustomerServer.SelectSsiByShortName(
                            new string[] { this.m_xtrECQuickInput.ShortName, "Y" });
                 }
-                catch (Exception e1) { Console.WriteLine(e1); }
+                catch (Exception e1) { Console.WriteLine(e1); this.Cursor = Cursors.Default; MsgBox.ErrorMsgBox(e1.Message); return; }
 
                 if (feed.GetHeaderField("Code").GetFieldValue().Equals("0000"))
                 {
@@ -567,7 +576,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
                     feed = Ats.Pingo.DataManager.StaticData.Customer.CustomerServer.DeleteSsi(
                            new string[] { security.ToXML() });
                 }
-                catch (Exception e1) { Console.WriteLine(e1); }
+                catch (Exception e1) { Console.WriteLine(e1); this.Cursor = Cursors.Default; MsgBox.ErrorMsgBox(e1.Message); return; }
 
                 if (feed.GetHeaderField("Code").GetFieldValue().Equals("0000"))
                 {
@@ -603,7 +612,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
                     {
                         feed = Ats.Pingo.DataManager.StaticData.Customer.CustomerServer.UpdateSsi(new string[] { security.ToXML() });
                     }
-                    catch (Exception e1) { Console.WriteLine(e1); }
+                    catch (Exception e1) { Console.WriteLine(e1); this.Cursor = Cursors.Default; MsgBox.ErrorMsgBox(e1.Message); return; }
 
                     if (feed.GetHeaderField("Code").GetFieldValue().Equals("0000"))
                     {
@@ -646,7 +655,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
                 {
                     feed = Ats.Pingo.DataManager.StaticData.Customer.CustomerServer.InsertSsi(new string[] { security.ToXML() });
                 }
-                catch (Exception e1) { Console.WriteLine(e1); }
+                catch (Exception e1) { Console.WriteLine(e1); this.Cursor = Cursors.Default; MsgBox.ErrorMsgBox(e1.Message); return; }
 
                 if (feed.GetHeaderField("Code").GetFieldValue().Equals("0000"))
                 {
