@@ -318,8 +318,8 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization
             }
             m_checkUpdate.Checked = false;
             m_checkReplace.Checked = false;
-            m_checkUpdate.Enabled = true;
-            m_checkReplace.Enabled = true;
+            SetColumnEnable(m_checkUpdate.Name, true);
+            SetColumnEnable(m_checkReplace.Name, true);
             if (string.IsNullOrEmpty(tableType))
             {
                 return;
