@@ -132,15 +132,14 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization
             }
             else
             {
-                // The rate-parameter box is only compared when the standard-rate-monitor box is
-                // filled. It is then checked against both the rate-panel value and the
-                // standard-rate-monitor value.
+                // The rate-parameter box is compared whenever it is filled. It is checked against
+                // the rate-panel value and, when filled, the standard-rate-monitor value.
                 if (!String.IsNullOrEmpty(cbeStandardRateMonitor.Text.Trim()))
                 {
                     ilStr.Add(cbeStandardRateMonitor.Text);
                 }
                 //校验基准价是否和价格公式 一样
-                if (!String.IsNullOrEmpty(cbeStandardRateMonitor.Text.Trim()) && ilStr.Contains(cbeRateParameter.Text.Trim()))
+                if (!String.IsNullOrEmpty(cbeRateParameter.Text.Trim()) && ilStr.Contains(cbeRateParameter.Text.Trim()))
                 {
                     isSame = true;
                 }
