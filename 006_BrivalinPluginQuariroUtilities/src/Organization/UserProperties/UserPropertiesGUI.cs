@@ -203,6 +203,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.UserProperties
                 //初始化
                 InitATSUser();
                 #endregion
+                InitYmUser();
             }
             finally
             {
