@@ -27,6 +27,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.UserManagement.Location
             this.fshortName = fshortName;
             this.fname = fname;
             this.faccess = faccess;
+            this.committed = true;
         }
 
         void OnListChanged()
@@ -125,7 +126,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.UserManagement.Location
 
         public void CancelEdit()
         {
-            // Every row starts uncommitted whichever constructor built it, so cancelling before
+            // Rows added without loaded data start uncommitted, so cancelling before
             // any EndEdit takes the row out of the owning list.
             if (!committed)
             {
