@@ -135,6 +135,45 @@ namespace Brivalin.Tests.Blender004
         }
 
         [Fact]
+        public void Forward_spreads_refused_for_an_empty_bid_keep_their_coefficient_on_the_next_save()
+        {
+            var ui = TestHost.Get<Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition.Forward_SwapUI>("Forward_SwapUI");
+            // stored 1M spreads of the scene, coefficient 1 at the pair's 2 forward decimals (100); its 3M tenor has none yet
+            foreach (var type in new[] { "02", "03" })
+                foreach (var points in new[] { "B", "C" })
+                    Store.Instance.Insert("FwdSwapOfrPntdifSetTbl", new FwdSwapOfrPntdifSetTbl { CcypairEngshtnm = "EUR/USD", OfrGrpgId = "101", ScnId = "6", ExrtTxnTpcd = type, TrmCd = "1M", Pointstype = points, PntdifCnvCeft = 100m, BuyPntdif = 2m, SellPntdif = 3m, CanAncZrInd = "1", Strusind = "1" });
+            ui.GroupId = "101";
+            using (TestHost.Show(ui))
+            {
+                // as Forward_SwapControl does when a scene is picked
+                ui.PairList = ui.IGroupBLLService.GetPairs();
+                ui.setPairAndSecnid("EUR/USD", "6");
+                var save = Field<BarItem>(ui, "btnSave");
+                Until(() => save.Enabled);
+                ((ComboBoxEdit)All(ui).Single(c => c.Name == "cbeSpread")).SelectedIndex = 0;
+                ((ComboBoxEdit)All(ui).Single(c => c.Name == "cbeRound")).SelectedIndex = 0;
+                foreach (var v in new[] { new[] { "seChangeTrigger", "5" }, new[] { "seMinMovement", "1" }, new[] { "teMinInterval", "00:00:01" }, new[] { "teMaxTime", "00:00:10" }, new[] { "teStaleTime", "00:00:20" } })
+                    All(ui).Single(c => c.Name == v[0]).Text = v[1];
+                Assert.Contains(TestHost.Answering(DialogResult.OK, () => save.PerformClick()), b => b.Contains("值不能为空"));
+                foreach (var grid in new[] { "gcSwap", "gcForward" })
+                {
+                    var view = (GridView)((GridControl)All(ui).Single(c => c.Name == grid)).MainView;
+                    view.SetRowCellValue(1, "BuyPntdif", 4m);
+                    view.SetRowCellValue(1, "SellPntdif", 5m);
+                }
+                TestHost.Answering(DialogResult.OK, () =>
+                {
+                    save.PerformClick();
+                    Until(() => !save.Enabled, 3000);
+                    Until(() => save.Enabled);
+                });
+            }
+            var spreads = Store.Instance.RowsOf("FwdSwapOfrPntdifSetTbl", new Condition().AndCondition("ScnId", "6"));
+            Assert.Equal(new[] { "1M", "1M", "1M", "1M", "3M", "3M" }, spreads.Select(r => PingoFeed.Text(r, "TrmCd")).OrderBy(t => t));
+            Assert.All(spreads, r => Assert.Equal(100m, PingoFeed.Number(r, "PntdifCnvCeft")));
+        }
+
+        [Fact]
         public void Feed_status_rows_are_read_updated_and_pushed_to_a_subscriber()
         {
             var service = TestHost.Get<IFeedStatusMonitorBLLService>("IFeedStatusMonitorBLLService");
