@@ -79,6 +79,36 @@ namespace Brivalin.Tests.Blender004
         }
 
         [Fact]
+        public void A_scene_of_a_group_without_feeds_saves_no_feeds_of_the_scene_shown_before()
+        {
+            var process = TestHost.Get<Process>("Process");
+            using (TestHost.Show(process))
+            {
+                process.TypeSpot = Methods(process, "SpotOfrIntegMtdcd");
+                process.TypeForward = Methods(process, "FwdOfrIntegMtdcd");
+                process.InitType();
+                var save = Field<BarItem>(process, "btSave");
+                foreach (var scene in new[] { new[] { "EUR/USD", "1", "101" }, new[] { "XAUUSD", "1001", "1" } })
+                {
+                    process.SceneID = scene[1];
+                    process.Init(scene[0], scene[1], scene[2]);
+                    Until(() => !save.Enabled, 3000);
+                    Until(() => save.Enabled);
+                }
+                All(Field<Control>(process, "panel2")).OfType<CheckEdit>().Single(c => c.Properties.Caption == "best price").Checked = true;
+                Until(() => save.Enabled && !Field<bool>(process, "focuse"));
+                TestHost.Answering(DialogResult.OK, () =>
+                {
+                    save.PerformClick();
+                    Until(() => !save.Enabled, 3000);
+                    Until(() => save.Enabled);
+                });
+            }
+            Assert.Equal("1", PingoFeed.Text(Store.Instance.RowsOf("OfrBldAlgrCfgTbl", new Condition().AndCondition("ScnId", "1001")).Single(), "SpotOfrIntegMtdcd"));
+            Assert.Empty(Store.Instance.RowsOf("OfrScnDtsrTbl", new Condition().AndCondition("ScnId", "1001")));
+        }
+
+        [Fact]
         public void Spot_spreads_of_a_published_scene_are_saved()
         {
             var spot = TestHost.Get<Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition.SpotControl>("SpotControl");
