@@ -568,6 +568,10 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditControl
             {
                 Console.WriteLine(e.Message);
             }
+            finally
+            {
+                setLoading(true);
+            }
         }
         private void RefreshDataSource()
         {
