@@ -1241,10 +1241,13 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditControl
                 // checkCEF has already made sure the text parses and is within range. The new
                 // factor then takes effect through a full reload, which runs with mbIsRefresh
                 // false so reloaded rows do not flash.
-                mCEF = CEFGUIToModel(cefTextBox.Text);
+                lock (mthisLock)
+                {
+                    mCEF = CEFGUIToModel(cefTextBox.Text);
 
-                mbIsRefresh = false;
-                InitDateSource();
+                    mbIsRefresh = false;
+                    InitDateSource();
+                }
                 Thread thread = new Thread(new ThreadStart(GetAllCreditLimitThread));
                 thread.IsBackground = true;
                 thread.Start();
