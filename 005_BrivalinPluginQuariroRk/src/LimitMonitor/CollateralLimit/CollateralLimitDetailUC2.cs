@@ -108,7 +108,7 @@ namespace Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit
             }
 
             // The chart spans both columns below the text rows.
-            this.tableLayoutPanel1.Controls.Add(this.m_panelDrawing, 0, count + 1);
+            this.tableLayoutPanel1.Controls.Add(this.m_panelDrawing, 0, count);
             this.tableLayoutPanel1.SetColumnSpan(m_panelDrawing, 2);
         }
 
