@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Ats.Model.Position;
 using Ats.Model.RiskManager;
 using Ats.Server;
+using Brivalin.Plugin.Quariro.Rk.LimitMonitor.CollateralLimit;
 using Brivalin.Plugin.Quariro.Rk.MiddleManage;
 using Brivalin.Plugin.Quariro.Rk.Monitor.CreditControl;
 using Brivalin.Plugin.Quariro.Rk.Monitor.Position;
@@ -37,6 +38,19 @@ namespace Brivalin.Tests.Rk005
                 Store.Instance.UpdateRows("CollateralLimit", new Row { { "PrincipalAmount", "800000" } }, new Condition().AndCondition("ID", "201"));
                 Ui.Until(() => (double)table.Rows.Find(new object[] { "201", "" })["PrincipalAmount"] == 800000);
                 Assert.Equal(800000d, table.Rows.Find(new object[] { "201", "" })["PrincipalAmount"]);
+            }
+        }
+
+        [Fact]
+        public void The_collateral_summary_pie_fills_the_room_below_the_amounts()
+        {
+            var ui = TestHost.Get<CollateralLimitDetailUC>("CollateralLimitDetailUC");
+            using (TestHost.Show(ui))
+            {
+                var panel = Ui.Find<TableLayoutPanel>(ui, "tableLayoutPanel1");
+                var pie = Ui.Find<Control>(ui, "m_panelDrawing");
+                Assert.InRange(panel.Height - pie.Bottom, 0, 10);
+                Assert.True(pie.Height > panel.Height / 3, pie.Height + " of " + panel.Height);
             }
         }
 
