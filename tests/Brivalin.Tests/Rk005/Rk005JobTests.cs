@@ -55,6 +55,21 @@ namespace Brivalin.Tests.Rk005
         }
 
         [Fact]
+        public void The_second_collateral_summary_takes_a_limit_without_a_total_yet()
+        {
+            var ui = TestHost.Get<CollateralLimitDetailUC2>("CollateralLimitDetailUC2");
+            using (TestHost.Show(ui))
+            {
+                var total = Ui.Find<Control>(ui, "label17");
+                Ui.Until(() => total.Text == "400000");
+                Store.Instance.UpdateRows("CollateralLimit", new Row { { "TotalCreditAmount", "" } }, new Condition().AndCondition("ID", "103"));
+                Ui.Until(() => total.Text == "");
+                Assert.Equal("", total.Text);
+                Assert.Equal("0", Ui.Find<Control>(ui, "label111").Text);
+            }
+        }
+
+        [Fact]
         public void Position_monitor_shows_the_positions_and_their_pushed_changes()
         {
             var ui = TestHost.Get<PositionMonitorGUI>("PositionMonitorGUI");
