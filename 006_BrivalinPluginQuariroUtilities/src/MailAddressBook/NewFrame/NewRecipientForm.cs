@@ -152,7 +152,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.MailAddressBook.NewFrame
                 {
                     // Same address pattern as RecipientInfoGUI. Keep the two in step so a
                     // recipient added here also passes the edit panel.
-                    if (!Regex.IsMatch(address, @"^[A-Za-z0-9一-龥]+([.]?[a-zA-Z]+)?@[a-zA-Z0-9_-]+(\.[a-zA-Z0-9_-]+)+$"))
+                    if (!Regex.IsMatch(address, @"^[A-Za-z0-9_+一-龥-]+([.][A-Za-z0-9_+一-龥-]+)*@[a-zA-Z0-9_-]+(\.[a-zA-Z0-9_-]+)+$"))
                     {
                         isOk = false;
                         dxError1.SetError(te_address, "邮箱地址格式不正确!");
