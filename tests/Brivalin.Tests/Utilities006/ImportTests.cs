@@ -58,17 +58,30 @@ namespace Brivalin.Tests.Utilities006
         public void A_forward_deal_sheet_is_checked_and_stored()
         {
             TestHost.Start();
-            DataSet sheet = Sheet(new[] { "外部编号", "交易对手", "业务单元", "交易日期", "交易类型", "交易状态", "货币对", "对客远期汇率", "货币一交易量",
-                    "货币二交易量", "起息日", "到期日期", "备注1", "备注2", "是否豁免", "即期价格", "远期点", "ID", "远期成交价格", "远期点差", "交易员", "定息日",
-                    "定息货币", "交易目的", "交易来源", "即期点差", "客户即期价格", "成本价格", "交易性质", "交易模式", "检查", "信息", "结售汇" },
-                new object[] { "F1", "BOCSH", "FXSH", "20240102", "FWD", "V", "USD/CNY", "7.15", "1000000", "-7150000", "20240104", "20240404", "", "",
-                    "", "7.1", "500", "1", "7.15", "0", "trader1", "", "", "", "", "0", "7.1", "", "", "", "", "", "" });
+            DataSet sheet = ForwardSheet("7.1");
             ForwardImportHdl handler = new ForwardImportHdl();
             Assert.True(handler.CheckData(sheet), Convert.ToString(sheet.Tables[0].Rows[0]["信息"]));
             Assert.True(handler.ExportDB(sheet));
             var row = Store.Instance.RowsOf("Forwarddeals", null).Single();
             Assert.Equal("20240404", row["maturitydate"]);
             Assert.Equal("7.15", row["fwdrate"]);
+        }
+
+        [Fact]
+        public void A_forward_deal_whose_client_spot_has_trailing_zeros_passes_the_check()
+        {
+            TestHost.Start();
+            DataSet sheet = ForwardSheet("7.10");
+            Assert.True(new ForwardImportHdl().CheckData(sheet), Convert.ToString(sheet.Tables[0].Rows[0]["信息"]));
+        }
+
+        static DataSet ForwardSheet(string clientSpot)
+        {
+            return Sheet(new[] { "外部编号", "交易对手", "业务单元", "交易日期", "交易类型", "交易状态", "货币对", "对客远期汇率", "货币一交易量",
+                    "货币二交易量", "起息日", "到期日期", "备注1", "备注2", "是否豁免", "即期价格", "远期点", "ID", "远期成交价格", "远期点差", "交易员", "定息日",
+                    "定息货币", "交易目的", "交易来源", "即期点差", "客户即期价格", "成本价格", "交易性质", "交易模式", "检查", "信息", "结售汇" },
+                new object[] { "F1", "BOCSH", "FXSH", "20240102", "FWD", "V", "USD/CNY", "7.15", "1000000", "-7150000", "20240104", "20240404", "", "",
+                    "", "7.1", "500", "1", "7.15", "0", "trader1", "", "", "", "", "0", clientSpot, "", "", "", "", "", "" });
         }
 
         static DataSet Sheet(string[] columns, params object[][] rows)
