@@ -160,6 +160,21 @@ namespace Brivalin.Tests.Utilities006
         }
 
         [Fact]
+        public void A_recipient_address_with_an_underscore_is_saved_from_the_edit_pane()
+        {
+            MailAddressBooksGUI ui = TestHost.Get<MailAddressBooksGUI>("MailAddressBooksGUI");
+            using (TestHost.Show(ui))
+            {
+                TreeList tree = Find<TreeList>(ui, "treeList1");
+                Until(() => All(tree.Nodes).Any(n => Convert.ToString(n.GetValue(1)) == "P1"));
+                tree.FocusedNode = All(tree.Nodes).Single(n => Convert.ToString(n.GetValue(1)) == "P1");
+                Find<TextEdit>(ui, "te_EmailAddress").Text = "zhang_san@bank.cn";
+                TestHost.Answering(DialogResult.OK, () => Bar(ui, "btnUpdate").PerformClick());
+                Assert.Equal("zhang_san@bank.cn", Store.Instance.RowsOf("HrEmailPersion", PingoWhere("Shortname", "P1")).Single()["addressee"]);
+            }
+        }
+
+        [Fact]
         public void A_menu_built_in_the_tree_is_saved_with_its_groups_and_entries()
         {
             ProductMenuUI ui = TestHost.Get<ProductMenuUI>("ProductMenuUI");
