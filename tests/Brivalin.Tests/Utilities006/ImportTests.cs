@@ -4,6 +4,7 @@ using System.Linq;
 using Ats.Server;
 using Brivalin.Plugin.Quariro.Utilities.DataInterface;
 using Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelBERatesImport;
+using Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport;
 using Xunit;
 
 namespace Brivalin.Tests.Utilities006
@@ -73,6 +74,19 @@ namespace Brivalin.Tests.Utilities006
             TestHost.Start();
             DataSet sheet = ForwardSheet("7.10");
             Assert.True(new ForwardImportHdl().CheckData(sheet), Convert.ToString(sheet.Tables[0].Rows[0]["信息"]));
+        }
+
+        [Fact]
+        public void A_structure_row_with_a_frequency_but_no_dates_is_refused_with_a_message()
+        {
+            TestHost.Start();
+            DataSet sheet = Sheet(new[] { "交易来源", "交易目的", "外部编号", "交易对手", "业务单元", "交易日期", "产品结构", "交易员", "交易状态", "标的",
+                    "即期价格", "交易方向", "期权费结算日期", "周期", "开始日期", "结束日期", "执行价格", "下限汇率", "上限汇率", "低利率", "中利率", "高利率",
+                    "本金", "期权费币种", "期权费金额", "备注1", "备注2", "行权日期", "检查", "信息", "结售汇" },
+                new object[] { "", "", "S1", "BOCSH", "FXSH", "20240102", "RangeAccrual", "trader1", "V", "USD/CNY", "7.1", "Buy", "20240104",
+                    "Daily", "", "", "", "7.0", "7.2", "0.01", "", "0.08", "1000000", "USD", "100", "", "", "20240402", "", "", "" });
+            Assert.False(new StructureImportHdl().CheckData(sheet));
+            Assert.Contains("周期", Convert.ToString(sheet.Tables[0].Rows[0]["信息"]));
         }
 
         static DataSet ForwardSheet(string clientSpot)
