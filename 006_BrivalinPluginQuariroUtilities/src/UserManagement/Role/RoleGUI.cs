@@ -1927,8 +1927,8 @@ namespace Brivalin.Plugin.Quariro.Utilities.UserManagement.Role
             // TYPE is sent as the internal value (GetT1) and read back through GetT2 in
             // SetValueToUI. Flags go out as "1" or "0".
             string param = "<ROLE type=\"T\">"
-                         + "<SHORTNAME type=\"S\">" + this.m_edtPropertiesSN.Text.Trim() + "</SHORTNAME>"
-                         + "<NAME type=\"S\">" + this.m_edtPropertiesN.Text.Trim() + "</NAME>"
+                         + "<SHORTNAME type=\"S\">" + System.Security.SecurityElement.Escape(this.m_edtPropertiesSN.Text.Trim()) + "</SHORTNAME>"
+                         + "<NAME type=\"S\">" + System.Security.SecurityElement.Escape(this.m_edtPropertiesN.Text.Trim()) + "</NAME>"
                          + "<PRODUCTSHORTNAME type=\"S\">" + (string.IsNullOrEmpty(this.m_productMenuComBox.Text) ? "" : this.m_productMenuComBox.Text.Trim()) + "</PRODUCTSHORTNAME>"
                          + "<SECURITYENABLED type=\"S\">" + (this.m_chkSecurity.Checked ? "1" : "0") + "</SECURITYENABLED>"
                          + "<ISADMINISTRATOR type=\"S\">" + (this.m_chkAdministrat.Checked ? "1" : "0") + "</ISADMINISTRATOR>"
