@@ -51,6 +51,20 @@ namespace Brivalin.Tests.Org006Host
             }
         }
 
+        [Fact]
+        public void A_user_s_mobile_phone_edited_in_the_user_panel_is_stored_on_save()
+        {
+            OrganizationUI screen = TestHost.Get<OrganizationUI>("OrganizationUI");
+            using (Form form = TestHost.Show(screen))
+            {
+                TreeView tree = Find<TreeView>(screen).First();
+                tree.SelectedNode = Node(Node(tree.Nodes, "SH").Nodes, "admin");
+                Find<TextEdit>(Find<UserPropertiesGUI>(screen).Single()).Single(t => t.Name == "teMobilePhone").Text = "13800000000";
+                TestHost.Answering(DialogResult.OK, () => Find<ToolStrip>(screen).SelectMany(b => b.Items.Cast<ToolStripItem>()).Single(i => i.Text == "保存").PerformClick());
+                Assert.Equal("13800000000", new OrganizationDataSource().GetYMUserInfoByShortName("admin", "SH").MobilePhone);
+            }
+        }
+
         /// <summary>Clicks the screen's toolbar button; act works on the dialog it opens and must close it.</summary>
         static void WithDialog(Control screen, string caption, System.Action<Form> act)
         {
