@@ -65,6 +65,22 @@ namespace Brivalin.Tests.Org006Host
             }
         }
 
+        [Fact]
+        public void A_group_is_not_saved_while_its_rate_panel_and_rate_parameter_hold_the_same_group()
+        {
+            OrganizationUI screen = TestHost.Get<OrganizationUI>("OrganizationUI");
+            using (Form form = TestHost.Show(screen))
+            {
+                TreeView tree = Find<TreeView>(screen).First();
+                tree.SelectedNode = Node(Node(tree.Nodes, "SH").Nodes, "SHBR");
+                TradingPricingSetupGUI setup = Find<TradingPricingSetupGUI>(screen).Single();
+                Find<ComboBoxEdit>(setup).Single(c => c.Name == "cbeStandardRateMonitor").Text = "";
+                Find<ComboBoxEdit>(setup).Single(c => c.Name == "cbeRateParameter").Text = "G_FX";
+                TestHost.Answering(DialogResult.OK, () => Find<ToolStrip>(screen).SelectMany(b => b.Items.Cast<ToolStripItem>()).Single(i => i.Text == "保存").PerformClick());
+                Assert.Equal("G_STD", new OrganizationDataSource().GetAtsGroupParameters("SHBR", "SH").Single(p => p.Parameterskey == "STANDARDRATEMONITOR").Parametersvalue);
+            }
+        }
+
         /// <summary>Clicks the screen's toolbar button; act works on the dialog it opens and must close it.</summary>
         static void WithDialog(Control screen, string caption, System.Action<Form> act)
         {
