@@ -200,11 +200,11 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
                     {
                         isinit = true;
                         // Setting EditValue re-enters this handler with isinit set, which raises
-                        // ReportChanged for the chosen report. A None result restores the previous
-                        // selection the same way.
+                        // ReportChanged for the chosen report. Any other result restores the
+                        // previous selection the same way.
                         comboBoxEdit.EditValue   = show.CheckReport;
                      }
-                    else if (show.DialogResult.Equals(System.Windows.Forms.DialogResult.None))
+                    else
                     {
                         isinit =true;
                         comboBoxEdit.EditValue  = oldChecked;
