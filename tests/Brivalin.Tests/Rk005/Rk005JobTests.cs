@@ -108,6 +108,24 @@ namespace Brivalin.Tests.Rk005
         }
 
         [Fact]
+        public void A_forecast_rate_edited_beside_an_added_row_is_updated_in_place()
+        {
+            var ui = TestHost.Get<ForecastRateGUI>("ForecastRateGUI");
+            using (TestHost.Show(ui))
+            {
+                var view = (GridView)Ui.Find<GridControl>(ui, "gridControl1").MainView;
+                Ui.Until(() => view.RowCount == 2 && Ui.Find<SimpleButton>(ui, "sbAdd").Enabled);
+                Ui.Find<SimpleButton>(ui, "sbAdd").PerformClick();
+                view.SetRowCellValue(2, "Pair", "USDKRW");
+                string stored = (string)view.GetRowCellValue(0, "Pair");
+                view.SetRowCellValue(0, "OneMonth", 0.02m);
+                TestHost.Answering(DialogResult.OK, () => Ui.Find<SimpleButton>(ui, "sbUpdate").PerformClick());
+                var rows = Store.Instance.RowsOf("Forecastrate", new Condition().AndCondition("Pair", stored));
+                Assert.Equal("0.02", Ats.Pingo.PingoFeed.Text(rows.Single(), "OneMonth"));
+            }
+        }
+
+        [Fact]
         public void Position_details_show_the_rows_of_the_stored_report()
         {
             var ui = TestHost.Get<showDetials>("showDetials");
