@@ -219,6 +219,25 @@ namespace Brivalin.Tests.Rk005
         }
 
         [Fact]
+        public void Sensitivity_more_reports_closed_without_a_pick_returns_to_the_report_shown()
+        {
+            var ui = TestHost.Get<SensitivityAnalysisGUI>("SensitivityAnalysisGUI");
+            for (int i = 0; i < 10; i++) // eleven reports: the picker lists ten and "...more..."
+                Store.Instance.InsertRow("Varposreport", new System.Collections.Generic.Dictionary<string, object> { { "ReportId", (9310 + i).ToString() }, { "ReportType", "E" }, { "Reportname", "Spot Ladder" },
+                    { "Reporttime", "2024-01-01 19:" + (10 + i) + ":00" }, { "Generatedby", "admin" }, { "RevalDate", "20240101" }, { "Location", "SH" } });
+            using (TestHost.Show(ui))
+            {
+                var picker = (BarEditItem)typeof(SensitivityAnalysisGUI).GetField("barEditItem1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ui);
+                Ui.Until(() => picker.EditValue != null && picker.Enabled);
+                object shown = picker.EditValue;
+                TestHost.Answering(DialogResult.Cancel, () => picker.EditValue = "...more...");
+                Ui.Until(() => picker.Enabled);
+                Assert.Equal(shown, picker.EditValue);
+                Assert.True(picker.Enabled);
+            }
+        }
+
+        [Fact]
         public void Var_configuration_saved_from_its_dialog_becomes_the_current_one()
         {
             var ui = TestHost.Get<VarGUI>("VarGUI");
