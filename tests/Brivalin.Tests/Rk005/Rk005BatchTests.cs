@@ -262,6 +262,24 @@ namespace Brivalin.Tests.Rk005
         }
 
         [Fact]
+        public void Var_configuration_without_a_grouping_opens_with_its_levels()
+        {
+            var ui = TestHost.Get<VarGUI>("VarGUI");
+            Store.Instance.UpdateRows("Varposconfig", new System.Collections.Generic.Dictionary<string, object> { { "DimensionGroupby", "" } }, new Condition().AndCondition("Id", "1"));
+            string level = null;
+            using (TestHost.Show(ui))
+            {
+                Run(() => Click(ui, "barButtonItem2"), () => level != null, null, f =>
+                {
+                    if (!(f is VarConfig)) return false;
+                    if (level == null && f.Visible) { level = Ui.Find<Control>(f, "txlevel1").Text; f.Close(); }
+                    return true;
+                });
+            }
+            Assert.Equal("99.00", level);
+        }
+
+        [Fact]
         public void Var_execution_writes_a_report_from_the_rate_history()
         {
             var ui = TestHost.Get<VarGUI>("VarGUI");
