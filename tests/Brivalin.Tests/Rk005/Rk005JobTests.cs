@@ -126,6 +126,25 @@ namespace Brivalin.Tests.Rk005
         }
 
         [Fact]
+        public void A_forecast_rate_deleted_after_a_search_and_an_add_is_the_focused_one()
+        {
+            var ui = TestHost.Get<ForecastRateGUI>("ForecastRateGUI");
+            using (TestHost.Show(ui))
+            {
+                var view = (GridView)Ui.Find<GridControl>(ui, "gridControl1").MainView;
+                Ui.Until(() => view.RowCount == 2 && Ui.Find<SimpleButton>(ui, "sbAdd").Enabled);
+                string focused = (string)view.GetRowCellValue(0, "Pair"), searched = (string)view.GetRowCellValue(1, "Pair");
+                Ui.Find<ComboBoxEdit>(ui, "cbePair").Text = searched;
+                Ui.Find<SimpleButton>(ui, "sbSelect").PerformClick();
+                Ui.Find<SimpleButton>(ui, "sbAdd").PerformClick();
+                view.FocusedRowHandle = 0;
+                TestHost.Answering(DialogResult.OK, () => Ui.Find<SimpleButton>(ui, "sbDelete").PerformClick());
+                Assert.Empty(Store.Instance.RowsOf("Forecastrate", new Condition().AndCondition("Pair", focused)));
+                Assert.Single(Store.Instance.RowsOf("Forecastrate", new Condition().AndCondition("Pair", searched)));
+            }
+        }
+
+        [Fact]
         public void Position_details_show_the_rows_of_the_stored_report()
         {
             var ui = TestHost.Get<showDetials>("showDetials");
