@@ -90,12 +90,22 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
                 // before and hidden after.
                 ThreadPool.QueueUserWorkItem(o =>
                 {
-                    // Book structure and folders are kept as XML so every pass can parse a fresh
-                    // message and read it from its first component.
-                    PortfoliosCache = Ats.Pingo.DataManager.StaticData.BookStructure.PortfoliosServer.Select().ToXML();
-                    FolderCache = Ats.Pingo.DataManager.StaticData.Folder.FolderServer.Select().ToXML();
-                    GetInitData();
-                    setUIStatus(true);
+                    try
+                    {
+                        // Book structure and folders are kept as XML so every pass can parse a fresh
+                        // message and read it from its first component.
+                        PortfoliosCache = Ats.Pingo.DataManager.StaticData.BookStructure.PortfoliosServer.Select().ToXML();
+                        FolderCache = Ats.Pingo.DataManager.StaticData.Folder.FolderServer.Select().ToXML();
+                        GetInitData();
+                    }
+                    catch (Exception ex)
+                    {
+                        LogHelper.Error(ex);
+                    }
+                    finally
+                    {
+                        setUIStatus(true);
+                    }
                 });
             }
             catch (Exception ex)
