@@ -261,7 +261,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.CounterParty
 
         private void SelectP()
         {
-            List<Ats.Model.ATSGroup> atsGroupList = null;
+            List<Ats.Model.ATSGroup> atsGroupList = new List<Ats.Model.ATSGroup>();
             // CustRoleSelect appends into linkL, so this clear keeps links from piling up across
             // refreshes.
             this.linkL.Clear();
@@ -322,7 +322,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.CounterParty
         /// </summary>
         private void SelectAll()
         {
-            List<Ats.Model.ATSGroup> atsGroupList = null;
+            List<Ats.Model.ATSGroup> atsGroupList = new List<Ats.Model.ATSGroup>();
         
             var condition = new Ats.Foundation.Condition.Condition { TableName = "Atsgroup" };
             condition.AndCondition("Location", Brivalin.Quariro.Utils.Constants.LocalParams.LOCATION_PARAM, Ats.Foundation.Condition.ConditionOperator.Equals);
