@@ -604,15 +604,15 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
             }
         }
         /// <summary>
-        /// Label mirror: for side 1, the ask-side adjustment is recomputed from pointControl5
-        /// against the old-leg bid all-in.
+        /// Label mirror: for side 2, the ask-side adjustment is recomputed from pointControl5
+        /// against the old-leg bid all-in at the market spot, as in pointControl5_ValueChanged.
         /// </summary>
         private void lbAskAllIn_TextChanged(object sender, EventArgs e)
         {
-            if (order.Side == 1)
+            if (order.Side == 2)
             {
                 decimal valgTemp = decimal.Parse(Math.Pow(10, FwdToAllinDps).ToString());
-                decimal change = lastpx - decimal.Parse(lbBidAllInLast.Text);
+                decimal change = lastpx - (decimal.Parse(pointControl10.PointValue != null ? pointControl10.PointValue : pointControl10.Value) / valgTemp + decimal.Parse(priceControl1.Price));
                 decimal uaTemp = 0;
                 if (change < 0)
                 {
