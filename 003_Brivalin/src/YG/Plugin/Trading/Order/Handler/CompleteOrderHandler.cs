@@ -196,7 +196,10 @@ namespace Brivalin.YG.Plugin.Trading.Order.Handler
                 Load();
             }
             // Returns a new list containing only the DalreTorFXDeal entries.
-            return dicCache.Values.OfType<DalreTorFXDeal>().ToList();
+            lock (dicCache.SyncRoot)
+            {
+                return dicCache.Values.OfType<DalreTorFXDeal>().ToList();
+            }
         }
     }
 }
