@@ -126,7 +126,10 @@ namespace Brivalin.YG.Plugin.Trading.Order.Handler
         public List<DalreTorFXDeal> GetAllOrders()
         {
             // Returns a new list of the cached deals.
-            return dicCache.Values.OfType<DalreTorFXDeal>().ToList();
+            lock (dicCache.SyncRoot)
+            {
+                return dicCache.Values.OfType<DalreTorFXDeal>().ToList();
+            }
         }
         public void Process(IOrder order)
         {
