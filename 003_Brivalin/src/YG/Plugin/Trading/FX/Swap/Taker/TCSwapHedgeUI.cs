@@ -825,7 +825,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
                         // 3,912,000. A negative result means more than the remaining deal is being
                         // cancelled and marks an error, which btn1_Click checks through HasErrors.
                         a = lastRemain1 - decimal.Parse(inputAmount1.EditValue.ToString());
-                        b = a * lastAllIn;
+                        b = a * lastAllIn / Quotation;
                         setDealDel(a, b);
                         setPL();
                     }
@@ -869,7 +869,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
                         if (!string.IsNullOrEmpty(inputAmount1.Text))
                         {
                             a = lastRemain1 - decimal.Parse(inputAmount1.EditValue.ToString());
-                            b = a * lastAllIn;
+                            b = a * lastAllIn / Quotation;
                             setDealDel(a, b);
                         }
                         else
