@@ -1199,7 +1199,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
                         // typed 400,000 at lastAllIn 6.1 give rest1 600,000 and rest2 3,660,000.
                         rest1 = lastRemain1 - decimal.Parse(inputAmount1.EditValue.ToString());
                         
-                        rest2 = rest1 * lastAllIn;
+                        rest2 = rest1 * lastAllIn / Quotation;
                         setDealDel(rest1, rest2);
                     }
                     else
@@ -1249,7 +1249,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
                         if (!string.IsNullOrEmpty(inputAmount1.Text))
                         {                            
                             rest1= lastRemain1 - decimal.Parse(inputAmount1.EditValue.ToString());                            
-                            rest2= rest1 * lastAllIn;
+                            rest2= rest1 * lastAllIn / Quotation;
                             setDealDel(rest1, rest2);
                         }
                         else
