@@ -1179,7 +1179,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
                         // over the maximum.
                         leftAmount1 = lastRemain1 - decimal.Parse(inputAmount1.EditValue.ToString());
 
-                        leftAmount2 = leftAmount1 * lastAllIn;
+                        leftAmount2 = leftAmount1 * lastAllIn / Quotation;
                         setDealDel( leftAmount1, leftAmount2);
                     }
                     else
@@ -1221,7 +1221,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
                         {
                             leftAmount1 = lastRemain1 - decimal.Parse(inputAmount1.EditValue.ToString());
 
-                            leftAmount2 = leftAmount1 * lastAllIn;
+                            leftAmount2 = leftAmount1 * lastAllIn / Quotation;
                             setDealDel(leftAmount1, leftAmount2);
                         }
                         else
