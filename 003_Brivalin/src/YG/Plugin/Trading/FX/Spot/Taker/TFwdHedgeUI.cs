@@ -1008,7 +1008,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
                         // less 400,000 leaves 600,000. At lastAllIn 6.12 the second currency
                         // remainder is 3,672,000.
                         remainAmount1 = lastRemain1 - decimal.Parse(this.inputAmount1.EditValue.ToString());
-                        remainAmount2 = remainAmount1 * lastAllIn;
+                        remainAmount2 = remainAmount1 * lastAllIn / Quotation;
                         setDealDel(remainAmount1, remainAmount2);
                         setPL();
                     }
@@ -1058,7 +1058,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
                         if (!string.IsNullOrEmpty(this.inputAmount1.Text))
                         {
                             remainAmount1 = lastRemain1 - decimal.Parse(this.inputAmount1.EditValue.ToString());
-                            remainAmount2 = remainAmount1 * lastAllIn;
+                            remainAmount2 = remainAmount1 * lastAllIn / Quotation;
                             setDealDel(remainAmount1, remainAmount2);
                         }
                         else
