@@ -1146,7 +1146,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
                         // 3,720,000. A negative result means more than remains, and it marks both
                         // boxes.
                         dbAmount1 = lastRemain1 - decimal.Parse(inputAmount1.EditValue.ToString());
-                        dbAmount2 = dbAmount1 * lastAllIn;
+                        dbAmount2 = dbAmount1 * lastAllIn / Quotation;
                         setDealDel(dbAmount1, dbAmount2);
                     }
                     else
@@ -1186,7 +1186,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
                         if (!string.IsNullOrEmpty(inputAmount1.Text))
                         {
                             dbAmount1 = lastRemain1 - decimal.Parse(inputAmount1.EditValue.ToString());
-                            dbAmount2 = dbAmount1 * lastAllIn;
+                            dbAmount2 = dbAmount1 * lastAllIn / Quotation;
                             setDealDel(dbAmount1, dbAmount2);
                         }
                         else
