@@ -811,7 +811,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.NDF.Taker
                         // 400,000 entered and lastAllIn 6.5: 600,000 and 3,900,000. A negative
                         // result means more than the remainder was entered and flags the box.
                         putin = lastRemain1 - decimal.Parse(inputAmount1.EditValue.ToString());
-                        putout = putin * lastAllIn;
+                        putout = putin * lastAllIn / Quotation;
 
                         setDealDel(putin, putout);
                         setPL();
@@ -858,7 +858,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.NDF.Taker
                         if (!string.IsNullOrEmpty(inputAmount1.Text))
                         {
                             putin1 = lastRemain1 - decimal.Parse(inputAmount1.EditValue.ToString());
-                            putout1 = putin1 * lastAllIn;
+                            putout1 = putin1 * lastAllIn / Quotation;
                             setDealDel(putin1, putout1);
                         }
                         else
