@@ -586,10 +586,10 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
 
         private void lbAskAllIn_TextChanged(object sender, EventArgs e)
         {
-            if (order.Side == 1)
+            if (order.Side == 2)
             {
                 decimal c = decimal.Parse(Math.Pow(10, FwdToAllinDps).ToString());
-                decimal d = lastpx - decimal.Parse(lbBidAllInLast.Text);
+                decimal d = lastpx - (decimal.Parse(pointControl10.PointValue == null ? pointControl10.Value : pointControl10.PointValue) / c + decimal.Parse(priceControl1.Price));
                 decimal allin;
                 if (d < 0)
                 {
