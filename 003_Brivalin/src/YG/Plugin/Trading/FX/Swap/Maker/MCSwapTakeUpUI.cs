@@ -620,10 +620,10 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
 
         private void lbAskAllIn_TextChanged(object sender, EventArgs e)
         {
-            if (order.Side == 1)
+            if (order.Side == 2)
             {
                 decimal spot2spot = decimal.Parse(Math.Pow(10, FwdToAllinDps).ToString());
-                decimal avg_diff = lastpx - decimal.Parse(lbBidAllInLast.Text);
+                decimal avg_diff = lastpx - (decimal.Parse(pointControl10.PointValue ?? pointControl10.Value) / spot2spot + decimal.Parse(priceControl1.Price));
                 decimal all_in_diff = 0;
                 if (avg_diff < 0)
                 {
