@@ -280,5 +280,23 @@ namespace Brivalin.Tests.FxEvents003
                 Assert.Equal(deal.Lastpx.Value.ToString("N6"), ((DevExpress.XtraReports.UI.XRTableCell)FxTicket003Tests.Field(report, "tcPrice")).Text);
             }
         }
+
+        [Fact]
+        public void An_extension_above_what_remains_is_not_sent_after_its_tenor_is_picked()
+        {
+            // a held swap whose far leg is a month out (a copy of YG0003), so 3M is past it
+            Copy("YG0003", "YG0008", copy => copy.Farsettldate = DateTime.Today.AddMonths(1).ToString("yyyyMMdd"));
+            PositionDetailUI positions = SpringHelper.GetObject<PositionDetailUI>("PositionDetailUI");
+            forms.Add(TestHost.Show(positions));
+            ITakerPanel taker = Event(positions, "YG0008", "meExtension");
+            FxTicket003Tests.Pump();
+            Control amount = (Control)FxTicket003Tests.Field(taker, "inputAmount1");
+            amount.Text = (decimal.Parse(amount.Text) + 1).ToString();
+            DevExpress.XtraEditors.ComboBoxEdit box = (DevExpress.XtraEditors.ComboBoxEdit)FxTicket003Tests.Field(taker, "cobBoxType");
+            box.SelectedIndex = box.Properties.Items.IndexOf("3M");
+            TestHost.Answering(DialogResult.OK, () => FxDeal003Tests.Click(FxTicket003Tests.Field(taker, "btn1")));
+            Assert.Equal(InquiryOrderAction.Submit, Action(taker));
+        }
+
     }
 }
