@@ -298,5 +298,26 @@ namespace Brivalin.Tests.FxEvents003
             Assert.Equal(InquiryOrderAction.Submit, Action(taker));
         }
 
+        [Fact]
+        public void A_margin_on_the_other_spot_leaves_a_bought_swaps_extension_at_the_dealers_final_price()
+        {
+            IncomingForm incoming = SpringHelper.GetObject<IncomingForm>("IncomingForm");
+            forms.Add(incoming);
+            incoming.Show();
+            PositionDetailUI positions = SpringHelper.GetObject<PositionDetailUI>("PositionDetailUI");
+            forms.Add(TestHost.Show(positions));
+            ITakerPanel taker = Event(positions, "YG0003", "meExtension");
+            NewDate(taker, "meExtension");
+            string quoted = null;
+            YgPositiondetailView deal = Deal(taker, incoming, maker =>
+            {
+                // the dealer of a swap the client bought (side 1) deals on the ask spot; he types a margin on the bid spot
+                ((Control)FxTicket003Tests.Field(FxTicket003Tests.Field(maker.Panel, "marginControl1"), "spinEdit1")).Text = "50";
+                FxTicket003Tests.Pump();
+                quoted = FxTicket003Tests.Text(maker.Panel, "labelControl3");
+            });
+            // the far counter amount is reckoned at the dealer's final price
+            Assert.Equal(deal.Farlastqty.Value * decimal.Parse(quoted), deal.Farcalculatedccylastqty.Value);
+        }
     }
 }
