@@ -206,6 +206,17 @@ namespace Brivalin.Tests.FxProducts003
         }
 
         [Fact]
+        public void A_swap_typed_in_the_counter_currency_is_dealt_in_that_currency()
+        {
+            TCSwapUI ticket = null;
+            YgPositiondetailView deal = Deal<TCSwapUI>("TCSwapTicket", "MCSwapUI1", taker =>
+                ((Control)FxTicket003Tests.Field(ticket = taker, "inputAmount2Near")).Text = "1420000");
+            Assert.Equal(1420000m, decimal.Parse(FxTicket003Tests.Text(ticket, "inputAmount2Near")));
+            Assert.Equal("CNY", deal.Currency);
+            Assert.Equal(1420000m, deal.Lastqty.Value);
+        }
+
+        [Fact]
         public void A_EUR_USD_spot_sold_on_the_spot_ticket_is_dealt_and_stored_at_the_bid()
         {
             YgPositiondetailView deal = Deal<TCSpotUI>("TCSpotTicket", "MCSpotUI", taker =>
