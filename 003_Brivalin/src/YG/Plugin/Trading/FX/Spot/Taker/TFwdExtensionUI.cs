@@ -1035,7 +1035,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
                 // isSelected stops InputDate_EditValueChanged from reacting to the date written
                 // below. Otherwise it would look the tenor up again and could rewrite the combo.
                 isSelected = true;
-                dxErrorProvider1.ClearErrors();
+                dxErrorProvider1.SetError(InputDate, "");
                 string temString = cobBoxType.Text.Trim();
                 this.InputDate.EditValue = ValueDateDic[temString];
                 order.NoSides[0].ValueDateTenor = temString;
@@ -1070,7 +1070,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
                 // isInputDate stops the combo's SelectedIndexChanged handler from reacting when
                 // this handler sets cobBoxType.Text.
                 isInputDate = true;
-                dxErrorProvider1.ClearErrors();
+                dxErrorProvider1.SetError(InputDate, "");
                 if (!String.IsNullOrEmpty(InputDate.Text))
                 {
                     try
