@@ -1051,7 +1051,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
                 // isInputDate does the reverse when that handler sets the tenor. The tenor text
                 // must be a ValueDateDic key.
                 isSelected = true;
-                dxErrorProvider1.ClearErrors();
+                dxErrorProvider1.SetError(InputDate, "");
                 string key = this.cobBoxType.Text.Trim();
 
                 InputDate.EditValue = ValueDateDic[key];
@@ -1091,7 +1091,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Spot.Taker
             if (!isSelected)
             {
                 isInputDate = true;
-                dxErrorProvider1.ClearErrors();
+                dxErrorProvider1.SetError(InputDate, "");
                 if (!string.IsNullOrEmpty(InputDate.Text))
                 {
                     try
