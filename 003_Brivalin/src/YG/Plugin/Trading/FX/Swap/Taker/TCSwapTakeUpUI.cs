@@ -1029,7 +1029,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
             if (!isInputDate)
             {
                 isSelected = true;
-                dxErrorProvider1.ClearErrors();
+                dxErrorProvider1.SetError(InputDate, "");
 
                 string strKey = cobBoxType.Text.Trim();
 
@@ -1081,7 +1081,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Taker
             if (!isSelected)
             {
                 isInputDate = true;
-                dxErrorProvider1.ClearErrors();
+                dxErrorProvider1.SetError(InputDate, "");
                 if (!string.IsNullOrEmpty(InputDate.Text))
                 {
                     try
