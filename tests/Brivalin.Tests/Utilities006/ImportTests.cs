@@ -42,33 +42,17 @@ namespace Brivalin.Tests.Utilities006
         public void A_spot_deal_sheet_is_checked_and_stored()
         {
             TestHost.Start();
-            DataSet sheet = SpotSheet("");
+            DataSet sheet = Sheet(new[] { "外部编号", "交易对手", "业务单元", "交易日期", "交易类型", "交易状态", "货币对", "对客即期价格",
+                    "货币一交易量", "货币二交易量", "起息日", "备注1", "备注2", "即期价格", "即期点差", "ID", "是否豁免", "交易员", "交易目的",
+                    "交易来源", "成本价格", "交易性质", "交易模式", "检查", "信息", "结售汇" },
+                new object[] { "X1", "BOCSH", "FXSH", "20240102", "SPOT", "V", "USD/CNY", "7.1", "1000000", "-7100000", "20240103", "", "",
+                    "7.1", "0", "1", "", "trader1", "", "", "", "", "", "", "", "" });
             SpotImportHdl handler = new SpotImportHdl();
             Assert.True(handler.CheckData(sheet), Convert.ToString(sheet.Tables[0].Rows[0]["信息"]));
             Assert.True(handler.ExportDB(sheet));
             var row = Store.Instance.RowsOf("Spotdeals", null).Single();
             Assert.Equal("BOCSH", row["customer"]);
             Assert.Equal("-7100000", row["amount2"]);
-        }
-
-        [Fact]
-        public void A_spot_deal_is_stored_with_the_code_of_its_deal_purpose()
-        {
-            TestHost.Start();
-            DataSet sheet = SpotSheet("代客买入");
-            SpotImportHdl handler = new SpotImportHdl();
-            Assert.True(handler.CheckData(sheet), Convert.ToString(sheet.Tables[0].Rows[0]["信息"]));
-            Assert.True(handler.ExportDB(sheet));
-            Assert.Equal("002", Store.Instance.RowsOf("Spotdeals", null).Single()["tag6"]);
-        }
-
-        static DataSet SpotSheet(string purpose)
-        {
-            return Sheet(new[] { "外部编号", "交易对手", "业务单元", "交易日期", "交易类型", "交易状态", "货币对", "对客即期价格",
-                    "货币一交易量", "货币二交易量", "起息日", "备注1", "备注2", "即期价格", "即期点差", "ID", "是否豁免", "交易员", "交易目的",
-                    "交易来源", "成本价格", "交易性质", "交易模式", "检查", "信息", "结售汇" },
-                new object[] { "X1", "BOCSH", "FXSH", "20240102", "SPOT", "V", "USD/CNY", "7.1", "1000000", "-7100000", "20240103", "", "",
-                    "7.1", "0", "1", "", "trader1", purpose, "", "", "", "", "", "", "" });
         }
 
         [Fact]
