@@ -324,9 +324,7 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
                             EnableGrid(true);
                             if (gcSwapStatus)
                             {
-                                gcSwap.Enabled = true;
-                                CgcSwap.Enabled = true;
-                                gridControl1.Enabled = true;
+                                setGcSwapEnabled();
                             }
                             if (gcForwardStatus)
                             {
