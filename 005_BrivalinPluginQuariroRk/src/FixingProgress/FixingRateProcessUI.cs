@@ -747,7 +747,7 @@ namespace Brivalin.Plugin.Quariro.Rk.FixingProgress
                         rows.Add(vo);
                     }
                 }
-                ReplaceRows(dataSource, rows, gridControl2);
+                ReplaceRows(dataSource, rows);
                 RefreshGridControl(gridControl2);
             }
             catch (Exception e)
@@ -838,7 +838,7 @@ namespace Brivalin.Plugin.Quariro.Rk.FixingProgress
                         }
                     }
                 }
-                ReplaceRows(rateDataSource, rateRows, gridControl1);
+                ReplaceRows(rateDataSource, rateRows);
                 RefreshGridControl(gridControl1);
             }
             catch (Exception e)
@@ -906,17 +906,16 @@ namespace Brivalin.Plugin.Quariro.Rk.FixingProgress
 
         private delegate void SimpleObj(object obj);
 
-        private void ReplaceRows<T>(List<T> target, List<T> rows, DevExpress.XtraGrid.GridControl gridControl)
+        private void ReplaceRows<T>(List<T> target, List<T> rows)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action(() => ReplaceRows(target, rows, gridControl)));
+                this.Invoke(new Action(() => ReplaceRows(target, rows)));
             }
             else
             {
                 target.Clear();
                 target.AddRange(rows);
-                gridControl.RefreshDataSource();
             }
         }
     }

@@ -754,9 +754,10 @@ namespace Brivalin.Plugin.Quariro.Rk.NdfFixing
                         rows.Add(deal);
                     }
                 }
-                // The worker thread builds the rows; dataSource is refilled and the grid refreshed
-                // on the UI thread.
-                ReplaceRows(dataSource, rows, this.gridControl2);            
+                // The worker thread builds the rows; dataSource is refilled on the UI thread, then
+                // the grid is refreshed through Invoke.
+                ReplaceRows(dataSource, rows);
+                RefreshGridControl(this.gridControl2);            
             }
             catch (Exception e)
             {
@@ -850,7 +851,8 @@ namespace Brivalin.Plugin.Quariro.Rk.NdfFixing
                     }
 
                 }
-                ReplaceRows(rateDataSource, rateRows, this.gridControl1);     
+                ReplaceRows(rateDataSource, rateRows);
+                RefreshGridControl(this.gridControl1);     
                 // Refreshes the spot quotes on every rate search, so NpList matches the rates used
                 // by the next batch.
                 BindSpotQuotesGridControl();
@@ -908,17 +910,16 @@ namespace Brivalin.Plugin.Quariro.Rk.NdfFixing
             }
         }
 
-        private void ReplaceRows<T>(List<T> target, List<T> rows, DevExpress.XtraGrid.GridControl gridControl)
+        private void ReplaceRows<T>(List<T> target, List<T> rows)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action(() => ReplaceRows(target, rows, gridControl)));
+                this.Invoke(new Action(() => ReplaceRows(target, rows)));
             }
             else
             {
                 target.Clear();
                 target.AddRange(rows);
-                gridControl.RefreshDataSource();
             }
         }
 
