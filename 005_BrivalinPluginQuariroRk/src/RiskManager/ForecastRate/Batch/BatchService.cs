@@ -42,6 +42,11 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ForecastRate.Batch
         /// </summary>
         public void getServiceBatch()
         {
+            getServiceBatch(true);
+        }
+
+        private void getServiceBatch(bool retry)
+        {
             // Loads the MANUAL_BATCH row for serverName into ServiceBatchPo. Codes 0000 and 4101
             // both count as success; any other code or an exception leaves ServiceBatchPo
             // unchanged.
@@ -55,21 +60,13 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ForecastRate.Batch
                     {
                         serviceBatchPo = sb;
                     }
-                    else
+                    else if (retry)
                     {
                         // No row came back, so an End status is written and the select is retried.
                         // updateBatch does nothing while ServiceBatchPo is null, so the retry may
                         // find nothing again; it is made only once.
                         updateBatch(ServiceBatchControlStatus.End, serverName);
-                        result = Ats.Pingo.AccountManager.ManaulServiceBatchServer.Select(new String[] { serverName, "MANUAL_BATCH" });
-                        if (result != null && (result.GetHeaderField("Code").GetFieldValue() == "0000" || result.GetHeaderField("Code").GetFieldValue() == "4101"))
-                        {
-                            sb = DSKHelper.ATSFeedMessageToObject2<ServiceBatch>(result);
-                            if (sb != null)
-                            {
-                                serviceBatchPo = sb;
-                            }
-                        }
+                        getServiceBatch(false);
                     }
                 }
             }
