@@ -131,13 +131,8 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
                 if (varposconfig != null)
                 {
                     comReportCcy.Text = varposconfig.DimensionCcy;
-                    string[] DimensionGroupby = new string[0];
-                    if (string.IsNullOrEmpty(varposconfig.DimensionGroupby))
-                    {
-                        // An empty grouping string leaves every grouping box unchecked.
-                    }
-                    else
-                        DimensionGroupby = varposconfig.DimensionGroupby.Split('|');
+                    // An empty grouping string leaves every grouping box unchecked.
+                    string[] DimensionGroupby = string.IsNullOrEmpty(varposconfig.DimensionGroupby) ? new string[0] : varposconfig.DimensionGroupby.Split('|');
                     foreach (var c in Control)
                     {
                         CheckEdit o= c as CheckEdit;o.Checked = false;
