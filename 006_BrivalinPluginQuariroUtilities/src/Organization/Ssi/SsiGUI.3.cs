@@ -522,9 +522,9 @@ namespace Brivalin.Plugin.Quariro.Utilities.Organization.Ssi
                     }
                     this.m_securityVersionLabel.Text = this.m_securityDataSource.DataSource[dataSourceRowIndex].SecurityVersion;
                     // Active, default and margin account are checked only for a stored "1".
-                    this.m_securityActiveCheck.Checked = (this.m_securityDataSource.DataSource[dataSourceRowIndex].Active != null && this.m_securityDataSource.DataSource[dataSourceRowIndex].Active.Equals("1"));
-                    this.m_securityDefault.Checked = (this.m_securityDataSource.DataSource[dataSourceRowIndex].Default != null && this.m_securityDataSource.DataSource[dataSourceRowIndex].Default.Equals("1"));
-                    this.m_securityMarginAccountCheck.Checked = (this.m_securityDataSource.DataSource[dataSourceRowIndex].MarginAccount != null && this.m_securityDataSource.DataSource[dataSourceRowIndex].MarginAccount.Equals("1"));
+                    this.m_securityActiveCheck.Checked = ("1".Equals(this.m_securityDataSource.DataSource[dataSourceRowIndex].Active));
+                    this.m_securityDefault.Checked = ("1".Equals(this.m_securityDataSource.DataSource[dataSourceRowIndex].Default));
+                    this.m_securityMarginAccountCheck.Checked = ("1".Equals(this.m_securityDataSource.DataSource[dataSourceRowIndex].MarginAccount));
                     // Same Title matching as the cash tab. Institution, code type, code value and
                     // name rows get their own fields, and every other row takes the depository,
                     // intermediary and beneficiary accounts.
