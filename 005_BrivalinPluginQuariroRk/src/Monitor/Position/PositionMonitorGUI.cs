@@ -97,7 +97,7 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.Position
             if (!"D".Equals(entity.action))
                 datas.Add(entity);
             //刷新布局
-            RefreshDataSource((List<Ats.Model.Position.PositionMonitorEntity>)datas);
+            RefreshDataSource(datas);
             timer.Enabled = true;
         }
 
@@ -117,7 +117,7 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.Position
                         // Rows from the initial load are never flagged as new.
                         datas.ForEach(obj => obj.IsNew = false);
                         //刷新布局
-                        RefreshDataSource((List<Ats.Model.Position.PositionMonitorEntity>)datas);
+                        RefreshDataSource(datas);
                     }));
                 }
             );
