@@ -77,7 +77,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ScenarioAnalysis
             this.gcForwardDelta = new DevExpress.XtraGrid.Columns.GridColumn();
             this.checkEdits = new DevExpress.XtraEditors.CheckEdit[12];
             this.radioGroups = new DevExpress.XtraEditors.RadioGroup[12];
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i < this.checkEdits.Length; i++)
             {
                 this.checkEdits[i] = new DevExpress.XtraEditors.CheckEdit();
                 this.radioGroups[i] = new DevExpress.XtraEditors.RadioGroup();
@@ -212,7 +212,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ScenarioAnalysis
             this.uiTableLayoutPanel.Controls.Add(this.labelChartType, 0, 1);
             this.uiTableLayoutPanel.Controls.Add(this.radioGroupChartType, 1, 1);
             string[] metrics = { "Market Value(loc)", "Cash(loc)", "Npv(loc)", "DV01", "Delta(loc)", "Gamma(loc)", "Theta(loc)", "Vega(loc)", "Rho(loc)", "Vanna(loc)", "Volga(loc)", "ForwardDelta(loc)" };
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i < this.checkEdits.Length; i++)
             {
                 this.uiTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
                 this.checkEdits[i].Name = "checkEdit" + (i + 1);

@@ -300,7 +300,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.ScenarioAnalysis
         {
             if (PrimaryAxisY == null || SecondaryAxisY == null) return;
             bool left = true, right = true;
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i < checkEdits.Length; i++)
             {
                 if (!checkEdits[i].Checked) continue;
                 left &= radioGroups[i].SelectedIndex == 0;
