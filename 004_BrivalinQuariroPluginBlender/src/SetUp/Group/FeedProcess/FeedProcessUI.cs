@@ -197,9 +197,9 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.FeedProcess
         /// <summary>
         /// "0930" 显示为 "09:30"；不足四位为空
         /// </summary>
-        private string getTimeDisplay(string temp)
+        private string getTimeDisplay(string time)
         {
-            return !string.IsNullOrEmpty(temp) && temp.Length >= 4 ? temp.Substring(0, 2) + ":" + temp.Substring(2, 2) : "";
+            return !string.IsNullOrEmpty(time) && time.Length >= 4 ? time.Substring(0, 2) + ":" + time.Substring(2, 2) : "";
         }
 
         private void SceneDisplay_SceneSelect(string pair, string scnid)
