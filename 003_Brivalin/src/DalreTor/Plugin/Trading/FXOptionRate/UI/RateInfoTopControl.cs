@@ -32,12 +32,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate.UI
             {
                 foreach (OptionRate or in dic.Values)
                 {
-                    int third = Height / 4;
-                    g.DrawString(or.Tenor, CStyle.btFont, fore, new Rectangle(x, 0, colW, third), center);
-                    g.DrawString(or.Date, CStyle.atFont, fore, new Rectangle(x, third, colW, third), center);
-                    g.DrawString(or.Type + "  Spot " + or.Spot, CStyle.atFont, fore, new Rectangle(x, third * 2, colW, third), center);
-                    g.DrawString("Bid", CStyle.atFont, fore, new Rectangle(x, third * 3, colW / 2, Height - third * 3), center);
-                    g.DrawString("Ask", CStyle.atFont, fore, new Rectangle(x + colW / 2, third * 3, colW / 2, Height - third * 3), center);
+                    int rowHeight = Height / 4;
+                    g.DrawString(or.Tenor, CStyle.btFont, fore, new Rectangle(x, 0, colW, rowHeight), center);
+                    g.DrawString(or.Date, CStyle.atFont, fore, new Rectangle(x, rowHeight, colW, rowHeight), center);
+                    g.DrawString(or.Type + "  Spot " + or.Spot, CStyle.atFont, fore, new Rectangle(x, rowHeight * 2, colW, rowHeight), center);
+                    g.DrawString("Bid", CStyle.atFont, fore, new Rectangle(x, rowHeight * 3, colW / 2, Height - rowHeight * 3), center);
+                    g.DrawString("Ask", CStyle.atFont, fore, new Rectangle(x + colW / 2, rowHeight * 3, colW / 2, Height - rowHeight * 3), center);
                     g.DrawRectangle(CStyle.pen, x, 0, colW - 1, Height - 1);
                     x += colW;
                 }
