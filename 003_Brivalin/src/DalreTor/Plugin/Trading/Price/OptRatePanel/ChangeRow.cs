@@ -25,8 +25,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.OptRatePanel
 
         public override bool Equals(object obj)
         {
-            var a = obj as ChangeRow;
-            return a != null && a.RowHandle == RowHandle && a.Column == Column;
+            var other = obj as ChangeRow;
+            return other != null && other.RowHandle == RowHandle && other.Column == Column;
         }
 
         public override int GetHashCode()
