@@ -103,7 +103,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.Order.Maker
         {
             lbSummary.Items.Clear();
             if (makerPanel.DealSummary != null)
-                lbSummary.Items.AddRange(makerPanel.DealSummary.Select(r => (object)r.ToString()).ToArray());
+                lbSummary.Items.AddRange(makerPanel.DealSummary.Select(r => r.ToString()).ToArray());
         }
 
         private void setStatus(string str)
