@@ -930,7 +930,7 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Summary
         /// </summary>
         void addInGroup(YgSum newSum, YgSum group)
         {
-            int rows = (int)fxDeals.Select(ys => ys.Id).DefaultIfEmpty().Max();
+            int lastId = (int)fxDeals.Select(ys => ys.Id).DefaultIfEmpty().Max();
             var selectSum = fxDeals.Where(ys =>
             {
                 if (ys.Symbol == newSum.Symbol && newSum.MaturityDate == ys.MaturityDate && !ys.IsSumMaturity)
@@ -945,9 +945,9 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Summary
                 int index = fxDeals.IndexOf(selectSum[0]);
                 selectSum.Add(newSum);
                 // New Ids here are the highest Id plus one.
-                rows++;
+                lastId++;
                 YgSum sumForDate = new YgSum();
-                sumForDate.Id = rows;
+                sumForDate.Id = lastId;
                 sumForDate.ParentId = selectSum[0].ParentId;
                 sumForDate.MaturityDate = newSum.MaturityDate;
                 sumForDate.Symbol = newSum.Symbol;
@@ -984,8 +984,8 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.Position.Summary
                 }
                 else
                 {
-                    rows++;
-                    newSum.Id = rows;
+                    lastId++;
+                    newSum.Id = lastId;
                     newSum.ParentId = group.Id;
 
                     var selectDates = fxDeals.Where(ys =>
