@@ -95,13 +95,12 @@ namespace Brivalin.Tests.DataManager001
                 {
                     lock (seen) if (!seen.Add(f)) continue;
                     // worked on from the form's own loop, so that a dialog it opens is worked on too
-                    Form form = f;
-                    form.BeginInvoke(new Action(() =>
+                    f.BeginInvoke(new Action(() =>
                     {
                         bool handled = false;
-                        try { handled = handle != null && handle(form); }
-                        catch (Exception ex) { failed = ex; handled = true; form.DialogResult = DialogResult.Cancel; }
-                        if (!handled) form.DialogResult = DialogResult.OK;
+                        try { handled = handle != null && handle(f); }
+                        catch (Exception ex) { failed = ex; handled = true; f.DialogResult = DialogResult.Cancel; }
+                        if (!handled) f.DialogResult = DialogResult.OK;
                     }));
                 }
             };
@@ -111,8 +110,7 @@ namespace Brivalin.Tests.DataManager001
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated).ToList())
                 {
                     lock (seen) if (!seen.Add(f)) continue;
-                    Form box = f;
-                    box.BeginInvoke(new Action(() => box.DialogResult = DialogResult.OK));
+                    f.BeginInvoke(new Action(() => f.DialogResult = DialogResult.OK));
                 }
             }, null, 50, 50);
             Console.SetOut(log);
