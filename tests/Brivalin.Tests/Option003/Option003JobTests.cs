@@ -263,20 +263,20 @@ namespace Brivalin.Tests.Option003
         /// <summary>Right-clicks the band's header (scrolled into view) and picks the item of the menu that opens.</summary>
         private static void Menu(CombinedUI sheet, DevExpress.XtraGrid.Views.BandedGrid.GridBand band, string item)
         {
-            const BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+            const BindingFlags nonPublic = BindingFlags.NonPublic | BindingFlags.Instance;
             DataGridView grid = Find<DataGridView>(sheet.GridCongrol);
             HScrollBar bar = Find<HScrollBar>(grid);
             bar.Value = bar.Maximum - bar.LargeChange + 1;
-            typeof(ScrollBar).GetMethod("OnScroll", field).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.EndScroll, bar.Value) });
+            typeof(ScrollBar).GetMethod("OnScroll", nonPublic).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.EndScroll, bar.Value) });
             Application.DoEvents();
             int x = Enumerable.Range(0, grid.Width).First(i => grid.HitTest(i, 5).ColumnIndex >= 0 && ((DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn)grid.Columns[grid.HitTest(i, 5).ColumnIndex].Tag).OwnerBand == band);
             MouseEventArgs click = new MouseEventArgs(MouseButtons.Right, 1, x + 5, 5, 0);
-            typeof(DataGridView).GetMethod("OnMouseDown", field).Invoke(grid, new object[] { click });
-            typeof(DataGridView).GetMethod("OnMouseUp", field).Invoke(grid, new object[] { click });
-            DevExpress.XtraBars.PopupMenu menu = (DevExpress.XtraBars.PopupMenu)typeof(CombinedUI).GetField("popupMenu1", field).GetValue(sheet);
+            typeof(DataGridView).GetMethod("OnMouseDown", nonPublic).Invoke(grid, new object[] { click });
+            typeof(DataGridView).GetMethod("OnMouseUp", nonPublic).Invoke(grid, new object[] { click });
+            DevExpress.XtraBars.PopupMenu menu = (DevExpress.XtraBars.PopupMenu)typeof(CombinedUI).GetField("popupMenu1", nonPublic).GetValue(sheet);
             Assert.True(menu.Opened, "no menu on the band header");
             menu.HidePopup();
-            ((DevExpress.XtraBars.BarItem)typeof(CombinedUI).GetField(item, field).GetValue(sheet)).PerformClick();
+            ((DevExpress.XtraBars.BarItem)typeof(CombinedUI).GetField(item, nonPublic).GetValue(sheet)).PerformClick();
             Application.DoEvents();
         }
     }
