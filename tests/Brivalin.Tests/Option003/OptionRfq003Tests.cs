@@ -199,12 +199,12 @@ namespace Brivalin.Tests.Option003
         /// The user sends the request (its submit button); the dealer picks it up (its maker panel M), prices it, the
         /// user accepts (the ticket's main button): the stored deal, which the deal log then lists under the father deal.
         /// </summary>
-        private FXDealLog Deal<M>(Control taker, string submit = "btn1", string btn1 = "btn1") where M : IMakerPanel
+        private FXDealLog Deal<M>(Control taker, string submit = "btn1", string mainButton = "btn1") where M : IMakerPanel
         {
             List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click((Control)Field(taker, submit)));
             Assert.Empty(boxes);
             Until(() => ((System.Collections.IList)Field(incoming, "lt")).Count == 1, "listed");
-            Assert.Equal(InquiryOrderAction.Withdraw, Action(taker, btn1));
+            Assert.Equal(InquiryOrderAction.Withdraw, Action(taker, mainButton));
             string gid = ((ITakerPanel)taker).InquiryOrder.Gid;
             // the request's own panel (the window keeps the tabs of earlier requests)
             Func<MakerPanel, bool> mine = p => p.Panel is M && p.InquiryOrder != null && p.InquiryOrder.Gid == gid;
@@ -217,9 +217,9 @@ namespace Brivalin.Tests.Option003
             MakerPanel maker = All(incoming.MakerForm).OfType<MakerPanel>().Single(mine);
 
             Click(All(maker).OfType<Button>().Single(b => b.Text == "报价"));
-            Until(() => Action(taker, btn1) == InquiryOrderAction.Accept, "priced");
-            Click((Control)Field(taker, btn1));
-            Until(() => Action(taker, btn1) == InquiryOrderAction.Print, "dealt");
+            Until(() => Action(taker, mainButton) == InquiryOrderAction.Accept, "priced");
+            Click((Control)Field(taker, mainButton));
+            Until(() => Action(taker, mainButton) == InquiryOrderAction.Print, "dealt");
 
             Condition byId = new Condition { TableName = "FXDealLog" };
             byId.AndCondition("EXECID", gid, ConditionOperator.Equal);
