@@ -70,8 +70,7 @@ namespace Brivalin.Dalretor.Plugin.DataManager.Modifiers.Modifier
             bool price = MType != "I";
             foreach (GridColumn col in gridView1.Columns)
             {
-                bool show = price ? col.Tag as string != "I" : col.Tag as string != "B";
-                col.Visible = show;
+                col.Visible = price ? col.Tag as string != "I" : col.Tag as string != "B";
             }
             int index = 0;
             foreach (GridColumn col in gridView1.Columns)

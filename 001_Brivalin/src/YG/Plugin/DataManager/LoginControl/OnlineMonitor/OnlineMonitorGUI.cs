@@ -530,9 +530,8 @@ namespace Brivalin.YG.Plugin.DataManager.LoginControl.OnlineMonitor
             {
                 return;
             }
-            Condition co = searchCo;
-            co.PageIndex = pageIndex;
-            List<Usersessioncontrol> list = iOnlineMonitorGUIBLLService.SelectUsersessioncontrolPage(co);
+            searchCo.PageIndex = pageIndex;
+            List<Usersessioncontrol> list = iOnlineMonitorGUIBLLService.SelectUsersessioncontrolPage(searchCo);
             ReSearchParent();
             ConverToDisPlay(list);
              refreshGridControl();
