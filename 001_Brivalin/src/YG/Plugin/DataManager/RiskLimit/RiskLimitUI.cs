@@ -60,8 +60,8 @@ namespace Brivalin.YG.Plugin.DataManager.RiskLimit
             else
             {
                 riskWarnSet = po;
-                spWarn.EditValue = po.WarnValue == null ? null : (object)(po.WarnValue.Value * basenum).ToString("G0");
-                spClose.EditValue = po.CloseValue == null ? null : (object)(po.CloseValue.Value * basenum).ToString("G0");
+                spWarn.EditValue = po.WarnValue == null ? null : (po.WarnValue.Value * basenum).ToString("G0");
+                spClose.EditValue = po.CloseValue == null ? null : (po.CloseValue.Value * basenum).ToString("G0");
             }
         }
 
