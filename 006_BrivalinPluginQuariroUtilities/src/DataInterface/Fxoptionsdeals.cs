@@ -1726,10 +1726,9 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface
                 {
                     // When the second-currency amount was captured, the first is that amount
                     // divided by the strike. The quotient is rounded to two places with midpoints
-                    // away from zero. For example 1,085,000
-                    // / 1.0850 gives 1,000,000.00. A strike of zero makes
-                    // decimal division throw DivideByZeroException out of the Input_Amount2
-                    // setter.
+                    // away from zero. For example 1,085,000 / 1.0850 gives 1,000,000.00. A strike
+                    // of zero makes decimal division throw DivideByZeroException out of the
+                    // Input_Amount2 setter.
                     Notionalamount1 = Math.Round(this.Notionalamount2.Value / this.Strike.Value, 2, MidpointRounding.AwayFromZero);
                     // The quotient already has two decimals, so the nine-decimal pass only
                     // reformats it; a parse failure still leaves Notionalamount1 null.
