@@ -5,6 +5,7 @@ using System.Collections.Generic;
 namespace Ats.Model
 {
     public partial class ADBChoicesValues { }
+    /// <summary>The archive-filter, price-filter and modifier groups a group or user works with.</summary>
     public partial class ATSGroup
     {
         public string Grouptype { get; set; }
@@ -12,6 +13,9 @@ namespace Ats.Model
         public string Name { get; set; }
         public string Parentshortname { get; set; }
         public string Shortname { get; set; }
+        public string Afiltersgroup { get; set; }
+        public string Pfiltersgroup { get; set; }
+        public string Modifiersgroup { get; set; }
     }
     public partial class ATSUser
     {
@@ -19,17 +23,35 @@ namespace Ats.Model
         public string Name { get; set; }
         public string Password { get; set; }
         public string Shortname { get; set; }
+        public string Afiltersgroup { get; set; }
+        public string Pfiltersgroup { get; set; }
+        public string Modifiersgroup { get; set; }
     }
-    public partial class BlenderFeedGroup { }
+    public partial class BlenderFeedGroup
+    {
+        public string Shortname { get; set; }
+        public string Name { get; set; }
+    }
     public partial class Currency
     {
         public string Shortname { get; set; }
     }
-    public partial class DalreTorAFilters { }
+    /// <summary>One archive filter of a group: which feed group and offer grouping it applies to, in order (Seq).</summary>
+    public partial class DalreTorAFilters
+    {
+        public string Location { get; set; }
+        public string AfiltersgroupShortname { get; set; }
+        public int? Seq { get; set; }
+        public string FeedGroup { get; set; }
+        public string OfrGrpg { get; set; }
+        public string Description { get; set; }
+    }
     public partial class DalreTorAFiltersGroup
     {
         public string Name { get; set; }
         public string Shortname { get; set; }
+        public string Location { get; set; }
+        public string Description { get; set; }
     }
     public partial class DalreTorAccount
     {

@@ -7,6 +7,7 @@ using Condition = Ats.Foundation.Condition.Condition;
 
 namespace Ats.DAL.Interface.Blender
 {
+    /// <summary>The group calls the archive-filter service makes with a location or a group instead of a Condition.</summary>
     public partial interface IDalreTorAFiltersGroupDALServer : IDALServer<Ats.Model.DalreTorAFiltersGroup>
     {
         AtsMsg<List<Ats.Model.DalreTorAFiltersGroup>> Select(string location);

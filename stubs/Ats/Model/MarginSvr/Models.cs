@@ -10,7 +10,12 @@ namespace Ats.Model.MarginSvr
         public int Total { get; set; }
     }
     public partial class RespClientaccountbalance { }
-    public partial class RespYgPosting { }
+    public partial class RespYgPosting
+    {
+        public string Code { get; set; }
+        public string Message { get; set; }
+        public string PostingId { get; set; }
+    }
     public partial class ResqClientaccountbalance
     {
         public string Account { get; set; }
@@ -21,5 +26,13 @@ namespace Ats.Model.MarginSvr
     public partial class YgLimitInfo { }
     public partial class YgMarginTrialReply { }
     public partial class YgMarginTrialRequest { }
-    public partial class YgPostingReqest { }
+    public partial class YgPostingReqest
+    {
+        public string Account { get; set; }
+        public string PostingType { get; set; }
+        public decimal? Amount { get; set; }
+        public string Ccy { get; set; }
+        public string Memo { get; set; }
+        public string ClosedBy { get; set; }
+    }
 }

@@ -4,17 +4,58 @@ using System.Collections.Generic;
 
 namespace Ats.Model.PPSvr
 {
-    public partial class RespBank { }
+    /// <summary>Reply of a card or approval request: RetCode "0000" done, else RetMsg says why not.</summary>
+    public partial class RespBank
+    {
+        public string RetCode { get; set; }
+        public string RetMsg { get; set; }
+    }
     public partial class RespFeeAmount { }
-    public partial class RespSelect { }
-    public partial class ResqAlter : ResqBank { }
-    public partial class ResqApprove { }
-    public partial class ResqBank { }
-    public partial class ResqDelete { }
+    public partial class RespSelect
+    {
+        public string RetCode { get; set; }
+        public string RetMsg { get; set; }
+        public List<Ats.Model.YM.YmPpBankinfo> BankList { get; set; }
+    }
+    /// <summary>Change the card OldCardNo of an account to the card described.</summary>
+    public partial class ResqAlter : ResqBank
+    {
+        public string OldCardNo { get; set; }
+    }
+    /// <summary>An approver's decision (Result) on the approval log row SerialId.</summary>
+    public partial class ResqApprove
+    {
+        public string SerialId { get; set; }
+        public string Result { get; set; }
+        public string ApproveBy { get; set; }
+        public string Memo { get; set; }
+    }
+    /// <summary>Bind a bank card to an account.</summary>
+    public partial class ResqBank
+    {
+        public string Account { get; set; }
+        public string BankCode { get; set; }
+        public string CardNo { get; set; }
+        public string AccountName { get; set; }
+        public string Ccy { get; set; }
+        public string Country { get; set; }
+        public string IdType { get; set; }
+        public string IdNo { get; set; }
+        public string ClosedBy { get; set; }
+    }
+    public partial class ResqDelete
+    {
+        public string Account { get; set; }
+        public string CardNo { get; set; }
+        public string ClosedBy { get; set; }
+    }
     public partial class ResqFeeAmount { }
     public partial class ResqGold { }
     public partial class ResqIntoGold { }
-    public partial class ResqSelect { }
+    public partial class ResqSelect
+    {
+        public string Account { get; set; }
+    }
     public partial class YgAccountConvertReply { }
     public partial class YgAccountConvertRequest { }
 }

@@ -16,6 +16,8 @@ namespace Ats.Model.YG
         public System.DateTime? LoginTime { get; set; }
         public string SessionId { get; set; }
         public string UserShortname { get; set; }
+        public string LocationShortname { get; set; }
+        public string RoleShortname { get; set; }
     }
     public partial class YgAccount
     {
@@ -148,7 +150,12 @@ namespace Ats.Model.YG
         public string Symbol { get; set; }
     }
     public partial class YgExtCashLog { }
-    public partial class YgFilterkey { }
+    /// <summary>A field price filters can test (Name), and where its values come from (Source: CCY, PAIR, TERM, SYMBOL, SYMBOLGROUP or a choice list).</summary>
+    public partial class YgFilterkey
+    {
+        public string Name { get; set; }
+        public string Source { get; set; }
+    }
     public partial class YgFlowFee
     {
         public string Bank { get; set; }
@@ -192,14 +199,32 @@ namespace Ats.Model.YG
         public string UpdateTime { get; set; }
         public object Copy() { return MemberwiseClone(); }
     }
-    public partial class YgModifiers { }
-    public partial class YgModifiersInterest { }
+    /// <summary>The trading style a price modifier applies to, the price filter group it is limited to, and whether matching goes on after it ("Y").</summary>
+    public partial class YgModifiers
+    {
+        public string TradingStyle { get; set; }
+        public string Filterset { get; set; }
+        public string Whatnext { get; set; }
+    }
+    /// <summary>An interest modifier of a group: basis points (Bps) added for a currency and term, in order.</summary>
+    public partial class YgModifiersInterest
+    {
+        public string ModifiersgroupShortname { get; set; }
+        public string Location { get; set; }
+        public int Order { get; set; }
+        public string Ccy { get; set; }
+        public string Term { get; set; }
+        public decimal? Bps { get; set; }
+        public string Filterset { get; set; }
+        public string Whatnext { get; set; }
+    }
     public partial class YgModifiersgroup
     {
         public string Location { get; set; }
         public string Name { get; set; }
         public string Shortname { get; set; }
         public string Type { get; set; }
+        public string Description { get; set; }
     }
     public partial class YgPair
     {
@@ -220,12 +245,20 @@ namespace Ats.Model.YG
         public string PairShortname { get; set; }
         public string Quoteinstrument { get; set; }
     }
-    public partial class YgPfilters { }
+    /// <summary>One price filter of a group, in order (Seq); Content is its pfiltercontent XML (instrument, description, conditions).</summary>
+    public partial class YgPfilters
+    {
+        public string Location { get; set; }
+        public string PfiltersgroupShortname { get; set; }
+        public int? Seq { get; set; }
+        public string Content { get; set; }
+    }
     public partial class YgPfiltersgroup
     {
         public string Location { get; set; }
         public string Name { get; set; }
         public string Shortname { get; set; }
+        public string Description { get; set; }
     }
     public partial class YgPositiondetailView
     {
@@ -314,9 +347,17 @@ namespace Ats.Model.YG
         public string Transacttime { get; set; }
         public string Typeofevent { get; set; }
     }
+    /// <summary>A manual posting booked on an account.</summary>
     public partial class YgPosting
     {
         public string PostingId { get; set; }
+        public string Account { get; set; }
+        public string PostingType { get; set; }
+        public decimal? Amount { get; set; }
+        public string Ccy { get; set; }
+        public string Memo { get; set; }
+        public string ClosedBy { get; set; }
+        public string OperateTime { get; set; }
     }
     public partial class YgRatepanelCcySet
     {
@@ -403,7 +444,11 @@ namespace Ats.Model.YG
         public string TrmCd { get; set; }
     }
     public partial class YgTransferInSystem { }
-    public partial class YgTypeofinstr { }
+    public partial class YgTypeofinstr
+    {
+        public decimal Id { get; set; }
+        public string Name { get; set; }
+    }
     public partial class YgUsedmargin
     {
         public string Execid { get; set; }

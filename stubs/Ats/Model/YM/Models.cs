@@ -4,7 +4,12 @@ using System.Collections.Generic;
 
 namespace Ats.Model.YM
 {
-    public partial class YmApprovelogs { }
+    public partial class YmApprovelogs
+    {
+        public string Status { get; set; }
+        public string ApproveBy { get; set; }
+        public string ApproveMemo { get; set; }
+    }
     public partial class YmAtsuser
     {
         public string AuditCurrent { get; set; }
@@ -18,7 +23,11 @@ namespace Ats.Model.YM
         public string UserCode { get; set; }
         public string UserName { get; set; }
     }
-    public partial class YmBankinscode { }
+    public partial class YmBankinscode
+    {
+        public string BankCode { get; set; }
+        public string BankName { get; set; }
+    }
     public partial class YmBkCashControl
     {
         public string Bank { get; set; }
@@ -53,7 +62,20 @@ namespace Ats.Model.YM
         public string Account { get; set; }
         public string Location { get; set; }
     }
-    public partial class YmPpBankinfo { }
+    /// <summary>A bank card bound to an account (Status "1": bound).</summary>
+    public partial class YmPpBankinfo
+    {
+        public string Account { get; set; }
+        public string Status { get; set; }
+        public string BankCode { get; set; }
+        public string CardNo { get; set; }
+        public string AccountName { get; set; }
+        public string Ccy { get; set; }
+        public string Country { get; set; }
+        public string IdType { get; set; }
+        public string IdNo { get; set; }
+        public string ClosedBy { get; set; }
+    }
     public partial class YmPpCashLog
     {
         public string Account { get; set; }

@@ -215,7 +215,10 @@ namespace Ats.Model.DataManager.StaticData
         public decimal? WarnCloseValue { get; set; }
         public decimal? WarnValue { get; set; }
     }
-    public partial class YmExchange { }
+    public partial class YmExchange
+    {
+        public string ExchangeCode { get; set; }
+    }
     public partial class YmInstitution { }
     public partial class YmMarkAsReadAnn { }
 }
