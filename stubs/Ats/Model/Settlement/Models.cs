@@ -7,6 +7,7 @@ namespace Ats.Model.Settlement
     public partial class Back
     {
         public string code { get; set; }
+        public string msg { get; set; }
     }
     public partial class Batch
     {
@@ -23,6 +24,8 @@ namespace Ats.Model.Settlement
         public string FeeType { get; set; }
         public string OperatedBy { get; set; }
         public string TradeDate { get; set; }
+        /// <summary>The posting's result in a batch.</summary>
+        public decimal Code { get; set; }
     }
     public partial class Extra
     {
@@ -84,6 +87,8 @@ namespace Ats.Model.Settlement
         public string TaskInfo { get; set; }
         public decimal TaskSeq { get; set; }
         public string TaskStatus { get; set; }
+        public decimal StlBatchId { get; set; }
+        public string TradeDate { get; set; }
     }
     public partial class YmSystemStatus
     {
@@ -95,5 +100,11 @@ namespace Ats.Model.Settlement
         public Data Data { get; set; }
         public Extra Extra { get; set; }
     }
-    public partial class postingBatch { }
+    /// <summary>Several postings sent at once; Code is 1 when every one was posted, else the first other code.</summary>
+    public partial class postingBatch
+    {
+        public decimal Code { get; set; }
+        public List<Data> Data { get; set; }
+        public Extra Extra { get; set; }
+    }
 }
