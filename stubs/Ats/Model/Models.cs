@@ -53,9 +53,12 @@ namespace Ats.Model
         public string Location { get; set; }
         public string Description { get; set; }
     }
+    /// <summary>A trading account belongs to a user group at a location.</summary>
     public partial class DalreTorAccount
     {
         public string Shortname { get; set; }
+        public string AtsGroupShortname { get; set; }
+        public string Location { get; set; }
     }
     public partial class DalretorDealFxoption { }
     public partial class DalretorDealFxoptionLegs

@@ -21,6 +21,8 @@ namespace Ats.Foundation.Common.FxOptionPricing.Model
         BLACK_SCHOLES, BlackScholes = BLACK_SCHOLES, BlackShols = BLACK_SCHOLES, BS_Formula = BLACK_SCHOLES, Garman = BLACK_SCHOLES,
         BARONE_ADESI_WHALEY, BINOMIAL_TREE, CRR = BINOMIAL_TREE, Cox_Rubins = BINOMIAL_TREE, BLACK_PDE, BlackPDE = BLACK_PDE, BS_PDE = BLACK_PDE, BS_MC, IanBlack, BroadieandDetemple
     }
+    /// <summary>Call or put side of an option.</summary>
+    public enum CallPut { Call, Put }
 
     /// <summary>One option to price: market (S, rd, rf simple rates, V fraction, F, Points), contract (Type "Call"/"Put", K, barriers H/L, rebates, dates yyyyMMdd) and tags.</summary>
     public partial class FxArguments
