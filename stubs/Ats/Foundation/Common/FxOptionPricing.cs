@@ -23,6 +23,8 @@ namespace Ats.Foundation.Common.FxOptionPricing.Model
     }
     /// <summary>Call or put side of an option.</summary>
     public enum CallPut { Call, Put }
+    /// <summary>What the priced option is for: a trading (FX) deal or a commodity (futures) option.</summary>
+    public enum DealType { Trading, COMMODITY }
 
     /// <summary>One option to price: market (S, rd, rf simple rates, V fraction, F, Points), contract (Type "Call"/"Put", K, barriers H/L, rebates, dates yyyyMMdd) and tags.</summary>
     public partial class FxArguments
@@ -58,6 +60,7 @@ namespace Ats.Foundation.Common.FxOptionPricing.Model
         public double Rebate { get; set; }
         public double RebateL { get; set; }
         public double NotionalAmount { get; set; }
+        public DealType DealType { get; set; }
     }
 
     /// <summary>Premium (P) and greeks of one option, with the tags of its arguments.</summary>
@@ -84,5 +87,10 @@ namespace Ats.Foundation.Common.FxOptionPricing.Model
         public string ExpiryDate { get; set; }
         public OptionType OptionType { get; set; }
         public DealDirection DealDirection { get; set; }
+    }
+
+    public partial class Leg
+    {
+        public DealType DealType { get; set; }
     }
 }
