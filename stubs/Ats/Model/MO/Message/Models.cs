@@ -4,6 +4,12 @@ using System.Collections.Generic;
 
 namespace Ats.Model.MO.Message
 {
+    /// <summary>A business reply of the order server carrying a quote's status.</summary>
+    public partial class BaseBusiness
+    {
+        public string QuoteReqID { get; set; }
+        public string QuoteStatus { get; set; }
+    }
     public partial class MarketDataIncrementalRefresh { }
     public partial class QuoteStatusReport
     {
