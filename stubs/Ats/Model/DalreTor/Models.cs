@@ -123,6 +123,22 @@ namespace Ats.Model.DalreTor
     {
         public string PAIR { get; set; }
     }
+    /// <summary>A price category (table PriceCategroy, read through the table cache).</summary>
+    public partial class PriceCategroy
+    {
+        public string ShortName { get; set; }
+        public string Name { get; set; }
+        public int DefaultShow { get; set; }
+        public string InstrumentGroup { get; set; }
+    }
+    /// <summary>A pair a price category offers (IsShow "1": shown on the monitor, in Order).</summary>
+    public partial class PriceCategroyPair
+    {
+        public string PairName { get; set; }
+        public string PriceCategroyName { get; set; }
+        public string IsShow { get; set; }
+        public int Order { get; set; }
+    }
     public partial class Stoplosslimit
     {
         public string Addonnonet { get; set; }
