@@ -1,4 +1,4 @@
-// Stand-in for small Ats foundation utilities: the UI-invoke delegates, BidirectionalMapping, ThreadPoolHelper, DateExHelper
+// Stand-in for small Ats foundation utilities: the UI-invoke delegates, BidirectionalMapping, ThreadPoolHelper, DateExHelper, the formula calculator
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -95,6 +95,32 @@ namespace Ats.Foundation.Utils
             foreach (var item in list ?? new T[0])
                 table.Rows.Add(props.Select(p => p.GetValue(item, null) ?? (object)DBNull.Value).ToArray());
             return table;
+        }
+    }
+}
+
+namespace Ats.Foundation.Utils.Calculator
+{
+    /// <summary>Evaluates an arithmetic formula over named values (names may hold dots, e.g. "Leg1.Strike*2").</summary>
+    public partial interface IFormulaCalculator
+    {
+        string Formula { get; set; }
+        System.Collections.Generic.Dictionary<string, decimal> Vars { get; }
+        decimal Calculate();
+    }
+
+    /// <summary>Puts each variable's value in place of its name (longest names first) and computes the result with DataTable.Compute.</summary>
+    public partial class DataTableFormulaCalculator : IFormulaCalculator
+    {
+        public string Formula { get; set; }
+        public System.Collections.Generic.Dictionary<string, decimal> Vars { get; } = new System.Collections.Generic.Dictionary<string, decimal>();
+
+        public decimal Calculate()
+        {
+            string expr = Formula ?? "";
+            foreach (var v in System.Linq.Enumerable.OrderByDescending(Vars, kv => kv.Key.Length))
+                expr = expr.Replace(v.Key, "(" + v.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")");
+            return System.Convert.ToDecimal(new System.Data.DataTable().Compute(expr, ""), System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

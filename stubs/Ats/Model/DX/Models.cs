@@ -57,10 +57,14 @@ namespace Ats.Model.DX
         public string Volsample3 { get; set; }
         public string Volsample4 { get; set; }
     }
+    /// <summary>One point of a cube: option expiry tenor (Expiry, e.g. "1Y"), underlying swap tenor (Tenor, e.g. "5Y"), normal volatility in bp (Vol).</summary>
     public partial class Irvolcube
     {
         public string Currency { get; set; }
         public string VolcubeShortname { get; set; }
+        public string Expiry { get; set; }
+        public string Tenor { get; set; }
+        public string Vol { get; set; }
     }
     public partial class Pairquotes
     {

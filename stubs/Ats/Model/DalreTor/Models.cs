@@ -10,10 +10,12 @@ namespace Ats.Model.DalreTor
         public string CurvesName { get; set; }
         public string CurvesShortname { get; set; }
     }
+    /// <summary>The execution id the IRS/CRS services look a swap deal and its legs up by.</summary>
     public partial class DalretorDealSwapdeals
     {
         public string Notionalexchange { get; set; }
         public string Requestforquote { get; set; }
+        public string Execid { get; set; }
     }
     public partial class DalretorDealSwapdealsLegs
     {
@@ -36,6 +38,7 @@ namespace Ats.Model.DalreTor
         public string Side { get; set; }
         public string Startdate { get; set; }
         public string Valuerate { get; set; }
+        public string Execid { get; set; }
     }
     public partial class DalretorFxoPair
     {

@@ -1,4 +1,4 @@
-// Stand-in for the Ats static-data XML servers the risk screens read: book structure (branches, portfolios), pairs, system parameters
+// Stand-in for the Ats static-data XML servers: book structure (branches, portfolios), pairs, system parameters, risk-factor groups
 using System.Collections.Generic;
 using System.Linq;
 using Ats.Message;
@@ -90,5 +90,15 @@ namespace Ats.Pingo.AccountManager
                 return PingoFeed.Message("ServiceBatch", records);
             });
         }
+    }
+}
+
+namespace Ats.Pingo.DataManager.StaticData.InstrumentRiskFactoryGroup
+{
+    /// <summary>The risk-factor groups a product template can be filed under.</summary>
+    public static partial class InstrumentRiskFactoryGroupService
+    {
+        /// <summary>Every group (table InstrumentRiskFactoryGroup: SHORTNAME, NAME).</summary>
+        public static Ats.Message.ATSFeedMessage Select() { return PingoFeed.Rows("InstrumentRiskFactoryGroup", null); }
     }
 }
