@@ -1,4 +1,4 @@
-// Stand-in for small Ats foundation utilities: the UI-invoke delegates, BidirectionalMapping, ThreadPoolHelper, DateExHelper, the formula calculator
+// Stand-in for small Ats foundation utilities: the UI-invoke delegates, BidirectionalMapping, ThreadPoolHelper, DateExHelper, DateTimeParseHelper, the formula calculator
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -71,6 +71,12 @@ namespace Ats.Foundation.Utils
         {
             return (endDate.Date - startDate.Date).TotalDays / 365.0;
         }
+    }
+
+    public static partial class DateTimeParseHelper
+    {
+        /// <summary>Parses the usual date texts (yyyyMMdd, yyyy-MM-dd, yyyy/MM/dd, with or without time).</summary>
+        public static bool TryParseExact(string s, out DateTime date) { return DateExHelper.TryParseExact(s, out date); }
     }
 }
 

@@ -63,6 +63,9 @@ namespace Ats.Pingo.Utilites.UserManagement
                         PingoFeed.Store.Delete(t, PingoFeed.Where("Roleshortname", PingoFeed.Text(r, "Shortname"), "Location", PingoFeed.Arg(args, 1)), null);
             return m;
         }
+
+        /// <summary>Role shortName of location (the two-argument form of SelectByShortName(string[])).</summary>
+        public static Ats.Message.ATSFeedMessage SelectByShortName(string shortName, string location) { return SelectByShortName(new[] { shortName, location }); }
     }
 
     /// <summary>Users' roles (table Userrole: ATSUSERSHORTNAME, ROLESHORTNAME, LOCATION); a user has one role a location.</summary>
