@@ -1,4 +1,6 @@
 // Stand-in for the Ats option pricing data classes and enums (Ats.Foundation.Common.FxOptionPricing.Model)
+using System.Collections.Generic;
+
 namespace Ats.Foundation.Common.FxOptionPricing.Model
 {
     /// <summary>Option kinds the pricing engine knows; the aliases are the other spellings callers use.</summary>
@@ -89,8 +91,45 @@ namespace Ats.Foundation.Common.FxOptionPricing.Model
         public DealDirection DealDirection { get; set; }
     }
 
+    /// <summary>The structure a pricing sheet shows: pair, bank/client view and one entry per leg.</summary>
+    public partial class PayoffPo
+    {
+        public string BankClient { get; set; }
+        public string Pair { get; set; }
+        public List<Leg> Legs { get; set; }
+    }
+
+    /// <summary>One option leg of a payoff: contract, market (S, V fraction, rd/rf fractions) and dates yyyyMMdd.</summary>
     public partial class Leg
     {
         public DealType DealType { get; set; }
+        public OptionType OptionType;
+        public ExType ExType;
+        public DealDirection DealDirection;
+        public PricingModel PricingModel;
+        public BarrierDirection HDirection;
+        public BarrierDirection LDirection;
+        public string CallPutFlag;
+        public string TradeDate;
+        public string ExpireDate;
+        public string StartWindow;
+        public string EndWindow;
+        public string NCcy;
+        public string SurfaceShortname;
+        public string CommodityCcy;
+        public string FuturesCodeShortname;
+        public double S;
+        public double K;
+        public double V;
+        public double F;
+        public double rd;
+        public double rf;
+        public double H;
+        public double L;
+        public double Rebate;
+        public double RebateL;
+        public double NotionalAmount;
+        /// <summary>0 pays at hit, 1 at expiry.</summary>
+        public int Payment;
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for small Ats foundation utilities: the UI-invoke delegates, BidirectionalMapping, ThreadPoolHelper, DateExHelper, DateTimeParseHelper, the formula calculator
+// Stand-in for small Ats foundation utilities: the UI-invoke delegates, BidirectionalMapping, ThreadPoolHelper, DateExHelper, DateTimeParseHelper, MathExHelper, the formula calculator
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -77,6 +77,22 @@ namespace Ats.Foundation.Utils
     {
         /// <summary>Parses the usual date texts (yyyyMMdd, yyyy-MM-dd, yyyy/MM/dd, with or without time).</summary>
         public static bool TryParseExact(string s, out DateTime date) { return DateExHelper.TryParseExact(s, out date); }
+    }
+
+    public static partial class MathExHelper
+    {
+        /// <summary>An amount as traders type it: "1,000,000", "1.5m", "300k", "2b" (case ignored); 0 when it is not a number.</summary>
+        public static double FxAmountConvert(string fxAmount)
+        {
+            string s = (fxAmount ?? "").Replace(",", "").Trim().ToLowerInvariant();
+            double factor = 1;
+            if (s.EndsWith("k")) factor = 1e3;
+            else if (s.EndsWith("m")) factor = 1e6;
+            else if (s.EndsWith("b")) factor = 1e9;
+            if (factor != 1) s = s.Substring(0, s.Length - 1);
+            double d;
+            return double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? d * factor : 0;
+        }
     }
 }
 

@@ -49,7 +49,13 @@ namespace Ats.Model.DX
         public double FuturesNewPrice { get; set; }
         public int[] VolDays { get; set; }
     }
-    public partial class Historicalvol { }
+    /// <summary>A closing price of a futures contract on a trade day (yyyyMMdd).</summary>
+    public partial class Historicalvol
+    {
+        public string FuturesCodeShortname { get; set; }
+        public string Tradedate { get; set; }
+        public decimal Closeprice { get; set; }
+    }
     public partial class Historicalvolsetting
     {
         public string Volsample1 { get; set; }

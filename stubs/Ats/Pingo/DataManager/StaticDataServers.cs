@@ -1,4 +1,4 @@
-// Stand-in for the Ats static-data XML servers: book structure (branches, portfolios), pairs, system parameters, risk-factor groups
+// Stand-in for the Ats static-data XML servers: book structure (branches, portfolios), pairs, system parameters, risk-factor groups, markets
 using System.Collections.Generic;
 using System.Linq;
 using Ats.Message;
@@ -100,5 +100,18 @@ namespace Ats.Pingo.DataManager.StaticData.InstrumentRiskFactoryGroup
     {
         /// <summary>Every group (table InstrumentRiskFactoryGroup: SHORTNAME, NAME).</summary>
         public static Ats.Message.ATSFeedMessage Select() { return PingoFeed.Rows("InstrumentRiskFactoryGroup", null); }
+    }
+}
+
+namespace Ats.Pingo.DataManager.StaticData.Markets
+{
+    public static partial class MarketsServer
+    {
+        /// <summary>The markets of those short names (table Markets: SHORTNAME, NAME, CURRENCY ...).</summary>
+        public static ATSFeedMessage SelectByShortName(string[] shortnames)
+        {
+            var c = new Condition().AndCondition("Shortname", string.Join(",", shortnames ?? new string[0]), Ats.Foundation.Condition.ConditionOperator.In);
+            return PingoFeed.Rows("Markets", c);
+        }
     }
 }
