@@ -9,6 +9,7 @@ namespace Ats.Model.ExternalInterface
         public string currCd1 { get; set; }
         public string custAcctno1 { get; set; }
         public string dpKd { get; set; }
+        public string custno { get; set; }
     }
     public partial class CustInfoBankReply
     {
@@ -36,7 +37,11 @@ namespace Ats.Model.ExternalInterface
         public string CustNo { get; set; }
         public string ReqType { get; set; }
     }
-    public partial class InOutMoneyReply { }
+    public partial class InOutMoneyReply
+    {
+        public string Code { get; set; }
+        public string Msg { get; set; }
+    }
     public partial class InOutMoneyRequest { }
     public partial class MarginInRequest { }
     public partial class MarginOutRequest { }
@@ -86,12 +91,18 @@ namespace Ats.Model.ExternalInterface
         public string currCd { get; set; }
     }
     public partial class MoneyOutRequest { }
-    public partial class StatusQuery { }
+    public partial class StatusQuery
+    {
+        public string Code { get; set; }
+        public string Msg { get; set; }
+    }
     public partial class StatusQueryRequest { }
     public partial class YSMoneyInout
     {
         public string bnkSwiftcode { get; set; }
         public string custAcctno { get; set; }
+        public string bnkNm { get; set; }
+        public string currCd { get; set; }
     }
     public partial class YSMoneyInoutReply
     {
@@ -107,9 +118,11 @@ namespace Ats.Model.ExternalInterface
         public string bnkNm2 { get; set; }
         public string crdno { get; set; }
         public string swfcd { get; set; }
+        public string custno { get; set; }
     }
     public partial class f350271
     {
         public string bnkNm { get; set; }
+        public string currCd { get; set; }
     }
 }

@@ -23,7 +23,21 @@ namespace Ats.Model.MarginSvr
         public int PageSize { get; set; }
         public bool QueryTotal { get; set; }
     }
-    public partial class YgLimitInfo { }
+    /// <summary>客户额度: one client's credit and margin figures.</summary>
+    public partial class YgLimitInfo
+    {
+        public string Account { get; set; }
+        public decimal Total { get; set; }
+        public decimal FxexCredit { get; set; }
+        public decimal MarginSum { get; set; }
+        public decimal AccountValue { get; set; }
+        public decimal AvailableMargin { get; set; }
+        public decimal UsedMargin { get; set; }
+        public decimal ForcedUnwindValue { get; set; }
+        public decimal FreezedMargin { get; set; }
+        public decimal MaxTradingLimit { get; set; }
+        public decimal PL { get; set; }
+    }
     public partial class YgMarginTrialReply { }
     public partial class YgMarginTrialRequest { }
     public partial class YgPostingReqest

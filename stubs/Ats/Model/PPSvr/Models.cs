@@ -10,7 +10,13 @@ namespace Ats.Model.PPSvr
         public string RetCode { get; set; }
         public string RetMsg { get; set; }
     }
-    public partial class RespFeeAmount { }
+    public partial class RespFeeAmount
+    {
+        public string Account { get; set; }
+        public string Bank { get; set; }
+        public string Ccy { get; set; }
+        public decimal FeeAmount { get; set; }
+    }
     public partial class RespSelect
     {
         public string RetCode { get; set; }
@@ -49,9 +55,30 @@ namespace Ats.Model.PPSvr
         public string CardNo { get; set; }
         public string ClosedBy { get; set; }
     }
-    public partial class ResqFeeAmount { }
-    public partial class ResqGold { }
-    public partial class ResqIntoGold { }
+    public partial class ResqFeeAmount
+    {
+        public string Account { get; set; }
+        public string Bank { get; set; }
+        public string Ccy { get; set; }
+    }
+    public partial class ResqGold
+    {
+        public string Account { get; set; }
+        public string AccountSubNo { get; set; }
+        public string BankCode { get; set; }
+        public string CardNo { get; set; }
+        public string Ccy { get; set; }
+        public decimal Amount { get; set; }
+        public decimal Fee { get; set; }
+    }
+    public partial class ResqIntoGold
+    {
+        public string Account { get; set; }
+        public string AccountSubNo { get; set; }
+        public string Ccy { get; set; }
+        public decimal Amount { get; set; }
+        public string Memo { get; set; }
+    }
     public partial class ResqSelect
     {
         public string Account { get; set; }

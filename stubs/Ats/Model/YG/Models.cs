@@ -149,7 +149,23 @@ namespace Ats.Model.YG
         public string Side { get; set; }
         public string Symbol { get; set; }
     }
-    public partial class YgExtCashLog { }
+    /// <summary>外部借贷方流水: one deposit/withdrawal of a customer through an outside bank.</summary>
+    public partial class YgExtCashLog
+    {
+        public string SerialNo { get; set; }
+        public string Client { get; set; }
+        public string CustNo { get; set; }
+        public string CustAcctno { get; set; }
+        public string Direction { get; set; }
+        public string Ccy { get; set; }
+        public decimal Amount { get; set; }
+        public string BankName { get; set; }
+        public string OthrAcctno { get; set; }
+        public string VoucherNo { get; set; }
+        public string Status { get; set; }
+        public string ValueDate { get; set; }
+        public string Operateby { get; set; }
+    }
     /// <summary>A field price filters can test (Name), and where its values come from (Source: CCY, PAIR, TERM, SYMBOL, SYMBOLGROUP or a choice list).</summary>
     public partial class YgFilterkey
     {
