@@ -135,11 +135,24 @@ namespace Ats.Model.Blender
         public string OfrGrpgId { get; set; }
         public string TrmCd { get; set; }
     }
+    /// <summary>One kind of data a feed receives: adapter, external service, pair, tenor (null: spot) and the external data id.</summary>
     public partial class RcvDataCfgTbl
     {
         public string SeqNo { get; set; }
+        public decimal DtsrSn { get; set; }
+        public string AdptNm { get; set; }
+        public string ExtSvcNm { get; set; }
+        public string CcypairEngshtnm { get; set; }
+        public string TrmCd { get; set; }
+        public string ExtDataIdf { get; set; }
     }
-    public partial class RlOfrGrpgTbl { }
+    /// <summary>An offer group a role sees at a location.</summary>
+    public partial class RlOfrGrpgTbl
+    {
+        public string RoleShortname { get; set; }
+        public string Location { get; set; }
+        public string OfrGrpgId { get; set; }
+    }
     public partial class ScnDefTbl
     {
         public string AutoChgScnInd { get; set; }

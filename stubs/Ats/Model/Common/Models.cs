@@ -19,10 +19,12 @@ namespace Ats.Model.Common
     {
         public string Instrumentgroup { get; set; }
     }
+    /// <summary>A system code value: StmCd is the code list (the param of SelectByParam), Parval the value, ParmNm its name.</summary>
     public partial class StmCdParvalTbl
     {
         public string ParmNm { get; set; }
         public string Parval { get; set; }
+        public string StmCd { get; set; }
     }
     public partial class YmAdbchoicesvalues { }
 }
