@@ -483,5 +483,32 @@ namespace Ats.Server
             if (v is Enum && t != typeof(string)) v = System.Convert.ToInt64(v);
             return System.Convert.ChangeType(v, t, CultureInfo.InvariantCulture);
         }
+
+        /// <summary>Copies of the raw rows (normalised field name -> value) of a table that match the condition.</summary>
+        public List<Dictionary<string, object>> RowsOf(string table, Condition condition)
+        {
+            lock (SyncRoot) return Matching(table, condition, null).Select(r => new Dictionary<string, object>(r)).ToList();
+        }
+
+        /// <summary>Adds a raw row (field names are normalised).</summary>
+        public void InsertRow(string table, IDictionary<string, object> values)
+        {
+            lock (SyncRoot) Table(table).Add(values.ToDictionary(kv => Key(kv.Key), kv => kv.Value));
+            OnChanged(table, "Insert");
+        }
+
+        /// <summary>Sets the given fields on every row matching the condition; returns how many rows changed.</summary>
+        public int UpdateRows(string table, IDictionary<string, object> values, Condition condition)
+        {
+            int n;
+            lock (SyncRoot)
+            {
+                var rows = Matching(table, condition, null);
+                foreach (var r in rows) foreach (var kv in values) r[Key(kv.Key)] = kv.Value;
+                n = rows.Count;
+            }
+            if (n > 0) OnChanged(table, "Update");
+            return n;
+        }
     }
 }

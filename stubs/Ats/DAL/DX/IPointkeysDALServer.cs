@@ -10,4 +10,8 @@ namespace Ats.DAL.Interface.DX
     public partial interface IPointkeysDALServer { }
 }
 
-namespace Ats.Server { public partial class PointkeysDALServer : Ats.DAL.Interface.DX.IPointkeysDALServer { } }
+namespace Ats.Server
+{
+    /// <summary>The point keys' data access (the forecast screen only holds it).</summary>
+    public partial class PointkeysDALServer : Ats.DAL.Interface.DX.IPointkeysDALServer { }
+}

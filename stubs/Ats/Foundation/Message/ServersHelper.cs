@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Ats.Message;
+using Ats.Pingo;
 using Ats.Server;
 using Newtonsoft.Json.Linq;
 
@@ -110,6 +111,27 @@ namespace Ats.Foundation.Message
             if (a != null) return a.Select(x => Plain(x)).ToList();
             var j = v as JValue;
             return j != null ? j.Value : v;
+        }
+
+        /// <summary>
+        /// A handler's body as T: itself when it is one; store rows (or a feed message) as T's items with their
+        /// fields matched to properties ignoring case and underscores; anything else through JSON.
+        /// </summary>
+        public static T ConvertBody<T>(object body)
+        {
+            if (body == null || body is T) return (T)body;
+            var rows = body as IEnumerable<Dictionary<string, object>>;
+            var feed = body as ATSFeedMessage ?? (rows != null ? PingoFeed.Message("Row", rows) : null);
+            if (feed == null) return MsgHelper.Deserialize<T>(MsgHelper.Serializer(body));
+            Type t = typeof(T);
+            bool list = t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>);
+            var item = list ? t.GetGenericArguments()[0] : t;
+            var m = typeof(ATSFeedMessage).GetMethod(list ? "ToObjects" : "ToObject", Type.EmptyTypes).MakeGenericMethod(item);
+            object r = m.Invoke(feed, null);
+            if (!list) return (T)r;
+            var l = (System.Collections.IList)Activator.CreateInstance(t);
+            foreach (var o in (System.Collections.IEnumerable)r) l.Add(o);
+            return (T)l;
         }
     }
 }

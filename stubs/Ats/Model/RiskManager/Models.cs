@@ -172,8 +172,31 @@ namespace Ats.Model.RiskManager
         public decimal? Variable1Value { get; set; }
         public string Variable2Value { get; set; }
     }
-    public partial class Varpos { }
-    public partial class VarposBacktestingView { }
+    /// <summary>The VaR of a portfolio on a revaluation date.</summary>
+    public partial class Varpos
+    {
+        public string Location { get; set; }
+        public string Portfolio { get; set; }
+        public string RevalDate { get; set; }
+        public string VarSamplesize { get; set; }
+        public string VarConfidencelevel { get; set; }
+        public decimal? Var { get; set; }
+        public decimal? Cvar { get; set; }
+        public decimal? Plportccy { get; set; }
+    }
+    /// <summary>The VaR of a date against the P&amp;L of the next business day (Bdate).</summary>
+    public partial class VarposBacktestingView
+    {
+        public string Location { get; set; }
+        public string Portfolio1 { get; set; }
+        public string Portfolio2 { get; set; }
+        public string VarSamplesize { get; set; }
+        public string VarConfidencelevel { get; set; }
+        public string RevalDate { get; set; }
+        public string Bdate { get; set; }
+        public decimal? Var { get; set; }
+        public decimal? Plportccy { get; set; }
+    }
     public partial class VarposOverviewView
     {
         public string Cvar { get; set; }
@@ -199,7 +222,16 @@ namespace Ats.Model.RiskManager
         public string VarConfidencelevel { get; set; }
         public string VarSamplesize { get; set; }
     }
-    public partial class VarposSource { }
+    /// <summary>One historical observation's simulated P&amp;L behind a VaR report.</summary>
+    public partial class VarposSource
+    {
+        public string VarposreportId { get; set; }
+        public string Location { get; set; }
+        public string Portfolio { get; set; }
+        public decimal? ObsSequenceid { get; set; }
+        public string ObsDate { get; set; }
+        public decimal? Plportccy { get; set; }
+    }
     public partial class Varposconfig
     {
         public string DatasourceFxspot { get; set; }

@@ -1,4 +1,4 @@
-// Stand-in for the Ats static-data XML servers: book structure (branches, portfolios), pairs, system parameters, risk-factor groups, markets
+// Stand-in for the Ats static-data XML servers: book structure (branches, portfolios), pairs, system parameters, risk-factor groups, markets, counterparties, folders
 using System.Collections.Generic;
 using System.Linq;
 using Ats.Message;
@@ -113,5 +113,26 @@ namespace Ats.Pingo.DataManager.StaticData.Markets
             var c = new Condition().AndCondition("Shortname", string.Join(",", shortnames ?? new string[0]), Ats.Foundation.Condition.ConditionOperator.In);
             return PingoFeed.Rows("Markets", c);
         }
+    }
+}
+
+namespace Ats.Pingo.DataManager.StaticData.Customer
+{
+    public static partial class CustomerServer
+    {
+        /// <summary>Every counterparty (table Customer).</summary>
+        public static ATSFeedMessage SelectCustomer() { return Select(); }
+
+        /// <summary>The counterparties as the client caches them (the same rows).</summary>
+        public static ATSFeedMessage Select_Cache() { return Select(); }
+    }
+}
+
+namespace Ats.Pingo.DataManager.StaticData.Folder
+{
+    public static partial class FolderServer
+    {
+        /// <summary>Every folder (table Folder).</summary>
+        public static ATSFeedMessage Select() { return PingoFeed.Rows("Folder", null); }
     }
 }

@@ -55,6 +55,13 @@ namespace Ats.Model.DataManager.StaticData
         public string ParentShortname { get; set; }
         public string Shortname { get; set; }
     }
+    /// <summary>A folder of the dynamic folder cache (table DYAFFOLDER).</summary>
+    public partial class Dyaffolder
+    {
+        public string Shortname { get; set; }
+        public string Name { get; set; }
+        public string Location { get; set; }
+    }
     public partial class Floatingrates
     {
         public string FloatingratesShortname { get; set; }
@@ -65,6 +72,14 @@ namespace Ats.Model.DataManager.StaticData
         public string FloatingratesShortname { get; set; }
         public string Frdate { get; set; }
         public string Rate { get; set; }
+    }
+    /// <summary>A folder (book) as the client caches it (table Folder).</summary>
+    public partial class Folder
+    {
+        public string Shortname { get; set; }
+        public string Name { get; set; }
+        public string PortfoliosShortname { get; set; }
+        public string Location { get; set; }
     }
     public partial class Futures
     {
@@ -116,6 +131,9 @@ namespace Ats.Model.DataManager.StaticData
     public partial class Parameters
     {
         public string ParameterValue { get; set; }
+        public decimal Id { get; set; }
+        public string ParameterName { get; set; }
+        public string Location { get; set; }
     }
     public partial class Portfolios
     {
@@ -133,6 +151,18 @@ namespace Ats.Model.DataManager.StaticData
     {
         public string Controlstatus { get; set; }
         public string Updatedate { get; set; }
+        public decimal Id { get; set; }
+        public string Startmethod { get; set; }
+        public string Info { get; set; }
+        public string Parameter { get; set; }
+    }
+    /// <summary>A pair of the system pair configuration (table TBL_SYS_PRTCONFIG).</summary>
+    public partial class TblSysPrtconfig
+    {
+        public string Shortname { get; set; }
+        public string Leftcurrency { get; set; }
+        public string Rightcurrency { get; set; }
+        public string Location { get; set; }
     }
     public partial class YieldcurveFrsvaluesAdj
     {

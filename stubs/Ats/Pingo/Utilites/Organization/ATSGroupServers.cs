@@ -4,6 +4,7 @@ using System.Linq;
 using Ats.Foundation.Message;
 using Ats.Message;
 using Ats.Server;
+using Condition = Ats.Foundation.Condition.Condition;
 
 namespace Ats.Pingo.Utilites.Organization
 {
@@ -141,6 +142,11 @@ namespace Ats.Pingo.Utilites.UserManagement
         public static ATSFeedMessage Update(string[] args) { return PingoFeed.UpdateRecords("Location", PingoFeed.Arg(args, 0), LocationKeys); }
         /// <summary>Removes the location of short name args[0].</summary>
         public static ATSFeedMessage Delete(string[] args) { return PingoFeed.DeleteWhere("Location", "Shortname", PingoFeed.Arg(args, 0)); }
+        /// <summary>The locations whose short name is the first argument.</summary>
+        public static ATSFeedMessage SelectByShortName(string[] args)
+        {
+            return PingoFeed.Rows("Location", new Condition().AndCondition("Shortname", args != null && args.Length > 0 ? args[0] : null));
+        }
     }
 
     /// <summary>Roles (table Role: SHORTNAME, NAME, TYPE, LOCATION).</summary>
@@ -247,6 +253,13 @@ namespace Ats.Pingo.Common
             if (!DateTime.TryParseExact(s.Replace("/", "").Replace("-", ""), "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
                 d = DateTime.Parse(s, CultureInfo.CurrentCulture);
             return IsHoliday(pair, int.Parse(d.ToString("yyyyMMdd", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>The local (reporting) currency: the value of the Parameters row LOCAL_CURRENCY (null without one).</summary>
+        public static string GetLocalCurrency()
+        {
+            var p = PingoFeed.Store.RowsOf("Parameters", new Condition().AndCondition("ParameterName", "LOCAL_CURRENCY")).FirstOrDefault();
+            return p != null ? PingoFeed.Text(p, "ParameterValue") : null;
         }
     }
 
