@@ -131,5 +131,90 @@ namespace Ats.Pingo
             if (action != null) msg.SetHeaderField("Action", action);
             com.adaptiveMQ2.LocalBus.Publish(topic, msg.ToXML());
         }
+
+        /// <summary>A condition on field = value for each pair given whose value is not empty.</summary>
+        public static Condition Where(params string[] fieldValues)
+        {
+            var c = new Condition();
+            for (int i = 0; i + 1 < fieldValues.Length; i += 2)
+                if (!string.IsNullOrEmpty(fieldValues[i + 1])) c.AndCondition(fieldValues[i], fieldValues[i + 1]);
+            return c;
+        }
+
+        /// <summary>The rows of the table with field = value for each pair whose value is not empty.</summary>
+        public static ATSFeedMessage RowsWhere(string table, params string[] fieldValues)
+        {
+            return Rows(table, Where(fieldValues));
+        }
+
+        /// <summary>Argument i of a request, or null.</summary>
+        public static string Arg(string[] args, int i) { return args != null && args.Length > i ? args[i] : null; }
+
+        /// <summary>Adds each record of the XML to the table (with the extra field values given); fails when a row with the same key fields exists.</summary>
+        public static ATSFeedMessage InsertRecords(string table, string xml, string[] keys, params string[] extra)
+        {
+            return Run(() =>
+            {
+                var records = Records(xml);
+                foreach (var r in records)
+                {
+                    for (int i = 0; i + 1 < extra.Length; i += 2) if (!string.IsNullOrEmpty(extra[i + 1])) r[Store.Key(extra[i])] = extra[i + 1];
+                    if (keys != null && keys.Length > 0 && Store.RowsOf(table, KeyOf(r, keys)).Count > 0)
+                        return Fail(table + " " + string.Join("/", keys.Select(k => Text(r, k))) + " exists");
+                    Store.InsertRow(table, r);
+                }
+                return Message(table, records);
+            });
+        }
+
+        /// <summary>Sets the fields of each record on the row with the same key fields; fails when there is none.</summary>
+        public static ATSFeedMessage UpdateRecords(string table, string xml, string[] keys, params string[] extra)
+        {
+            return Run(() =>
+            {
+                var records = Records(xml);
+                foreach (var r in records)
+                {
+                    for (int i = 0; i + 1 < extra.Length; i += 2) if (!string.IsNullOrEmpty(extra[i + 1])) r[Store.Key(extra[i])] = extra[i + 1];
+                    if (Store.UpdateRows(table, r, KeyOf(r, keys)) == 0)
+                        return Fail("No " + table + " " + string.Join("/", keys.Select(k => Text(r, k))));
+                }
+                return Message(table, records);
+            });
+        }
+
+        /// <summary>Removes the rows with the key fields of each record of the XML.</summary>
+        public static ATSFeedMessage DeleteRecords(string table, string xml, string[] keys, params string[] extra)
+        {
+            return Run(() =>
+            {
+                var records = Records(xml);
+                foreach (var r in records)
+                {
+                    for (int i = 0; i + 1 < extra.Length; i += 2) if (!string.IsNullOrEmpty(extra[i + 1])) r[Store.Key(extra[i])] = extra[i + 1];
+                    Store.Delete(table, KeyOf(r, keys), null);
+                }
+                return Message(table, records);
+            });
+        }
+
+        /// <summary>Removes the rows with field = value for each pair whose value is not empty (at least one).</summary>
+        public static ATSFeedMessage DeleteWhere(string table, params string[] fieldValues)
+        {
+            return Run(() =>
+            {
+                var c = Where(fieldValues);
+                if (c.ConditionInfos.Count == 0) return Fail("No key given");
+                Store.Delete(table, c, null);
+                return new ATSFeedMessage("0000", "OK");
+            });
+        }
+
+        static Condition KeyOf(Dictionary<string, object> r, string[] keys)
+        {
+            var c = new Condition();
+            foreach (var k in keys) c.AndCondition(k, Text(r, k));
+            return c;
+        }
     }
 }

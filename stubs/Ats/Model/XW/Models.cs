@@ -44,6 +44,13 @@ namespace Ats.Model.XW
         public string Location { get; set; }
         public string Shortname { get; set; }
     }
+    /// <summary>A counterparty's role link as the XW services carry it.</summary>
+    public partial class Custrolelink
+    {
+        public string Cust { get; set; }
+        public string Custrole { get; set; }
+        public string Location { get; set; }
+    }
     public partial class HrCustomerExtend
     {
         public string LockEntity { get; set; }
@@ -82,7 +89,16 @@ namespace Ats.Model.XW
     {
         public string Usershortname { get; set; }
     }
-    public partial class MailSenderInfo { }
+    /// <summary>A mail to send: server, sender, recipients (comma separated), subject and body.</summary>
+    public partial class MailSenderInfo
+    {
+        public string MailServerHost { get; set; }
+        public int MailServerPort { get; set; }
+        public string FromAddress { get; set; }
+        public string ToAddress { get; set; }
+        public string Subject { get; set; }
+        public string Content { get; set; }
+    }
     public partial class Modules
     {
         public string GroupShortname { get; set; }

@@ -80,6 +80,8 @@ namespace Ats.Model.DataManager.StaticData
         public string Name { get; set; }
         public string PortfoliosShortname { get; set; }
         public string Location { get; set; }
+        /// <summary>The short name as BranchJudge spells it.</summary>
+        public string ShortName { get { return Shortname; } set { Shortname = value; } }
     }
     public partial class Futures
     {

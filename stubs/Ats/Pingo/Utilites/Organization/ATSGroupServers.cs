@@ -1,4 +1,4 @@
-// Stand-in for the Ats organisation XML servers: groups (table Atsgroup), their filter sets and parameters, role/folder/counterparty groups and their members, products, locations, roles, the permission-filter reload
+// Stand-in for the Ats organisation XML servers: groups (table Atsgroup), their filter sets and parameters, role/folder/counterparty groups and their members, products, locations, roles, the permission-filter reload, the common server (trade date, value dates, holidays, local currency), choice lists
 using System.Collections.Generic;
 using System.Linq;
 using Ats.Foundation.Message;
@@ -147,6 +147,9 @@ namespace Ats.Pingo.Utilites.UserManagement
         {
             return PingoFeed.Rows("Location", new Condition().AndCondition("Shortname", args != null && args.Length > 0 ? args[0] : null));
         }
+
+        /// <summary>Every location (table Location).</summary>
+        public static ATSFeedMessage Select() { return PingoFeed.Rows("Location", null); }
     }
 
     /// <summary>Roles (table Role: SHORTNAME, NAME, TYPE, LOCATION).</summary>
@@ -261,6 +264,14 @@ namespace Ats.Pingo.Common
             var p = PingoFeed.Store.RowsOf("Parameters", new Condition().AndCondition("ParameterName", "LOCAL_CURRENCY")).FirstOrDefault();
             return p != null ? PingoFeed.Text(p, "ParameterValue") : null;
         }
+
+        /// <summary>AdvanceDate with spot at spotDays business days: SPOT (or empty) is spotDays business days after the start date, other tenors as AdvanceDate.</summary>
+        public static DateTime AdvanceDateSimple(string pair, int date, string tenor, int spotDays)
+        {
+            string t = (tenor ?? "").Trim().ToUpperInvariant();
+            if (t == "" || t == "SP" || t == "SPOT") return AdvanceDate(pair, date, spotDays.ToString(CultureInfo.InvariantCulture) + "D");
+            return AdvanceDate(pair, date, tenor);
+        }
     }
 
     /// <summary>The instrument groups of a location (task QUERY_SEC_VALUE_GROUP_TYPE, argument LOCATION; table PboxInstrument: INSTRUMENT, INSTRUMENTGROUP, LOCATION).</summary>
@@ -275,6 +286,12 @@ namespace Ats.Pingo.Common
                 return PingoFeed.RowsWhere("PboxInstrument", "Location", location);
             });
         }
+    }
+
+    /// <summary>The choice lists (table Adbchoicesvalues by SHORTNAME: INTERNALVALUE, ITEMDISPLAYNAME, SWITCHVALUE, CHOICEORDER).</summary>
+    public static partial class ADBChoicesServer
+    {
+        public static ATSFeedMessage Select(string choiceName) { return PingoFeed.RowsWhere("Adbchoicesvalues", "Shortname", choiceName ?? ""); }
     }
 }
 

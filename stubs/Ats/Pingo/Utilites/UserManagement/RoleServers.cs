@@ -1,4 +1,4 @@
-// Stand-in for the Ats role XML servers: roles, their users, modules, module actions and conditions, module groups, products' modules and menus
+// Stand-in for the Ats role XML servers: roles, their users, modules, module actions and conditions, module groups, products' modules and menus, location external applications
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -125,6 +125,31 @@ namespace Ats.Pingo.Utilites.UserManagement
     public static partial class ModulesActionsServer
     {
         public static ATSFeedMessage Select(string[] args) { return PingoFeed.RowsWhere("Modulesactions", "Location", PingoFeed.Arg(args, 0)); }
+    }
+
+    /// <summary>The platform's modules (table Modules: ID, TYPE, GROUP_SHORTNAME, VIEWNAME, VIEWNAMECN ...).</summary>
+    public static partial class ModulesServer
+    {
+        public static ATSFeedMessage Select() { return PingoFeed.Rows("Modules", null); }
+    }
+
+    /// <summary>The external applications of a location (table Locationextapp: LOCATIONSHORTNAME, EXTAPP, INFO, KEY).</summary>
+    public static partial class LocationExtAppServer
+    {
+        public static ATSFeedMessage SelectLocationExtAppByShortName(string[] args) { return PingoFeed.RowsWhere("Locationextapp", "Locationshortname", PingoFeed.Arg(args, 0) ?? ""); }
+        /// <summary>Replaces the entries of location args[0] by the records of args[1].</summary>
+        public static ATSFeedMessage Update(string[] args)
+        {
+            return PingoFeed.Run(() =>
+            {
+                string location = PingoFeed.Arg(args, 0);
+                var records = PingoFeed.Records(PingoFeed.Arg(args, 1));
+                if (string.IsNullOrEmpty(location)) return PingoFeed.Fail("No location given");
+                PingoFeed.Store.Delete("Locationextapp", PingoFeed.Where("Locationshortname", location), null);
+                foreach (var r in records) { r[Store.Key("Locationshortname")] = location; PingoFeed.Store.InsertRow("Locationextapp", r); }
+                return PingoFeed.Message("Locationextapp", records);
+            });
+        }
     }
 }
 
