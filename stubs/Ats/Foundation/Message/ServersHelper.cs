@@ -47,6 +47,12 @@ namespace Ats.Foundation.Message
             }
         }
 
+        /// <summary>The call with its wait flags and timeout (served at once in process).</summary>
+        public static AtsMsg<T> GetResultMSG<T>(string url, string service, string method, bool flag, bool wait, int timeout, params string[] args)
+        {
+            return GetResultMSG<T>(url, service, method, flag, args);
+        }
+
         public static ATSFeedMessage GetResultAtsFeedMSG(string url, string service, string method, bool flag, params string[] args)
         {
             try
