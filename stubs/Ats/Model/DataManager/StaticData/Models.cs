@@ -149,6 +149,7 @@ namespace Ats.Model.DataManager.StaticData
         public string MifKey { get; set; }
         public string MifValue { get; set; }
     }
+    /// <summary>A batch service's control row: keyed by Servicename, Processname ("MANUAL_BATCH") and Location.</summary>
     public partial class Servicebatch
     {
         public string Controlstatus { get; set; }
@@ -157,6 +158,9 @@ namespace Ats.Model.DataManager.StaticData
         public string Startmethod { get; set; }
         public string Info { get; set; }
         public string Parameter { get; set; }
+        public string Servicename { get; set; }
+        public string Processname { get; set; }
+        public string Location { get; set; }
     }
     /// <summary>A pair of the system pair configuration (table TBL_SYS_PRTCONFIG).</summary>
     public partial class TblSysPrtconfig
