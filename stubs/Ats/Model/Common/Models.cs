@@ -11,6 +11,7 @@ namespace Ats.Model.Common
         public string Internalvalue { get; set; }
         public string Itemdisplayname { get; set; }
         public string Switchvalue { get; set; }
+        public string Shortname { get; set; }
     }
     public partial class AtsGroupFiltersSet { }
     public partial class AtsUserFiltersSet { }

@@ -4,7 +4,13 @@ using System.Collections.Generic;
 
 namespace Ats.Model.DX
 {
-    public partial class Depositquotes { }
+    /// <summary>Deposit quote of a currency.</summary>
+    public partial class Depositquotes
+    {
+        public string Currency { get; set; }
+        public decimal? Bid { get; set; }
+        public decimal? Ask { get; set; }
+    }
     public partial class DxModuleconfig
     {
         public string Key { get; set; }
@@ -14,12 +20,16 @@ namespace Ats.Model.DX
         public string Value { get; set; }
     }
     public partial class DxSwapcurve { }
+    /// <summary>One tenor (DdlnNm) of a pair's volatility surface: Bid and Ask volatilities in percent.</summary>
     public partial class DxVolsurface
     {
         public string Ccy1depocurve { get; set; }
         public string Ccy2depocurve { get; set; }
         public string Pair { get; set; }
         public string VolsurfaceShortname { get; set; }
+        public string DdlnNm { get; set; }
+        public decimal? Bid { get; set; }
+        public decimal? Ask { get; set; }
     }
     public partial class DxYieldcurveDatakeys { }
     public partial class DxYieldcurveDatavalues
@@ -37,6 +47,8 @@ namespace Ats.Model.DX
     public partial class FxoDeltaParam
     {
         public decimal Volatility { get; set; }
+        public string Pair { get; set; }
+        public string Tenor { get; set; }
     }
     public partial class FxoPair
     {

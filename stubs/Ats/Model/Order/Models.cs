@@ -25,6 +25,8 @@ namespace Ats.Model.Order
         public string Account { get; set; }
         public string AccountName { get; set; }
         public string PrentCN { get; set; }
+        public string AccountType { get; set; }
+        public string ParentCode { get; set; }
     }
     public partial class YmClientRt
     {

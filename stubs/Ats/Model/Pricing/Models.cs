@@ -4,6 +4,7 @@ using System.Collections.Generic;
 
 namespace Ats.Model.Pricing
 {
+    /// <summary>Term code of a forward/swap rate quoted by tenor (blank: spot, or a dated rate with Exdat).</summary>
     public partial class ExtOfrPrice
     {
         public decimal? Buy_Spreed { get; set; }
@@ -25,6 +26,7 @@ namespace Ats.Model.Pricing
         public decimal? Spot_Buy_Prc { get; set; }
         public decimal? Spot_Sell_Prc { get; set; }
         public object Copy() { return MemberwiseClone(); }
+        public string Trm_Cd { get; set; }
     }
     public partial class MDEntrie
     {

@@ -215,12 +215,23 @@ namespace Ats.Model.YG
         public string UpdateTime { get; set; }
         public object Copy() { return MemberwiseClone(); }
     }
-    /// <summary>The trading style a price modifier applies to, the price filter group it is limited to, and whether matching goes on after it ("Y").</summary>
+    /// <summary>
+    /// One price adjustment: for a modifiers group (blank: all), pair and instrument group (blank: all) and kind (Type: Spot, Fwd, Scoup, Spread ...);
+    /// the trading style it applies to, the price filter group it is limited to, and whether matching goes on after it ("Y").
+    /// </summary>
     public partial class YgModifiers
     {
         public string TradingStyle { get; set; }
         public string Filterset { get; set; }
         public string Whatnext { get; set; }
+        public string ModifiersgroupShortname { get; set; }
+        public string Location { get; set; }
+        public string Pair { get; set; }
+        public string Instrumentgroup { get; set; }
+        public string Type { get; set; }
+        public decimal? Bidmodifier { get; set; }
+        public decimal? Askmodifier { get; set; }
+        public int Order { get; set; }
     }
     /// <summary>An interest modifier of a group: basis points (Bps) added for a currency and term, in order.</summary>
     public partial class YgModifiersInterest
@@ -253,6 +264,8 @@ namespace Ats.Model.YG
         public int? Pointsdigit { get; set; }
         public decimal? Quotation { get; set; }
         public string Shortname { get; set; }
+        public int? FwdswaptospotadjPctg { get; set; }
+        public int? PointtospotadjPctg { get; set; }
     }
     public partial class YgPairkeys
     {
@@ -432,6 +445,7 @@ namespace Ats.Model.YG
     public partial class YgSymbolFxRt
     {
         public decimal LmtOrdPriceSpread { get; set; }
+        public decimal SymbolId { get; set; }
     }
     public partial class YgSymbolFxmv
     {
@@ -453,6 +467,7 @@ namespace Ats.Model.YG
         public string Symbol { get; set; }
         public string SymbolCn { get; set; }
         public string SymbolGroupId { get; set; }
+        public decimal SymbolId { get; set; }
     }
     public partial class YgTerm
     {
