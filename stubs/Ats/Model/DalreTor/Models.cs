@@ -10,11 +10,11 @@ namespace Ats.Model.DalreTor
         public string CurvesName { get; set; }
         public string CurvesShortname { get; set; }
     }
-    /// <summary>The execution id the IRS/CRS services look a swap deal and its legs up by.</summary>
     public partial class DalretorDealSwapdeals
     {
         public string Notionalexchange { get; set; }
         public string Requestforquote { get; set; }
+        /// <summary>The execution id the IRS/CRS services look a swap deal and its legs up by.</summary>
         public string Execid { get; set; }
     }
     public partial class DalretorDealSwapdealsLegs

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 namespace Ats.Model.Pricing
 {
-    /// <summary>Term code of a forward/swap rate quoted by tenor (blank: spot, or a dated rate with Exdat).</summary>
     public partial class ExtOfrPrice
     {
         public decimal? Buy_Spreed { get; set; }
@@ -26,6 +25,7 @@ namespace Ats.Model.Pricing
         public decimal? Spot_Buy_Prc { get; set; }
         public decimal? Spot_Sell_Prc { get; set; }
         public object Copy() { return MemberwiseClone(); }
+        /// <summary>Term code of a forward/swap rate quoted by tenor (blank: spot, or a dated rate with Exdat).</summary>
         public string Trm_Cd { get; set; }
     }
     public partial class MDEntrie
