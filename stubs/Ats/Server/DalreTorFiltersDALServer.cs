@@ -1,4 +1,4 @@
-// Stand-in for the Ats archive-filter services: filter groups by location, their filters, and who uses a group (001)
+// Stand-in for the Ats archive-filter services: filter groups by location, their filters, and who uses a group
 using System.Collections.Generic;
 using System.Linq;
 using Ats.DAL.Interface.Blender;

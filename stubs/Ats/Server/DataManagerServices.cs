@@ -1,4 +1,4 @@
-// Stand-in for the Ats server's parts 001's data manager relies on: the ATS user list web service, the holiday table's id sequence
+// Stand-in for the Ats server services the data manager relies on: the ATS user list web service, the holiday table's id sequence
 using System.Linq;
 using Ats.Foundation.Message;
 using Ats.Model;

@@ -10,7 +10,7 @@ using Row = System.Collections.Generic.Dictionary<string, object>;
 namespace Ats.Server
 {
     /// <summary>
-    /// The jobs of the manual batch services 005 starts. Each works from the latest position
+    /// The jobs of the manual batch services the risk screens start. Each works from the latest position
     /// revaluation of the location (Varposreport type "P" and its Revalfxdetails rows, one per deal,
     /// with Deltaportccy/Dv01/Vegaportccy sensitivities) and writes a new report with its rows.
     /// </summary>

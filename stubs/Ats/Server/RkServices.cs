@@ -1,4 +1,4 @@
-// Stand-in for the Ats server's risk services (005): the event blotter web service, the batch jobs and the position pushes
+// Stand-in for the Ats server's risk services: the event blotter web service, the batch jobs and the position pushes
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-in for the Ats validation service: forced logout of online sessions (001)
+// Stand-in for the Ats validation service: forced logout of online sessions
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-in for the Ats price-filter and modifier group services: who uses a group, and saving a group's modifiers (001)
+// Stand-in for the Ats price-filter and modifier group services: who uses a group, and saving a group's modifiers
 using System.Collections.Generic;
 using System.Linq;
 using Ats.DAL.Interface.YG;

@@ -1,4 +1,4 @@
-// Stand-in for the Ats account service: members and the institutions under them (the methods 001 calls, and SelectParam)
+// Stand-in for the Ats account service: members and the institutions under them (the methods its callers use, and SelectParam)
 using System.Collections.Generic;
 using Ats.DAL.Interface.Order;
 using Ats.Foundation.Condition;

@@ -1,4 +1,4 @@
-// Stand-in for the Ats client data service: clients and their password changes (the methods 001 calls, and SelectJust)
+// Stand-in for the Ats client data service: clients and their password changes (the methods its callers use, and SelectJust)
 using System.Collections.Generic;
 using System.Linq;
 using Ats.DAL.Interface.DataManager.StaticData;

@@ -1,4 +1,4 @@
-// Stand-in for the Ats login special-settings service: saving a list of settings (001)
+// Stand-in for the Ats login special-settings service: saving a list of settings
 using System.Collections.Generic;
 using Ats.DAL.Interface.Validation;
 using Ats.Foundation.Condition;
