@@ -46,7 +46,7 @@ namespace DevExpress.Utils
         public List<Image> Images { get; } = new List<Image>();
     }
 
-    public partial class ImageCollection : Component
+    public partial class ImageCollection : Component, ISupportInitialize
     {
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
@@ -66,6 +66,10 @@ namespace DevExpress.Utils
             if (images is ImageList il) return index < il.Images.Count ? il.Images[index] : null;
             return null;
         }
+
+        /// <summary>The designers bracket an image collection's setup with BeginInit/EndInit; it needs nothing deferred.</summary>
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public partial class ImageOptions
