@@ -336,6 +336,8 @@ namespace DevExpress.XtraTreeList
         public void PostEditor() { if (dgv.IsCurrentCellInEditMode) dgv.EndEdit(); }
         public void CloseEditor() { PostEditor(); }
         public void BestFitColumns() { for (int i = 0; i < dgv.Columns.Count; i++) dgv.AutoResizeColumn(i, DataGridViewAutoSizeColumnMode.AllCells); }
+        /// <summary>Fits the columns to their contents (the flag only asks the real control to keep them within its width).</summary>
+        public void BestFitColumns(bool applyAutoWidth) { BestFitColumns(); }
         public object GetDataRecordByNode(TreeListNode node) => node?.dataRow;
         public int GetNodeIndex(TreeListNode node) => node?.Owner?.IndexOf(node) ?? -1;
 
