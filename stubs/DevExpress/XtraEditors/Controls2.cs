@@ -106,6 +106,22 @@ namespace DevExpress.XtraEditors
             TextRenderer.DrawText(e.Graphics, Text, TextFont, r, color, Flags | TextFormatFlags.EndEllipsis);
             if (LineVisible) { int y = r.Y + r.Height / 2; var w = TextRenderer.MeasureText(Text ?? "", TextFont).Width + 4; if (w < r.Width) e.Graphics.DrawLine(SystemPens.ControlDark, r.X + w, y, r.Right, y); }
         }
+
+        bool askingParent;
+
+        /// <summary>The appearance font when Appearance.Options.UseFont is set (so a label never asks its parent, whose Font may read the label's); setting it sets both.</summary>
+        public override Font Font
+        {
+            get
+            {
+                if (Appearance.Options.UseFont && Appearance.Font != null) return Appearance.Font;
+                // a parent whose Font reads this label's (RateCellEdit) asks back: then the default font, as DevExpress labels keep their own
+                if (askingParent) return DefaultFont;
+                askingParent = true;
+                try { return base.Font; } finally { askingParent = false; }
+            }
+            set { base.Font = value; if (Appearance.Options.UseFont) Appearance.Font = value; }
+        }
     }
 
     public partial class BaseButton : Button
