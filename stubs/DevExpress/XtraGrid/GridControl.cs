@@ -751,6 +751,23 @@ namespace DevExpress.XtraGrid
                 }
         }
 
+        /// <summary>Paint is raised after the rows are drawn, on the rows' surface, so handlers draw over the cells.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            dgv.Paint += (s, e) => OnPaint(e);
+        }
+
+        /// <summary>Where the cell of the row handle and column is shown (empty when it is not shown).</summary>
+        internal Rectangle CellBounds(int rowHandle, GridColumn column)
+        {
+            int r = shownRows.IndexOf(rowHandle);
+            if (r < 0 || column == null) return Rectangle.Empty;
+            foreach (DataGridViewColumn c in dgv.Columns)
+                if (c.Tag == column) return dgv.GetCellDisplayRectangle(c.Index, r, false);
+            return Rectangle.Empty;
+        }
+
         sealed partial class GridDataGridView : DataGridView
         {
             public GridDataGridView() { DoubleBuffered = true; }

@@ -214,6 +214,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void Print() { GridControl?.PrintGrid(); }
         public void ShowPrintPreview() { GridControl?.PrintGrid(); }
         public void ShowRibbonPrintPreview() { GridControl?.PrintGrid(); }
+
+        public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo GetViewInfo()
+        {
+            return new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo(this);
+        }
     }
 
     public partial class ColumnHeaderCustomDrawEventArgs : CustomDrawEventArgs
@@ -258,5 +263,25 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool GroupExpanded { get; internal set; }
         public Rectangle Bounds { get; internal set; }
         public Rectangle ButtonBounds { get; internal set; }
+    }
+
+    public partial class GridViewInfo
+    {
+        readonly GridView view;
+        public GridViewInfo(GridView view) { this.view = view; }
+
+        /// <summary>The shown cell of the row handle and column, or null when it is not shown.</summary>
+        public GridCellInfo GetGridCellInfo(int rowHandle, GridColumn column)
+        {
+            Rectangle r = view.GridControl == null ? Rectangle.Empty : view.GridControl.CellBounds(rowHandle, column);
+            return r.IsEmpty ? null : new GridCellInfo { RowHandle = rowHandle, Column = column, Bounds = r };
+        }
+    }
+
+    public partial class GridCellInfo
+    {
+        public int RowHandle { get; set; }
+        public GridColumn Column { get; set; }
+        public Rectangle Bounds { get; set; }
     }
 }
