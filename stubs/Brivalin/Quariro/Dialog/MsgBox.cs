@@ -48,6 +48,8 @@ namespace Brivalin.Quariro.Utils.UI.Dialog
         public static DialogResult ErrorMsgBox(string caption, string text) { return Show(null, caption, text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
         public static DialogResult ErrorMsgBox(string caption, string english, string chinese) { return ErrorMsgBox(caption, new[] { english, chinese }); }
         public static DialogResult ErrorMsgBox(string caption, string[] texts) { return Show(null, caption, Pick(texts), MessageBoxButtons.OK, MessageBoxIcon.Error); }
+        public static DialogResult ErrorMsgBox(IWin32Window owner, string caption, string[] texts) { return Show(owner, caption, Pick(texts), MessageBoxButtons.OK, MessageBoxIcon.Error); }
+        public static DialogResult ErrorMsgBox(IWin32Window owner, string caption, string english, string chinese) { return ErrorMsgBox(owner, caption, new[] { english, chinese }); }
         /// <summary>An error with its code: the code's text (ResourceUtil) and the exception's message.</summary>
         public static DialogResult ErrorMsgBox(string code, Exception ex)
         {
