@@ -45,6 +45,7 @@ namespace Brivalin.Quariro.Utils.UI.Dialog
         public static DialogResult WarnMsgBox(string caption, string[] texts, MessageBoxButtons buttons) { return Show(null, caption, Pick(texts), buttons, MessageBoxIcon.Warning); }
 
         public static DialogResult ErrorMsgBox(string text) { return Show(null, "Error", text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
+        public static DialogResult ErrorMsgBox(IWin32Window owner, string text) { return Show(owner, "Error", text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
         public static DialogResult ErrorMsgBox(string caption, string text) { return Show(null, caption, text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
         public static DialogResult ErrorMsgBox(string caption, string english, string chinese) { return ErrorMsgBox(caption, new[] { english, chinese }); }
         public static DialogResult ErrorMsgBox(string caption, string[] texts) { return Show(null, caption, Pick(texts), MessageBoxButtons.OK, MessageBoxIcon.Error); }
