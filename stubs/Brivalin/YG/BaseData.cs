@@ -89,6 +89,8 @@ namespace Brivalin.Common.YG.BaseData
         /// <summary>The symbol row of a pair code (YgSymbolRt.Symbol, e.g. "USD/CNY"), or null.</summary>
         YgSymbolRt selectBySymbol_C(string symbol);
         List<YgSymbolRt> selectSymbolListBySymbolGroupId(decimal? symbolGroupId);
+        /// <summary>The symbols of a symbol group, the id as the symbol rows hold it (text).</summary>
+        List<YgSymbolRt> selectSymbolListBySymbolGroupId(string symbolGroupId);
     }
 
     public partial class YGSymbolRtCache : IYGSymbolRtCache
@@ -112,6 +114,11 @@ namespace Brivalin.Common.YG.BaseData
         public List<YgSymbolRt> selectSymbolListBySymbolGroupId(decimal? symbolGroupId)
         {
             return selectAllSymbol().Where(s => s.SymbolGroupId != null && Convert.ToDecimal(s.SymbolGroupId) == symbolGroupId).ToList();
+        }
+
+        public List<YgSymbolRt> selectSymbolListBySymbolGroupId(string symbolGroupId)
+        {
+            return selectAllSymbol().Where(s => s.SymbolGroupId != null && s.SymbolGroupId.Trim() == (symbolGroupId ?? "").Trim()).ToList();
         }
     }
 }
