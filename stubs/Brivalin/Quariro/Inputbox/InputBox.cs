@@ -64,7 +64,7 @@ namespace Brivalin.Quariro.Utils.UI.Inputbox
     }
 
     /// <summary>A date box: text yyyy/MM/dd (EditValue the same text), a calendar on its button; with IsTenor a tenor (ON, TN, SN, 1D, 2W, 3M, 1Y) counts from BaseTime's date.</summary>
-    public partial class MdtInputDateEx : ButtonEdit
+    public partial class MdtInputDateEx : ButtonEdit, System.ComponentModel.ISupportInitialize
     {
         public const string DateFormat = "yyyy/MM/dd";
 
@@ -117,5 +117,9 @@ namespace Brivalin.Quariro.Utils.UI.Inputbox
             }
             CurrentDate = d;
         }
+
+        /// <summary>The forward panels' designers bracket the date box with BeginInit/EndInit.</summary>
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }
