@@ -1,4 +1,4 @@
-// Stand-in for platform pieces the 003 trading part uses (added by 003)
+// Stand-in for the platform's order side codes
 namespace Brivalin.Quariro.Model.Det.Objects
 {
     /// <summary>Order side codes: 1 = the client buys, 2 = the client sells.</summary>
