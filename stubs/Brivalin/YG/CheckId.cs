@@ -1,4 +1,4 @@
-// Stand-in members and types 001 uses from the platform's YG helpers, added by part 001 (the lead folds them into the owners' files)
+// Stand-in for the platform's check of a resident ID number
 namespace Brivalin.YG.Common.Helper
 {
     /// <summary>Checks a mainland resident ID number: 18 characters whose last is the ISO 7064 MOD 11-2 check character, or an older 15-digit one (no check character).</summary>
