@@ -38,6 +38,11 @@ namespace Brivalin.UI.CRateControl
         public decimal Chg { get; set; }
         public decimal Chgp { get; set; }
         public List<CPostion> Postions { get; set; }
+        // quote time, English name, bid/ask direction marks
+        public string Time { get; set; }
+        public string SymbolEn { get; set; }
+        public string BIndicator { get; set; }
+        public string AIndicator { get; set; }
     }
 
     /// <summary>The tiles' colours for the current theme.</summary>
