@@ -3,6 +3,7 @@ using System.Data;
 
 namespace Brivalin.DX.Common.Option
 {
+    /// <summary>A price a pricing sheet publishes to the trading side.</summary>
     public partial class FxOptionPriceData
     {
         /// <summary>Strategy name (Plain Vanilla, Straddle, Risk Reversal ...).</summary>
