@@ -31,5 +31,9 @@ namespace Brivalin.Common
         public static void SetText(Control control, string text, Control owner) { OnGui(owner, () => control.Text = text); }
         public static void SetVisable<T>(T control, bool visible, Control owner) where T : Control { OnGui(owner, () => control.Visible = visible); }
         public static void SetFont(Control control, Font font, Control owner) { OnGui(owner, () => control.Font = font); }
+        /// <summary>Rereads the grid's data source on the owner's GUI thread.</summary>
+        public static void RefreshGridControlDataSource(DevExpress.XtraGrid.GridControl grid, Control owner) { OnGui(owner, () => grid.RefreshDataSource()); }
+        /// <summary>Fits the view's columns to their contents on the owner's GUI thread.</summary>
+        public static void BestFitColumGridView(DevExpress.XtraGrid.Views.Grid.GridView view, Control owner) { OnGui(owner, () => view.BestFitColumns()); }
     }
 }

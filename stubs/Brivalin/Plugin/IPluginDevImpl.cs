@@ -37,4 +37,7 @@ namespace Brivalin.Plugin.Imp
         /// <summary>Called by the host when the screen closes.</summary>
         public virtual void Stop() { }
     }
+
+    /// <summary>The host's format request handed to a screen's SetFormat.</summary>
+    public partial class FormateObject { }
 }

@@ -45,7 +45,7 @@ namespace Brivalin.UI.CRateControl
         public string AIndicator { get; set; }
     }
 
-    /// <summary>The tiles' colours for the current theme.</summary>
+    /// <summary>Colours of the platform's rate and summary controls for the current theme.</summary>
     public static partial class CStyle
     {
         public static Color BackColor { get; private set; } = SystemColors.Control;

@@ -73,5 +73,12 @@ namespace Brivalin.UI.PieChartControl
         }
 
         protected override void OnResize(EventArgs e) { base.OnResize(e); Invalidate(); }
+
+        /// <summary>The pie may sit on its parent's background (Color.Transparent), as the collateral summary sets it.</summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { SetStyle(ControlStyles.SupportsTransparentBackColor, true); base.BackColor = value; }
+        }
     }
 }

@@ -12,6 +12,18 @@ namespace Brivalin.Quariro.Utils.Constants
 
         /// <summary>Server clock minus local clock, in ticks.</summary>
         public static long ADD_ServerTimeTicks { get { long.TryParse(LocalEnv.Value("param", "ADD_ServerTimeTicks"), out long t); return t; } }
+
+        /// <summary>The host settings' param values.</summary>
+        public static PluginsParam PLUGINS_PARAM { get { return new PluginsParam(); } }
+    }
+
+    public partial class PluginsParam
+    {
+        /// <summary>&lt;params&gt;&lt;param name=".." value=".." /&gt;...&lt;/params&gt;</summary>
+        public string ToXML()
+        {
+            return new System.Xml.Linq.XElement("params", Brivalin.Common.LocalEnv.Entries("param")).ToString(System.Xml.Linq.SaveOptions.DisableFormatting);
+        }
     }
 
     public static partial class PublicConsts

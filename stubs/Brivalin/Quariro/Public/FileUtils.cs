@@ -38,5 +38,19 @@ namespace Brivalin.Quariro.Utils.Public
             for (int i = 0; i < view.RowCount; i++) sb.AppendLine(CsvUtil.Line(cols.Select(c => view.GetRowCellDisplayText(i, c))));
             File.WriteAllText(file, sb.ToString(), new UTF8Encoding(true));
         }
+
+        /// <summary>Asks for a file (named after the screen) and writes the tree's visible columns and every node, as shown, to it as CSV.</summary>
+        public static void ExportExcel(string name, DevExpress.XtraTreeList.TreeList tree)
+        {
+            if (tree == null) return;
+            string file = SaveFileDialog("csv", name, "CSV|*.csv");
+            if (string.IsNullOrEmpty(file)) return;
+            var cols = tree.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+            var sb = new System.Text.StringBuilder(Brivalin.Common.Public.ExportHelper.CsvUtil.Line(cols.Select(c => c.Caption)) + Environment.NewLine);
+            Action<DevExpress.XtraTreeList.Nodes.TreeListNodes> write = null;
+            write = nodes => { foreach (var n in nodes) { sb.AppendLine(Brivalin.Common.Public.ExportHelper.CsvUtil.Line(cols.Select(c => n.GetDisplayText(c)))); write(n.Nodes); } };
+            write(tree.Nodes);
+            System.IO.File.WriteAllText(file, sb.ToString(), new System.Text.UTF8Encoding(true));
+        }
     }
 }
