@@ -20,6 +20,13 @@ namespace Brivalin.Common
         public override string ToString() { return Text; }
     }
 
+    /// <summary>A short name with its full name, as the short-name/full-name pickers (XtraEdtJoinCom) list them (products, locations).</summary>
+    public partial class EdtJoinCom
+    {
+        public string ShortName { get; set; }
+        public string Name { get; set; }
+    }
+
     /// <summary>Sets control properties on the GUI thread of the given owner control.</summary>
     public static partial class CallCtrlWithThreadSafety
     {

@@ -1,5 +1,6 @@
-// Stand-in for the platform's file helpers: save-file dialog, opening a file with its program, exporting a grid to CSV
+// Stand-in for the platform's file helpers: save-file dialog, opening a file with its program, exporting a grid, tree or table to CSV
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -51,6 +52,21 @@ namespace Brivalin.Quariro.Utils.Public
             write = nodes => { foreach (var n in nodes) { sb.AppendLine(Brivalin.Common.Public.ExportHelper.CsvUtil.Line(cols.Select(c => n.GetDisplayText(c)))); write(n.Nodes); } };
             write(tree.Nodes);
             System.IO.File.WriteAllText(file, sb.ToString(), new System.Text.UTF8Encoding(true));
+        }
+    }
+
+    /// <summary>Stand-in for the platform's Excel export: the table written as a CSV file (named after the table) in the user's documents folder.</summary>
+    public partial class ExcelUtil
+    {
+        public string DataSetToExcel(DataTable table)
+        {
+            string file = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), (string.IsNullOrEmpty(table.TableName) ? "export" : table.TableName) + ".csv");
+            using (var w = new StreamWriter(file, false, System.Text.Encoding.UTF8))
+            {
+                w.WriteLine(CsvUtil.Line(table.Columns.Cast<DataColumn>().Select(c => c.Caption)));
+                foreach (DataRow r in table.Rows) w.WriteLine(CsvUtil.Line(r.ItemArray.Select(v => System.Convert.ToString(v))));
+            }
+            return file;
         }
     }
 }

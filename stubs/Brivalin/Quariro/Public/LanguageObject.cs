@@ -23,6 +23,9 @@ namespace Brivalin.Quariro.Utils.Public.Objects
 
         [XmlIgnore] public string ENCaption { get { return English; } set { English = value; } }
         [XmlIgnore] public string CNCaption { get { return Chinese; } set { Chinese = value; } }
+        // the caption names the menu nodes use: ViewName the English, ViewNameCN the Chinese
+        [XmlIgnore] public string ViewName { get { return English; } set { English = value; } }
+        [XmlIgnore] public string ViewNameCN { get { return Chinese; } set { Chinese = value; } }
         /// <summary>The caption in the current language.</summary>
         [XmlIgnore] public string DisplayCaption { get { return EnvDef.CurrentLanguageType == LanguageType.English ? English : Chinese; } }
         [XmlIgnore] public string DisplayName { get { return DisplayCaption; } }
