@@ -249,7 +249,7 @@ namespace Brivalin.DX.Common.IrOption
         static double Yf(string dayCount, DateTime s, DateTime e)
         {
             string dc = (dayCount ?? "").Trim().ToUpperInvariant();
-            DayCounter c = dc.EndsWith("/360") && dc.StartsWith("30") ? (DayCounter)new Thirty360(Thirty360.Thirty360Convention.USA, null) : dc.EndsWith("/360") ? new Actual360()
+            DayCounter c = dc.EndsWith("/360") && dc.StartsWith("30") ? new Thirty360(Thirty360.Thirty360Convention.USA, null) : dc.EndsWith("/360") ? new Actual360()
                 : dc == "ACT/ACT" ? new ActualActual() : (DayCounter)new Actual365Fixed();
             return c.yearFraction(new Date(s), new Date(e));
         }
