@@ -414,6 +414,20 @@ namespace Brivalin.Tests.DataManager001
         }
 
         [Fact]
+        public void An_archive_group_deleted_elsewhere_shows_empty_when_picked()
+        {
+            ArchiveFiltersGUI ui = TestHost.Get<ArchiveFiltersGUI>("ArchiveFiltersGUI");
+            Store.Instance.InsertRow("DalreTorAFiltersGroup", new Dictionary<string, object> { { "Shortname", "ARCH2" }, { "Name", "备用归档" }, { "Location", "SH" } });
+            using (TestHost.Show(ui))
+            {
+                ListBox groups = Ui.All<ListBox>(ui).Single(l => l.Items.Cast<object>().Any(i => i is Brivalin.UI.PTabControl.PTabVo));
+                Store.Instance.Delete("DalreTorAFiltersGroup", new Condition().AndCondition("Shortname", "ARCH2"), typeof(Ats.Model.DalreTorAFiltersGroup));
+                groups.SelectedItem = groups.Items.Cast<Brivalin.UI.PTabControl.PTabVo>().Single(v => v.ShortName == "ARCH2");
+                Assert.Equal("", Ui.Find<TextEdit>(ui, "txName").Text);
+            }
+        }
+
+        [Fact]
         public void A_price_filter_groups_rules_are_shown()
         {
             PermissionFiltersGUI ui = TestHost.Get<PermissionFiltersGUI>("PermissionFiltersGUI");

@@ -60,8 +60,11 @@ namespace Brivalin.Dalretor.Plugin.DataManager.ArchiveFilters
             if (!string.IsNullOrEmpty(shortName))
             {
                 DalreTorAFiltersGroup directivePropertyGroup = archiveFilterService.GetDalreTorAFiltersGroupByShortName(shortName, location);
-                pTabVo.ShortName = directivePropertyGroup.Shortname;
-                pTabVo.Name = directivePropertyGroup.Name;
+                if (directivePropertyGroup != null)
+                {
+                    pTabVo.ShortName = directivePropertyGroup.Shortname;
+                    pTabVo.Name = directivePropertyGroup.Name;
+                }
             }
             // The Properties view is reloaded even for an empty shortName, so it is reset when no
             // group is selected.
