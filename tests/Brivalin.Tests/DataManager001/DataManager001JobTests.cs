@@ -264,6 +264,36 @@ namespace Brivalin.Tests.DataManager001
             }
         }
 
+        /// <summary>A symbol server that refuses every change (as for a product with open deals).</summary>
+        class RefusingSymbolServer : YgSymbolDALServer
+        {
+            public override Ats.Foundation.Message.AtsMsg<YgSymbol> Update(YgSymbol po, Condition condition) { return Fail<YgSymbol>("有未结束交易"); }
+        }
+
+        [Fact]
+        public void A_product_delete_the_server_refuses_is_not_reported_done()
+        {
+            ProductManageGUI ui = TestHost.Get<ProductManageGUI>("ProductManageGUI");
+            using (TestHost.Show(ui))
+            {
+                ProductDetail detail = Ui.All<ProductDetail>(ui).Single();
+                GridControl grid = Ui.Find<GridControl>(detail, "gridControl1");
+                Ui.Until(() => grid.DataSource is List<YgSymbolpo> l && l.Count == 3 && !Ui.All<Label>(ui).Any(b => b.Text == "Loading..."));
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                view.FocusedRowHandle = ((List<YgSymbolpo>)grid.DataSource).FindIndex(p => p.Symbol == "XAGUSD");
+                view.SelectRow(view.FocusedRowHandle);
+                var service = (YgSymbolBLLService)detail.IYgSymbolBLLService;
+                var kept = service.IYgSymbolDALServer;
+                service.IYgSymbolDALServer = new RefusingSymbolServer();
+                try
+                {
+                    Assert.DoesNotContain("删除成功！", Ui.Dialogs(() => Ui.Bar(detail, "btDelete").PerformClick(), null, 2));
+                    Assert.Equal("1,2", Rows<YgSymbolGroup>("YgSymbolGroup", "SymbolGroupId", 1).Single().SymbolList);
+                }
+                finally { service.IYgSymbolDALServer = kept; }
+            }
+        }
+
         /// <summary>Fills the product dialog for a pair of the default offer group and sets its trading times.</summary>
         internal static void FillProduct(Form f, string pair, string name)
         {

@@ -392,6 +392,11 @@ namespace Brivalin.YG.Plugin.DataManager.ProductManage
                     foreach (YgSymbol po in deleteList)
                     {
                         bool isSuc = iYgSymbolBLLService.Delete(po);
+                        if (!isSuc)
+                        {
+                            isDelSuc = false;
+                            continue;
+                        }
 
                         foreach (YgSymbolGroup po1 in symbolGrouplist)
                         {
