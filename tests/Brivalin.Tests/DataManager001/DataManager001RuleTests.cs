@@ -13,6 +13,7 @@ using Brivalin.YG.Plugin.DataManager.AnnouncementManager;
 using Brivalin.YG.Plugin.DataManager.AuditQuery;
 using Brivalin.YG.Plugin.DataManager.ClientManage;
 using Brivalin.YG.Plugin.DataManager.DayOff;
+using Brivalin.YG.Plugin.DataManager.FlowFee;
 using Brivalin.YG.Plugin.DataManager.LoginControl.LoginSetManager;
 using Brivalin.YG.Plugin.DataManager.LoginControl.OnlineMonitor;
 using Brivalin.YG.Plugin.DataManager.ProductManage;
@@ -46,6 +47,16 @@ namespace Brivalin.Tests.DataManager001
             // a forced logout of an institution ends its sessions only
             Assert.True(SpringHelper.GetObject<IYmLoginSetBLLService>("IYmLoginSetBLLService").ForceLogout2("3", new List<string> { "M001I01" }));
             Assert.Equal(new[] { "S0002" }, Rows<Usersessioncontrol>("Usersessioncontrol").Select(s => s.SessionId));
+        }
+
+        [Fact]
+        public void A_deleted_fee_row_leaves_its_banks_other_rows()
+        {
+            TestHost.Start();
+            Hold("<YgFlowFee Bank=\"C\" Ccy=\"CNY\" BorderType=\"L\" ClientType=\"N\" />", "<YgFlowFee Bank=\"C\" Ccy=\"CNY\" BorderType=\"L\" ClientType=\"G\" />");
+            var fees = new FlowFeeBLLService { IYgFlowFeeDALServer = SpringHelper.GetObject<IYgFlowFeeDALServer>("IYgFlowFeeDALServer") };
+            Assert.True(fees.Delete_YgFlowFee(fees.selectFlowFeeClientI().Single()));
+            Assert.Equal(new[] { "N" }, fees.SelectYgFlowFee().Select(f => f.ClientType));
         }
 
         [Fact]

@@ -77,9 +77,12 @@ namespace Brivalin.YG.Plugin.DataManager.FlowFee
             {
                 Condition condition = new Condition();
                 condition.TableName = "YgFlowFee";
-                // Only Bank is matched, so this removes every fee record for that bank, whatever
-                // its currency, client type or border type.
+                // Bank, Ccy, ClientType and BorderType are matched together, as in Update, so only
+                // this fee record is removed, not the bank's other ones.
                 condition.AndCondition("Bank", po.Bank, ConditionOperator.Equal,false);
+                condition.AndCondition("Ccy", po.Ccy, ConditionOperator.Equal, false);
+                condition.AndCondition("ClientType", po.ClientType, ConditionOperator.Equal, false);
+                condition.AndCondition("BorderType", po.BorderType, ConditionOperator.Equal, false);
                
                 AtsMsg<Ats.Model.YG.YgFlowFee> atsResult = iygFlowFeeDALServer.Delete(condition);
 
