@@ -2134,7 +2134,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
             }
             else
             {               
-                    if (!((ns.Leg == colLeg1 && ns.FixedFloating1 == FixedFloating.Fixed) ||
+                    if (dt != null && !((ns.Leg == colLeg1 && ns.FixedFloating1 == FixedFloating.Fixed) ||
                                   (ns.Leg == colLeg2 && ns.FixedFloating2 == FixedFloating.Fixed)))
                     {
                         // Assumes the table contains an NPV row, since the first match is indexed
