@@ -80,6 +80,36 @@ namespace Brivalin.Tests.Ir003
             }
         }
 
+        [Fact]
+        public void A_hedge_quoted_on_its_floating_leg_1_opens_and_shows_the_spread_solved_when_the_dealer_picks_a_curve_side()
+        {
+            MIrsCrsHedgeUI maker = TestHost.Get<MIrsCrsHedgeUI>("MIrsCrsHedgeUI");
+            // a hedge of the starting swap, leg 1 floating and quoted (stored values), handed over before the panel loads
+            IrsCrsOrder order = new IrsCrsOrder { SecurityType = "IRSHedge", Symbol = "USD", FatherExecId = "IRS20261201001", NoSides = new List<NoSideIrsCrs> { new NoSideIrsCrs
+            {
+                Leg = "Leg1", NotioalExchange = "N", EffectiveTenor = "SPOT", EffectiveDate = "20261203", EndTenor = "5Y", EndDate = "20311203",
+                PayReceive1 = "R", Pair1 = "USD", FixedFloating1 = "L", Amount1 = 10000000, Index = "USD_SOFR", DayCov1 = "A360", PayFreq1 = "Q",
+                ResetFreq = "Q", ResetFreqV = "A", AmortizingRemaingAmount1 = 10000000,
+                PayReceive2 = "P", Pair2 = "USD", FixedFloating2 = "F", Amount2 = 10000000, FixedRate = 0.05m, DayCov2 = "A360", PayFreq2 = "S",
+                AmortizingRemaingAmount2 = 10000000
+            } } };
+            maker.InquiryOrder = order;
+            using (TestHost.Show(maker))
+            {
+                DataTable dt = (DataTable)FxTicket003Tests.Field(maker, "dt");
+                DevExpress.XtraGrid.Views.BandedGrid.BandedGridView view = (DevExpress.XtraGrid.Views.BandedGrid.BandedGridView)FxTicket003Tests.Field(maker, "bandedGridView1");
+                view.SetRowCellValue(view.GetRowHandle(dt.Rows.IndexOf(dt.Select("Name0='DF Curve'").Single())), "Name7", "Bid");
+                Application.DoEvents();
+                // the spread at which the swap is worth nothing against the 5% coupon: well above zero, shown and kept
+                decimal solved = decimal.Parse(dt.Select("Name0='Spreed(bp)'").Single()["Name7"].ToString());
+                Assert.True(solved > 50m, solved.ToString());
+                Assert.Equal(solved, order.NoSides[0].bps);
+                // the dealer asks 10 bp more: the NPV shown is that of the spread typed
+                view.SetRowCellValue(view.GetRowHandle(dt.Rows.IndexOf(dt.Select("Name0='Spreed(bp)'").Single())), "Name7", (solved + 10).ToString());
+                Assert.True(System.Math.Abs(double.Parse(dt.Select("Name0='NPV'").Single()["Name7"].ToString())) > 10000);
+            }
+        }
+
         private static T Find<T>(Control c) where T : Control
         {
             foreach (Control x in c.Controls)

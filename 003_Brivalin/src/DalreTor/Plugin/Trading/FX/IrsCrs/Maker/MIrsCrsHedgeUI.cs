@@ -1366,8 +1366,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
                     // The typed value is stored as the order price and the order is recalculated
                     // at once.
                     order.Price = e.Value?.ToString() ?? "";
-                    cal(0);
                     order.NoSides[0].bps = toDec(e.Value);
+                    cal(0);
                     break;
                 case colNPV:
                     order.Price = e.Value?.ToString() ?? "";
@@ -2113,12 +2113,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
                         case colSpreed:
                             if (ns.Leg == colLeg1 && ns.FixedFloating1 == FixedFloating.Floating)
                             {
-                                if (dicTarget.ContainsKey(colCoupon)) dr[dicTarget[name0]] = toDec(ir.Leg1Spread * 10000, 4);
+                                if (dicTarget.ContainsKey(colSpreed)) dr[dicTarget[name0]] = toDec(ir.Leg1Spread * 10000, 4);
                                 ns.bps = toDec(ir.Leg1Spread * 10000, 4);
                             }
                             else if (ns.Leg == colLeg2 && ns.FixedFloating2 == FixedFloating.Floating)
                             {
-                                if (dicTarget.ContainsKey(colCoupon)) dr[dicTarget[name0]] = toDec(ir.Leg2Spread * 10000, 4);
+                                if (dicTarget.ContainsKey(colSpreed)) dr[dicTarget[name0]] = toDec(ir.Leg2Spread * 10000, 4);
                                 ns.bps = toDec(ir.Leg2Spread * 10000, 4);
                             }
                             break;
