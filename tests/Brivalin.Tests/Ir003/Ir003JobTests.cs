@@ -110,6 +110,42 @@ namespace Brivalin.Tests.Ir003
             }
         }
 
+        [Fact]
+        public void A_short_swaption_stays_short_and_matches_its_fixed_leg_when_the_user_turns_that_leg()
+        {
+            IrsSwaptionUI sheet = TestHost.Get<IrsSwaptionUI>("IrsSwaptionUI");
+            using (TestHost.Show(sheet))
+            {
+                Pick(sheet, "Position", "Short Payer");
+                Assert.Equal("receive", sheet.dt.Select("Name0='Fixed'")[0]["Name1"]);
+                // the user pays fixed instead: a short receiver, as the Position list itself pairs them
+                Pick(sheet, "Fixed", "pay");
+                Assert.Equal("Short Receive", sheet.dt.Select("Name0='Position'")[0]["Name1"]);
+                Pick(sheet, "Fixed", "receive");
+                Assert.Equal("Short Payer", sheet.dt.Select("Name0='Position'")[0]["Name1"]);
+            }
+        }
+
+        /// <summary>Clicks the Name1 cell of the named row as a user does and picks the item in the list that opens over it.</summary>
+        private static void Pick(IrsSwaptionUI sheet, string name, string item)
+        {
+            DataGridView grid = Find<DataGridView>(sheet.GridControl);
+            int row = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[0].FormattedValue, name)).Index;
+            int column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "Name1").Index;
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string step in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+            {
+                typeof(DataGridView).GetMethod(step, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { click });
+            }
+            Application.DoEvents();
+            // the item picked from the drop-down list
+            typeof(DevExpress.XtraEditors.PopupBaseEdit).GetMethod("AcceptPopupValue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(sheet.GridControl.MainView.ActiveEditor, new object[] { item });
+            sheet.GridControl.MainView.CloseEditor();
+            Application.DoEvents();
+        }
+
         private static T Find<T>(Control c) where T : Control
         {
             foreach (Control x in c.Controls)

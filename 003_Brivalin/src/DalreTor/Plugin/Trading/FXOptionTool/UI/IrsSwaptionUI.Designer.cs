@@ -265,7 +265,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 }
                 else
                 {
-                    position1 = 2;
+                    position1 = 3;
                 }
             }
             else//index=1
@@ -278,7 +278,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 }
                 else
                 {
-                    position1 = 3;
+                    position1 = 2;
                 }
             }
 
