@@ -347,6 +347,25 @@ namespace Brivalin.Tests.FxProducts003
         }
 
         [Fact]
+        public void An_IRS_take_up_reopened_by_the_close_of_its_withdrawn_request_reckons_leg_2_again()
+        {
+            TakerForm ticket = Open<TakerForm>("TIrsCrsTakeUpUI");
+            Until(() => All(ticket).OfType<TIrsCrsTakeUpUI>().Any(), "the ticket");
+            TIrsCrsTakeUpUI taker = All(ticket).OfType<TIrsCrsTakeUpUI>().Single();
+            List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click(FxTicket003Tests.Field(taker, "btn1")));
+            Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
+            Click(FxTicket003Tests.Field(taker, "btn1"));
+            // the server's close of the withdrawn request (code 9503) reopens the ticket for a new submit, its amounts cleared
+            IInquiryOrder close = (IInquiryOrder)((Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Model.IrsCrsOrder)taker.InquiryOrder).Clone();
+            close.Action = InquiryOrderAction.Close;
+            close.Code = "9503";
+            All(ticket).OfType<TakerPanel>().Single().OnClose(close);
+            Assert.Equal(InquiryOrderAction.Submit, Action(taker, "btn1"));
+            ((Control)FxTicket003Tests.Field(taker, "teAmount1")).Text = "4000000";
+            Assert.Equal(4000000m, decimal.Parse(FxTicket003Tests.Text(taker, "teAmount2")));
+        }
+
+        [Fact]
         public void A_take_up_of_a_held_forward_from_the_position_screen_is_dealt_and_stored_under_its_father_deal()
         {
             IncomingForm incoming = Open<IncomingForm>("IncomingForm");

@@ -305,7 +305,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Taker
         public void OnClose(IInquiryOrder inquiryOrder)
         {
             // Setting loadStatus back to true makes the next InquiryOrder assignment reload
-            // reference data and tenors. It also stops amount edits from recalculating until then.
+            // reference data and tenors. It also keeps the amounts cleared here from recalculating.
             loadStatus = true;
             ClearAmount();
             // Code 9503 reopens the panel for a new submit. Any other close code leaves only the
@@ -325,6 +325,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Taker
                 SetEnable(true);
                 setbtn1Enable(true);
                 setbtn2Enable(true);
+                // The amounts are cleared by now (SetEnable waits for the UI thread): amount edits
+                // for the new submit recalculate again.
+                loadStatus = false;
             }
         }
 
@@ -378,10 +381,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Taker
                 if (order != null && order.NoSides.Count > 0)
                 {
                     // init and InitPeriod run before Load, after OnClose has reset loadStatus, or
-                    // when a new take-up's father deal is not loaded yet (a pooled ticket loads the
-                    // panel before its order). Later assignments reuse the loaded reference data
-                    // and only refresh the view.
-                    if (loadStatus || (oldOrder == null && String.IsNullOrEmpty(order.Gid)))
+                    // for a new take-up (no Gid yet), whose father deal they load (a pooled ticket
+                    // loads the panel before its order, a reused one holds the last deal's). Later
+                    // assignments reuse the loaded reference data and only refresh the view.
+                    if (loadStatus || String.IsNullOrEmpty(order.Gid))
                     {
                         init();
                         InitPeriod();
