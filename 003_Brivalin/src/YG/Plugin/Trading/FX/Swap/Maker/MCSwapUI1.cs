@@ -676,9 +676,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
         /// </summary>
         private void cal()
         {
-            getDps();
             if (order != null)
             {
+                getDps();
                 NoSideSwap _ns = order.NoSides[0];
                 if (order.IsFromDealLog != "Y")
                 {
