@@ -9,6 +9,7 @@ using Ats.Foundation.Condition;
 using Ats.Model.YG;
 using Ats.Server;
 using Brivalin.Common.Core;
+using Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
 using Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Taker;
 using Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Taker;
 using Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker;
@@ -20,6 +21,7 @@ using Brivalin.Tests.FxTickets003;
 using Brivalin.YG.Plugin.Trading.Crossing.Position.Detail;
 using Brivalin.YG.Plugin.Trading.FX.NDF.Taker;
 using Brivalin.YG.Plugin.Trading.FX.Spot.Taker;
+using Brivalin.YG.Plugin.Trading.FX.Swap.Maker;
 using Brivalin.YG.Plugin.Trading.FX.Swap.Taker;
 using Xunit;
 
@@ -363,6 +365,20 @@ namespace Brivalin.Tests.FxProducts003
             Assert.Equal(InquiryOrderAction.Submit, Action(taker, "btn1"));
             ((Control)FxTicket003Tests.Field(taker, "teAmount1")).Text = "4000000";
             Assert.Equal(4000000m, decimal.Parse(FxTicket003Tests.Text(taker, "teAmount2")));
+        }
+
+        [Fact]
+        public void The_swap_maker_panel_handed_no_swap_order_stays_empty_and_a_price_box_with_its_pips_cleared_keeps_its_big_figure()
+        {
+            MCSwapUI1 maker = SpringHelper.GetObject<MCSwapUI1>("MCSwapUI1");
+            maker.InquiryOrder = null;
+            Assert.Null(maker.InquiryOrder);
+            // a dealer's price box (the swap maker's ask) at 7.1040: the dealer clicks its pips and clears them
+            PriceControl1 price = new PriceControl1 { Dps = 4, EditEnable = true, Value1 = "7.10", Value2 = "40" };
+            forms.Add(TestHost.Show(price));
+            Click(FxTicket003Tests.Field(price, "labelControl2"));
+            ((DevExpress.XtraEditors.SpinEdit)FxTicket003Tests.Field(price, "spinEdit1")).MaskBox.Text = "";
+            Assert.Equal(7.10m, decimal.Parse(price.Price));
         }
 
         [Fact]

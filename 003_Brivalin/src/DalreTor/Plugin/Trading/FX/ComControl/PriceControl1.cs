@@ -270,8 +270,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.ComControl
 
         private void spinEdit1_EditValueChanged(object sender, EventArgs e)
         {
-            // The spin text must parse as an integer, so empty or non-numeric text throws here.
-            int temp = int.Parse(this.spinEdit1.Text);
+            // Empty or non-numeric spin text counts as 0 here.
+            int.TryParse(this.spinEdit1.Text, out int temp);
             // A single trailing digit gets a leading zero only when dps is above 1. For example, 5
             // shows as "05" at dps 4. The price is the same either way, because RefreshPrice
             // divides the parsed number.
