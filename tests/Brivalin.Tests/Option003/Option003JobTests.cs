@@ -39,7 +39,12 @@ namespace Brivalin.Tests.Option003
         /// <summary>Clicks the cell of the named row as a user does and returns the editor that opens over it.</summary>
         internal static Control Click(BasePricingUI ui, string name, string field)
         {
-            DataGridView grid = Find<DataGridView>(ui.GridCongrol);
+            return Click(ui.GridCongrol, name, field);
+        }
+
+        internal static Control Click(DevExpress.XtraGrid.GridControl sheet, string name, string field)
+        {
+            DataGridView grid = Find<DataGridView>(sheet);
             int row = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[0].FormattedValue, name)).Index;
             int column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == field).Index;
             Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
@@ -50,7 +55,7 @@ namespace Brivalin.Tests.Option003
             }
             Application.DoEvents();
             // the grid's own cell editor, or the editor the sheet gives that cell, shown over it
-            Control editor = grid.EditingControl ?? ui.GridCongrol.MainView.ActiveEditor;
+            Control editor = grid.EditingControl ?? sheet.MainView.ActiveEditor;
             Assert.True(editor != null && editor.Visible, name + " takes no typing");
             return editor;
         }
@@ -181,6 +186,23 @@ namespace Brivalin.Tests.Option003
                 double coupon = Number(sheet.dt.Select("Name0='Coupon(%)'")[0]["Name1"]);
                 Assert.InRange(coupon, 1, 10);
                 Assert.Equal(coupon, Number(sheet.dt.Select("Name0='Par Coupon'")[0]["Name1"]), 3);
+            }
+        }
+
+        [Fact]
+        public void A_cap_whose_start_tenor_is_moved_keeps_its_maturity_counted_from_spot()
+        {
+            CapFloorUI ui = TestHost.Get<CapFloorUI>("CapFloorUI");
+            using (TestHost.Show(ui))
+            {
+                DataRow effective = ui.dt.Select("Name0='Effective'")[0], maturity = ui.dt.Select("Name0='Maturity'")[0];
+                string start = effective["Name1"].ToString(), end = maturity["Name1"].ToString();
+                // the user picks 2Y as the start tenor in the Type row (1Y by 5Y): the cap starts a year later and still ends 5Y after spot
+                ((DevExpress.XtraEditors.ComboBoxEdit)Click(ui.GridControl, "Type", "Name1")).SelectedItem = "2Y";
+                ui.GridControl.MainView.CloseEditor();
+                Application.DoEvents();
+                Assert.True(string.CompareOrdinal(effective["Name1"].ToString(), start) > 0, start + " -> " + effective["Name1"]);
+                Assert.Equal(end, maturity["Name1"].ToString());
             }
         }
 

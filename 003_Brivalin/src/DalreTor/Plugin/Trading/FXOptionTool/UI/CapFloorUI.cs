@@ -161,9 +161,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI {
 
         /// <summary>
         /// Changing the start tenor moves both dates. Effective is the spot date advanced by the
-        /// new tenor, and Maturity is that Effective date advanced by the end tenor still held in
-        /// the Type row's Name2. With start 1Y and end 5Y, Effective lands one year after spot and
-        /// Maturity five years after Effective.
+        /// new tenor, and Maturity is the spot date advanced by the end tenor still held in the
+        /// Type row's Name2, as in setDataTable and the end-tenor handler. With start 1Y and end
+        /// 5Y, Effective lands one year after spot and Maturity five years after spot.
         /// </summary>
         void ricobTenor_EditValueChanged(object sender, EventArgs e) {
             string s = (sender as ComboBoxEdit).Text;
@@ -178,7 +178,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI {
 
             row = dt.Select("Name0='Maturity'");
             DataRow[] row2 = dt.Select("Name0='Type'");
-            string maturity = iFxoPricingToolBLLService.AdvanceDateSimple(SelectPair, timeToInt(advanceDate), row2[0]["Name2"]?.ToString()??"").ToString("yyyy/MM/dd");
+            string maturity = iFxoPricingToolBLLService.AdvanceDateSimple(SelectPair, timeToInt(SpotDate_Pair), row2[0]["Name2"]?.ToString()??"").ToString("yyyy/MM/dd");
             row[0]["Name1"] = maturity;
         }
         /// <summary>
