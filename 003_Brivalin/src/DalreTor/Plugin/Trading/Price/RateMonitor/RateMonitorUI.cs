@@ -393,22 +393,30 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
                 return;
             }
 
-            // With no pairs the fetch is skipped and isLoadSpotSpread stays false. The list
-            // already held (empty at start, otherwise the last one fetched) is still passed to
-            // InitSpotRateDBSource.
-            if (showPairs != null && showPairs.Length > 0)
+            try
             {
-                DalretorLogHelper.Info(string.Format("获取{0}界面显示货币对的\"即期价格\" Begin", priceCategroyName), moduleName);
-                showSpotSpreads = SpotDataSource.GetShowSpotSpread2(priceCategroyId, priceCategroyName, showPairs);
-                DalretorLogHelper.Info(string.Format("获取{0}界面显示货币对的\"即期价格\" End", priceCategroyName), moduleName);
+                // With no pairs the fetch is skipped and isLoadSpotSpread stays false. The list
+                // already held (empty at start, otherwise the last one fetched) is still passed to
+                // InitSpotRateDBSource.
+                if (showPairs != null && showPairs.Length > 0)
+                {
+                    DalretorLogHelper.Info(string.Format("获取{0}界面显示货币对的\"即期价格\" Begin", priceCategroyName), moduleName);
+                    showSpotSpreads = SpotDataSource.GetShowSpotSpread2(priceCategroyId, priceCategroyName, showPairs);
+                    DalretorLogHelper.Info(string.Format("获取{0}界面显示货币对的\"即期价格\" End", priceCategroyName), moduleName);
 
-                // Set only after a fetch, so later loadData calls skip queuing spot spreads until
-                // reLoadData clears the flag.
-                isLoadSpotSpread = true;
+                    // Set only after a fetch, so later loadData calls skip queuing spot spreads until
+                    // reLoadData clears the flag.
+                    isLoadSpotSpread = true;
+                }
+                DalretorLogHelper.Info(string.Format("更新{0}(DB,MQ)界面显示货币对的\"即期价格\" Begin", priceCategroyName), moduleName);
+                rateMangerHelper.InitSpotRateDBSource(showSpotSpreads);
+                DalretorLogHelper.Info(string.Format("更新{0}(DB,MQ)界面显示货币对的\"即期价格\" End\n\n", priceCategroyName), moduleName);
             }
-            DalretorLogHelper.Info(string.Format("更新{0}(DB,MQ)界面显示货币对的\"即期价格\" Begin", priceCategroyName), moduleName);
-            rateMangerHelper.InitSpotRateDBSource(showSpotSpreads);
-            DalretorLogHelper.Info(string.Format("更新{0}(DB,MQ)界面显示货币对的\"即期价格\" End\n\n", priceCategroyName), moduleName);
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                Console.WriteLine(ex.Message);
+            }
         }
 
         /// <summary>
@@ -484,8 +492,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
         bool swapVisable = false;
         private void fwdRateModifyLoadData()
         {
-            // isLoadFwdSpread becomes true only when bindFwdSpreads has fetched spreads. Until
-            // then each loadData call reaches bindFwdShowPairs again.
+            // isLoadFwdSpread becomes true only when bindFwdSpreads has fetched spreads, or failed
+            // to. Until then each loadData call reaches bindFwdShowPairs again.
             if (fwdIsVisable && !isLoadFwdSpread)
             {
                 // Buttons are enabled first. bindFwdShowPairs then sets them again from the pair
@@ -560,17 +568,27 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RateMonitor
                 return;
             }
 
-            if (showPairs != null && showPairs.Length > 0)
+            try
             {
-                DalretorLogHelper.Info(string.Format("获取{0}界面显示货币对的\"远/掉期价格\" Begin", priceCategroyName), moduleName);
-                showFwdSpreads = FwdDataSource.GetShowFwdAndSwapSpread2(priceCategroyId, priceCategroyName, showPairs);
-                DalretorLogHelper.Info(string.Format("获取{0}界面显示货币对的\"远/掉期价格\" End", priceCategroyName), moduleName);
+                if (showPairs != null && showPairs.Length > 0)
+                {
+                    DalretorLogHelper.Info(string.Format("获取{0}界面显示货币对的\"远/掉期价格\" Begin", priceCategroyName), moduleName);
+                    showFwdSpreads = FwdDataSource.GetShowFwdAndSwapSpread2(priceCategroyId, priceCategroyName, showPairs);
+                    DalretorLogHelper.Info(string.Format("获取{0}界面显示货币对的\"远/掉期价格\" End", priceCategroyName), moduleName);
 
-                isLoadFwdSpread = true;
+                    isLoadFwdSpread = true;
+                }
+                DalretorLogHelper.Info(string.Format("更新{0}(DB,MQ)界面显示货币对的\"远/掉期价格\" Begin", priceCategroyName), moduleName);
+                rateMangerHelper.InitFWDRateDBSource(showFwdSpreads);
+                DalretorLogHelper.Info(string.Format("更新{0}(DB,MQ)界面显示货币对的\"远/掉期价格\" End\n\n", priceCategroyName), moduleName);
             }
-            DalretorLogHelper.Info(string.Format("更新{0}(DB,MQ)界面显示货币对的\"远/掉期价格\" Begin", priceCategroyName), moduleName);
-            rateMangerHelper.InitFWDRateDBSource(showFwdSpreads);
-            DalretorLogHelper.Info(string.Format("更新{0}(DB,MQ)界面显示货币对的\"远/掉期价格\" End\n\n", priceCategroyName), moduleName);
+            catch (Exception ex)
+            {
+                // The forward pages are registered already; left false, the flag would make the next
+                // loadData register them all again.
+                isLoadFwdSpread = true;
+                Console.WriteLine(ex.Message);
+            }
         }
 
         private void showFwdPairsRefresh()
