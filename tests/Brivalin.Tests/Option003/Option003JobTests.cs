@@ -197,8 +197,8 @@ namespace Brivalin.Tests.Option003
             {
                 DataRow effective = ui.dt.Select("Name0='Effective'")[0], maturity = ui.dt.Select("Name0='Maturity'")[0];
                 string start = effective["Name1"].ToString(), end = maturity["Name1"].ToString();
-                // the user picks 2Y as the start tenor in the Type row (1Y by 5Y): the cap starts a year later and still ends 5Y after spot
-                ((DevExpress.XtraEditors.ComboBoxEdit)Click(ui.GridControl, "Type", "Name1")).SelectedItem = "2Y";
+                // the user types 2Y as the start tenor in the Type row (1Y by 5Y): the cap starts a year later and still ends 5Y after spot
+                Find<TextBox>(Click(ui.GridControl, "Type", "Name1")).Text = "2Y";
                 ui.GridControl.MainView.CloseEditor();
                 Application.DoEvents();
                 Assert.True(string.CompareOrdinal(effective["Name1"].ToString(), start) > 0, start + " -> " + effective["Name1"]);
