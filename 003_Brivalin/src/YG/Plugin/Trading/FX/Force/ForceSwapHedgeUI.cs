@@ -551,9 +551,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             {
                 decimal temp2 = lastpx - decimal.Parse(lbBidAllInLast.Text);
                 decimal temp3 = 0m;
-                // This branch tests temp2 > 0, while the side-2 handlers for pointControl5 and
-                // pointControl10 test temp2 < 0.
-                if (temp2 > 0)
+                // As in the side-2 handlers for pointControl5 and pointControl10, only a negative
+                // gap is folded in.
+                if (temp2 < 0)
                 {
                     temp3 = decimal.Parse(lbAskAllIn.Text) - temp2;
                     RefreshPoint(pointControl17, decimal.Round(decimal.Parse(pointControl5.Value) - temp2 * pow, FwdPointDps, MidpointRounding.AwayFromZero).ToString());
@@ -590,9 +590,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             {
                 decimal temp2 = lastpx - decimal.Parse(lbAskAllInLast.Text);
                 decimal temp3 = 0m;
-                // This branch tests temp2 < 0, while the side-1 handlers for pointControl4 and
-                // pointControl11 test temp2 > 0.
-                if (temp2 < 0)
+                // As in the side-1 handlers for pointControl4 and pointControl11, only a positive
+                // gap is folded in.
+                if (temp2 > 0)
                 {
                     temp3 = decimal.Parse(lbBidAllIn.Text) - temp2;
                     RefreshPoint(pointControl16, decimal.Round(decimal.Parse(pointControl4.Value) - temp2 * pow, FwdPointDps, MidpointRounding.AwayFromZero).ToString());

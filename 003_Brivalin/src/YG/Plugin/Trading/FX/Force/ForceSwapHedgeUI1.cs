@@ -698,7 +698,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 
                 decimal temp3 = lastpx - decimal.Parse(this.lbAskAllInLast.Text);
                 decimal price;
-                if (temp3 < 0)
+                if (temp3 > 0)
                 {
                     price = decimal.Parse(this.lbBidAllIn.Text) - temp3;
                     RefreshPoint(pointControl16, decimal.Round(decimal.Parse(pointControl4.Value) - (temp3) * cc, FwdPointDps, MidpointRounding.AwayFromZero) + "");
