@@ -666,14 +666,13 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 
 		void lbAskAllIn_TextChanged(object sender, EventArgs e)
 		{
-			if (order.Side == 1)
+			if (order.Side == 2)
 			{
 				decimal d = decimal.Parse(Math.Pow(10, FwdToAllinDps).ToString());
 				decimal temp2 = lastpx - decimal.Parse(lbBidAllInLast.Text);
 				decimal temp3 = 0m;
-                // This handler fills the ask-side offset controls when Side is 1. pointControl4's
-                // side-1 handler writes OffsetPoint from the bid side, so whichever handler runs
-                // last decides OffsetPoint.
+                // The ask all-in feeds the side-2 offset, so a change to it reruns the side-2
+                // step of pointControl5's handler.
                 if (temp2 < 0)
 				{
 					temp3 = decimal.Parse(lbAskAllIn.Text) - temp2;
@@ -694,14 +693,13 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 
 		void lbBidAllIn_TextChanged(object sender, EventArgs e)
 		{
-			if (order.Side == 2)
+			if (order.Side == 1)
 			{
 				decimal d = decimal.Parse(Math.Pow(10, FwdToAllinDps).ToString());
 				decimal temp2 = lastpx - decimal.Parse(lbAskAllInLast.Text);
 				decimal temp3 = 0m;
-                // For Side 2 this writes a bid-side OffsetPoint, while the side-2 point handlers
-                // write it from the ask side, so the order in which the events fire decides the
-                // stored value.
+                // The bid all-in feeds the side-1 offset, so a change to it reruns the side-1
+                // step of pointControl4's handler.
                 if (temp2 > 0)
 				{
 					temp3 = decimal.Parse(lbBidAllIn.Text) - temp2;

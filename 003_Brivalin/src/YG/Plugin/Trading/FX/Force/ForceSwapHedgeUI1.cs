@@ -791,7 +791,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
         /// </summary>
         private void lbAskAllIn_TextChanged(object sender, EventArgs e)
         {
-            if (order.Side == 1)
+            if (order.Side == 2)
             {
                 decimal temp2 = decimal.Parse(Math.Pow(10, (FwdToAllinDps)).ToString());
                 decimal temp3 = lastpx - decimal.Parse(this.lbBidAllInLast.Text);
