@@ -684,7 +684,6 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 
 
                 marginControl2.Value = string.Format("{0:N0}", volumeMargin);
-                RefreshAllin("Bid");
                 isPrice4Changed = false;
             }
 
@@ -693,6 +692,10 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
 
 
             this.lbAskAllInLast.Text = decimal.Parse(pointControl11.Value) / cc + decimal.Parse(priceControl4.Price) + "";
+            // The bid all-in is refreshed after the ask all-in last, so that the side 1 offset below
+            // and the side 2 one (lbBidAllIn_TextChanged) read both at the new price; the margin's
+            // handler refreshes it only after this one.
+            RefreshAllin("Bid");
             if (order.Side == 1)
             {
 
