@@ -170,6 +170,55 @@ namespace Brivalin.Tests.FxHedges003
             Assert.Equal(deal.Lastpx, completed.GetAllOrders().Single(d => d.Gid == deal.Execid).LastPx);
         }
 
+        /// <summary>The dealer types on a control's editor.</summary>
+        private static void Type(Control panel, string control, string text)
+        {
+            ((Control)FxTicket003Tests.Field(FxTicket003Tests.Field(panel, control), "spinEdit1")).Text = text;
+            FxTicket003Tests.Pump();
+        }
+
+        /// <summary>
+        /// The swap hedge panel sends the offset point it shows; with the earlier far price (7.1300) on this side of the
+        /// offset all-in, nothing is folded in: the offset point is the new leg's points, the final price its all-in.
+        /// </summary>
+        private static void Offset(Control panel, bool one)
+        {
+            object order = FxTicket003Tests.Field(panel, "order");
+            Brivalin.YG.Plugin.Trading.FX.Swap.Model.NoSideSwap noSide = ((Brivalin.YG.Plugin.Trading.FX.Swap.Model.FXCSwapOrder)order).NoSides[0];
+            Func<string, decimal> point = n => decimal.Parse(((Brivalin.DalreTor.Plugin.Trading.FX.ComControl.PointControl)FxTicket003Tests.Field(panel, n)).Value);
+            Assert.Equal(point(one ? "pointControl16" : "pointControl17"), noSide.OffsetPoint.Value);
+            Assert.Equal(point(one ? "pointControl4" : "pointControl5"), noSide.OffsetPoint.Value);
+            Assert.Equal(decimal.Parse(FxTicket003Tests.Text(panel, one ? "lbBidAllIn" : "lbAskAllIn")), decimal.Parse(FxTicket003Tests.Text(panel, one ? "labelControl4" : "labelControl5")));
+        }
+
+        [Theory]
+        [InlineData("ForceSwapHedgeUI1", "B")]
+        [InlineData("ForceSwapHedgeUI", "B")]
+        [InlineData("ForceSwapHedgeUI", "A")]
+        public void A_swap_hedge_sends_the_offset_point_its_panel_shows_as_the_dealer_moves_the_client_spot(string panel, string side)
+        {
+            // a held swap the client bought (YG0003: its hedge is the panel's side 1) or sold (a copy: side 2)
+            bool one = side == "B";
+            string execId = "YG0003";
+            if (!one)
+            {
+                execId = Copy("YG0003", "YG0007", side);
+                foreach (IReflectionPlugin plugin in plugins) { plugin.UnLoad(); plugin.Load(); }
+            }
+            Force(execId, panel, p =>
+            {
+                Offset(p, one);
+                // the client spot away from the earlier far price: its last digits typed (side 1 7.1090, side 2 7.1010), then a margin
+                Type(p, one ? "priceControl4" : "priceControl3", one ? "90" : "10");
+                Offset(p, one);
+                Type(p, one ? "marginControl2" : "marginControl1", one ? "60" : "-50");
+                Offset(p, one);
+                // side 2: the new leg's bid spread typed, the other side's, leaves the side 2 offset as it is
+                if (!one) Type(p, "pointControl3", "5");
+                Offset(p, one);
+            });
+        }
+
         [Theory]
         [InlineData("B")]
         [InlineData("A")]
