@@ -109,5 +109,36 @@ namespace Brivalin.Tests.FxTickets003
                 form.Dispose();
             }
         }
+
+        [Fact]
+        public void An_ndf_fixing_date_cleared_by_hand_is_set_again_when_V_1_is_picked()
+        {
+            // no NDF pair in the starting rows: the NDF panel is built for the form's pair as picking NDF builds it
+            InputUI1 form = SpringHelper.GetObject<InputUI1>("InputUI1");
+            Form host = new Form();
+            try
+            {
+                form.Show();
+                FxTicket003Tests.Pump();
+                TestHost.Answering(DialogResult.OK, () => Choose(FxTicket003Tests.Field(form, "accountUI"), "M001I0100003"));
+                Ndfs entry = new Ndfs { IYGCurrency = form.IYGCurrency, ICalender = form.ICalender, Dock = DockStyle.Fill };
+                entry.yt = form.yt;
+                entry.pair = form.pair;
+                host.Controls.Add(entry);
+                host.Show();
+                FxTicket003Tests.Pump();
+
+                DevExpress.XtraEditors.ComboBoxEdit label = (DevExpress.XtraEditors.ComboBoxEdit)FxTicket003Tests.Field(entry, "comboBoxEdit3");
+                ((Control)FxTicket003Tests.Field(entry, "mdtInputDateEx1")).Text = "";
+                label.SelectedIndex = label.Properties.Items.IndexOf("V-1");
+                FxTicket003Tests.Pump();
+                Assert.Equal(((Dictionary<string, string>)FxTicket003Tests.Field(entry, "ValueFixingDateDic"))["V-1"], FxTicket003Tests.Text(entry, "mdtInputDateEx1"));
+            }
+            finally
+            {
+                host.Dispose();
+                form.Dispose();
+            }
+        }
     }
 }

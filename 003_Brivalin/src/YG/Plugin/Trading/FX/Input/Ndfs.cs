@@ -649,8 +649,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Input
                     catch (Exception ex)
                     {
                     }
-                    isInputDate2 = false;
                 }
+                isInputDate2 = false;
             }
         }
 
