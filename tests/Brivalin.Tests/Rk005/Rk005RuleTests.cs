@@ -9,6 +9,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using CoverageTable = Brivalin.Plugin.Quariro.Rk.CreditLimit.LimitCoverage.CoverageTable;
 using Condition = Ats.Foundation.Condition.Condition;
 using Row = System.Collections.Generic.Dictionary<string, object>;
 
@@ -61,6 +62,13 @@ namespace Brivalin.Tests.Rk005
                 Assert.Single(Store.Instance.RowsOf("Forecastrate", new Condition().AndCondition("Pair", "USDCNY")));
                 Assert.Equal(2, view.RowCount);
             }
+        }
+
+        [Fact]
+        public void A_coverage_row_is_found_at_its_list_index_past_a_row_without_instrument()
+        {
+            var rows = new System.Collections.Generic.List<CoverageTable> { new CoverageTable(), new CoverageTable { Instrument = "USDCNY" } };
+            Assert.Equal(1, CoverageTable.IndexOf(rows, "USDCNY"));
         }
     }
 }

@@ -89,15 +89,13 @@ namespace Brivalin.Plugin.Quariro.Rk.CreditLimit.LimitCoverage
 
             foreach (CoverageTable item in tableLsit)
             {
+                // Every row is counted, those with no instrument too, so the result is the list index.
+                num++;
+
                 if (item.Instrument == null)
                 {
                     continue;
                 }
-
-                // Rows with no instrument are not counted, so the result is a position among
-                // instrument-bearing rows only. With a null row ahead of a match, the value is one
-                // less than the list index.
-                num++;
 
                 // Case-sensitive ordinal match. A null argument never matches.
                 if (item.Instrument.Equals(Instrument))
