@@ -27,7 +27,8 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
         public string Value;
         /// <summary>
         /// The outer key is the report value and the inner key is Portfolio+sample+confidence. A
-        /// report's rows are fetched once and reused for every later selection.
+        /// report's rows are fetched once and reused for every later selection. Each rebuild holds
+        /// its lock, so rebuilds queued by quick changes run one at a time over the shared lists.
         /// </summary>
         private Dictionary<string, Dictionary<string, VarposOverviewView>> dic = new Dictionary<string, Dictionary<string, VarposOverviewView>>();
 
@@ -216,8 +217,11 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
                     // The grand totals for the Totals row are loaded before GetGroup, which reads
                     // them when building the pair and type trees. An empty result leaves Totals
                     // VaR and CVaR null.
-                    sum = IVarBLLService.getVarSum(Value, sample, Confidence);
-                    GetGroup(Group);
+                    lock (dic)
+                    {
+                        sum = IVarBLLService.getVarSum(Value, sample, Confidence);
+                        GetGroup(Group);
+                    }
                     setUIStatus(true);
                 }
             );
@@ -409,8 +413,11 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
             setUIStatus(false);
             ThreadPool.QueueUserWorkItem(o =>
                 {
-                    sum = IVarBLLService.getVarSum(Value, sample, Confidence);
-                    GetGroup(Group);
+                    lock (dic)
+                    {
+                        sum = IVarBLLService.getVarSum(Value, sample, Confidence);
+                        GetGroup(Group);
+                    }
                     setUIStatus(true);
                 }
             );
@@ -425,8 +432,11 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
             setUIStatus(false);
             ThreadPool.QueueUserWorkItem(o =>
                 {
-                    sum = IVarBLLService.getVarSum(Value, sample, Confidence);
-                    GetGroup(Group);
+                    lock (dic)
+                    {
+                        sum = IVarBLLService.getVarSum(Value, sample, Confidence);
+                        GetGroup(Group);
+                    }
                     setUIStatus(true);
                 }
             );
@@ -434,8 +444,11 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
 
         private void GetInitData()
         {
-            SetControl();
-            GetGroup(Group);
+            lock (dic)
+            {
+                SetControl();
+                GetGroup(Group);
+            }
         }
 
         //保存显示的数据
