@@ -10,6 +10,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using CoverageTable = Brivalin.Plugin.Quariro.Rk.CreditLimit.LimitCoverage.CoverageTable;
+using SettleCoverageTable = Brivalin.Plugin.Quariro.Rk.SettleLimit.LimitCoverage.CoverageTable;
 using Condition = Ats.Foundation.Condition.Condition;
 using Row = System.Collections.Generic.Dictionary<string, object>;
 
@@ -69,6 +70,9 @@ namespace Brivalin.Tests.Rk005
         {
             var rows = new System.Collections.Generic.List<CoverageTable> { new CoverageTable(), new CoverageTable { Instrument = "USDCNY" } };
             Assert.Equal(1, CoverageTable.IndexOf(rows, "USDCNY"));
+            // the settlement limit's table counts the same way
+            var settleRows = new System.Collections.Generic.List<SettleCoverageTable> { new SettleCoverageTable(), new SettleCoverageTable { Instrument = "USDCNY" } };
+            Assert.Equal(1, SettleCoverageTable.IndexOf(settleRows, "USDCNY"));
         }
     }
 }

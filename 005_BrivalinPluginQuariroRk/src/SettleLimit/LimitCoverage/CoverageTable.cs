@@ -122,20 +122,20 @@ namespace Brivalin.Plugin.Quariro.Rk.SettleLimit.LimitCoverage
 			return IndexOf(tableLsit, coverage.Instrument);
 		}
 		/// <summary>
-		/// Returns the first match by case-sensitive ordinal comparison. Entries with a null
-		/// Instrument are skipped without being counted, so the result can be lower than the list
-		/// index. A null Instrument argument never matches and gives -1.
+		/// Returns the list index of the first match by case-sensitive ordinal comparison. Entries
+		/// with a null Instrument are counted but never match. A null Instrument argument never
+		/// matches and gives -1.
 		/// </summary>
 		public static int IndexOf(List<CoverageTable> tableLsit, string Instrument)
 		{
 			int i = -1;
 			foreach (CoverageTable tbl in tableLsit)
 			{
+				i++;
 				if (tbl.Instrument == null)
 				{
 					continue;
 				}
-				i++;
 				if (tbl.Instrument.Equals(Instrument))
 				{
 					return i;
