@@ -305,7 +305,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Taker
         public void OnClose(IInquiryOrder inquiryOrder)
         {
             // Setting loadStatus back to true makes the next InquiryOrder assignment reload
-            // reference data and tenors. It also keeps the amounts cleared here from recalculating.
+            // reference data and tenors (9503 clears it again below). It also keeps the amounts
+            // cleared here from recalculating.
             loadStatus = true;
             ClearAmount();
             // Code 9503 reopens the panel for a new submit. Any other close code leaves only the
