@@ -56,14 +56,7 @@ namespace Brivalin.Tests.Ir003
             MIrsCrsUI maker = TestHost.Get<MIrsCrsUI>("MIrsCrsUI");
             // the starting swap turned round, as the dealer's list hands it to the maker panel (stored values): leg 1 floating,
             // leg 2 fixed and quoted
-            IrsCrsOrder order = new IrsCrsOrder { SecurityType = "IRS", Symbol = "USD", NoSides = new List<NoSideIrsCrs> { new NoSideIrsCrs
-            {
-                Leg = "Leg2", NotioalExchange = "N", EffectiveTenor = "SPOT", EffectiveDate = "20261203", EndTenor = "5Y", EndDate = "20311203",
-                PayReceive1 = "R", Pair1 = "USD", FixedFloating1 = "L", Amount1 = 10000000, Index = "USD_SOFR", DayCov1 = "A360", PayFreq1 = "Q",
-                ResetFreq = "Q", ResetFreqV = "A", AmortizingRemaingAmount1 = 10000000,
-                PayReceive2 = "P", Pair2 = "USD", FixedFloating2 = "F", Amount2 = 10000000, FixedRate = 0.05m, DayCov2 = "A360", PayFreq2 = "S",
-                AmortizingRemaingAmount2 = 10000000
-            } } };
+            IrsCrsOrder order = new IrsCrsOrder { SecurityType = "IRS", Symbol = "USD", NoSides = new List<NoSideIrsCrs> { TurnedSwap("Leg2") } };
             maker.InquiryOrder = order;
             using (TestHost.Show(maker))
             {
@@ -85,14 +78,7 @@ namespace Brivalin.Tests.Ir003
         {
             MIrsCrsHedgeUI maker = TestHost.Get<MIrsCrsHedgeUI>("MIrsCrsHedgeUI");
             // a hedge of the starting swap, leg 1 floating and quoted (stored values), handed over before the panel loads
-            IrsCrsOrder order = new IrsCrsOrder { SecurityType = "IRSHedge", Symbol = "USD", FatherExecId = "IRS20261201001", NoSides = new List<NoSideIrsCrs> { new NoSideIrsCrs
-            {
-                Leg = "Leg1", NotioalExchange = "N", EffectiveTenor = "SPOT", EffectiveDate = "20261203", EndTenor = "5Y", EndDate = "20311203",
-                PayReceive1 = "R", Pair1 = "USD", FixedFloating1 = "L", Amount1 = 10000000, Index = "USD_SOFR", DayCov1 = "A360", PayFreq1 = "Q",
-                ResetFreq = "Q", ResetFreqV = "A", AmortizingRemaingAmount1 = 10000000,
-                PayReceive2 = "P", Pair2 = "USD", FixedFloating2 = "F", Amount2 = 10000000, FixedRate = 0.05m, DayCov2 = "A360", PayFreq2 = "S",
-                AmortizingRemaingAmount2 = 10000000
-            } } };
+            IrsCrsOrder order = new IrsCrsOrder { SecurityType = "IRSHedge", Symbol = "USD", FatherExecId = "IRS20261201001", NoSides = new List<NoSideIrsCrs> { TurnedSwap("Leg1") } };
             maker.InquiryOrder = order;
             using (TestHost.Show(maker))
             {
@@ -144,6 +130,19 @@ namespace Brivalin.Tests.Ir003
                 .Invoke(sheet.GridControl.MainView.ActiveEditor, new object[] { item });
             sheet.GridControl.MainView.CloseEditor();
             Application.DoEvents();
+        }
+
+        /// <summary>The starting swap turned round (stored values): leg 1 floating, leg 2 fixed at 5%, the given leg quoted.</summary>
+        private static NoSideIrsCrs TurnedSwap(string leg)
+        {
+            return new NoSideIrsCrs
+            {
+                Leg = leg, NotioalExchange = "N", EffectiveTenor = "SPOT", EffectiveDate = "20261203", EndTenor = "5Y", EndDate = "20311203",
+                PayReceive1 = "R", Pair1 = "USD", FixedFloating1 = "L", Amount1 = 10000000, Index = "USD_SOFR", DayCov1 = "A360", PayFreq1 = "Q",
+                ResetFreq = "Q", ResetFreqV = "A", AmortizingRemaingAmount1 = 10000000,
+                PayReceive2 = "P", Pair2 = "USD", FixedFloating2 = "F", Amount2 = 10000000, FixedRate = 0.05m, DayCov2 = "A360", PayFreq2 = "S",
+                AmortizingRemaingAmount2 = 10000000
+            };
         }
 
         private static T Find<T>(Control c) where T : Control
