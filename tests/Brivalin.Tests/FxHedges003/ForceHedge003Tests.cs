@@ -119,8 +119,7 @@ namespace Brivalin.Tests.FxHedges003
         /// <summary>The dealer types a margin of 50 points.</summary>
         private static void Margin(Control panel)
         {
-            ((Control)FxTicket003Tests.Field(FxTicket003Tests.Field(panel, "marginControl2"), "spinEdit1")).Text = "50";
-            FxTicket003Tests.Pump();
+            Type(panel, "marginControl2", "50");
         }
 
         [Theory]
