@@ -225,8 +225,9 @@ namespace Brivalin.Plugin.Quariro.Utilities.MenuBuilder
             // Writes a copy to configObject.xml, a path relative to the current working directory.
             Brivalin.Frame.Utils.XmlUtil.SerializeFile(configObject, "configObject.xml");
             string smartSFT_XML = Brivalin.Frame.Utils.XmlUtil.Serialize(configObject);
-            // After this, Reset returns the tree to what was just sent.
-            originRoot = menuObject;
+            // After this, Reset returns the tree to what was just sent. menuObject is made of the
+            // rows' own objects, so Reset keeps a clone that later edits to the rows leave alone.
+            originRoot = menuObject.Clone() as NodeObject;
             // Serialization runs here on the UI thread; only the server call goes to the pool.
             System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(UpdateXmlThread), smartSFT_XML);
         }

@@ -203,6 +203,26 @@ namespace Brivalin.Tests.Utilities006
         }
 
         [Fact]
+        public void Reset_after_a_save_shows_the_saved_menu_not_the_names_edited_since()
+        {
+            ProductMenuUI ui = TestHost.Get<ProductMenuUI>("ProductMenuUI");
+            using (TestHost.Show(ui))
+            {
+                TreeList tree = Find<TreeList>(ui, "tlMenu");
+                Find<SimpleButton>(ui, "btInsert").PerformClick();
+                Find<TextEdit>(ui, "teNameEN").Text = "Trade";
+                Find<TextEdit>(ui, "teMenuShortName").Text = "FXMENU";
+                Find<XtraUserToolBar>(ui, "xtraUserToolBar1").m_barInsert.PerformClick();
+                Until(() => ui.Enabled);
+
+                tree.FocusedNode = tree.Nodes[0];
+                Find<TextEdit>(ui, "teNameEN").Text = "Spot";
+                Find<SimpleButton>(ui, "btReset").PerformClick();
+                Assert.Equal("Trade", ((Brivalin.Plugin.Quariro.Utilities.MenuBuilder.Object.NodeObject)tree.Nodes[0].GetValue(0)).ViewName);
+            }
+        }
+
+        [Fact]
         public void The_calendar_shows_each_holiday_of_the_file_the_host_hands_it()
         {
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Holidays.ini");
