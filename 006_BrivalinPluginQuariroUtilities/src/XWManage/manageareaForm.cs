@@ -213,8 +213,8 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
                 }
                 else
                 {
-                    // A name missing from the map throws here; the error is only logged and the
-                    // save below still runs with the fields as they were.
+                    // A name missing from the map (an empty box) throws here; the error is logged,
+                    // the failure shown and nothing is saved.
                     this.cu.Branchname = this.dicbranch[branchname];
                     this.ag.Parentshortname = this.dicbranch[branchname];
                 }
@@ -230,6 +230,8 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
             catch (Exception exception)
             {
                 LogHelper.Error(exception.Message);
+                MessageBox.Show("修改失败");
+                return;
             }
 
             msg = HrCustomerRelationshipDALServer.changeManage(this.ag, this.cu);

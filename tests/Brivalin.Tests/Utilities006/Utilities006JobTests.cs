@@ -300,6 +300,20 @@ namespace Brivalin.Tests.Utilities006
         }
 
         [Fact]
+        public void Saving_with_the_area_box_cleared_reports_a_failure_not_a_success()
+        {
+            var form = TestHost.Get<Brivalin.Plugin.Quariro.Utilities.XWManage.manageareaForm>("manageareaForm");
+            using (form)
+            {
+                form.Show();
+                ComboBoxEdit area = Find<ComboBoxEdit>(form, "manageBoxEdit");
+                Until(() => area.Text != "");
+                area.Text = "";                        // the user clears the choice (Ctrl+Del)
+                Assert.Equal(new[] { "修改失败" }, Boxes(() => Find<SimpleButton>(form, "saveBtn").PerformClick()));
+            }
+        }
+
+        [Fact]
         public void A_company_split_off_a_customer_is_stored_and_listed()
         {
             var form = TestHost.Get<Brivalin.Plugin.Quariro.Utilities.XWManage.demergeForm>("demergeForm");
@@ -351,6 +365,27 @@ namespace Brivalin.Tests.Utilities006
         static string[] Names(TreeListNodes nodes)
         {
             return All(nodes).Select(n => Convert.ToString(n.GetValue(0))).ToArray();
+        }
+
+        /// <summary>Runs act, answering each message box it shows with OK; returns the boxes' texts.</summary>
+        static System.Collections.Generic.List<string> Boxes(Action act)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            var seen = new System.Collections.Generic.HashSet<Form>();
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm" && seen.Add(f)).ToList())
+                    {
+                        texts.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f));
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            return texts;
         }
 
         /// <summary>When a dialog of type T opens, act on it (once).</summary>
