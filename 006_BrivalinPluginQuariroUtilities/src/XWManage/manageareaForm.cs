@@ -22,7 +22,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
     {
         private Ats.Model.XW.CustomerExtend cust;
         private Ats.Model.XW.Customer cu;
-        private List<Ats.Model.XW.Customer> list;
+        private List<Ats.Model.XW.Customer> list = new List<Ats.Model.XW.Customer>();
         private Ats.Model.XW.Atsgroup ag;
         private PanelControl panelControl1;
         private ComboBoxEdit manageBoxEdit;
@@ -68,8 +68,8 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
 
         private void BindInstitution()
         {
-            // If the header check fails the list keeps its earlier value and the loop below fails
-            // on a null list.
+            // If the header check fails the list keeps its earlier value, empty at first, so the box
+            // is left without areas.
             AtsMsg<List<Ats.Model.XW.Customer>> msg = HrCustomerRelationshipDALServer.selectBelongManage(new string[] { "Area" });
             if (WebServicesHelper.CheckResult(msg.Header, true))
             {
