@@ -112,12 +112,33 @@ namespace Brivalin.Tests.Ir003
             }
         }
 
-        /// <summary>Clicks the Name1 cell of the named row as a user does and picks the item in the list that opens over it.</summary>
-        private static void Pick(IrsSwaptionUI sheet, string name, string item)
+        [Fact]
+        public void A_swaption_keeps_the_swap_tenor_the_user_picked_when_the_user_then_changes_the_expiry()
+        {
+            IrsSwaptionUI sheet = TestHost.Get<IrsSwaptionUI>("IrsSwaptionUI");
+            // the desk's tenor list runs on to ten years
+            string[] more = { "2Y", "3Y", "5Y", "7Y", "10Y" };
+            for (int i = 0; i < more.Length; i++)
+            {
+                Ats.Server.Store.Instance.Insert("DdlnDefTbl", new Ats.Model.DataManager.StaticData.DdlnDefTbl { TrmCd = more[i], DdlnNm = more[i], SeqNo = 6 + i, StdDdlnInd = "1" });
+            }
+            using (TestHost.Show(sheet))
+            {
+                Pick(sheet, "Type", "10Y", "Name2");
+                Pick(sheet, "Type", "2Y");
+                System.DateTime start = System.DateTime.Parse(sheet.dt.Select("Name0='Swap Start'")[0]["Name1"].ToString());
+                System.DateTime end = System.DateTime.Parse(sheet.dt.Select("Name0='Swap End'")[0]["Name1"].ToString());
+                Assert.Equal("10Y", sheet.dt.Select("Name0='Type'")[0]["Name2"]);
+                Assert.InRange((end - start).TotalDays, 3640, 3660);
+            }
+        }
+
+        /// <summary>Clicks the named row's cell in the given column (Name1 if none) as a user does and picks the item in the list that opens over it.</summary>
+        private static void Pick(IrsSwaptionUI sheet, string name, string item, string field = "Name1")
         {
             DataGridView grid = Find<DataGridView>(sheet.GridControl);
             int row = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[0].FormattedValue, name)).Index;
-            int column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "Name1").Index;
+            int column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == field).Index;
             System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
             MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
             foreach (string step in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })

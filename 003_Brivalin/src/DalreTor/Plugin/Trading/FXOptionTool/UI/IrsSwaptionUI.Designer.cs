@@ -195,10 +195,12 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         {
             string shift = (sender as ComboBoxEdit).Text;
             string start = IFxoPricingToolBLLService.AdvanceDateSimple(SelectPair, timeToInt(SpotDate_Pair), shift).ToString("yyyy/MM/dd");
-            string end = IFxoPricingToolBLLService.AdvanceDate(SelectPair, timeToInt(start), "5Y").ToString("yyyy/MM/dd");
+            DataRow[] dr = dt.Select("Name0='Type'");
+            if (dr == null || dr.Length == 0) return;
+            string end = IFxoPricingToolBLLService.AdvanceDate(SelectPair, timeToInt(start), dr[0]["Name2"]?.ToString() ?? "").ToString("yyyy/MM/dd");
             string exdate = IFxoPricingToolBLLService.AdvanceDate(SelectPair, timeToInt(start), "-2").ToString("yyyy/MM/dd");
 
-            DataRow[] dr = dt.Select("Name0='Swap Start'");
+            dr = dt.Select("Name0='Swap Start'");
             if (dr == null || dr.Length == 0) return;
             dr[0]["Name1"] = start;
 
