@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using Ats.Model.DataManager.MarketData;
 using Ats.Server;
 using Brivalin.Plugin.Quariro.Utilities.DataInterface;
 using Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelBERatesImport;
@@ -28,6 +30,18 @@ namespace Brivalin.Tests.Utilities006
             Assert.Equal("2024", row["year"]);
             Assert.Equal("USD/CNY", row["pair"]);
             Assert.Equal(7.1375m, Convert.ToDecimal(row["yearavg"]));
+        }
+
+        [Fact]
+        public void Updating_or_deleting_one_years_guide_rate_leaves_the_pairs_other_years()
+        {
+            IHrGuideRateBLLService service = TestHost.Get<IHrGuideRateBLLService>("IHrGuideRateBLLService");
+            service.Insert_HrGuideRate(new HrGuideRate { Year = "2023", Pair = "USD/CNY", Yearavg = 6.9m });
+            service.Insert_HrGuideRate(new HrGuideRate { Year = "2024", Pair = "USD/CNY", Yearavg = 7.1m });
+            Assert.True(service.Update_HrGuideRate(new HrGuideRate { Year = "2024", Pair = "USD/CNY", Yearavg = 7.2m }));
+            Assert.Equal(6.9m, service.SelectHrGuideRate(new List<string> { "2023" }, null).Single().Yearavg);
+            Assert.True(service.Delete_HrGuideRate(new HrGuideRate { Year = "2024", Pair = "USD/CNY" }));
+            Assert.Equal(new[] { "2023" }, service.SelectHrGuideRate(null, null).Select(r => r.Year));
         }
 
         [Fact]

@@ -86,9 +86,9 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelBERatesImport
             {
                 Condition co = new Ats.Foundation.Condition.Condition();
                 co.TableName = "HrGuideRate";
-                // Matches on Pair alone, so rows for that pair in every year are removed, not only
-                // po's year.
+                // Matches on Pair and Year, so only po's year of that pair is removed.
                 co.AndCondition("Pair", po.Pair, Ats.Foundation.Condition.ConditionOperator.Equals);
+                co.AndCondition("Year", po.Year, Ats.Foundation.Condition.ConditionOperator.Equals, false);
                 Ats.Foundation.Message.AtsMsg<HrGuideRate> resultMsg = ihrGuideRateDALServer.Delete(co);
                 if (WebServicesHelper.CheckResult(resultMsg.Header))
                 {
@@ -110,9 +110,9 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelBERatesImport
             {
                 Condition q = new Condition();
                 q.TableName = "HrGuideRate";
-                // Like delete, matches on Pair only, so the update reaches rows for that pair in
-                // all years.
+                // Like delete, matches on Pair and Year, so only po's year of that pair is updated.
                 q.AndCondition("Pair", po.Pair, ConditionOperator.Equals);
+                q.AndCondition("Year", po.Year, ConditionOperator.Equals, false);
                 Ats.Foundation.Message.AtsMsg<HrGuideRate> resultMsg = ihrGuideRateDALServer.Update(po,q);
                 if (WebServicesHelper.CheckResult(resultMsg.Header))
                 {
