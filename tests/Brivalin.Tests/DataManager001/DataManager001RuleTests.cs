@@ -173,6 +173,30 @@ namespace Brivalin.Tests.DataManager001
         }
 
         [Fact]
+        public void A_product_added_after_the_highest_id_was_retired_gets_a_new_id()
+        {
+            ProductManageGUI ui = TestHost.Get<ProductManageGUI>("ProductManageGUI");
+            Hold("<YgSymbol SymbolId=\"4\" AuditCurrent=\"N\" Symbol=\"XPDUSD\" SymbolCn=\"伦敦钯金\" TradingStyle=\"A\" SymbolGroupId=\"1\" OfrGrpgId=\"1\" Sorting=\"4\" DelistTime=\"20240101\" />");
+            using (TestHost.Show(ui))
+            {
+                Ui.Dialogs(() => Ui.Bar(Ui.All<ProductDetail>(ui).Single(), "btAdd").PerformClick(), f =>
+                {
+                    if (f is Tradetime)
+                    {
+                        Ui.Find<TextEdit>(f, "teDay0").Text = "09:00-12:00,13:00-17:00";
+                        Ui.All<SimpleButton>(f).Single(b => b.Text == "确定").PerformClick();
+                        return true;
+                    }
+                    if (!(f is AddProduct)) return false;
+                    FillProduct(f, "XPTUSD", "伦敦铂金");
+                    Ui.Click(f, "simpleButton1");
+                    return true;
+                }, 1);
+                Assert.Equal(5m, Rows<YgSymbol>("YgSymbol", "Symbol", "XPTUSD").Single().SymbolId);
+            }
+        }
+
+        [Fact]
         public void A_clients_login_password_is_changed_on_its_ATS_user()
         {
             IYmClientBLLService service = TestHost.Get<IYmClientBLLService>("IYmClientBLLService");

@@ -377,9 +377,9 @@ namespace Brivalin.YG.Plugin.DataManager.ProductManage
                             ygsymbol.TradeStatus = TradeStatusMap.GetT1(ygsymbol.TradeStatus);
                             ygsymbol.SymbolStatus = SymbolStatusMap.GetT1(ygsymbol.SymbolStatus);
 
-                            // Retiring is a soft delete. AuditCurrent becomes "N" so search and
-                            // getMaxId, which filter on "Y", no longer see the row, and DelistTime
-                            // gets today's date as eight digits (year, month, day).
+                            // Retiring is a soft delete. AuditCurrent becomes "N" so search, which
+                            // filters on "Y", no longer sees the row (getMaxId still counts its id),
+                            // and DelistTime gets today's date as eight digits (year, month, day).
                             ygsymbol.AuditCurrent = "N";
 
                             ygsymbol.DelistTime = DateTime.Now.ToString("yyyyMMdd");
@@ -475,8 +475,8 @@ namespace Brivalin.YG.Plugin.DataManager.ProductManage
                 {
                     List<YgSymbol> hhhList = iYgSymbolBLLService.SelectYgSymbol();
 
-                    // getMaxId returns one more than the largest SymbolId among current rows, or 1
-                    // when there are none. With current ids 4 and 9 it returns 10.
+                    // getMaxId returns one more than the largest SymbolId among all rows, retired
+                    // ones included, or 1 when there are none. With ids 4 and 9 it returns 10.
                     addP.YgSymbol.SymbolId = getMaxId(hhhList, addP.YgSymbol.Symbol);
 
                     // YgSymbolFx stores the id as a string, so the new decimal id is converted.
@@ -532,7 +532,6 @@ namespace Brivalin.YG.Plugin.DataManager.ProductManage
             Condition condition = new Condition();
 
             condition.TableName = "YgSymbol";
-            condition.AndCondition("AuditCurrent", "Y");
             List<YgSymbol> list = iYgSymbolBLLService.SelectYgSymbol(condition);
 
             foreach (YgSymbol po in list)
