@@ -152,8 +152,10 @@ namespace Brivalin.YG.Plugin.Trading.Crossing.EasyChart.Data
 
         public void clear()
         {
-            // This clear runs without the lock that the other methods take.
-            dic.Clear();
+            lock (dic)
+            {
+                dic.Clear();
+            }
         }
     }
 }
