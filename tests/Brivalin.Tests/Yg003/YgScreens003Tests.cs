@@ -202,6 +202,33 @@ namespace Brivalin.Tests.Yg003
         }
 
         [Fact]
+        public void Limit_order_log_shows_one_page_of_orders_at_a_time_and_the_pagers_next_button_shows_the_next()
+        {
+            TestHost.Start();
+            for (int i = 2; i <= 201; i++)
+                Store.Instance.Insert("YgLimitorderView", new YgLimitorderView { Execid = "LO" + i.ToString("0000"), Ordtype = "L", Symbol = "USD/CNY", Takerid = "admin", Orderdate = "20240110", Tradedate = "20240110" });
+            LimitOrderLogGUI screen = Brivalin.Common.Core.SpringHelper.GetObject<LimitOrderLogGUI>("LimitOrderLogGUI");
+            using (Form host = TestHost.Show(screen))
+            {
+                ((Control)Field(screen, "LastTime")).Text = "2024/01/01";
+                ((Control)Field(screen, "NowTime")).Text = "2024/01/31";
+                Click(screen, "simpleButton1");
+                var list = (List<YgLimitorderView>)Field(screen, "list");
+                var grid = (DevExpress.XtraGrid.GridControl)Field(screen, "gridControl1");
+                Until(() => list.Count >= 200 && grid.DataSource == list);
+                Pump(500);
+                // 201 orders, 200 a page
+                Assert.Equal(201, (int)Field(screen, "count"));
+                Assert.Equal(200, list.Count);
+
+                Click(Field(screen, "pageControl1"), "btnNext");
+                Until(() => list.Count == 1);
+                Pump(500);
+                Assert.Equal("LO0201", list.Single().Execid);
+            }
+        }
+
+        [Fact]
         public void Limit_order_log_count_takes_the_dates_as_a_range_and_leaves_out_market_orders_and_other_takers()
         {
             TestHost.Start();

@@ -49,7 +49,7 @@ namespace Brivalin.YG.Plugin.Trading.LimitDeal.LimitOrderLog
         public ILimitOrderLogBLLService ILimitOrderLogBLLService { get; set; }
 
         /// <summary>
-        /// Called from worker threads, so it re-enters itself on the UI thread. Reassigning the
+        /// Safe to call from worker threads: it re-enters itself on the UI thread. Reassigning the
         /// same list and refreshing makes the grid reread rows changed in place.
         /// </summary>
         private void refreshGridControl()
@@ -195,23 +195,22 @@ namespace Brivalin.YG.Plugin.Trading.LimitDeal.LimitOrderLog
         {
             ThreadPoolHelper.QueueUserWorkItem(o =>
             {
-                // list is emptied before the new page is appended, so pages do not accumulate.
-                list.Clear();
                 this.setUIStatus(false);
                 Condition condit = this.getCondition();
                 condit.Page = true;
                 condit.PageSize = pageSize;
                 condit.PageIndex = pageIndex;
 
-                // The date editors show yyyy/MM/dd; removing "/" gives the yyyyMMdd text sent to
-                // the service.
-                string StartTime = NowTime.Text.Replace("/", "");
-                string EndTime = LastTime.Text.Replace("/", "");
-                // LastTime (range start) is passed first and NowTime (range end) second, the same
-                // order as in Load. The local variable names are the reverse of what they hold.
-                List<YgLimitorderView> Tradelist = ILimitOrderLogBLLService.SelectYgLimitorderView(EndTime, StartTime);
-                this.setDataSource(Tradelist);
-                this.refreshGridControl();
+                List<YgLimitorderView> Tradelist = ILimitOrderLogBLLService.SelectYgLimitorderViewPage(condit);
+                // list is emptied before the new page is appended, so pages do not accumulate. The
+                // grid paints from list, so it is emptied, refilled and rebound in one step on the
+                // UI thread.
+                this.Invoke(new Action(() =>
+                {
+                    list.Clear();
+                    this.setDataSource(Tradelist);
+                    this.refreshGridControl();
+                }));
                 this.setUIStatus(true);
             });
         }
