@@ -935,7 +935,8 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         }
 
         /// <summary>
-        /// The match uses the Algorithms column only.
+        /// Matches on the same two-column key as delete, so only this algorithm of this
+        /// destination is updated.
         /// </summary>
         public bool Update_RonaTargetdestAlgo(RonaTargetdestAlgo po)
         {
@@ -945,6 +946,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
                 Condition condition = new Condition();
                 condition.TableName = "RonaTargetdestAlgo";
                 condition.AndCondition("Algorithms", po.Algorithms);
+                condition.AndCondition("TargetdestShortName", po.TargetdestShortName);
                 AtsMsg<RonaTargetdestAlgo> aatsMsg = this.ironaTargetdestAlgoDALServer.Update(po, condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
@@ -1137,7 +1139,8 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         }
 
         /// <summary>
-        /// The match uses the Timeinforce column only.
+        /// Matches on the same two-column key as delete, so only this time-in-force value of this
+        /// destination is updated.
         /// </summary>
         public bool Update_RonaTargetdestTifs(RonaTargetdestTifs po)
         {
@@ -1147,6 +1150,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
                 Condition condition = new Condition();
                 condition.TableName = "RonaTargetdestTifs";
                 condition.AndCondition("Timeinforce", po.Timeinforce);
+                condition.AndCondition("TargetdestShortName", po.TargetdestShortName);
                 AtsMsg<RonaTargetdestTifs> aatsMsg = this.ironaTargetdestTifsDALServer.Update(po, condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {

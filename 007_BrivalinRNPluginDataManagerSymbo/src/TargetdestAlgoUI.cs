@@ -32,12 +32,13 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         }
 
         /// <summary>
-        /// 修改按算法名匹配（各交易目标的同名算法），只带描述，不改所属交易目标
+        /// 修改按算法名和所属交易目标匹配，只改描述
         /// </summary>
         protected override bool Update(string key, string description, string dest)
         {
             RonaTargetdestAlgo po = new RonaTargetdestAlgo();
             po.Algorithms = key;
+            po.TargetdestShortName = dest;
             po.Description = description;
             return ISymbolBLLService.Update_RonaTargetdestAlgo(po);
         }

@@ -32,12 +32,13 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         }
 
         /// <summary>
-        /// 修改按 TIF 匹配（各交易目标的同一 TIF），只带描述，不改所属交易目标
+        /// 修改按 TIF 和所属交易目标匹配，只改描述
         /// </summary>
         protected override bool Update(string key, string description, string dest)
         {
             RonaTargetdestTifs po = new RonaTargetdestTifs();
             po.Timeinforce = key;
+            po.TargetdestShortName = dest;
             po.Description = description;
             return ISymbolBLLService.Update_RonaTargetdestTifs(po);
         }

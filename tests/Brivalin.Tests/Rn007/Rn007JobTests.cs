@@ -73,6 +73,14 @@ namespace Brivalin.Tests.Rn007
                 Press(venues, "修改");
                 Assert.Equal("渠道A", service.CheckRonaTargetdestVenue("VENUE_A", "DEST3").Description);
 
+                Control algos = Open(gui.PropertiesUI[3]);
+                Type(algos, "算法", "TWAP");
+                Press(algos, "新增");
+                Type(algos, "描述", "DEST3 的时间加权");
+                Press(algos, "修改");
+                Assert.Equal("DEST3 的时间加权", service.SelectRonaTargetdestAlgoByTargetDest("DEST3")[0].Description);
+                Assert.Equal("时间加权", service.SelectRonaTargetdestAlgoByTargetDest("DEST1")[0].Description);
+
                 Control symbols = Open(gui.PropertiesUI[5]);
                 Grid(symbols, 0).FocusedRowHandle = 1;
                 Press(symbols, "添加 →");
