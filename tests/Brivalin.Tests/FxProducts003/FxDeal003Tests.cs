@@ -415,6 +415,48 @@ namespace Brivalin.Tests.FxProducts003
             Assert.Equal(50000m, deal.Lastqty.Value);
         }
 
+        [Theory]
+        [InlineData("meCancel", "MCSwapHedgeUI")]
+        [InlineData("meFinish", "MCSwapTakeUpUI")]
+        public void A_sold_swaps_hedge_or_take_up_is_quoted_at_the_ask_points_after_the_dealer_types_the_bid_spread(string menu, string makerType)
+        {
+            // a held swap the client sold (a copy of YG0003, which he bought): its hedge and take-up are the dealer's side 2
+            Condition byId = new Condition { TableName = "YgPositiondetailView" };
+            byId.AndCondition("Execid", "YG0003", ConditionOperator.Equal);
+            YgPositiondetailView held = Store.Instance.Select<YgPositiondetailView>(byId).Single();
+            held.Execid = "YG0007";
+            held.Side = "A";
+            Store.Instance.Insert("YgPositiondetailView", held);
+            foreach (IReflectionPlugin plugin in plugins) { plugin.UnLoad(); plugin.Load(); }
+            IncomingForm incoming = Open<IncomingForm>("IncomingForm");
+            PositionDetailUI positions = SpringHelper.GetObject<PositionDetailUI>("PositionDetailUI");
+            using (TestHost.Show(positions))
+            {
+                System.Collections.IList rows = (System.Collections.IList)FxTicket003Tests.Field(positions, "dealExShow");
+                DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)FxTicket003Tests.Field(positions, "gridView1");
+                view.FocusedRowHandle = rows.Cast<object>().ToList().FindIndex(r => (string)r.GetType().GetProperty("ExecID").GetValue(r) == "YG0007");
+                ((ToolStripMenuItem)FxTicket003Tests.Field(positions, menu)).PerformClick();
+            }
+            TakerForm ticket = Application.OpenForms.OfType<TakerForm>().Single(f => f.Visible);
+            forms.Add(ticket);
+            ITakerPanel taker = All(ticket).OfType<ITakerPanel>().Single();
+            if (menu == "meFinish") ((DevExpress.XtraEditors.BaseEdit)FxTicket003Tests.Field(taker, "InputDate")).EditValue = DateTime.Today.AddMonths(1).ToString("yyyy/MM/dd");
+            FxTicket003Tests.Pump();
+            List<string> boxes = TestHost.Answering(DialogResult.OK, () => Click(FxTicket003Tests.Field(taker, "btn1")));
+            Assert.True(boxes.Count == 0, string.Join(" / ", boxes));
+
+            // the dealer types a bid spread of 5 points, the other side's
+            MakerPanel maker = PickUpAndPrice(incoming, p =>
+            {
+                ((Control)FxTicket003Tests.Field(FxTicket003Tests.Field(p, "pointControl3"), "spinEdit1")).Text = "5";
+                FxTicket003Tests.Pump();
+            });
+            Assert.Equal(makerType, maker.Panel.GetType().Name);
+            Until(() => Action(taker, "btn1") == InquiryOrderAction.Accept, "priced");
+            // the ticket shows the side 2 offset points the panel shows
+            Assert.Equal(decimal.Parse(((PointControl)FxTicket003Tests.Field(maker.Panel, "pointControl17")).Value), decimal.Parse(FxTicket003Tests.Text(taker, "txFwds")));
+        }
+
         [Fact]
         public void An_optional_forward_request_is_dealt_through_its_maker_and_stored()
         {

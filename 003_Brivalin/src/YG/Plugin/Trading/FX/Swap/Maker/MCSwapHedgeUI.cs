@@ -612,11 +612,10 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
 
         private void lbBidAllIn_TextChanged(object sender, EventArgs e)
         {
-            if (order.Side == 2)
+            if (order.Side == 1)
             {
-                // This handler scales d to points by a fixed 10^4, not by FwdToAllinDps.
-                decimal lastam = decimal.Parse(Math.Pow(10, 4).ToString());
-                decimal allamount = lastpx - decimal.Parse(lbAskAllInLast.Text);
+                decimal lastam = decimal.Parse(Math.Pow(10, FwdToAllinDps).ToString());
+                decimal allamount = lastpx - (decimal.Parse(pointControl11.PointValue == null ? pointControl11.Value : pointControl11.PointValue) / lastam + decimal.Parse(priceControl2.Price));
                 decimal allin;
                 if (allamount > 0)
                 {

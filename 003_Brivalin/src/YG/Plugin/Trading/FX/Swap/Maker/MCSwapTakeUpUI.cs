@@ -589,14 +589,14 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
 
         /// <summary>
         /// This fires whenever lbBidAllIn's text changes, including from RefreshAllin, so every
-        /// all-in refresh also refreshes the offset fields for side 2.
+        /// all-in refresh also refreshes the offset fields for side 1.
         /// </summary>
         private void lbBidAllIn_TextChanged(object sender, EventArgs e)
         {
-            if (order.Side == 2)
+            if (order.Side == 1)
             {
                 decimal spot2spot = decimal.Parse(Math.Pow(10, FwdToAllinDps).ToString());
-                decimal avg_diff = lastpx - decimal.Parse(lbAskAllInLast.Text);
+                decimal avg_diff = lastpx - (decimal.Parse(pointControl11.PointValue ?? pointControl11.Value) / spot2spot + decimal.Parse(priceControl2.Price));
                 decimal all_in_diff = 0;
                 if (avg_diff > 0)
                 {
