@@ -193,13 +193,15 @@ namespace Brivalin.Tests.FxHedges003
         [Theory]
         [InlineData("ForceSwapHedgeUI1", "B")]
         [InlineData("ForceSwapHedgeUI", "B")]
+        [InlineData("ForceSwapHedgeUI1", "A")]
         [InlineData("ForceSwapHedgeUI", "A")]
         public void A_swap_hedge_sends_the_offset_point_its_panel_shows_as_the_dealer_moves_the_client_spot(string panel, string side)
         {
-            // a held swap the client bought (YG0003: its hedge is the panel's side 1) or sold (a copy: side 2)
-            bool one = side == "B";
+            // a held swap the client bought (YG0003: its hedge is the panel's side 1) or sold (a copy: side 2); the newer
+            // panel quotes both sides on one row, the cells the older one uses for side 1
+            bool one = side == "B" || panel == "ForceSwapHedgeUI1";
             string execId = "YG0003";
-            if (!one)
+            if (side == "A")
             {
                 execId = Copy("YG0003", "YG0007", side);
                 foreach (IReflectionPlugin plugin in plugins) { plugin.UnLoad(); plugin.Load(); }
@@ -207,7 +209,7 @@ namespace Brivalin.Tests.FxHedges003
             Force(execId, panel, p =>
             {
                 Offset(p, one);
-                // the client spot away from the earlier far price: its last digits typed (side 1 7.1090, side 2 7.1010), then a margin
+                // the client spot away from the earlier far price: its last digits typed (side 1 row 7.1090, side 2 row 7.1010), then a margin
                 Type(p, one ? "priceControl4" : "priceControl3", one ? "90" : "10");
                 Offset(p, one);
                 Type(p, one ? "marginControl2" : "marginControl1", one ? "60" : "-50");

@@ -1156,10 +1156,13 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                     isMargin2Changed = true;
                     marginControl2.Value = string.Format("{0:N0}", ns.BidVolumeMargin);
                     isMargin2Changed = false;
-                    RefreshPoint(pointControl3, (ns.AskFwdSpread2).ToString());
+                    // The earlier leg's points come before the new leg's spread: its bid all-in
+                    // refresh reckons the side 2 offset (lbBidAllIn_TextChanged) against the ask
+                    // all-in last, and pointControl11's handler reckons it again only for side 1.
                     if (ns.offsetBidFwdPoint != null)
                         RefreshPoint(pointControl11, (ns.offsetBidFwdPoint + ns.offsetBidFwdSpread).ToString());
                     else RefreshPoint(pointControl11, "0");
+                    RefreshPoint(pointControl3, (ns.AskFwdSpread2).ToString());
                 }
                 else
                 {
