@@ -73,7 +73,10 @@ namespace Brivalin.Plugin.Quariro.Utilities.CounterParty
             IATSGroupDALServer = Brivalin.Common.Core.SpringHelper.GetObject<Ats.DAL.Interface.StaticData.IATSGroupDALServer>("atsGroupDALServer");
             ICustrolelinkDALServer = Brivalin.Common.Core.SpringHelper.GetObject<Ats.DAL.Interface.DataManager.StaticData.ICustrolelinkDALServer>("ICustrolelinkDALServer");
             // Loading runs on a pool thread so the form stays responsive. Role names are loaded
-            // first because SelectP reads them when it sets each counterparty's role text.
+            // first because SelectP reads them when it sets each counterparty's role text. The
+            // buttons are disabled before queuing, so refresh cannot start a second load alongside
+            // this one; InitCounterPartyTree enables them again.
+            this.setBtable(false);
             System.Threading.ThreadPool.QueueUserWorkItem(o =>
             {
                 selectCustRoleChinesename();
@@ -493,10 +496,12 @@ namespace Brivalin.Plugin.Quariro.Utilities.CounterParty
 
         #region 事件
         /// <summary>
-        /// Refresh repeats the same load as opening the screen, in the same order.
+        /// Refresh repeats the same load as opening the screen, in the same order. As there, the
+        /// buttons are disabled before queuing, so a second click cannot start a second load.
         /// </summary>
         private void sbSearch_Click(object sender, System.EventArgs e)
         {
+            this.setBtable(false);
             System.Threading.ThreadPool.QueueUserWorkItem(o =>
             {
                 selectCustRoleChinesename();

@@ -88,9 +88,21 @@ namespace Brivalin.Plugin.Quariro.Utilities.MenuBuilder
         {
             var getSet = false;
             EnableAll(false);
+            string xml;
             try
             {
-                string xml = Ats.Pingo.Utilites.MenuBuilder.MenuBuilderServer.GetMenu(this.xtraEdtJoinCom1.ShortName);
+                xml = Ats.Pingo.Utilites.MenuBuilder.MenuBuilderServer.GetMenu(this.xtraEdtJoinCom1.ShortName);
+            }
+            catch (Exception ex)
+            {
+                // A failed server call is shown and leaves the form as it was; clearing it into
+                // insert mode would let a save overwrite the existing menu with an empty tree.
+                Brivalin.Quariro.Utils.UI.Dialog.MsgBox.ErrorMsgBox(ex.Message);
+                EnableAll(true);
+                return;
+            }
+            try
+            {
                 var obj = Brivalin.Frame.Utils.XmlUtil.Deserialize(typeof(ConfigObject), xml) as ConfigObject;
                 if (obj != null)
                 {
@@ -194,7 +206,10 @@ namespace Brivalin.Plugin.Quariro.Utilities.MenuBuilder
                     SetUpdateInsert(false);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Brivalin.Quariro.Utils.UI.Dialog.MsgBox.ErrorMsgBox(ex.Message);
+            }
             // Runs whether or not the delete succeeded, so the screen is always enabled again.
             EnableAll(true);
         }
@@ -241,9 +256,12 @@ namespace Brivalin.Plugin.Quariro.Utilities.MenuBuilder
                 Ats.Pingo.Utilites.MenuBuilder.MenuBuilderServer.InsertMenu(xml);
                 SetBackMenu();
             }
-            catch { }
-            // Runs even when the server call throws, since the catch swallows the error, so the
-            // screen is always enabled again.
+            catch (Exception ex)
+            {
+                Brivalin.Quariro.Utils.UI.Dialog.MsgBox.ErrorMsgBox(ex.Message);
+            }
+            // Runs even when the server call throws, after the error is shown, so the screen is
+            // always enabled again.
             EnableAll(true);
         }
 

@@ -79,9 +79,13 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
             var names = new List<string>();
             foreach (var customer in this.list)
             {
+                // The box and the save look areas up by display name, so of two areas with the
+                // same name only the first is listed and mapped.
+                if (this.dicbranch.ContainsKey(customer.Name))
+                {
+                    continue;
+                }
                 names.Add(customer.Name);
-                // Dictionary.Add throws on a repeated name, so two areas with the same display
-                // name stop the binding.
                 this.dicbranch.Add(customer.Name, customer.Shortname);
             }
 

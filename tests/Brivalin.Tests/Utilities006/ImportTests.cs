@@ -107,17 +107,36 @@ namespace Brivalin.Tests.Utilities006
         public void An_option_deal_is_stored_with_the_code_of_its_deal_purpose()
         {
             TestHost.Start();
-            DataSet sheet = Sheet(new[] { "外部编号", "Delta交换交易号", "交易对手", "业务单元", "交易类型", "交易日期", "交易方向", "期权类型", "定价类型", "交易员",
-                    "交易状态", "货币对", "即期价格", "行权价格", "货币一交易量", "货币二交易量", "行权日期", "期权费结算日", "交割日期", "期权费币种", "期权费类型",
-                    "期权费率(%)", "期权费金额", "参考市场", "参考报价", "行权截止时间", "时区", "交割方式", "行权类型", "即期交易号", "交易目的", "交易来源", "交易模式",
-                    "检查", "信息", "结售汇" },
-                new object[] { "O1", "", "BOCSH", "FXSH", "FXOption", "20240102", "Buy", "Call", "VANILLA", "trader1", "V", "USD/CNY", "7.1", "7.2",
-                    "1000000", "7200000", "20240402", "20240104", "20240404", "USD", "Percent", "1.5", "15000", "", "", "15:00", "Beijing", "Full Amount",
-                    "European", "", "代客买入", "", "", "", "", "" });
+            DataSet sheet = OptionSheet("15:00");
             FxOptionImportHdl handler = new FxOptionImportHdl();
             Assert.True(handler.CheckData(sheet), Convert.ToString(sheet.Tables[0].Rows[0]["信息"]));
             Assert.True(handler.ExportDB(sheet));
             Assert.Equal("002", Store.Instance.RowsOf("Fxoptionsdeals", null).Single()["tag6"]);
+        }
+
+        [Fact]
+        public void An_option_deal_with_a_blank_or_short_cut_off_time_is_checked_and_stored()
+        {
+            TestHost.Start();
+            foreach (string cutOff in new[] { "", "9:30" })
+            {
+                DataSet sheet = OptionSheet(cutOff);
+                FxOptionImportHdl handler = new FxOptionImportHdl();
+                Assert.True(handler.CheckData(sheet), Convert.ToString(sheet.Tables[0].Rows[0]["信息"]));
+                Assert.True(handler.ExportDB(sheet));
+            }
+            Assert.Equal(new[] { "", "9:30" }, Store.Instance.RowsOf("Fxoptionsdeals", null).Select(r => Convert.ToString(r["cutofftime"])));
+        }
+
+        static DataSet OptionSheet(string cutOff)
+        {
+            return Sheet(new[] { "外部编号", "Delta交换交易号", "交易对手", "业务单元", "交易类型", "交易日期", "交易方向", "期权类型", "定价类型", "交易员",
+                    "交易状态", "货币对", "即期价格", "行权价格", "货币一交易量", "货币二交易量", "行权日期", "期权费结算日", "交割日期", "期权费币种", "期权费类型",
+                    "期权费率(%)", "期权费金额", "参考市场", "参考报价", "行权截止时间", "时区", "交割方式", "行权类型", "即期交易号", "交易目的", "交易来源", "交易模式",
+                    "检查", "信息", "结售汇" },
+                new object[] { "O1", "", "BOCSH", "FXSH", "FXOption", "20240102", "Buy", "Call", "VANILLA", "trader1", "V", "USD/CNY", "7.1", "7.2",
+                    "1000000", "7200000", "20240402", "20240104", "20240404", "USD", "Percent", "1.5", "15000", "", "", cutOff, "Beijing", "Full Amount",
+                    "European", "", "代客买入", "", "", "", "", "" });
         }
 
         static DataSet ForwardSheet(string clientSpot)

@@ -41,6 +41,24 @@ namespace Brivalin.Tests.Utilities006
         }
 
         [Fact]
+        public void Refresh_is_shut_from_its_click_so_a_second_click_starts_no_second_load()
+        {
+            CounterPartyGUI ui = TestHost.Get<CounterPartyGUI>("CounterPartyGUI");
+            using (TestHost.Show(ui))
+            {
+                TreeList tree = Find<TreeList>(ui, "treeList1");
+                SimpleButton refresh = Find<SimpleButton>(ui, "sbSearch");
+                Until(() => Names(tree.Nodes).Contains("BOCSH") && refresh.Enabled);
+                TreeListNode before = All(tree.Nodes).Single(n => (string)n.GetValue(0) == "BOCSH");
+                refresh.PerformClick();
+                bool openForSecondClick = refresh.Enabled;   // before the load thread has run
+                Until(() => All(tree.Nodes).Any(n => (string)n.GetValue(0) == "BOCSH" && n != before) && refresh.Enabled);
+                Assert.False(openForSecondClick);
+                Assert.Single(Names(tree.Nodes), "BOCSH");
+            }
+        }
+
+        [Fact]
         public void A_user_looked_up_is_updated_and_an_unknown_one_may_only_be_inserted()
         {
             UserGUI ui = TestHost.Get<UserGUI>("UserGUI");
@@ -203,6 +221,57 @@ namespace Brivalin.Tests.Utilities006
         }
 
         [Fact]
+        public void A_menu_whose_load_fails_is_reported_and_not_offered_as_a_new_menu_of_its_name()
+        {
+            ProductMenuUI ui = TestHost.Get<ProductMenuUI>("ProductMenuUI");
+            using (TestHost.Show(ui))
+            {
+                Find<SimpleButton>(ui, "btInsert").PerformClick();
+                Find<TextEdit>(ui, "teNameEN").Text = "Trade";
+                Find<TextEdit>(ui, "teMenuShortName").Text = "FXMENU";
+                Find<XtraUserToolBar>(ui, "xtraUserToolBar1").m_barInsert.PerformClick();
+                Until(() => ui.Enabled);
+                Find<SimpleButton>(ui, "btClear").PerformClick();     // back to an empty form
+
+                Unreachable("Productmenu");
+                int changes = 0;
+                ui.EnabledChanged += (s, e) => changes++;
+                var boxes = TestHost.Answering(DialogResult.OK, () =>
+                {
+                    Find<XtraEdtJoinCom>(ui, "xtraEdtJoinCom1").ShortName = "FXMENU";
+                    Until(() => changes == 2);                       // the load shut the screen and opened it again
+                });
+                Assert.Single(boxes);
+                Assert.NotEqual("FXMENU", Find<TextEdit>(ui, "teMenuShortName").Text);
+            }
+        }
+
+        [Fact]
+        public void A_menu_save_or_delete_the_server_fails_is_reported()
+        {
+            ProductMenuUI ui = TestHost.Get<ProductMenuUI>("ProductMenuUI");
+            using (TestHost.Show(ui))
+            {
+                XtraUserToolBar bar = Find<XtraUserToolBar>(ui, "xtraUserToolBar1");
+                Find<SimpleButton>(ui, "btInsert").PerformClick();
+                Find<TextEdit>(ui, "teNameEN").Text = "Trade";
+                Find<TextEdit>(ui, "teMenuShortName").Text = "FXMENU";
+                Unreachable("Productmenu");
+                Assert.Single(TestHost.Answering(DialogResult.OK, () => { bar.m_barInsert.PerformClick(); Until(() => ui.Enabled); }));
+
+                TestHost.Start();                                    // the server is back: save, then load the menu to update or delete it
+                bar.m_barInsert.PerformClick();
+                Until(() => ui.Enabled);
+                Find<SimpleButton>(ui, "btClear").PerformClick();
+                Find<XtraEdtJoinCom>(ui, "xtraEdtJoinCom1").ShortName = "FXMENU";
+                Until(() => bar.m_barUpdate.Enabled && ui.Enabled);
+                Unreachable("Productmenu");
+                Assert.Single(TestHost.Answering(DialogResult.OK, () => { bar.m_barUpdate.PerformClick(); Until(() => ui.Enabled); }));
+                Assert.Single(TestHost.Answering(DialogResult.OK, () => { bar.m_barDelete.PerformClick(); Until(() => ui.Enabled); }));
+            }
+        }
+
+        [Fact]
         public void Reset_after_a_save_shows_the_saved_menu_not_the_names_edited_since()
         {
             ProductMenuUI ui = TestHost.Get<ProductMenuUI>("ProductMenuUI");
@@ -314,6 +383,24 @@ namespace Brivalin.Tests.Utilities006
         }
 
         [Fact]
+        public void Two_areas_of_the_same_name_are_listed_once_and_the_customer_can_still_be_moved()
+        {
+            var form = TestHost.Get<Brivalin.Plugin.Quariro.Utilities.XWManage.manageareaForm>("manageareaForm");
+            Store.Instance.InsertRow("Customer", new System.Collections.Generic.Dictionary<string, object> { { "Shortname", "AREAW2" }, { "Name", "浦西区域" }, { "Location", "SH" } });
+            Store.Instance.InsertRow("Custrolelink", new System.Collections.Generic.Dictionary<string, object> { { "Cust", "AREAW2" }, { "Custrole", "Area" } });
+            using (form)
+            {
+                form.Show();
+                ComboBoxEdit area = Find<ComboBoxEdit>(form, "manageBoxEdit");
+                Until(() => Find<TextEdit>(form, "comName").Text == "小微集团甲" && area.Text != "");
+                Assert.Equal(new[] { "浦东区域", "浦西区域" }, area.Properties.Items.Cast<object>().Select(Convert.ToString).OrderBy(n => n));
+                area.Text = "浦西区域";
+                TestHost.Answering(DialogResult.OK, () => Find<SimpleButton>(form, "saveBtn").PerformClick());
+                Assert.Equal("AREAW", Store.Instance.RowsOf("Customer", PingoWhere("Shortname", "XWCO")).Single()["branchname"]);
+            }
+        }
+
+        [Fact]
         public void A_company_split_off_a_customer_is_stored_and_listed()
         {
             var form = TestHost.Get<Brivalin.Plugin.Quariro.Utilities.XWManage.demergeForm>("demergeForm");
@@ -345,6 +432,16 @@ namespace Brivalin.Tests.Utilities006
         static Ats.Foundation.Condition.Condition PingoWhere(string field, string value)
         {
             return new Ats.Foundation.Condition.Condition().AndCondition(field, value);
+        }
+
+        /// <summary>Makes every server call on that store table throw, as a call to a server that is down does (until the next test's reset).</summary>
+        static void Unreachable(string table)
+        {
+            lock (Store.Instance.SyncRoot)
+            {
+                var tables = (System.Collections.IDictionary)typeof(Store).GetField("tables", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Store.Instance);
+                tables[Store.Key(table)] = null;
+            }
         }
 
         static BarItem Bar(Control ui, string name)

@@ -355,9 +355,9 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport
                     fxoptionsdeals.Typeofinstr = Typeofinstr;
                     fxoptionsdeals.Customer = Customer;
                     fxoptionsdeals.Folder = folder;
-                    // Keeps the first five characters, HH:mm. This throws if the cut-off time has
-                    // fewer than five characters.
-                    fxoptionsdeals.Cutofftime = Cutofftime.Substring(0, 5);
+                    // Keeps the first five characters, HH:mm. A shorter or blank cut-off time is
+                    // kept as it is.
+                    fxoptionsdeals.Cutofftime = Cutofftime.Length > 5 ? Cutofftime.Substring(0, 5) : Cutofftime;
                     fxoptionsdeals.Cutofftimetimezone = Cutofftimetimezone;
                     fxoptionsdeals.Referencemkt = referencemkt;
                     fxoptionsdeals.Tag2 = Quoteinstrument;
@@ -565,7 +565,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.DataInterface.ExcelFXDealImport
                     fxoptionsdeals.Typeofinstr = Typeofinstr;
                     fxoptionsdeals.Customer = Customer;
                     fxoptionsdeals.Folder = folder;
-                    fxoptionsdeals.Cutofftime = Cutofftime.Substring(0, 5);
+                    fxoptionsdeals.Cutofftime = Cutofftime.Length > 5 ? Cutofftime.Substring(0, 5) : Cutofftime;
                     fxoptionsdeals.Cutofftimetimezone = Cutofftimetimezone;
                     fxoptionsdeals.Referencemkt = referencemkt;
                     fxoptionsdeals.Tag2 = Quoteinstrument;
