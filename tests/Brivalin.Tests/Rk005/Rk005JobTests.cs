@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Ats.Model.Position;
 using Ats.Model.RiskManager;
@@ -12,6 +13,7 @@ using Brivalin.Plugin.Quariro.Rk.Monitor.CreditControl;
 using Brivalin.Plugin.Quariro.Rk.Monitor.Position;
 using Brivalin.Plugin.Quariro.Rk.RiskManager.ForecastRate;
 using Brivalin.Plugin.Quariro.Rk.RiskManager.OverallPosition;
+using Brivalin.Plugin.Quariro.Rk.RiskManager.Var;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -173,6 +175,42 @@ namespace Brivalin.Tests.Rk005
             var stored = Store.Instance.RowsOf("HrMiddleParameter", null);
             Assert.Equal("8000000", Ats.Pingo.PingoFeed.Text(stored.Single(r => Ats.Pingo.PingoFeed.Text(r, "Name") == "LIMIT_AMOUNT"), "Value"));
             Assert.Equal(new[] { "0.05", "0.1225" }, stored.Where(r => Ats.Pingo.PingoFeed.Text(r, "Name") == "SIMULATION_RATIO").Select(r => Ats.Pingo.PingoFeed.Text(r, "Value")).OrderBy(v => v));
+        }
+
+        [Fact]
+        public void Var_overview_grouped_by_pair_shows_the_level_on_its_bar_after_a_report_pick()
+        {
+            var ui = TestHost.Get<VarGUI>("VarGUI");
+            Store.Instance.UpdateRows("Varposconfig", new Row { { "DimensionGroupby", "Pair|Portfolio|Type of Instrument" } }, new Condition().AndCondition("Id", "1"));
+            // a second report of the same configuration, a day later, with the same figures
+            var report = Store.Instance.RowsOf("Varposreport", new Condition().AndCondition("ReportId", "9001")).Single();
+            report[Store.Key("ReportId")] = "9002";
+            report[Store.Key("Reporttime")] = "2024-01-02 18:30:00";
+            Store.Instance.InsertRow("Varposreport", report);
+            foreach (var table in new[] { "VarposOverviewView", "VarposPairandtypeofView" })
+                foreach (var row in Store.Instance.RowsOf(table, new Condition().AndCondition("VarposreportId", "9001")))
+                {
+                    row[Store.Key("VarposreportId")] = "9002";
+                    Store.Instance.InsertRow(table, row);
+                }
+            using (TestHost.Show(ui))
+            {
+                var overview = (OverViewUI)ui.PropertiesUI.Single(c => c is OverViewUI);
+                var tree = (DevExpress.XtraTreeList.TreeList)typeof(OverViewUI).GetField("m_treeList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(overview);
+                Func<string> shown = () => tree.DataSource is List<NewVarpos> l ? string.Join(" ", l.Select(n => n.ShortName + "=" + n.Var)) : "";
+                Func<Control, IEnumerable<ComboBoxEdit>> editors = null;
+                editors = c => c.Controls.Cast<Control>().SelectMany(k => k is ComboBoxEdit e ? new[] { e } : editors(k));
+                // the bar's editor offering the text, picked as the user does
+                Action<Control, string> pick = (screen, text) => editors(screen).First(e => { e.ShowPopup(); e.ClosePopup(); return e.Properties.Items.Contains(text); }).EditValue = text;
+                string pairs99 = "USDCNY=120000 EURUSD=45000 Totals=152000";
+                Ui.Until(() => overview.Value == "9001" && shown() == pairs99, 10000);
+                Assert.Equal(pairs99, shown()); // the bar opens on Pair, 250 and 99%
+                pick(overview, "95%");
+                Ui.Until(() => shown() == "Totals=", 10000);
+                pick(ui, ui.ReportMap.GetT2("9002"));
+                Ui.Until(() => overview.Value == "9002" && shown() == pairs99, 10000);
+                Assert.Equal(pairs99, shown()); // the bar is back on 99%
+            }
         }
     }
 }

@@ -169,6 +169,9 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
                     {
                         string g = ComboBoxGroup.Items[0] as string;
                         comGroup.EditValue = g;
+                        // Setting the bar item raises no change handler, so the rebuild that
+                        // follows reads the grouping, sample and confidence set here.
+                        Group = g;
                     }
 
                     //设置时间
@@ -185,6 +188,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
                     {
                         sample = ComboBoxsample.Items[0] as string;
                         comsample.EditValue = sample;
+                        sample = sample.PadRight(3).Substring(0, 3).Replace(" ", "");
                     }
 
                     //获取置信水平
@@ -199,8 +203,9 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
                     ComboBoxConfidence.Items.AddRange(ConfidenceMap.GetAllT2());
                     if (ComboBoxConfidence.Items.Count > 0)
                     {
-                        confidence = ComboBoxConfidence.Items[0] as string;
-                        comConfidence.EditValue = confidence;
+                        Confidence = ComboBoxConfidence.Items[0] as string;
+                        comConfidence.EditValue = Confidence;
+                        Confidence = Confidence.Replace("%", "").Replace(".00", "");
                     }
                 }
             }
@@ -447,6 +452,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
             lock (dic)
             {
                 SetControl();
+                sum = IVarBLLService.getVarSum(Value, sample, Confidence);
                 GetGroup(Group);
             }
         }
