@@ -165,6 +165,34 @@ namespace Brivalin.Tests.Blender004
         }
 
         [Fact]
+        public void Crossed_calculation_stores_the_chosen_method_in_every_scene_of_the_pair()
+        {
+            var calc = TestHost.Get<Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition.Calculation>("Calculation");
+            // EUR/JPY is set up direct, as USD/JPY is; EUR/USD is direct in its scenes 6 and 7
+            Store.Instance.Insert("OfrAcrsClcSetTbl", new OfrAcrsClcSetTbl { SeqNo = 4, OfrGrpgId = "101", ScnId = "9", CcypairEngshtnm = "EUR/JPY", SpotPrcAcqMtdcd = "01", FwdPrcAcqMtdcd = "01" });
+            calc.GroupId = "101";
+            using (TestHost.Show(calc))
+            {
+                calc.Reload();
+                calc.Init("EUR/USD", "6", "101");
+                var save = Field<BarItem>(calc, "btSave");
+                Until(() => save.Enabled);
+                ((CheckEdit)All(calc).Single(c => c.Name == "ckCrossed")).Checked = true;
+                ((CheckEdit)All(calc).Single(c => c.Name == "ckMid")).Checked = true;
+                All(calc).Single(c => c.Name == "cbSymbol1").Text = "EUR/JPY";
+                All(calc).Single(c => c.Name == "cbSymbol2").Text = "USD/JPY";
+                Assert.Empty(TestHost.Answering(DialogResult.OK, () =>
+                {
+                    save.PerformClick();
+                    Until(() => !save.Enabled, 3000);
+                    Until(() => save.Enabled);
+                }));
+            }
+            var stored = Store.Instance.RowsOf("OfrAcrsClcSetTbl", new Condition().AndCondition("CcypairEngshtnm", "EUR/USD"));
+            Assert.Equal(new[] { "6 02 3 EUR/JPY", "7 02 3 EUR/JPY" }, stored.Select(r => string.Join(" ", new[] { "ScnId", "SpotPrcAcqMtdcd", "Spotacrsexrtclcmthcd", "Ccypair1Engshtnm" }.Select(f => PingoFeed.Text(r, f)))).OrderBy(r => r));
+        }
+
+        [Fact]
         public void Forward_spreads_refused_for_an_empty_bid_keep_their_coefficient_on_the_next_save()
         {
             var ui = TestHost.Get<Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition.Forward_SwapUI>("Forward_SwapUI");

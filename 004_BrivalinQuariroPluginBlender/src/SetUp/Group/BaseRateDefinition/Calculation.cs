@@ -81,7 +81,7 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
         #endregion
         #region ##########################################################  event  ##########################################################
         /// <summary>
-        /// Raised from the save worker thread: false when saving starts, true on every exit path.
+        /// Raised on the UI thread by the save: false when saving starts, true on every exit path.
         /// </summary>
         public event Action<bool> EnableGrid;
         #endregion
@@ -401,14 +401,15 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
 
         #region ##########################################################  UI event  ##########################################################
         /// <summary>
-        /// The whole save runs on a thread-pool thread, and every UI helper it calls marshals
-        /// itself with Invoke. Without a pair nothing is saved and only the failure box is shown.
+        /// The whole save is posted to the UI thread with BeginInvoke and runs there after the
+        /// click returns, as it reads and focuses the controls and shows its boxes itself. Without
+        /// a pair nothing is saved and only the failure box is shown.
         /// </summary>
         private void btSave_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!string.IsNullOrEmpty(pair))
             {
-                ThreadPool.QueueUserWorkItem(new WaitCallback(of =>
+                this.BeginInvoke(new MethodInvoker(() =>
                  {
                      try
                      {
@@ -611,12 +612,12 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
                                                  }
                                              }
                                          }
+                                         // Only the key fields come from the stored row; it
+                                         // keeps the legs and the method chosen above.
                                          scene1.CcypairEngshtnm = scene.CcypairEngshtnm;
-                                         scene1.Fwdacrsexrtclcmthcd = scene.Fwdacrsexrtclcmthcd;
                                          scene1.OfrGrpgId = scene.OfrGrpgId;
                                          scene1.ScnId = scene.ScnId;
                                          scene1.SeqNo = scene.SeqNo;
-                                         scene1.Spotacrsexrtclcmthcd = scene.Spotacrsexrtclcmthcd;
                                          CalculateSave(scene1);
                                      }
                                  }
