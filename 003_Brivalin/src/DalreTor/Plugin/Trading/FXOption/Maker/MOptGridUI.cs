@@ -2319,7 +2319,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
 			// opens the Add/Delete Leg menu.
 			if (hi.InBandPanel && e.Button == System.Windows.Forms.MouseButtons.Right)
 			{
-                if (hi.Band.Name != "gridBand1" && hi.Band.Caption!="Leg0")
+                if (hi.Band != null && hi.Band.Name != "gridBand1" && hi.Band.Caption!="Leg0")
 				{
 					selectGridBand = hi.Band;
 					this.popupMenu1.ShowPopup(Control.MousePosition);
@@ -2388,14 +2388,14 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Maker
 					if (val.Contains("Buy"))
 					{
 						// A bought first leg makes positions 4 and 10 bought and 6 and 8 sold.
-						// Otherwise 4 and 6 are sold and 8 and 10 bought.
+						// Otherwise 4 and 10 are sold and 6 and 8 bought.
 						dr[4] = dr[10] = CustomerType + " Buy";
 						dr[8] = dr[6] = CustomerType + " Sell";
 					}
 					else
 					{
-						dr[4] = dr[6] = CustomerType + " Sell";
-						dr[8] = dr[10] = CustomerType + " Buy";
+						dr[4] = dr[10] = CustomerType + " Sell";
+						dr[8] = dr[6] = CustomerType + " Buy";
 					}
 				}
 				else if (OptionType == "Risk Reversal" || OptionType == "Call/Put Spread"||OptionType=="Participating Forward")
