@@ -1400,7 +1400,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 #region 点击数值列
                 case colVol:
                     DataRow[] drow3 = this.dt.Select("Name='Vol %'");
-                    if (this.solveTarge == SolveTargeType.Advance)
+                    if (this.solveTarge == SolveTargeType.Advance && this.rule != null)
                     {
                         // The rule names the leg by its last character, and the band is that
                         // number + 1 because band 0 holds the names and band 1 the summary. A
@@ -1498,7 +1498,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     break;
                 case colStrike:
                     StrikePriceOrType2(e);
-                    if (this.solveTarge == SolveTargeType.Advance)
+                    if (this.solveTarge == SolveTargeType.Advance && this.rule != null)
                     {
 
                         // Same package solve as in the Vol case: the other legs are summed and the
@@ -1577,7 +1577,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     // Price is an input only while a solve target is chosen. Without one it is a
                     // result and edits are ignored.
                     if (solveTarge.Equals("")) return;
-                    if (this.solveTarge == SolveTargeType.Advance)
+                    if (this.solveTarge == SolveTargeType.Advance && this.rule != null)
                     {
                         var items = dt.Select("name='Price'");
                         solPM = toDouble(items[0]["Leg0"], 4) / 10000;

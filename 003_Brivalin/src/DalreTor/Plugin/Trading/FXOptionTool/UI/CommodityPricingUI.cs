@@ -1514,7 +1514,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     break;
                 case COLUMN.Vol:
                     DataRow[] rows11 = dt.Select(string.Format("Name='{0}'", COLUMN.Vol));
-                    if (this.solveTarge == SolveTargeType.Advance)
+                    if (this.solveTarge == SolveTargeType.Advance && this.rule != null)
                     {
                         // In Advance mode the target leg's band is the last character of
                         // rule.targetIndex plus one, so a targetIndex ending in "1" selects band
@@ -1623,7 +1623,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 case COLUMN.Strike:
                     StrikePriceOrType2(e);
 
-                    if (this.solveTarge == SolveTargeType.Advance)
+                    if (this.solveTarge == SolveTargeType.Advance && this.rule != null)
                     {
                         // Same Advance solve as in the Vol case: band from the last character of
                         // targetIndex plus one, then a signed sum over the other legs.
@@ -1701,7 +1701,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     // recalculated and the cell is not marked as edited.
                     if (this.solveTarge.Equals("")) return;
 
-                    if (this.solveTarge == SolveTargeType.Advance)
+                    if (this.solveTarge == SolveTargeType.Advance && this.rule != null)
                     {
                         var dr1prs = dt.Select("name='Price'");
                         premiumpip0 = toDouble(dr1prs[0]["Leg0"], 4) / 10000;
@@ -2116,7 +2116,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 if (!string.IsNullOrEmpty(PublicFuturesCode.MaturityDate))
                 {
                     string dstr = DateTime.ParseExact(PublicFuturesCode.MaturityDate, "yyyyMMdd", System.Globalization.CultureInfo.CurrentCulture).AddDays(1).ToString("yyyyMMdd");
-                    for (int i = this.Leg; i < this.Leg; i++)
+                    for (int i = this.Leg; i < columnsCount; i++)
                     {
                         GridColumn gc0 = this.bandedGridView1.Bands[i].Columns[0];
                         GridColumn gc1 = this.bandedGridView1.Bands[i].Columns[1];
@@ -2125,6 +2125,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                             PublicFuturesCode.MaturityDate.Substring(4, 2),
                             PublicFuturesCode.MaturityDate.Substring(6, 2));
                         rows3[0][gc0.FieldName] = DateToTennor(PublicFuturesCode.MaturityDate);
+                        // This sheet has no Delivery row, so only the expiry is set.
+                        if (rows4.Length == 0) continue;
                         rows4[0][gc0.FieldName] = DateToTennor(dstr);
                         rows4[0][gc1.FieldName] = string.Format("{0}/{1}/{2}",
                             dstr.Substring(0, 4),
@@ -2134,12 +2136,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 }
                 else
                 {
-                    for (int i = this.Leg; i < this.Leg; i++)
+                    for (int i = this.Leg; i < columnsCount; i++)
                     {
                         GridColumn gc0 = this.bandedGridView1.Bands[i].Columns[0];
                         GridColumn gc1 = this.bandedGridView1.Bands[i].Columns[1];
                         rows3[0][gc0.FieldName] = "";
                         rows3[0][gc1.FieldName] = "";
+                        if (rows4.Length == 0) continue;
                         rows4[0][gc0.FieldName] = "";
                         rows4[0][gc1.FieldName] = "";
                     }
