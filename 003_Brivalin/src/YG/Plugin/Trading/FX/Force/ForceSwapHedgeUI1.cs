@@ -644,8 +644,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 decimal temp3 = lastpx - decimal.Parse(this.lbBidAllInLast.Text);
                 decimal price;
                 // Here the offset and the control value are both rounded to FwdPointDps. The point
-                // handlers show the unrounded value in the control.
-                if (temp3 > 0)
+                // handlers show the unrounded value in the control. As in the side-2 handlers for
+                // pointControl5 and pointControl10, only a negative gap is folded in.
+                if (temp3 < 0)
                 {
                     price = decimal.Parse(this.lbAskAllIn.Text) - temp3;
                     RefreshPoint( pointControl17, decimal.Round(decimal.Parse(pointControl5.Value) - (temp3) * cc, FwdPointDps, MidpointRounding.AwayFromZero) + "");
