@@ -12,6 +12,8 @@ using Brivalin.Common.Core;
 using Brivalin.DalreTor.Plugin.Trading.FX.ComControl;
 using Brivalin.DalreTor.Plugin.Trading.FX.Fwd.Taker;
 using Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Taker;
+using Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker;
+using Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Model;
 using Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Taker;
 using Brivalin.DalreTor.Plugin.Trading.Order.InquiryOrder;
 using Brivalin.DalreTor.Plugin.Trading.Order.Maker;
@@ -465,6 +467,52 @@ namespace Brivalin.Tests.FxProducts003
             Assert.Equal("FXOPTFWD", deal.Securitytype);
             Assert.Equal(50000m, deal.Lastqty.Value);
             Assert.Equal("1M", deal.Maturitymonthyear);
+        }
+
+        [Theory]
+        [InlineData(2, "140.000000", "pointControl12", "-20", "139.90", "marginControl1", "-5", "139.95")]
+        [InlineData(1, "140.150000", "pointControl9", "20", "140.30", "marginControl2", "5", "140.20")]
+        public void An_optional_forward_time_request_is_quoted_at_the_final_price_its_maker_shows_as_the_dealer_moves_the_rates(int side, string price, string spread, string spreadPoints, string folded, string margin, string marginPoints, string moved)
+        {
+            // a time option on the held USD/JPY forward D20240102002 (dealt at 140), the client selling (the dealer's side 2)
+            // or buying (side 1), handed to the maker panel as the taker sent it: at the all-in of its side
+            MOptionalFwdTimeUI maker = TestHost.Get<MOptionalFwdTimeUI>("DalreTorMOptionalFwdTimeUI");
+            FXOptionalFwdOrder order = new FXOptionalFwdOrder { Symbol = "USD/JPY", FatherExecId = "D20240102002", Price = price, NoSides = new List<NoSideOptionalFwd> { new NoSideOptionalFwd
+            {
+                Side = side, Dps = 2, AmountDps = 2, Currency = "USD", OrderQty = 100000, SpotDate = "20240104", SettlDate = "20240404", MaturityMonthYear = "3M",
+                MktBidPx = 139.80m, BidSpotRate = 139.80m, MktOfferPx = 139.90m, OfferSpotRate = 139.90m,
+                BidForwardPoint = 20, BidForwardPoint2 = 20, OfferForwardPoint = 25, OfferForwardPoint2 = 25,
+                offsetMarketBidFwdPoints2 = 15, offsetClientBidFwdPoints2 = 15, offsetMarketAskFwdPoints2 = 20, offsetClientAskFwdPoints2 = 20
+            } } };
+            maker.InquiryOrder = order;
+            using (TestHost.Show(maker))
+            {
+                Action<string> quoted = expected =>
+                {
+                    // the order carries the final price the panel shows, and the all-in of its side
+                    decimal shown = decimal.Parse(FxTicket003Tests.Text(maker, side == 2 ? "labelControl3" : "labelControl4"));
+                    Assert.Equal(decimal.Parse(expected), shown);
+                    Assert.Equal(shown, decimal.Parse(order.Price));
+                    Assert.Equal(shown, side == 2 ? order.NoSides[0].BidAllIn : order.NoSides[0].AskAllIn);
+                };
+                Action<string, string> type = (control, text) =>
+                {
+                    ((Control)FxTicket003Tests.Field(FxTicket003Tests.Field(maker, control), "spinEdit1")).Text = text;
+                    FxTicket003Tests.Pump();
+                };
+                // the earlier fill's other-side all-in (side 2 ask 140.10, side 1 bid 139.95) on the client's side of the price
+                // dealt: the all-in as it is
+                quoted(price);
+                // that fill's spread typed across the price dealt: the gap is folded in
+                type(spread, spreadPoints);
+                quoted(folded);
+                // and back to 0: no gap, the all-in again
+                type(spread, "0");
+                quoted(price);
+                // a margin on the side's spot: the all-in moves with it
+                type(margin, marginPoints);
+                quoted(moved);
+            }
         }
 
         [Fact]

@@ -380,8 +380,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
             // On side 2, pointdif is the fill rate (lastpx) minus the fill's all-in ask. When it
             // is positive, that difference is taken off the all-in bid and turned into points at a
             // 10^Dps. For example, with Dps 4, lastpx 6.1300, last ask 6.1290, pointdif 0.0010:
-            // 10 points come off, and the all-in falls by 0.0010. Only in this case do order.Price
-            // and BidAllIn change.
+            // 10 points come off, and the all-in falls by 0.0010. Otherwise order.Price and
+            // BidAllIn take the all-in bid as it is.
             if (order.Side == 2)
             {
                 decimal pow = decimal.Parse(Math.Pow(10, order.NoSides[0].Dps).ToString());
@@ -402,6 +402,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
                     RefreshPoint(pointControl16, decimal.Parse(temp).ToString("N2"));
                     labelControl3.Text = allin.ToString("N6");
                     order.NoSides[0].offsetpoint = decimal.Parse(pointControl16.Value);
+                    order.NoSides[0].BidAllIn = allin;
+                    order.Price = allin.ToString("N6");
                 }
             }
         }
@@ -433,7 +435,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
                 // On side 1, pointdif = lastpx minus the fill's all-in bid. When it is negative,
                 // subtracting it raises the all-in ask. For example, lastpx 6.1200 and last bid
                 // 6.1215 give -0.0015, so 15 points and 0.0015 are added. A gap of zero or more
-                // leaves order.Price unchanged.
+                // quotes the all-in ask as it is.
                 if (pointdif < 0)
                 {
                     allin = decimal.Parse(lbAskAllIn.Text) - pointdif;
@@ -454,6 +456,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
                     labelControl4.Visible = true;
                     labelControl4.Text = allin.ToString("N6");
                     order.NoSides[0].offsetpoint = decimal.Parse(pointControl17.Value);
+                    order.NoSides[0].AskAllIn = allin;
+                    order.Price = allin.ToString("N6");
                 }
             }
 
@@ -1242,6 +1246,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
                     allin1 = decimal.Parse(lbAskAllIn.Text);
                     RefreshPoint(pointControl17, decimal.Parse(pointControl5.Value).ToString("N2"));
                     order.NoSides[0].offsetpoint = decimal.Parse(pointControl17.Value);
+                    order.NoSides[0].AskAllIn = allin1;
+                    order.Price = allin1.ToString("N6");
                 }
                 labelControl4.Text = allin1.ToString("N6");
 
@@ -1278,6 +1284,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
                     allin = decimal.Parse(lbBidAllIn.Text);
                     RefreshPoint(pointControl16, decimal.Parse(pointControl4.Value).ToString("N2"));
                     order.NoSides[0].offsetpoint = decimal.Parse(pointControl16.Value);
+                    order.NoSides[0].BidAllIn = allin;
+                    order.Price = allin.ToString("N6");
                 }
                 labelControl3.Text = allin.ToString("N6");
             }
@@ -1314,6 +1322,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
                     labelControl3.Visible = true;
                     labelControl3.Text = allin.ToString("N6");
                     order.NoSides[0].offsetpoint = decimal.Parse(pointControl16.Value);
+                    order.NoSides[0].BidAllIn = allin;
+                    order.Price = allin.ToString("N6");
                 }
             }
         }
@@ -1351,6 +1361,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.OptionalFwd.Maker
                     labelControl4.Visible = true;
                     labelControl4.Text = allin.ToString("N6");
                     order.NoSides[0].offsetpoint = decimal.Parse(pointControl17.Value);
+                    order.NoSides[0].AskAllIn = allin;
+                    order.Price = allin.ToString("N6");
                 }
             }
         }
