@@ -1317,7 +1317,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         }
 
         /// <summary>
-        /// The match uses SymbolShortName only.
+        /// Matches on the symbol and its destination, so only this destination's mapping is deleted.
         /// </summary>
         public bool Delete_RonaTargetdestSymbol(RonaTargetdestSymbol po)
         {
@@ -1327,6 +1327,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
                 Condition condition = new Condition();
                 condition.TableName = "RonaTargetdestSymbol";
                 condition.AndCondition("SymbolShortName", po.SymbolShortName);
+                condition.AndCondition("TargetdestShortName", po.TargetdestShortName);
                 AtsMsg<RonaTargetdestSymbol> aatsMsg = this.ironaTargetdestSymbolDALServer.Delete(condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {
@@ -1341,7 +1342,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
         }
 
         /// <summary>
-        /// Updates mapping rows matched by SymbolShortName.
+        /// Matches on the same two-column key as delete, so only this destination's mapping is updated.
         /// </summary>
         public bool Update_RonaTargetdestSymbol(RonaTargetdestSymbol po)
         {
@@ -1351,6 +1352,7 @@ namespace Brivalin.RN.Plugin.DataManager.Symbol
                 Condition condition = new Condition();
                 condition.TableName = "RonaTargetdestSymbol";
                 condition.AndCondition("SymbolShortName", po.SymbolShortName);
+                condition.AndCondition("TargetdestShortName", po.TargetdestShortName);
                 AtsMsg<RonaTargetdestSymbol> aatsMsg = this.ironaTargetdestSymbolDALServer.Update(po, condition);
                 if (WebServicesHelper.CheckResult(aatsMsg.Header, true))
                 {

@@ -294,6 +294,98 @@ namespace Brivalin.Tests.DataManager001
             }
         }
 
+        /// <summary>An FX-row server that refuses every change.</summary>
+        class RefusingSymbolFxServer : YgSymbolFxDALServer
+        {
+            public override Ats.Foundation.Message.AtsMsg<YgSymbolFx> Update(YgSymbolFx po, Condition condition) { return Fail<YgSymbolFx>("拒绝"); }
+            public override Ats.Foundation.Message.AtsMsg<YgSymbolFx> Delete(Condition condition) { return Fail<YgSymbolFx>("拒绝"); }
+        }
+
+        /// <summary>Focuses and selects the product's row in the product grid once the list is loaded.</summary>
+        static void Pick(ProductManageGUI ui, ProductDetail detail, string symbol)
+        {
+            GridControl grid = Ui.Find<GridControl>(detail, "gridControl1");
+            Ui.Until(() => grid.DataSource is List<YgSymbolpo> l && l.Any(p => p.Symbol == symbol) && !Ui.All<Label>(ui).Any(b => b.Text == "Loading..."));
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+            view.FocusedRowHandle = ((List<YgSymbolpo>)grid.DataSource).FindIndex(p => p.Symbol == symbol);
+            view.SelectRow(view.FocusedRowHandle);
+        }
+
+        /// <summary>In the edit dialog of a product, moves it to group (with its trading times) when given, and saves.</summary>
+        static bool Edit(Form f, string group)
+        {
+            if (f is Tradetime)
+            {
+                Ui.Find<TextEdit>(f, "teDay0").Text = "09:00-12:00,13:00-17:00";
+                Ui.All<SimpleButton>(f).Single(b => b.Text == "确定").PerformClick();
+                return true;
+            }
+            if (!(f is AddProduct)) return false;
+            if (group != null)
+            {
+                Ui.Find<ComboBoxEdit>(f, "SymbolGroupIDCBE").EditValue = group;
+                Ui.Click(f, "btnTradetime");
+            }
+            Ui.Click(f, "simpleButton1");
+            return true;
+        }
+
+        /// <summary>The starting XAGUSD row has no related pair, which the edit dialog requires and does not let the user change.</summary>
+        static void GivePair()
+        {
+            Store.Instance.UpdateRows("YgSymbol", new Dictionary<string, object> { { "ReleSymbolId", "XAGUSD" } }, new Condition().AndCondition("Symbol", "XAGUSD"));
+        }
+
+        [Fact]
+        public void A_product_edit_or_delete_whose_fx_row_the_server_refuses_is_not_reported_done()
+        {
+            ProductManageGUI ui = TestHost.Get<ProductManageGUI>("ProductManageGUI");
+            GivePair();
+            using (TestHost.Show(ui))
+            {
+                ProductDetail detail = Ui.All<ProductDetail>(ui).Single();
+                var service = (YgSymbolBLLService)detail.IYgSymbolBLLService;
+                var kept = service.IYgSymbolFxDALServer;
+                service.IYgSymbolFxDALServer = new RefusingSymbolFxServer();
+                try
+                {
+                    Pick(ui, detail, "XAGUSD");
+                    Assert.DoesNotContain("修改成功！", Ui.Dialogs(() => Ui.Bar(detail, "btUpdate").PerformClick(), f => Edit(f, null)));
+                    Pick(ui, detail, "XAGUSD");
+                    Assert.DoesNotContain("删除成功！", Ui.Dialogs(() => Ui.Bar(detail, "btDelete").PerformClick(), null, 2));
+                }
+                finally { service.IYgSymbolFxDALServer = kept; }
+            }
+        }
+
+        [Fact]
+        public void A_product_opened_and_moved_to_another_group_leaves_its_old_groups_list()
+        {
+            ProductManageGUI ui = TestHost.Get<ProductManageGUI>("ProductManageGUI");
+            using (TestHost.Show(ui))
+            {
+                ProductDetail detail = Ui.All<ProductDetail>(ui).Single();
+                Ui.Dialogs(() => Ui.Bar(detail, "btAdd").PerformClick(), f =>
+                {
+                    if (!(f is AddProduct)) return Edit(f, null);
+                    FillProduct(f, "XPTUSD", "伦敦铂金");
+                    Ui.Click(f, "simpleButton1");
+                    return true;
+                }, 1);
+                Assert.Equal("1,2,4", Rows<YgSymbolGroup>("YgSymbolGroup", "SymbolGroupId", 1).Single().SymbolList);
+
+                Pick(ui, detail, "XPTUSD");
+                Assert.Contains("修改成功！", Ui.Dialogs(() => Ui.Bar(detail, "btUpdate").PerformClick(), f =>
+                {
+                    if (f is AddProduct) Ui.Find<CheckEdit>(f, "ckSymbolO").Checked = true;
+                    return Edit(f, "外汇");
+                }, 1));
+                Assert.Equal(2m, Rows<YgSymbol>("YgSymbol", "Symbol", "XPTUSD").Single().SymbolGroupId);
+                Assert.Equal("1,2", Rows<YgSymbolGroup>("YgSymbolGroup", "SymbolGroupId", 1).Single().SymbolList);
+                Assert.Equal("3,4", Rows<YgSymbolGroup>("YgSymbolGroup", "SymbolGroupId", 2).Single().SymbolList);
+            }
+        }
+
         /// <summary>Fills the product dialog for a pair of the default offer group and sets its trading times.</summary>
         internal static void FillProduct(Form f, string pair, string name)
         {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Ats.Model.RN;
 using Brivalin.RN.Plugin.DataManager.Symbol;
 using Brivalin.RN.Plugin.DataManager.Symbol.TargetdestAccountDefinition;
@@ -40,6 +41,21 @@ namespace Brivalin.Tests.Rn007
             Assert.True(service.DeleteBatchRonaTargetdestSymbol(service.SelectRonaTargetdestSymbolListByShortName("XAUUSD")));
             Assert.Empty(service.SelectRonaTargetdestSymbolByTargetDest("DEST1"));
             Assert.Single(service.SelectRonaTargetdestSymbolByTargetDest("DEST2"));
+        }
+
+        [Fact]
+        public void One_destinations_symbol_mapping_is_updated_and_deleted_without_touching_the_others()
+        {
+            ISymbolBLLService service = TestHost.Get<ISymbolBLLService>("ISymbolBLLService");
+            RonaTargetdestSymbol dest2 = new RonaTargetdestSymbol { SymbolShortName = "XAUUSD", TargetdestShortName = "DEST2" };
+            Assert.True(service.Insert_RonaTargetdestSymbol(dest2));
+            Assert.True(service.Update_RonaTargetdestSymbol(dest2));
+            Assert.Equal("XAUUSD", service.SelectRonaTargetdestSymbolByTargetDest("DEST1").Single().SymbolShortName);
+            Assert.Single(service.SelectRonaTargetdestSymbolByTargetDest("DEST2"));
+
+            Assert.True(service.Delete_RonaTargetdestSymbol(dest2));
+            Assert.Empty(service.SelectRonaTargetdestSymbolByTargetDest("DEST2"));
+            Assert.Equal("XAUUSD", service.SelectRonaTargetdestSymbolByTargetDest("DEST1").Single().SymbolShortName);
         }
 
         [Fact]

@@ -836,13 +836,14 @@ namespace Brivalin.YG.Plugin.DataManager.AnnouncementManager
         }
 
         /// <summary>
-        /// Returns true to block saving. The mark is shown only through dxErrorProvider6.
+        /// Returns true to block saving when the publisher is longer than 15 characters, whether
+        /// or not it matches the pattern. The mark is shown only through dxErrorProvider6.
         /// </summary>
         private bool checkpubliser()
         {
             bool eo = false;
             Regex reg = new Regex("^[^_][a-zA-Z0-9_一-龥]*[^_]${6}");
-            if (!reg.IsMatch(txpubliser.Text.Trim()))
+            if (!reg.IsMatch(txpubliser.Text.Trim()) || txpubliser.Text.Length > 15)
             {
                 if (txpubliser.Text.Length > 15)
                 {

@@ -637,6 +637,17 @@ namespace Brivalin.YG.Plugin.DataManager.ProductManage
 
                         if (temp != addP.YgSymbol.SymbolGroupId)
                         {
+                            // The product leaves its old group, so the id is taken out of the old
+                            // group's list whatever the status.
+                            foreach (YgSymbolGroup po1 in symbolGrouplist)
+                            {
+                                if (po1.SymbolGroupId == temp)
+                                {
+                                    po1.SymbolList = this.Remove(po1.SymbolList, ygSymbol.SymbolId.ToString());
+                                    iYgSymbolBLLService.Update_YgSymbolGroup(po1);
+                                }
+                            }
+
                             foreach (YgSymbolGroup po1 in symbolGrouplist)
                             {
                                 if (po1.SymbolGroupId == addP.YgSymbol.SymbolGroupId)

@@ -542,12 +542,12 @@ namespace Brivalin.YG.Plugin.DataManager.ProductManage
                 Ats.Foundation.Condition.Condition co2 = new Ats.Foundation.Condition.Condition();
                 co2.TableName = "YgSymbolFx";
                 co2.AndCondition("SymbolId", po.SymbolId.ToString()??"", Ats.Foundation.Condition.ConditionOperator.Equal, false);
-                iYgSymbolFxDALServer.Update(po2,co2);
+                var IResult2 = iYgSymbolFxDALServer.Update(po2,co2);
                 Ats.Foundation.Condition.Condition co3 = new Ats.Foundation.Condition.Condition();
                 co3.TableName = "YgSymbolFxmv";
                 co3.AndCondition("SymbolId", po.SymbolId, Ats.Foundation.Condition.ConditionOperator.Equal, false);
-                iYgSymbolFxmvDALServer.UpdateBatch(list,co3);
-                if (WebServicesHelper.CheckResult(IResult.Header, true))
+                var IResult3 = iYgSymbolFxmvDALServer.UpdateBatch(list,co3);
+                if (WebServicesHelper.CheckResult(IResult.Header, true) && WebServicesHelper.CheckResult(IResult2.Header, true) && WebServicesHelper.CheckResult(IResult3.Header, true))
                 {
                     result = true;
                 }
@@ -567,8 +567,8 @@ namespace Brivalin.YG.Plugin.DataManager.ProductManage
         public bool Delete(YgSymbol po)
         {
             // The symbol row itself is updated with po rather than deleted, while its FX row and
-            // movement rows are physically deleted. The result reflects only the symbol update,
-            // and there is no transaction across the three calls.
+            // movement rows are physically deleted. The result is true only when all three calls
+            // succeed, and there is no transaction across them.
             bool result = false;
             try
             {
@@ -580,12 +580,12 @@ namespace Brivalin.YG.Plugin.DataManager.ProductManage
                 Ats.Foundation.Condition.Condition co2 = new Ats.Foundation.Condition.Condition();
                 co2.TableName = "YgSymbolFx";
                 co2.AndCondition("SymbolId", po.SymbolId, Ats.Foundation.Condition.ConditionOperator.Equal, false);
-                iYgSymbolFxDALServer.Delete(co2);
+                var IResult2 = iYgSymbolFxDALServer.Delete(co2);
                 Ats.Foundation.Condition.Condition co3 = new Ats.Foundation.Condition.Condition();
                 co3.TableName = "YgSymbolFxmv";
                 co3.AndCondition("SymbolId", po.SymbolId, Ats.Foundation.Condition.ConditionOperator.Equal, false);
-                iYgSymbolFxmvDALServer.Delete(co3);
-                if (WebServicesHelper.CheckResult(IResult.Header, true))
+                var IResult3 = iYgSymbolFxmvDALServer.Delete(co3);
+                if (WebServicesHelper.CheckResult(IResult.Header, true) && WebServicesHelper.CheckResult(IResult2.Header, true) && WebServicesHelper.CheckResult(IResult3.Header, true))
                 {
                     result = true;
                 }
