@@ -167,5 +167,26 @@ namespace Brivalin.Tests.DalreTor003
                 Assert.Contains("测试报价集", Field<DevExpress.XtraEditors.Repository.RepositoryItemComboBox>(panel, "rirgRateSet").Items.Cast<object>());
             }
         }
+
+        [Fact]
+        public void A_rate_panel_opened_after_a_failed_static_data_load_loads_it_again_and_offers_the_groups_accounts()
+        {
+            RatePanelGUI panel = TestHost.Get<RatePanelGUI>("RatePanelGUI");
+            RatePanelStaticData data = TestHost.Get<RatePanelStaticData>("RatePanelStaticData");
+            // the shell starts anew: nothing of the rate panel's static data loaded yet
+            typeof(RatePanelStaticData).GetField("hasLoad", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
+            RatePanelStaticData.dalreTorAccountList = null;
+            // at start-up the server lists a second tenor named 1M: the shell's load of the static data stops at the tenors
+            Ats.Server.Store.Instance.Insert("DdlnDefTbl", new Ats.Model.DataManager.StaticData.DdlnDefTbl { TrmCd = "1MX", DdlnNm = "1M", SeqNo = 6, StdDdlnInd = "1" });
+            Assert.ThrowsAny<ArgumentException>(() => data.Load());
+            // the row is put right and the dealer opens the rate panel: it loads the data again and offers the group's accounts
+            Ats.Server.Store.Instance.Delete("DdlnDefTbl", new Ats.Foundation.Condition.Condition().AndCondition("TrmCd", "1MX"), typeof(Ats.Model.DataManager.StaticData.DdlnDefTbl));
+            using (TestHost.Show(panel))
+            {
+                DevExpress.XtraBars.BarItem setupButton = Field<DevExpress.XtraBars.BarItem>(panel, "beiSetup");
+                Until(() => setupButton.Enabled, "the toolbar");
+                Until(() => "SH-ADMIN-01".Equals(Field<DevExpress.XtraBars.BarEditItem>(panel, "beiAccount").EditValue), "the group's first account");
+            }
+        }
     }
 }

@@ -298,9 +298,6 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel
         {
             if (hasLoad)
                 return;
-            // The flag is set before loading, so a failure in any step is not retried on a later
-            // call.
-            hasLoad = true;
             // Order matters: ratesets before modifiers (key filter) and tenors before group
             // definitions (branch lookup).
             initRatesetDic();
@@ -309,6 +306,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.RatePanel
             initInstrGrpList();
             initModifierDic();
             initDalreTorAccount();
+            // The flag is set only after every step has run, so a step that throws leaves it
+            // false and a later call (a screen opening) loads again.
+            hasLoad = true;
         }
 
         /// <summary>

@@ -280,8 +280,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.Price.CommonParts.DataManager
                 conn.addEventListener(this);
                 conn.start();  
             }
-            catch
+            catch (System.Exception e)
             {
+                DalretorLogHelper.Error(e);
             }
           
         }
