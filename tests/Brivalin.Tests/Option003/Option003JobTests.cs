@@ -141,6 +141,22 @@ namespace Brivalin.Tests.Option003
             }
         }
 
+        [Fact]
+        public void A_one_touch_whose_barrier_lies_out_of_reach_shows_the_greeks_the_pricer_gives_it()
+        {
+            FxoPricingToolUI tool = TestHost.Get<FxoPricingToolUI>("FxoPricingToolUI");
+            using (TestHost.Show(tool))
+            {
+                OneTouchUI sheet = Pick<OneTouchUI>(tool, "One Touch", null);
+                Until(() => Find<DataGridView>(sheet.GridCongrol).Rows.Count > 0);
+                // the user types a barrier ten times the spot: the touch is worth nothing, and nothing moves it
+                double spot = Number(Row(sheet.dt, BasePricingUI.colSpot)["NGridColumn0"]);
+                Edit(sheet, BasePricingUI.colBarrier, "Leg0", (spot * 10).ToString("0.0000", CultureInfo.InvariantCulture));
+                Assert.Equal(spot * 10, Number(Row(sheet.dt, BasePricingUI.colBarrier)["Leg0"]), 4);
+                Assert.Equal(new[] { 0d, 0d, 0d }, new[] { BasePricingUI.colGamma, BasePricingUI.colTheta, BasePricingUI.colVolga }.Select(n => Number(Row(sheet.dt, n)["Leg0"])));
+            }
+        }
+
         /// <summary>The user picks the product in the tool's tree: its sheet, once its chart is drawn (around the strike in the named cell).</summary>
         private static T Pick<T>(FxoPricingToolUI tool, string product, string strikeCell) where T : BasePricingUI
         {

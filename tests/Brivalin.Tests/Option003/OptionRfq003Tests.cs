@@ -252,6 +252,28 @@ namespace Brivalin.Tests.Option003
         }
 
         [Fact]
+        public void A_stored_extension_in_the_strike_currency_of_the_pairs_second_currency_shows_its_amounts_under_their_currencies()
+        {
+            // the extension as the deal log hands a stored deal to the ticket window to be viewed: 7,150,000 CNY (at the deal's strike, 1,000,000 USD)
+            DalreTorFXDeal stored = new DalreTorFXDeal
+            {
+                ExecID = "OPT20261215001", SecurityType = "OPT", Symbol = "USD/CNY", OrdType = "Knock In", Side = 1, LastPx = 0.0100m, LastQty = 7150000m,
+                CalculatedCcyLastQty = 1000000m, Currency = "CNY", Currency2 = "USD", PUTORCALL = "Call", STRIKEPRICE = 7.15m, STRIKEVALUE = 71500m,
+                MATURITYDATE = "2027/09/01", DELIVERYDATE = "2027/09/03", PREMIUMDATE = "2026/12/17", FatherExecId = "OPT20261201001", IsFromDealLog = "Y"
+            };
+            IInquiryOrder order = TestHost.Get<IDealLogBLLService>("IDealLogBLLService").changeToIInquiryOrder(stored);
+            order.SecurityType = "OPTExtension";
+            TakerForm form = SpringHelper.GetObject<Control>("TakerForm") as TakerForm;
+            forms.Add(form);
+            form.Show();
+            form.AddTakerPanel(order);
+            Application.DoEvents();
+            TOptExtensionUI taker = All(form).OfType<TOptExtensionUI>().Single();
+            Assert.Equal(7150000m, decimal.Parse(((Control)Field(taker, "inputAmount1")).Text));
+            Assert.Equal(new[] { "CNY", "USD" }, new[] { ((Control)Field(taker, "lbPair1")).Text, ((Control)Field(taker, "lbPair2")).Text });
+        }
+
+        [Fact]
         public void Part_of_an_option_deal_hedged_from_the_deal_log_is_priced_by_the_dealer_accepted_and_stored_under_the_deal()
         {
             TOptHedgeUI hedge = Ticket<TOptHedgeUI>("期权对冲");

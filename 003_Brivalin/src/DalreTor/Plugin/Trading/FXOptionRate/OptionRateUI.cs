@@ -359,7 +359,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
         }
         /// <summary>
         /// Applies the stored put-side offsets to panel1. Each scroll Value must lie between
-        /// Minimum and Maximum, or WinForms throws ArgumentOutOfRangeException.
+        /// Minimum and Maximum, or WinForms throws ArgumentOutOfRangeException; a resize or a
+        /// refresh rebuilds the grid and can shrink the range below an offset, which is then
+        /// not applied.
         /// </summary>
         private void setPanel1Len()
         {
@@ -368,8 +370,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
                 Invoke(new Simple(setPanel1Len));
                 return;
             }
-            panel1.HorizontalScroll.Value = PutHorizontalScrollInt;
-            panel1.VerticalScroll.Value = PutVerticalScrollInt;
+            if (panel1.HorizontalScroll.Maximum >= PutHorizontalScrollInt)
+                panel1.HorizontalScroll.Value = PutHorizontalScrollInt;
+            if (panel1.VerticalScroll.Maximum >= PutVerticalScrollInt)
+                panel1.VerticalScroll.Value = PutVerticalScrollInt;
             if (panel5.VerticalScroll.Maximum >= PutVerticalScrollInt)
             {
 
@@ -404,8 +408,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionRate
                 return;
             }
 
-            panel2.HorizontalScroll.Value = CallHorizontalScrollInt;
-            panel2.VerticalScroll.Value = CallVerticalScrollInt;
+            if (panel2.HorizontalScroll.Maximum >= CallHorizontalScrollInt)
+                panel2.HorizontalScroll.Value = CallHorizontalScrollInt;
+            if (panel2.VerticalScroll.Maximum >= CallVerticalScrollInt)
+                panel2.VerticalScroll.Value = CallVerticalScrollInt;
             if (panel6.VerticalScroll.Maximum >= CallVerticalScrollInt)
             {
 

@@ -424,8 +424,17 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
 
                         if (order.Symbol != null)
                         {
-                            lbPair1.Text = order.Symbol.Split('/')[0].ToString();
-                            lbPair2.Text = order.Symbol.Split('/')[1].ToString();
+                            // Row 1 holds the strike currency's amount, as in the normal path.
+                            if (order.NoSides[0].StrikeCurrency == order.Symbol.Split('/')[0])
+                            {
+                                lbPair1.Text = order.Symbol.Split('/')[0].ToString();
+                                lbPair2.Text = order.Symbol.Split('/')[1].ToString();
+                            }
+                            else
+                            {
+                                lbPair1.Text = order.Symbol.Split('/')[1].ToString();
+                                lbPair2.Text = order.Symbol.Split('/')[0].ToString();
+                            }
                         }
 
                         // In the deal-log view the date shown is the stored maturity, not maturity
@@ -800,7 +809,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOption.Taker
 
             // Only used as the TryParse target. The value actually stored is parsed again below.
             DateTime maturityMonthYear = DateTime.Now;
-            if (string.IsNullOrEmpty(InputDate.EditValue.ToString()))
+            if (InputDate.EditValue == null || string.IsNullOrEmpty(InputDate.EditValue.ToString()))
             {
 
             }

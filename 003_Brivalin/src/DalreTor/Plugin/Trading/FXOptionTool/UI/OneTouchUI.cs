@@ -3564,13 +3564,6 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 }
                 foreach (DataRow dr in drs)
                 {
-                    if (fxg.Gamma == 0 && fxg.Theta == 0 && fxg.Volga == 0 && fxg.Rho == 0)
-                    {
-                        Random rd = new Random();
-                        fxg.Gamma = rd.Next(1, 200) * 0.00001;
-                        fxg.Theta = rd.Next(1, 200) * 0.00001;
-                        fxg.Volga = rd.Next(1, 200) * 0.00001;
-                    }
                     String name = dr["name"]?.ToString() ?? "";
                     switch (name)
                     {
