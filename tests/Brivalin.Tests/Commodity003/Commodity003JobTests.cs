@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
@@ -5,6 +6,7 @@ using System.Windows.Forms;
 using Ats.DAL.Interface.DX;
 using Ats.Foundation.Condition;
 using Ats.Model.DataManager.StaticData;
+using Ats.Server;
 using Brivalin.Common;
 using Brivalin.Common.Core;
 using Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI;
@@ -74,6 +76,75 @@ namespace Brivalin.Tests.Commodity003
                     Option003JobTests.Edit(ui, "Strike", "Leg1", (strike * 0.95).ToString("0.00", CultureInfo.InvariantCulture));
                     Assert.True(premium != Cell(ui.dt, "Premium", "Leg1"), ui.GetType().Name + " left its premium at " + premium);
                 }
+            }
+        }
+
+        [Fact]
+        public void A_knock_out_call_barrier_sits_above_the_forward_for_up_and_below_it_for_down()
+        {
+            CommodityStandardBarrier ui = TestHost.Get<CommodityStandardBarrier>("CommodityStandardBarrier");
+            using (TestHost.Show(ui))
+            {
+                Assert.Equal("Call", Cell(ui.dt, BasePricingUI.colCallPut));
+                double forward = double.Parse(Cell(ui.dt, "Forward"), CultureInfo.InvariantCulture);
+                // the user makes the call a knock-out, which offers the up and down barriers
+                ((ComboBoxEdit)Option003JobTests.Click(ui, BasePricingUI.colType, "NGridColumn0")).EditValue = "KnockOut";
+                ui.GridCongrol.MainView.CloseEditor();
+                Application.DoEvents();
+                Assert.Equal("5%OTMS", Cell(ui.dt, BasePricingUI.colBarrier, "NGridColumn0"));
+                Assert.True(double.Parse(Cell(ui.dt, BasePricingUI.colBarrier), CultureInfo.InvariantCulture) > forward);
+                // then turns the barrier down
+                ((ComboBoxEdit)Option003JobTests.Click(ui, BasePricingUI.colBarrierDirect, "Leg0")).EditValue = "DN";
+                ui.GridCongrol.MainView.CloseEditor();
+                Application.DoEvents();
+                Assert.Equal("5%ITMS", Cell(ui.dt, BasePricingUI.colBarrier, "NGridColumn0"));
+                Assert.True(double.Parse(Cell(ui.dt, BasePricingUI.colBarrier), CultureInfo.InvariantCulture) < forward);
+            }
+        }
+
+        [Fact]
+        public void Picking_a_product_whose_currency_has_no_curve_still_loads_its_contract_and_reprices()
+        {
+            foreach (string id in new[] { "CommodityDigitalUI", "CommodityButterflyUI", "CommodityStandardBarrier" })
+            {
+                BasePricingUI ui = TestHost.Get<BasePricingUI>(id);
+                // a Hong Kong gold contract, quoted in HKD, for which no rate curve is set up
+                Store.Instance.InsertRow("Markets", new Dictionary<string, object> { { "Shortname", "HKEX" }, { "Name", "Hong Kong Exchanges" }, { "Currency", "HKD" } });
+                Store.Instance.InsertRow("Futures", new Dictionary<string, object> { { "Shortname", "GD" }, { "Name", "HK Gold" }, { "MarketShortname", "HKEX" }, { "Markettype", "F" }, { "Lotunit", "KG" }, { "Roundlot", "1" }, { "Location", "SH" }, { "AuditCurrent", "Y" }, { "AuditIshistory", "N" }, { "AuditAction", "INSERT" } });
+                Store.Instance.InsertRow("FuturesCode", new Dictionary<string, object> { { "Shortname", "GD2706" }, { "Name", "HK Gold 2706" }, { "FuturesShortname", "GD" }, { "MaturityDate", "20270615" }, { "Location", "SH" }, { "AuditCurrent", "Y" }, { "AuditIshistory", "N" }, { "AuditAction", "INSERT" } });
+                Store.Instance.InsertRow("Futuresdata", new Dictionary<string, object> { { "MarketsShortname", "HKEX" }, { "FuturesShortname", "GD" }, { "FuturescodeShortname", "GD2706" }, { "Spotbid", "5000" }, { "Spotask", "5002" } });
+                using (TestHost.Show(ui))
+                {
+                    ((ComboBoxEdit)Option003JobTests.Click(ui, BasePricingUI.colBroker, "Leg0")).EditValue = "GD";
+                    ui.GridCongrol.MainView.CloseEditor();
+                    Application.DoEvents();
+                    // the sheet goes on past the missing rate: the strike is set again off GD2706's forward (5001)
+                    string leg = ui is CommodityButterflyUI ? "Leg1" : "Leg0";
+                    Assert.Equal("GD2706", Cell(ui.dt, "Contract", leg));
+                    double strike = double.Parse(Cell(ui.dt, "Strike", leg), NumberStyles.Number, CultureInfo.InvariantCulture);
+                    Assert.True(System.Math.Abs(strike / 5001 - 1) < 0.02, id + " left its strike at " + strike);
+                }
+            }
+        }
+
+        [Fact]
+        public void A_butterfly_leg_shows_the_vol_of_the_historical_window_picked_for_it()
+        {
+            CommodityButterflyUI ui = TestHost.Get<CommodityButterflyUI>("CommodityButterflyUI");
+            using (TestHost.Show(ui))
+            {
+                // the leg's window list: Implied, then the product's windows, shortest first
+                ComboBoxEdit window = (ComboBoxEdit)Option003JobTests.Click(ui, BasePricingUI.colVol, "Leg1");
+                object shortWindow = window.Properties.Items[1], longWindow = window.Properties.Items[2];
+                window.EditValue = shortWindow;
+                ui.GridCongrol.MainView.CloseEditor();
+                Application.DoEvents();
+                string shortVol = Cell(ui.dt, BasePricingUI.colVol, "NGridColumn1");
+                ((ComboBoxEdit)Option003JobTests.Click(ui, BasePricingUI.colVol, "Leg1")).EditValue = longWindow;
+                ui.GridCongrol.MainView.CloseEditor();
+                Application.DoEvents();
+                Assert.Equal(longWindow.ToString(), Cell(ui.dt, BasePricingUI.colVol, "Leg1"));
+                Assert.NotEqual(shortVol, Cell(ui.dt, BasePricingUI.colVol, "NGridColumn1"));
             }
         }
 

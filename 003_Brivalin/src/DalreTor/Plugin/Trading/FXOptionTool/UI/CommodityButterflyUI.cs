@@ -1251,7 +1251,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                     break;
                 case colVol:
                     // While a solve target is set, vol cells are results, so edits are ignored.
-                    if (!this.solveTarge.Equals("")) return;
+                    if (!string.IsNullOrEmpty(this.solveTarge)) return;
                     DataRow[] Drow5 = dt.Select("Name='Vol %'");
                     // A summary-band edit applies to every band. A historical label is computed
                     // once and copied, Implied resets to 5.00, and any other text is copied as the
@@ -1290,8 +1290,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                             else
                             {
                                 Drow5[0][fieldName] = cName;
-                                // Vol is the value loaded by setValue.
-                                Drow5[0][value] = Vol;
+                                Drow5[0][value] = toFormat(getVol(cName), 4);
                             }
                         }
                         else
@@ -2181,8 +2180,8 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             List<Curves> curvesList = this.IFxoPricingToolBLLService.selectCurves();
 
 
-            // The curve is the first one whose Currencies equals Curreny. At least one must exist,
-            // or the index below throws.
+            // The curve is the first one whose Currencies equals Curreny. When there is none, the
+            // Depo row keeps its values.
             List<Curves> CListCurves = curvesList.Where(a =>
             {
                 if (this.Curreny == a.Currencies)
@@ -2192,6 +2191,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 }
                 return false;
             }).ToList();
+            if (CListCurves.Count == 0) return;
             String Curvesname = CListCurves[0].CurvesName;
             int StartDate = 0;
             int EndDate = 0;

@@ -1596,8 +1596,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             string strF = Curreny + "  Depo%";
             List<Ats.Model.DalreTor.Curves> cu = this.IFxoPricingToolBLLService.selectCurves();
             List<Ats.Model.DalreTor.Curves> cus = cu.Where(a => Curreny == a.Currencies).ToList();
-            // The first curve whose Currencies equals Curreny is used. cus[0] throws when the
-            // currency has no curve.
+            // The first curve whose Currencies equals Curreny is used. When the currency has no
+            // curve, the Depo cell keeps its value.
+            if (cus.Count == 0) return;
             string fixedcurvename = cus[0].CurvesName;
             int date = 0;
             int maturitydate = 0;

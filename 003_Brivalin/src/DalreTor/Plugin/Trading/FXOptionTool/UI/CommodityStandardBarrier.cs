@@ -478,7 +478,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         {
             DataRow[] drsPayDir = dt.Select("name='Call/Put'");
             if (drsPayDir == null || drsPayDir.Count() == 0) return;
-            string CPValue = drsPayDir[0]["NGridColumn0"]?.ToString() ?? "";
+            string CPValue = drsPayDir[0]["Leg0"]?.ToString() ?? "";
             // knocktype must be set before pricing, because UIOptionType parses it with
             // Enum.Parse. Every ricobInOut item must therefore be an OptionType name.
             knocktype = (sender as DevExpress.XtraEditors.ComboBoxEdit).Text;
@@ -1610,10 +1610,10 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
             int index = (sender as DevExpress.XtraEditors.ComboBoxEdit).SelectedIndex;
             DataRow[] drsPayDir = dt.Select("name = 'Call/Put'");
             if (drsPayDir == null || drsPayDir.Length < 1) return;
-            string CPValue = drsPayDir[0]["NGridColumn0"]?.ToString() ?? "";
+            string CPValue = drsPayDir[0]["Leg0"]?.ToString() ?? "";
             // The same rule as ricobInOut_EditValueChanged is applied, but here it uses this
             // combo's own index. Indexes 0 and 2 are UP_IN and the rest are DOWN_IN. Call/Put is
-            // read from the label column, and anything but "Call" is treated as a put.
+            // read from its value column (Leg0), and anything but "Call" is treated as a put.
             if (index == 0 || index == 2)
             {
                 direct = BarrierDirection.UP_IN;
@@ -1677,8 +1677,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
                 }
                 return false;
             }).ToList();
-            // At least one curve whose Currencies equals Curreny must exist, and only the first
-            // match is used. With no match, indexing curveTmp throws and no depo is written.
+            // Only the first curve whose Currencies equals Curreny is used. With no match, no
+            // depo is written and the Depo row keeps its value.
+            if (curveTmp.Count == 0) return;
             string depoShortName = curveTmp[0].CurvesName;
             int beginDate = 0;
             int endDate = 0;
