@@ -105,7 +105,7 @@ namespace Brivalin.Tests.Commodity003
         [Fact]
         public void Picking_a_product_whose_currency_has_no_curve_still_loads_its_contract_and_reprices()
         {
-            foreach (string id in new[] { "CommodityDigitalUI", "CommodityButterflyUI", "CommodityStandardBarrier" })
+            foreach (string id in new[] { "CommodityOptionUI", "CommodityDigitalUI", "CommodityButterflyUI", "CommodityStandardBarrier" })
             {
                 BasePricingUI ui = TestHost.Get<BasePricingUI>(id);
                 // a Hong Kong gold contract, quoted in HKD, for which no rate curve is set up

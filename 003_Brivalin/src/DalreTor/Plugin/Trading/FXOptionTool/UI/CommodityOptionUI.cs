@@ -1711,8 +1711,9 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
 
                    return false;
                }).ToList();
-            // There must be a curve whose Currencies equals Curreny. If there is none, me[0]
-            // throws ArgumentOutOfRangeException.
+            // The first curve whose Currencies equals Curreny is used. If there is none, the
+            // Depo row keeps its value.
+            if (me.Count == 0) return;
             string name = me[0].CurvesName;
             int dati = 0;
             int dati1 = 0;
