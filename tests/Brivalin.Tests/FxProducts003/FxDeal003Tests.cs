@@ -269,6 +269,26 @@ namespace Brivalin.Tests.FxProducts003
             Assert.Equal(deal.Settleccy, rows["Settlement Currency"]);
         }
 
+        [Fact]
+        public void An_NDF_ticket_shows_NA_a_nil_counter_amount_and_the_new_date_when_the_value_date_typed_has_no_price()
+        {
+            TakerForm form = Open<TakerForm>("NDFTicket");
+            Until(() => All(form).OfType<NDFUI>().Any(), "the ticket");
+            NDFUI ticket = All(form).OfType<NDFUI>().Single();
+            Pick(ticket, "comboBoxDT1", "1M");
+            Brivalin.Quariro.Utils.UI.Inputbox.InputBox amount = (Brivalin.Quariro.Utils.UI.Inputbox.InputBox)FxTicket003Tests.Field(ticket, "inputAmount1");
+            amount.Text = "80000";
+            // the user leaves the amount box (it shows 80000.00)
+            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(amount.MaskBox, new object[] { EventArgs.Empty });
+            Assert.Equal(570560m, decimal.Parse(FxTicket003Tests.Text(ticket, "inputAmount2")));
+            // a value date past the last forward price: no price, so no counter amount, and the title names that date
+            ((Control)FxTicket003Tests.Field(ticket, "InputDate1")).Text = "2035/06/29";
+            FxTicket003Tests.Pump();
+            Assert.Equal("NA", FxTicket003Tests.Text(ticket, "labelPrice1"));
+            Assert.Equal(0m, decimal.Parse(FxTicket003Tests.Text(ticket, "inputAmount2")));
+            Assert.EndsWith("Broken (2035/06/29)", FxTicket003Tests.Text(ticket, "labelTitle"));
+        }
+
         /// <summary>Presses a dealt ticket's Print and reads the rows of the confirmation it shows.</summary>
         private static Dictionary<string, string> Printed(Control ticket)
         {

@@ -1346,7 +1346,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.NDF.Taker
 
         private void getAmount(NoSideNDF side)
         {
-            if (side.Side == 1 && isAskNAN)
+            if (side.Side == 1 && (isAskNAN || isAskFwdNAN))
             {
                 if (side.DealCCY == "1")
                     side.Amount2 = decimal.Zero;
@@ -1355,7 +1355,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.NDF.Taker
             }
             else
             {
-                if (side.Side == 2 && isBidNAN)
+                if (side.Side == 2 && (isBidNAN || isBidFwdNAN))
                 {
                     if (side.DealCCY == "1")
                         side.Amount2 = decimal.Zero;
