@@ -93,6 +93,12 @@ namespace Brivalin.Tests.Ir003
                 // the dealer asks 10 bp more: the NPV shown is that of the spread typed
                 view.SetRowCellValue(view.GetRowHandle(dt.Rows.IndexOf(dt.Select("Name0='Spreed(bp)'").Single())), "Name7", (solved + 10).ToString());
                 Assert.True(System.Math.Abs(double.Parse(dt.Select("Name0='NPV'").Single()["Name7"].ToString())) > 10000);
+                // the Leverage row carries its own label in each band and takes no typing (it carried the spread's label,
+                // through which a click on its hedge cell opened an editor as on the spread)
+                DataRow leverage = dt.Select("Name0='Leverage'").Single();
+                Assert.Equal(new object[] { "Leverage", "Leverage", "Leverage" }, new[] { leverage["Name3"], leverage["Name6"], leverage["Name9"] });
+                Assert.False(Opens(view, "Leverage", "Name7"), "the leverage takes typing");
+                Assert.True(Opens(view, "Spreed(bp)", "Name7"), "the spread takes no typing");
             }
         }
 
@@ -151,6 +157,25 @@ namespace Brivalin.Tests.Ir003
                 .Invoke(sheet.GridControl.MainView.ActiveEditor, new object[] { item });
             sheet.GridControl.MainView.CloseEditor();
             Application.DoEvents();
+        }
+
+        /// <summary>Clicks the named row's cell in the given column as a user does: whether an editor opens over it.</summary>
+        private static bool Opens(DevExpress.XtraGrid.Views.BandedGrid.BandedGridView view, string name, string field)
+        {
+            DataGridView grid = Find<DataGridView>(view.GridControl);
+            int row = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[0].FormattedValue, name)).Index;
+            int column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == field).Index;
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string step in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+            {
+                typeof(DataGridView).GetMethod(step, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { click });
+            }
+            Application.DoEvents();
+            bool open = grid.EditingControl != null;
+            view.CloseEditor();
+            Application.DoEvents();
+            return open;
         }
 
         /// <summary>The starting swap turned round (stored values): leg 1 floating, leg 2 fixed at 5%, the given leg quoted.</summary>

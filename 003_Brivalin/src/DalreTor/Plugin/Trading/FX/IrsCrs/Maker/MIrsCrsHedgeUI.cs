@@ -671,13 +671,13 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
                         case colLeverage:
                             dr[1] ="1";
                             dr[2] = "";
-                            dr[3] = colSpreed;
+                            dr[3] = colLeverage;
                             dr[4] = "";
                             dr[5] = "";
-                            dr[6] = colSpreed;
+                            dr[6] = colLeverage;
                             dr[7] = "1";
                             dr[8] = "";
-                            dr[9] = colSpreed;
+                            dr[9] = colLeverage;
                             dr[10] = "";
                             dr[11] = "";
                             break;
