@@ -74,6 +74,22 @@ namespace Brivalin.Tests.Ir003
         }
 
         [Fact]
+        public void A_swap_quoted_on_its_floating_leg_1_takes_typing_in_its_spread_and_not_in_its_leverage()
+        {
+            MIrsCrsUI maker = TestHost.Get<MIrsCrsUI>("MIrsCrsUI");
+            maker.InquiryOrder = new IrsCrsOrder { SecurityType = "IRS", Symbol = "USD", NoSides = new List<NoSideIrsCrs> { TurnedSwap("Leg1") } };
+            using (TestHost.Show(maker))
+            {
+                DataTable dt = (DataTable)FxTicket003Tests.Field(maker, "dt");
+                DevExpress.XtraGrid.Views.BandedGrid.BandedGridView view = (DevExpress.XtraGrid.Views.BandedGrid.BandedGridView)FxTicket003Tests.Field(maker, "bandedGridView1");
+                // the Leverage row carried the spread's label, through which a click on its leg 1 cell opened an editor
+                Assert.Equal("Leverage", dt.Select("Name0='Leverage'").Single()["Name3"]);
+                Assert.False(Opens(view, "Leverage", "Name1"), "the leverage takes typing");
+                Assert.True(Opens(view, "Spreed(bp)", "Name1"), "the spread takes no typing");
+            }
+        }
+
+        [Fact]
         public void A_hedge_quoted_on_its_floating_leg_1_opens_and_shows_the_spread_solved_when_the_dealer_picks_a_curve_side()
         {
             MIrsCrsHedgeUI maker = TestHost.Get<MIrsCrsHedgeUI>("MIrsCrsHedgeUI");

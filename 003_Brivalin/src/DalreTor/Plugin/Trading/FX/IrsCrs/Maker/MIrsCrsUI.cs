@@ -1036,7 +1036,7 @@ namespace Brivalin.DalreTor.Plugin.Trading.FX.IrsCrs.Maker
                         case colLeverage:
                             dr[1] = "1";
                             dr[2] = "";
-                            dr[3] = colSpreed;
+                            dr[3] = colLeverage;
                             dr[4] = "";
                             dr[5] = "";
                             break;
