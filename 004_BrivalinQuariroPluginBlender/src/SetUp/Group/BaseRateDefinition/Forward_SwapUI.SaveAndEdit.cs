@@ -353,15 +353,17 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
                     {
                         bool f = iGroupBLLService.saveFwdSwap(fwdSwap_tem);
                         bool saveFrmt = iGroupBLLService.saveDataFrmtPrcCfgTbl(currencyFrmt);
+                        bool saveOvd = true;
+                        bool saveThrt = true;
                         // Staleness and throttling settings are sent only when their group boxes
                         // are visible.
                         if (groupStaling.Visible)
                         {
-                            bool saveOvd = iGroupBLLService.saveDataOvdCfgTbl(currencyOvd);
+                            saveOvd = iGroupBLLService.saveDataOvdCfgTbl(currencyOvd);
                         }
                         if (groupThrottling.Visible)
                         {
-                            bool saveThrt = iGroupBLLService.saveDataThrtCfgTbl(currencyThrt);
+                            saveThrt = iGroupBLLService.saveDataThrtCfgTbl(currencyThrt);
                         }
 
                         // The order here reverses setObject: codes back to names, coefficients
@@ -378,6 +380,10 @@ namespace Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition
                         backShow(cFwd);
 
                         setDataSource(bSwap, cSwap, cFwd, forward);
+                        if (!f || !saveFrmt || !saveOvd || !saveThrt)
+                        {
+                            showMessageBox();
+                        }
                     }
                     catch (Exception ex)
                     {
