@@ -1139,6 +1139,8 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditLimit
                 exportButton.Anchor = AnchorStyles.Right;
                 exportButton.Text = exportButtonText[mlanguage];
                 exportButton.Click += new EventHandler(exportButtonClick);
+                bp.ToolStrip.Items.Add(exportSeparator);
+                bp.ToolStrip.Items.Add(exportButton);
             }
         }
 
