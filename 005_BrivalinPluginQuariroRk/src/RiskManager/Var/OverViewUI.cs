@@ -102,6 +102,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
                     catch (Exception ex)
                     {
                         LogHelper.Error(ex);
+                        Brivalin.Quariro.Utils.UI.Dialog.MsgBox.ErrorMsgBox(ex.Message);
                     }
                     finally
                     {
@@ -219,15 +220,26 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
             setUIStatus(false);
             ThreadPool.QueueUserWorkItem(o =>
                 {
-                    // The grand totals for the Totals row are loaded before GetGroup, which reads
-                    // them when building the pair and type trees. An empty result leaves Totals
-                    // VaR and CVaR null.
-                    lock (dic)
+                    try
                     {
-                        sum = IVarBLLService.getVarSum(Value, sample, Confidence);
-                        GetGroup(Group);
+                        // The grand totals for the Totals row are loaded before GetGroup, which reads
+                        // them when building the pair and type trees. An empty result leaves Totals
+                        // VaR and CVaR null.
+                        lock (dic)
+                        {
+                            sum = IVarBLLService.getVarSum(Value, sample, Confidence);
+                            GetGroup(Group);
+                        }
                     }
-                    setUIStatus(true);
+                    catch (Exception ex)
+                    {
+                        LogHelper.Error(ex);
+                        Brivalin.Quariro.Utils.UI.Dialog.MsgBox.ErrorMsgBox(ex.Message);
+                    }
+                    finally
+                    {
+                        setUIStatus(true);
+                    }
                 }
             );
         }
@@ -418,12 +430,23 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
             setUIStatus(false);
             ThreadPool.QueueUserWorkItem(o =>
                 {
-                    lock (dic)
+                    try
                     {
-                        sum = IVarBLLService.getVarSum(Value, sample, Confidence);
-                        GetGroup(Group);
+                        lock (dic)
+                        {
+                            sum = IVarBLLService.getVarSum(Value, sample, Confidence);
+                            GetGroup(Group);
+                        }
                     }
-                    setUIStatus(true);
+                    catch (Exception ex)
+                    {
+                        LogHelper.Error(ex);
+                        Brivalin.Quariro.Utils.UI.Dialog.MsgBox.ErrorMsgBox(ex.Message);
+                    }
+                    finally
+                    {
+                        setUIStatus(true);
+                    }
                 }
             );
         }
@@ -437,12 +460,23 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
             setUIStatus(false);
             ThreadPool.QueueUserWorkItem(o =>
                 {
-                    lock (dic)
+                    try
                     {
-                        sum = IVarBLLService.getVarSum(Value, sample, Confidence);
-                        GetGroup(Group);
+                        lock (dic)
+                        {
+                            sum = IVarBLLService.getVarSum(Value, sample, Confidence);
+                            GetGroup(Group);
+                        }
                     }
-                    setUIStatus(true);
+                    catch (Exception ex)
+                    {
+                        LogHelper.Error(ex);
+                        Brivalin.Quariro.Utils.UI.Dialog.MsgBox.ErrorMsgBox(ex.Message);
+                    }
+                    finally
+                    {
+                        setUIStatus(true);
+                    }
                 }
             );
         }
