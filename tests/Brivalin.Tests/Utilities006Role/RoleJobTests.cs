@@ -44,6 +44,25 @@ namespace Brivalin.Tests.Utilities006Role
             }
         }
 
+        [Fact]
+        public void A_picked_role_the_server_no_longer_has_stays_in_the_quick_box()
+        {
+            RoleGUI ui = TestHost.Get<RoleGUI>("RoleGUI");
+            using (TestHost.Show(ui))
+            {
+                var quick = (XtraEdtJoinCom)ui.Controls.Find("m_xtrQuick", true)[0];
+                quick.ShortName = "ADMIN";
+                ui.EdtJoinCom_SelectValue("RoleDateSource");
+                // RISK, listed in the quick box, is deleted elsewhere before it is picked
+                var risk = new Condition { TableName = "Role" };
+                risk.AndCondition("Shortname", "RISK");
+                Assert.Equal(1, Store.Instance.Delete("Role", risk, null));
+                quick.ShortName = "RISK";
+                ui.EdtJoinCom_SelectValue("RoleDateSource");
+                Assert.Equal("RISK", quick.ShortName);
+            }
+        }
+
         static void Until(System.Func<bool> done)
         {
             var watch = System.Diagnostics.Stopwatch.StartNew();

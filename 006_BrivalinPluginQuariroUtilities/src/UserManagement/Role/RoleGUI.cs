@@ -426,6 +426,9 @@ namespace Brivalin.Plugin.Quariro.Utilities.UserManagement.Role
                     if (UserControlId == "RoleDateSource")
                     {
                         //3、设置控件的值
+                        // SetValueToUI copies the properties short name into the quick box, so it
+                        // takes the role picked here, not the one shown before.
+                        this.m_edtPropertiesSN.Text = this.m_xtrQuick.ShortName;
                         SetValueToUI(Ats.Pingo.Utilites.UserManagement.RoleServer.SelectByShortName(new string[] { this.m_xtrQuick.ShortName.Trim(), this.comboBoxEd_location.Text.Trim() }));
                     }
 
@@ -532,6 +535,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.UserManagement.Role
             {
                 if (UserControlId == "RoleDateSource")
                 {
+                    this.m_edtPropertiesSN.Text = this.m_xtrQuick.ShortName;
                     SetValueToUI(Ats.Pingo.Utilites.UserManagement.RoleServer.SelectByShortName(new string[] { this.m_xtrQuick.ShortName.Trim(), this.comboBoxEd_location.Text.Trim() }));
                 }
 
