@@ -276,8 +276,7 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
                         insertHrcustomerextendtmp.ParentShortname = hrCust.Shortname;
                         insertHrcustomerextendtmp.Regioncode = hrCust.Regioncode;
                         // Tag1 holds the display name picked in the combo box and is mapped back
-                        // to its internal value; an empty Tag1 passes checkData and then throws
-                        // KeyNotFoundException here.
+                        // to its internal value; checkData has refused an empty Tag1.
                         insertHrcustomerextendtmp.Tag1 = this.xwtypedic[item.Tag1];
 
                         insertAtsgroup.Add(insertAtsgrouptmp);
@@ -418,7 +417,8 @@ namespace Brivalin.Plugin.Quariro.Utilities.XWManage
             || string.IsNullOrEmpty(c.Name)
             || string.IsNullOrEmpty(c.Custrole)
             || string.IsNullOrEmpty(c.Segment)
-            || string.IsNullOrEmpty(c.Bname))
+            || string.IsNullOrEmpty(c.Bname)
+            || string.IsNullOrEmpty(c.Tag1))
             {
                 MessageBox.Show("插入数据不能为空");
                 return false;

@@ -429,6 +429,25 @@ namespace Brivalin.Tests.Utilities006
             }
         }
 
+        [Fact]
+        public void A_split_off_company_without_a_type_is_refused_with_a_message()
+        {
+            var form = TestHost.Get<Brivalin.Plugin.Quariro.Utilities.XWManage.demergeForm>("demergeForm");
+            using (form)
+            {
+                form.Show();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(form, "gridControl1").MainView;
+                Find<SimpleButton>(form, "addBtn").PerformClick();
+                view.SetRowCellValue(0, "Shortname", "XWSUB");
+                view.SetRowCellValue(0, "Name", "小微子公司");
+                view.SetRowCellValue(0, "Custrole", "小微");
+                view.SetRowCellValue(0, "Segment", "SME");
+                view.SetRowCellValue(0, "Bname", "浦西区域");
+                Assert.Equal(new[] { "插入数据不能为空" }, Boxes(() => Find<SimpleButton>(form, "saveBtn").PerformClick()));
+                Assert.Empty(Store.Instance.RowsOf("Customer", PingoWhere("Shortname", "XWSUB")));
+            }
+        }
+
         static Ats.Foundation.Condition.Condition PingoWhere(string field, string value)
         {
             return new Ats.Foundation.Condition.Condition().AndCondition(field, value);
