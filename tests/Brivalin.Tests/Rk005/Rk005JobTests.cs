@@ -44,15 +44,18 @@ namespace Brivalin.Tests.Rk005
         }
 
         [Fact]
-        public void Credit_limit_monitor_puts_its_export_button_on_the_hosts_toolbar()
+        public void Credit_limit_monitors_put_their_export_button_on_the_hosts_toolbar()
         {
             Brivalin.Frame.Handler.AppFormHandler.MainForm = new Form(); // the shell's window, which the monitor follows
-            var ui = TestHost.Get<Brivalin.Plugin.Quariro.Rk.Monitor.CreditLimit.CreditLimitMonitorGUI>("CreditLimitMonitorGUI");
-            using (TestHost.Show(ui))
+            foreach (string id in new[] { "CreditLimitMonitorGUI", "CreditControlGUI" })
             {
-                var host = (Brivalin.Plugin.Imp.BasePlugin)ui.Parent.Parent;
-                string export = Brivalin.Frame.Language.LanguageHandler.CurrentLanguage == Brivalin.Frame.Language.LanguageEnum.Chinese ? "导出" : "Export";
-                Assert.Contains(host.ToolStrip.Items.OfType<ToolStripButton>(), b => b.Text == export);
+                var ui = TestHost.Get<UserControl>(id);
+                using (TestHost.Show(ui))
+                {
+                    var host = (Brivalin.Plugin.Imp.BasePlugin)ui.Parent.Parent;
+                    string export = Brivalin.Frame.Language.LanguageHandler.CurrentLanguage == Brivalin.Frame.Language.LanguageEnum.Chinese ? "导出" : "Export";
+                    Assert.Contains(host.ToolStrip.Items.OfType<ToolStripButton>(), b => b.Text == export);
+                }
             }
         }
 

@@ -1200,6 +1200,8 @@ namespace Brivalin.Plugin.Quariro.Rk.Monitor.CreditControl
 
                 //添加事件
                 exportButton.Click += new EventHandler(exportButtonClick);
+                bp.ToolStrip.Items.Add(exportSeparator);
+                bp.ToolStrip.Items.Add(exportButton);
             }
         }
 
