@@ -206,7 +206,7 @@ namespace Brivalin.Tests.FxHedges003
                 execId = Copy("YG0003", "YG0007", side);
                 foreach (IReflectionPlugin plugin in plugins) { plugin.UnLoad(); plugin.Load(); }
             }
-            Force(execId, panel, p =>
+            YgPositiondetailView deal = Force(execId, panel, p =>
             {
                 Offset(p, one);
                 // the client spot away from the earlier far price: its last digits typed (side 1 row 7.1090, side 2 row 7.1010), then a margin
@@ -218,6 +218,32 @@ namespace Brivalin.Tests.FxHedges003
                 if (!one) Type(p, "pointControl3", "5");
                 Offset(p, one);
             });
+            // the hedge is stored with the near points its panel quotes on that row, of which its near price is made
+            Assert.Equal(decimal.Parse(((Brivalin.DalreTor.Plugin.Trading.FX.ComControl.PointControl)FxTicket003Tests.Field(forced, one ? "pointControl11" : "pointControl10")).Value), deal.Lastforwardpoint);
+            Assert.Equal(deal.Lastpx, deal.Lastspotrate + deal.Lastforwardpoint / 10000m);
+        }
+
+        [Fact]
+        public void A_swap_hedge_of_a_held_swap_without_near_points_quotes_and_deals_its_new_leg_at_the_far_points()
+        {
+            // a held swap (YG0003 stored again) with a spot near leg, as one dealt in the session stores it: no near points
+            // quoted (none for spot), the client's only on the side dealt (0); its far leg 270 (bid) / 280 (ask)
+            Condition byId = new Condition { TableName = "YgPositiondetailView" };
+            byId.AndCondition("Execid", "YG0003", ConditionOperator.Equal);
+            YgPositiondetailView held = Store.Instance.Select<YgPositiondetailView>(byId).Single();
+            held.Execid = "YG0008";
+            held.Clientbidfwdpoints = held.Marketbidfwdpoints = held.Marketaskfwdpoints = null;
+            Store.Instance.Insert("YgPositiondetailView", held);
+            foreach (IReflectionPlugin plugin in plugins) { plugin.UnLoad(); plugin.Load(); }
+            Func<string, string> point = n => ((Brivalin.DalreTor.Plugin.Trading.FX.ComControl.PointControl)FxTicket003Tests.Field(forced, n)).Value;
+            YgPositiondetailView deal = Force("YG0008", "ForceSwapHedgeUI", p =>
+            {
+                // the older panel shows the new leg's market and client points, on both rows
+                Assert.Equal(new[] { "270", "280", "270", "280" }, new[] { "pointControl1", "pointControl2", "pointControl4", "pointControl5" }.Select(point));
+            });
+            // the hedge (side 1) deals its new leg at those points
+            Assert.Equal(270m, deal.Farlastforwardpoint);
+            Assert.Equal(decimal.Parse(FxTicket003Tests.Text(forced, "lbBidAllIn")), deal.Farlastpx);
         }
 
         [Theory]

@@ -984,16 +984,14 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 }
                 else
                     RefreshPoint(pointControl8, "0");
-                // The null check uses MKBidForwardPoint but the value shown is MKBidForwardPoint2,
-                // so an empty first field shows 0 even when the second one has a value.
-                if (noside.MKBidForwardPoint != null)
+                if (noside.MKBidForwardPoint2 != null)
                 {
                     RefreshPoint(pointControl1, noside.MKBidForwardPoint2.ToString());
                 }
                 else
                     RefreshPoint(pointControl1, "0");
 
-                if (noside.MKAskForwardPoint != null)
+                if (noside.MKAskForwardPoint2 != null)
                 {
                     RefreshPoint(pointControl2, noside.MKAskForwardPoint2.ToString());
                 }
@@ -1026,13 +1024,13 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
                 }
                 else
                     RefreshPoint(pointControl11, "0");
-                if (noside.BidForwardPoint != null)
+                if (noside.BidForwardPoint2 != null)
                 {
                     RefreshPoint(pointControl4, (noside.BidForwardPoint2 + noside.BidFwdSpread2).ToString());
                 }
                 else
                     RefreshPoint(pointControl4, "0");
-                if (noside.AskForwardPoint != null)
+                if (noside.AskForwardPoint2 != null)
                 {
                     RefreshPoint(pointControl5, (noside.AskForwardPoint2 + noside.AskFwdSpread2).ToString());
                 }
@@ -1646,9 +1644,9 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             // The spot rate = market spot + margin / 10^PointToSpotDps. For example, 6.1288 + 5 /
             // 10000 gives 6.1293.
             noSide.spotRate = noSide.Side == 1 ? (noSide.AskSpot + noSide.AskVolumeMargin / (pow2)) : (noSide.BidSpot + noSide.BidVolumeMargin / (pow2));
-            // fwdPoint takes the offset leg, the opposite side, while fwdPoint2 takes the new
-            // leg's own side. This mirrors how the controls were read back above.
-            noSide.fwdPoint = noSide.Side == 1 ? (noSide.AskForwardPoint + noSide.AskFwdSpread) : (noSide.BidForwardPoint + noSide.BidFwdSpread);
+            // fwdPoint takes the offset leg and fwdPoint2 the new leg, both from the forward
+            // fields the controls were read back into above (bid for side 1, ask for side 2).
+            noSide.fwdPoint = noSide.Side == 2 ? (noSide.AskForwardPoint + noSide.AskFwdSpread) : (noSide.BidForwardPoint + noSide.BidFwdSpread);
             noSide.fwdPoint2 = noSide.Side == 2 ? (noSide.AskForwardPoint2 + noSide.AskFwdSpread2) : (noSide.BidForwardPoint2 + noSide.BidFwdSpread2);
             // Single throws if the pair is missing from symbolList or appears in it more than
             // once.

@@ -1778,7 +1778,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Force
             // Spot rate = spot + margin / 10^PointToSpotDps, taken from the side just written. For
             // example, 6.1288 + 5 / 10000 = 6.1293.
             ns.spotRate = (ns.Side != 1) ? (ns.BidSpot + ns.BidVolumeMargin / temp) : (ns.AskSpot + ns.AskVolumeMargin / temp);
-            ns.fwdPoint = (ns.Side != 1) ? (ns.BidForwardPoint + ns.BidFwdSpread) : (ns.AskForwardPoint + ns.AskFwdSpread);
+            ns.fwdPoint = (ns.Side != 2) ? (ns.BidForwardPoint + ns.BidFwdSpread) : (ns.AskForwardPoint + ns.AskFwdSpread);
             ns.fwdPoint2 = (ns.Side != 2) ? (ns.BidForwardPoint2 + ns.BidFwdSpread2) : (ns.AskForwardPoint2 + ns.AskFwdSpread2);
             // Throws unless exactly one symbol in the group matches the order symbol.
             ns.SymbolID = symbolList.Single(obj => order.Symbol.Equals(obj.Symbol)).SymbolId.ToString();
