@@ -1014,10 +1014,8 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 {
                     RefreshPoint(this.pointControl8, "0");
                 }
-                if (noside.MKBidForwardPoint != null)
+                if (noside.MKBidForwardPoint2 != null)
                 {
-                    // The null test is on MKBidForwardPoint, but the value shown is
-                    // MKBidForwardPoint2. The same pairing is used for the ask below.
                     RefreshPoint(this.pointControl1, noside.MKBidForwardPoint2.ToString());
 
                 }
@@ -1025,7 +1023,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 {
                     RefreshPoint(this.pointControl1, "0");
                 }
-                if (noside.MKAskForwardPoint != null)
+                if (noside.MKAskForwardPoint2 != null)
                 {
                     RefreshPoint(this.pointControl2, noside.MKAskForwardPoint2.ToString());
 
@@ -1059,7 +1057,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                     RefreshPrice(this.priceControl4, "0", SpotDps);
                 }
                 // The new leg's points are filled first: the pointControl10/11 handlers read them into the offset point the ticket shows.
-                if (noside.BidForwardPoint != null)
+                if (noside.BidForwardPoint2 != null)
                 {
                     RefreshPoint(this.pointControl4, (noside.BidForwardPoint2 + noside.BidFwdSpread2).ToString());
 
@@ -1068,7 +1066,7 @@ namespace Brivalin.YG.Plugin.Trading.FX.Swap.Maker
                 {
                     RefreshPoint(this.pointControl4, "0");
                 }
-                if (noside.AskForwardPoint != null)
+                if (noside.AskForwardPoint2 != null)
                 {
                     RefreshPoint(this.pointControl5, (noside.AskForwardPoint2 + noside.AskFwdSpread2).ToString());
 
