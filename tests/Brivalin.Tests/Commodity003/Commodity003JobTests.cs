@@ -128,6 +128,22 @@ namespace Brivalin.Tests.Commodity003
         }
 
         [Fact]
+        public void Picking_another_product_on_the_barrier_sheet_sets_the_barrier_off_its_forward()
+        {
+            CommodityStandardBarrier ui = TestHost.Get<CommodityStandardBarrier>("CommodityStandardBarrier");
+            using (TestHost.Show(ui))
+            {
+                // the barrier is 5% out of the money: after gold is picked it lies 5% from gold's forward, not copper's
+                ((ComboBoxEdit)Option003JobTests.Click(ui, BasePricingUI.colBroker, "Leg0")).EditValue = "AU";
+                ui.GridCongrol.MainView.CloseEditor();
+                Application.DoEvents();
+                double forward = double.Parse(Cell(ui.dt, BasePricingUI.colForward), NumberStyles.Number, CultureInfo.InvariantCulture);
+                double barrier = double.Parse(Cell(ui.dt, "Barrier"), NumberStyles.Number, CultureInfo.InvariantCulture);
+                Assert.InRange(System.Math.Abs(barrier / forward - 1), 0.04, 0.06);
+            }
+        }
+
+        [Fact]
         public void A_butterfly_leg_shows_the_vol_of_the_historical_window_picked_for_it()
         {
             CommodityButterflyUI ui = TestHost.Get<CommodityButterflyUI>("CommodityButterflyUI");

@@ -1651,14 +1651,15 @@ namespace Brivalin.DalreTor.Plugin.Trading.FXOptionTool.UI
         private void initAsset()
         {
             // This work is posted to the UI thread (dt must not be written from two threads) and
-            // runs after the caller returns. Depo and forward are written before strikes because
-            // the strike step reads the Forward row. Greeks come last because they price from
-            // every row written before them.
+            // runs after the caller returns. Depo and forward are written before strikes and the
+            // barrier because those steps read the Forward row. Greeks come last because they
+            // price from every row written before them.
             BeginInvoke(new Action(() =>
             {
                 setDepo();
                 setForward();
                 setAllStrike();
+                CalBarrier();
                 setHisvol();
                 setGreeks("");
             }));
