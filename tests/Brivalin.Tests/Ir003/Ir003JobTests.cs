@@ -158,16 +158,7 @@ namespace Brivalin.Tests.Ir003
         /// <summary>Clicks the named row's cell in the given column (Name1 if none) as a user does and picks the item in the list that opens over it.</summary>
         private static void Pick(IrsSwaptionUI sheet, string name, string item, string field = "Name1")
         {
-            DataGridView grid = Find<DataGridView>(sheet.GridControl);
-            int row = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[0].FormattedValue, name)).Index;
-            int column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == field).Index;
-            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
-            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
-            foreach (string step in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
-            {
-                typeof(DataGridView).GetMethod(step, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { click });
-            }
-            Application.DoEvents();
+            Click(sheet.GridControl, name, field);
             // the item picked from the drop-down list
             typeof(DevExpress.XtraEditors.PopupBaseEdit).GetMethod("AcceptPopupValue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(sheet.GridControl.MainView.ActiveEditor, new object[] { item });
@@ -178,7 +169,16 @@ namespace Brivalin.Tests.Ir003
         /// <summary>Clicks the named row's cell in the given column as a user does: whether an editor opens over it.</summary>
         private static bool Opens(DevExpress.XtraGrid.Views.BandedGrid.BandedGridView view, string name, string field)
         {
-            DataGridView grid = Find<DataGridView>(view.GridControl);
+            bool open = Click(view.GridControl, name, field).EditingControl != null;
+            view.CloseEditor();
+            Application.DoEvents();
+            return open;
+        }
+
+        /// <summary>Clicks the named row's cell in the given column as a user does.</summary>
+        private static DataGridView Click(DevExpress.XtraGrid.GridControl gridControl, string name, string field)
+        {
+            DataGridView grid = Find<DataGridView>(gridControl);
             int row = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[0].FormattedValue, name)).Index;
             int column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == field).Index;
             System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
@@ -188,10 +188,7 @@ namespace Brivalin.Tests.Ir003
                 typeof(DataGridView).GetMethod(step, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { click });
             }
             Application.DoEvents();
-            bool open = grid.EditingControl != null;
-            view.CloseEditor();
-            Application.DoEvents();
-            return open;
+            return grid;
         }
 
         /// <summary>The starting swap turned round (stored values): leg 1 floating, leg 2 fixed at 5%, the given leg quoted.</summary>
