@@ -193,7 +193,7 @@ namespace Brivalin.Tests.Blender004
         }
 
         [Fact]
-        public void Forward_spreads_refused_for_an_empty_bid_keep_their_coefficient_on_the_next_save()
+        public void Forward_spreads_refused_for_an_empty_bid_keep_their_coefficient_on_the_next_save_and_a_save_the_server_refuses_is_reported()
         {
             var ui = TestHost.Get<Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition.Forward_SwapUI>("Forward_SwapUI");
             // stored 1M spreads of the scene, coefficient 1 at the pair's 2 forward decimals (100); its 3M tenor has none yet
@@ -225,6 +225,20 @@ namespace Brivalin.Tests.Blender004
                     Until(() => !save.Enabled, 3000);
                     Until(() => save.Enabled);
                 });
+                // the server then refuses the spreads: the user is told they were not saved
+                var service = (Brivalin.Quariro.Plugin.Blender.SetUp.Group.GroupBLLService)ui.IGroupBLLService;
+                var kept = service.IFwdSwapOfrPntdifSetTblDALServer;
+                service.IFwdSwapOfrPntdifSetTblDALServer = new RefusingFwdSwapServer();
+                try
+                {
+                    Assert.Contains(TestHost.Answering(DialogResult.OK, () =>
+                    {
+                        save.PerformClick();
+                        Until(() => !save.Enabled, 3000);
+                        Until(() => save.Enabled);
+                    }), b => b.Contains("保存不成功"));
+                }
+                finally { service.IFwdSwapOfrPntdifSetTblDALServer = kept; }
             }
             var spreads = Store.Instance.RowsOf("FwdSwapOfrPntdifSetTbl", new Condition().AndCondition("ScnId", "6"));
             Assert.Equal(new[] { "1M", "1M", "1M", "1M", "3M", "3M" }, spreads.Select(r => PingoFeed.Text(r, "TrmCd")).OrderBy(t => t));
@@ -235,48 +249,6 @@ namespace Brivalin.Tests.Blender004
         class RefusingFwdSwapServer : FwdSwapOfrPntdifSetTblDALServer
         {
             public override Ats.Foundation.Message.AtsMsg<List<FwdSwapOfrPntdifSetTbl>> UpdateBatch(List<FwdSwapOfrPntdifSetTbl> list, Condition condition) { return Fail<List<FwdSwapOfrPntdifSetTbl>>("refused"); }
-        }
-
-        [Fact]
-        public void Forward_spreads_the_server_refuses_to_save_are_reported_as_not_saved()
-        {
-            var ui = TestHost.Get<Brivalin.Quariro.Plugin.Blender.SetUp.Group.BaseRateDefinition.Forward_SwapUI>("Forward_SwapUI");
-            // stored 1M spreads of the scene; its 3M tenor has none yet
-            foreach (var type in new[] { "02", "03" })
-                foreach (var points in new[] { "B", "C" })
-                    Store.Instance.Insert("FwdSwapOfrPntdifSetTbl", new FwdSwapOfrPntdifSetTbl { CcypairEngshtnm = "EUR/USD", OfrGrpgId = "101", ScnId = "6", ExrtTxnTpcd = type, TrmCd = "1M", Pointstype = points, PntdifCnvCeft = 100m, BuyPntdif = 2m, SellPntdif = 3m, CanAncZrInd = "1", Strusind = "1" });
-            ui.GroupId = "101";
-            var service = (Brivalin.Quariro.Plugin.Blender.SetUp.Group.GroupBLLService)ui.IGroupBLLService;
-            var kept = service.IFwdSwapOfrPntdifSetTblDALServer;
-            service.IFwdSwapOfrPntdifSetTblDALServer = new RefusingFwdSwapServer();
-            try
-            {
-                using (TestHost.Show(ui))
-                {
-                    ui.PairList = ui.IGroupBLLService.GetPairs();
-                    ui.setPairAndSecnid("EUR/USD", "6");
-                    var save = Field<BarItem>(ui, "btnSave");
-                    Until(() => save.Enabled);
-                    ((ComboBoxEdit)All(ui).Single(c => c.Name == "cbeSpread")).SelectedIndex = 0;
-                    ((ComboBoxEdit)All(ui).Single(c => c.Name == "cbeRound")).SelectedIndex = 0;
-                    foreach (var v in new[] { new[] { "seChangeTrigger", "5" }, new[] { "seMinMovement", "1" }, new[] { "teMinInterval", "00:00:01" }, new[] { "teMaxTime", "00:00:10" }, new[] { "teStaleTime", "00:00:20" } })
-                        All(ui).Single(c => c.Name == v[0]).Text = v[1];
-                    foreach (var grid in new[] { "gcSwap", "gcForward" })
-                    {
-                        var view = (GridView)((GridControl)All(ui).Single(c => c.Name == grid)).MainView;
-                        view.SetRowCellValue(1, "BuyPntdif", 4m);
-                        view.SetRowCellValue(1, "SellPntdif", 5m);
-                    }
-                    Assert.Contains(TestHost.Answering(DialogResult.OK, () =>
-                    {
-                        save.PerformClick();
-                        Until(() => !save.Enabled, 3000);
-                        Until(() => save.Enabled);
-                    }), b => b.Contains("保存不成功"));
-                }
-            }
-            finally { service.IFwdSwapOfrPntdifSetTblDALServer = kept; }
-            Assert.Equal(4, Store.Instance.RowsOf("FwdSwapOfrPntdifSetTbl", new Condition().AndCondition("ScnId", "6")).Count);
         }
 
         [Fact]
