@@ -217,6 +217,15 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
         {
             var g = sender as DevExpress.XtraEditors.ComboBoxEdit;
             Group = g.Text;
+            ReloadGroup();
+        }
+
+        /// <summary>
+        /// Reloads the totals and rebuilds the tree for the current grouping, sample and confidence
+        /// off the UI thread. A failure is shown, and the loading overlay is hidden either way.
+        /// </summary>
+        private void ReloadGroup()
+        {
             setUIStatus(false);
             ThreadPool.QueueUserWorkItem(o =>
                 {
@@ -427,28 +436,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
             var g = sender as DevExpress.XtraEditors.ComboBoxEdit;
             // The percent sign is removed from the display text, for example "99%" becomes "99".
             Confidence = g.EditValue.ToString().Replace("%", "");
-            setUIStatus(false);
-            ThreadPool.QueueUserWorkItem(o =>
-                {
-                    try
-                    {
-                        lock (dic)
-                        {
-                            sum = IVarBLLService.getVarSum(Value, sample, Confidence);
-                            GetGroup(Group);
-                        }
-                    }
-                    catch (Exception ex)
-                    {
-                        LogHelper.Error(ex);
-                        Brivalin.Quariro.Utils.UI.Dialog.MsgBox.ErrorMsgBox(ex.Message);
-                    }
-                    finally
-                    {
-                        setUIStatus(true);
-                    }
-                }
-            );
+            ReloadGroup();
         }
 
         void ComboBoxsample_EditValueChanged(object sender, EventArgs e)
@@ -457,28 +445,7 @@ namespace Brivalin.Plugin.Quariro.Rk.RiskManager.Var
             // Same three-character reversal as in changeDisDs, for example "1 Years" becomes "1
             // Y", then "1Y".
             sample = g.EditValue.ToString().PadRight(3).Substring(0, 3).Replace(" ", "");
-            setUIStatus(false);
-            ThreadPool.QueueUserWorkItem(o =>
-                {
-                    try
-                    {
-                        lock (dic)
-                        {
-                            sum = IVarBLLService.getVarSum(Value, sample, Confidence);
-                            GetGroup(Group);
-                        }
-                    }
-                    catch (Exception ex)
-                    {
-                        LogHelper.Error(ex);
-                        Brivalin.Quariro.Utils.UI.Dialog.MsgBox.ErrorMsgBox(ex.Message);
-                    }
-                    finally
-                    {
-                        setUIStatus(true);
-                    }
-                }
-            );
+            ReloadGroup();
         }
 
         private void GetInitData()
