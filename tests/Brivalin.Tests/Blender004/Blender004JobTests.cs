@@ -21,6 +21,14 @@ namespace Brivalin.Tests.Blender004
     /// <summary>004's group setup pages and feed status service, created as the shell wires them, on the stand-in's rows.</summary>
     public class Blender004JobTests
     {
+        /// <summary>Presses Save as a user does and waits for the save to run and the bar to come back.</summary>
+        static void Save(BarItem save)
+        {
+            save.PerformClick();
+            Until(() => !save.Enabled, 3000);
+            Until(() => save.Enabled);
+        }
+
         static void Until(System.Func<bool> done, int ms = 30000)
         {
             var watch = System.Diagnostics.Stopwatch.StartNew();
@@ -97,12 +105,7 @@ namespace Brivalin.Tests.Blender004
                 }
                 All(Field<Control>(process, "panel2")).OfType<CheckEdit>().Single(c => c.Properties.Caption == "best price").Checked = true;
                 Until(() => save.Enabled && !Field<bool>(process, "focuse"));
-                TestHost.Answering(DialogResult.OK, () =>
-                {
-                    save.PerformClick();
-                    Until(() => !save.Enabled, 3000);
-                    Until(() => save.Enabled);
-                });
+                TestHost.Answering(DialogResult.OK, () => Save(save));
             }
             Assert.Equal("1", PingoFeed.Text(Store.Instance.RowsOf("OfrBldAlgrCfgTbl", new Condition().AndCondition("ScnId", "1001")).Single(), "SpotOfrIntegMtdcd"));
             Assert.Empty(Store.Instance.RowsOf("OfrScnDtsrTbl", new Condition().AndCondition("ScnId", "1001")));
@@ -122,12 +125,7 @@ namespace Brivalin.Tests.Blender004
                 ((ComboBoxEdit)All(spot).Single(c => c.Name == "cbRound")).SelectedIndex = 0;
                 foreach (var v in new[] { new[] { "spTrigger", "5" }, new[] { "spMin", "1" }, new[] { "tEMove", "10" }, new[] { "tEMaxTime", "1000" }, new[] { "tEStaleTime", "2000" }, new[] { "spBid1", "2" }, new[] { "spAsk1", "3" } })
                     All(spot).Single(c => c.Name == v[0]).Text = v[1];
-                TestHost.Answering(DialogResult.OK, () =>
-                {
-                    save.PerformClick();
-                    Until(() => !save.Enabled, 3000);
-                    Until(() => save.Enabled);
-                });
+                TestHost.Answering(DialogResult.OK, () => Save(save));
             }
             var spread = Store.Instance.RowsOf("SpotOfrPntdifSetTbl", new Condition().AndCondition("ScnId", "6")).First();
             Assert.Equal("EUR/USD", PingoFeed.Text(spread, "CcypairEngshtnm"));
@@ -149,12 +147,7 @@ namespace Brivalin.Tests.Blender004
                 System.Func<string, List<string>> saveAs = pair =>
                 {
                     symbol.Text = pair;
-                    return TestHost.Answering(DialogResult.OK, () =>
-                    {
-                        save.PerformClick();
-                        Until(() => !save.Enabled, 3000);
-                        Until(() => save.Enabled);
-                    });
+                    return TestHost.Answering(DialogResult.OK, () => Save(save));
                 };
                 Assert.NotEmpty(saveAs("USD/JPY"));
                 Assert.Equal("", PingoFeed.Text(Store.Instance.RowsOf("OfrAcrsClcSetTbl", new Condition().AndCondition("ScnId", "6")).Single(), "Ccypair1Engshtnm"));
@@ -181,12 +174,7 @@ namespace Brivalin.Tests.Blender004
                 ((CheckEdit)All(calc).Single(c => c.Name == "ckMid")).Checked = true;
                 All(calc).Single(c => c.Name == "cbSymbol1").Text = "EUR/JPY";
                 All(calc).Single(c => c.Name == "cbSymbol2").Text = "USD/JPY";
-                Assert.Empty(TestHost.Answering(DialogResult.OK, () =>
-                {
-                    save.PerformClick();
-                    Until(() => !save.Enabled, 3000);
-                    Until(() => save.Enabled);
-                }));
+                Assert.Empty(TestHost.Answering(DialogResult.OK, () => Save(save)));
             }
             var stored = Store.Instance.RowsOf("OfrAcrsClcSetTbl", new Condition().AndCondition("CcypairEngshtnm", "EUR/USD"));
             Assert.Equal(new[] { "6 02 3 EUR/JPY", "7 02 3 EUR/JPY" }, stored.Select(r => string.Join(" ", new[] { "ScnId", "SpotPrcAcqMtdcd", "Spotacrsexrtclcmthcd", "Ccypair1Engshtnm" }.Select(f => PingoFeed.Text(r, f)))).OrderBy(r => r));
@@ -219,24 +207,14 @@ namespace Brivalin.Tests.Blender004
                     view.SetRowCellValue(1, "BuyPntdif", 4m);
                     view.SetRowCellValue(1, "SellPntdif", 5m);
                 }
-                TestHost.Answering(DialogResult.OK, () =>
-                {
-                    save.PerformClick();
-                    Until(() => !save.Enabled, 3000);
-                    Until(() => save.Enabled);
-                });
+                TestHost.Answering(DialogResult.OK, () => Save(save));
                 // the server then refuses the spreads: the user is told they were not saved
                 var service = (Brivalin.Quariro.Plugin.Blender.SetUp.Group.GroupBLLService)ui.IGroupBLLService;
                 var kept = service.IFwdSwapOfrPntdifSetTblDALServer;
                 service.IFwdSwapOfrPntdifSetTblDALServer = new RefusingFwdSwapServer();
                 try
                 {
-                    Assert.Contains(TestHost.Answering(DialogResult.OK, () =>
-                    {
-                        save.PerformClick();
-                        Until(() => !save.Enabled, 3000);
-                        Until(() => save.Enabled);
-                    }), b => b.Contains("保存不成功"));
+                    Assert.Contains(TestHost.Answering(DialogResult.OK, () => Save(save)), b => b.Contains("保存不成功"));
                 }
                 finally { service.IFwdSwapOfrPntdifSetTblDALServer = kept; }
             }
